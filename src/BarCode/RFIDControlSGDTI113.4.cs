@@ -1,0 +1,923 @@
+using BarCode.drivers.RensaRelRFIDrivers;
+using ReaLTaiizor.Forms;
+using System;
+using System.Collections;
+namespace BarCode
+{
+    public partial class RfidControlSGDTI113 : LostForm
+    {
+
+        /// <summary>
+        /// Decodes a hex tag value, picks the numbering scheme from its first byte, fills the form
+        /// fields, re-encodes the fields to binary and hex, and writes an identity string and a tag
+        /// string into crownTextBox3. The input must hold at least one byte, because a[0] is read
+        /// without a length check.
+        /// </summary>
+        void DeCoding(String epc)
+        {
+
+            RensaRelBinaryDecoding objNumberBinaryDecoding = new RensaRelBinaryDecoding();
+
+            byte[] a = HexString2Bytes(epc);
+            string b = objNumberBinaryDecoding.DeCoding2TagFormat(a);
+
+
+            RensaRelBinaryEncoding HBEchoUnity1 = new RensaRelBinaryEncoding();
+
+            string ByteString = "";
+            string HexStr = "";
+
+            string f = crownTextBox4.Text;
+            string g = crownTextBox5.Text;
+            string h = crownTextBox7.Text;
+            int ip = crownComboBox6.SelectedIndex;
+
+            string ib = ip.ToString();
+
+            byte nByte = a[0];
+            switch (nByte)
+            {
+                case 0x3e:
+                    //GDTI-t174数字签名渲染标签3E领域为t174底层参数字节匹配回显
+                    crownComboBox1.SelectedIndex = 20;
+                    // Every branch that reads fields expects b to have at least five ':'-separated
+                    // parts, with the fields of the fifth part separated by '.'. A shorter string
+                    // throws IndexOutOfRangeException. Field 0 is taken as the filter value and
+                    // becomes the crownComboBox7 index. A value past the combo's item count makes
+                    // the SelectedIndex setter throw ArgumentOutOfRangeException.
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
+                    f = b.Split(':')[4].Split('.')[1];
+                    g = b.Split(':')[4].Split('.')[2];
+                    h = b.Split(':')[4].Split('.')[3];
+
+                    // The filter passed to the encoder is cast from crownComboBox7.SelectedIndex,
+                    // not from the parsed text. The value therefore has to be set on the combo box
+                    // before this call.
+                    BitArray resst174 = HBEchoUnity1.GDTI174ToBinary(f, g, h, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resst174);
+                    RensaRelCommon.BitArray2Bytes(resst174);
+                    HexStr = RensaRelCommon.BitArray2HexString(resst174);
+
+
+                    // This re-assigns the scheme index after encoding. The value left in
+                    // crownComboBox1 at the end of the switch is what both string builders below
+                    // read, so here they build the gdti-113 strings.
+                    crownComboBox1.SelectedIndex = 19;
+                    crownTextBox4.Text = f;
+                    crownTextBox5.Text = g;
+                    crownTextBox7.Text = h;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = HexStr;
+                    crownTextBox10.Text = ByteString;
+                    break;
+                case 0x3a:
+                    //GDTI-t113数字签名渲染标签3A领域为t113底层参数字节匹配回显
+                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
+                    f = b.Split(':')[4].Split('.')[1];
+                    g = b.Split(':')[4].Split('.')[2];
+                    h = b.Split(':')[4].Split('.')[3];
+                    BitArray resgdti113 = HBEchoUnity1.GDTI113ToBinary(f, g, h, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resgdti113);
+                    RensaRelCommon.BitArray2Bytes(resgdti113);
+                    HexStr = RensaRelCommon.BitArray2HexString(resgdti113);
+
+
+                    crownComboBox1.SelectedIndex = 19;
+                    crownTextBox4.Text = f;
+                    crownTextBox5.Text = g;
+                    crownTextBox7.Text = h;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = HexStr;
+                    crownTextBox10.Text = ByteString;
+
+                    break;
+                case 0x2c:
+                    //GDTI-t96数字签名渲染标签2C领域为t96底层参数字节匹配回显
+                    crownComboBox1.SelectedIndex = 18;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
+                    f = b.Split(':')[4].Split('.')[1];
+                    g = b.Split(':')[4].Split('.')[2];
+                    h = b.Split(':')[4].Split('.')[3];
+                    BitArray resgdti96 = HBEchoUnity1.GDTI96ToBinary(f, g, h, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resgdti96);
+                    RensaRelCommon.BitArray2Bytes(resgdti96);
+                    HexStr = RensaRelCommon.BitArray2HexString(resgdti96);
+
+
+                    // As in the other GDTI branches, the scheme index ends at 19 rather than the
+                    // 18 set at the top of this case. The string builders below therefore follow
+                    // 19.
+                    crownComboBox1.SelectedIndex = 19;
+                    crownTextBox4.Text = f;
+                    crownTextBox5.Text = g;
+                    crownTextBox7.Text = h;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = HexStr;
+                    crownTextBox10.Text = ByteString;
+                    break;
+                case 0x2d:
+                    //GSRN数字签名渲染标签2D领域为SGRN底层参数字节匹配回显
+                    crownComboBox1.SelectedIndex = 21;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
+                    f = b.Split(':')[4].Split('.')[1];
+                    g = b.Split(':')[4].Split('.')[2];
+
+                    // Only fields 0 to 2 are parsed here. h still holds the text crownTextBox7 had
+                    // before decoding, so that old value is passed to the encoder and written back
+                    // unchanged.
+                    BitArray resgsrn96 = HBEchoUnity1.GSRNPToBinary(f, g, h, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resgsrn96);
+                    RensaRelCommon.BitArray2Bytes(resgsrn96);
+                    HexStr = RensaRelCommon.BitArray2HexString(resgsrn96);
+
+
+                    crownTextBox4.Text = f;
+                    crownTextBox5.Text = g;
+                    crownTextBox7.Text = h;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = HexStr;
+                    crownTextBox10.Text = ByteString;
+                    break;
+
+                case 0x2e:
+                    //GSRNP数字签名渲染标签2E领域为GSRNP底层参数字节匹配回显
+                    crownComboBox1.SelectedIndex = 22;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
+                    f = b.Split(':')[4].Split('.')[1];
+                    g = b.Split(':')[4].Split('.')[2];
+                    // As in the GSRN branch, h is not taken from the tag and keeps crownTextBox7's
+                    // previous text.
+                    BitArray resgsrnp96 = HBEchoUnity1.GSRNPToBinary(f, g, h, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resgsrnp96);
+                    RensaRelCommon.BitArray2Bytes(resgsrnp96);
+                    HexStr = RensaRelCommon.BitArray2HexString(resgsrnp96);
+
+
+                    crownTextBox4.Text = f;
+                    crownTextBox5.Text = g;
+                    crownTextBox7.Text = h;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = HexStr;
+                    crownTextBox10.Text = ByteString;
+                    break;
+                case 0x30:
+                    //SSGTIN96数字签名渲染标签30领域为SGTIN96底层参数字节匹配回显
+                    crownComboBox1.SelectedIndex = 3;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
+                    f = b.Split(':')[4].Split('.')[1];
+                    g = b.Split(':')[4].Split('.')[2];
+                    // The first character of the second field is split off as a separate digit and
+                    // shown through crownComboBox6. For example, "7123456" gives ib = "7" and g =
+                    // "123456". A one-character field leaves g empty. An empty field makes
+                    // Substring(0, 1) throw.
+                    ib = g.Substring(0, 1);
+                    if (g.Length > 1)
+                    {
+                        g = g.Substring(1, g.Length - 1);
+                    }
+                    else
+                    {
+                        g = "";
+                    }
+                    h = b.Split(':')[4].Split('.')[3];
+
+                    // The split-off digit is passed separately, so the encoder receives the digit
+                    // and the rest of the field as two arguments.
+                    BitArray resssgtin96 = HBEchoUnity1.SGTIN96ToBinary(f, g, ib, h, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgtin96);
+                    RensaRelCommon.BitArray2Bytes(resssgtin96);
+                    HexStr = RensaRelCommon.BitArray2HexString(resssgtin96);
+
+                    crownTextBox4.Text = f;
+                    crownTextBox5.Text = g;
+                    crownTextBox7.Text = h;
+                    // ib is a single character, so the resulting index is 0 to 9. The combo box
+                    // needs that many items, or the setter throws.
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(ib);
+                    crownTextBox9.Text = HexStr;
+                    crownTextBox10.Text = ByteString;
+                    break;
+                case 0x31:
+                    //SSCC96数字签名渲染标签31领域为SSCC96底层参数字节匹配回显
+                    crownComboBox1.SelectedIndex = 5;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
+                    f = b.Split(':')[4].Split('.')[1];
+                    g = b.Split(':')[4].Split('.')[2];
+                    ib = g.Substring(0, 1);
+                    if (g.Length > 1)
+                    {
+                        g = g.Substring(1, g.Length - 1);
+                    }
+                    else
+                    {
+                        g = "";
+                    }
+                    // h is not parsed in this branch. The encoder receives crownTextBox7's
+                    // previous text, and the same text is written back.
+                    BitArray resssscc96 = HBEchoUnity1.SSCC96ToBinary(f, g, ib, h, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resssscc96);
+                    RensaRelCommon.BitArray2Bytes(resssscc96);
+                    HexStr = RensaRelCommon.BitArray2HexString(resssscc96);
+
+                    crownTextBox4.Text = f;
+                    crownTextBox5.Text = g;
+                    crownTextBox7.Text = h;
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(ib);
+                    crownTextBox9.Text = HexStr;
+                    crownTextBox10.Text = ByteString;
+                    break;
+                case 0x39:
+                    //SSGLN96数字签名渲染标签39领域为SGLN195底层参数字节匹配回显
+                    crownComboBox1.SelectedIndex = 15;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
+                    f = b.Split(':')[4].Split('.')[1];
+                    g = b.Split(':')[4].Split('.')[2];
+                    h = b.Split(':')[4].Split('.')[3];
+                    // This branch and the 96-bit SGLN branch read the same three fields in the
+                    // same order. They differ only in the encoder used and the scheme index.
+                    BitArray resssgln195 = HBEchoUnity1.SGLN195ToBinary(f, g, h, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgln195);
+                    RensaRelCommon.BitArray2Bytes(resssgln195);
+                    HexStr = RensaRelCommon.BitArray2HexString(resssgln195);
+
+                    crownTextBox4.Text = f;
+                    crownTextBox5.Text = g;
+                    crownTextBox7.Text = h;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = HexStr;
+                    crownTextBox10.Text = ByteString;
+                    break;
+                case 0x32:
+                    //SSGLN96数字签名渲染标签32领域为SGLN96底层参数字节匹配回显
+                    crownComboBox1.SelectedIndex = 7;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
+                    f = b.Split(':')[4].Split('.')[1];
+                    g = b.Split(':')[4].Split('.')[2];
+                    h = b.Split(':')[4].Split('.')[3];
+
+
+                    BitArray resssgln96 = HBEchoUnity1.SGLN96ToBinary(f, g, h, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgln96);
+                    RensaRelCommon.BitArray2Bytes(resssgln96);
+                    HexStr = RensaRelCommon.BitArray2HexString(resssgln96);
+
+                    crownTextBox4.Text = f;
+                    crownTextBox5.Text = g;
+                    crownTextBox7.Text = h;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = HexStr;
+                    crownTextBox10.Text = ByteString;
+                    break;
+                case 0x33:
+                    //SSGRAI96数字签名渲染标签33领域为GRAI96底层参数字节匹配回显
+                    crownComboBox1.SelectedIndex = 9;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
+                    f = b.Split(':')[4].Split('.')[1];
+                    g = b.Split(':')[4].Split('.')[2];
+                    h = b.Split(':')[4].Split('.')[3];
+
+                    BitArray resssgrai96 = HBEchoUnity1.GRAI96ToBinary(f, g, h, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgrai96);
+                    RensaRelCommon.BitArray2Bytes(resssgrai96);
+                    HexStr = RensaRelCommon.BitArray2HexString(resssgrai96);
+
+                    crownTextBox4.Text = f;
+                    crownTextBox5.Text = g;
+                    crownTextBox7.Text = h;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = HexStr;
+                    crownTextBox10.Text = ByteString;
+                    break;
+                case 0x37:
+                    //SSGRAI170数字签名渲染标签37领域为GRAI170底层参数字节匹配回显
+                    crownComboBox1.SelectedIndex = 16;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
+                    f = b.Split(':')[4].Split('.')[1];
+                    g = b.Split(':')[4].Split('.')[2];
+                    h = b.Split(':')[4].Split('.')[3];
+                    BitArray resssgrai170 = HBEchoUnity1.GRAI170ToBinary(f, g, h, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgrai170);
+                    RensaRelCommon.BitArray2Bytes(resssgrai170);
+                    HexStr = RensaRelCommon.BitArray2HexString(resssgrai170);
+
+                    crownTextBox4.Text = f;
+                    crownTextBox5.Text = g;
+                    crownTextBox7.Text = h;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = HexStr;
+                    crownTextBox10.Text = ByteString;
+                    break;
+
+                case 0x38:
+                    //SS202数字签名渲染标签38领域为GIAI202底层参数字节匹配回显
+
+                    crownComboBox1.SelectedIndex = 17;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
+                    f = b.Split(':')[4].Split('.')[1];
+                    g = b.Split(':')[4].Split('.')[2];
+                    // Only fields 0 to 2 are parsed. h keeps crownTextBox7's previous text, both
+                    // for encoding and for the field written back.
+                    BitArray resssgiai202 = HBEchoUnity1.GIAI202ToBinary(f, g, h, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgiai202);
+                    RensaRelCommon.BitArray2Bytes(resssgiai202);
+                    HexStr = RensaRelCommon.BitArray2HexString(resssgiai202);
+
+                    crownTextBox4.Text = f;
+                    crownTextBox5.Text = g;
+                    crownTextBox7.Text = h;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = HexStr;
+                    crownTextBox10.Text = ByteString;
+                    break;
+                case 0x34:
+                    //SSGIAI96数字签名渲染标签34领域为GIAI96底层参数字节匹配回显
+                    crownComboBox1.SelectedIndex = 11;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
+                    f = b.Split(':')[4].Split('.')[1];
+                    g = b.Split(':')[4].Split('.')[2];
+                    // h is handled as in the 202-bit branch and stays as crownTextBox7's previous
+                    // text.
+                    BitArray resssgiai96 = HBEchoUnity1.GIAI96ToBinary(f, g, h, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgiai96);
+                    RensaRelCommon.BitArray2Bytes(resssgiai96);
+                    HexStr = RensaRelCommon.BitArray2HexString(resssgiai96);
+
+                    crownTextBox4.Text = f;
+                    crownTextBox5.Text = g;
+                    crownTextBox7.Text = h;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = HexStr;
+                    crownTextBox10.Text = ByteString;
+                    break;
+                case 0x35:
+                    //GID96数字签名渲染标签35领域为GID96底层参数字节匹配回显
+                    crownComboBox1.SelectedIndex = 1;
+                    // GID carries no filter field, so fields 0 and 1 are read directly and the
+                    // encoder takes no filter argument. h keeps crownTextBox7's previous text.
+                    f = b.Split(':')[4].Split('.')[0];
+                    g = b.Split(':')[4].Split('.')[1];
+                    BitArray resssgid96 = HBEchoUnity1.GID96ToBinary(f, g, h);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgid96);
+                    RensaRelCommon.BitArray2Bytes(resssgid96);
+                    HexStr = RensaRelCommon.BitArray2HexString(resssgid96);
+
+                    crownTextBox4.Text = f;
+                    crownTextBox5.Text = g;
+                    crownTextBox7.Text = h;
+                    // The filter combo is reset to 0 because this scheme has none. Otherwise the
+                    // value from an earlier decode would remain visible.
+                    crownComboBox7.SelectedIndex = 0;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = HexStr;
+                    crownTextBox10.Text = ByteString;
+                    break;
+                case 0x36:
+                    //SSGTIN195x数字签名渲染标签36领域为SGTIN195底层参数字节匹配回显
+                    crownComboBox1.SelectedIndex = 14;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
+                    f = b.Split(':')[4].Split('.')[1];
+                    g = b.Split(':')[4].Split('.')[2];
+                    ib = g.Substring(0, 1);
+                    if (g.Length > 1)
+                    {
+                        g = g.Substring(1, g.Length - 1);
+                    }
+                    else
+                    {
+                        g = "";
+                    }
+
+                    h = b.Split(':')[4].Split('.')[3];
+
+                    // This branch splits off the leading digit the same way as the 96-bit SGTIN
+                    // branch and encodes through the same SGTIN96ToBinary call.
+                    BitArray resssgtin195x = HBEchoUnity1.SGTIN96ToBinary(f, g, ib, h, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgtin195x);
+                    RensaRelCommon.BitArray2Bytes(resssgtin195x);
+                    HexStr = RensaRelCommon.BitArray2HexString(resssgtin195x);
+
+                    crownTextBox4.Text = f;
+                    crownTextBox5.Text = g;
+                    crownTextBox7.Text = h;
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(ib);
+                    crownTextBox9.Text = HexStr;
+                    crownTextBox10.Text = ByteString;
+                    break;
+                case 0x3d:
+                    //SSCPI_Var数字签名渲染标签3D领域为CPI_Var底层参数字节匹配回显
+                    crownComboBox1.SelectedIndex = 34;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
+                    f = b.Split(':')[4].Split('.')[1];
+                    g = b.Split(':')[4].Split('.')[2];
+                    // ib is split off here and shown in crownComboBox6, but the encoder call below
+                    // receives only f, g and h.
+                    ib = g.Substring(0, 1);
+                    if (g.Length > 1)
+                    {
+                        g = g.Substring(1, g.Length - 1);
+                    }
+                    else
+                    {
+                        g = "";
+                    }
+
+                    h = b.Split(':')[4].Split('.')[3];
+                    // g is passed without its leading digit, because the split above has already
+                    // removed it.
+                    BitArray resssgtin_varv = HBEchoUnity1.CPI_varToBinary(f, g, h, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgtin_varv);
+                    RensaRelCommon.BitArray2Bytes(resssgtin_varv);
+                    HexStr = RensaRelCommon.BitArray2HexString(resssgtin_varv);
+                    crownTextBox4.Text = f;
+                    crownTextBox5.Text = g;
+                    crownTextBox7.Text = h;
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(ib);
+                    crownTextBox9.Text = HexStr;
+                    crownTextBox10.Text = ByteString;
+                    break;
+                case 0x3c:
+                    //SSGIN_96数字签名渲染标签3C领域为SIN96底层参数字节匹配回显
+                    crownComboBox1.SelectedIndex = 23;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
+                    f = b.Split(':')[4].Split('.')[1];
+                    g = b.Split(':')[4].Split('.')[2];
+                    ib = g.Substring(0, 1);
+                    if (g.Length > 1)
+                    {
+                        g = g.Substring(1, g.Length - 1);
+                    }
+                    else
+                    {
+                        g = "";
+                    }
+
+                    h = b.Split(':')[4].Split('.')[3];
+
+                    // The CPI-96 encoder takes the split-off digit as its own argument, like the
+                    // SGTIN and SSCC encoders.
+                    BitArray resssgtin96y = HBEchoUnity1.CPI96ToBinary(f, g, ib, h, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgtin96y);
+                    RensaRelCommon.BitArray2Bytes(resssgtin96y);
+                    HexStr = RensaRelCommon.BitArray2HexString(resssgtin96y);
+                    crownTextBox4.Text = f;
+                    crownTextBox5.Text = g;
+                    crownTextBox7.Text = h;
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(ib);
+                    crownTextBox9.Text = HexStr;
+                    crownTextBox10.Text = ByteString;
+                    break;
+                case 0x3f:
+                    //SSGCN96数字签名渲染标签3F领域为SGCN96底层参数字节匹配回显
+                    crownComboBox1.SelectedIndex = 24;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
+                    f = b.Split(':')[4].Split('.')[1];
+                    g = b.Split(':')[4].Split('.')[2];
+                    h = b.Split(':')[4].Split('.')[3];
+                    BitArray resssgcn96 = HBEchoUnity1.SGCN96ToBinary(f, g, h, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgcn96);
+                    RensaRelCommon.BitArray2Bytes(resssgcn96);
+                    HexStr = RensaRelCommon.BitArray2HexString(resssgcn96);
+
+                    crownTextBox4.Text = f;
+                    crownTextBox5.Text = g;
+                    crownTextBox7.Text = h;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = HexStr;
+                    crownTextBox10.Text = ByteString;
+                    break;
+                case 0x3b:
+                    //SSADI96数字签名渲染标签3B领域为ADI_Var底层参数字节匹配回显
+                    crownComboBox1.SelectedIndex = 40;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
+                    // The filter index is assigned twice from the same field. The second
+                    // assignment determines the value, and both assignments throw if the field is
+                    // not numeric.
+                    int ia = System.Convert.ToInt32(b.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = ia;
+                    f = b.Split(':')[4].Split('.')[1];
+                    g = b.Split(':')[4].Split('.')[2];
+                    h = b.Split(':')[4].Split('.')[3];
+                    BitArray resssgadi96 = HBEchoUnity1.ADI_varToBinary(f, g, h, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgadi96);
+                    RensaRelCommon.BitArray2Bytes(resssgadi96);
+                    HexStr = RensaRelCommon.BitArray2HexString(resssgadi96);
+
+                    crownTextBox4.Text = f;
+                    crownTextBox5.Text = g;
+                    crownTextBox7.Text = h;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = HexStr;
+                    crownTextBox10.Text = ByteString;
+                    break;
+                case 0x40:
+                    //SSITIP110数字签名渲染标签40领域为ITIP-110底层参数字节匹配回显
+                    crownComboBox1.SelectedIndex = 37;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
+                    f = b.Split(':')[4].Split('.')[1];
+                    g = b.Split(':')[4].Split('.')[2];
+                    // For this scheme h comes from field 4, and field 3 is skipped.
+                    h = b.Split(':')[4].Split('.')[4];
+                    // The literals "0", "10" and "25" are fixed encoder arguments rather than
+                    // values read from the tag. The string builders below likewise insert the
+                    // fixed text "1025" between crownTextBox5 and crownTextBox7.
+                    BitArray resPallatizero = HBEchoUnity1.ITIP110ToBinary(f, g, "0", "10", "25", h, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resPallatizero);
+                    RensaRelCommon.BitArray2Bytes(resPallatizero);
+                    HexStr = RensaRelCommon.BitArray2HexString(resPallatizero);
+
+                    crownTextBox4.Text = f;
+                    crownTextBox5.Text = g;
+                    crownTextBox7.Text = h;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = HexStr;
+                    crownTextBox10.Text = ByteString;
+                    break;
+                case 0x41:
+                    //SSITIP212数字签名渲染标签41领域为ITIP-212底层参数字节匹配回显
+                    crownComboBox1.SelectedIndex = 38;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
+                    f = b.Split(':')[4].Split('.')[1];
+                    g = b.Split(':')[4].Split('.')[2];
+                    // h again comes from field 4, as in the 110-bit branch.
+                    h = b.Split(':')[4].Split('.')[4];
+                    BitArray resPallatizerh = HBEchoUnity1.ITIP212ToBinary(f, g, "0", "10", "25", h, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resPallatizerh);
+                    RensaRelCommon.BitArray2Bytes(resPallatizerh);
+                    HexStr = RensaRelCommon.BitArray2HexString(resPallatizerh);
+
+                    crownTextBox4.Text = f;
+                    crownTextBox5.Text = g;
+                    crownTextBox7.Text = h;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = HexStr;
+                    crownTextBox10.Text = ByteString;
+
+                    break;
+
+                // These header values leave every field untouched. Both string builders below
+                // still run using whatever scheme index crownComboBox1 already holds.
+                case 0x2f:
+                    break;
+                case 0xf0:
+                    break;
+                case 0xf1:
+                    break;
+                case 0xf2:
+                    break;
+                case 0xf3:
+                    break;
+                case 0xf4:
+                    break;
+                case 0xf5:
+                    break;
+                case 0xf6:
+                    break;
+                case 0xf7:
+                    break;
+                case 0xf8:
+                    break;
+                case 0xf9:
+                    break;
+                case 0xfa:
+                    break;
+                case 0xfb:
+                    break;
+                case 0xfc:
+                    break;
+                case 0xfd:
+                    break;
+                case 0xfe:
+                    break;
+                // Any other header byte is handled the same way: no fields change, and the output
+                // is rebuilt from the current form state.
+                default:
+                    break;
+            }
+            //添加数字签名串dglink
+
+
+            string dgstr1 = "";
+
+
+
+
+            // This builds the identity string from the form fields rather than from the decoded
+            // tag. It therefore reflects the values just written above, including any fields that
+            // kept their previous text. Paired indices such as 2 and 3, 4 and 5, and 6 and 7
+            // produce the same string. Index 0 and unlisted indices leave the string empty.
+            int jj = crownComboBox1.SelectedIndex;
+            switch (jj)
+            {
+                case 0:
+                    break;
+                case 1:
+                    dgstr1 = "urn:epc:id:gid:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 2:
+                    // The crownComboBox6 digit is prefixed directly to crownTextBox5, reversing
+                    // the split made during decoding. For example, ib 7 and "123456" give
+                    // "7123456".
+                    dgstr1 = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 3:
+                    dgstr1 = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 14:
+                    dgstr1 = "urn:epc:id:sgtin-198:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 4:
+
+                    // SSCC strings have no third field, so crownTextBox7 is not used.
+                    dgstr1 = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "";
+                    break;
+                case 5:
+                    dgstr1 = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "";
+                    break;
+                case 6:
+                    dgstr1 = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 7:
+                    dgstr1 = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 15:
+                    dgstr1 = "urn:epc:id:sgln-195:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 8:
+                    dgstr1 = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 9:
+                    dgstr1 = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 16:
+                    dgstr1 = "urn:epc:id:grai-170:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 10:
+                    dgstr1 = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "";
+                    break;
+                case 11:
+                    dgstr1 = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "";
+                    break;
+                case 17:
+                    dgstr1 = "urn:epc:id:giai-202:" + crownTextBox4.Text + "." + crownTextBox5.Text + "";
+                    break;
+                case 12:
+                    // These strings use crownTextBox4 and crownTextBox7 and skip crownTextBox5.
+                    dgstr1 = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 13:
+                    dgstr1 = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 18:
+                    dgstr1 = "urn:epc:id:gdti-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 19:
+                    dgstr1 = "urn:epc:id:gdti-113:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 20:
+                    dgstr1 = "urn:epc:id:gdti-174:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 21:
+                    dgstr1 = "urn:epc:id:gsrn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "";
+                    break;
+                case 22:
+                    dgstr1 = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "";
+
+                    break;
+                case 23:
+                    dgstr1 = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 24:
+                    dgstr1 = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 25:
+                    // The helper receives crownTextBox4 and crownTextBox5 joined together. Its
+                    // return value is placed after a fixed leading "0" in the link path.
+                    string cd1 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    dgstr1 = "https://id.gs1.org/01/0" + cd1 + "/21/" + crownTextBox7.Text;
+                    break;
+                case 26:
+                    string cd2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    dgstr1 = "https://id.gs1.org/01/0" + cd2 + "/21/" + crownTextBox7.Text;
+                    break;
+
+                case 27:
+                    // No helper call is made for this one. The two fields are joined directly
+                    // after the "0".
+                    dgstr1 = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
+                    break;
+                case 28:
+                    string cd3 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    dgstr1 = "https://id.gs1.org/414/" + cd3 + "/254/" + crownTextBox7.Text;
+                    break;
+                case 29:
+
+                    string cd4 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    // The helper output and crownTextBox7 are joined with no separator between
+                    // them.
+                    dgstr1 = "https://id.gs1.org/8003/0" + cd4 + crownTextBox7.Text;
+                    break;
+                case 30:
+                    dgstr1 = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
+                    break;
+                case 31:
+                    dgstr1 = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
+                    break;
+                case 32:
+                    dgstr1 = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
+                    break;
+                case 33:
+                    string cd7 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    dgstr1 = "https://id.gs1.org/253/" + cd7 + crownTextBox7.Text;
+                    break;
+                case 34:
+                    dgstr1 = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 35:
+                    dgstr1 = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
+                    break;
+
+                case 36:
+                    string cd5 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    dgstr1 = "https://id.gs1.org/8010/" + cd5 + crownTextBox7.Text;
+                    break;
+                case 37:
+                    // Unlike the other identity strings, this one starts with the filter index.
+                    // The fixed "1025" sits between crownTextBox5 and crownTextBox7 with no dot.
+                    dgstr1 = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    break;
+                case 38:
+                    dgstr1 = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    break;
+                case 39:
+                    // This joins the filter index, both fields and the fixed "1025" into one path
+                    // segment.
+                    string cc = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
+
+                    dgstr1 = "https://id.gs1.org/8006/" + cc + "/21/" + crownTextBox7.Text;
+                    break;
+                case 40:
+                    // The filter index is included here as the first field of the identity string.
+                    dgstr1 = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+
+                default:
+                    break;
+            }
+
+            string ss2 = "";
+            // This builds the tag string from the same index and fields. Most schemes put the
+            // crownComboBox7 filter index first, while GID, usdod and the web-link cases leave it
+            // out. The web-link cases repeat the identity-string logic exactly.
+            int ii = crownComboBox1.SelectedIndex;
+            switch (ii)
+            {
+                case 0:
+                    break;
+                case 1:
+                    ss2 = "urn:epc:tag:gid-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    break;
+                case 2:
+                    // The filter comes first, followed by crownTextBox4, then the crownComboBox6
+                    // digit joined to crownTextBox5, then crownTextBox7.
+                    ss2 = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +  crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 3:
+                    ss2 = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 14:
+                    ss2 = "urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 4:
+                    ss2 = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "";
+                    break;
+                case 5:
+                    ss2 = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "";
+                    break;
+                case 6:
+                    ss2 = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 7:
+                    ss2 = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+
+                case 15:
+                    ss2 = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 8:
+                    ss2 = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 9:
+                    ss2 = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 16:
+                    ss2 = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 10:
+                    ss2 = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "";
+                    break;
+                case 11:
+                    ss2 = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "";
+                    break;
+                case 17:
+                    ss2 = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "";
+                    break;
+                case 12:
+
+                    // usdod tag strings have no filter and, like the identity form, skip
+                    // crownTextBox5.
+                    ss2 = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 13:
+                    ss2 = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 18:
+                    ss2 = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 19:
+                    ss2 = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 20:
+                    ss2 = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 21:
+                    ss2 = "urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "";
+                    break;
+                case 22:
+                    ss2 = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "";
+
+                    break;
+                case 23:
+                    ss2 = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 24:
+                    ss2 = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 25:
+                    string cd1 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    ss2 = "https://id.gs1.org/01/0" + cd1 + "/21/" + crownTextBox7.Text;
+                    break;
+                case 26:
+                    string cd2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    ss2 = "https://id.gs1.org/01/0" + cd2 + "/21/" + crownTextBox7.Text;
+                    break;
+
+                case 27:
+                    ss2 = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
+                    break;
+                case 28:
+                    string cd3 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    ss2 = "https://id.gs1.org/414/" + cd3 + "/254/" + crownTextBox7.Text;
+                    break;
+                case 29:
+                    string cd4 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    ss2 = "https://id.gs1.org/8003/0" + cd4 + crownTextBox7.Text;
+                    break;
+                case 30:
+                    ss2 = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
+                    break;
+                case 31:
+                    ss2 = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
+                    break;
+                case 32:
+                    ss2 = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
+                    break;
+                case 33:
+                    string cd7 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    ss2 = "https://id.gs1.org/253/" + cd7 + crownTextBox7.Text;
+                    break;
+                case 34:
+                    ss2 = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+                case 35:
+                    ss2 = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
+                    break;
+
+                case 36:
+                    string cd5 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    ss2 = "https://id.gs1.org/8010/" + cd5 + crownTextBox7.Text;
+                    break;
+                case 37:
+                    ss2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text + "";
+                    break;
+                case 38:
+                    ss2 = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text + "";
+                    break;
+                case 39:
+                    string cc = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
+                    ss2 = "https://id.gs1.org/8006/" + cc + "/21/" + crownTextBox7.Text;
+                    break;
+                case 40:
+                    ss2 = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    break;
+
+                default:
+                    break;
+            }
+
+            // The identity string goes on the first line and the tag string on the second. If the
+            // scheme index is 0 or not handled, both are empty and only a line break is shown.
+            crownTextBox3.Text = dgstr1 + Environment.NewLine + ss2;
+        }
+    }
+}

@@ -1,0 +1,878 @@
+using MaterialSkin.Controls;
+using ReaLTaiizor.Forms;
+using System;
+using System.Collections;
+using System.Net.Http;
+using System.Web;
+using System.Windows.Forms;
+using System.IO.Ports;
+using BraraTra.melteRia;
+using Barcoder.Qr;
+using BarCode.Printer;
+using BarCode.codeConvert;
+using Newtonsoft.Json.Linq;
+using Newtonsoft.Json;
+using BarCode.Printer.PrintPrismGUIInsideClass;
+using BarCode.drivers.RensaRelRFIDrivers;
+
+namespace BarCode
+{
+    public partial class RfidControlCPIPlus : LostForm
+    {
+        /// <summary>
+        /// Decodes one tag's hex product code and fills the form from it. The first byte picks the
+        /// scheme. The decoder's tag URI text supplies the parts, which are re-encoded to produce
+        /// the hex and binary shown. The identity and tag URIs are then built from the form fields
+        /// rather than from the decoded text, so a field left untouched by the switch still ends up
+        /// in the URIs.
+        /// </summary>
+        void DeCoding(string epc)
+        {
+            drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding h = new drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+            byte[] rfid = HexString2Bytes(epc);
+            // The tag URI is expected to have at least five colon-separated parts, with the body
+            // in part [4]. Every branch below indexes that body by '.', so a decoder result with
+            // fewer parts or dots throws IndexOutOfRangeException before any field is written.
+            string tagstyle = h.DeCoding2TagFormat(rfid);
+
+            drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding he = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+            string getbinary = "";
+            string gethex = "";
+            // The form's current texts are read first. This matters for the schemes whose branch
+            // never reassigns spieldat (sscc, gsrn, gsrnp, giai, gid): their encoder calls and
+            // crownTextBox7 receive whatever serial text was already on the form.
+            string eparade = crownTextBox4.Text;
+            string eparade2 = crownTextBox5.Text;
+            string spieldat =  crownTextBox7.Text;
+            // Heder starts as the current index text. It is only replaced in the branches that
+            // split a digit off the middle field.
+            string Heder = crownComboBox6.SelectedIndex.ToString();
+
+            // rfid[0] is the header byte that selects the scheme. An empty hex string gives an
+            // empty array, and this line throws. A header with no case below, or one of the empty
+            // cases, leaves every field as it was, and the URIs are rebuilt from those old values.
+            byte eader = rfid[0]; 
+            
+            switch (eader)
+            {
+                case 0x3E://dd 'gdti-174
+                    
+                    // crownComboBox1's index is the key for both URI switches at the end, so each
+                    // header's index here must match the case numbers used there. Changing the
+                    // item order of that combo box breaks both mappings.
+                    crownComboBox1.SelectedIndex = 20;
+                    // The first dotted part of the body is the filter value. It is used both as
+                    // the combo box index and, cast, as the encoder's filter enum, so the combo
+                    // box items must stay in the same order as the enum values. An index beyond
+                    // the item count throws ArgumentOutOfRangeException.
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
+
+                    eparade = tagstyle.Split(':')[4].Split('.')[1];
+                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray gdti174 = he.GDTI174ToBinary(eparade, eparade2, spieldat, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    getbinary = gdti174.BitArray2BinaryString();
+                    byte[] bytes1 = gdti174.BitArray2Bytes();
+                    gethex = gdti174.BitArray2HexString();
+
+                    // The scheme index is set a second time after encoding. This keeps the final
+                    // selection at 20 even if a SelectedIndexChanged handler changed it while the
+                    // filter was being set. The same line then writes back the parsed parts and
+                    // the re-encoded forms.
+                    crownComboBox1.SelectedIndex = 20; crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+
+                    break;
+                case 0x3A://dd 'gdti-113
+                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
+
+                    eparade = tagstyle.Split(':')[4].Split('.')[1];
+                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray gdti113 = he.GDTI113ToBinary(eparade, eparade2, spieldat, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    getbinary = gdti113.BitArray2BinaryString();
+                    byte[] bytes2 = gdti113.BitArray2Bytes();
+                    gethex = gdti113.BitArray2HexString();
+
+                    crownComboBox1.SelectedIndex = 19; crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+
+
+                    break;
+                case 0x2C://dd 'gdti-96
+                    crownComboBox1.SelectedIndex = 18;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
+
+                    eparade = tagstyle.Split(':')[4].Split('.')[1];
+                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray gdti96 = he.GDTI96ToBinary(eparade, eparade2, spieldat, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    getbinary = gdti96.BitArray2BinaryString();
+                    byte[] bytes = gdti96.BitArray2Bytes();
+                    gethex = gdti96.BitArray2HexString();
+
+                    crownComboBox1.SelectedIndex = 18; crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+
+                    break;
+                case 0x2D://dd 'gsrn-96                    
+                    crownComboBox1.SelectedIndex = 21;
+                                       
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
+                    eparade = tagstyle.Split(':')[4].Split('.')[1];
+                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+                    // Only the filter, company prefix and one further part are taken here. The
+                    // serial argument is the value read from crownTextBox7 at entry.
+                    System.Collections.BitArray gsrn96 = he.GSRNPToBinary(eparade, eparade2, spieldat, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    getbinary = gsrn96.BitArray2BinaryString();
+                    byte[] bytes3 = gsrn96.BitArray2Bytes();
+                    gethex = gsrn96.BitArray2HexString();
+
+                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+
+                    break;
+                case 0x2E://dd 'gsrnp-96                    
+                    crownComboBox1.SelectedIndex = 22;
+                                       
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
+                    eparade = tagstyle.Split(':')[4].Split('.')[1];
+                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+                    System.Collections.BitArray gsrnp96 = he.GSRNPToBinary(eparade, eparade2, spieldat, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    getbinary = gsrnp96.BitArray2BinaryString();
+                    byte[] bytes4 = gsrnp96.BitArray2Bytes();
+                    gethex = gsrnp96.BitArray2HexString();
+
+                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+
+                    break;
+                case 0x30://dd 'sgtin-96
+                    crownComboBox1.SelectedIndex = 3;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
+                    
+                    eparade = tagstyle.Split(':')[4].Split('.')[1];
+                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+
+
+
+                    // The digit split off the front of the middle field is shown in crownComboBox6
+                    // and passed to the encoder on its own. For a body "3.0614141.812345.6789",
+                    // Heder becomes "8" and eparade2 becomes "12345". Convert.ToInt32(Heder) later
+                    // uses that digit as a list index, so it must be a digit that the combo box
+                    // has an entry for.
+                    Heder = eparade2.Substring(0, 1);
+                    // A one-character middle field leaves nothing after the split digit. The else
+                    // branch then sets an empty string, because Substring(1, 0) would also return
+                    // empty, but this keeps the intent explicit.
+                    if (eparade2.Length > 1)
+                    {
+                        eparade2 = eparade2.Substring(1, eparade2.Length - 1);
+                    }
+                    else
+                    {
+                        eparade2 = "";
+                    }
+                    // The serial is the fourth dotted part. It must be read after Heder is split,
+                    // since the split only touches eparade2.
+                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray sgtin96 = he.SGTIN96ToBinary(eparade, eparade2, Heder, spieldat, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    getbinary = sgtin96.BitArray2BinaryString();
+                    byte[] bytes5 = sgtin96.BitArray2Bytes();
+                    gethex = sgtin96.BitArray2HexString();
+                    // Heder goes back into crownComboBox6 as an index. A non-digit first character
+                    // makes Convert.ToInt32 throw FormatException after the text boxes are already
+                    // filled.
+                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = Convert.ToInt32(Heder); crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+
+                    break;
+                case 0x31://dd 'sscc-96
+                    crownComboBox1.SelectedIndex = 5;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
+                    
+                    eparade = tagstyle.Split(':')[4].Split('.')[1];
+                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+                    Heder = eparade2.Substring(0, 1);
+                    if (eparade2.Length > 1)
+                    {
+                        eparade2 = eparade2.Substring(1, eparade2.Length - 1);
+                    }
+                    else
+                    {
+                        eparade2 = "";
+                    }
+
+                    // No serial is parsed for this scheme, so spieldat still holds the form's
+                    // earlier text when it reaches the encoder.
+                    System.Collections.BitArray sggtin96 = he.SSCC96ToBinary(eparade, eparade2, Heder, spieldat, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    getbinary = sggtin96.BitArray2BinaryString();
+                    byte[] bytes7 = sggtin96.BitArray2Bytes();
+                    gethex = sggtin96.BitArray2HexString();
+                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = Convert.ToInt32(Heder); crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+
+                    break;
+                case 0x39://dd 'sgln-195
+                    crownComboBox1.SelectedIndex = 15;
+                    
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
+
+                    eparade = tagstyle.Split(':')[4].Split('.')[1];
+                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray sgln195 = he.SGLN195ToBinary(eparade, eparade2, spieldat, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    getbinary = sgln195.BitArray2BinaryString();
+                    byte[] bytes8 = sgln195.BitArray2Bytes();
+                    gethex = sgln195.BitArray2HexString();
+
+                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+
+                    break;
+                case 0x32://dd 'sgln-96
+                    crownComboBox1.SelectedIndex =7;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
+
+                    eparade = tagstyle.Split(':')[4].Split('.')[1];
+                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray sgln96 = he.SGLN96ToBinary(eparade, eparade2, spieldat, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    getbinary = sgln96.BitArray2BinaryString();
+                    byte[] bytes9 = sgln96.BitArray2Bytes();
+                    gethex = sgln96.BitArray2HexString();
+
+                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+
+                    break;
+                case 0x33://dd 'grai-96
+                    crownComboBox1.SelectedIndex = 9;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
+
+                    eparade = tagstyle.Split(':')[4].Split('.')[1];
+                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray grai96 = he.GRAI96ToBinary(eparade, eparade2, spieldat, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    getbinary = grai96.BitArray2BinaryString();
+                    byte[] bytesi = grai96.BitArray2Bytes();
+                    gethex = grai96.BitArray2HexString();
+
+                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+
+                    break;
+                case 0x37://dd 'grai-170
+                    crownComboBox1.SelectedIndex = 16;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
+
+                    eparade = tagstyle.Split(':')[4].Split('.')[1];
+                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray grai170 = he.GRAI170ToBinary(eparade, eparade2, spieldat, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    getbinary = grai170.BitArray2BinaryString();
+                    byte[] bytesj = grai170.BitArray2Bytes();
+                    gethex = grai170.BitArray2HexString();
+
+                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+
+                    break;
+                case 0x38://dd 'giai-202
+                    crownComboBox1.SelectedIndex = 17;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
+
+                    eparade = tagstyle.Split(':')[4].Split('.')[1];
+                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+                    System.Collections.BitArray giai202 = he.GIAI202ToBinary(eparade, eparade2, spieldat, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    getbinary = giai202.BitArray2BinaryString();
+                    byte[] bytesz = giai202.BitArray2Bytes();
+                    gethex = giai202.BitArray2HexString();
+
+                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+
+                    break;
+                case 0x34://dd 'giai-96
+                    crownComboBox1.SelectedIndex = 11;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
+
+                    eparade = tagstyle.Split(':')[4].Split('.')[1];
+                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+                    System.Collections.BitArray giai96 = he.GIAI96ToBinary(eparade, eparade2, spieldat, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    getbinary = giai96.BitArray2BinaryString();
+                    byte[] bytesX = giai96.BitArray2Bytes();
+                    gethex = giai96.BitArray2HexString();
+
+                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+
+                    break;
+                case 0x35://dd 'gid-96
+                    crownComboBox1.SelectedIndex = 1;
+                    
+                    // This scheme has no filter part, so the body starts directly with its first
+                    // field at index 0. The filter box is reset to 0 below instead of being read.
+                    eparade = tagstyle.Split(':')[4].Split('.')[0];
+                    eparade2 = tagstyle.Split(':')[4].Split('.')[1];
+                    System.Collections.BitArray gid96 = he.GID96ToBinary(eparade, eparade2, spieldat);
+                    getbinary = gid96.BitArray2BinaryString();
+                    byte[] bytesig = gid96.BitArray2Bytes();
+                    gethex = gid96.BitArray2HexString();
+
+                    // The filter and indicator boxes are forced to 0. This stops values left from
+                    // a previous tag from appearing in the URIs built below.
+                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox7.SelectedIndex = 0; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+
+                    break;
+                case 0x36://dd 'sgtin-198
+                    crownComboBox1.SelectedIndex = 14;
+                    
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
+
+                    eparade = tagstyle.Split(':')[4].Split('.')[1];
+                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+                    Heder = eparade2.Substring(0, 1);
+                    if (eparade2.Length > 1)
+                    {
+                        eparade2 = eparade2.Substring(1, eparade2.Length - 1);
+                    }
+                    else
+                    {
+                        eparade2 = "";
+                    }
+
+                    spieldat = tagstyle.Split(':')[4].Split('.')[2];
+                    System.Collections.BitArray sgtin198 = he.SGTIN96ToBinary(eparade, eparade2, Heder, spieldat, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    getbinary = sgtin198.BitArray2BinaryString();
+                    byte[] bytesie = sgtin198.BitArray2Bytes();
+                    gethex = sgtin198.BitArray2HexString();
+                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = Convert.ToInt32(Heder); crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+
+                    break;
+                case 0x3D://dd 'cpi_var
+                    
+                    crownComboBox1.SelectedIndex = 34;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
+
+                    eparade = tagstyle.Split(':')[4].Split('.')[1];
+                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+
+                    Heder = eparade2.Substring(0, 1);
+                    if (eparade2.Length > 1)
+                    {
+                        eparade2 = eparade2.Substring(1, eparade2.Length - 1);
+                    }
+                    else
+                    {
+                        eparade2 = "";
+                    }
+                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
+                    // The split digit is shown in crownComboBox6 but is not passed to this
+                    // encoder, unlike the cpi-96 call further down.
+                    System.Collections.BitArray cpi_var = he.CPI_varToBinary(eparade, eparade2, spieldat, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    getbinary = cpi_var.BitArray2BinaryString();
+                    byte[] bytescps = cpi_var.BitArray2Bytes();
+                    gethex = cpi_var.BitArray2HexString();
+                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = Convert.ToInt32(Heder); crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+
+                    break;
+                case 0x3C://dd 'cpi_96
+                    crownComboBox1.SelectedIndex = 23;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
+
+                    eparade = tagstyle.Split(':')[4].Split('.')[1];
+                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+
+                    Heder = eparade2.Substring(0, 1);
+                    if (eparade2.Length > 1)
+                    {
+                        eparade2 = eparade2.Substring(1, eparade2.Length - 1);
+                    }
+                    else
+                    {
+                        eparade2 = "";
+                    }
+                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray cpi96 = he.CPI96ToBinary(eparade, eparade2, Heder, spieldat, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    getbinary = cpi96.BitArray2BinaryString();
+                    byte[] bytescpi = cpi96.BitArray2Bytes();
+                    gethex = cpi96.BitArray2HexString();
+                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = Convert.ToInt32(Heder); crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+
+                    break;
+                case 0x3F://dd 'sgcn-96
+                    crownComboBox1.SelectedIndex = 24;
+                    
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
+
+                    eparade = tagstyle.Split(':')[4].Split('.')[1];
+                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray sgcn96 = he.SGCN96ToBinary(eparade, eparade2, spieldat, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    getbinary = sgcn96.BitArray2BinaryString();
+                    byte[] bytesSS = sgcn96.BitArray2Bytes();
+                    gethex = sgcn96.BitArray2HexString();
+
+                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+
+                    break;
+                case 0x3B://dd 'adi
+                    crownComboBox1.SelectedIndex = 40;
+                                       
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
+
+                    eparade = tagstyle.Split(':')[4].Split('.')[1];
+                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray adi_var = he.ADI_varToBinary(eparade, eparade2, spieldat, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    getbinary = adi_var.BitArray2BinaryString();
+                    byte[] bytescq = adi_var.BitArray2Bytes();
+                    gethex = adi_var.BitArray2HexString();
+
+                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+
+                    break;
+                case 0x40://dd 'itip_-110
+                    crownComboBox1.SelectedIndex = 37;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
+
+                    eparade = tagstyle.Split(':')[4].Split('.')[1];
+                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+
+                    // The serial here is the fifth dotted part, index [4], so the body must have
+                    // at least five parts. The part at index [3] is not read. The fixed "0", "10"
+                    // and "25" arguments are passed unchanged to the encoder.
+                    spieldat = tagstyle.Split(':')[4].Split('.')[4];
+                    // The encoder output fills the hex and binary fields. The fixed values also
+                    // appear as the literal "1025" in the URIs built for this scheme.
+                    System.Collections.BitArray itip110 = he.ITIP110ToBinary(eparade, eparade2, "0", "10", "25", spieldat, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+
+                    getbinary = itip110.BitArray2BinaryString();
+                    byte[] bytescw = itip110.BitArray2Bytes();
+                    gethex = itip110.BitArray2HexString();
+                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+
+                    break;
+                case 0x41://dd 'itip_-212
+                    crownComboBox1.SelectedIndex = 38;
+                    
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
+
+                    eparade = tagstyle.Split(':')[4].Split('.')[1];
+                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+                    // Same layout as the scheme above: filter, two fields, then the serial at
+                    // index [4].
+                    spieldat = tagstyle.Split(':')[4].Split('.')[4];
+                    System.Collections.BitArray itip212 = he.ITIP212ToBinary(eparade, eparade2, "0", "10", "25", spieldat, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+
+                    getbinary = itip212.BitArray2BinaryString();
+                    byte[] bytessw = itip212.BitArray2Bytes();
+                    gethex = itip212.BitArray2HexString();
+                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+
+                    break;
+                // These headers are recognised but do nothing. The form keeps its previous
+                // contents, and the URIs below are rebuilt from them.
+                case 0x2F:
+                    break;
+                case 0xF0:
+                    break;
+                case 0xF1:
+                    break;
+                case 0xF2:
+                    break;
+                case 0xF3:
+                    break;
+                case 0xF4:
+                    break;
+                case 0xF5:
+                    break;
+                case 0xF6:
+                    break;
+                case 0xF7:
+                    break;
+                case 0xF8:
+                    break;
+                case 0xF9:
+                    break;
+                case 0xFA:
+                    break;
+                case 0xFB:
+                    break;
+                case 0xFC:
+                    break;
+                case 0xFD:
+                    break;
+                case 0xFE:
+                    break;
+            }
+
+            // Both strings start empty. A scheme index with no case, including 0, leaves them
+            // empty, and the output box then shows only a line break.
+            string GS1UrlCode = "";
+            string OnsUrlCode = "";
+            // The identity string is chosen by the scheme index, not by the header byte. It
+            // therefore reflects whatever scheme is selected at this point, including one chosen
+            // by hand when the header matched no case.
+            switch (crownComboBox1.SelectedIndex)
+            {
+                case 1:
+                    GS1UrlCode = "urn:epc:id:gid:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    
+                    break;
+                case 2:
+                    // The indicator digit from crownComboBox6 is placed back in front of the
+                    // middle field. This rebuilds the full middle part that was split apart above,
+                    // for example "8" + "12345".
+                    GS1UrlCode = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    
+                    break;
+                case 3:
+                    GS1UrlCode = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    
+                    break;
+                case 14:
+                    GS1UrlCode = "urn:epc:id:sgtin-198:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    
+
+                    break;
+                case 4:
+                    // This identity has no serial part, so only prefix and the rejoined middle
+                    // field are used.
+                    GS1UrlCode = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
+                    
+                    
+                    break;
+                case 5:
+                    GS1UrlCode = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
+                    
+                    break;
+                case 6:
+                    GS1UrlCode = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    
+                    break;
+                case 7:
+                    GS1UrlCode = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "."  + crownTextBox7.Text;
+
+                    break;
+                case 15:
+                    GS1UrlCode = "urn:epc:id:sgln-195:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+
+                    break;
+                case 8:
+                    GS1UrlCode = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    
+                    break;
+                case 9:
+                    GS1UrlCode = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+
+                    break;
+                case 16:
+                    GS1UrlCode = "urn:epc:id:grai-170:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+
+                    break;
+                case 10:
+                    GS1UrlCode = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    
+                    break;
+                case 11:
+                    GS1UrlCode = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    
+                    break;
+                case 17:
+                    GS1UrlCode = "urn:epc:id:giai-202:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    
+                    break;
+                case 12:
+                    GS1UrlCode = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    
+                    break;
+                case 13:
+                    GS1UrlCode = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    
+                    break;
+                case 18:
+                    GS1UrlCode = "urn:epc:id:gdti-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    
+                    break;
+                case 19:
+                    GS1UrlCode = "urn:epc:id:gdti-113:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    
+                    break;
+                case 20:
+                    GS1UrlCode = "urn:epc:id:gdti-174:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    
+                    break;
+                case 21:
+                    GS1UrlCode = "urn:epc:id:gsrn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    
+                    break;
+                case 22:
+                    GS1UrlCode = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    
+                    break;
+                case 23:
+                    GS1UrlCode = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+
+                    break;
+                case 24:
+                    GS1UrlCode = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+
+                    break;
+                case 25:
+                    // EAN13_CRC_TEST receives the prefix and middle field joined together, and its
+                    // result is put after a fixed leading "0" in the link.
+                    string num = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    GS1UrlCode = "https://id.gs1.org/01/0" + num + "/21/" + crownTextBox7.Text;
+
+                    break;
+                case 26:
+                    string num1 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    GS1UrlCode = "https://id.gs1.org/01/0" + num1 + "/21/" + crownTextBox7.Text;
+
+
+                    break;
+                case 27:
+                    // This link joins the fields directly after the "0" with no check-digit call.
+                    // It relies on the field texts already having the required length.
+                    GS1UrlCode = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text+"";
+
+                    break;
+                case 28:
+                    string num2 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    GS1UrlCode = "https://id.gs1.org/414/" + num2 + "/254/" + crownTextBox7.Text;
+                    break;
+                case 29:
+                    string num3 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    // No separator is placed between the checked number and the serial, so the two
+                    // are concatenated into one path segment.
+                    GS1UrlCode = "https://id.gs1.org/8003/0" + num3+ crownTextBox7.Text;
+
+                    break;
+                case 30:
+                    GS1UrlCode = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
+
+                    break;
+                case 31:
+                    GS1UrlCode = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
+                    break;
+                case 32:
+                    GS1UrlCode = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
+
+                    break;
+                case 33:
+                    string num4 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    GS1UrlCode = "https://id.gs1.org/253/" + num4 + crownTextBox7.Text;
+
+                    break;
+                case 34:
+                    GS1UrlCode = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+
+                    break;
+                case 35:
+                    // The two fields form the first segment and the serial follows under a second
+                    // key in the same link.
+                    GS1UrlCode = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text+ "/8011/"+ crownTextBox7.Text;
+
+                    break;
+                case 36:
+                    string num5 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    GS1UrlCode = "https://id.gs1.org/8010/" + num5 + crownTextBox7.Text;
+
+                    break;
+                case 37:
+                    // The filter index is placed first, and the literal "1025" sits between the
+                    // middle field and the serial with no separator.
+                    GS1UrlCode = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+
+                    break;
+                case 38:
+                    GS1UrlCode = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+
+                    break;
+                case 39:
+                    // The filter index, both fields and "1025" are joined into one number for the
+                    // link path.
+                    string num6 = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
+                    GS1UrlCode = "https://id.gs1.org/8006/" + num6 + "/21/" + crownTextBox7.Text;
+
+                    break;
+                case 40:
+                    // The filter index is placed in front of the fields in this identity string.
+                    GS1UrlCode = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+
+                    break;
+                case 0: break;
+            }
+            // The tag string uses the same scheme index. For the tag forms, the filter index is
+            // usually placed right after the scheme name. The usdod cases and the plain links have
+            // no filter part.
+            switch (crownComboBox1.SelectedIndex)
+            {
+                case 1:
+                    OnsUrlCode = "urn:epc:tag:gid-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    
+                    break;
+                case 2:
+                    // Filter, prefix, then the indicator digit rejoined with the middle field,
+                    // then the serial. For example, filter 3, prefix 0614141, middle 812345 and
+                    // serial 6789 give ":3.0614141.812345.6789".
+                    OnsUrlCode = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+
+                    break;
+                case 3:
+                    OnsUrlCode = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+
+                    break;
+                case 14:
+                    OnsUrlCode = "urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+
+                    break;
+                case 4:
+                    OnsUrlCode = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
+
+                    break;
+                case 5:
+                    OnsUrlCode = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
+
+                    break;
+                case 6:
+                    OnsUrlCode = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+
+                    break;
+                case 7:
+                    OnsUrlCode = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                   
+                    break;
+                case 15:
+                    OnsUrlCode = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+
+                    break;
+                case 8:
+                    OnsUrlCode = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    
+                    break;
+                case 9:
+                    OnsUrlCode = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+
+                    break;
+                case 16:
+                    OnsUrlCode = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    
+                    break;
+                case 10:
+                    OnsUrlCode = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    
+                    break;
+                case 11:
+                    OnsUrlCode = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    
+                    break;
+                case 17:
+                    OnsUrlCode = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    
+                    break;
+                case 12:
+                    OnsUrlCode = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    
+                    break;
+                case 13:
+                    OnsUrlCode = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    
+                    break;
+                case 18:
+                    OnsUrlCode = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    
+                    break;
+                case 19:
+                    OnsUrlCode = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    
+                    break;
+                case 20:
+                    OnsUrlCode = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    
+                    break;
+                case 21:
+                    OnsUrlCode = "urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    
+                    break;
+                case 22:
+                    OnsUrlCode = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    
+                    break;
+                case 23:
+                    OnsUrlCode = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+
+                    break;
+                case 24:
+                    OnsUrlCode = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+
+                    break;
+                case 25:
+                    string num7 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    OnsUrlCode = "https://id.gs1.org/01/0" + num7 + "/21/" + crownTextBox7.Text;
+
+                    break;
+                case 26:
+                    string num8 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    OnsUrlCode = "https://id.gs1.org/01/0" + num8 + "/21/" + crownTextBox7.Text;
+
+                    break;
+                case 27:
+                    OnsUrlCode = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
+                    
+                    break;
+                case 28:
+                    string num9 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    OnsUrlCode = "https://id.gs1.org/414/" + num9 + "/254/" + crownTextBox7.Text;
+                    break;
+                case 29:
+                    string num10 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    OnsUrlCode = "https://id.gs1.org/8003/0" + num10 + crownTextBox7.Text;
+
+                    break;
+                case 30:
+                    OnsUrlCode = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
+
+                    break;
+                case 31:
+                    OnsUrlCode = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
+                    break;
+                case 32:
+                    OnsUrlCode = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
+
+                    break;
+                case 33:
+                    string num11 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    OnsUrlCode = "https://id.gs1.org/253/" + num11 + crownTextBox7.Text;
+
+                    break;
+                case 34:
+                    OnsUrlCode = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+
+                    break;
+                case 35:
+                    OnsUrlCode = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
+
+                    break;
+                case 36:
+                    string num12 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    OnsUrlCode = "https://id.gs1.org/8010/" + num12 + crownTextBox7.Text;
+
+                    break;
+                case 37:
+                    // The filter index text appears twice here, once before each of the first two
+                    // dots.
+                    OnsUrlCode = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+
+                    break;
+                case 38:
+                    OnsUrlCode = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+
+                    break;
+                case 39:
+                    string num13 = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
+                    OnsUrlCode = "https://id.gs1.org/8006/" + num13 + "/21/" + crownTextBox7.Text;
+
+                    break;
+                case 40:
+                    OnsUrlCode = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+
+                    break;
+                case 0: break;
+            }
+            // Both strings go on separate lines of one box. An empty result still leaves its line,
+            // so the second string always starts on line two.
+            this.crownTextBox3.Text = GS1UrlCode + Environment.NewLine + OnsUrlCode;
+        }
+    }
+}

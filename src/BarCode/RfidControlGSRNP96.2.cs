@@ -1,0 +1,821 @@
+using BarCode.drivers.RensaRelG1DigitalLinkDrivers;
+using BarCode.drivers.RensaRelRFIDrivers;
+using MaterialSkin;
+using Newtonsoft.Json.Linq;
+using PrintServiceProessorProject.model;
+using PrintServiceProessorProject.tools;
+using ReaLTaiizor.Child.Crown;
+using ReaLTaiizor.Forms;
+using System;
+using System.Speech.Synthesis;
+using System.Windows.Forms;
+using ZXing;
+using static System.Net.Mime.MediaTypeNames;
+
+namespace BarCode
+{
+    public partial class RfidControlGSRNP96 : LostForm
+    {
+        /// <summary>
+        /// Button handler: checks the combined prefix and reference, charges one use to the
+        /// account, then fills crownTextBox3 with the identity and tag URIs and
+        /// crownTextBox9/crownTextBox10 with the hex and binary EPC for the scheme picked in
+        /// crownComboBox1.
+        /// </summary>
+        private void crownButton3_Click(object sender, EventArgs e)
+        {
+            #region 二次编码检验是否符合GS1规范
+
+            // Prefix plus reference must be exactly 17 digits together, so any split between the
+            // two boxes passes as long as the total is 17. Example: a 7-digit prefix needs a
+            // 10-digit reference; 7+9 or 7+11 is rejected here.
+            if (!RensaRelGS1DigitalLinkComm.IsAllDigits(crownTextBox4.Text + crownTextBox5.Text) || (crownTextBox4.Text + crownTextBox5.Text).Length != 17)
+            {
+                // Nothing has been charged yet at this point, so a rejected input costs the user
+                // no use.
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、Service Reference是否符合GS1规范");
+                return;
+            }
+
+            #endregion
+
+            #region 消费用户
+
+            // The charge happens before any encoding, so a later failure in the encoding try block
+            // still leaves the use consumed.
+            try
+            {
+                // crownTextBox3 is passed as the account argument here, and the same box is
+                // overwritten with the generated URIs further down, so a second click sends
+                // whatever the URIs left in it.
+                bool islogin = BraraTra.melteRia.Account.consume(crownTextBox3.Text, 1);
+                // Only a true result lets encoding go on; false means no use was available and the
+                // pay dialog is shown instead.
+                if (islogin)
+                {
+                    // Called only after a successful charge, before any URI is built.
+                    cumsumequeue();
+                }
+                else
+                {
+                    MessageBox.Show("您好，RensaRelLabelView软件试用已结束，如果软件对您的业务有帮助，请联系官方客服，获得更多服务支持 TEL:12300000000 ！！");
+                    // ShowDialog blocks until the pay form closes, and the handler then returns
+                    // without encoding, so the user has to click again afterwards.
+                    WX payFRM = new WX();
+                    payFRM.ShowDialog();
+                    return;
+                }
+            }
+            catch
+            {
+                // Any exception from the charge or from cumsumequeue lands here, so a local error
+                // in cumsumequeue also reads as a server connection failure and stops the
+                // encoding.
+                MessageBox.Show("服务器连接失败...");
+                return;
+            }
+
+
+            #endregion
+
+            // Any exception from here on, from string building or from the binary encoders, is
+            // caught once at the bottom and shown as a generic input error; the text boxes may
+            // then be partly filled.
+            try
+            {
+                #region URI
+                // Both strings start empty so that a scheme with no case, or SGTIN_75_URI, leaves
+                // blank lines in the output rather than stale text.
+                string resultURI = "";
+                string resultMID = "";
+                // The SelectedIndex of crownComboBox1 is compared with EncodingScheme values, so
+                // the combo items must stay in the same order as that enum.
+                switch (crownComboBox1.SelectedIndex)
+                {
+                    // SGTIN_75_URI produces no identity URI and, with no case in the binary
+                    // switch, no EPC either.
+                    case (int)EncodingScheme.SGTIN_75_URI:
+                        break;
+                    case (int)EncodingScheme.GID_URI:
+                        resultURI = "urn:epc:id:gid:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.SGTIN_96_URI:
+                        // crownComboBox6.SelectedIndex is put directly in front of the reference
+                        // with no separator, so it acts as a single leading digit. Example: index
+                        // 3 and reference "123456" give "3123456".
+                        resultURI = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    // The QTY variant builds exactly the same identity URI as plain SGTIN-96.
+                    case (int)EncodingScheme.SGTIN_96_QTY_URI:
+                        resultURI = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.SGTIN_198_URI:
+                        resultURI = "urn:epc:id:sgtin-198:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.SSCC_64_URI:
+                        // The SSCC cases write an sscc-96 URI while the enum name says 64; both
+                        // SSCC variants give the same text.
+                        resultURI = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
+                        break;
+                    case (int)EncodingScheme.SSCC_64_ZERO_SUPPRESS_URI:
+                        resultURI = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
+                        break;
+                    case (int)EncodingScheme.SGLN_96_URI:
+                        resultURI = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.SGLN_96_ZERO_SUPPRESS_URI:
+                        resultURI = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.SGLN_195_URI:
+                        resultURI = "urn:epc:id:sgln-195:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.GRAI_96_URI:
+                        resultURI = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.GRAI_96_ZERO_SUPPRESS_URI:
+                        resultURI = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.GRAI_170_URI:
+                        resultURI = "urn:epc:id:grai-170:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.GIAI_96_URI:
+                        resultURI = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        break;
+                    case (int)EncodingScheme.GIAI_96_ZERO_SUPPRESS_URI:
+                        resultURI = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        break;
+                    case (int)EncodingScheme.GIAI_202_URI:
+                        resultURI = "urn:epc:id:giai-202:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        break;
+                    case (int)EncodingScheme.USDOD_64_URI:
+                        // USDOD uses prefix and serial (crownTextBox7) only; the reference box is
+                        // not part of the URI.
+                        resultURI = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.USDOD_64_ZERO_SUPPRESS_URI:
+                        resultURI = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.GDTI_96_URI:
+                        resultURI = "urn:epc:id:gdti-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.GDTI_113_URI:
+                        resultURI = "urn:epc:id:gdti-113:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.GDTI_174_URI:
+                        resultURI = "urn:epc:id:gdti-174:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.GSRN_96_URI:
+                        resultURI = "urn:epc:id:gsrn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        break;
+                    case (int)EncodingScheme.GSRNP_96_URI:
+                        resultURI = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        break;
+                    case (int)EncodingScheme.CPI_96_URI:
+                        resultURI = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.SGCN_96_URI:
+                        resultURI = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_GTIN_URI:
+
+                        // EAN13_CRC_TEST gets the 17-digit prefix plus reference; the Digital Link
+                        // cases below use its result directly as the GTIN/GLN part of the web
+                        // address.
+                        string gtinareweb = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        // The "0" between /01/ and the computed value is a fixed padding digit, so
+                        // the path length depends entirely on what EAN13_CRC_TEST returns.
+                        resultURI = "https://id.gs1.org/01/0" + gtinareweb + "/21/" + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_GTIN_GSN_URI:
+                        string gtinareweb2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        resultURI = "https://id.gs1.org/01/0" + gtinareweb2 + "/21/" + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_SSCC_URI:
+                        // SSCC web links add a fixed leading "0" and no check digit is computed
+                        // here.
+                        resultURI = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_GLN_URI:
+                        string gtinareadweb = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        resultURI = "https://id.gs1.org/414/" + gtinareadweb + "/254/" + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_GLNX_URI:
+                        string gtinareadeh = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        // For GLN extension (8003) the serial is appended straight after the
+                        // computed value with no separator.
+                        resultURI = "https://id.gs1.org/8003/0" + gtinareadeh + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_GRAI_URI:
+                        // GRAI, GSRN and GSRNP web links use the raw 17 digits with no check digit
+                        // computed in this method.
+                        resultURI = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_GSRN_URI:
+                        resultURI = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_SSRP_URI:
+                        resultURI = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_GDTI_URI:
+                        string gtinareadp = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        resultURI = "https://id.gs1.org/253/" + gtinareadp + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.CPI_VAR_URI:
+                        resultURI = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_GTIN_CPV_URI:
+                        // Both the 8010 and 8011 segments are filled from the form, the first from
+                        // prefix plus reference, the second from the serial box.
+                        resultURI = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_CPI_URI:
+                        string cpigtin = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        resultURI = "https://id.gs1.org/8010/" + cpigtin + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.ITIP_110_URI:
+                        // crownComboBox7.SelectedIndex is the first field of the ITIP URI, and the
+                        // fixed "1025" is placed between the reference and the serial with no dot.
+                        // Example: index 1, prefix "0614141", reference "812345", serial "7" give
+                        // "urn:epc:id:itip-110:1.0614141.8123451025" followed by "7".
+                        resultURI = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.ITIP_212_URI:
+                        resultURI = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_GTIN_ITIP_URI:
+                        // Both operands of the first + are converted to text, so the index becomes
+                        // the first character. Example: index 2 gives "2" + prefix + reference +
+                        // "1025".
+                        string itipgtin = crownComboBox7.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text + "1025";
+
+                        resultURI = "https://id.gs1.org/8006/" + itipgtin + "/21/" + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.ADI_VAR_URI:
+                        resultURI = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+
+                }
+
+                // A second switch on the same index builds the tag URI; it must stay in step with
+                // the identity switch above for the two output lines to describe the same scheme.
+                switch (crownComboBox1.SelectedIndex)
+                {
+                    case (int)EncodingScheme.SGTIN_75_URI:
+                        break;
+                    case (int)EncodingScheme.GID_URI:
+                        resultMID = "urn:epc:tag:gid-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.SGTIN_96_URI:
+                        // The tag form puts the filter index (crownComboBox7) as its first field,
+                        // ahead of the prefix.
+                        resultMID = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.SGTIN_96_QTY_URI:
+                        resultMID = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.SGTIN_198_URI:
+                        resultMID = "urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.SSCC_64_URI:
+                        resultMID = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
+                        break;
+                    case (int)EncodingScheme.SSCC_64_ZERO_SUPPRESS_URI:
+                        resultMID = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
+                        break;
+                    case (int)EncodingScheme.SGLN_96_URI:
+                        resultMID = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.SGLN_96_ZERO_SUPPRESS_URI:
+                        resultMID = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.SGLN_195_URI:
+                        resultMID = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.GRAI_96_URI:
+                        resultMID = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.GRAI_96_ZERO_SUPPRESS_URI:
+                        resultMID = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.GRAI_170_URI:
+                        resultMID = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.GIAI_96_URI:
+                        resultMID = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        break;
+                    case (int)EncodingScheme.GIAI_96_ZERO_SUPPRESS_URI:
+                        resultMID = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        break;
+                    case (int)EncodingScheme.GIAI_202_URI:
+                        resultMID = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        break;
+                    case (int)EncodingScheme.USDOD_64_URI:
+                        // The USDOD tag URIs carry no filter field, unlike the other urn:epc:tag
+                        // cases.
+                        resultMID = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.USDOD_64_ZERO_SUPPRESS_URI:
+                        resultMID = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.GDTI_96_URI:
+                        resultMID = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.GDTI_113_URI:
+                        resultMID = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.GDTI_174_URI:
+                        resultMID = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.GSRN_96_URI:
+                        resultMID = "urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        break;
+                    case (int)EncodingScheme.GSRNP_96_URI:
+                        resultMID = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        break;
+                    case (int)EncodingScheme.CPI_96_URI:
+                        resultMID = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.SGCN_96_URI:
+                        resultMID = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    // The Digital Link schemes have no separate tag form, so the second line
+                    // repeats the same web address as the first.
+                    case (int)EncodingScheme.WEB_NDEF_GTIN_URI:
+
+                        string epcgtin = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        resultMID = "https://id.gs1.org/01/0" + epcgtin + "/21/" + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_GTIN_GSN_URI:
+
+                        string epcgtinw = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        resultMID = "https://id.gs1.org/01/0" + epcgtinw + "/21/" + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_SSCC_URI:
+                        resultMID = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_GLN_URI:
+                        string epcgtinwe = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        resultMID = "https://id.gs1.org/414/" + epcgtinwe + "/254/" + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_GLNX_URI:
+                        string epcgtinwek = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        resultMID = "https://id.gs1.org/8003/0" + epcgtinwek + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_GRAI_URI:
+                        resultMID = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_GSRN_URI:
+                        resultMID = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_SSRP_URI:
+                        resultMID = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_GDTI_URI:
+                        string epcgtwd = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        resultMID = "https://id.gs1.org/253/" + epcgtwd + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.CPI_VAR_URI:
+                        resultMID = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_GTIN_CPV_URI:
+                        resultMID = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_CPI_URI:
+                        string epcgtwi = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        resultMID = "https://id.gs1.org/8010/" + epcgtwi + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.ITIP_110_URI:
+                        // The ITIP tag URIs write the crownComboBox7 index twice, as the first two
+                        // dot-separated fields.
+                        resultMID = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.ITIP_212_URI:
+                        resultMID = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_GTIN_ITIP_URI:
+                        string itigtin = crownComboBox7.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text + "1025";
+
+                        resultMID = "https://id.gs1.org/8006/" + itigtin + "/21/" + crownTextBox7.Text;
+                        break;
+                    case (int)EncodingScheme.ADI_VAR_URI:
+                        resultMID = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        break;
+
+                }
+
+                // Identity URI on the first line and tag URI on the second; either line is empty
+                // when its switch has no matching case.
+                crownTextBox3.Text = resultURI + Environment.NewLine + resultMID;
+                #endregion
+
+                #region 合成EPC
+                // The binary section reads the raw box values again, so the URI text above does
+                // not affect what is encoded.
+                RensaRelBinaryEncoding encoding = new RensaRelBinaryEncoding();
+                string binaryString = "";
+                string hexString = "";
+                // Copies the box values so the defaults below change only the encoder inputs, not
+                // the URI text already written.
+                string cpyString = crownTextBox4.Text;
+                string itemNumber = crownTextBox5.Text;
+                string sln = crownTextBox7.Text;
+                // The extension digit is passed on as the text of the combo index, e.g. index 3
+                // becomes "3".
+                string extDigitSizeString = crownComboBox6.SelectedIndex.ToString();
+
+                // These defaults only matter when a box is empty. The 17-digit check above already
+                // rejects an empty prefix or reference, so in practice only the serial default can
+                // be reached.
+                if (crownTextBox4.Text == "")
+                {
+                    cpyString = "999999999999";
+                }
+
+                if (crownTextBox5.Text == "")
+                {
+                    itemNumber = "0";
+                }
+
+                if (crownTextBox7.Text == "")
+                {
+                    // An empty serial box is encoded as serial "12345" while the URIs above show
+                    // an empty serial, so the hex and URI can disagree.
+                    sln = "12345";
+                }
+
+                // Cases missing from this switch (SGTIN_75_URI, USDOD) leave the hex and binary
+                // boxes holding their previous contents.
+                switch (crownComboBox1.SelectedIndex)
+                {
+
+                    // GID takes no filter value, unlike every other encoder called here.
+                    case (int)EncodingScheme.GID_URI: //gid96
+                        var gidBin = encoding.GID96ToBinary(cpyString, itemNumber, sln);
+                        // The bytes from BitArray2Bytes are not used further in any case; only the
+                        // binary and hex strings are shown.
+                        binaryString = RensaRelCommon.BitArray2BinaryString(gidBin);
+                        var gidBinBtts = RensaRelCommon.BitArray2Bytes(gidBin);
+                        hexString = RensaRelCommon.BitArray2HexString(gidBin);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    // The QTY scheme falls through and is encoded exactly as plain SGTIN-96.
+                    case (int)EncodingScheme.SGTIN_96_URI: //sgtin96
+                    case (int)EncodingScheme.SGTIN_96_QTY_URI:
+                        // The crownComboBox7 index is cast straight to the filter enum, so the
+                        // combo items must follow that enum's order; an index outside its range is
+                        // still cast without error.
+                        var sgtin96 = encoding.SGTIN96ToBinary(cpyString, itemNumber, extDigitSizeString, sln, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(sgtin96);
+                        var sgtin96Bytes = RensaRelCommon.BitArray2Bytes(sgtin96);
+                        hexString = RensaRelCommon.BitArray2HexString(sgtin96);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    case (int)EncodingScheme.SGTIN_198_URI: //sgtin198
+                        var sgtin198 = encoding.SGTIN198ToBinary(cpyString, itemNumber, extDigitSizeString, sln, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(sgtin198);
+                        var sgtin198Bytes = RensaRelCommon.BitArray2Bytes(sgtin198);
+                        hexString = RensaRelCommon.BitArray2HexString(sgtin198);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    case (int)EncodingScheme.SSCC_64_URI: //sscc64
+                        // The plain SSCC case and the zero-suppress case below call the same
+                        // SSCC-96 encoder with the same arguments and give the same bits.
+                        var sscc64 = encoding.SSCC96ToBinary(cpyString, itemNumber, extDigitSizeString, sln, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(sscc64);
+                        var sscc96bbs = RensaRelCommon.BitArray2Bytes(sscc64);
+                        hexString = RensaRelCommon.BitArray2HexString(sscc64);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+
+                    case (int)EncodingScheme.SSCC_64_ZERO_SUPPRESS_URI: //sscczs
+                        var sgcczs = encoding.SSCC96ToBinary(cpyString, itemNumber, extDigitSizeString, sln, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(sgcczs);
+                        var sgcczsBtts = RensaRelCommon.BitArray2Bytes(sgcczs);
+                        hexString = RensaRelCommon.BitArray2HexString(sgcczs);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    case (int)EncodingScheme.SGLN_96_URI:
+                    case (int)EncodingScheme.SGLN_96_ZERO_SUPPRESS_URI: //sgln
+                        var sgln96 = encoding.SGLN96ToBinary(cpyString, itemNumber, sln, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(sgln96);
+                        var sgln96Bts = RensaRelCommon.BitArray2Bytes(sgln96);
+                        hexString = RensaRelCommon.BitArray2HexString(sgln96);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    case (int)EncodingScheme.SGLN_195_URI: //sgln195
+                        var sgln195 = encoding.SGLN195ToBinary(cpyString, itemNumber, sln, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(sgln195);
+                        var sgln195Btts = RensaRelCommon.BitArray2Bytes(sgln195);
+                        hexString = RensaRelCommon.BitArray2HexString(sgln195);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    case (int)EncodingScheme.GRAI_96_URI: //gari96
+                    case (int)EncodingScheme.GRAI_96_ZERO_SUPPRESS_URI:
+                        var grai96 = encoding.GRAI96ToBinary(cpyString, itemNumber, sln, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(grai96);
+                        var grai96Btts = RensaRelCommon.BitArray2Bytes(grai96);
+                        hexString = RensaRelCommon.BitArray2HexString(grai96);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    case (int)EncodingScheme.GRAI_170_URI: //gari170
+                        var grai170 = encoding.GRAI170ToBinary(cpyString, itemNumber, sln, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(grai170);
+                        var grai170Btts = RensaRelCommon.BitArray2Bytes(grai170);
+                        hexString = RensaRelCommon.BitArray2HexString(grai170);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    case (int)EncodingScheme.GIAI_96_URI: //gai
+                    case (int)EncodingScheme.GIAI_96_ZERO_SUPPRESS_URI:
+                        var gai96 = encoding.GIAI96ToBinary(cpyString, itemNumber, sln, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(gai96);
+                        var gai96Btts = RensaRelCommon.BitArray2Bytes(gai96);
+                        hexString = RensaRelCommon.BitArray2HexString(gai96);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    case (int)EncodingScheme.GIAI_202_URI: //gai202
+                        var gai202 = encoding.GIAI202ToBinary(cpyString, itemNumber, sln, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(gai202);
+                        var gai202Btts = RensaRelCommon.BitArray2Bytes(gai202);
+                        hexString = RensaRelCommon.BitArray2HexString(gai202);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    case (int)EncodingScheme.GDTI_96_URI://gdti96
+                        var gid96 = encoding.GDTI96ToBinary(cpyString, itemNumber, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(gid96);
+                        var gid96Btts = RensaRelCommon.BitArray2Bytes(gid96);
+                        hexString = RensaRelCommon.BitArray2HexString(gid96);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    case (int)EncodingScheme.GDTI_113_URI://gdti113
+                        var gid113 = encoding.GDTI113ToBinary(cpyString, itemNumber, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(gid113);
+                        var gid113Btts = RensaRelCommon.BitArray2Bytes(gid113);
+                        hexString = RensaRelCommon.BitArray2HexString(gid113);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    case (int)EncodingScheme.GDTI_174_URI://gdti174
+                        var gdti174 = encoding.GDTI174ToBinary(cpyString, itemNumber, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(gdti174);
+                        var gdti174Btts = RensaRelCommon.BitArray2Bytes(gdti174);
+                        hexString = RensaRelCommon.BitArray2HexString(gdti174);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    // GSRN-96 is encoded with the GSRNP encoder, the same call as the GSRNP case
+                    // below, so both schemes give identical bits for the same input.
+                    case (int)EncodingScheme.GSRN_96_URI://gsrn96
+                        var gnsp96 = encoding.GSRNPToBinary(cpyString, itemNumber, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(gnsp96);
+                        var gnsp96Btts = RensaRelCommon.BitArray2Bytes(gnsp96);
+                        hexString = RensaRelCommon.BitArray2HexString(gnsp96);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+                    case (int)EncodingScheme.GSRNP_96_URI://gsnp96
+                        var gsnp96 = encoding.GSRNPToBinary(cpyString, itemNumber, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(gsnp96);
+                        var gsnp96Btts = RensaRelCommon.BitArray2Bytes(gsnp96);
+                        hexString = RensaRelCommon.BitArray2HexString(gsnp96);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+                    #region CPI
+                    case (int)EncodingScheme.CPI_96_URI://CPI
+                        // CPI-96 is one of the few encoders that also receives the extension digit
+                        // string.
+                        var cpi96 = encoding.CPI96ToBinary(cpyString, itemNumber, extDigitSizeString, sln, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(cpi96);
+                        var cpi96Btts = RensaRelCommon.BitArray2Bytes(cpi96);
+                        hexString = RensaRelCommon.BitArray2HexString(cpi96);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    case (int)EncodingScheme.SGCN_96_URI://sgcn96
+                        var sgcn96 = encoding.SGCN96ToBinary(cpyString, itemNumber, sln, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(sgcn96);
+                        var sgcn96Btts = RensaRelCommon.BitArray2Bytes(sgcn96);
+                        hexString = RensaRelCommon.BitArray2HexString(sgcn96);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    #endregion
+                    case (int)EncodingScheme.WEB_NDEF_GTIN_URI:
+                        // The binary path feeds the defaulted values into EAN13_CRC_TEST, unlike
+                        // the URI switch which uses the raw boxes.
+                        string sgtin96gtinweb = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cpyString + itemNumber);
+
+                        // Only the single character at index 12 of the EAN13_CRC_TEST result is
+                        // passed on as the check digit, so that result must be at least 13
+                        // characters or Substring throws and the generic error is shown.
+                        sgtin96gtinweb = sgtin96gtinweb.Substring(12, 1);
+                        var DLsgtin96 = encoding.SGTINPlusToBinary(true, cpyString, itemNumber, sgtin96gtinweb, extDigitSizeString, EncodingIndicator.VariableLength7bitASCII, sln, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(DLsgtin96);
+                        var DLsgtin96Bts = RensaRelCommon.BitArray2Bytes(DLsgtin96);
+                        hexString = RensaRelCommon.BitArray2HexString(DLsgtin96);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_GTIN_GSN_URI:
+                        string sgtin96gtinwebgsn = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cpyString + itemNumber);
+
+                        sgtin96gtinwebgsn = sgtin96gtinwebgsn.Substring(12, 1);
+                        // The date indicator and the date "230115" are fixed in code; the form
+                        // offers no field for them.
+                        var DLsgtin96gsn = encoding.DSGTINPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebgsn, extDigitSizeString, EncodingIndicator.VariableLength7bitASCII, sln, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(DLsgtin96gsn);
+                        var DLsgtin96Btsgsn = RensaRelCommon.BitArray2Bytes(DLsgtin96gsn);
+                        hexString = RensaRelCommon.BitArray2HexString(DLsgtin96gsn);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    case (int)EncodingScheme.WEB_NDEF_SSCC_URI:
+                        // For SSCC the extension digit, prefix and reference are joined into one
+                        // string with no separators, e.g. "3" + prefix + reference.
+                        var DLsscc = encoding.SSCCPlusToBinary(true, extDigitSizeString + cpyString + itemNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(DLsscc);
+                        var DLsscchBtts = RensaRelCommon.BitArray2Bytes(DLsscc);
+                        hexString = RensaRelCommon.BitArray2HexString(DLsscc);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    case (int)EncodingScheme.WEB_NDEF_GLN_URI:
+                        string sgtin96gtinwebz = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cpyString + itemNumber);
+                        // Unlike the SGTIN cases, the GLN case passes the whole EAN13_CRC_TEST
+                        // result rather than one character from it.
+                        var DLsgln = encoding.SGLNPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebz, EncodingIndicator.VariableLength7bitASCII, sln, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(DLsgln);
+                        var DLsglnBtts = RensaRelCommon.BitArray2Bytes(DLsgln);
+                        hexString = RensaRelCommon.BitArray2HexString(DLsgln);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_GLNX_URI:
+                        // Fixed "0" is passed where the SGTIN cases pass a computed check digit;
+                        // the same holds for the GSRN, GSRNP, GDTI, CPI and ITIP web cases below.
+                        string sgtin96gtinwebga = "0";
+
+                        // The GLN-extension web scheme is encoded with the GRAI encoder here,
+                        // while its URI uses the 8003 path.
+                        var DLgari = encoding.GRAIPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebga, EncodingIndicator.VariableLength7bitASCII, sln, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(DLgari);
+                        var DLgariBtts = RensaRelCommon.BitArray2Bytes(DLgari);
+                        hexString = RensaRelCommon.BitArray2HexString(DLgari);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    case (int)EncodingScheme.WEB_NDEF_GRAI_URI:
+                        // The GRAI web scheme is encoded with the GIAI encoder here, and that
+                        // encoder takes the encoding indicator before the reference.
+                        var gsrgi96 = encoding.GIAIPlusToBinary(true, cpyString, EncodingIndicator.VariableLength7bitASCII, itemNumber, sln, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(gsrgi96);
+                        var gsrgi96ntBtts = RensaRelCommon.BitArray2Bytes(gsrgi96);
+                        hexString = RensaRelCommon.BitArray2HexString(gsrgi96);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+
+                        break;
+
+                    case (int)EncodingScheme.WEB_NDEF_GSRN_URI:
+                        string sgtin96gtinwebc = "0";
+
+                        var gsrqgsrn96 = encoding.GSRNPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebc, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(gsrqgsrn96);
+                        var gsrqgsrn96Btts = RensaRelCommon.BitArray2Bytes(gsrqgsrn96);
+                        hexString = RensaRelCommon.BitArray2HexString(gsrqgsrn96);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    case (int)EncodingScheme.WEB_NDEF_SSRP_URI:
+                        string sgtin96gtinwebp = "0";
+
+                        var gsrpgsrnp96 = encoding.GSRNPPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebp, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(gsrpgsrnp96);
+                        var gsrpgsrnp96Btts = RensaRelCommon.BitArray2Bytes(gsrpgsrnp96);
+                        hexString = RensaRelCommon.BitArray2HexString(gsrpgsrnp96);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    case (int)EncodingScheme.WEB_NDEF_GDTI_URI:
+                        string sgtin96gtinwebd = "0";
+
+                        var wbndrgdti = encoding.GDTIPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebd, EncodingIndicator.VariableLength7bitASCII, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(wbndrgdti);
+                        var wbndrgdtiBtts = RensaRelCommon.BitArray2Bytes(wbndrgdti);
+                        hexString = RensaRelCommon.BitArray2HexString(wbndrgdti);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    case (int)EncodingScheme.CPI_VAR_URI:
+                        var cipvar = encoding.CPI_varToBinary(cpyString, itemNumber, sln, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(cipvar);
+                        var cipvarBtts = RensaRelCommon.BitArray2Bytes(cipvar);
+                        hexString = RensaRelCommon.BitArray2HexString(cipvar);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_GTIN_CPV_URI:
+                        var cipvart = encoding.CPIPlusToBinary(true, cpyString, EncodingIndicator.VariableLength7bitASCII, itemNumber, sln, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(cipvart);
+                        var cipvarttBtts = RensaRelCommon.BitArray2Bytes(cipvart);
+                        hexString = RensaRelCommon.BitArray2HexString(cipvart);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_CPI_URI:
+                        string cipvartgtin = "0";
+                        // The CPI web scheme is encoded with the SGCN encoder and also receives
+                        // the crownComboBox6 index as an int.
+                        var cipvartrw = encoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, cpyString, itemNumber, cipvartgtin, sln, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(cipvartrw);
+                        var cipvarttrwBtts = RensaRelCommon.BitArray2Bytes(cipvartrw);
+                        hexString = RensaRelCommon.BitArray2HexString(cipvartrw);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    case (int)EncodingScheme.ITIP_110_URI:
+                        // "0", "15" and "26" are fixed in code and are not taken from the form;
+                        // the ITIP-212 and ITIP web cases pass the same three values.
+                        var itiap110 = encoding.ITIP110ToBinary(cpyString, itemNumber, "0", "15", "26", sln, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(itiap110);
+                        var itiap110Btts = RensaRelCommon.BitArray2Bytes(itiap110);
+                        hexString = RensaRelCommon.BitArray2HexString(itiap110);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    case (int)EncodingScheme.ITIP_212_URI:
+
+                        var itiap212 = encoding.ITIP212ToBinary(cpyString, itemNumber, "0", "15", "26", sln, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(itiap212);
+                        var itiap212Btts = RensaRelCommon.BitArray2Bytes(itiap212);
+                        hexString = RensaRelCommon.BitArray2HexString(itiap212);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+                    case (int)EncodingScheme.WEB_NDEF_GTIN_ITIP_URI:
+                        string itipgtin = "0";
+
+                        var itiap212w = encoding.ITIPPlusToBinary(true, cpyString, itemNumber, itipgtin, "0", "15", "26", sln, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(itiap212w);
+                        var itiap212wBtts = RensaRelCommon.BitArray2Bytes(itiap212w);
+                        hexString = RensaRelCommon.BitArray2HexString(itiap212w);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+                    case (int)EncodingScheme.ADI_VAR_URI:
+                        var adi212 = encoding.ADI_varToBinary(cpyString, itemNumber, sln, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(adi212);
+                        var adi212wBtts = RensaRelCommon.BitArray2Bytes(adi212);
+                        hexString = RensaRelCommon.BitArray2HexString(adi212);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                }
+                #endregion
+            }
+            catch
+            {
+                // Reached for any exception during URI building or encoding; the use charged above
+                // has already been spent.
+                MessageBox.Show("请检查输入参数是否正确");
+            }
+        }
+    }
+}

@@ -1,0 +1,913 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+using BarCode.drivers.RensaRelRFIDrivers;
+using InTheHand.Net;
+using InTheHand.Net.Sockets;
+using ReaLTaiizor.Controls;
+using ReaLTaiizor.Forms;
+using ZXing;
+
+namespace BarCode
+{
+   public partial class RfidControlGSRNPlus : LostForm
+    {
+        // ------------------------------------------------------------------------------------解码
+        private void DeCoding(string epc, BarCodePrint.EPCT ePCT)
+        {
+            // Decodes the tag bytes twice: once into the tag URI form, which carries the filter
+            // value, and once into the pure identity form. Only tagFormat is split into fields
+            // below. pureIdentity is passed through unchanged for the "Plus" layouts and is always
+            // shown on the second output line.
+            RensaRelBinaryDecoding bd = new RensaRelBinaryDecoding();
+            byte[] epcBytes = HexString2Bytes(epc);
+            string tagFormat = bd.DeCoding2TagFormat(epcBytes, ePCT);
+            string pureIdentity = bd.DeCoding(epcBytes, ePCT);
+
+            RensaRelBinaryEncoding be = new RensaRelBinaryEncoding();
+            string binaryString = "";
+            string hexString = "";
+
+            // These start from the current text box values. A case that never reassigns one of
+            // them re-encodes and displays whatever the user last typed, not a value read from the
+            // tag.
+            string GSRNCompanyCodeValue = crownTextBox4.Text;
+            string GSRNIdentityValue = crownTextBox5.Text;
+            string filterValue;
+            string partitionValue;
+            filterValue = crownTextBox7.Text;
+            // The partition defaults to the combo's current index. Only the cases that strip a
+            // leading digit from the reference overwrite it.
+            int i = crownComboBox6.SelectedIndex;
+            partitionValue = i.ToString();
+            switch (ePCT)
+            {
+                case BarCodePrint.EPCT.GDTI174:
+                    crownComboBox1.SelectedIndex = 20;
+                    // tagFormat.Split(':')[4] is the fifth colon-separated part, the dotted field
+                    // list after the scheme name. For example,
+                    // "urn:epc:tag:gdti-174:3.0614141.12345.006847" gives [4] =
+                    // "3.0614141.12345.006847". Field 0 is the filter, fields 1–3 are company,
+                    // reference and serial. A non-numeric field 0 makes Convert.ToInt16 throw. A
+                    // value past the end of the combo's item list makes SelectedIndex throw.
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
+                    GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
+                    GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
+                    filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
+                    // The filter enum is cast from the combo index, not parsed from the text, so
+                    // the combo items must stay in the same order as the enum values.
+                    BitArray bitArray = be.GDTI174ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                        (GDTIFilterValue)crownComboBox7
+                            .SelectedIndex);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray);
+                    RensaRelCommon.BitArray2Bytes(bitArray);
+                    hexString = RensaRelCommon.BitArray2HexString(bitArray);
+                    crownComboBox1.SelectedIndex = 20;
+                    crownTextBox4.Text = GSRNCompanyCodeValue;
+                    crownTextBox5.Text = GSRNIdentityValue;
+                    crownTextBox7.Text = filterValue;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = hexString;
+                    crownTextBox10.Text = binaryString;
+                    break;
+                case BarCodePrint.EPCT.GDTI113:
+                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
+                    GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
+                    GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
+                    filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
+                    BitArray bitArray1 = be.GDTI113ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                        (GDTIFilterValue)crownComboBox7
+                            .SelectedIndex );
+                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray1);
+                    RensaRelCommon.BitArray2Bytes(bitArray1);
+                    hexString = RensaRelCommon.BitArray2HexString(bitArray1);
+                    crownComboBox1.SelectedIndex = 19;
+                    crownTextBox4.Text = GSRNCompanyCodeValue;
+                    crownTextBox5.Text = GSRNIdentityValue;
+                    crownTextBox7.Text = filterValue;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = hexString;
+                    crownTextBox10.Text = binaryString;
+                    break;
+                case BarCodePrint.EPCT.GDTI96:
+                    crownComboBox1.SelectedIndex = 18;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
+                    GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
+                    GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
+                    filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
+                    BitArray bitArray2 = be.GDTI96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                        (GDTIFilterValue)crownComboBox7
+                            .SelectedIndex);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray2);
+                    RensaRelCommon.BitArray2Bytes(bitArray2);
+                    hexString = RensaRelCommon.BitArray2HexString(bitArray2);
+                    crownComboBox1.SelectedIndex = 18;
+                    crownTextBox4.Text = GSRNCompanyCodeValue;
+                    crownTextBox5.Text = GSRNIdentityValue;
+                    crownTextBox7.Text = filterValue;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = hexString;
+                    crownTextBox10.Text = binaryString;
+                    break;
+                case BarCodePrint.EPCT.GSRN96:
+                    crownComboBox1.SelectedIndex = 21;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
+                    GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
+                    GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
+                    // Filter field 3 is not read for GSRN-96, so filterValue stays as
+                    // crownTextBox7 held it before decoding.
+                    BitArray bitArray3 = be.GSRNPToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                        (GSRNFilterValue)crownComboBox7
+                            .SelectedIndex);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray3);
+                    RensaRelCommon.BitArray2Bytes(bitArray3);
+                    hexString = RensaRelCommon.BitArray2HexString(bitArray3);
+                    crownTextBox4.Text = GSRNCompanyCodeValue;
+                    crownTextBox5.Text = GSRNIdentityValue;
+                    crownTextBox7.Text = filterValue;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = hexString;
+                    crownTextBox10.Text = binaryString;
+                    break;
+                case BarCodePrint.EPCT.GSRNP96:
+                    crownComboBox1.SelectedIndex = 22;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
+                    GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
+                    GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
+                    // As for GSRN-96, only fields 0–2 are taken from the tag. filterValue keeps
+                    // the text box value.
+                    BitArray bitArray4 = be.GSRNPToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                        (GSRNFilterValue)crownComboBox7
+                            .SelectedIndex);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray4);
+                    RensaRelCommon.BitArray2Bytes(bitArray4);
+                    hexString = RensaRelCommon.BitArray2HexString(bitArray4);
+                    crownTextBox4.Text = GSRNCompanyCodeValue;
+                    crownTextBox5.Text = GSRNIdentityValue;
+                    crownTextBox7.Text = filterValue;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = hexString;
+                    crownTextBox10.Text = binaryString;
+                    break;
+                case BarCodePrint.EPCT.SGTIN96:
+                    crownComboBox1.SelectedIndex = 3;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
+                    GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
+                    GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
+                    // The first digit of the reference field becomes the partition/indicator
+                    // value, and the rest stays as the reference. For example, "812345" gives
+                    // partition "8" and reference "12345". A one-character field leaves the
+                    // reference empty. An empty field makes Substring(0, 1) throw.
+                    partitionValue = GSRNIdentityValue.Substring(0, 1);
+                    if (GSRNIdentityValue.Length > 1)
+                    {
+                        GSRNIdentityValue = GSRNIdentityValue.Substring(1,GSRNIdentityValue.Length - 1);
+                    }
+                    else
+                    {
+                        GSRNIdentityValue = "";
+                    }
+
+                    filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
+                    BitArray bitArray5 = be.SGTIN96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
+                        partitionValue, filterValue,
+                        (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray5);
+                    RensaRelCommon.BitArray2Bytes(bitArray5);
+                    hexString = RensaRelCommon.BitArray2HexString(bitArray5);
+                    crownTextBox4.Text = GSRNCompanyCodeValue;
+                    crownTextBox5.Text = GSRNIdentityValue;
+                    crownTextBox7.Text = filterValue;
+                    // The partition digit is used directly as the combo index, so crownComboBox6
+                    // needs at least ten entries for digits 0–9. A non-digit makes Convert.ToInt32
+                    // throw.
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(partitionValue);
+                    crownTextBox9.Text = hexString;
+                    crownTextBox10.Text = binaryString;
+                    break;
+                case BarCodePrint.EPCT.SSCC96:
+                    crownComboBox1.SelectedIndex = 5;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
+                    GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
+                    GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
+                    // Splits off the leading digit in the same way as SGTIN-96, for example
+                    // "0000001234" → "0" and "000001234".
+                    partitionValue = GSRNIdentityValue.Substring(0, 1);
+                    if (GSRNIdentityValue.Length > 1)
+                    {
+                        GSRNIdentityValue = GSRNIdentityValue.Substring(1,GSRNIdentityValue.Length - 1);
+                    }
+                    else
+                    {
+                        GSRNIdentityValue = "";
+                    }
+
+                    // filterValue is not reparsed here. It keeps the text box value that was read
+                    // at the start.
+                    BitArray bitArray6 = be.SSCC96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
+                        partitionValue, filterValue,
+                        (SSCCFilterValue)crownComboBox7
+                            .SelectedIndex);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray6);
+                    RensaRelCommon.BitArray2Bytes(bitArray6);
+                    hexString = RensaRelCommon.BitArray2HexString(bitArray6);
+                    crownTextBox4.Text = GSRNCompanyCodeValue;
+                    crownTextBox5.Text = GSRNIdentityValue;
+                    crownTextBox7.Text = filterValue;
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(partitionValue);
+                    crownTextBox9.Text = hexString;
+                    crownTextBox10.Text = binaryString;
+                    break;
+                case BarCodePrint.EPCT.SGLN195:
+                    crownComboBox1.SelectedIndex = 15;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
+                    GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
+                    GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
+                    filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
+                    BitArray bitArray7 = be.SGLN195ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                        (SGLNFilterValue)crownComboBox7
+                            .SelectedIndex);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray7);
+                    RensaRelCommon.BitArray2Bytes(bitArray7);
+                    hexString = RensaRelCommon.BitArray2HexString(bitArray7);
+                    crownTextBox4.Text = GSRNCompanyCodeValue;
+                    crownTextBox5.Text = GSRNIdentityValue;
+                    crownTextBox7.Text = filterValue;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = hexString;
+                    crownTextBox10.Text = binaryString;
+                    break;
+                case BarCodePrint.EPCT.SGLN96:
+                    crownComboBox1.SelectedIndex = 7;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
+                    GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
+                    GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
+                    filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
+                    BitArray bitArray8 = be.SGLN96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                        (SGLNFilterValue)crownComboBox7
+                            .SelectedIndex);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray8);
+                    RensaRelCommon.BitArray2Bytes(bitArray8);
+                    hexString = RensaRelCommon.BitArray2HexString(bitArray8);
+                    crownTextBox4.Text = GSRNCompanyCodeValue;
+                    crownTextBox5.Text = GSRNIdentityValue;
+                    crownTextBox7.Text = filterValue;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = hexString;
+                    crownTextBox10.Text = binaryString;
+                    break;
+                case BarCodePrint.EPCT.GRAI96:
+                    crownComboBox1.SelectedIndex = 9;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
+                    GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
+                    GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
+                    filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
+                    BitArray bitArray9 = be.GRAI96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                        (GRAIFilterValue)crownComboBox7
+                            .SelectedIndex);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray9);
+                    RensaRelCommon.BitArray2Bytes(bitArray9);
+                    hexString = RensaRelCommon.BitArray2HexString(bitArray9);
+                    crownTextBox4.Text = GSRNCompanyCodeValue;
+                    crownTextBox5.Text = GSRNIdentityValue;
+                    crownTextBox7.Text = filterValue;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = hexString;
+                    crownTextBox10.Text = binaryString;
+                    break;
+                case BarCodePrint.EPCT.GRAI170:
+                    crownComboBox1.SelectedIndex = 16;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
+                    GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
+                    GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
+                    filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
+                    BitArray bitArray10 = be.GRAI170ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                        (GRAIFilterValue)crownComboBox7
+                            .SelectedIndex);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray10);
+                    RensaRelCommon.BitArray2Bytes(bitArray10);
+                    hexString = RensaRelCommon.BitArray2HexString(bitArray10);
+                    crownTextBox4.Text = GSRNCompanyCodeValue;
+                    crownTextBox5.Text = GSRNIdentityValue;
+                    crownTextBox7.Text = filterValue;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = hexString;
+                    crownTextBox10.Text = binaryString;
+                    break;
+                case BarCodePrint.EPCT.GIAI202:
+                    crownComboBox1.SelectedIndex = 17;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
+                    GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
+                    GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
+                    // GIAI uses only fields 0–2, so filterValue passes through from the text box
+                    // unchanged.
+                    BitArray bitArray11 = be.GIAI202ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                        (GIAIFilterValue)crownComboBox7
+                            .SelectedIndex);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray11);
+                    RensaRelCommon.BitArray2Bytes(bitArray11);
+                    hexString = RensaRelCommon.BitArray2HexString(bitArray11);
+                    crownTextBox4.Text = GSRNCompanyCodeValue;
+                    crownTextBox5.Text = GSRNIdentityValue;
+                    crownTextBox7.Text = filterValue;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = hexString;
+                    crownTextBox10.Text = binaryString;
+                    break;
+                case BarCodePrint.EPCT.GIAI96:
+                    crownComboBox1.SelectedIndex = 11;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
+                    GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
+                    GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
+                    BitArray bitArray12 = be.GIAI96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                        (GIAIFilterValue)crownComboBox7
+                            .SelectedIndex);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray12);
+                    RensaRelCommon.BitArray2Bytes(bitArray12);
+                    hexString = RensaRelCommon.BitArray2HexString(bitArray12);
+                    crownTextBox4.Text = GSRNCompanyCodeValue;
+                    crownTextBox5.Text = GSRNIdentityValue;
+                    crownTextBox7.Text = filterValue;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = hexString;
+                    crownTextBox10.Text = binaryString;
+                    break;
+                case BarCodePrint.EPCT.GID96:
+                    crownComboBox1.SelectedIndex = 1;
+                    // The GID fields have no filter, so company is field 0 and identity is field
+                    // 1. The filter combo is reset to 0 after encoding instead of being read from
+                    // the tag.
+                    GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[0];
+                    GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[1];
+                    BitArray bitArray13 = be.GID96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray13);
+                    RensaRelCommon.BitArray2Bytes(bitArray13);
+                    hexString = RensaRelCommon.BitArray2HexString(bitArray13);
+                    crownTextBox4.Text = GSRNCompanyCodeValue;
+                    crownTextBox5.Text = GSRNIdentityValue;
+                    crownTextBox7.Text = filterValue;
+                    crownComboBox7.SelectedIndex = 0;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = hexString;
+                    crownTextBox10.Text = binaryString;
+                    break;
+                case BarCodePrint.EPCT.SGTIN198:
+                    crownComboBox1.SelectedIndex = 14;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
+                    GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
+                    GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
+                    partitionValue = GSRNIdentityValue.Substring(0, 1);
+                    if (GSRNIdentityValue.Length > 1)
+                    {
+                        GSRNIdentityValue = GSRNIdentityValue.Substring(1,GSRNIdentityValue.Length - 1);
+                    }
+                    else
+                    {
+                        GSRNIdentityValue = "";
+                    }
+
+                    filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
+                    BitArray bitArray14 = be.SGTIN198ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
+                        partitionValue, filterValue,
+                        (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray14);
+                    RensaRelCommon.BitArray2Bytes(bitArray14);
+                    hexString = RensaRelCommon.BitArray2HexString(bitArray14);
+                    crownTextBox4.Text = GSRNCompanyCodeValue;
+                    crownTextBox5.Text = GSRNIdentityValue;
+                    crownTextBox7.Text = filterValue;
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(partitionValue);
+                    crownTextBox9.Text = hexString;
+                    crownTextBox10.Text = binaryString;
+                    break;
+                
+                case BarCodePrint.EPCT.CPIVar:
+                    crownComboBox1.SelectedIndex = 34;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
+                    GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
+                    GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
+                    // The leading digit is split off and shown in the partition combo, but
+                    // CPI_varToBinary is not given partitionValue.
+                    partitionValue = GSRNIdentityValue.Substring(0, 1);
+                    if (GSRNIdentityValue.Length > 1)
+                    {
+                        GSRNIdentityValue = GSRNIdentityValue.Substring(1,GSRNIdentityValue.Length - 1);
+                    }
+                    else
+                    {
+                        GSRNIdentityValue = "";
+                    }
+
+                    filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
+                    BitArray bitArray16 = be.CPI_varToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
+                        filterValue, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray16);
+                    RensaRelCommon.BitArray2Bytes(bitArray16);
+                    hexString = RensaRelCommon.BitArray2HexString(bitArray16);
+                    crownTextBox4.Text = GSRNCompanyCodeValue;
+                    crownTextBox5.Text = GSRNIdentityValue;
+                    crownTextBox7.Text = filterValue;
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(partitionValue);
+                    crownTextBox9.Text = hexString;
+                    crownTextBox10.Text = binaryString;
+                    break;
+                case BarCodePrint.EPCT.CPI96:
+                    crownComboBox1.SelectedIndex = 23;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
+                    GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
+                    GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
+                    partitionValue = GSRNIdentityValue.Substring(0, 1);
+                    if (GSRNIdentityValue.Length > 1)
+                    {
+                        GSRNIdentityValue = GSRNIdentityValue.Substring(1,GSRNIdentityValue.Length - 1);
+                    }
+                    else
+                    {
+                        GSRNIdentityValue = "";
+                    }
+
+                    filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
+                    BitArray bitArray17 = be.CPI96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
+                        partitionValue, filterValue,
+                        (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray17);
+                    RensaRelCommon.BitArray2Bytes(bitArray17);
+                    hexString = RensaRelCommon.BitArray2HexString(bitArray17);
+                    crownTextBox4.Text = GSRNCompanyCodeValue;
+                    crownTextBox5.Text = GSRNIdentityValue;
+                    crownTextBox7.Text = filterValue;
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(partitionValue);
+                    crownTextBox9.Text = hexString;
+                    crownTextBox10.Text = binaryString;
+                    break;
+                case BarCodePrint.EPCT.SGCN96:
+                    crownComboBox1.SelectedIndex = 24;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
+                    GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
+                    GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
+                    filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
+                    BitArray bitArray18 = be.SGCN96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                        (SGCNFilterValue)crownComboBox7
+                            .SelectedIndex);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray18);
+                    RensaRelCommon.BitArray2Bytes(bitArray18);
+                    hexString = RensaRelCommon.BitArray2HexString(bitArray18);
+                    crownTextBox4.Text = GSRNCompanyCodeValue;
+                    crownTextBox5.Text = GSRNIdentityValue;
+                    crownTextBox7.Text = filterValue;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = hexString;
+                    crownTextBox10.Text = binaryString;
+                    break;
+
+                case BarCodePrint.EPCT.SylaVan:
+                    crownComboBox1.SelectedIndex = 40;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
+                    // The filter is applied a second time through an int conversion. The resulting
+                    // index is the same as the Int16 one above.
+                    int k = Convert.ToInt32((tagFormat.Split(':')[4]).Split('.')[0]);
+                    crownComboBox7.SelectedIndex = k;
+                    GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
+                    GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
+                    filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
+                    BitArray bitArray25 = be.ADI_varToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
+                        filterValue, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray25);
+                    RensaRelCommon.BitArray2Bytes(bitArray25);
+                    hexString = RensaRelCommon.BitArray2HexString(bitArray25);
+                    crownTextBox4.Text = GSRNCompanyCodeValue;
+                    crownTextBox5.Text = GSRNIdentityValue;
+                    crownTextBox7.Text = filterValue;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = hexString;
+                    crownTextBox10.Text = binaryString;
+                    break;
+                case BarCodePrint.EPCT.ITIP110:
+                    crownComboBox1.SelectedIndex = 37;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
+                    GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
+                    GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
+                    // For ITIP, the filter text comes from field 4, so field 3 is skipped. The
+                    // literal "0", "10" and "25" are fixed arguments to the encoder and are not
+                    // read from the tag.
+                    filterValue = (tagFormat.Split(':')[4]).Split('.')[4];
+                    BitArray bitArray26 = be.ITIP110ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, "0",
+                        "10",
+                        "25", filterValue, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray26);
+                    RensaRelCommon.BitArray2Bytes(bitArray26);
+                    hexString = RensaRelCommon.BitArray2HexString(bitArray26);
+                    crownTextBox4.Text = GSRNCompanyCodeValue;
+                    crownTextBox5.Text = GSRNIdentityValue;
+                    crownTextBox7.Text = filterValue;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = hexString;
+                    crownTextBox10.Text = binaryString;
+                    break;
+                case BarCodePrint.EPCT.ITIP212:
+                    crownComboBox1.SelectedIndex = 38;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
+                    GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
+                    GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
+                    // Same field layout and fixed arguments as ITIP-110.
+                    filterValue = (tagFormat.Split(':')[4]).Split('.')[4];
+                    BitArray bitArray27 = be.ITIP212ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, "0",
+                        "10",
+                        "25", filterValue, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray27);
+                    RensaRelCommon.BitArray2Bytes(bitArray27);
+                    hexString = RensaRelCommon.BitArray2HexString(bitArray27);
+                    crownTextBox4.Text = GSRNCompanyCodeValue;
+                    crownTextBox5.Text = GSRNIdentityValue;
+                    crownTextBox7.Text = filterValue;
+                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox9.Text = hexString;
+                    crownTextBox10.Text = binaryString;
+                    break;
+
+                case BarCodePrint.EPCT.CPIPlus:
+                    // The "Plus" layouts are not re-encoded. The raw hex is echoed into the hex
+                    // box, and the binary box and field boxes keep their previous contents. Their
+                    // URIs come from the decoder strings below.
+                    crownComboBox1.SelectedIndex = 35;
+                    crownTextBox9.Text = epc;
+                    break;
+                case BarCodePrint.EPCT.GRAIPlus:
+                    crownComboBox1.SelectedIndex = 29;
+                    crownTextBox9.Text = epc;
+                    break;
+                case BarCodePrint.EPCT.SGLNPlus:
+                    crownComboBox1.SelectedIndex = 28;
+                    crownTextBox9.Text = epc;
+                    break;
+                case BarCodePrint.EPCT.ITIPPlus:
+                    crownComboBox1.SelectedIndex = 39;
+                    crownTextBox9.Text = epc;
+                    break;
+                case BarCodePrint.EPCT.GSRNPlus:
+                    crownComboBox1.SelectedIndex = 31;
+                    crownTextBox9.Text = epc;
+                    break;
+                case BarCodePrint.EPCT.GSRNPlusPlus:
+                    crownComboBox1.SelectedIndex = 47;
+                    crownTextBox9.Text = epc;
+                    break;
+                case BarCodePrint.EPCT.GSRNPPlus:
+                    crownComboBox1.SelectedIndex = 32;
+                    crownTextBox9.Text = epc;
+                    break;
+                case BarCodePrint.EPCT.GDTIPlus:
+                    crownComboBox1.SelectedIndex = 33;
+                    crownTextBox9.Text = epc;
+                    break;
+                case BarCodePrint.EPCT.SGTINPlus:
+                    crownComboBox1.SelectedIndex = 25;
+                    crownTextBox9.Text = epc;
+                    break;
+                case BarCodePrint.EPCT.SGCNPlus:
+                    crownComboBox1.SelectedIndex = 36;
+                    crownTextBox9.Text = epc;
+                    break;
+                case BarCodePrint.EPCT.SSCCPlus:
+                    crownComboBox1.SelectedIndex = 27;
+                    crownTextBox9.Text = epc;
+                    break;
+                case BarCodePrint.EPCT.GIAIPlus:
+                    crownComboBox1.SelectedIndex = 30;
+                    crownTextBox9.Text = epc;
+                    break;
+                case BarCodePrint.EPCT.DSGTINPlus:
+                    crownComboBox1.SelectedIndex = 26;
+                    crownTextBox9.Text = epc;
+                    break;
+            }
+
+            string uriReference = "";
+            string tagReference = "";
+
+            // Both URI switches key on crownComboBox1.SelectedIndex, not on ePCT. This is why
+            // every case above sets that index first. An index with no case in a switch leaves its
+            // string empty.
+            int j = crownComboBox1.SelectedIndex;
+            switch (j)
+            {
+                case 1:
+                    // The URIs are built from the text boxes and combos just written by the decode
+                    // switch, not from local variables. Moving these assignments after this point
+                    // would format stale UI values.
+                    uriReference = "urn:epc:id:gid:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    break;
+                case 2:
+                    // The partition index is concatenated directly in front of the reference with
+                    // no dot. This rebuilds the field that was split apart during decoding, for
+                    // example "8" + "12345" → "812345".
+                    uriReference = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    break;
+                case 3:
+                    uriReference = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    break;
+                case 14:
+                    uriReference = "urn:epc:id:sgtin-198:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    break;
+                case 4:
+                    uriReference = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
+                    break;
+                case 5:
+                    uriReference = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
+                    break;
+                case 6:
+                    uriReference = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    break;
+                case 7:
+                    uriReference = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    break;
+                case 15:
+                    uriReference = "urn:epc:id:sgln-195:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    break;
+                case 8:
+                    uriReference = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    break;
+                case 9:
+                    uriReference = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    break;
+                case 16:
+                    uriReference = "urn:epc:id:grai-170:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    break;
+                case 10:
+                    uriReference = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    break;
+                case 11:
+                    uriReference = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    break;
+                case 17:
+                    uriReference = "urn:epc:id:giai-202:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    break;
+                case 12:
+                    uriReference = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    break;
+                case 13:
+                    uriReference = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    break;
+                case 18:
+                    uriReference = "urn:epc:id:gdti-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    break;
+                case 19:
+                    uriReference = "urn:epc:id:gdti-113:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    break;
+                case 20:
+                    uriReference = "urn:epc:id:gdti-174:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    break;
+                case 21:
+                    uriReference = "urn:epc:id:gsrn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    break;
+                case 22:
+                    uriReference = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    break;
+                case 23:
+                    uriReference = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    break;
+                case 24:
+                    uriReference = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    break;
+                case 25:
+                    // For the "Plus" indices, both strings come from the decoder. The second
+                    // switch may reassign them, and its assignment is the one that is displayed.
+                    uriReference = pureIdentity;
+                    tagReference = tagFormat;
+                    break;
+                case 26:
+                    uriReference = pureIdentity;
+                    tagReference = tagFormat;
+                    break;
+                case 27:
+                    uriReference = pureIdentity;
+                    tagReference = tagFormat;
+                    break;
+                case 28:
+                    uriReference = pureIdentity;
+                    tagReference = tagFormat;
+                    break;
+                case 29:
+                    uriReference = pureIdentity;
+                    tagReference = tagFormat;
+                    break;
+                case 30:
+                    uriReference = pureIdentity;
+                    tagReference = tagFormat;
+                    break;
+                case 31:
+                    uriReference = pureIdentity;
+                    tagReference = tagFormat;
+                    break;
+                case 32:
+                    uriReference = pureIdentity;
+                    tagReference = tagFormat;
+                    break;
+                case 33:
+                    uriReference = pureIdentity;
+                    tagReference = tagFormat;
+                    break;
+                case 34:
+                    uriReference = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    break;
+                case 35:
+                    uriReference = pureIdentity;
+                    tagReference = tagFormat;
+                    break;
+                case 36:
+                    uriReference = pureIdentity;
+                    tagReference = tagFormat;
+                    break;
+                case 38:
+                    // "1025" is appended as literal text between the identity and the filter text,
+                    // without separators.
+                    uriReference = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text
+                                   + "1025" + crownTextBox7.Text;
+                    break;
+                case 39:
+                    uriReference = pureIdentity;
+                    tagReference = tagFormat;
+                    break;
+                case 40:
+                    // Unlike the other identity URIs, this one includes the filter index.
+                    uriReference = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text
+                                   + "." + crownTextBox7.Text;
+                    break;
+            }
+
+            // This second pass sets tagReference for the same index. For indices handled in both
+            // switches, the values from this pass override those from the first.
+            j = crownComboBox1.SelectedIndex;
+            switch (j)
+            {
+                case 1:
+                    tagReference = "urn:epc:tag:gid-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "."  + crownTextBox7.Text;
+                    break;
+                case 2:
+                    // Tag URIs place the filter combo index first, then the same fields as the
+                    // identity URI. For example, filter 3, company "0614141", partition 8,
+                    // reference "12345" and serial "6789" give "…:3.0614141.812345.6789".
+                    tagReference = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "."
+                        + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    break;
+                case 3:
+                    tagReference = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "."
+                        + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    break;
+                case 14:
+                    tagReference = "urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "."
+                        + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    break;
+                case 4:
+                    tagReference = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "."
+                        + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
+                    break;
+                case 5:
+                    tagReference = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "."
+                        + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
+                    break;
+                case 6:
+                    tagReference = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text
+                        + "." + crownTextBox7.Text;
+                    break;
+                case 7:
+                    tagReference = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
+                           crownTextBox5.Text + "."
+                           + crownTextBox7.Text;
+                    break;
+                case 15:
+                    tagReference = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text
+                        + "." + crownTextBox7.Text;
+                    break;
+                case 8:
+                    tagReference = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "."
+                        + crownTextBox7.Text;
+                    break;
+                case 9:
+                    tagReference = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "."
+                        + crownTextBox7.Text;
+                    break;
+                case 16:
+                    tagReference = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "."
+                        + crownTextBox7.Text;
+                    break;
+                case 10:
+                    tagReference = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    break;
+                case 11:
+                    tagReference = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    break;
+                case 17:
+                    tagReference = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    break;
+                case 12:
+                    tagReference = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    break;
+                case 13:
+                    tagReference = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    break;
+                case 18:
+                    tagReference = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
+                           crownTextBox7.Text;
+                    break;
+                case 19:
+                    tagReference = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
+                           crownTextBox7.Text;
+                    break;
+                case 20:
+                    tagReference = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
+                           crownTextBox7.Text;
+                    break;
+                case 21:
+                    tagReference = "urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    break;
+                case 22:
+                    tagReference = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    break;
+                case 23:
+                    tagReference = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
+                           crownTextBox7.Text;
+                    break;
+                case 24:
+                    tagReference = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
+                           crownTextBox7.Text;
+                    break;
+                case 25:
+                    // For index 25, this pass assigns tagFormat to uriReference and pureIdentity
+                    // to tagReference, so the first and third output lines hold these two strings
+                    // in that order.
+                    uriReference = tagFormat;
+                    tagReference = pureIdentity;
+                    break;
+                case 26:
+                    uriReference = pureIdentity;
+                    tagReference = tagFormat;
+                    break;
+                case 27:
+                    uriReference = pureIdentity;
+                    tagReference = tagFormat;
+                    break;
+                case 28:
+                    uriReference = pureIdentity;
+                    tagReference = tagFormat;
+                    break;
+                case 29:
+                    uriReference = pureIdentity;
+                    tagReference = tagFormat;
+                    break;
+                case 30:
+                    uriReference = pureIdentity;
+                    tagReference = tagFormat;
+                    break;
+                case 31:
+                    uriReference = pureIdentity;
+                    tagReference = tagFormat;
+                    break;
+                case 32:
+                    uriReference = pureIdentity;
+                    tagReference = tagFormat;
+                    break;
+                case 34:
+                    tagReference = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
+                           crownTextBox7.Text;
+                    break;
+                case 35:
+                    uriReference = pureIdentity;
+                    tagReference = tagFormat;
+                    break;
+                case 36:
+                    uriReference = pureIdentity;
+                    tagReference = tagFormat;
+                    break;
+                case 37:
+                    // The filter combo index is written twice, followed by the fields and the
+                    // literal "1025".
+                    tagReference = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "."
+                                   + crownTextBox4.Text + "." + crownTextBox5.Text
+                                   + "1025" + crownTextBox7.Text;
+                    break;
+                case 38:
+                    tagReference = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "."
+                        + crownTextBox4.Text + "." + crownTextBox5.Text
+                        + "1025" + crownTextBox7.Text;
+                    break;
+                case 39:
+                    uriReference = pureIdentity;
+                    tagReference = tagFormat;
+                    break;
+                case 40:
+                    tagReference = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text
+                        + "."+ crownTextBox7.Text;
+                    break;
+            }
+
+
+            // The output box shows three lines: the identity URI built above, the decoder's pure
+            // identity string, and the tag URI. Any of these is empty when no case covered the
+            // selected index.
+            crownTextBox3.Text = uriReference + Environment.NewLine + pureIdentity + Environment.NewLine + tagReference;
+
+        }
+    }
+}

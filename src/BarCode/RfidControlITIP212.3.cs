@@ -1,0 +1,319 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Web;
+using System.Windows.Forms;
+using BarCode.drivers.RensaRelRFIDrivers;
+using ReaLTaiizor.Controls;
+using ReaLTaiizor.Forms;
+using BraraTra.melteRia;
+using BraraTra.melteRia.comm;
+using BraraTra.melteRia.ServiceApi;
+
+namespace BarCode
+{
+	public partial class RfidControlITIP212 : LostForm
+	{
+		private void crownComboBox2_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// Bank indexes 3 and above exist only for the chip at index 11 of crownComboBox3; any
+			// other chip snaps the bank back to index 0 and shows a warning.
+			if (this.crownComboBox3.SelectedIndex != 11 && this.crownComboBox2.SelectedIndex >= 3)
+			{
+				this.crownComboBox2.SelectedIndex = 0;
+				MessageBox.Show("当前选择芯片无此存储空间，请选择正确的存储段");
+			}
+		}
+
+		private void crownButton4_Click(object sender, EventArgs e)
+		{
+			RensaRelBinaryEncoding rensarelBinaryEncoding = new RensaRelBinaryEncoding();
+			string text = "";
+			string text2 = "";
+			string text3 = this.crownTextBox4.Text;
+			string text4 = this.crownTextBox5.Text;
+			string text5 = this.crownTextBox7.Text;
+			int index = this.crownComboBox6.SelectedIndex;
+			// The filter value is the selected index as a decimal string, so index 2 gives "2". It
+			// is captured here before index is reused below.
+			string filterValue = index.ToString();
+			// Empty inputs fall back to fixed defaults so the encoders always receive a value:
+			// "999999999999" for the first field, "0" for the second and "12345" for the third.
+			if (this.crownTextBox4.Text == "")
+			{
+				text3 = "999999999999";
+			}
+			if (this.crownTextBox5.Text == "")
+			{
+				text4 = "0";
+			}
+			if (this.crownTextBox7.Text == "")
+			{
+				text5 = "12345";
+			}
+			// Reassigning index does not change filterValue, which already holds its own string.
+			// Indexes with no case here, such as 0, 12 and 13, leave the output box unchanged.
+			index = this.crownComboBox1.SelectedIndex;
+			switch (index)
+			{
+			case 1:
+			{
+				global::System.Collections.BitArray array = rensarelBinaryEncoding.GID96ToBinary(text3, text4, text5);
+				text = RensaRelCommon.BitArray2BinaryString(array);
+				RensaRelCommon.BitArray2Bytes(array);
+				text2 = RensaRelCommon.BitArray2HexString(array);
+				this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				return;
+			}
+			case 2:
+			case 3:
+			case 14:
+			{
+				// The combo-box filter string and the fixed AllOthers value are both passed to the
+				// encoder.
+				global::System.Collections.BitArray array2 = rensarelBinaryEncoding.SGTIN96ToBinary(text3, text4, filterValue, text5, SGTINFilterValue.AllOthers);
+				text = RensaRelCommon.BitArray2BinaryString(array2);
+				RensaRelCommon.BitArray2Bytes(array2);
+				text2 = RensaRelCommon.BitArray2HexString(array2);
+				this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				return;
+			}
+			case 4:
+			case 5:
+			{
+				global::System.Collections.BitArray array3 = rensarelBinaryEncoding.SSCC96ToBinary(text3, text4, filterValue, text5, SSCCFilterValue.AllOthers);
+				text = RensaRelCommon.BitArray2BinaryString(array3);
+				RensaRelCommon.BitArray2Bytes(array3);
+				text2 = RensaRelCommon.BitArray2HexString(array3);
+				this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				return;
+			}
+			case 6:
+			case 7:
+			case 15:
+			{
+				global::System.Collections.BitArray array4 = rensarelBinaryEncoding.SGLN96ToBinary(text3, text4, text5, SGLNFilterValue.AllOthers);
+				text = RensaRelCommon.BitArray2BinaryString(array4);
+				RensaRelCommon.BitArray2Bytes(array4);
+				text2 = RensaRelCommon.BitArray2HexString(array4);
+				this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				return;
+			}
+			case 8:
+			case 9:
+			case 16:
+			{
+				global::System.Collections.BitArray array5 = rensarelBinaryEncoding.GRAI96ToBinary(text3, text4, text5, GRAIFilterValue.AllOthers);
+				text = RensaRelCommon.BitArray2BinaryString(array5);
+				RensaRelCommon.BitArray2Bytes(array5);
+				text2 = RensaRelCommon.BitArray2HexString(array5);
+				this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				return;
+			}
+			case 10:
+			case 11:
+			case 17:
+			{
+				global::System.Collections.BitArray array6 = rensarelBinaryEncoding.GIAI96ToBinary(text3, text4, text5, GIAIFilterValue.AllOthers);
+				text = RensaRelCommon.BitArray2BinaryString(array6);
+				RensaRelCommon.BitArray2Bytes(array6);
+				text2 = RensaRelCommon.BitArray2HexString(array6);
+				this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				return;
+			}
+			case 18:
+			case 19:
+			case 20:
+			{
+				global::System.Collections.BitArray array7 = rensarelBinaryEncoding.GDTI96ToBinary(text3, text4, text5, GDTIFilterValue.AllOthers);
+				text = RensaRelCommon.BitArray2BinaryString(array7);
+				RensaRelCommon.BitArray2Bytes(array7);
+				text2 = RensaRelCommon.BitArray2HexString(array7);
+				this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				return;
+			}
+			case 21:
+			{
+				global::System.Collections.BitArray array8 = rensarelBinaryEncoding.GSRNPToBinary(text3, text4, text5, GSRNFilterValue.AllOthers);
+				text = RensaRelCommon.BitArray2BinaryString(array8);
+				RensaRelCommon.BitArray2Bytes(array8);
+				text2 = RensaRelCommon.BitArray2HexString(array8);
+				this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				return;
+			}
+			case 22:
+			{
+				global::System.Collections.BitArray array9 = rensarelBinaryEncoding.GSRNPToBinary(text3, text4, text5, GSRNFilterValue.AllOthers);
+				text = RensaRelCommon.BitArray2BinaryString(array9);
+				RensaRelCommon.BitArray2Bytes(array9);
+				text2 = RensaRelCommon.BitArray2HexString(array9);
+				this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				return;
+			}
+			case 23:
+			{
+				global::System.Collections.BitArray array10 = rensarelBinaryEncoding.CPI96ToBinary(text3, text4, filterValue, text5, CPIFilterValue.AllOthers);
+				text = RensaRelCommon.BitArray2BinaryString(array10);
+				RensaRelCommon.BitArray2Bytes(array10);
+				text2 = RensaRelCommon.BitArray2HexString(array10);
+				this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				return;
+			}
+			case 24:
+			{
+				global::System.Collections.BitArray array11 = rensarelBinaryEncoding.SGCN96ToBinary(text3, text4, text5, SGCNFilterValue.AllOthers);
+				text = RensaRelCommon.BitArray2BinaryString(array11);
+				RensaRelCommon.BitArray2Bytes(array11);
+				text2 = RensaRelCommon.BitArray2HexString(array11);
+				this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				return;
+			}
+			}
+		}
+
+		/// <summary>
+		/// Reads two hex characters per byte, so "A1B" gives one byte, 0xA1, and the trailing odd
+		/// character is dropped. A non-hex pair throws a FormatException.
+		/// </summary>
+		private byte[] HexString2Bytes(string HexString)
+		{
+			byte[] array = new byte[HexString.Length / 2];
+			for (int i = 0; i < array.Length; i++)
+			{
+				int num = global::System.Convert.ToInt32(HexString.Substring(i * 2, 2), 16);
+				array[i] = (byte)num;
+			}
+			return array;
+		}
+
+		private void crownButton5_Click(object sender, EventArgs e)
+		{
+			try
+			{
+				// One credit is charged before any decoding happens. If consume throws, the
+				// connection-failure message is shown and decoding never starts.
+				if (!Account.consume(this.crownTextBox3.Text, 1))
+				{
+					MessageBox.Show("您好，RensaRelLabelView软件试用已结束，如果软件对您的业务有帮助，请联系官方客服，获得更多服务支持 TEL:10000000000 ！！");
+					WX wx = new WX();
+					wx.ShowDialog();
+					return;
+				}
+				else
+				{
+					this.cumsumequeue();
+				}
+			}
+			catch (Exception)
+			{
+				MessageBox.Show("服务器连接失败...");
+				return;
+			}
+			// This block runs only after the credit check has passed and the queue has been
+			// flushed once.
+			try
+			{
+				string text = "";
+				new RensaRelBinaryDecoding();
+				// The result is discarded; the call serves to throw on malformed hex so that the
+				// catch below reports it before DeCoding runs.
+				this.HexString2Bytes(this.crownTextBox9.Text.Trim());
+				this.DeCoding(this.crownTextBox9.Text.Trim(), (BarCodePrint.EPCT)this.crownComboBox1.SelectedIndex);
+				text = text + "EPC代码:" + this.crownTextBox3.Text + Environment.NewLine;
+				// The product lookup runs only when the EPC text contains lowercase "gtin"; the
+				// match is case-sensitive.
+				if (text.Contains("gtin"))
+				{
+					text += this.GetProduct(this.crownTextBox4.Text.Trim() + this.crownTextBox5.Text.Trim());
+				}
+				MessageBox.Show(text);
+			}
+			catch (Exception)
+			{
+				MessageBox.Show("请核对输入的16进制数据是否准确");
+			}
+		}
+
+		private string GetProduct(string barcode)
+		{
+			string text = "";
+			if (barcode.Length == 12 && !cfunc.IsNumeric(barcode.Trim()))
+			{
+				if (!ApiService.IsPingIP(Account.server_host))
+				{
+					Account.net_state = 0;
+					return "对不起，系统检测到您的电脑处于离线状态，请检查网络连接后再使用！！！";
+				}
+				if (barcode.Length != 12 || cfunc.IsNumeric(barcode))
+				{
+					return "输入的条码号长度不满足12~13位，或者不是纯数字，请检查后再查询";
+				}
+				// The 12-character code is passed through EAN13_CRC_TEST before it is sent to the
+				// query service.
+				barcode = BarCodeHelper.EAN13_CRC_TEST(barcode);
+				try
+				{
+					ResponseEntity.queryResponseEntity queryResponseEntity = Request_Api.query(barcode, Account.info.AccessKeyId, Account.info.AccessSecret, Account.info.UserId);
+					// A ProductCode of "-1" is the rate-limit reply. The method returns before
+					// consume is called, so no credit is taken.
+					if (queryResponseEntity.ProductCode == "-1")
+					{
+						return "查询频率过快，您可以休息1分钟后再来查询";
+					}
+					// A credit is taken only after the query has answered. If consume refuses, the
+					// pay dialog opens and no product details are returned.
+					if (Account.consume(barcode, 1))
+					{
+						text = text + "产品名称:" + queryResponseEntity.ProductName + Environment.NewLine;
+						text = text + "产品条码:" + queryResponseEntity.ProductCode + Environment.NewLine;
+						text = text + "企业名称:" + queryResponseEntity.ProductFirmName + Environment.NewLine;
+						text = text + "产品规格:" + queryResponseEntity.ProductSpecifications + Environment.NewLine;
+						text = text + "产品品牌:" + queryResponseEntity.ProductBrand + Environment.NewLine;
+						this.cumsumequeue();
+						return text;
+					}
+					pay pay = new pay();
+					pay.ShowDialog();
+					return "您的Token不足，请充值后再使用！！";
+				}
+				catch (Exception)
+				{
+					return "服务器连接失败，请稍后再试";
+				}
+			}
+			return text;
+		}
+
+		/// <summary>
+		/// Sends at most one queued consume record per call, so a backlog drains one entry per
+		/// successful action.
+		/// </summary>
+		private void cumsumequeue()
+		{
+			if (Account.consumequeue.Count > 0)
+			{
+				// The record is dequeued before sending so that a failed send can be re-enqueued
+				// at the back. This changes its order relative to other pending records.
+				RequsetEntity.consumeRequsetEntity val = Account.consumequeue.Dequeue();
+				try
+				{
+					ResponseEntity.consumeResponseEntity consumeResponseEntity = Request_Api.consume(val);
+					// Only an "ok" result refreshes the local account counters and validity
+					// period. Any other result leaves them as they were, and the record is not
+					// queued again.
+					if (consumeResponseEntity.consumeResult == "ok")
+					{
+						Account.info.AccessTotalCount = consumeResponseEntity.AccessTotalCount;
+						Account.info.AccessUsedCount = consumeResponseEntity.AccessUsedCount;
+						Account.info.AccessInquiriesNumber = consumeResponseEntity.AccessInquiriesNumber;
+						Account.info.ValidityPeriod = consumeResponseEntity.ValidityPeriod;
+					}
+				}
+				catch (Exception)
+				{
+					Account.consumequeue.Enqueue(val);
+					base.Text = "服务器连接异常.....";
+				}
+			}
+		}
+	}
+}

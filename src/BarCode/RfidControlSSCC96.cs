@@ -1,0 +1,838 @@
+using BarCode.drivers.RensaRelRFIDrivers;
+using BarCode.drivers.RensaRelG1DigitalLinkDrivers;
+using MySql.Data.MySqlClient;
+using ReaLTaiizor.Forms;
+using System;
+using System.Collections;
+using System.IO.Ports;
+using System.Net.Sockets;
+using System.Windows.Forms;
+
+namespace BarCode
+{
+    public partial class RfidControlSSCC96 : LostForm
+    {
+        /// <summary>
+        /// Click handler for the generate button. It runs in three stages: validate the input,
+        /// charge one credit, then build and show the output. A failure in either of the first two
+        /// stages returns before any output box is written.
+        /// </summary>
+        private void crownButton3_Click(object sender, EventArgs e)
+        {
+            // The company prefix box and the serial reference box are checked as one joined
+            // string. It must be exactly 16 characters and all digits. For example, prefix
+            // "0614141" plus reference "123456789" gives 7 + 9 = 16 and passes, while 7 + 8 = 15
+            // fails. The split between the two boxes is free as long as the total is 16.
+            if (!RensaRelGS1DigitalLinkComm.IsAllDigits(crownTextBox4.Text + crownTextBox5.Text) || (crownTextBox4.Text + crownTextBox5.Text).Length != 16)
+            {
+                // This message is shown when the check fails, and the method returns at once.
+                // Nothing has been charged yet.
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、Serial Reference是否符合GS1规范");
+                return;
+            }
+            //验证之后执行消耗一次耗材费用
+            try
+            {
+                // One credit is charged to the account named in crownTextBox3 before any encoding
+                // is done. The credit is therefore spent even if a later stage throws and only the
+                // "check input" message appears. crownTextBox3 is overwritten with the generated
+                // identifiers further down. After that, a second click sends the previous result
+                // text as the account name, not the original account.
+                bool v = BraraTra.melteRia.Account.consume(this.crownTextBox3.Text, 1);
+                // cumsumequeue runs only when the charge is accepted. It is inside the same try,
+                // so an exception from it is also reported as a server connection failure.
+                if (v) { cumsumequeue(); }
+                else
+                {
+                    MessageBox.Show("您好，RensaRelLabelView软件试用已结束，如果软件对您的业务有帮助，请联系官方客服，获得更多服务支持 TEL:555-0100 ！！");
+                    // When the charge is refused, the WX dialog is shown modally and no encoding
+                    // is done.
+                    WX woker = new WX();
+                    woker.ShowDialog();
+                    return;
+                }
+            }
+            catch //网络连接失败
+            {
+                MessageBox.Show("服务器连接失败...");
+                return;
+            }
+            // Everything below works on the same inputs. crownTextBox4 holds the company prefix,
+            // crownTextBox5 the reference, crownTextBox7 the serial or extra value, crownComboBox6
+            // the indicator digit, and crownComboBox7 the filter or partition digit. Any exception
+            // from the three switches ends in the single generic message at the bottom. Text
+            // already assigned to output boxes before the throw stays as it is.
+            try
+            {
+                string one = "";
+                string two = "";
+                RensaRelBinaryEncoding en;
+                string b, hex;
+
+                // The first switch builds the pure identity string from the scheme index. Index 0
+                // and any index with no case leave one as an empty string.
+                switch (this.crownComboBox1.SelectedIndex)
+                {
+                    case 1: //GID 
+                        one = "urn:epc:id:gid:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 2: //SGTIN-96
+                        // For the SGTIN schemes, the indicator digit from crownComboBox6 is placed
+                        // in front of the item reference inside the same dot field. For example,
+                        // indicator index 1 with reference "12345" gives the field "112345".
+                        one = "urn:epc:id:sgtin-96:" + this.crownTextBox4.Text + "."
+                                + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 3: //SGTIN-198
+                        // Index 3 builds the same sgtin-96 identity as index 2. Only index 14
+                        // produces the sgtin-198 form.
+                        one = "urn:epc:id:sgtin-96:" + this.crownTextBox4.Text + "."
+                                + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 14: //SGTIN-198*
+                        one = "urn:epc:id:sgtin-198:" + this.crownTextBox4.Text + "."
+                                + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 4: //SSCC-96
+                        // The SSCC identity has only two dot fields, and crownTextBox7 is not
+                        // used. The indicator digit is again put in front of the reference.
+                        one = "urn:epc:id:sscc-96:" + this.crownTextBox4.Text + "."
+                                 + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text;
+                        break;
+                    case 5: //SSCC-96*
+                        one = "urn:epc:id:sscc-96:" + this.crownTextBox4.Text + "."
+                                 + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text;
+                        break;
+                    case 6: //SGLN-96
+                        one = "urn:epc:id:sgln-96:" + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 7: //SGLN-96*                 
+                        one = "urn:epc:id:sgln-96:" + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 15: //SGLN-195*  
+                        one = "urn:epc:id:sgln-195:" + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 8: // GRAI-96
+                        one = "urn:epc:id:grai-96:" + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 9: // GRAI-96*
+                        one = "urn:epc:id:grai-96:" + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 16: //GRAI-170
+                        one = "urn:epc:id:grai-170:" + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 10: // GIAI-96
+                        one = "urn:epc:id:giai-96:" + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text;
+                        break;
+                    case 11: // GIAI-96*
+                        one = "urn:epc:id:giai-96:" + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text;
+                        break;
+                    case 17: //GIAI-202
+                        one = "urn:epc:id:giai-202:" + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text;
+                        break;
+                    case 12: //USDOD
+                        // Both USDOD indexes use the prefix box and crownTextBox7 only. The
+                        // reference box is not part of this identity.
+                        one = "urn:epc:id:usdod:" + this.crownTextBox4.Text + "."
+                                + this.crownTextBox7.Text;
+                        break;
+                    case 13: //USDOD
+                        one = "urn:epc:id:usdod:" + this.crownTextBox4.Text + "."
+                                + this.crownTextBox7.Text;
+                        break;
+                    case 18: //GDTI-96
+                        one = "urn:epc:id:gdti-96:" + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 19: //GDTI-113
+                        one = "urn:epc:id:gdti-113:" + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 20: //GDTI-174
+                        one = "urn:epc:id:gdti-174:" + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 21: //GSRN-96
+                        one = "urn:epc:id:gsrn-96:" + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text;
+                        break;
+                    case 22: //GSRNP-96
+                        one = "urn:epc:id:gsrnp-96:" + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text;
+                        break;
+                    case 23: //CPI-96
+                        one = "urn:epc:id:cpi-96:" + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 24: //SGCN-96                 
+                        one = "urn:epc:id:sgcn-96:" + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 25:
+                        //GTIN-13
+                        string gtinResult = this.crownTextBox4.Text + this.crownTextBox5.Text;
+                        string new_checkCode = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gtinResult);
+                        one = "https://id.gs1.org/01/0" + new_checkCode + "/21/" + this.crownTextBox7.Text;
+                        break;
+                    case 26:
+                        //GTIN-14
+                        string gtinResult14 = this.crownTextBox4.Text + this.crownTextBox5.Text;
+                        string new_checkCode14 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gtinResult14);
+                        one = "https://id.gs1.org/01/0" + new_checkCode14 + "/21/" + this.crownTextBox7.Text;
+                        break;
+                    case 27:
+                        //GS1-128
+                        string gs1resutl = "0" + this.crownTextBox4.Text + this.crownTextBox5.Text;
+                        // For this link a single "0" is placed before the 16 digits, giving a
+                        // 17-digit value after /00/. No check digit is computed for this scheme.
+                        one = "https://id.gs1.org/00/" + gs1resutl;
+                        break;
+                    case 28: // GLN
+                        string glnResult = this.crownTextBox4.Text + this.crownTextBox5.Text;
+                        string new_checkCode_glct = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(glnResult);
+                        // For GLN, the result of EAN13_CRC_TEST follows /414/ with nothing in
+                        // front of it. The serial from crownTextBox7 is added under /254/.
+                        one = "https://id.gs1.org/414/" + new_checkCode_glct + "/254/" + this.crownTextBox7.Text;
+                        break;
+                    case 29: //GCN
+                        string gcnResult = this.crownTextBox4.Text + this.crownTextBox5.Text;
+                        string new_checkCode_gcn = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gcnResult);
+                        // The result of EAN13_CRC_TEST and the serial are joined with no separator
+                        // after "/8003/0".
+                        one = "https://id.gs1.org/8003/0" + new_checkCode_gcn + this.crownTextBox7.Text;
+                        break;
+                    case 30: // GSIN
+                        // For indexes 30 to 32 the 16 digits go straight into the link, with no
+                        // check digit computed.
+                        one = "https://id.gs1.org/8004/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
+                        break;
+                    case 31: //SSCC
+                        one = "https://id.gs1.org/8018/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
+                        break;
+                    case 32: //GIAI
+                        one = "https://id.gs1.org/8017/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
+                        break;
+                    case 33:
+                        string gdtiResult = this.crownTextBox4.Text + this.crownTextBox5.Text;
+                        string new_checkCode_gdti = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gdtiResult);
+                        one = "https://id.gs1.org/253/" + new_checkCode_gdti + this.crownTextBox7.Text;
+                        break;
+                    case 34:
+                        //CPI-VAR
+                        one = "urn:epc:id:cpi-var:" + this.crownTextBox4.Text + "."
+                            + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 35: //SGTIN+
+                        // The prefix and reference are joined after /8010/, and crownTextBox7 is
+                        // added under /8011/.
+                        one = "https://id.gs1.org/8010/" + this.crownTextBox4.Text + this.crownTextBox5.Text + "/8011/" + this.crownTextBox7.Text;
+                        break;
+                    case 36: //SGTIN+*
+                        string sgtinpResult = this.crownTextBox4.Text + this.crownTextBox5.Text;
+                        string new_checkCode_sgtinp = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(sgtinpResult);
+                        one = "https://id.gs1.org/8010/" + new_checkCode_sgtinp + this.crownTextBox7.Text;
+                        break;
+                    case 37: //ITIP-110
+                        // For the ITIP identities, the crownComboBox7 index comes first as its own
+                        // dot field. The fixed text "1025" is placed between the reference and the
+                        // crownTextBox7 value. Index 38 builds the same itip-110 string as index
+                        // 37.
+                        one = "urn:epc:id:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text
+                            + "1025" + this.crownTextBox7.Text;
+                        break;
+                    case 38: //ITIP-212
+                        one = "urn:epc:id:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text
+                            + "1025" + this.crownTextBox7.Text;
+                        break;
+                    case 39: //ITIP
+                        // For the ITIP link the pieces are joined with no dots in this order:
+                        // combo index digit, prefix, reference, "1025". For example, index 0 gives
+                        // "0" + 16 digits + "1025", which is 21 characters before /21/.
+                        string itipResult = this.crownComboBox7.SelectedIndex.ToString() + this.crownTextBox4.Text
+                            + this.crownTextBox5.Text + "1025";
+                        one = "https://id.gs1.org/8006/" + itipResult + "/21/" + this.crownTextBox7.Text;
+                        break;
+                    case 40: //ADI-VAR
+                        one = "urn:epc:id:adi-var:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text
+                            + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                }
+                //EPC URL
+                switch (this.crownComboBox1.SelectedIndex)
+                {
+                    case 1: //GID 
+                        two = "urn:epc:tag:gid-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 2: //SGTIN-96
+                        two = "urn:epc:tag:sgtin-96:"
+                                + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
+                                + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 3: //SGTIN-198
+                        two = "urn:epc:tag:sgtin-96:"
+                                + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
+                                + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 14: //SGTIN-198*
+                        two = "urn:epc:tag:sgtin-198:"
+                                + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
+                                + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 4: //SSCC-96
+                        two = "urn:epc:tag:sscc-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
+                                 + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text;
+                        break;
+                    case 5: //SSCC-96*
+                        two = "urn:epc:tag:sscc-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
+                                 + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text;
+                        break;
+                    case 6: //SGLN-96
+                        two = "urn:epc:tag:sgln-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 7: //SGLN-96*                 
+                        // This case writes the prefix field twice, so the address has one more dot
+                        // field than the SGLN-96 address at index 6.
+                        two = "urn:epc:tag:sgln-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
+                                + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 15: //SGLN-195*  
+                        two = "urn:epc:tag:sgln-195:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 8: // GRAI-96
+                        two = "urn:epc:tag:grai-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 9: // GRAI-96*
+                        two = "urn:epc:tag:grai-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 16: //GRAI-170
+                        two = "urn:epc:tag:grai-170:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 10: // GIAI-96
+                        two = "urn:epc:tag:giai-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text;
+                        break;
+                    case 11: // GIAI-96*
+                        two = "urn:epc:tag:giai-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text;
+                        break;
+                    case 17: //GIAI-202
+                        two = "urn:epc:tag:giai-202:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text;
+                        break;
+                    case 12: //USDOD
+                        // The USDOD tag form has no leading filter field. This is the only
+                        // urn:epc:tag form here that does not start with the crownComboBox7 index.
+                        two = "urn:epc:tag:usdod:" + this.crownTextBox4.Text + "."
+                                + this.crownTextBox7.Text;
+                        break;
+                    case 13: //USDOD
+                        two = "urn:epc:tag:usdod:" + this.crownTextBox4.Text + "."
+                                + this.crownTextBox7.Text;
+                        break;
+                    case 18: //GDTI-96
+                        two = "urn:epc:tag:gdti-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 19: //GDTI-113
+                        two = "urn:epc:tag:gdti-113:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 20: //GDTI-174
+                        two = "urn:epc:tag:gdti-174:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 21: //GSRN-96
+                        two = "urn:epc:tag:gsrn-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text;
+                        break;
+                    case 22: //GSRNP-96
+                        two = "urn:epc:tag:gsrnp-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text;
+                        break;
+                    case 23: //CPI-96
+                        two = "urn:epc:tag:cpi-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 24: //SGCN-96                 
+                        two = "urn:epc:tag:sgcn-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
+                                + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 25:
+                        //GTIN-13
+                        string gtinResult = this.crownTextBox4.Text + this.crownTextBox5.Text;
+                        string new_checkCode = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gtinResult);
+                        two = "https://id.gs1.org/01/0" + new_checkCode + "/21/" + this.crownTextBox7.Text;
+                        break;
+                    case 26:
+                        //GTIN-14
+                        string gtinResult14 = this.crownTextBox4.Text + this.crownTextBox5.Text;
+                        string new_checkCode14 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gtinResult14);
+                        two = "https://id.gs1.org/01/0" + new_checkCode14 + "/21/" + this.crownTextBox7.Text;
+                        break;
+                    case 27:
+                        //GS1-128
+                        string gs1resutl = "0" + this.crownTextBox4.Text + this.crownTextBox5.Text;
+                        two = "https://id.gs1.org/00/" + gs1resutl;
+                        break;
+                    case 28: // GLN
+                        string glnResult = this.crownTextBox4.Text + this.crownTextBox5.Text;
+                        string new_checkCode_glct = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(glnResult);
+                        two = "https://id.gs1.org/414/" + new_checkCode_glct + "/254/" + this.crownTextBox7.Text;
+                        break;
+                    case 29: //GCN
+                        string gcnResult = this.crownTextBox4.Text + this.crownTextBox5.Text;
+                        string new_checkCode_gcn = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gcnResult);
+                        two = "https://id.gs1.org/8003/0" + new_checkCode_gcn + this.crownTextBox7.Text;
+                        break;
+                    case 30: // GSIN
+                        two = "https://id.gs1.org/8004/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
+                        break;
+                    case 31: //SSCC
+                        two = "https://id.gs1.org/8018/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
+                        break;
+                    case 32: //GIAI
+                        two = "https://id.gs1.org/8017/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
+                        break;
+                    case 33:
+                        string gdtiResult = this.crownTextBox4.Text + this.crownTextBox5.Text;
+                        string new_checkCode_gdti = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gdtiResult);
+                        two = "https://id.gs1.org/253/" + new_checkCode_gdti + this.crownTextBox7.Text;
+                        break;
+                    case 34:
+                        //CPI-VAR
+                        two = "urn:epc:tag:cpi-var:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
+                            + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                    case 35: //SGTIN+
+                        two = "https://id.gs1.org/8010/" + this.crownTextBox4.Text + this.crownTextBox5.Text + "/8011/" + this.crownTextBox7.Text;
+                        break;
+                    case 36: //SGTIN+*
+                        string sgtinpResult = this.crownTextBox4.Text + this.crownTextBox5.Text;
+                        string new_checkCode_sgtinp = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(sgtinpResult);
+                        two = "https://id.gs1.org/8010/" + new_checkCode_sgtinp + this.crownTextBox7.Text;
+                        break;
+                    case 37: //ITIP-110
+                        // For the ITIP tag forms the crownComboBox7 index is written twice, as two
+                        // leading dot fields. The prefix and reference then follow.
+                        two = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text
+                            + "1025" + this.crownTextBox7.Text;
+                        break;
+                    case 38: //ITIP-212
+                        two = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text
+                            + "1025" + this.crownTextBox7.Text;
+                        break;
+                    case 39: //ITIP
+                        string itipResult = this.crownComboBox7.SelectedIndex.ToString() + this.crownTextBox4.Text
+                            + this.crownTextBox5.Text + "1025";
+                        two = "https://id.gs1.org/8006/" + itipResult + "/21/" + this.crownTextBox7.Text;
+                        break;
+                    case 40: //ADI-VAR
+                        two = "urn:epc:tag:adi-var:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text
+                            + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                        break;
+                }
+                // The identity and the tag address are shown on two lines in crownTextBox3, the
+                // same box that was read as the account name for the charge.
+                crownTextBox3.Text = (one + Environment.NewLine + two);
+                en = new RensaRelBinaryEncoding();
+                b = "";
+                hex = "";
+
+                // From here on, local copies are used so that empty boxes can be given defaults.
+                // The two earlier switches and the validation all read the boxes directly. After
+                // validation passed, the 16 digits still need not fill both boxes, so one box may
+                // be empty here while the other is not. If an earlier switch threw, these defaults
+                // are never applied.
+                string SerialNumber = this.crownTextBox4.Text;
+                string ObjectCode = this.crownTextBox5.Text;
+                string valueString = this.crownTextBox7.Text;
+                // The crownComboBox6 index is passed on as a decimal string. No item selected
+                // gives -1, which becomes "-1".
+                int valueString_qianzhui = this.crownComboBox6.SelectedIndex;
+                string valueString_qian = valueString_qianzhui.ToString();
+                // An empty prefix box falls back to "999999999999". An empty reference box falls
+                // back to "0", and an empty serial box falls back to "12345". These values only
+                // reach the binary encoders. The identity and tag text above still show the empty
+                // fields.
+                if (this.crownTextBox4.Text == "") { SerialNumber = "999999999999"; }
+                if (this.crownTextBox5.Text == "") { ObjectCode = "0"; }
+                if (this.crownTextBox7.Text == "") { valueString = "12345"; }
+                // The third switch encodes the scheme as bits. Each case writes the hex text to
+                // crownTextBox9 and the bit string to crownTextBox10. The result of BitArray2Bytes
+                // is discarded in every case. For index 0 or any index with no case, both boxes
+                // keep their earlier contents.
+                switch (this.crownComboBox1.SelectedIndex)
+                {
+                    case 1: //GID 
+                        // GID takes no filter value. All the other encoder calls cast the
+                        // crownComboBox7 index to a scheme-specific filter enum. A cast from int
+                        // to an enum does not check the range, so an index of -1 reaches the
+                        // encoder unchanged.
+                        System.Collections.BitArray a1 = en.GID96ToBinary(SerialNumber, ObjectCode, valueString);
+                        b = (RensaRelCommon.BitArray2BinaryString(a1));
+                        RensaRelCommon.BitArray2Bytes(a1);
+                        hex = RensaRelCommon.BitArray2HexString(a1);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 2: //SGTIN-96
+                        System.Collections.BitArray a2 = en.SGTIN96ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a2));
+                        RensaRelCommon.BitArray2Bytes(a2);
+                        hex = RensaRelCommon.BitArray2HexString(a2);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 3: //SGTIN-198
+                        // Index 3 calls the 96-bit SGTIN encoder, the same call as index 2. Only
+                        // index 14 uses SGTIN198ToBinary.
+                        System.Collections.BitArray a3 = en.SGTIN96ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a3));
+                        RensaRelCommon.BitArray2Bytes(a3);
+                        hex = RensaRelCommon.BitArray2HexString(a3);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 14: //SGTIN-198*
+                        System.Collections.BitArray a14 = en.SGTIN198ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a14));
+                        RensaRelCommon.BitArray2Bytes(a14);
+                        hex = RensaRelCommon.BitArray2HexString(a14);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 4: //SSCC-96
+                        System.Collections.BitArray a4 = en.SSCC96ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a4));
+                        RensaRelCommon.BitArray2Bytes(a4);
+                        hex = RensaRelCommon.BitArray2HexString(a4);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 5: //SSCC-96*
+                        System.Collections.BitArray a5 = en.SSCC96ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a5));
+                        RensaRelCommon.BitArray2Bytes(a5);
+                        hex = RensaRelCommon.BitArray2HexString(a5);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 6: //SGLN-96
+                        System.Collections.BitArray a6 = en.SGLN96ToBinary(SerialNumber, ObjectCode, valueString, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a6));
+                        RensaRelCommon.BitArray2Bytes(a6);
+                        hex = RensaRelCommon.BitArray2HexString(a6);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 7: //SGLN-96*                 
+                        System.Collections.BitArray a7 = en.SGLN96ToBinary(SerialNumber, ObjectCode, valueString, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a7));
+                        RensaRelCommon.BitArray2Bytes(a7);
+                        hex = RensaRelCommon.BitArray2HexString(a7);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 15: //SGLN-195*  
+                        System.Collections.BitArray a15 = en.SGLN195ToBinary(SerialNumber, ObjectCode, valueString, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a15));
+                        RensaRelCommon.BitArray2Bytes(a15);
+                        hex = RensaRelCommon.BitArray2HexString(a15);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 8: // GRAI-96
+                        System.Collections.BitArray a8 = en.GRAI96ToBinary(SerialNumber, ObjectCode, valueString, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a8));
+                        RensaRelCommon.BitArray2Bytes(a8);
+                        hex = RensaRelCommon.BitArray2HexString(a8);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 9: // GRAI-96*
+                        System.Collections.BitArray a9 = en.GRAI96ToBinary(SerialNumber, ObjectCode, valueString, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a9));
+                        RensaRelCommon.BitArray2Bytes(a9);
+                        hex = RensaRelCommon.BitArray2HexString(a9);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 16: //GRAI-170
+                        System.Collections.BitArray a16 = en.GRAI170ToBinary(SerialNumber, ObjectCode, valueString, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a16));
+                        RensaRelCommon.BitArray2Bytes(a16);
+                        hex = RensaRelCommon.BitArray2HexString(a16);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 10: // GIAI-96
+                        System.Collections.BitArray a10 = en.GIAI96ToBinary(SerialNumber, ObjectCode, valueString, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a10));
+                        RensaRelCommon.BitArray2Bytes(a10);
+                        hex = RensaRelCommon.BitArray2HexString(a10);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 11: // GIAI-96*
+                        System.Collections.BitArray a11 = en.GIAI96ToBinary(SerialNumber, ObjectCode, valueString, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a11));
+                        RensaRelCommon.BitArray2Bytes(a11);
+                        hex = RensaRelCommon.BitArray2HexString(a11);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 17: //GIAI-202
+                        System.Collections.BitArray a17 = en.GIAI202ToBinary(SerialNumber, ObjectCode, valueString, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a17));
+                        RensaRelCommon.BitArray2Bytes(a17);
+                        hex = RensaRelCommon.BitArray2HexString(a17);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 18: //GDTI-96
+                        System.Collections.BitArray a18 = en.GDTI96ToBinary(SerialNumber, ObjectCode, valueString, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a18));
+                        RensaRelCommon.BitArray2Bytes(a18);
+                        hex = RensaRelCommon.BitArray2HexString(a18);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 19: //GDTI-113
+                        System.Collections.BitArray a19 = en.GDTI113ToBinary(SerialNumber, ObjectCode, valueString, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a19));
+                        RensaRelCommon.BitArray2Bytes(a19);
+                        hex = RensaRelCommon.BitArray2HexString(a19);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 20: //GDTI-174
+                        System.Collections.BitArray a20 = en.GDTI174ToBinary(SerialNumber, ObjectCode, valueString, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a20));
+                        RensaRelCommon.BitArray2Bytes(a20);
+                        hex = RensaRelCommon.BitArray2HexString(a20);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 21: //GSRN-96
+                        // Index 21 calls GSRNPToBinary, the same encoder as index 22, so both
+                        // produce the same bits.
+                        System.Collections.BitArray a21 = en.GSRNPToBinary(SerialNumber, ObjectCode, valueString, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a21));
+                        RensaRelCommon.BitArray2Bytes(a21);
+                        hex = RensaRelCommon.BitArray2HexString(a21);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 22: //GSRNP-96
+                        System.Collections.BitArray a22 = en.GSRNPToBinary(SerialNumber, ObjectCode, valueString, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a22));
+                        RensaRelCommon.BitArray2Bytes(a22);
+                        hex = RensaRelCommon.BitArray2HexString(a22);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 23: //CPI-96
+                        System.Collections.BitArray a23 = en.CPI96ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a23));
+                        RensaRelCommon.BitArray2Bytes(a23);
+                        hex = RensaRelCommon.BitArray2HexString(a23);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 24: //SGCN-96                 
+                        System.Collections.BitArray a24 = en.SGCN96ToBinary(SerialNumber, ObjectCode, valueString, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a24));
+                        RensaRelCommon.BitArray2Bytes(a24);
+                        hex = RensaRelCommon.BitArray2HexString(a24);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 25:
+                        //GTIN-13
+                        string gtinResult = SerialNumber + ObjectCode;
+                        // Substring(12, 1) keeps only the 13th character of the EAN13_CRC_TEST
+                        // result, which is passed on as the check digit. A result shorter than 13
+                        // characters throws ArgumentOutOfRangeException, and that ends in the
+                        // generic input message.
+                        string new_checkCode = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gtinResult);
+                        new_checkCode = new_checkCode.Substring(12, 1);
+                        System.Collections.BitArray a25 = en.SGTINPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode, valueString_qian,
+                            EncodingIndicator.VariableLength7bitASCII, valueString, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a25));
+                        RensaRelCommon.BitArray2Bytes(a25);
+                        hex = RensaRelCommon.BitArray2HexString(a25);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 26:
+                        //GTIN-14
+                        string gtinResult14 = SerialNumber + ObjectCode;
+                        string new_checkCode14 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gtinResult14);
+                        new_checkCode14 = new_checkCode14.Substring(12, 1);
+                        System.Collections.BitArray a26 = en.DSGTINPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode14, valueString_qian, EncodingIndicator.VariableLength7bitASCII, valueString
+                            , DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a26));
+                        RensaRelCommon.BitArray2Bytes(a26);
+                        hex = RensaRelCommon.BitArray2HexString(a26);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 27:
+                        //GS1-128
+                        System.Collections.BitArray a27 = en.SSCCPlusToBinary(true, valueString_qian + SerialNumber + ObjectCode, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a27));
+                        RensaRelCommon.BitArray2Bytes(a27);
+                        hex = RensaRelCommon.BitArray2HexString(a27);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 28: // GLN
+                        string glnResult = SerialNumber + ObjectCode;
+                        string new_checkCode_glct = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(glnResult);
+                        // Here the full EAN13_CRC_TEST result is passed, not trimmed to one
+                        // character as in indexes 25 and 26.
+                        System.Collections.BitArray a28 = en.SGLNPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_glct, EncodingIndicator.VariableLength7bitASCII, valueString, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a28));
+                        RensaRelCommon.BitArray2Bytes(a28);
+                        hex = RensaRelCommon.BitArray2HexString(a28);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 29: //GCN
+                        // For indexes 29, 31, 32, 33, 36 and 39 the check-digit argument is the
+                        // fixed text "0" and is not computed from the digits.
+                        string new_checkCode_gcn = "0";
+                        System.Collections.BitArray a29 = en.GRAIPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_gcn, EncodingIndicator.VariableLength7bitASCII, valueString, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a29));
+                        RensaRelCommon.BitArray2Bytes(a29);
+                        hex = RensaRelCommon.BitArray2HexString(a29);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 30: // GSIN
+                        // GIAIPlusToBinary takes the encoding indicator before the reference, an
+                        // argument order different from the other Plus encoders. CPIPlusToBinary
+                        // at index 35 uses the same order.
+                        System.Collections.BitArray a30 = en.GIAIPlusToBinary(true, SerialNumber, EncodingIndicator.VariableLength7bitASCII, ObjectCode, valueString, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a30));
+                        RensaRelCommon.BitArray2Bytes(a30);
+                        hex = RensaRelCommon.BitArray2HexString(a30);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 31: //SSCC
+                        string new_checkCode_sscc = "0";
+                        System.Collections.BitArray a31 = en.GSRNPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_sscc, valueString, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a31));
+                        RensaRelCommon.BitArray2Bytes(a31);
+                        hex = RensaRelCommon.BitArray2HexString(a31);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 32: //GIAI
+                        string new_checkCode_giai = "0";
+                        System.Collections.BitArray a32 = en.GSRNPPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_giai, valueString, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a32));
+                        RensaRelCommon.BitArray2Bytes(a32);
+                        hex = RensaRelCommon.BitArray2HexString(a32);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 33:
+                        string new_checkCode_gdti = "0";
+                        System.Collections.BitArray a33 = en.GDTIPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_gdti, EncodingIndicator.VariableLength7bitASCII, valueString, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a33));
+                        RensaRelCommon.BitArray2Bytes(a33);
+                        hex = RensaRelCommon.BitArray2HexString(a33);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 34:
+                        //CPI-VAR
+                        System.Collections.BitArray a34 = en.CPI_varToBinary(SerialNumber, ObjectCode, valueString, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a34));
+                        RensaRelCommon.BitArray2Bytes(a34);
+                        hex = RensaRelCommon.BitArray2HexString(a34);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 35: //SGTIN+
+                        System.Collections.BitArray a35 = en.CPIPlusToBinary(true, SerialNumber, EncodingIndicator.VariableLength7bitASCII, ObjectCode, valueString, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a35));
+                        RensaRelCommon.BitArray2Bytes(a35);
+                        hex = RensaRelCommon.BitArray2HexString(a35);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 36: //SGTIN+*
+                        string new_checkCode_sgtinp = "0";
+                        // SGCNPlusToBinary receives the crownComboBox6 index as an int, where the
+                        // other encoders get the string valueString_qian.
+                        System.Collections.BitArray a36 = en.SGCNPlusToBinary(true, this.crownComboBox6.SelectedIndex, SerialNumber, ObjectCode, new_checkCode_sgtinp, valueString, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a36));
+                        RensaRelCommon.BitArray2Bytes(a36);
+                        hex = RensaRelCommon.BitArray2HexString(a36);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 37: // ITIP-110
+                        // The three fixed texts "0", "15" and "26" are passed to the ITIP encoders
+                        // in place of values from the form. Indexes 37, 38 and 39 all use the same
+                        // three.
+                        System.Collections.BitArray a37 = en.ITIP110ToBinary(SerialNumber, ObjectCode, "0", "15", "26", valueString
+                            , (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a37));
+                        RensaRelCommon.BitArray2Bytes(a37);
+                        hex = RensaRelCommon.BitArray2HexString(a37);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 38: //ITIP-212
+                        System.Collections.BitArray a38 = en.ITIP212ToBinary(SerialNumber, ObjectCode, "0", "15", "26", valueString
+                         , (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a38));
+                        RensaRelCommon.BitArray2Bytes(a38);
+                        hex = RensaRelCommon.BitArray2HexString(a38);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 39: //ITIP
+                        string new_checkCode_itip = "0";
+                        System.Collections.BitArray a39 = en.ITIPPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_itip, "0", "15", "26", valueString
+                            , EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a39));
+                        RensaRelCommon.BitArray2Bytes(a39);
+                        hex = RensaRelCommon.BitArray2HexString(a39);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+                    case 40: //ADI-VAR
+                        System.Collections.BitArray a40 = en.ADI_varToBinary(SerialNumber, ObjectCode, valueString, (ADIFilterValue)this.crownComboBox7.SelectedIndex);
+                        b = (RensaRelCommon.BitArray2BinaryString(a40));
+                        RensaRelCommon.BitArray2Bytes(a40);
+                        hex = RensaRelCommon.BitArray2HexString(a40);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = b;
+                        break;
+
+                }
+            }
+            catch { MessageBox.Show("请检查输入参数是否正确"); }
+        }
+    }
+}

@@ -1,0 +1,358 @@
+using ReaLTaiizor.Controls;
+using ReaLTaiizor.Forms;
+using System;
+using System.Collections;
+using System.Windows.Forms;
+
+namespace BarCode
+{
+    public partial class RfidControlSgtinPlus : LostForm
+	{
+		private CrownComboBox crownComboBox3;
+
+		private CrownComboBox crownComboBox1;
+
+		private CrownTextBox crownTextBox3;
+
+		private CrownComboBox crownComboBox2;
+
+		private CrownTextBox crownTextBox7;
+
+		private CrownTextBox crownTextBox5;
+
+		private CrownTextBox crownTextBox4;
+
+		private CrownComboBox crownComboBox6;
+
+		private CrownComboBox crownComboBox7;
+
+		private CrownTextBox crownTextBox9;
+
+		private CrownComboBox crownComboBox9;
+
+		private CrownComboBox crownComboBox11;
+
+		private CrownTextBox crownTextBox11;
+
+		private CrownCheckBox crownCheckBox2;
+
+		private CrownTextBox crownTextBox12;
+
+		private CrownComboBox crownComboBox10;
+
+		private void crownComboBox2_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (crownComboBox3.SelectedIndex != 11 && crownComboBox2.SelectedIndex >= 3)
+			{
+				crownComboBox2.SelectedIndex = 0;
+				MessageBox.Show("当前选择芯片无此存储空间，请选择正确的存储段");
+			}
+		}
+
+		private void crownButton4_Click(object sender, EventArgs e)
+		{
+			drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+			string text = "";
+			string text2 = "";
+			string text3 = crownTextBox4.Text;
+			string text4 = crownTextBox5.Text;
+			string text5 = crownTextBox7.Text;
+			string text6 = "";
+			int selectedIndex = crownComboBox6.SelectedIndex;
+			text6 = selectedIndex.ToString();
+			if (crownTextBox4.Text == "")
+			{
+				text3 = "999999999999";
+			}
+			if (crownTextBox5.Text == "")
+			{
+				text4 = "0";
+			}
+			if (crownTextBox7.Text == "")
+			{
+				text5 = "12345";
+			}
+			selectedIndex = crownComboBox1.SelectedIndex;
+			switch (selectedIndex)
+			{
+			case 1:
+			{
+				BitArray bits3 = rensaRelBinaryEncoding.GID96ToBinary(text3, text4, text5);
+				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits3);
+				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits3);
+				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits3);
+				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				break;
+			}
+			case 2:
+			case 3:
+			case 14:
+			{
+				BitArray bits11 = rensaRelBinaryEncoding.SGTIN96ToBinary(text3, text4, text6, text5, drivers.RensaRelRFIDrivers.SGTINFilterValue.AllOthers);
+				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits11);
+				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits11);
+				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits11);
+				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				break;
+			}
+			case 4:
+			case 5:
+			{
+				BitArray bits12 = rensaRelBinaryEncoding.SSCC96ToBinary(text3, text4, text6, text5, drivers.RensaRelRFIDrivers.SSCCFilterValue.AllOthers);
+				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits12);
+				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits12);
+				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits12);
+				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				break;
+			}
+			case 6:
+			case 7:
+			case 15:
+			{
+				BitArray bits10 = rensaRelBinaryEncoding.SGLN96ToBinary(text3, text4, text5, drivers.RensaRelRFIDrivers.SGLNFilterValue.AllOthers);
+				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits10);
+				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits10);
+				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits10);
+				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				break;
+			}
+			case 8:
+			case 9:
+			case 16:
+			{
+				BitArray bits5 = rensaRelBinaryEncoding.GRAI96ToBinary(text3, text4, text5, drivers.RensaRelRFIDrivers.GRAIFilterValue.AllOthers);
+				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits5);
+				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits5);
+				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits5);
+				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				break;
+			}
+			case 10:
+			case 11:
+			case 17:
+			{
+				BitArray bits4 = rensaRelBinaryEncoding.GIAI96ToBinary(text3, text4, text5, drivers.RensaRelRFIDrivers.GIAIFilterValue.AllOthers);
+				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits4);
+				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits4);
+				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits4);
+				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				break;
+			}
+			case 18:
+			case 19:
+			case 20:
+			{
+				BitArray bits9 = rensaRelBinaryEncoding.GDTI96ToBinary(text3, text4, text5, drivers.RensaRelRFIDrivers.GDTIFilterValue.AllOthers);
+				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits9);
+				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits9);
+				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits9);
+				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				break;
+			}
+			case 21:
+			{
+				BitArray bits8 = rensaRelBinaryEncoding.GSRNPToBinary(text3, text4, text5, drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
+				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits8);
+				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits8);
+				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits8);
+				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				break;
+			}
+			case 22:
+			{
+				BitArray bits7 = rensaRelBinaryEncoding.GSRNPToBinary(text3, text4, text5, drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
+				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits7);
+				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits7);
+				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits7);
+				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				break;
+			}
+			case 23:
+			{
+				BitArray bits6 = rensaRelBinaryEncoding.CPI96ToBinary(text3, text4, text6, text5, drivers.RensaRelRFIDrivers.CPIFilterValue.AllOthers);
+				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits6);
+				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits6);
+				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits6);
+				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				break;
+			}
+			case 24:
+			{
+				BitArray bits2 = rensaRelBinaryEncoding.SGCN96ToBinary(text3, text4, text5, drivers.RensaRelRFIDrivers.SGCNFilterValue.AllOthers);
+				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits2);
+				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits2);
+				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits2);
+				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				break;
+			}
+			}
+		}
+
+		private byte[] HexString2Bytes(string HexString)
+		{
+			byte[] array = new byte[HexString.Length / 2];
+			for (int i = 0; i < array.Length; i++)
+			{
+				int num = Convert.ToInt32(HexString.Substring(i * 2, 2), 16);
+				array[i] = (byte)num;
+			}
+			return array;
+		}
+
+		private void crownButton5_Click(object sender, EventArgs e)
+		{
+			try
+			{
+                if (BraraTra.melteRia.Account.consume(crownTextBox3.Text, 1))
+                {
+                    cumsumequeue();
+                }
+                else
+                {
+					MessageBox.Show("您好，RensaRelLabelView软件试用已结束，如果软件对您的业务有帮助，请联系官方客服，获得更多服务支持 TEL:400-000-0000 ！！");
+					WX wx = new WX();
+					wx.ShowDialog();
+                    return;
+                }
+			}
+			catch
+			{
+				MessageBox.Show("服务器连接失败...");
+                return;
+			}
+
+			try
+			{
+				string text = "";
+				byte[] Data;
+				drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+				Data = HexString2Bytes(crownTextBox9.Text.Trim());
+				DeCoding(crownTextBox9.Text.Trim(), (BarCodePrint.EPCT)crownComboBox1.SelectedIndex);
+				text = text + "EPC代码:" + crownTextBox3.Text + Environment.NewLine;
+				if (text.Contains("gtin"))
+				{
+					text += GetProduct(crownTextBox4.Text.Trim() + crownTextBox5.Text.Trim());
+				}
+				MessageBox.Show(text);
+				BarCodePrint.EPCT epcType = rensaRelBinaryDecoding.Detect(Data);
+				if (epcType == BarCodePrint.EPCT.SGTINPlus)
+				{
+					drivers.RensaRelRFIDrivers.SGTINPuls sGTINPuls = rensaRelBinaryDecoding.DeCodingSGTINPlusStruct(Data);
+					crownComboBox7.SelectedIndex = (int)sGTINPuls.sGTINFilterValue;
+					crownComboBox6.SelectedIndex = Convert.ToInt32(sGTINPuls.Indicator);
+					crownTextBox4.Text = sGTINPuls.Prefx;
+					crownTextBox5.Text = sGTINPuls.Item;
+					crownTextBox11.Text = sGTINPuls.CheckNum;
+					crownTextBox7.Text = sGTINPuls.SerialNumber;
+					if (sGTINPuls.DataToggle)
+					{
+						crownComboBox11.SelectedIndex = 1;
+					}
+					else
+					{
+						crownComboBox11.SelectedIndex = 0;
+					}
+					crownComboBox9.SelectedIndex = (int)sGTINPuls.encodingIndicator;
+				}
+				if (epcType == BarCodePrint.EPCT.SGTINPlusPlus)
+				{
+					drivers.RensaRelRFIDrivers.SGTINPulsPuls sGTINPulsPuls = rensaRelBinaryDecoding.DeCodingSGTINPlusPlusStruct(Data);
+					crownComboBox7.SelectedIndex = (int)sGTINPulsPuls.sGTINFilterValue;
+					crownComboBox6.SelectedIndex = Convert.ToInt32(sGTINPulsPuls.Indicator);
+					crownTextBox4.Text = sGTINPulsPuls.Prefx;
+					crownTextBox5.Text = sGTINPulsPuls.Item;
+					crownTextBox11.Text = sGTINPulsPuls.CheckNum;
+					crownTextBox7.Text = sGTINPulsPuls.SerialNumber;
+					if (sGTINPulsPuls.DataToggle)
+					{
+						crownComboBox11.SelectedIndex = 1;
+					}
+					else
+					{
+						crownComboBox11.SelectedIndex = 0;
+					}
+					crownComboBox9.SelectedIndex = (int)sGTINPulsPuls.encodingIndicator;
+					crownCheckBox2.Checked = true;
+					crownTextBox12.Text = sGTINPulsPuls.hostName;
+					crownComboBox10.SelectedIndex = (int)sGTINPulsPuls.hostNameEncodingIndicator;
+				}
+			}
+			catch
+			{
+				MessageBox.Show("请核对输入的16进制数据是否准确");
+			}
+		}
+
+		private string GetProduct(string barcode)
+		{
+			string Result = "";
+			if (barcode.Length == 12 && !BraraTra.melteRia.comm.cfunc.IsNumeric(barcode.Trim()))
+			{
+				if (!BraraTra.melteRia.comm.ApiService.IsPingIP(BraraTra.melteRia.Account.server_host))
+				{
+					BraraTra.melteRia.Account.net_state = 0;
+					return "对不起，系统检测到您的电脑处于离线状态，请检查网络连接后再使用！！！";
+				}
+				else if (barcode.Length != 12 || BraraTra.melteRia.comm.cfunc.IsNumeric(barcode))
+				{
+					return "输入的条码号长度不满足12~13位，或者不是纯数字，请检查后再查询";
+				}
+				barcode = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(barcode);
+				try
+				{
+					BraraTra.melteRia.ResponseEntity.queryResponseEntity response = BraraTra.melteRia.ServiceApi.Request_Api.query(barcode, BraraTra.melteRia.Account.info.AccessKeyId, BraraTra.melteRia.Account.info.AccessSecret, BraraTra.melteRia.Account.info.UserId);
+					if (response.ProductCode == "-1")
+					{
+						return "查询频率过快，您可以休息1分钟后再来查询";
+					}
+                    if (BraraTra.melteRia.Account.consume(barcode, 1))
+                    {
+                        Result += "产品名称:" + response.ProductName + Environment.NewLine;
+                        Result += "产品条码:" + response.ProductCode + Environment.NewLine;
+                        Result += "企业名称:" + response.ProductFirmName + Environment.NewLine;
+                        Result += "产品规格:" + response.ProductSpecifications + Environment.NewLine;
+                        Result += "产品品牌:" + response.ProductBrand + Environment.NewLine;
+                        cumsumequeue();
+                        return Result;
+                    }
+                    else
+                    {
+						pay pay = new pay();
+						pay.ShowDialog();
+						return "您的Token不足，请充值后再使用！！";
+                    }
+                }
+				catch
+				{
+					return "服务器连接失败，请稍后再试";
+				}
+			}
+			return Result;
+		}
+
+        private void cumsumequeue()
+        {
+			if (BraraTra.melteRia.Account.consumequeue.Count > 0)
+			{
+				BraraTra.melteRia.RequsetEntity.consumeRequsetEntity obj = BraraTra.melteRia.Account.consumequeue.Dequeue();
+
+				try
+				{
+					BraraTra.melteRia.ResponseEntity.consumeResponseEntity response = BraraTra.melteRia.ServiceApi.Request_Api.consume(obj);
+					if (response.consumeResult == "ok")
+					{
+						BraraTra.melteRia.Account.info.AccessTotalCount = response.AccessTotalCount;
+						BraraTra.melteRia.Account.info.AccessUsedCount = response.AccessUsedCount;
+						BraraTra.melteRia.Account.info.AccessInquiriesNumber = response.AccessInquiriesNumber;
+						BraraTra.melteRia.Account.info.ValidityPeriod = response.ValidityPeriod;
+					}
+				}
+				catch
+				{
+					BraraTra.melteRia.Account.consumequeue.Enqueue(obj);
+					Text = "服务器连接异常.....";
+				}
+			}
+		}
+    }
+}

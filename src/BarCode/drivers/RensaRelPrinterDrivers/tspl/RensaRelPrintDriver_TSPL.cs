@@ -1,0 +1,2854 @@
+using BarCode.drivers.RensaRelPrinterDrivers;
+using BarCodePrint;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using ZintNet;
+
+namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
+{
+	internal class RensaRelPrintDriver_TSPL : IRensaRelPrintDriver
+	{
+		public int printerDPIX;
+
+		public int printerDPIY;
+
+		public float pageWidth;
+
+		public float pageHeight;
+
+		/// <summary>
+		/// cmds accumulates every command line in order, and each Zenvo method appends to it. Only
+		/// RensaRelPrintByPCX replaces it.
+		/// </summary>
+		public string cmds = "";
+
+		public void RensaRelText(TextLayerConfig tlc)
+		{
+		}
+
+		public void RensaRelBarcode(BarCodeLayerConfig blc)
+		{
+		}
+
+		public void RensaRelLine(LineLayerConfig llc)
+		{
+		}
+
+		public void RensaRelRectangle(RectangleLayerConfig rlc)
+		{
+		}
+
+		public void RensaRelImage(ImageLayerConfig ilc)
+		{
+		}
+
+		public void RensaRelCircular(EllipseLayerConfig elc)
+		{
+		}
+
+		public void RensaRelDiamond(DiamondLayerConfig dlc)
+		{
+		}
+
+		public void RensaRelEllipse(EllipseLayerConfig elc)
+		{
+		}
+
+		public void RensaRelRoundRectangle(RoundRectangleLayerConfig rrl)
+		{
+		}
+
+		public void RensaRelTriangle(TriangleLayerConfig tl)
+		{
+		}
+
+		public void RensaRelPolyline(PolylineLayerConfig pl)
+		{
+		}
+
+		/// <summary>
+		/// Builds an RFID WRITE line. An access password other than "00000000" is written into the
+		/// command and is preceded by an RFLOCK line for the same segment. The all-zero password is
+		/// sent as 0.
+		/// </summary>
+		public void RensaRelEPCWrite(RfidLayerConfig rlc)
+		{
+			string text = "WRITE";
+			string text2;
+			if (rlc.AccessPassword == "00000000")
+			{
+				text2 = "0";
+			}
+			else
+			{
+				text2 = rlc.AccessPassword;
+				RensaRelRFID_RFLOCK(rlc, isLock: true, isPermanently: false, isHex: true);
+			}
+			string text3;
+			switch (rlc.DataT)
+			{
+			// Decimal and hex content are both sent in hex mode H; ASCII and any other type use A.
+			case DataType.Decimalism:
+			case DataType.Hex:
+				text3 = "H";
+				break;
+			case DataType.ASCII:
+				text3 = "A";
+				break;
+			default:
+				text3 = "A";
+				break;
+			}
+			string text4 = rlc.StartAddress.ToString();
+			_ = rlc.RfidContent.Length;
+			// Maps the tag segment to its TSPL memory bank keyword. Unknown values default to EPC.
+			string text5 = rlc.TagSeg switch
+			{
+				TagSegment.TID => "TID", 
+				TagSegment.EPC => "EPC", 
+				TagSegment.User => "USR", 
+				TagSegment.Access => "ACS", 
+				TagSegment.Kill => "KIL", 
+				TagSegment.PC => "PC", 
+				_ => "EPC", 
+			};
+			cmds = cmds + "RFID " + text + " " + text2 + " " + text3 + " " + text4 + " " + text5 + " \"" + rlc.RfidContent + "\" " + Environment.NewLine;
+		}
+
+		public void RensaRelNFCWrite(RfidLayerConfig rlc)
+		{
+			cmds = cmds + "NFC MODE WRITE" + Environment.NewLine;
+			cmds = cmds + "NFC WRITE \"" + rlc.RfidContent + "\"" + Environment.NewLine;
+		}
+
+		public void RensaRelEPCRead(RfidLayerConfig rlc)
+		{
+			string text = "READ";
+			string text2;
+			if (rlc.AccessPassword == "00000000")
+			{
+				text2 = "0";
+			}
+			else
+			{
+				text2 = rlc.AccessPassword;
+			}
+			string text3;
+			switch (rlc.DataT)
+			{
+			case DataType.Decimalism:
+			case DataType.Hex:
+				text3 = "H";
+				break;
+			case DataType.ASCII:
+				text3 = "A";
+				break;
+			default:
+				text3 = "A";
+				break;
+			}
+			string text4 = rlc.StartAddress.ToString();
+			_ = rlc.RfidContent.Length;
+			string text5 = rlc.TagSeg switch
+			{
+				TagSegment.TID => "TID", 
+				TagSegment.EPC => "EPC", 
+				TagSegment.User => "USR", 
+				TagSegment.Access => "ACS", 
+				TagSegment.Kill => "KIL", 
+				TagSegment.PC => "PC", 
+				_ => "EPC", 
+			};
+			cmds = cmds + "RFID " + text + " " + text2 + " " + text3 + " " + text4 + " " + text5 + " \"" + rlc.RfidContent + "\" " + Environment.NewLine;
+		}
+
+		public void RensaRelRFID_ON_OFF(bool status)
+		{
+			if (status)
+			{
+				cmds = cmds + "RFID ON" + Environment.NewLine;
+			}
+			else
+			{
+				cmds = cmds + "RFID OFF" + Environment.NewLine;
+			}
+		}
+
+		public void RensaRelRFID_ERROR(byte status)
+		{
+			switch (status)
+			{
+			case 0:
+				cmds = cmds + "RFID ERROR OFF" + Environment.NewLine;
+				return;
+			case 1:
+				cmds = cmds + "RFID ERROR STOP" + Environment.NewLine;
+				return;
+			case 2:
+				cmds = cmds + "RFID ERROR OVERSTRIKE" + Environment.NewLine;
+				return;
+			}
+		}
+
+		public void RensaRelRFID_RETRY(int CNT)
+		{
+			// The retry count is clamped to 1..10. Example: 0 becomes 1 and 25 becomes 10.
+			if (CNT < 1)
+			{
+				CNT = 1;
+			}
+			if (CNT > 10)
+			{
+				CNT = 10;
+			}
+			cmds = cmds + "RFID RETRY " + CNT + Environment.NewLine;
+		}
+
+		public void RensaRelRFID_RETRYERROR_ON_OFF(bool status)
+		{
+			if (status)
+			{
+				cmds = cmds + "RFID RETRYERROR ON" + Environment.NewLine;
+			}
+			else
+			{
+				cmds = cmds + "RFID RETRYERROR OFF" + Environment.NewLine;
+			}
+		}
+
+		/// <summary>
+		/// Type 0 writes the position without a unit, 1 adds "mm" and 2 adds "dot". Other types
+		/// write nothing.
+		/// </summary>
+		public void RensaRelRFID_POSITION(int POS, byte type)
+		{
+			switch (type)
+			{
+			case 0:
+				cmds = cmds + "RFID POSITION " + POS + Environment.NewLine;
+				break;
+			case 1:
+				cmds = cmds + "RFID POSITION " + POS + "mm" + Environment.NewLine;
+				return;
+			case 2:
+				cmds = cmds + "RFID POSITION " + POS + "dot" + Environment.NewLine;
+				return;
+			}
+		}
+
+		public void RensaRelRFID_POWER(int readValue, int writeValue)
+		{
+			cmds = cmds + "RFID POWER " + readValue + "," + writeValue + Environment.NewLine;
+		}
+
+		public void RensaRelRFID_COUNTRESET()
+		{
+			cmds = cmds + "RFID COUNTRESET " + Environment.NewLine;
+		}
+
+		public void RensaRelRFID_DETECT()
+		{
+			cmds = cmds + "RFIDDETECT " + Environment.NewLine;
+		}
+
+		public void RensaRelRFID_RFLOCK(RfidLayerConfig rlc, bool isLock, bool isPermanently, bool isHex)
+		{
+			string text = "";
+			string text2 = "";
+			// The two flags select one of four lock verbs: LOCK, PERMALOCK, UNLOCK or PERMAUNLOCK.
+			if (isLock && !isPermanently)
+			{
+				text = "LOCK";
+			}
+			if (isLock & isPermanently)
+			{
+				text = "PERMALOCK";
+			}
+			if (!isLock && !isPermanently)
+			{
+				text = "UNLOCK";
+			}
+			if (!isLock && isPermanently)
+			{
+				text = "PERMAUNLOCK";
+			}
+			if (isHex)
+			{
+				text2 = "H";
+			}
+			else
+			{
+				text2 = "A";
+			}
+			// The bank keyword sits in a fixed comma position: EPC, USR, ACS, KIL. Unused
+			// positions stay empty. EPC is locked only with a non-zero password, and TID and PC
+			// write nothing.
+			switch (rlc.TagSeg)
+			{
+			case TagSegment.EPC:
+				if (rlc.AccessPassword != "00000000")
+				{
+					cmds = cmds + "RFID RFLOCK," + text + ",EPC,,,," + text2 + "," + rlc.AccessPassword + Environment.NewLine;
+				}
+				break;
+			case TagSegment.User:
+				cmds = cmds + "RFID RFLOCK," + text + ",,USR,,," + text2 + "," + rlc.AccessPassword + Environment.NewLine;
+				break;
+			case TagSegment.Access:
+				cmds = cmds + "RFID RFLOCK," + text + ",,,ACS,," + text2 + "," + rlc.AccessPassword + Environment.NewLine;
+				break;
+			case TagSegment.Kill:
+				cmds = cmds + "RFID RFLOCK," + text + ",,,,KIL," + text2 + "," + rlc.AccessPassword + Environment.NewLine;
+				break;
+			case TagSegment.All:
+				cmds = cmds + "RFID RFLOCK," + text + ",EPC,USR,ACS,KIL," + text2 + "," + rlc.AccessPassword + Environment.NewLine;
+				break;
+			}
+		}
+
+		public void RensaRelImagePrint(PrintConfig printConfig)
+		{
+			RensaRelPrintByPCX(printConfig, 0, 0);
+		}
+
+		/// <summary>
+		/// Writes a full label with DIRECTION 1 and one copy, and sends the whole accumulated cmds
+		/// to the printer. cmds is not cleared, so a second call resends the earlier commands as
+		/// well.
+		/// </summary>
+		public void RensaRelPrint()
+		{
+			RensaRelDirection(1);
+			RensaRel2TSPL(Global.g_fm.m_printConfig);
+			cmds = cmds + "PRINT 1" + Environment.NewLine;
+			RensaRelPrintHelper.PrintCommand(cmds);
+		}
+
+		public void RensaRelPrint(int m)
+		{
+			cmds = cmds + "PRINT " + m + Environment.NewLine;
+		}
+
+		/// <summary>
+		/// Appends the script to outfile with the system default ANSI encoding. The file is created
+		/// if it is missing.
+		/// </summary>
+		public void RensaRelPrint(string outfile)
+		{
+			FileStream fileStream = new FileStream(outfile, FileMode.Append);
+			StreamWriter streamWriter = new StreamWriter(fileStream, Encoding.Default);
+			RensaRelDirection(1);
+			RensaRel2TSPL(Global.g_fm.m_printConfig);
+			cmds = cmds + "PRINT " + 1 + Environment.NewLine;
+			streamWriter.Write(cmds);
+			streamWriter.Close();
+			fileStream.Close();
+		}
+
+		public void RensaRelDownloadImage2Printer(string filename, byte[] data, int MemoryType)
+		{
+			string text = "N";
+			switch (MemoryType)
+			{
+			case 0:
+				text = "N";
+				break;
+			case 1:
+				text = "F";
+				break;
+			case 2:
+				text = "E";
+				break;
+			}
+			cmds = cmds + "DOWNLOAD" + text + "\"temp.pcx\"," + data.Length + "," + data + Environment.NewLine;
+		}
+
+		/// <summary>
+		/// Renders the whole config to an image, saves it as temp.pcx in the working directory and
+		/// reads it back. cmds is replaced with a PUTPCX line, so any earlier commands are dropped
+		/// before the send.
+		/// </summary>
+		public void RensaRelPrintByPCX(PrintConfig printConfig, int x, int y)
+		{
+			Image image = null;
+			if (printConfig != null)
+			{
+				image = PrintConfigDraw.Draw(printConfig);
+			}
+			if (image != null)
+			{
+				BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.Convent2Pcx(image, "temp.pcx");
+				FileStream fileStream = new FileStream("temp.pcx", FileMode.Open);
+				byte[] array = new byte[fileStream.Length];
+				fileStream.Read(array, 0, array.Length);
+				fileStream.Close();
+				RensaRelSetup();
+				RensaRelDownloadImage2Printer("temp.pcx", array, 0);
+				cmds = "PUTPCX " + x + "," + y + ",\"temp.pcx\"" + Environment.NewLine;
+				RensaRelPrint(1);
+				RensaRelPrintHelper.PrintCommand(cmds);
+			}
+		}
+
+		public void RensaRelPrint(int m, int n)
+		{
+			RensaRelDirection(1);
+			RensaRel2TSPL(Global.g_fm.m_printConfig);
+			cmds = cmds + "PRINT " + m + "," + n + Environment.NewLine;
+		}
+
+		/// <summary>
+		/// Strips spaces and converts pairs of hex digits to bytes. Example: "0A FF" gives {0x0A,
+		/// 0xFF}. An odd count of hex digits throws ArgumentException, and a non-hex pair throws
+		/// from Convert.ToByte.
+		/// </summary>
+		public static byte[] ConvertHexStringToBytes(string hexString)
+		{
+			hexString = hexString.Replace(" ", "");
+			if (hexString.Length % 2 != 0)
+			{
+				throw new ArgumentException("参数长度不正确");
+			}
+			byte[] array = new byte[hexString.Length / 2];
+			for (int i = 0; i < array.Length; i++)
+			{
+				array[i] = Convert.ToByte(hexString.Substring(i * 2, 2), 16);
+			}
+			return array;
+		}
+
+		private Bitmap BytesToBitmap(byte[] Bytes)
+		{
+			MemoryStream memoryStream = null;
+			try
+			{
+				memoryStream = new MemoryStream(Bytes);
+				return new Bitmap(new Bitmap(memoryStream));
+			}
+			catch (ArgumentNullException ex)
+			{
+				throw ex;
+			}
+			catch (ArgumentException ex2)
+			{
+				throw ex2;
+			}
+			finally
+			{
+				memoryStream.Close();
+			}
+		}
+
+		private string BytesToBitmap(byte[] bytes, int pwidth, int pheight)
+		{
+			// The image file name combines the account's user id with a fresh snowflake id, so
+			// each decoded bitmap gets its own file.
+			string text = Application.StartupPath + "\\images\\" + BraraTra.melteRia.Account.syn.UserId + "\\" + BraraTra.melteRia.comm.PubId.SnowflakeId + ".bmp";
+			FastBitmap fastBitmap = new FastBitmap(pwidth, pheight, PixelFormat.Format32bppArgb);
+			BitArray bitArray = new BitArray(bytes);
+			fastBitmap.Lock();
+			for (int i = 0; i < pheight; i++)
+			{
+				for (int j = 0; j < pwidth; j++)
+				{
+					// A clear bit is drawn black and a set bit white. BitArray reads each byte
+					// least significant bit first, so bit order inside a byte follows .NET's
+					// BitArray rules.
+					if (!bitArray[i * pwidth + j])
+					{
+						fastBitmap.SetPixel(j, i, Color.Black);
+						continue;
+					}
+					fastBitmap.SetPixel(j, i, Color.White);
+				}
+			}
+			fastBitmap.Unlock();
+			fastBitmap.Save(text);
+			return text;
+		}
+
+		/// <summary>
+		/// Parses a command script back into a PrintConfig. Every failing line adds one message to
+		/// err_msg and parsing carries on. The reported line number is j after the increment, so it
+		/// is 1-based within the list of non-empty lines, not the raw script.
+		/// </summary>
+		public void RensaRelParser(string cmd_script, out string err_msg, out PrintConfig pcf)
+		{
+			RensaRelSetup();
+			pcf = new PrintConfig();
+			err_msg = "";
+			// num is the unit mode shared by SIZE, GAP and OFFSET: 0 is mm, 1 is inches (plain
+			// numbers), 2 is dots. It keeps its value across lines, so a GAP or OFFSET line
+			// without a recognised unit reuses the mode from the previous line.
+			int num = 0;
+			pcf.PageRows = 1;
+			pcf.PageShape = 0;
+			pcf.PageHorizontalSpacing = 0;
+			pcf.PageColor = Color.White;
+			pcf.PageAdius = 0;
+			pcf.LayerName = "TSPLComandView";
+			pcf.IsPaper = false;
+			pcf.IsVar = false;
+			pcf.PageCols = 1;
+			pcf.PagePadding = 0;
+			pcf.PageVerticalSpacing = 0;
+			pcf.PageWidth = 0;
+			pcf.PaperDirect = 0;
+			pcf.PaperHeight = 0;
+			pcf.PaperWidth = 0;
+			pcf.Layers = new List<object>();
+			// isHumanReadable is shared across lines. It is set only by plain BARCODE lines, so 2D
+			// codes take whatever value the last 1D barcode left.
+			bool isHumanReadable = true;
+			List<string> list = new List<string>();
+			// The script is split on '\n' only, so a trailing '\r' stays on each line and is left
+			// to the pretreatment helper. Empty fragments are dropped, which makes line numbers
+			// count only non-empty lines.
+			string[] array = cmd_script.Split('\n');
+			foreach (string item in array)
+			{
+				if (!(item == Environment.NewLine) && !(item == "\r\n") && !(item == "\r") && !(item == "\n") && !(item == ""))
+				{
+					list.Add(item);
+				}
+			}
+			// num2 and num3 hold the printer DPI. They are set only by a SIZE line. Any command
+			// before SIZE converts with a DPI of 0.
+			int num2 = 0;
+			int num3 = 0;
+			int j = 0;
+			while (j < list.Count)
+			{
+				try
+				{
+					string command_out;
+					RensaRelCommandPaserHelper.RensaRelCommandPretreatment(list[j++], null, out command_out);
+					string[] array2 = command_out.Split(' ');
+					if (array2[0] == "" || array2[0] == null)
+					{
+						continue;
+					}
+					array2[0] = array2[0].ToUpper();
+					if (array2[0] == "SIZE")
+					{
+						try
+						{
+							Graphics graphics = Graphics.FromHwnd(Global.panel1.Handle);
+							pcf.DpiX = (int)graphics.DpiX;
+							pcf.DpiY = (int)graphics.DpiY;
+							num2 = printerDPIX;
+							num3 = printerDPIY;
+							double num4 = 0.0;
+							double num5 = 0.0;
+							// The 4-token form is "SIZE w mm,h mm" after splitting on spaces:
+							// token 1 is the width, and the part of token 2 after the comma is the
+							// height. The unit is taken from token 3.
+							if (array2.Length == 4)
+							{
+								num4 = Convert.ToDouble(array2[1]);
+								string[] array3 = array2[2].Split(',');
+								num5 = Convert.ToDouble(array3[1]);
+								if (array2[3] == "mm")
+								{
+									num = 0;
+								}
+								if (array2[3] == "dot")
+								{
+									num = 2;
+								}
+							}
+							// The 2-token form has no unit, so the values are read as inches. Note
+							// that the height is taken from element 2 of the comma split, not
+							// element 1.
+							if (array2.Length == 2)
+							{
+								string[] array4 = array2[1].Split(',');
+								num4 = Convert.ToDouble(array4[0]);
+								num5 = Convert.ToDouble(array4[2]);
+								num = 1;
+							}
+							double num6 = 0.0;
+							double num7 = 0.0;
+							switch (num)
+							{
+							case 0:
+								num6 = PagerSetting.MillimeterToPixel(num2, num4);
+								num7 = PagerSetting.MillimeterToPixel(num3, num5);
+								break;
+							case 1:
+								// Inch values are multiplied by 25.4 to get millimetres before
+								// converting to printer dots. Example: 2 in is 50.8 mm, which is
+								// about 406 dots at 203 DPI.
+								num6 = PagerSetting.MillimeterToPixel(num2, num4 * 25.4);
+								num7 = PagerSetting.MillimeterToPixel(num3, num5 * 25.4);
+								break;
+							case 2:
+								num6 = num4;
+								num7 = num5;
+								break;
+							}
+							// The page size is stored in screen pixels. Printer dots are converted
+							// to the DPI of the panel's Graphics, which must already have a window
+							// handle.
+							pcf.PageWidth = RensaRelDPIChange(num2, (int)graphics.DpiX, (int)num6);
+							pcf.PageHeight = RensaRelDPIChange(num3, (int)graphics.DpiY, (int)num7);
+						}
+						catch (Exception ex)
+						{
+							err_msg = err_msg + "第" + j + "行的" + command_out + "指令错误页面初始化，错误原因：" + ex.Message + Environment.NewLine;
+						}
+					}
+					if (array2[0] == "GAP")
+					{
+						try
+						{
+							Graphics graphics2 = Graphics.FromHwnd(Global.panel1.Handle);
+							pcf.DpiX = (int)graphics2.DpiX;
+							pcf.DpiY = (int)graphics2.DpiY;
+							double num8 = 0.0;
+							double num9 = 0.0;
+							if (array2.Length == 4)
+							{
+								num8 = Convert.ToDouble(array2[1]);
+								string[] array5 = array2[2].Split(',');
+								num9 = Convert.ToDouble(array5[1]);
+								if (array2[3] == "mm")
+								{
+									num = 0;
+								}
+								if (array2[3] == "dot")
+								{
+									num = 2;
+								}
+							}
+							if (array2.Length == 2)
+							{
+								string[] array6 = array2[1].Split(',');
+								num8 = Convert.ToDouble(array6[0]);
+								num9 = Convert.ToDouble(array6[1]);
+								num = 1;
+							}
+							switch (num)
+							{
+							case 0:
+								num8 = PagerSetting.MillimeterToPixel(num2, num8);
+								num9 = PagerSetting.MillimeterToPixel(num3, num9);
+								break;
+							case 1:
+								num8 = PagerSetting.MillimeterToPixel(num2, num8 * 25.4);
+								num9 = PagerSetting.MillimeterToPixel(num3, num9 * 25.4);
+								break;
+							case 2:
+								break;
+							}
+							// The first GAP value becomes the vertical spacing and the second the
+							// horizontal spacing. This matches the order in which RensaRel2TSPL
+							// writes GAP.
+							pcf.PageVerticalSpacing = RensaRelDPIChange(num3, (int)graphics2.DpiY, (int)num8);
+							pcf.PageHorizontalSpacing = RensaRelDPIChange(num2, (int)graphics2.DpiX, (int)num9);
+						}
+						catch (Exception ex2)
+						{
+							err_msg = err_msg + "第" + j + "行的" + command_out + "指令注释格式错误，错误原因：" + ex2.Message + Environment.NewLine;
+						}
+					}
+					if (array2[0] == "OFFSET")
+					{
+						try
+						{
+							Graphics graphics3 = Graphics.FromHwnd(Global.panel1.Handle);
+							pcf.DpiX = (int)graphics3.DpiX;
+							pcf.DpiY = (int)graphics3.DpiY;
+							double num10 = 0.0;
+							if (array2.Length == 3)
+							{
+								num10 = Convert.ToDouble(array2[1]);
+								if (array2[2] == "mm")
+								{
+									num = 0;
+								}
+								if (array2[2] == "dot")
+								{
+									num = 2;
+								}
+							}
+							if (array2.Length == 2)
+							{
+								num10 = Convert.ToDouble(array2[1]);
+								num = 1;
+							}
+							switch (num)
+							{
+							case 0:
+								num10 = PagerSetting.MillimeterToPixel(num2, num10);
+								break;
+							case 1:
+								num10 = PagerSetting.MillimeterToPixel(num2, num10 * 25.4);
+								break;
+							case 2:
+								break;
+							}
+							// OFFSET is converted with the X DPI for millimetres but with the Y
+							// DPI when moved to screen units.
+							pcf.PagePadding = RensaRelDPIChange(num3, (int)graphics3.DpiY, (int)num10);
+						}
+						catch (Exception ex3)
+						{
+							err_msg = err_msg + "第" + j + "行的" + command_out + "指令注释格式错误，错误原因：" + ex3.Message + Environment.NewLine;
+						}
+					}
+					if (array2[0] == "TEXT")
+					{
+						try
+						{
+							int num11 = 0;
+							string[] array7 = array2[1].Split(',');
+							string text = "";
+							// Scans backward from the end of the line to find the last quoted
+							// string and takes it as the text content. This keeps spaces inside
+							// the quotes, which the space split above would cut apart.
+							int num12 = command_out.Length - 1;
+							bool flag = false;
+							for (; num12 > 0; num12--)
+							{
+								if (command_out[num12] == '"' && !flag)
+								{
+									flag = true;
+								}
+								else if (command_out[num12] == '"' && flag)
+								{
+									break;
+								}
+								if (command_out[num12] != '"' && flag)
+								{
+									char value = command_out[num12];
+									text = value + text;
+								}
+							}
+							// The TSPL rotation in degrees is mapped to the layer's index 0..3.
+							// Any other value leaves 0.
+							switch (array7[3])
+							{
+							case "0":
+								num11 = 0;
+								break;
+							case "90":
+								num11 = 1;
+								break;
+							case "180":
+								num11 = 2;
+								break;
+							case "270":
+								num11 = 3;
+								break;
+							}
+							TextLayer textLayer = new TextLayer(text);
+							int count = pcf.Layers.Count;
+							textLayer.layerName = textLayer.layerType.ToString() + count;
+							textLayer.Top = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array7[1]));
+							textLayer.Left = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array7[0]));
+							int num13 = Convert.ToInt32(array7[4]);
+							int num14 = Convert.ToInt32(array7[5]);
+							// The font size is the average of the X and Y multipliers times 10.
+							// Example: multipliers 2 and 3 give (5/2)*10 = 20, because the integer
+							// division truncates 2.5 to 2. This is the inverse of RensaRelText,
+							// which divides the font size by 10.
+							int num15 = (num13 + num14) / 2 * 10;
+							textLayer.Font = new Font("OCRB", num15, FontStyle.Regular);
+							textLayer.Angle = num11;
+							pcf.Layers.Add(textLayer);
+						}
+						catch (Exception ex4)
+						{
+							err_msg = err_msg + "第" + j + "行的" + command_out + "指令错误行文本输入，错误原因：" + ex4.Message + Environment.NewLine;
+						}
+					}
+					if (array2[0] == "BARCODE" || array2[0] == "DMATRIX" || array2[0] == "CODABLOCK" || array2[0] == "MAXICODE" || array2[0] == "PDF417" || array2[0] == "AZTEC" || array2[0] == "MPDF417" || array2[0] == "QRCODE")
+					{
+						try
+						{
+							string empty = string.Empty;
+							int width = 120;
+							int num16 = 0;
+							float xDimension = 1f;
+							int num17 = 0;
+							int num18 = 0;
+							string supplementText = "";
+							// 2D symbol commands keep their parameters in the comma list of token
+							// 1, with x and y in elements 0 and 1 and the data last. Data that
+							// contains spaces is cut at the first space by the earlier split.
+							if (array2[0] == "DMATRIX" || array2[0] == "CODABLOCK" || array2[0] == "MAXICODE" || array2[0] == "PDF417" || array2[0] == "AZTEC" || array2[0] == "MPDF417" || array2[0] == "QRCODE")
+							{
+								string[] array8 = array2[1].Split(',');
+								switch (array2[0])
+								{
+								case "DMATRIX":
+									{
+										empty = array8[array8.Length - 1];
+										num18 = 20;
+										if (array8.Length > 5)
+										{
+											// Only options between element 4 and the one before
+											// the data are searched for an "r" rotation prefix.
+											// Short DMATRIX lines keep rotation 0.
+											for (int num19 = 4; num19 <= array8.Length - 2; num19++)
+											{
+												if (array8[num19][0] == 'r')
+												{
+													num17 = Convert.ToInt32(array8[num19].Substring(1, array8[num19].Length - 1));
+												}
+											}
+										}
+										else
+										{
+											num17 = 0;
+										}
+										switch (num17)
+										{
+										case 0:
+											num17 = 0;
+											break;
+										case 90:
+											num17 = 1;
+											break;
+										case 180:
+											num17 = 2;
+											break;
+										case 270:
+											num17 = 3;
+											break;
+										}
+										num16 = width;
+										foreach (string text2 in array8)
+										{
+											// Every option that starts with 'X' sets the module
+											// size. Substring(0, 1) throws on an empty element,
+											// which is caught as a barcode error for the whole
+											// line.
+											if (text2.Substring(0, 1) == "X")
+											{
+												xDimension = (float)PagerSetting.PixelToMillimeter(num2, Convert.ToInt32(text2.Substring(1, text2.Length - 1)));
+											}
+										}
+										break;
+									}
+								case "CODABLOCK":
+									{
+										num16 = 100;
+										empty = array8[array8.Length - 1];
+										num18 = 38;
+										num17 = Convert.ToInt32(array8[2]);
+										switch (num17)
+										{
+										case 0:
+											num17 = 0;
+											break;
+										case 90:
+											num17 = 1;
+											break;
+										case 180:
+											num17 = 2;
+											break;
+										case 270:
+											num17 = 3;
+											break;
+										}
+										if (array8.Length == 6)
+										{
+											xDimension = (float)PagerSetting.PixelToMillimeter(num2, Convert.ToInt32(array8[4]));
+										}
+										break;
+									}
+								case "MAXICODE":
+									num16 = width;
+									num18 = 29;
+									empty = array8[array8.Length - 1];
+									num17 = 0;
+									break;
+								case "MPDF417":
+									{
+										num18 = 68;
+										num16 = 100;
+										num17 = Convert.ToInt32(array8[2]);
+										empty = array8[array8.Length - 1];
+										// This chain maps 0/90/180/270 to 0..3. Values in between
+										// are left unchanged.
+										if (num17 <= 90)
+										{
+											if (num17 != 0)
+											{
+												if (num17 == 90)
+												{
+													num17 = 1;
+												}
+											}
+											else
+											{
+												num17 = 0;
+											}
+										}
+										else if (num17 == 180)
+										{
+											num17 = 2;
+										}
+										else if (num17 == 270)
+										{
+											num17 = 3;
+										}
+										foreach (string text3 in array8)
+										{
+											if (text3.Substring(0, 1) == "W")
+											{
+												xDimension = (float)PagerSetting.PixelToMillimeter(num2, Convert.ToInt32(text3.Substring(1, text3.Length - 1)));
+											}
+										}
+										break;
+									}
+								case "PDF417":
+									num18 = 21;
+									if (num17 == 90 || num17 == 270)
+									{
+										width = Convert.ToInt32(array8[3]);
+										num16 = Convert.ToInt32(array8[2]);
+									}
+									else
+									{
+										num16 = Convert.ToInt32(array8[3]);
+										width = Convert.ToInt32(array8[2]);
+									}
+									empty = array8[array8.Length - 1];
+									num17 = Convert.ToInt32(array8[4]);
+									switch (num17)
+									{
+									case 0:
+										num17 = 0;
+										break;
+									case 90:
+										num17 = 1;
+										break;
+									case 180:
+										num17 = 2;
+										break;
+									case 270:
+										num17 = 3;
+										break;
+									}
+									foreach (string text4 in array8)
+									{
+										if (text4.Substring(0, 1) == "W")
+										{
+											xDimension = (float)PagerSetting.PixelToMillimeter(num2, Convert.ToInt32(text4.Substring(1, text4.Length - 1)));
+										}
+									}
+									break;
+								case "AZTEC":
+									{
+										num18 = 17;
+										num17 = Convert.ToInt32(array8[2]);
+										empty = array8[array8.Length - 1];
+										num16 = width;
+										switch (num17)
+										{
+										case 0:
+											num17 = 0;
+											break;
+										case 90:
+											num17 = 1;
+											break;
+										case 180:
+											num17 = 2;
+											break;
+										case 270:
+											num17 = 3;
+											break;
+										}
+										int num20;
+										if (array8.Length >= 4)
+										{
+											num20 = Convert.ToInt32(array8[3]);
+											xDimension = (float)PagerSetting.PixelToMillimeter(num2, num20);
+										}
+										break;
+									}
+								case "QRCODE":
+									{
+										num18 = 16;
+										num17 = Convert.ToInt32(array8[5]);
+										num16 = width;
+										empty = array8[array8.Length - 1];
+										switch (num17)
+										{
+										case 0:
+											num17 = 0;
+											break;
+										case 90:
+											num17 = 1;
+											break;
+										case 180:
+											num17 = 2;
+											break;
+										case 270:
+											num17 = 3;
+											break;
+										}
+										if (array8.Length >= 4)
+										{
+											xDimension = (float)PagerSetting.PixelToMillimeter(num2, Convert.ToInt32(array8[3]));
+										}
+										break;
+									}
+								}
+								// Both the initializer and the attr object receive XDimension, so
+								// the value held by the layer and by its attributes are kept the
+								// same.
+								BarCodeLayer barCodeLayer = new BarCodeLayer(empty.Replace("\"", ""), width, num16, num18, isHumanReadable, num17, TextAlignment.Center, TextPosition.UnderBarcode, 1500, -1, -1, ITF14BearerStyle.Rectangle, EncodingMode.Standard, 0.33f)
+								{
+									XDimension = xDimension
+								};
+								((BarCodeAttr)barCodeLayer.attr).XDimension = xDimension;
+								int count2 = pcf.Layers.Count;
+								barCodeLayer.layerName = barCodeLayer.layerType.ToString() + count2;
+								barCodeLayer.supplementText = supplementText;
+								barCodeLayer.Top = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array8[1]));
+								barCodeLayer.Left = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array8[0]));
+								pcf.Layers.Add(barCodeLayer);
+							}
+							else
+							{
+								string[] array10 = array2[1].Split(',');
+								if (array10[4] == "0")
+								{
+									isHumanReadable = false;
+								}
+								else
+								{
+									isHumanReadable = true;
+								}
+								empty = array10[array10.Length - 1].Replace("\"", "");
+								int num21;
+								// The code-size factor is chosen from num18, which is still 0 at
+								// this point for every plain BARCODE line. The symbology mapping
+								// further down sets num18 only after this switch has run.
+								switch (num18)
+								{
+								case 0:
+								case 2:
+								case 5:
+								case 6:
+								case 90:
+								case 91:
+								case 93:
+								case 95:
+								case 96:
+								case 97:
+									num21 = 1200;
+									break;
+								case 1:
+								case 3:
+								case 8:
+								case 16:
+								case 17:
+								case 19:
+								case 20:
+								case 21:
+								case 22:
+								case 23:
+								case 24:
+								case 25:
+								case 26:
+								case 27:
+								case 28:
+								case 29:
+								case 36:
+								case 37:
+								case 38:
+								case 51:
+								case 64:
+								case 65:
+								case 66:
+								case 67:
+								case 68:
+								case 69:
+								case 71:
+								case 74:
+								case 76:
+								case 77:
+								case 78:
+								case 79:
+								case 81:
+								case 82:
+								case 83:
+								case 84:
+								case 85:
+								case 87:
+								case 88:
+								case 89:
+									num21 = 1500;
+									break;
+								case 4:
+									num21 = 200;
+									break;
+								case 15:
+								case 18:
+								case 39:
+								case 46:
+									num21 = 500;
+									break;
+								default:
+									num21 = 300;
+									break;
+								}
+								// The bar height is the dot height from the script, converted to
+								// millimetres at printer DPI and scaled by the code-size factor
+								// chosen above. Example: at 203 DPI a height of 80 dots is about
+								// 10 mm; with a factor of 1500 this gives 10 × 15 = 150. The
+								// factor is divided by 100 as an integer, so 1500 becomes 15 and
+								// 1200 becomes 12.
+								num16 = (int)(PagerSetting.PixelToMillimeter(num2, Convert.ToInt32(array10[3])) * (double)(num21 / 100));
+								num17 = Convert.ToInt32(array10[5]);
+								xDimension = (float)PagerSetting.PixelToMillimeter(num2, Convert.ToInt32(array10[6]));
+								switch (array10[2].Replace("\"", ""))
+								{
+								case "UPCA":
+									num18 = 2;
+									break;
+								case "UPCE":
+									num18 = 3;
+									break;
+								case "EAN8":
+									num18 = 1;
+									break;
+								case "EAN13":
+									num18 = 0;
+									break;
+								case "EAN14":
+									num18 = 63;
+									break;
+								case "ITF14":
+									num18 = 4;
+									break;
+								case "UPCA+2":
+									num18 = 2;
+									// For "+2" and "+5" types, the last 2 or 5 characters of the
+									// data are split off as the supplement. Data shorter than that
+									// makes Substring throw, which is reported as a barcode error.
+									supplementText = empty.Substring(empty.Length - 2, 2);
+									empty = empty.Substring(0, empty.Length - 2);
+									break;
+								case "UPCE+2":
+									supplementText = empty.Substring(empty.Length - 2, 2);
+									empty = empty.Substring(0, empty.Length - 2);
+									num18 = 3;
+									break;
+								case "EAN8+2":
+									num18 = 1;
+									supplementText = empty.Substring(empty.Length - 2, 2);
+									empty = empty.Substring(0, empty.Length - 2);
+									break;
+								case "EAN13+2":
+									num18 = 0;
+									supplementText = empty.Substring(empty.Length - 2, 2);
+									empty = empty.Substring(0, empty.Length - 2);
+									break;
+								case "UPCA+5":
+									num18 = 2;
+									supplementText = empty.Substring(empty.Length - 5, 5);
+									empty = empty.Substring(0, empty.Length - 5);
+									break;
+								case "UPCE+5":
+									supplementText = empty.Substring(empty.Length - 5, 5);
+									empty = empty.Substring(0, empty.Length - 5);
+									num18 = 3;
+									break;
+								case "EAN8+5":
+									num18 = 1;
+									supplementText = empty.Substring(empty.Length - 5, 5);
+									empty = empty.Substring(0, empty.Length - 5);
+									break;
+								case "EAN13+5":
+									num18 = 0;
+									supplementText = empty.Substring(empty.Length - 5, 5);
+									empty = empty.Substring(0, empty.Length - 5);
+									break;
+								case "EAN128":
+								case "EAN128M":
+									num18 = 7;
+									break;
+								case "128":
+								case "128M":
+									width = 360;
+									num18 = 13;
+									break;
+								case "CODA":
+									num18 = 18;
+									break;
+								case "MSI":
+								case "MSIC":
+								case "POSTNET":
+								case "PLESSEY":
+									num18 = 70;
+									break;
+								case "POST":
+								case "CPOST":
+									num18 = 73;
+									break;
+								case "PLANET":
+									num18 = 72;
+									break;
+								case "CODE49":
+								case "DPI":
+									num18 = 25;
+									break;
+								case "DPL":
+									num18 = 62;
+									break;
+								case "LOGMARS":
+									num18 = 45;
+									break;
+								case "TELEPEN":
+									num18 = 31;
+									break;
+								case "TELEPENN":
+									num18 = 32;
+									break;
+								case "39":
+								case "39C":
+									num18 = 11;
+									break;
+								case "93":
+								case "93C":
+									num18 = 9;
+									break;
+								case "25":
+									num18 = 42;
+									break;
+								case "25C":
+									num18 = 44;
+									break;
+								case "11":
+									num18 = 39;
+									break;
+								case "FIM":
+									num18 = 64;
+									break;
+								case "AZTEC":
+									num18 = 17;
+									// For these types the data runs over the following script
+									// lines up to the END marker, and each of those lines is
+									// appended raw to the content. j is advanced past them, so the
+									// outer loop resumes after the block. The END line itself is
+									// not consumed here and is skipped later as an unknown
+									// command.
+									while (j < list.Count)
+									{
+										string blockLine;
+										RensaRelCommandPaserHelper.RensaRelCommandPretreatment(list[j], null, out blockLine);
+										if (blockLine == "ENDAZTEC")
+										{
+											break;
+										}
+										empty += list[j];
+										j++;
+									}
+									break;
+								case "PDF-417":
+									num18 = 21;
+									while (j < list.Count)
+									{
+										string blockLine;
+										RensaRelCommandPaserHelper.RensaRelCommandPretreatment(list[j], null, out blockLine);
+										if (blockLine == "ENDPDF")
+										{
+											break;
+										}
+										empty += list[j];
+										j++;
+									}
+									break;
+								case "QR":
+									num18 = 16;
+									while (j < list.Count)
+									{
+										string blockLine;
+										RensaRelCommandPaserHelper.RensaRelCommandPretreatment(list[j], null, out blockLine);
+										if (blockLine == "ENDQR")
+										{
+											break;
+										}
+										empty += list[j];
+										j++;
+									}
+									break;
+								case "MAXICODE":
+									num18 = 29;
+									while (j < list.Count)
+									{
+										string blockLine;
+										RensaRelCommandPaserHelper.RensaRelCommandPretreatment(list[j], null, out blockLine);
+										if (blockLine == "ENDMAXICODE")
+										{
+											break;
+										}
+										empty += list[j];
+										j++;
+									}
+									break;
+								// Any type name not listed falls back to Code 128 with a width of
+								// 360.
+								default:
+									width = 360;
+									num18 = 13;
+									break;
+								}
+								switch (num17)
+								{
+								case 0:
+									num17 = 0;
+									break;
+								case 90:
+									num17 = 1;
+									break;
+								case 180:
+									num17 = 2;
+									break;
+								case 270:
+									num17 = 3;
+									break;
+								}
+								BarCodeLayer barCodeLayer2 = new BarCodeLayer(empty.Replace("\"", ""), width, num16, num18, isHumanReadable, num17, TextAlignment.Center, TextPosition.UnderBarcode, 1500, -1, -1, ITF14BearerStyle.Rectangle, EncodingMode.Standard, 0.33f)
+								{
+									XDimension = xDimension
+								};
+								barCodeLayer2.CodeSize = num21;
+								((BarCodeAttr)barCodeLayer2.attr).XDimension = xDimension;
+								int count3 = pcf.Layers.Count;
+								barCodeLayer2.layerName = barCodeLayer2.layerType.ToString() + count3;
+								barCodeLayer2.supplementText = supplementText;
+								barCodeLayer2.Top = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array10[1]));
+								barCodeLayer2.Left = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array10[0]));
+								pcf.Layers.Add(barCodeLayer2);
+							}
+						}
+						catch (Exception ex5)
+						{
+							err_msg = err_msg + "第" + j + "行的" + command_out + "指令错误条码参数，错误原因：" + ex5.Message + Environment.NewLine;
+						}
+					}
+					if (array2[0] == "BAR")
+					{
+						try
+						{
+							string[] array11 = array2[1].Split(',');
+							int val = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array11[3]));
+							// A thickness that rounds down to 0 screen pixels is raised to 1, so
+							// the shape is still drawn.
+							if (val == 0)
+							{
+								val = 1;
+							}
+							int num22 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array11[0]));
+							int num23 = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array11[1]));
+							int lineDirect = 1;
+							int num24 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array11[2]));
+							// BAR has only a width and a height. When the height is more than
+							// twice the width the bar is taken as vertical: lineDirect is set to 0
+							// and the two values are swapped, so the layer always holds the length
+							// in num24. Example: width 4, height 100 becomes a vertical line of
+							// length 100 and thickness 4.
+							if (2 * num24 < val)
+							{
+								int num43 = num24;
+								lineDirect = 0;
+								num24 = val;
+								val = num43;
+							}
+							LineLayer lineLayer = new LineLayer(val, num24, lineDirect, Color.Black);
+							int count4 = pcf.Layers.Count;
+							lineLayer.layerName = lineLayer.layerType.ToString() + count4;
+							lineLayer.Top = num23;
+							lineLayer.Left = num22;
+							pcf.Layers.Add(lineLayer);
+						}
+						catch (Exception ex6)
+						{
+							err_msg = err_msg + "第" + j + "行的" + command_out + "指令错误直线绘制，错误原因：" + ex6.Message + Environment.NewLine;
+						}
+					}
+					if (array2[0] == "BOX")
+					{
+						try
+						{
+							// BOX is split on spaces here, not commas, so it is parsed correctly
+							// only when its fields are separated by spaces. Six tokens make a
+							// plain rectangle; a seventh token, the radius, makes a rounded one.
+							int num25 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array2[5]));
+							if (num25 == 0)
+							{
+								num25 = 1;
+							}
+							int num26 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array2[1]));
+							int num27 = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array2[2]));
+							int num28 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array2[3]));
+							int num29 = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array2[4]));
+							if (array2.Length == 6)
+							{
+								// The width and height are the end corner minus the start corner,
+								// already converted to screen pixels.
+								RectangleLayer rectangleLayer = new RectangleLayer(num28 - num26, num29 - num27, num25, Color.Black, 1, 1);
+								int count5 = pcf.Layers.Count;
+								rectangleLayer.layerName = rectangleLayer.layerType.ToString() + count5;
+								rectangleLayer.Top = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array2[2]));
+								rectangleLayer.Left = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array2[1]));
+								pcf.Layers.Add(rectangleLayer);
+							}
+							if (array2.Length == 7)
+							{
+								int num30 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array2[6]));
+								RoundRectangleLayer roundRectangleLayer = new RoundRectangleLayer(num28 - num26, num29 - num27, num25, num30, Color.Black);
+								int count6 = pcf.Layers.Count;
+								roundRectangleLayer.layerName = roundRectangleLayer.layerType.ToString() + count6;
+								roundRectangleLayer.Top = num27;
+								roundRectangleLayer.Left = num26;
+								pcf.Layers.Add(roundRectangleLayer);
+							}
+						}
+						catch (Exception ex7)
+						{
+							err_msg = err_msg + "第" + j + "行的" + command_out + "指令错误矩形框绘制，错误原因：" + ex7.Message + Environment.NewLine;
+						}
+					}
+					if (array2[0] == "CIRCLE")
+					{
+						try
+						{
+							string[] array12 = array2[1].Split(',');
+							int num31 = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array12[3]));
+							if (num31 == 0)
+							{
+								num31 = 1;
+							}
+							int num32 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array12[0]));
+							int num33 = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array12[1]));
+							int num34 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array12[2]));
+							// A circle becomes an ellipse whose width and height both equal the
+							// given diameter.
+							EllipseLayer ellipseLayer = new EllipseLayer(num34, num34, num31, Color.Black);
+							int count7 = pcf.Layers.Count;
+							ellipseLayer.layerName = ellipseLayer.layerType.ToString() + count7;
+							ellipseLayer.Top = num33;
+							ellipseLayer.Left = num32;
+							pcf.Layers.Add(ellipseLayer);
+						}
+						catch (Exception ex8)
+						{
+							err_msg = err_msg + "第" + j + "行的" + command_out + "指令错误圆形绘制，错误原因：" + ex8.Message + Environment.NewLine;
+						}
+					}
+					if (array2[0] == "ELLIPSE")
+					{
+						try
+						{
+							string[] array13 = array2[1].Split(',');
+							int num35 = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array13[4]));
+							if (num35 == 0)
+							{
+								num35 = 1;
+							}
+							int num36 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array13[0]));
+							int num37 = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array13[1]));
+							int x2 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array13[2]));
+							int num38 = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array13[3]));
+							EllipseLayer ellipseLayer2 = new EllipseLayer(x2, num38, num35, Color.Black);
+							int count8 = pcf.Layers.Count;
+							ellipseLayer2.layerName = ellipseLayer2.layerType.ToString() + count8;
+							ellipseLayer2.Top = num37;
+							ellipseLayer2.Left = num36;
+							pcf.Layers.Add(ellipseLayer2);
+						}
+						catch (Exception ex9)
+						{
+							err_msg = err_msg + "第" + j + "行的" + command_out + "指令错误椭圆绘制，错误原因：" + ex9.Message + Environment.NewLine;
+						}
+					}
+					// Any command whose name contains BITMAP reaches this block; every other
+					// command moves on to the next line.
+					if (!array2[0].Contains("BITMAP"))
+					{
+						continue;
+					}
+					try
+					{
+						string[] array14 = array2[1].Split(',');
+						int x3 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array14[0]));
+						int y2 = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array14[1]));
+						_ = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array14[2]));
+						_ = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array14[3]));
+						_ = Convert.ToInt32(array14[4]);
+						byte[] bytes = ConvertHexStringToBytes(array14[5]);
+						int num39 = Convert.ToInt32(array14[2]);
+						int num40 = Convert.ToInt32(array14[3]);
+						// The BITMAP width is given in bytes, so it is multiplied by 8 to get
+						// pixels. Example: width 10 gives an image 80 pixels wide. The bitmap is
+						// saved under the user's images folder and the layer refers to that file.
+						string path = BytesToBitmap(bytes, num39 * 8, num40);
+						int num41 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array14[2]) * 8);
+						int num42 = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array14[3]));
+						ImageLayer imageLayer = new ImageLayer(path, num41, num42, 0, false, "");
+						int count9 = pcf.Layers.Count;
+						imageLayer.layerName = imageLayer.layerType.ToString() + count9;
+						imageLayer.Top = y2;
+						imageLayer.Left = x3;
+						pcf.Layers.Add(imageLayer);
+					}
+					catch (Exception ex10)
+					{
+						err_msg = err_msg + "第" + j + "行的" + command_out + "指令错误图像绘制，错误原因：" + ex10.Message + Environment.NewLine;
+					}
+				}
+				catch (Exception ex11)
+				{
+					err_msg = err_msg + "第" + j + "行的" + list[j - 1] + "指令错误，错误原因：" + ex11.Message + Environment.NewLine;
+				}
+			}
+		}
+
+		public void RensaRelPrint(PrintConfig cfg, out string cmd_script)
+		{
+			RensaRelDirection(1);
+			RensaRel2TSPL(cfg);
+			cmds = cmds + "PRINT " + 1 + Environment.NewLine;
+			cmd_script = cmds;
+		}
+
+		/// <summary>
+		/// Converts a coordinate from one DPI to another by going through millimetres. Example: 100
+		/// px at 96 DPI is about 26.46 mm, which is about 211 dots at 203 DPI. The result is
+		/// truncated toward zero.
+		/// </summary>
+		public int RensaRelDPIChange(int dpi_old, int dpi_new, int pos)
+		{
+			// A dpi_old of 0 feeds PixelToMillimeter a zero divisor whenever it divides by DPI.
+			// Because Setup leaves the printer DPI unchanged for an unknown PrinterDPI code, those
+			// fields can still be 0 here.
+			return (int)PagerSetting.MillimeterToPixel(dpi_new, PagerSetting.PixelToMillimeter(dpi_old, pos));
+		}
+
+		public void RensaRel2TSPL(PrintConfig cfg)
+		{
+			API.writeLog("创建CPCL文档！");
+			// When there is no config or no layers, nothing is appended, not even CLS or SIZE. A
+			// caller that then appends PRINT still sends a PRINT line on its own.
+			if (cfg == null || cfg.Layers == null || cfg.Layers.Count == 0)
+			{
+				return;
+			}
+			float height = (float)PagerSetting.PixelToMillimeter(cfg.DpiY, cfg.PageHeight);
+			float num = (float)PagerSetting.PixelToMillimeter(cfg.DpiX, cfg.PageWidth);
+			float spacing_y = (float)PagerSetting.PixelToMillimeter(cfg.DpiX, cfg.PageVerticalSpacing);
+			float spacing_x = (float)PagerSetting.PixelToMillimeter(cfg.DpiY, cfg.PageHorizontalSpacing);
+			// The page size is rounded up to whole millimetres before SIZE is written. Example:
+			// 50.2 mm becomes 51 mm. The rounded values are also stored in pageWidth and
+			// pageHeight.
+			pageWidth = (num = (int)Math.Ceiling(num));
+			pageHeight = (height = (int)Math.Ceiling(height));
+			// The order is fixed: CLS, then the DPI setup, DENSITY 8, SIZE and GAP, and only then
+			// the layer commands. RensaRelSetup must run before any RensaRelDPIChange call that
+			// uses printerDPIX or printerDPIY.
+			RensaRelClearBuffer();
+			RensaRelSetup();
+			RensaRelDensity(8);
+			RensaRelSize(0, (int)num, (int)height);
+			RensaRelGap(0, (int)Math.Ceiling(spacing_y), (int)Math.Ceiling(spacing_x));
+			// Layers are emitted from last to first, so the layer at index 0 is written to the
+			// script last.
+			for (int num2 = cfg.Layers.Count - 1; num2 >= 0; num2--)
+			{
+				string text = cfg.Layers[num2].GetType().ToString();
+				switch (text.Substring(text.LastIndexOf(".") + 1))
+				{
+				case "BarCodeLayerConfig":
+				{
+					BarCodeLayerConfig barCodeLayerConfig = (BarCodeLayerConfig)cfg.Layers[num2];
+					int x = RensaRelDPIChange((int)cfg.DpiX, printerDPIX, barCodeLayerConfig.X);
+					int y2 = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, barCodeLayerConfig.Y);
+					int height2 = 0;
+					int width = 0;
+					if (barCodeLayerConfig.Rotat == 0 || barCodeLayerConfig.Rotat == 2)
+					{
+						// CodeSize holds a percentage-style factor, for example 1500. It is
+						// divided by 100 in integer arithmetic, so 1500 gives 15 and a stored
+						// height of 150 mm becomes 10 mm. This reverses the scaling the parser
+						// applies when it reads a script.
+						float num3 = barCodeLayerConfig.Height / (barCodeLayerConfig.CodeSize / 100);
+						height2 = (int)PagerSetting.MillimeterToPixel(printerDPIY, num3);
+					}
+					else
+					{
+						float num4 = barCodeLayerConfig.Height / (barCodeLayerConfig.CodeSize / 100);
+						height2 = (int)PagerSetting.MillimeterToPixel(printerDPIY, num4);
+					}
+					int alignment = 0;
+					switch (barCodeLayerConfig.Rotat)
+					{
+					case 0:
+						alignment = 0;
+						break;
+					case 1:
+						alignment = 90;
+						break;
+					case 2:
+						alignment = 180;
+						break;
+					case 3:
+						alignment = 270;
+						break;
+					default:
+						alignment = 0;
+						break;
+					}
+					RensaRelBarcode(barCodeLayerConfig.CodeType, width, alignment, height2, x, y2, barCodeLayerConfig.Content, barCodeLayerConfig.supplementText, barCodeLayerConfig);
+					break;
+				}
+				case "ImageLayerConfig":
+				{
+					ImageLayerConfig imageLayerConfig = (ImageLayerConfig)cfg.Layers[num2];
+					Image image = null;
+					// IsFlag chooses the shared image store instead of the user's or a variable
+					// image. The resolved path is written back into the layer config.
+					if (imageLayerConfig.IsFlag)
+					{
+						imageLayerConfig.ImageFilePath = PrintConfigDraw.GetPubImg(imageLayerConfig.ImageFilePath);
+					}
+					else
+					{
+						imageLayerConfig.ImageFilePath = PrintConfigDraw.GetImg(imageLayerConfig.ImageFilePath, imageLayerConfig.IsVar);
+					}
+					// Rotation codes 0..3 turn the image in 90° steps. Any other value leaves the
+					// image null and the layer is skipped.
+					switch (imageLayerConfig.Rotat)
+					{
+					case 0:
+						image = Image.FromFile(imageLayerConfig.ImageFilePath);
+						break;
+					case 1:
+						image = Image.FromFile(imageLayerConfig.ImageFilePath);
+						image.RotateFlip(RotateFlipType.Rotate90FlipNone);
+						break;
+					case 2:
+						image = Image.FromFile(imageLayerConfig.ImageFilePath);
+						image.RotateFlip(RotateFlipType.Rotate180FlipNone);
+						break;
+					case 3:
+						image = Image.FromFile(imageLayerConfig.ImageFilePath);
+						image.RotateFlip(RotateFlipType.Rotate270FlipNone);
+						break;
+					}
+					if (image == null)
+					{
+						break;
+					}
+					Bitmap bitmap = new Bitmap(image);
+					RensaRelrImage(bitmap, RensaRelDPIChange((int)cfg.DpiX, printerDPIX, imageLayerConfig.X), RensaRelDPIChange((int)cfg.DpiY, printerDPIY, imageLayerConfig.Y), RensaRelDPIChange((int)cfg.DpiX, printerDPIX, imageLayerConfig.Width), RensaRelDPIChange((int)cfg.DpiY, printerDPIY, imageLayerConfig.Height));
+					break;
+				}
+				case "TextLayerConfig":
+				{
+					TextLayerConfig textLayerConfig = (TextLayerConfig)cfg.Layers[num2];
+					int x2 = RensaRelDPIChange((int)cfg.DpiX, printerDPIX, textLayerConfig.X);
+					int y3 = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, textLayerConfig.Y);
+					if (textLayerConfig.Content.Contains(Environment.NewLine))
+					{
+						string[] array = Regex.Replace(textLayerConfig.Content, "[\\n]", "").Split('\r');
+						for (int i = 0; i < array.Length; i++)
+						{
+							// Multi-line text removes '\n' and splits on '\r'. Each line is moved
+							// down by 1.3 × the font size, so a 20 pt font gives a step of 26 dots
+							// per line.
+							RensaRelText(x2, y3 + (int)(textLayerConfig.ContentFont.Size * i * 1.3), textLayerConfig.ContentFont, textLayerConfig.Angle, 1, 1, array[i]);
+						}
+					}
+					else
+					{
+						RensaRelText(x2, y3, textLayerConfig.ContentFont, textLayerConfig.Angle, 1, 1, textLayerConfig.Content);
+					}
+					break;
+				}
+				case "LineLayerConfig":
+				{
+					LineLayerConfig lineLayerConfig = (LineLayerConfig)cfg.Layers[num2];
+					int num5 = RensaRelDPIChange((int)cfg.DpiX, printerDPIX, lineLayerConfig.X);
+					int num6 = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, lineLayerConfig.Y);
+					int num7 = RensaRelDPIChange((int)cfg.DpiX, printerDPIX, lineLayerConfig.lineLength);
+					int num8 = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, lineLayerConfig.lineWidth);
+					RensaRelLine(num5, num6, num7, num8, lineLayerConfig.lineDirect);
+					break;
+				}
+				case "RectangleLayerConfig":
+				{
+					RectangleLayerConfig rectangleLayerConfig = (RectangleLayerConfig)cfg.Layers[num2];
+					if (rectangleLayerConfig.RectangHeight == 0)
+					{
+						rectangleLayerConfig.RectangHeight = 1;
+					}
+					if (rectangleLayerConfig.RectangWidth == 0)
+					{
+						rectangleLayerConfig.RectangWidth = 1;
+					}
+					RensaRelrRectangle(RensaRelDPIChange((int)cfg.DpiX, printerDPIX, rectangleLayerConfig.X), RensaRelDPIChange((int)cfg.DpiY, printerDPIY, rectangleLayerConfig.Y), RensaRelDPIChange((int)cfg.DpiX, printerDPIX, rectangleLayerConfig.RectangWidth), RensaRelDPIChange((int)cfg.DpiY, printerDPIY, rectangleLayerConfig.RectangHeight), RensaRelDPIChange((int)cfg.DpiX, printerDPIX, rectangleLayerConfig.LineWidth), rectangleLayerConfig.ContentColor);
+					break;
+				}
+				case "DiamondLayerConfig":
+				{
+					DiamondLayerConfig diamondLayerConfig = (DiamondLayerConfig)cfg.Layers[num2];
+					if (diamondLayerConfig.DiamondHeight == 0)
+					{
+						diamondLayerConfig.DiamondHeight = 1;
+					}
+					if (diamondLayerConfig.DiamondWidth == 0)
+					{
+						diamondLayerConfig.DiamondWidth = 1;
+					}
+					// Diamonds are converted with PixelToPound and not with the printer DPI, and
+					// the call appends nothing.
+					RensaRelrDiamond((int)PagerSetting.PixelToPound(cfg.DpiX, diamondLayerConfig.X), (int)PagerSetting.PixelToPound(cfg.DpiY, diamondLayerConfig.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, diamondLayerConfig.DiamondWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, diamondLayerConfig.DiamondHeight), (int)PagerSetting.PixelToPound(cfg.DpiX, diamondLayerConfig.LineWidth), diamondLayerConfig.ContentColor);
+					break;
+				}
+				case "EllipseLayerConfig":
+				{
+					EllipseLayerConfig ellipseLayerConfig = (EllipseLayerConfig)cfg.Layers[num2];
+					if (ellipseLayerConfig.EllipseWidth == 0)
+					{
+						ellipseLayerConfig.EllipseWidth = 1;
+					}
+					if (ellipseLayerConfig.EllipseHeight == 0)
+					{
+						ellipseLayerConfig.EllipseHeight = 1;
+					}
+					RensaRelrEllipse(RensaRelDPIChange((int)cfg.DpiX, printerDPIX, ellipseLayerConfig.X), RensaRelDPIChange((int)cfg.DpiY, printerDPIY, ellipseLayerConfig.Y), RensaRelDPIChange((int)cfg.DpiX, printerDPIX, ellipseLayerConfig.EllipseWidth), RensaRelDPIChange((int)cfg.DpiY, printerDPIY, ellipseLayerConfig.EllipseHeight), RensaRelDPIChange((int)cfg.DpiX, printerDPIX, ellipseLayerConfig.LineWidth), ellipseLayerConfig.ContentColor);
+					break;
+				}
+				case "RoundRectangleLayerConfig":
+				{
+					RoundRectangleLayerConfig roundRectangleLayerConfig = (RoundRectangleLayerConfig)cfg.Layers[num2];
+					if (roundRectangleLayerConfig.RoundRectangleWidth == 0)
+					{
+						roundRectangleLayerConfig.RoundRectangleWidth = 1;
+					}
+					if (roundRectangleLayerConfig.RoundRectangleHeight == 0)
+					{
+						roundRectangleLayerConfig.RoundRectangleHeight = 1;
+					}
+					RensaRelrRectangle(RensaRelDPIChange((int)cfg.DpiX, printerDPIX, roundRectangleLayerConfig.X), RensaRelDPIChange((int)cfg.DpiY, printerDPIY, roundRectangleLayerConfig.Y), RensaRelDPIChange((int)cfg.DpiX, printerDPIX, roundRectangleLayerConfig.RoundRectangleWidth), RensaRelDPIChange((int)cfg.DpiY, printerDPIY, roundRectangleLayerConfig.RoundRectangleHeight), RensaRelDPIChange((int)cfg.DpiX, printerDPIX, roundRectangleLayerConfig.LineWidth), RensaRelDPIChange((int)cfg.DpiX, printerDPIX, roundRectangleLayerConfig.RoundRectangRadius), roundRectangleLayerConfig.ContentColor);
+					break;
+				}
+				case "TriangleLayerConfig":
+				{
+					TriangleLayerConfig triangleLayerConfig = (TriangleLayerConfig)cfg.Layers[num2];
+					if (triangleLayerConfig.TriangleWidth == 0)
+					{
+						triangleLayerConfig.TriangleWidth = 1;
+					}
+					if (triangleLayerConfig.TriangleHeight == 0)
+					{
+						triangleLayerConfig.TriangleHeight = 1;
+					}
+					break;
+				}
+				case "PolylineLayerConfig":
+				{
+					PolylineLayerConfig polylineLayerConfig = (PolylineLayerConfig)cfg.Layers[num2];
+					if (polylineLayerConfig.PolylineWidth == 0)
+					{
+						polylineLayerConfig.PolylineWidth = 1;
+					}
+					if (polylineLayerConfig.PolylineHeight == 0)
+					{
+						polylineLayerConfig.PolylineHeight = 1;
+					}
+					break;
+				}
+				case "RfidLayerConfig":
+				{
+					RfidLayerConfig rlc = (RfidLayerConfig)cfg.Layers[num2];
+					// Only EPC Class 1 Gen 2 tags and ISO 14443 NFC tags produce commands; other
+					// RFID types are skipped.
+					if (rlc.RfidType == RfidT.EPCClass1G2)
+					{
+						RensaRelEPCWrite(rlc);
+					}
+					if (rlc.RfidType == RfidT.ISO14443AB_NFC)
+					{
+						RensaRelNFCWrite(rlc);
+					}
+					break;
+				}
+				}
+			}
+		}
+
+		public void RensaRelSound(int level, int m)
+		{
+			cmds = cmds + "SOUND " + level + "," + m + Environment.NewLine;
+		}
+
+		public void RensaRelPrintSelfTest()
+		{
+		}
+
+		public void RensaRelWriteData()
+		{
+		}
+
+		public void RensaRelReadData()
+		{
+		}
+
+		public void RensaRelClearBuffer()
+		{
+			cmds = cmds + "CLS" + Environment.NewLine;
+		}
+
+		public void RensaRelSetTEAR(bool tear)
+		{
+			if (tear)
+			{
+				cmds = cmds + "SET TEAR ON" + Environment.NewLine;
+			}
+			else
+			{
+				cmds = cmds + "SET TEAR OFF" + Environment.NewLine;
+			}
+		}
+
+		public void RensaRelSetREWIND(bool rewind)
+		{
+			if (rewind)
+			{
+				cmds = cmds + "SET REWIND ON" + Environment.NewLine;
+			}
+			else
+			{
+				cmds = cmds + "SET REWIND OFF" + Environment.NewLine;
+			}
+		}
+
+		public void RensaRelGAPDETECT()
+		{
+			cmds = cmds + "GAPDETECT" + Environment.NewLine;
+		}
+
+		public void RensaRelAUTODETECT()
+		{
+			cmds = cmds + "AUTODETECT" + Environment.NewLine;
+		}
+
+		/// <summary>
+		/// Maps the Global.PrinterDPI index to a square printer resolution. An unknown index leaves
+		/// the previous values, which are 0 on a new instance.
+		/// </summary>
+		public void RensaRelSetup()
+		{
+			switch (Global.PrinterDPI)
+			{
+			case 0:
+				printerDPIX = 200;
+				printerDPIY = 200;
+				break;
+			case 1:
+				printerDPIX = 203;
+				printerDPIY = 203;
+				break;
+			case 2:
+				printerDPIX = 300;
+				printerDPIY = 300;
+				break;
+			case 3:
+				printerDPIX = 400;
+				printerDPIY = 400;
+				break;
+			case 4:
+				printerDPIX = 600;
+				printerDPIY = 600;
+				break;
+			case 5:
+				printerDPIX = 1200;
+				printerDPIY = 1200;
+				break;
+			case 6:
+				printerDPIX = 120;
+				printerDPIY = 120;
+				break;
+			case 7:
+				printerDPIX = 150;
+				printerDPIY = 150;
+				break;
+			case 8:
+				printerDPIX = 180;
+				printerDPIY = 180;
+				break;
+			case 9:
+				printerDPIX = 240;
+				printerDPIY = 240;
+				break;
+			case 10:
+				printerDPIX = 360;
+				printerDPIY = 360;
+				break;
+			case 11:
+				printerDPIX = 720;
+				printerDPIY = 720;
+				break;
+			case 12:
+				printerDPIX = 1440;
+				printerDPIY = 1440;
+				break;
+			case 13:
+				printerDPIX = 96;
+				printerDPIY = 96;
+				break;
+			}
+		}
+
+		/// <summary>
+		/// Type 0 writes millimetres, 1 writes plain two-decimal values, which the parser reads as
+		/// inches, and 2 writes whole dots.
+		/// </summary>
+		public void RensaRelSize(int type, float m, float n)
+		{
+			if (type == 0)
+			{
+				cmds = cmds + "SIZE " + m + " mm," + n + " mm" + Environment.NewLine;
+			}
+			if (type == 1)
+			{
+				cmds = cmds + "SIZE " + m.ToString("0.00") + "," + n.ToString("0.00") + Environment.NewLine;
+			}
+			if (type == 2)
+			{
+				cmds = cmds + "SIZE " + (int)m + " dot," + (int)n + " dot" + Environment.NewLine;
+			}
+		}
+
+		public void RensaRelGap(int type, float m, float n)
+		{
+			// A zero gap is written without units, as "GAP 0,0", whatever the type.
+			if (m == 0f && n == 0f)
+			{
+				cmds = cmds + "GAP " + m + "," + n + Environment.NewLine;
+			}
+			else if (type == 0)
+			{
+				cmds = cmds + "GAP " + m + " mm," + n + " mm" + Environment.NewLine;
+			}
+			else if (type == 1)
+			{
+				cmds = cmds + "GAP " + m.ToString("0.00") + "," + n.ToString("0.00") + Environment.NewLine;
+			}
+			else if (type == 2)
+			{
+				cmds = cmds + "GAP " + m + " dot," + n + " dot" + Environment.NewLine;
+			}
+		}
+
+		public void RensaRelBLine(int type, float m, float n)
+		{
+			if (type == 0)
+			{
+				cmds = cmds + "BLINE " + m + " mm, " + n + " mm" + Environment.NewLine;
+			}
+			if (type == 1)
+			{
+				cmds = cmds + "BLINE " + m.ToString("0.00") + "," + n.ToString("0.00") + Environment.NewLine;
+			}
+			if (type == 2)
+			{
+				cmds = cmds + "BLINE " + m + " dot," + n + " dot" + Environment.NewLine;
+			}
+		}
+
+		public void RensaRelOffset(int type, float m)
+		{
+			if (type == 0)
+			{
+				cmds = cmds + "OFFSET " + m + " mm" + Environment.NewLine;
+			}
+			if (type == 1)
+			{
+				cmds = cmds + "OFFSET " + m.ToString("0.00") + Environment.NewLine;
+			}
+			if (type == 2)
+			{
+				cmds = cmds + "OFFSET " + m + " dot" + Environment.NewLine;
+			}
+		}
+
+		public void RensaRelSpeed(float m)
+		{
+			cmds = cmds + "SPEED " + m.ToString("0.0") + Environment.NewLine;
+		}
+
+		public void RensaRelDensity(int n)
+		{
+			cmds = cmds + "DENSITY " + n + Environment.NewLine;
+		}
+
+		public void RensaRelDirection(int n)
+		{
+			cmds = cmds + "DIRECTION " + n + Environment.NewLine;
+		}
+
+		public void RensaRelReference(int x, int y)
+		{
+			cmds = cmds + "REFERENCE " + x + "," + y + Environment.NewLine;
+		}
+
+		public void RensaRelCountry(string code)
+		{
+			cmds = cmds + "COUNTRY " + code + Environment.NewLine;
+		}
+
+		public void RensaRelFormFeed()
+		{
+			cmds = cmds + "FORMFEED" + Environment.NewLine;
+		}
+
+		public void RensaRelSetTear()
+		{
+		}
+
+		public void RensaRelSetRibbon()
+		{
+		}
+
+		public void RensaRelOffset()
+		{
+		}
+
+		public void RensaRelDirection()
+		{
+		}
+
+		public void RensaRelFeed(int n)
+		{
+			cmds = cmds + "FEED " + n + Environment.NewLine;
+		}
+
+		public void RensaRelHome()
+		{
+			cmds = cmds + "HOME" + Environment.NewLine;
+		}
+
+		public void RensaRelLearn()
+		{
+		}
+
+		public void RensaRelGetSN()
+		{
+		}
+
+		public void RensaRelGetPrinterStatus()
+		{
+		}
+
+		public void RensaRelSetCodePage()
+		{
+		}
+
+		public void RensaRelBlock()
+		{
+		}
+
+		public void RensaRelReverse()
+		{
+		}
+
+		public void RensaRelReverse(int x, int y, int width, int height)
+		{
+			cmds = cmds + "REVERSE " + x + "," + y + "," + width + "," + height + Environment.NewLine;
+		}
+
+		public void RensaRelGapDetect()
+		{
+		}
+
+		public void RensaRelCut()
+		{
+			cmds = cmds + "CUT" + Environment.NewLine;
+		}
+
+		public void RensaRelLimitFeed(int type, int m)
+		{
+			if (type == 0)
+			{
+				cmds = cmds + "LIMITFEED " + m + " mm," + Environment.NewLine;
+			}
+			if (type == 1)
+			{
+				cmds = cmds + "LIMITFEED " + m.ToString("0.00") + Environment.NewLine;
+			}
+			if (type == 2)
+			{
+				cmds = cmds + "LIMITFEED " + m + " dot," + Environment.NewLine;
+			}
+		}
+
+		public void RensaRelBold(int level)
+		{
+		}
+
+		public void RensaRelText(string content, Font font, System.Drawing.Color color, int x, int y)
+		{
+		}
+
+		public void RensaRelText(int x, int y, Font font, int rotation, int xmul, int ymul, string content)
+		{
+			// The font size divided by 10 becomes the integer X and Y multiplier, with a minimum
+			// of 1. Example: size 24 gives 2 and size 9 gives 1. The first configured printer font
+			// name is always used.
+			int num = (int)(font.Size / 10f);
+			if (num == 0)
+			{
+				xmul = 1;
+				ymul = 1;
+			}
+			else
+			{
+				xmul = num;
+				ymul = num;
+			}
+			string text = num.ToString();
+			switch (rotation)
+			{
+			case 0:
+				rotation = 0;
+				break;
+			case 1:
+				rotation = 90;
+				break;
+			case 2:
+				rotation = 180;
+				break;
+			case 3:
+				rotation = 270;
+				break;
+			}
+			text = Global.fontName[0];
+			cmds = cmds + "TEXT " + x + "," + y + ",\"" + text + "\"," + rotation + "," + xmul + "," + ymul + ",\"" + content + "\"" + Environment.NewLine;
+		}
+
+		public void RensaRelBarcode()
+		{
+		}
+
+		/// <summary>
+		/// Computes a modulo-43 check character over a 43-symbol table: the sum of each character's
+		/// table index mod 43 selects the check character. Example: "A1" is 10 + 1 = 11, which
+		/// gives 'B'. Characters not in the table add nothing.
+		/// </summary>
+		public char CalculateHibcCheckDigit2(string code)
+		{
+			int num = 0;
+			char[] array = new char[43]
+			{
+				'0',
+				'1',
+				'2',
+				'3',
+				'4',
+				'5',
+				'6',
+				'7',
+				'8',
+				'9',
+				'A',
+				'B',
+				'C',
+				'D',
+				'E',
+				'F',
+				'G',
+				'H',
+				'I',
+				'J',
+				'K',
+				'L',
+				'M',
+				'N',
+				'O',
+				'P',
+				'Q',
+				'R',
+				'S',
+				'T',
+				'U',
+				'V',
+				'W',
+				'X',
+				'Y',
+				'Z',
+				'-',
+				'.',
+				' ',
+				'$',
+				'/',
+				'+',
+				'%'
+			};
+			string text = code;
+			foreach (char c in text)
+			{
+				for (int j = 0; j < array.Length; j++)
+				{
+					if (array[j] == c)
+					{
+						num += j;
+						break;
+					}
+				}
+			}
+			int num2 = num % 43;
+			return array[num2];
+		}
+
+		/// <summary>
+		/// Maps the layer's internal code type number to a TSPL BARCODE type name or a 2D command.
+		/// num3 is the module width in printer dots, derived from XDimension in millimetres. blc is
+		/// dereferenced before its null check, so a caller must pass it.
+		/// </summary>
+		public void RensaRelBarcode(int type, float width, int ratio, float height, int x, int y, string data, string supplementText, BarCodeLayerConfig blc = null)
+		{
+			int humanreadable = 2;
+			int num = 2;
+			int num2 = 2;
+			float num3 = (float)PagerSetting.MillimeterToPixel(printerDPIX, blc.XDimension);
+			if (blc != null)
+			{
+				if (blc.IsShowText)
+				{
+					switch (blc.Align)
+					{
+					case TextAlignment.Left:
+						humanreadable = 1;
+						break;
+					case TextAlignment.Center:
+						humanreadable = 2;
+						break;
+					case TextAlignment.Right:
+						humanreadable = 3;
+						break;
+					case TextAlignment.Stretched:
+						humanreadable = 2;
+						break;
+					}
+					// ExtAttr[0] sets the wide-to-narrow ratio. Example: a module of 2.1 dots
+					// gives narrow 3 and, for ratio 1, wide ceil(5.25) = 6. Codes 3 and 5 to 14
+					// keep the default 2:2.
+					switch (blc.ExtAttr[0])
+					{
+					case 0:
+						num = (int)Math.Ceiling(num3);
+						num2 = (int)Math.Ceiling(num3);
+						break;
+					case 1:
+						num = (int)Math.Ceiling(num3);
+						num2 = (int)Math.Ceiling(2.5 * num3);
+						break;
+					case 2:
+						num = (int)Math.Ceiling(num3);
+						num2 = (int)Math.Ceiling(3f * num3);
+						break;
+					case 3:
+					case 5:
+					case 6:
+					case 7:
+					case 8:
+					case 9:
+					case 10:
+					case 11:
+					case 12:
+					case 13:
+					case 14:
+						break;
+					case 4:
+						num = (int)Math.Ceiling(num3);
+						num2 = (int)Math.Ceiling(2f * num3);
+						break;
+					default:
+						num = (int)Math.Ceiling(num3);
+						num2 = (int)Math.Ceiling(num3);
+						break;
+					}
+				}
+				else
+				{
+					// With IsShowText off, the human-readable flag is 0 and the narrow/wide widths
+					// stay at their default of 2.
+					humanreadable = 0;
+				}
+			}
+			switch (type)
+			{
+			case 0:
+				if (supplementText == "" || supplementText == null)
+				{
+					RensaRelBarcode(x, y, "EAN13", (int)height, humanreadable, ratio, num, num2, data, 0);
+				}
+				else if (supplementText.Length == 2)
+				{
+					RensaRelBarcode(x, y, "EAN13+2", (int)height, humanreadable, ratio, num, num2, data + supplementText, 0);
+				}
+				else if (supplementText.Length == 5)
+				{
+					RensaRelBarcode(x, y, "EAN13+5", (int)height, humanreadable, ratio, num, num2, data + supplementText, 0);
+				}
+				break;
+			case 2:
+				if (supplementText == "" || supplementText == null)
+				{
+					RensaRelBarcode(x, y, "UPCA", (int)height, humanreadable, ratio, num, num2, data, 0);
+				}
+				else if (supplementText.Length == 2)
+				{
+					RensaRelBarcode(x, y, "UPCA+2", (int)height, humanreadable, ratio, num, num2, data + supplementText, 0);
+				}
+				else if (supplementText.Length == 5)
+				{
+					RensaRelBarcode(x, y, "UPCA+5", (int)height, humanreadable, ratio, num, num2, data + supplementText, 0);
+				}
+				break;
+			case 3:
+				if (supplementText == "" || supplementText == null)
+				{
+					RensaRelBarcode(x, y, "UPCE", (int)height, humanreadable, ratio, num, num2, data, 0);
+				}
+				else if (supplementText.Length == 2)
+				{
+					RensaRelBarcode(x, y, "UPCE+2", (int)height, humanreadable, ratio, num, num2, data + supplementText, 0);
+				}
+				else if (supplementText.Length == 5)
+				{
+					RensaRelBarcode(x, y, "UPCE+5", (int)height, humanreadable, ratio, num, num2, data + supplementText, 0);
+				}
+				break;
+			case 1:
+				if (supplementText == "" || supplementText == null)
+				{
+					RensaRelBarcode(x, y, "EAN8", (int)height, humanreadable, ratio, num, num2, data, 0);
+				}
+				else if (supplementText.Length == 2)
+				{
+					RensaRelBarcode(x, y, "EAN8+2", (int)height, humanreadable, ratio, num, num2, data + supplementText, 0);
+				}
+				else if (supplementText.Length == 5)
+				{
+					RensaRelBarcode(x, y, "EAN8+5", (int)height, humanreadable, ratio, num, num2, data + supplementText, 0);
+				}
+				break;
+			case 4:
+				// These symbologies need a wide bar that differs from the narrow one. When the two
+				// are still equal they default to 2:1, or 3:1 for MSI.
+				if (num == num2)
+				{
+					num2 = 2 * num;
+				}
+				RensaRelBarcode(x, y, "ITF14", (int)height, humanreadable, ratio, num, num2, data, 0);
+				break;
+			case 11:
+				if (num == num2)
+				{
+					num2 = 2 * num;
+				}
+				if (blc.ExtAttr[0] == 1)
+				{
+					RensaRelBarcode(x, y, "39C", (int)height, humanreadable, ratio, num, num2, data, 0);
+				}
+				else
+				{
+					RensaRelBarcode(x, y, "39", (int)height, humanreadable, ratio, num, num2, data, 0);
+				}
+				break;
+			case 31:
+				RensaRelBarcode(x, y, "TELEPEN", (int)height, humanreadable, ratio, num, num2, data, 0);
+				break;
+			case 32:
+				RensaRelBarcode(x, y, "TELEPENN", (int)height, humanreadable, ratio, num, num2, data, 0);
+				break;
+			case 72:
+				RensaRelBarcode(x, y, "PLANET", (int)height, humanreadable, ratio, num, num2, data, 0);
+				break;
+			case 39:
+				RensaRelBarcode(x, y, "11", (int)height, humanreadable, ratio, num, num2, data, 0);
+				break;
+			case 9:
+				RensaRelBarcode(x, y, "93", (int)height, humanreadable, ratio, num, num2, data, 0);
+				break;
+			case 7:
+			case 86:
+				// Parentheses around application identifiers are removed, because the printer
+				// expects the raw GS1 data.
+				RensaRelBarcode(x, y, "EAN128", (int)height, humanreadable, ratio, num, num2, data.Replace("(", "").Replace(")", ""));
+				break;
+			case 10:
+			case 42:
+				if (num == num2)
+				{
+					num2 = 2 * num;
+				}
+				if (blc.ExtAttr[0] == 1)
+				{
+					RensaRelBarcode(x, y, "25C", (int)height, humanreadable, ratio, num, num2, data, 0);
+				}
+				else
+				{
+					RensaRelBarcode(x, y, "25", (int)height, humanreadable, ratio, num, num2, data, 0);
+				}
+				break;
+			case 25:
+				RensaRelBarcode(x, y, "CODE49", (int)height, humanreadable, ratio, num, num2, data, 0);
+				break;
+			case 44:
+				RensaRelBarcode(x, y, "25C", (int)height, humanreadable, ratio, num, num2, data, 0);
+				break;
+			case 62:
+				RensaRelBarcode(x, y, "DPI", (int)height, humanreadable, ratio, num, num2, data, 0);
+				break;
+			case 63:
+				RensaRelBarcode(x, y, "DPL", (int)height, humanreadable, ratio, num, num2, data, 0);
+				break;
+			case 12:
+			case 13:
+			case 14:
+				RensaRelBarcode(x, y, "128", (int)height, humanreadable, ratio, num, num2, data, 0);
+				break;
+			case 80:
+				// This type is written as Code 128 with the mod-43 check character appended to the
+				// data.
+				RensaRelBarcode(x, y, "128", (int)height, humanreadable, ratio, num, num2, data + CalculateHibcCheckDigit2(data), 0);
+				break;
+			case 18:
+				if (num == num2)
+				{
+					num2 = 2 * num;
+				}
+				RensaRelBarcode(x, y, "CODA", (int)height, humanreadable, ratio, num, num2, data, 0);
+				break;
+			case 73:
+				RensaRelBarcode(x, y, "POST", (int)height, humanreadable, ratio, num, num2, data, 0);
+				break;
+			case 70:
+				if (num == num2)
+				{
+					num2 = 3 * num;
+				}
+				RensaRelBarcode(x, y, "MSI", (int)height, humanreadable, ratio, num, num2, data, 0);
+				break;
+			case 21:
+				RensaRelPdf417(x, y, (int)width, (int)height, ratio, data, blc);
+				break;
+			case 29:
+				RensaRelMaxicode(x, y, data);
+				break;
+			case 45:
+				RensaRelBarcode(x, y, "LOGMARS", (int)height, humanreadable, ratio, num, num2, data, 0);
+				break;
+			case 68:
+			{
+				int value = (int)num3;
+				int value2 = (int)num3;
+				int value3 = blc.ExtAttr[0];
+				cmds = cmds + "MPDF417 " + x + "," + y + "," + ratio + "," + value + "," + value2 + "," + value3 + ",\"" + data + "\"" + Environment.NewLine;
+				break;
+			}
+			case 71:
+				RensaRelPdf417(x, y, (int)width, (int)height, ratio, data, blc);
+				break;
+			case 33:
+				// EAN14 always uses 2:2 bar widths, whatever ExtAttr says.
+				RensaRelBarcode(x, y, "EAN14", (int)height, humanreadable, ratio, 2, 2, data, 0);
+				break;
+			case 17:
+			{
+				int value4 = (int)num3;
+				int num5 = 0;
+				int value5 = blc.ExtAttr[2];
+				int value6 = blc.ExtAttr[0];
+				int value7 = blc.ExtAttr[3];
+				int value8 = blc.ExtAttr[1];
+				cmds = cmds + "AZTEC " + x + "," + y + "," + ratio + "," + value4 + "," + num5 + "," + value5 + "," + value6 + "," + value7 + "," + value8 + ",\"" + data + "\"" + Environment.NewLine;
+				break;
+			}
+			case 38:
+			{
+				int value4 = (int)num3;
+				int value9 = (int)num3;
+				cmds = cmds + "CODABLOCK " + x + "," + y + "," + ratio + "," + value4 + "," + value9 + ",\"" + data + "\"" + Environment.NewLine;
+				break;
+			}
+			case 16:
+			case 23:
+			case 69:
+			case 74:
+			case 76:
+			case 78:
+			case 84:
+			case 87:
+			{
+				string[] array = new string[4]
+				{
+					"L",
+					"M",
+					"Q",
+					"H"
+				};
+				string[] array2 = new string[2]
+				{
+					"M",
+					"A"
+				};
+				// ErrorLevel -1 means not set; it is replaced by the lowest level, L. ExtAttr[1]
+				// picks the mode, 0 for M and 1 for A; other values throw IndexOutOfRange.
+				if (blc.ErrorLevel == -1)
+				{
+					blc.ErrorLevel = 0;
+				}
+				cmds = cmds + "QRCODE " + x + "," + y + "," + array[blc.ErrorLevel] + "," + (int)num3 + "," + array2[(int)blc.ExtAttr[1]] + "," + ratio + ",\"" + data + "\"" + Environment.NewLine;
+				break;
+			}
+			case 8:
+			case 20:
+			case 79:
+			case 85:
+			case 88:
+				RensaRelDmatrix(x, y, (int)width, (int)height, data, blc);
+				break;
+			}
+		}
+
+		public void RensaRelBarcode(int x, int y, string codetype, int height, int humanreadable, int rotation, int narrow, int wide, string data, int alignment = 0)
+		{
+			if (alignment == 0)
+			{
+				cmds = cmds + "BARCODE " + x + "," + y + ",\"" + codetype + "\"," + height + "," + humanreadable + "," + rotation + "," + narrow + "," + wide + ",\"" + data + "\"" + Environment.NewLine;
+			}
+			else
+			{
+				cmds = cmds + "BARCODE " + x + "," + y + ",\"" + codetype + "\"," + height + "," + humanreadable + "," + rotation + "," + narrow + "," + wide + "," + alignment + ",\"" + data + "\"" + Environment.NewLine;
+			}
+		}
+
+		/// <summary>
+		/// lineDirect 1 writes length as BAR width; otherwise length and thickness are swapped to
+		/// draw a vertical bar, which the parser undoes.
+		/// </summary>
+		public void RensaRelLine(int x, int y, int width, int height, int lineDirect)
+		{
+			if (lineDirect == 1)
+			{
+				cmds = cmds + "BAR " + x + "," + y + "," + width + "," + height + Environment.NewLine;
+			}
+			else
+			{
+				cmds = cmds + "BAR " + x + "," + y + "," + height + "," + width + Environment.NewLine;
+			}
+		}
+
+		public void RensaRelLine(int start_x, int start_y, int end_x, int end_y, int linewidth, System.Drawing.Color color)
+		{
+		}
+
+		/// <summary>
+		/// The rectangle is written as two corners; the end corner is start plus size.
+		/// </summary>
+		public void RensaRelrRectangle(int x, int y, int width, int height, int lineWidth, System.Drawing.Color color)
+		{
+			int num = x;
+			int num2 = x + width;
+			int num3 = y;
+			int num4 = y + height;
+			cmds = cmds + "BOX " + num + "," + num3 + "," + num2 + "," + num4 + "," + lineWidth + Environment.NewLine;
+		}
+
+		public void RensaRelrRectangle(int x, int y, int width, int height, int lineWidth, int radius, System.Drawing.Color color)
+		{
+			int num = x;
+			int num2 = x + width;
+			int num3 = y;
+			int num4 = y + height;
+			cmds = cmds + "BOX " + num + "," + num3 + "," + num2 + "," + num4 + "," + lineWidth + "," + radius + Environment.NewLine;
+		}
+
+		public void RensaRelErase(int start_x, int start_y, int end_x, int end_y)
+		{
+			cmds = cmds + "ERASE " + start_x + "," + start_y + "," + end_x + "," + end_y + Environment.NewLine;
+		}
+
+		public void RensaRelDmatrix(int x, int y, int width, int height, string data, BarCodeLayerConfig blc = null)
+		{
+			if (blc != null)
+			{
+				float num = (float)PagerSetting.MillimeterToPixel(printerDPIX, blc.XDimension);
+				string text = "a0";
+				if (blc.ExtAttr[0] == 1)
+				{
+					text = "a1";
+				}
+				string text2 = "r0";
+				switch (blc.Rotat)
+				{
+				case 0:
+					text2 = "r0";
+					break;
+				case 90:
+					text2 = "r90";
+					break;
+				case 180:
+					text2 = "r180";
+					break;
+				case 270:
+					text2 = "r270";
+					break;
+				}
+				int num2 = 48;
+				int num3 = 48;
+				// ExtAttr[3] picks a fixed symbol size as rows by columns. 0 keeps 48×48, 1 to 24
+				// are square sizes, 25 to 30 are rectangular, and anything else gives 80×80.
+				switch (blc.ExtAttr[3])
+				{
+				case 0:
+					break;
+				case 1:
+					num2 = 10;
+					num3 = 10;
+					break;
+				case 2:
+					num2 = 12;
+					num3 = 12;
+					break;
+				case 3:
+					num2 = 14;
+					num3 = 14;
+					break;
+				case 4:
+					num2 = 16;
+					num3 = 16;
+					break;
+				case 5:
+					num2 = 18;
+					num3 = 18;
+					break;
+				case 6:
+					num2 = 20;
+					num3 = 20;
+					break;
+				case 7:
+					num2 = 22;
+					num3 = 22;
+					break;
+				case 8:
+					num2 = 24;
+					num3 = 24;
+					break;
+				case 9:
+					num2 = 26;
+					num3 = 26;
+					break;
+				case 10:
+					num2 = 32;
+					num3 = 32;
+					break;
+				case 11:
+					num2 = 36;
+					num3 = 36;
+					break;
+				case 12:
+					num2 = 40;
+					num3 = 40;
+					break;
+				case 13:
+					num2 = 44;
+					num3 = 44;
+					break;
+				case 14:
+					num2 = 48;
+					num3 = 48;
+					break;
+				case 15:
+					num2 = 52;
+					num3 = 52;
+					break;
+				case 16:
+					num2 = 64;
+					num3 = 64;
+					break;
+				case 17:
+					num2 = 72;
+					num3 = 72;
+					break;
+				case 18:
+					num2 = 80;
+					num3 = 80;
+					break;
+				case 19:
+					num2 = 88;
+					num3 = 88;
+					break;
+				case 20:
+					num2 = 96;
+					num3 = 96;
+					break;
+				case 21:
+					num2 = 104;
+					num3 = 104;
+					break;
+				case 22:
+					num2 = 120;
+					num3 = 120;
+					break;
+				case 23:
+					num2 = 132;
+					num3 = 132;
+					break;
+				case 24:
+					num2 = 144;
+					num3 = 144;
+					break;
+				case 25:
+					num2 = 8;
+					num3 = 18;
+					break;
+				case 26:
+					num2 = 8;
+					num3 = 32;
+					break;
+				case 27:
+					num2 = 12;
+					num3 = 26;
+					break;
+				case 28:
+					num2 = 12;
+					num3 = 36;
+					break;
+				case 29:
+					num2 = 16;
+					num3 = 36;
+					break;
+				case 30:
+					num2 = 16;
+					num3 = 48;
+					break;
+				default:
+					num2 = 80;
+					num3 = 80;
+					break;
+				}
+				cmds = cmds + "DMATRIX " + x + "," + y + "," + width + "," + height + "," + (int)num + "," + text2 + "," + text + "," + num2 + "," + num3 + ",\"" + data + "\"" + Environment.NewLine;
+			}
+			else
+			{
+				cmds = cmds + "DMATRIX " + x + "," + y + "," + width + "," + height + ",\"" + data + "\"" + Environment.NewLine;
+			}
+		}
+
+		public void RensaRelMaxicode(int x, int y, string data)
+		{
+			cmds = cmds + "MAXICODE " + x + "," + y + ",\"" + data + "\"" + Environment.NewLine;
+		}
+
+		public void RensaRelPdf417(int x, int y, int width, int height, int rotate, string data, BarCodeLayerConfig blc = null)
+		{
+			float num = (float)PagerSetting.MillimeterToPixel(printerDPIX, blc.XDimension);
+			// PDF417 options are written as letter-prefixed fields: error level E, module width W
+			// and height H (both equal to the module dots), rows R, columns C, and truncation T,
+			// taken from ExtAttr.
+			string text = "E" + blc.ErrorLevel;
+			string text2 = "P0";
+			string text3 = "W" + (int)num;
+			string text4 = "H" + (int)num;
+			string text5 = "R" + blc.ExtAttr[1];
+			string text6 = "C" + blc.ExtAttr[0];
+			string text7 = "T" + blc.ExtAttr[3];
+			cmds = cmds + "PDF417 " + x + "," + y + "," + width + "," + height + "," + rotate + "," + text2 + "," + text + "," + text3 + "," + text4 + "," + text5 + "," + text6 + "," + text7 + ",\"" + data + "\"" + Environment.NewLine;
+		}
+
+		public void RensaRelPutpcx(int x, int y, string filename)
+		{
+			cmds = cmds + "PUTPCX " + x + "," + y + "," + filename + Environment.NewLine;
+		}
+
+		public void RensaRelImage(int x, int y, int width, int height, int mode, Bitmap bitmap)
+		{
+			MemoryStream memoryStream = new MemoryStream();
+			bitmap.Save(memoryStream, ImageFormat.Bmp);
+			memoryStream.Seek(0L, SeekOrigin.Begin);
+			byte[] array = new byte[memoryStream.Length];
+			memoryStream.Read(array, 0, array.Length);
+			memoryStream.Dispose();
+			cmds += RensaRelPrintHelper.CreateGraphics(array, x, y);
+		}
+
+		/// <summary>
+		/// The bitmap is resized to the target dot size before it is encoded into TSPL graphics
+		/// data by the helper.
+		/// </summary>
+		public void RensaRelrImage(Bitmap bp, int x, int y, int width, int height)
+		{
+			Bitmap image = new Bitmap(BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(Image.FromHbitmap(bp.GetHbitmap()), width, height));
+			MemoryStream memoryStream = new MemoryStream();
+			image.Save(memoryStream, ImageFormat.Bmp);
+			memoryStream.Seek(0L, SeekOrigin.Begin);
+			byte[] array = new byte[memoryStream.Length];
+			memoryStream.Read(array, 0, array.Length);
+			memoryStream.Dispose();
+			cmds += RensaRelPrintHelper.CreateGraphics(array, x, y);
+		}
+
+		public byte[] RensaRelImageGray2Bytes(Bitmap bitmap)
+		{
+			// Packs pixels into 1-bit rows of width/8 bytes, MSB first. Pixels whose average RGB
+			// is above 150 set their bit; trailing pixels past a multiple of 8 are dropped.
+			// Example: a width of 20 gives 2 bytes per row, covering 16 pixels.
+			int num = bitmap.Width / 8;
+			byte[] array = new byte[num * bitmap.Height];
+			Bitmap bitmap2 = bitmap.Clone() as Bitmap;
+			for (int i = 0; i < num * 8; i++)
+			{
+				for (int j = 0; j < bitmap.Height; j++)
+				{
+					System.Drawing.Color pixel = bitmap.GetPixel(i, j);
+					if ((pixel.R + pixel.G + pixel.B) / 3 > 150)
+					{
+						bitmap2.SetPixel(i, j, System.Drawing.Color.FromArgb(255, 255, 255));
+						array[i / 8 + j * num] |= (byte)(128 >> i % 8);
+					}
+					else
+					{
+						bitmap2.SetPixel(i, j, System.Drawing.Color.FromArgb(0, 0, 0));
+						array[i / 8 + j * num] |= (byte)(0 >> i % 8);
+					}
+				}
+			}
+			return array;
+		}
+
+		public void RensaRelrCircular(int x, int y, float r, float lineWidth, System.Drawing.Color color)
+		{
+			cmds = cmds + "CIRCLE " + x + "," + y + "," + r + "," + lineWidth + Environment.NewLine;
+		}
+
+		public void RensaRelrEllipse(int x, int y, int width, int height, float lineWidth, System.Drawing.Color color)
+		{
+			cmds = cmds + "ELLIPSE " + x + "," + y + "," + width + "," + height + "," + lineWidth + Environment.NewLine;
+		}
+
+		public void RensaRelrDiamond(int x, int y, int width, int height, float lineWidth, System.Drawing.Color color)
+		{
+		}
+	}
+}
