@@ -1,13 +1,10 @@
-using BarCode.No1_9300;
 using ReaLTaiizor.Forms;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BarCode;
-using ReaLTaiizor.Child.Crown;
 using ReaLTaiizor.Controls;
-using ReaLTaiizor.Docking.Crown;
 
 namespace BarCode
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Newtonsoft.Json.Linq;
-using OpenCvSharp.Flann;
 using ReaLTaiizor.Forms;
 using System.Web;
 

@@ -24,18 +24,8 @@ using Barcoder.Codebar;
 using System.Data.OleDb;
 using Barcoder.Renderer.Svg;
 using Barcoder.Pdf417;
-using Barcoder.Telepen;
-using Barcoder.UPUReturnsQr;
-using Barcoder.UPUInternationalPostageIndemnityQr;
-using Barcoder.ChannelCode;
-using Barcoder.AusPostCustomerBarcode;
 using Barcoder.RoyalMail;
 using Barcoder.TwoToFive;
-using Barcoder.DataBar;
-using Barcoder.SwissPostParcel;
-using Barcoder.IndustrialTwoOfFive;
-using Barcoder.Aramex2Of7;
-using Barcoder.FlattermarkenEncoding;
 using ZintNet;
 using BraraTra.melteRia.RequsetEntity;
 

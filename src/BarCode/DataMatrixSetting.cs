@@ -12,7 +12,6 @@ using ReaLTaiizor.Forms;
 using Barcoder.Code128;
 using Barcoder.Renderer.Svg;
 using Barcoder.Code39;
-using Barcoder.Diagnostics;
 using Barcoder.Renderer;
 using Barcoder;
 using Barcoder.DataMatrix;

@@ -1,6 +1,5 @@
 using ReaLTaiizor.Forms;
 
-using ReaLTaiizor.Util;
 
 using System.Windows.Forms;
 
@@ -13,7 +12,6 @@ using System.Drawing;
 using System.ComponentModel;
 using BarCodePrint;
 using System.Collections.Generic;
-using ReaLTaiizor.Enum.Dark;
 
 
 

@@ -1,7 +1,5 @@
 using ReaLTaiizor.Forms;
-using ReaLTaiizor.Colors;
 using ReaLTaiizor.Controls;
-using ReaLTaiizor.Helper;
 
 
 using System;

@@ -1,5 +1,3 @@
-using MaterialSkin.Controls;
-using BarCode.Utils;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

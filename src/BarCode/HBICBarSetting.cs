@@ -1,4 +1,3 @@
-using AForge.Video.DirectShow;
 using BarCodePrint;
 using Newtonsoft.Json;
 using ReaLTaiizor.Controls;

@@ -9,7 +9,6 @@ using BarCodePrint;
 using Newtonsoft.Json;
 using BarCode.Properties;
 using System.Diagnostics;
-using System.Web.Script.Serialization;
 using BarCode.melteRia.Entity;
 using ZXing;
 using System.Drawing.Drawing2D;

@@ -1,19 +1,14 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using base64_string;
 using System.Web;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Management;
 using BarCodePrint;
-using HTTPPage;
 using Barcoder;
-using ArrayEx;
 using Barcoder.Code128;
-using InTheHand.Net;
-using InTheHand.Net.Bluetooth;
 using System.Speech.Synthesis;
 using System.Net.Sockets;
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ReaLTaiizor.Forms;
 using ReaLTaiizor.Controls;
-using ReaLTaiizor.Util;
 using System.IO;
 
 namespace BarCode

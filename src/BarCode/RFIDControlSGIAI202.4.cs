@@ -1,10 +1,7 @@
 using BarCode.drivers.RensaRelRFIDrivers;
-using BarCode.classes;
-using ReaLTaiizor.Child.Crown;
 using ReaLTaiizor.Forms;
 using BraraTra.melteRia;
 using System;
-using ReaLTaiizor.Manager;
 
 namespace BarCode
 {

@@ -1,4 +1,3 @@
-using ReaLTaiizor.Enum.Poison;
 using ReaLTaiizor.Forms;
 using System;
 using System.Collections;

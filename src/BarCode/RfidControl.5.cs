@@ -6,10 +6,6 @@ using ReaLTaiizor.Forms;
 using BarCode.drivers;
 using BarCode.drivers.RensaRelRFIDrivers;
 using BarCodePrint;
-using WindowsFormsApplication2.net_RFID;
-using static BarCode.drivers.WinApi;
-using Button = ReaLTaiizor.Controls.Button;
-using TextBox = ReaLTaiizor.Controls.TextBox;
 
 namespace BarCode
 {

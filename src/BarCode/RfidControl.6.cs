@@ -1,6 +1,4 @@
 using BarCodePrint;
-using InTheHand.Net.Sockets;
-using MaterialSkin;
 using MySql.Data.MySqlClient;
 using BraraTra;
 using System;
@@ -9,10 +7,6 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Windows.Forms;
 
-using ReaLTaiizor;
-using ReaLTaiizor.Themes;
-using ReaLTaiizor.Manager;
-using ReaLTaiizor.Colors;
 using ReaLTaiizor.Controls;
 
 namespace BarCode

@@ -4,7 +4,6 @@ using System.IO.Ports;
 using ReaLTaiizor.Forms;
 using BarCode.drivers;
 using BraraTra.melteRia;
-using BraraTra.drivers;
 namespace BarCode
 {
     public partial class RfidControl : LostForm

@@ -1,9 +1,5 @@
-using BarCode.Details;
-using BarCode.Forms;
-using BarCode.BraraTra;
 using BarCode.drivers;
 using BarCode.drivers.RensaRelRFIDrivers;
-using BarCode.Entity;
 using ReaLTaiizor.Forms;
 using BarCodePrint;
 using System;
@@ -14,8 +10,6 @@ using System.IO.Ports;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using BarCode.BraraTra.melteRia;
-using BarCode.BraraTra.melteRia.comm;
 
 namespace BarCode
 {

@@ -1,17 +1,6 @@
 using Barcoder.Renderer.Svg;
-using BarCode.Common;
 using BarCode.drivers.RensaRelRFIDrivers;
-using BarCode.hsp;
-using BarCode.Module.InitDatabase.Database;
-using BarCode.Module.ProgressBar;
 using BarCode.Properties;
-using BarCode.dorreria;
-using BarCode.dorreria.simple_treasure_module;
-using BarCode.Tools;
-using BarCode.util;
-using BarCode.util.Db;
-using CrowThemeKit.Controls;
-using MaterialSkin.Controls;
 using Newtonsoft.Json;
 using ReaLTaiizor.Forms;
 using System;

@@ -1,5 +1,4 @@
 using BarCode.drivers.RensaRelRFIDrivers;
-using BarCode.Global;
 using BarCodePrint;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using BarCode.Properties;
 using BarCodePrint;
 using ReaLTaiizor.Controls;
 using ReaLTaiizor.Forms;
-using Rfid.drivers;
 using BraraTra;
 using BraraTra.melteRia;
 using BraraTra.melteRia.RequsetEntity;

@@ -1,4 +1,3 @@
-using MaterialSkin.Controls;
 using ReaLTaiizor.Forms;
 using System;
 using System.Collections;
@@ -8,11 +7,8 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using BraraTra.melteRia;
 using Barcoder.Qr;
-using BarCode.Printer;
-using BarCode.codeConvert;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using BarCode.Printer.PrintPrismGUIInsideClass;
 using BarCode.drivers.RensaRelRFIDrivers;
 
 namespace BarCode

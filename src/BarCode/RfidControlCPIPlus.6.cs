@@ -6,7 +6,6 @@ using System.Timers;
 using System.Configuration;
 using System.Collections.Generic;
 using BraraTra;
-using ArrayEx;
 using BarCode.drivers.RensaRelRFIDrivers;
 
 

@@ -12,9 +12,7 @@ using BarCode;
 using BarCode.drivers;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using ReaLTaiizor.Child.Metro;
 using ReaLTaiizor.Controls;
-using ReaLTaiizor.Manager;
 using static System.Net.WebRequestMethods;
 using BarCodePrint;
 

@@ -8,9 +8,7 @@ using BarCode.drivers.RensaRelRFIDrivers;
 
 namespace BarCode
 {
-    using BarCode.controller;
     using BarCode.drivers.RensaRelG1DigitalLinkDrivers;
-    using static BarCode.ServersSettingForm;
 
     public partial class RfidControlCPIVAR : LostForm
     {

@@ -1,9 +1,6 @@
 using BarCode.drivers.RensaRelRFIDrivers;
-using BarCode.SQL;
 using ReaLTaiizor.Controls;
 using ReaLTaiizor.Forms;
-using ReaLTaiizor.Util;
-using StreamProgram;
 using System;
 using System.Collections;
 using System.Net.Http;

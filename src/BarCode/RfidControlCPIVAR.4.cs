@@ -4,13 +4,9 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using AForge;
 using System.Speech.Synthesis;
 using System.IO.Ports;
 using System.Management;
-using InTheHand.Net.Sockets;
-using InTheHand.Net;
-using InTheHand.Net.Bluetooth;
 using BarCode.drivers.RensaRelRFIDrivers;
 
 namespace BarCode

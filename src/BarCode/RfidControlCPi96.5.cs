@@ -1,18 +1,9 @@
 using BarCode.drivers.RensaRelRFIDrivers;
-using BarCode.modules.console;
-using BarCode.modules;
-using BarCode.modules.csharp_car_reader;
-using BarCode.modules.serial_port;
-using BarCode.modules.sys;
-using BarCode.modules.videoscan;
-using BarCode.modules.videoscan.erweima;
 using BarCode.Properties;
-using BarCode.Utils;
 using BarCodePrint;
 using System;
 using System.Net.Security;
 using System.Windows.Forms;
-using Logger;
 
 namespace BarCode
 {

@@ -6,8 +6,6 @@ using System.Configuration;
 using System.Globalization;
 using System.Windows.Forms;
 using BarCode.melteRia;
-using BarCode.customer;
-using BarCode.customer.pelleriologistics;
 using BarCode.drivers.RensaRelG1DigitalLinkDrivers;
 using BarCode.drivers.RensaRelRFIDrivers;
 using BarCodePrint;

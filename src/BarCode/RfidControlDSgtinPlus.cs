@@ -1,5 +1,3 @@
-using BarCode.net;
-using BarCode.utils;
 using BarCodePrint;
 using ReaLTaiizor.Controls;
 using ReaLTaiizor.Forms;

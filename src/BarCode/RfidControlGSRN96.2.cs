@@ -5,7 +5,6 @@ namespace BarCode
   using System;
   using System.Collections;
   using System.Management;
-  using haspForm = MaterialSkin.Controls.MaterialForm;
   using System.Windows.Forms;
   using System.Net.Http;
   using System.Xml.XPath;

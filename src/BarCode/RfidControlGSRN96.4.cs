@@ -3,9 +3,6 @@ using System.Collections;
 using System.IO.Ports;
 using System.Windows.Forms;
 using BarCode.drivers.RensaRelRFIDrivers;
-using BarCode.drivers.SIMULRFID;
-using BarCode.drivers.ZT910;
-using BarCode.drivers.ZT911;
 using ReaLTaiizor.Forms;
 
 namespace BarCode

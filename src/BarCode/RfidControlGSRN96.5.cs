@@ -1,8 +1,6 @@
 using BarCode.drivers.RensaRelRFIDrivers;
 using ReaLTaiizor.Controls;
-using ReaLTaiizor.Drawing;
 using ReaLTaiizor.Forms;
-using ReaLTaiizor.Util;
 using System;
 using System.Resources;
 using System.Windows.Forms;

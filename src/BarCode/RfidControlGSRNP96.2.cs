@@ -1,10 +1,6 @@
 using BarCode.drivers.RensaRelG1DigitalLinkDrivers;
 using BarCode.drivers.RensaRelRFIDrivers;
-using MaterialSkin;
 using Newtonsoft.Json.Linq;
-using PrintServiceProessorProject.model;
-using PrintServiceProessorProject.tools;
-using ReaLTaiizor.Child.Crown;
 using ReaLTaiizor.Forms;
 using System;
 using System.Speech.Synthesis;

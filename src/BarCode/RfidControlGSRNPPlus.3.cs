@@ -5,7 +5,6 @@ using ReaLTaiizor.Forms;
 using ReaLTaiizor.Controls;
 using BarCode.drivers;
 using BarCode.drivers.RensaRelRFIDrivers;
-using BarCode.drivers.Hardware;
 
 namespace BarCode
 {

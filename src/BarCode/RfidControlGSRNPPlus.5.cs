@@ -1,10 +1,6 @@
-using InTheHand.Net;
-using ReaLTaiizor.Colors;
-using NorsaRix.CommonTools;
 using BarCode;
 using BarCode.drivers;
 using BarCodePrint;
-using ReaLTaiizor.Util;
 using BraraTra.melteRia;
 using System;
 using System.Configuration;
@@ -18,20 +14,11 @@ using BarCode.drivers;
 using System.Web.UI;
 using Newtonsoft.Json;
 using System.Net.Http;
-using static BraraTra.melteRia.RechargeForm;
 using Microsoft.SqlServer.Server;
 using BarCode.drivers.RensaRelRFIDrivers;
-using ReaLTaiizor.Component;
 using System.Windows.Forms.VisualStyles;
 using Org.BouncyCastle.Asn1.Ocsp;
 using ReaLTaiizor.Controls;
-using static QRCoder.PayloadGenerator;
-using GS1Parser.Parsers;
-using static GS1Parser.AplicationIdentifierConstants;
-using GS1Parser.Validators;
-using GS1Parser.Elements.MotorIndustryMessage;
-using GS1Parser.Elements;
-using GS1Parser.Elements.GermanFarmaceuticalMessage;
 namespace BarCode
 {
     public partial class  RfidControlGSRNPPlus : ReaLTaiizor.Forms.LostForm

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using ReaLTaiizor.Controls;
-using ReaLTaiizor.Enum.Metro;
 using ReaLTaiizor.Forms;
 using BarCode.drivers.RensaRelRFIDrivers;
 

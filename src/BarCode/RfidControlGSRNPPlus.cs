@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using BarCode.drivers;
 using BarCode.Properties;
 using System.Web.Security;
-using BarCode.Vision;
 using System.Web;
-using BarCode.drivers.HCredis;
 using ReaLTaiizor.Forms;
 using static BarCodePrint.RfidLayer;
 

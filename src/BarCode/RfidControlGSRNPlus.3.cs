@@ -1,6 +1,4 @@
-using ReaLTaiizor.Colors;
 using ReaLTaiizor.Forms;
-using ReaLTaiizor.Util;
 using System;
 using System.Windows.Forms;
 using BarCode.drivers;

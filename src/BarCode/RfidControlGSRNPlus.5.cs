@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using BarCode.drivers.RensaRelRFIDrivers;
-using InTheHand.Net;
-using InTheHand.Net.Sockets;
 using ReaLTaiizor.Controls;
 using ReaLTaiizor.Forms;
 using ZXing;

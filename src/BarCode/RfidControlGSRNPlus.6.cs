@@ -1,7 +1,6 @@
 using BarCode.drivers.RensaRelG1DigitalLinkDrivers;
 using BarCode.drivers.RensaRelGS1DigitalLinkHeader;
 using BarCode.drivers.RensaRelRFIDrivers;
-using BarCode.sys;
 using BarCodePrint;
 using System;
 using System.Collections;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using AForge.Controls;
 using ReaLTaiizor.Controls;
 
 namespace BarCode

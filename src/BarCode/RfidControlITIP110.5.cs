@@ -6,17 +6,11 @@ namespace BarCode
     using System.ComponentModel;
     using System.Configuration;
     using System.Windows.Forms;
-    using ReaLTaiizor;
-    using ReaLTaiizor.Drawing;
-    using ReaLTaiizor.Enum.Crown;
     using System.Collections.Generic;
     using ReaLTaiizor.Controls;
     using ReaLTaiizor.Forms;
     using ZintNet;
-    using BarCode.drivers.ShMath;
     using BarCode.drivers;
-    using InTheHand.Net.Sockets;
-    using InTheHand.Net;
     using static BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon;
     using BarCode.melteRia;
     using BarCode.drivers.RensaRelG1DigitalLinkDrivers;

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Serivce;
-using ReaLTaiizor;
 using BarCodePrint;
 
 namespace BarCode

@@ -5,15 +5,9 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using BarCode.cloud;
-using BarCode.cloud.print;
-using BarCode.data;
 using BarCode.drivers.RensaRelG1DigitalLinkDrivers;
 using BarCode.drivers.RensaRelRFIDrivers;
-using BarCode.print;
-using BarCode.print.control;
 using ReaLTaiizor.Forms;
-using ReaLTaiizor.Helper;
 using ZintNet;
 #endregion
 

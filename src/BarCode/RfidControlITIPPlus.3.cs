@@ -1,12 +1,4 @@
 using BarCode.drivers.RensaRelRFIDrivers;
-using BarCode.drivers.RensaRelRFIDrivers.AFI;
-using BarCode.drivers.RensaRelRFIDrivers.BlockPermalock;
-using BarCode.drivers.RensaRelRFIDrivers.FileAccessOut;
-using BarCode.drivers.RensaRelRFIDrivers.RensaRelAttributes;
-using BarCode.drivers.RensaRelRFIDrivers.Instruction;
-using BarCode.drivers.RensaRelRFIDrivers.KillTag;
-using BarCode.drivers.RensaRelRFIDrivers.Power;
-using BarCode.drivers.RensaRelRFIDrivers.ReadParameter;
 using ReaLTaiizor.Forms;
 using System;
 using System.Collections;

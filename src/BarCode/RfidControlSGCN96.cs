@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Windows;
 using System.Windows.Forms;
 using BarCodePrint;
 using ReaLTaiizor.Controls;
-using ReaLTaiizor.Controls.PoisedElements;
 using BarCode.drivers.RensaRelRFIDrivers;
 using System.IO.Ports;
 namespace BarCode

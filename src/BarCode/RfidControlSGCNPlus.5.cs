@@ -9,11 +9,9 @@ using System.Collections.Concurrent;
 using System.Net.Http;
 using ZXing.Common;
 using ZintNet;
-using Gs1ElementWebsiteGenerator;
 using System.Configuration;
 using BarCode.drivers.RensaRelRFIDrivers;
 using BarCode.drivers.RensaRelG1DigitalLinkDrivers;
-using BarCode.ZintQrTool;
 using BarCode.drivers.RensaRelGS1DigitalLinkHeader;
 
 namespace BarCode

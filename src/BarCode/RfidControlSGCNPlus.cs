@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 using BarCodePrint;
-using BarCode.common;
 using System.Collections.Generic;
-using ReaLTaiizor.Moon;
 
 namespace BarCode
 {

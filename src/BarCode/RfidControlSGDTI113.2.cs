@@ -9,39 +9,16 @@ using Newtonsoft.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using BarCode.drivers;
-using BarCode.drivers.ArchiveRelated;
-using BarCode.drivers.RensaRelBarDrivers.RensaRelBarQrJpgDrivers;
-using BarCode.drivers.RensaRelBarDrivers.RensaRelConvertDrivers;
-using BarCode.drivers.RensaRelBarDrivers.RensaRelECDDrivers;
-using BarCode.drivers.RensaRelBarDrivers.RensaRelPDF417Drivers;
-using BarCode.drivers.RensaRelCloud;
-using BarCode.drivers.RensaRelDataMatrixDrivers;
-using BarCode.drivers.RensaRelExcelDrivers;
-using BarCode.drivers.RensaRelG1DigitalLinkDrivers.RensaRelG1DigitalLinkDrivers;
-using BarCode.drivers.RensaRelQRBarDrivers.HBarCodeDrivers;
-using BarCode.drivers.RensaRelQRBarDrivers.HBarImageDrivers;
-using BarCode.drivers.RensaRelQRBarDrivers.HQrCodeDrivers;
-using BarCode.drivers.RensaRelQrCodeDrivers;
 using BarCode.drivers.RensaRelRFIDrivers;
-using BarCode.drivers.RensaRelWifiDrivers;
-using BarCode.drivers.ZalveRio;
-using BarCode.drivers.Mysql;
-using BarCode.drivers.SqliteDrivers;
-using BarCode.drivers.win;
-using MaterialSkin;
-using MaterialSkin.Controls;
 using ReaLTaiizor.Controls;
 using ReaLTaiizor.Forms;
-using ReaLTaiizor.Manager;
 using ComboBox = System.Windows.Forms.ComboBox;
 using TextBox = System.Windows.Forms.TextBox;
 using Label = System.Windows.Forms.Label;
 using System.Drawing.Imaging;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
-using static MaterialSkin.Controls.MaterialTabSelector;
 using Image = System.Drawing.Image;
 
-using ReaLTaiizor.Colors;
 
 namespace BarCode
 {

@@ -1,9 +1,7 @@
 using BarCode.drivers.RensaRelRFIDrivers;
-using MaterialSkin.Controls;
 using ReaLTaiizor.Forms;
 using BraraTra.melteRia;
 using BraraTra.melteRia.comm;
-using BraraTra.melteRia.Properties;
 using System;
 using System.Collections;
 using System.Linq;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Windows.Forms;
 using BarCode.drivers;
 using BarCode.drivers.RensaRelRFIDrivers;
-using BarCode.info;
 using BarCodePrint;
 using ReaLTaiizor.Forms;
 

@@ -1,6 +1,5 @@
 using BarCode.drivers;
 using BarCode.drivers.RensaRelRFIDrivers;
-using MaterialSkin.Controls;
 using ReaLTaiizor.Controls;
 using ReaLTaiizor.Forms;
 using System;

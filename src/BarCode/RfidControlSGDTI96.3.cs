@@ -3,7 +3,6 @@ using BarCode.drivers.RensaRelRFIDrivers;
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using MaterialSkin;
 using ReaLTaiizor.Controls;
 using Newtonsoft.Json;
 

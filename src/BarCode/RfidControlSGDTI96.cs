@@ -6,9 +6,6 @@ using BarCode.drivers;
 using BarCode.drivers.RensaRelRFIDrivers;
 using ReaLTaiizor.Controls;
 using ReaLTaiizor.Forms;
-using For.KcHelper;
-using For.QRJsonHelper;
-using RensaRelLed;
 
 namespace BarCode
 {

@@ -1,7 +1,3 @@
-using ArrayEx;
-using MaterialSkin;
-using MaterialSkin.Animations;
-using MaterialSkin.Controls;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -12,48 +8,24 @@ using System.Drawing.Text;
 using System.Net.Http;
 using System.Management;
 using System.Windows.Forms;
-using BarCode.printers;
-using BarCode.clw;
 using BarCode.drivers;
 using BarCode.drivers.RensaRelRFIDrivers;
 using BarCode.drivers.RensaRelG1DigitalLinkDrivers;
 using RensaRelRFIDrivers = BarCode.drivers.RensaRelRFIDrivers;
-using BarCode.loginfo;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
-using FastReport.Barcode;
-using BarcodeLib;
-using Microsoft.VisualBasic.ApplicationServices;
-using QRCoder;
-using OpenCvSharp.Dnn;
-using static OpenCvSharp.LineIterator;
-using BarCode.ProductionData_Export;
 //二维码生成
 using ZXing;
 using ZXing.QrCode;
 using ZXing.QrCode.Internal;
 using ZXing.Common;
-using AForge.Video.DirectShow;
-using ZXing.Windows.Compatibility;
-using static BarCode.FormEncode;
 using Barcoder.Renderer.Svg;
 using System.Web;
 using System.Speech.Synthesis;
-using static BarCode.BarCodePrintSystemClass;
-using System.Windows.Media.TextFormatting;
-using BarCode.BarcodeShow;
-using System.Windows.Controls;
 using static System.Windows.Forms.DataFormats;
 using System.Security.Cryptography;
-using System.Threading.Channels;
-using BarCode.BarCodeGenerate;
 using System.Security.AccessControl;
-using FastReport.Data;
 using Barcoder.Code39;
-using BarCode.drivers.MarkCodeDrivers;
-using AForge.Controls;
-using OpenCvSharp.Flann;
 using System.Diagnostics.Eventing.Reader;
-using BarCode.drivers.ElectronicBackingDrivers.KonicaMolding;
 
 namespace BarCode
 {

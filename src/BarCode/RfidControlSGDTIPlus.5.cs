@@ -3,22 +3,15 @@ using System.Collections;
 using System.Diagnostics;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using InTheHand.Net;
-using BarCode.drivers.SqlHelp;
 using BarCode.drivers.RensaRelRFIDrivers;
 using System.Data.SqlClient;
 using MySql.Data.MySqlClient;
 using System.Management;
 using Process = System.Diagnostics.Process;
 using BarCode.drivers;
-using Barcoder.QrCode;
 using System.Media;
 using Barcoder;
 using Barcoder.Renderer.Svg;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
-using driver;
-using static BarCode.BarCodePrint;
 using BarCode.Properties;
 
 namespace BarCode

@@ -1,5 +1,3 @@
-using MaterialSkin;
-using MaterialSkin.Controls;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -10,7 +8,6 @@ using System.Windows.Forms;
 
 using System.Web;
 using System.Speech.Synthesis;
-using ReaLTaiizor.Util;
 using System.Net.Http;
 using ReaLTaiizor.Forms;
 

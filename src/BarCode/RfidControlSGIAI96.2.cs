@@ -3,13 +3,10 @@ using System.Collections;
 using System.Collections.Concurrent;
 using System.Linq;
 using System.Windows.Forms; 
-using ReaLTaiizor.Util;
 using Newtonsoft.Json;
 using System.IO.Ports;
-using BarCode.Model;
 using System.Net.Sockets;
 using BarCode.drivers.RensaRelRFIDrivers;
-using BarCode.Common;
 using System.Management;
 using BarCodePrint;
 namespace BarCode

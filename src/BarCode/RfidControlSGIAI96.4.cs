@@ -1,7 +1,6 @@
 using System;
 using System.Speech.Synthesis;
 using System.Windows.Forms;
-using MaterialSkin.Controls;
 using ReaLTaiizor.Forms;
 
 namespace BarCode

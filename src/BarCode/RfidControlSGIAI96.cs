@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using MaterialSkin.Controls;
 using System.Windows.Forms;
 using BarCodePrint;
-using BarCode.Registration_control;
 using System.Net.Http;
 using ReaLTaiizor.Forms;
 using ReaLTaiizor.Controls;

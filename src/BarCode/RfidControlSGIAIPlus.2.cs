@@ -3,8 +3,6 @@ using System.Collections;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using MaterialSkin.Controls;
-using MaterialSkin;
 using BarCode.drivers.RensaRelG1DigitalLinkDrivers;
 using System.Net.Http;
 using BarCode.drivers;
@@ -17,7 +15,6 @@ using System.Data.SqlTypes;
 using System.Data.OleDb;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using OpenCvSharp;
 using BarCode.drivers.RensaRelRFIDrivers;
 using System.IO.Ports;
 
@@ -29,12 +26,9 @@ using Barcoder.Renderer.Svg;
 using Barcoder.Code128;
 using ZXing;
 using MySql.Data.MySqlClient;
-using BarCode.drivers.RensaRelOpenWiFiDrivers;
 using System.Net.Sockets;
-using static BarCode.drivers.BlueToothSPP;
 using System.Management;
 using Label = System.Windows.Forms.Label;
-using InTheHand.Net.Sockets;
 using ReaLTaiizor.Forms;
 
 namespace BarCode

@@ -1,9 +1,7 @@
 using BarCodePrint;
 using BarCode.drivers.RensaRelRFIDrivers;
 using ReaLTaiizor.Controls;
-using ReaLTaiizor.Enum.Cold;
 using ReaLTaiizor.Forms;
-using ReaLTaiizor.Util;
 using BraraTra.melteRia;
 using System;
 using System.Collections;

@@ -13,7 +13,6 @@ using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using System.Management;
 using System.Security.Cryptography;
-using MySqlX.XDevAPI;
 
 namespace BarCode
 {

@@ -3,7 +3,6 @@ using ReaLTaiizor.Forms;
 using BarCode.drivers;
 using BarCode.drivers.RensaRelRFIDrivers;
 using BarCode.Properties;
-using ReaLTaiizor.Util;
 using System;
 using System.Collections;
 using System.Windows.Forms;

@@ -4,7 +4,6 @@ using BarCode.drivers.RensaRelRFIDrivers;
 using System.Collections;
 using Newtonsoft.Json;
 using System.Net.Http;
-using MaterialSkin;
 
 
 namespace BarCode

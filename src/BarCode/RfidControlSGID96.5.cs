@@ -7,7 +7,6 @@ using System.IO.Ports;
 using System.Timers;
 using System.Windows.Forms;
 using BarCode.drivers.RensaRelRFIDrivers;
-using BarCode.parameter;
 using BarCodePrint;
 using ReaLTaiizor.Forms;
 

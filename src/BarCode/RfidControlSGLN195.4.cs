@@ -1,5 +1,3 @@
-using MaterialSkin;
-using MaterialSkin.Controls;
 using ReaLTaiizor.Controls;
 using ReaLTaiizor.Forms;
 using System;
@@ -8,25 +6,10 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using BraraTra;
-using BarCode.BArcodeLib;
-using ixvolor;
-using ixvolor.protocol.message;
 
-using BarCode.Class;
-using BarCode.Forms;
-using BarCode.ObdaDorRFIDEPC;
-using BarCode.library;
-using BarCode.Datas.Db;
 
-using MySqlX.XDevAPI.Relational;
-using BarCode.Models;
-using static BarCode.Models.CreateBarCodeModel;
 
-using MySqlX.XDevAPI.Common;
 using System.CodeDom.Compiler;
-using BarCode.Datas.Models;
-using BarCode.Datas.Dao;
-using BarCode.Class.barcoder;
 
 namespace BarCode
 {

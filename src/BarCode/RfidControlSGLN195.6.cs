@@ -1,4 +1,3 @@
-using ArrayEx;
 using BarCodePrint;
 using BraraTra.melteRia;
 using System;
@@ -8,7 +7,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using BarCode.melteRia;
 using BarCode.drivers.RensaRelRFIDrivers;
-using BarCode.drivers.RensaRelG1DigitalLinkHeader;
 using BarCode.drivers.RensaRelG1DigitalLinkDrivers;
 using MySql.Data.MySqlClient;
 using static BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon;

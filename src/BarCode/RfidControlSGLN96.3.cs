@@ -1,4 +1,3 @@
-using ArrayEx;
 using BarCode.drivers.RensaRelRFIDrivers;
 using System;
 using System.Collections;

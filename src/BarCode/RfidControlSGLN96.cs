@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using BarCode.forms;
 using BarCode.drivers.RensaRelRFIDrivers;
 using ReaLTaiizor.Forms;
 using ReaLTaiizor.Controls;
-using BarCode.service;
 namespace BarCode
 {
     public partial class RfidControlSGLN96 : LostForm

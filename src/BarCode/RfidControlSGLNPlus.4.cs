@@ -2,14 +2,9 @@ using System;
 using System.Collections;
 using System.Data.SqlTypes;
 using System.Windows.Forms;
-using InTheHand.Windows.Forms;
-using BarCode.drivers.TcpHelpers;
 using BarCode.drivers.RensaRelRFIDrivers;
 using ReaLTaiizor.Forms;
 using ReaLTaiizor.Controls;
-using MaterialSkin.Controls;
-using ReaLTaiizor.Docking.VisualStudio;
-using BarCode.utils.DBHelper;
 using MySql.Data.MySqlClient;
 
 namespace BarCode

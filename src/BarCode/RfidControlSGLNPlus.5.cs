@@ -12,12 +12,9 @@ using ReaLTaiizor.Forms;
 using BarCodePrint;
 using static ZintNet.CheckSum;
 using System.Configuration;
-using MySqlX.XDevAPI;
 using ZXing.Common;
 using ZintNet;
-using MySqlX.XDevAPI.Relational;
 
-using ReaLTaiizor;
 
 namespace BarCode
 {

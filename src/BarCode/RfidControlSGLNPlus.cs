@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 
 using System.Windows.Forms;
-using static BarCode.drivers.RensaRelRFIDrivers;
+using BarCode.drivers.RensaRelRFIDrivers;
 
 namespace BarCode
 {

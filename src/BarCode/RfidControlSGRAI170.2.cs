@@ -1,4 +1,3 @@
-using AForge.Video.DirectShow;
 using BarCode.drivers.RensaRelG1DigitalLinkDrivers;
 using BarCode.drivers.RensaRelRFIDrivers;
 using Newtonsoft.Json;

@@ -1,17 +1,11 @@
-using I8723BU;
-using SerialPortEx;
 using BarCode;
 using System;
 using System.Windows.Forms;
 using System.IO.Ports;
-using BarCode._melteRia;
-using melteRia;
 using BarCode.drivers.RensaRelRFIDrivers;
 using BarCode.drivers.RensaRelRFIDrivers;
 using System.Text;
 using static BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon;
-using BarCode.drivers.RensaRelRFIDrivers.EPCTagEncodingStandardSection12;
-using BarCode.drivers.RensaRelRFIDrivers.EPCTagEncodingStandardSection13;
 
 namespace BarCode
 {

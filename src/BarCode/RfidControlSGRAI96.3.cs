@@ -1,13 +1,9 @@
 using Barcoder;
-using Barcoder.Renderer.Image;
-using ReaLTaiizor.Colors;
 using ReaLTaiizor.Forms;
-using ReaLTaiizor.Manager;
 using System;
 using System.Collections;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using static BarCode.drivers.ADSample.ADPort;
 
 namespace BarCode
 {

@@ -5,7 +5,7 @@ using System.Configuration;
 using System.Windows.Forms;
 using BarCodePrint;
 using ReaLTaiizor.Forms;
-using static BarCode.drivers.RensaRelRFIDrivers;
+using BarCode.drivers.RensaRelRFIDrivers;
 
 namespace BarCode
 {

@@ -1,7 +1,4 @@
 using BarCode.drivers.RensaRelRFIDrivers;
-using BarCode.drivers.RensaRelSocket;
-using InTheHand.Net.Bluetooth;
-using InTheHand.Net.Sockets;
 using ReaLTaiizor.Forms;
 using System;
 using System.IO.Ports;

@@ -1,27 +1,12 @@
-using ArrayEx;
 using BarCode.melteRia;
-using BarCode.csv;
 using BarCode.drivers;
-using BarCode.drivers.DebugClass;
 using BarCode.drivers.RensaRelG1DigitalLinkDrivers;
 using BarCode.drivers.RensaRelRFIDrivers;
-using BarCode.sGtinV2;
-using BarCode.writer;
 using BarCodePrint;
-using InTheHand.Net;
-using InTheHand.Net.Bluetooth;
-using InTheHand.Net.Sockets;
 using Microsoft.CSharp;
 using Newtonsoft.Json;
-using ReaLTaiizor.Child.Lost;
-using ReaLTaiizor.Colors;
 using ReaLTaiizor.Controls;
-using ReaLTaiizor.Drawing;
-using ReaLTaiizor.Enum.Crown;
-using ReaLTaiizor.Enum.Lost;
 using ReaLTaiizor.Forms;
-using ReaLTaiizor.Helper;
-using ReaLTaiizor.Util;
 using BraraTra.melteRia;
 using System;
 using System.Collections;
@@ -41,15 +26,9 @@ using System.Security.Principal;
 using System.Security.Permissions;
 using System.Timers;
 using System.Web;
-using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using ZintNet;
-using zxing;
-using zxing.common;
-using zxing.datamatrix;
-using zxing.oned;
-using zxing.qrcode;
 
 namespace BarCode 
 {

@@ -1,6 +1,5 @@
 using ReaLTaiizor.Controls;
 using ReaLTaiizor.Forms;
-using ReaLTaiizor.Util;
 using System;
 using System.Collections;
 using System.Drawing.Imaging;

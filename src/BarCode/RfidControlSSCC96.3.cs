@@ -5,7 +5,6 @@ using BraraTra.melteRia;
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using BraraTra.drivers.Devices;
 using ReaLTaiizor.Forms;
 using System.Drawing.Drawing2D;
 

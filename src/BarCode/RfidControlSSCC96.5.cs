@@ -1,6 +1,5 @@
 using BarCode.drivers.RensaRelRFIDrivers;
 using BarCodePrint;
-using BarCodePrint.dataForm;
 using System;
 using System.Collections;
 using System.Collections.Generic;

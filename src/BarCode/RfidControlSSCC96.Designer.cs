@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ReaLTaiizor.Controls;
 using ReaLTaiizor.Forms;
-using ReaLTaiizor.Manager;
 
 namespace BarCode
 {

@@ -9,11 +9,8 @@ using System.Windows.Forms;
 using BraraTra.melteRia.ServiceApi;
 using BraraTra.melteRia;
 using System.Drawing.Text;
-using BraraTra.Properties;
 using BraraTra;
-using BraraTra.cResource;
 using BarCode.drivers;
-using BarCode.melteRia.ecc_32;
 using BraraTra.melteRia.comm;
 
 namespace BarCode

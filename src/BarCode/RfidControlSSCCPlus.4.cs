@@ -3,11 +3,7 @@ using ReaLTaiizor.Forms;
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using static BarCode.mySQL;
-using static BarCode.ReaderDevice;
-using static BarCode.Sys;
-using static BarCodePrint;
-using static BarCodePrint.barcodeClass;
+using BarCodePrint;
 
 namespace BarCode
 {

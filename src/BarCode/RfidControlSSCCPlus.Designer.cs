@@ -1,9 +1,7 @@
 using System;
 using BarCode.drivers;
-using BarCode.drivers.ACSrfid;
 using System.Management;
 using System.Media;
-using BarCode.drivers.JstRFID;
 using BraraTra;
 using BraraTra.melteRia;
 using BarCode.drivers.RensaRelRFIDrivers;

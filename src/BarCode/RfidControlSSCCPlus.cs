@@ -1,7 +1,6 @@
 using System;
 using ReaLTaiizor.Forms;
 using ReaLTaiizor.Controls;
-using ReaLTaiizor.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using BarCodePrint;

@@ -1,5 +1,4 @@
 using BarCode.drivers.RensaRelRFIDrivers;
-using InTheHand.Net.Sockets;
 using ReaLTaiizor.Forms;
 using BraraTra.melteRia;
 using System;

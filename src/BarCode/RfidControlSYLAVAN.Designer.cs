@@ -1,6 +1,5 @@
 using System;
 using ReaLTaiizor.Controls;
-using MaterialSkin.Controls;
 
 using System.IO.Ports;
 using System.Management;
@@ -13,8 +12,6 @@ using System.Drawing.Imaging;
 using File = System.IO.File;
 using ReaLTaiizor.Forms;
 using ReaLTaiizor.Controls;
-using static ReaLTaiizor.Controls.ColorStyles;
-using static ReaLTaiizor.Controls.ColorCodes;
 using BarCode;
 using System.Timers;
 using BarCodePrint;

@@ -1,15 +1,10 @@
-using ArrayEx;
-using BarCode.MPS300;
-using MaterialSkin.Controls;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ReaLTaiizor.Forms;
-using DorreriaAmbiguination;
 using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using static BarCode.SerialTool2;
 
 namespace BarCode
 {

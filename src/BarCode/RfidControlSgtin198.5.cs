@@ -1,10 +1,6 @@
 using BarCode.drivers;
 using BarCode.drivers.RensaRelRFIDrivers;
-using BarCode.res;
-using CrownVideo;
-using MaterialSkin;
 using ReaLTaiizor.Forms;
-using ReaLTaiizor.Util;
 using System;
 using System.Collections;
 using System.IO.Ports;

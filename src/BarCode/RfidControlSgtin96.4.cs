@@ -1,12 +1,7 @@
 using BarCode.Properties;
-using BarCode.RfidDriver;
-using BarCode.tools;
-using MaterialSkin;
-using MaterialSkin.Controls;
 using Newtonsoft.Json.Linq;
 using ReaLTaiizor.Controls;
 using ReaLTaiizor.Forms;
-using ReaLTaiizor.Util;
 using BarCode.drivers.RensaRelRFIDrivers;
 using BraraTra.melteRia;
 using System;

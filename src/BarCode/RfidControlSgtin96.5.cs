@@ -1,5 +1,4 @@
 using BarCode.drivers.RensaRelRFIDrivers;
-using BarCode.Page;
 using BarCodePrint;
 using System;
 using System.Collections;

@@ -2,7 +2,6 @@ using BarCode.drivers;
 using BarCode.drivers.RensaRelG1DigitalLinkDrivers;
 using BarCode.drivers.RensaRelRFIDrivers;
 using BarCodePrint;
-using ReaLTaiizor.Colors;
 using ReaLTaiizor.Forms;
 using System;
 using System.Collections;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using BarCode.structures;
 using BarCodePrint;
 
 using BarCode.drivers.RensaRelG1DigitalLinkDrivers;

@@ -1,9 +1,7 @@
 using BarCode.drivers;
-using BarCode.drivers.BarCodeGS1DataMatrixDrivers;
 using BarCode.drivers.RensaRelG1DigitalLinkDrivers;
 using BarCode.drivers.RensaRelRFIDrivers;
 using BraraTra;
-using BraraTra.Class;
 using System;
 using System.Collections;
 using System.Net.Http;

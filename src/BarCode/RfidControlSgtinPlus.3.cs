@@ -2,19 +2,9 @@ using System;
 using System.Windows.Forms;
 using ZXing.OneD;
 using ReaLTaiizor.Controls;
-using ReaLTaiizor.Extension;
 using ReaLTaiizor.Forms;
-using ReaLTaiizor.Helper;
-using ReaLTaiizor.Manager;
-using ReaLTaiizor.Enum.Poison;
-using ConsoleApp4.Core.ClassSGLN;
-using ConsoleApp4.Core.ClassSGTIN;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Resources;
-using System.Windows.Forms.DataVisualization.Charting;
-using BarCode.utils;
 using System.Diagnostics.Eventing.Reader;
-using System.Windows;
 
 namespace BarCode
 {

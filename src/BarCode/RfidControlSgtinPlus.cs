@@ -1,6 +1,5 @@
 using BarCode.drivers;
 using BarCode.drivers.RensaRelRFIDrivers;
-using BarCode.Forms;
 using BarCodePrint;
 using ReaLTaiizor.Controls;
 using ReaLTaiizor.Forms;

@@ -1,7 +1,6 @@
 using BarCodePrint;
 using ReaLTaiizor.Controls;
 using ReaLTaiizor.Forms;
-using ReaLTaiizor.Utility;
 using BraraTra.melteRia;
 using BraraTra.melteRia.RequsetEntity;
 using BraraTra.melteRia.ResponseEntity;

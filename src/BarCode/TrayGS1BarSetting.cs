@@ -9,7 +9,6 @@ using BarCode.melteRia;
 using BraraTra;
 using BraraTra.melteRia.comm;
 using BarCodePrint;
-using OpenCvSharp;
 using Barcoder;
 using Barcoder.Qr;
 using Barcoder.Code128;

@@ -1,7 +1,6 @@
 using BarCodePrint;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using ArrayEx;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

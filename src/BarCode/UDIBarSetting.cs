@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net.Http;
 using System.Windows.Forms;
-using TingBaoBiao;
-using UDILoadPrint.Inventory_Material_Management;
 
 namespace BarCode
 {

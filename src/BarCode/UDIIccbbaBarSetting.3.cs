@@ -9,7 +9,6 @@ using BraraTra.melteRia;
 using BraraTra.melteRia.comm;
 using BarCode.melteRia.Entity;
 using BraraTra.melteRia.ResponseEntity;
-using ReaLTaiizor.Util;
 using Newtonsoft.Json;
 using BraraTra.melteRia.ServiceApi;
 

@@ -1,7 +1,5 @@
 using BarCode.melteRia.Entity;
-using BarCode.Updatas;
 using BarCodePrint;
-using BarCodePrint.Picture;
 using Newtonsoft.Json;
 using ReaLTaiizor.Forms;
 using BraraTra.melteRia;

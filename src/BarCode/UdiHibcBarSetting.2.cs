@@ -8,7 +8,6 @@ using BraraTra.melteRia;
 using Newtonsoft.Json;
 using BraraTra.melteRia.ServiceApi;
 using BarCode.melteRia;
-using BarCode.FontCheck;
 using BarCodePrint;
 
 

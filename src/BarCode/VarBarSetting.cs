@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using ReaLTaiizor.Forms;
 using ReaLTaiizor.Controls;
-using MaterialSkin.Controls;
 
 namespace BarCode
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing.Design;
 using SL.DisplayMetrics;
 using ZintNet;
-using static ZintNet.Symbol;
 
 namespace BarCodePrint
 {

@@ -1,4 +1,3 @@
-using BarCodePrint.ImageLayerBases.TwoDDrawLayerBase;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,4 +1,3 @@
-using ArrayEx;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,6 +1,5 @@
 using BarCode;
 using Barcoder;
-using MaterialSkin.Controls;
 using ReaLTaiizor.Controls;
 using System;
 using System.Drawing;

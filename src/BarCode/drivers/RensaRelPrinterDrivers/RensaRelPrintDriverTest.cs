@@ -1,4 +1,3 @@
-using BarCode.drivers.RensaRelPrinterDrivers.Enums;
 
 namespace BarCode.drivers.RensaRelPrinterDrivers
 {

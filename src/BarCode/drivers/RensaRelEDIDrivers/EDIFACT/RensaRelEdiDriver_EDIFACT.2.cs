@@ -1,4 +1,3 @@
-using MyPOSAPI;
 using System;
 using System.Collections.Generic;
 using System.Linq;

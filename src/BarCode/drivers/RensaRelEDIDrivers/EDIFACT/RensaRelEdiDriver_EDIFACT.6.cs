@@ -1,9 +1,3 @@
-using BarCode.drivers.printerDrivers;
-using iTextSharp.text.pdf;
-using iTextSharp.text;
-using MaterialSkin;
-using MaterialSkin.Controls;
-using MySqlX.XDevAPI;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Imaging;
@@ -14,9 +8,7 @@ using System.Web.Security;
 using System.Windows.Forms;
 using ZXing;
 using ZXing.Common;
-using BarCode.drivers.torqueDrivers;
 using Org.BouncyCastle.Utilities;
-using BarCode.component;
 using Newtonsoft.Json;
 
 namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT

@@ -5,8 +5,6 @@ using System.Text;
 using System.Drawing;
 using System.Text.RegularExpressions;
 
-using BarCode.lx.device.api;
-using SinoCharCS;
 
 namespace BarCode.drivers.RensaRelPrinterDrivers.esc
 {

@@ -6,7 +6,6 @@ using BarCodePrint;
 using System.Collections.Generic;
 using System.Text;
 using System.Drawing.Imaging;
-using ArrayEx;
 
 using System.Drawing;
 using System.Drawing.Text;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.IO;
-using BarCode.drivers.RensaRelPrinterDrivers.RensaRelPrintHelper;
 using ZintNet;
 using BarCode.drivers.RensaRelPrinterDrivers;
 using Newtonsoft.Json;
