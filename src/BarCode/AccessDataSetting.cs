@@ -549,7 +549,7 @@ namespace BarCode
             crownLabel1.Text = "文件路径";
             // crownTextBox1
             crownTextBox1.BackColor = Color.FromArgb(69, 73, 74);
-            crownTextBox1.BorderStyle = BorderStyle.FixedSingle;
+            crownTextBox1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             crownTextBox1.ForeColor = Color.FromArgb(220, 220, 220);
             crownTextBox1.Location = new Point(102, 28);
             crownTextBox1.Name = "crownTextBox1";
@@ -588,7 +588,7 @@ namespace BarCode
             crownLabel6.Text = "连接";
             // crownTextBox2
             crownTextBox2.BackColor = Color.FromArgb(69, 73, 74);
-            crownTextBox2.BorderStyle = BorderStyle.FixedSingle;
+            crownTextBox2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             crownTextBox2.ForeColor = Color.FromArgb(220, 220, 220);
             crownTextBox2.Location = new Point(102, 73);
             crownTextBox2.Name = "crownTextBox2";
@@ -669,7 +669,7 @@ namespace BarCode
             crownButton7.Click += crownButton7_Click;
             // crownTextBox3
             crownTextBox3.BackColor = Color.FromArgb(69, 73, 74);
-            crownTextBox3.BorderStyle = BorderStyle.FixedSingle;
+            crownTextBox3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             crownTextBox3.ForeColor = Color.FromArgb(220, 220, 220);
             crownTextBox3.Location = new Point(144, 65);
             crownTextBox3.Multiline = true;

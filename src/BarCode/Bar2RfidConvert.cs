@@ -403,7 +403,7 @@ namespace BarCode
             // crownTextBox6
             // 
             this.crownTextBox6.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox6.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox6.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox6.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox6.Location = new Point(188, 46);
             this.crownTextBox6.Margin = new Padding(2);

@@ -1,5 +1,6 @@
 using BarCodePrint;
 using BraraTra.melteRia;
+using BraraTra.melteRia.Model;
 using BraraTra.melteRia.comm;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using BraraTra.melteRia;
+using BraraTra.melteRia.Model;
 using BraraTra.melteRia.comm;
 using BraraTra.melteRia.RequsetEntity;
 using BraraTra.melteRia.ResponseEntity;

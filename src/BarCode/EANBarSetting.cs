@@ -1714,7 +1714,7 @@ namespace BarCode
             crownLabel5.TabIndex = 4;
             crownLabel5.Text = "文字显控：";
             crownTextBox1.BackColor = Color.FromArgb(69, 73, 74);
-            crownTextBox1.BorderStyle = BorderStyle.FixedSingle;
+            crownTextBox1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             crownTextBox1.ForeColor = Color.FromArgb(220, 220, 220);
             crownTextBox1.Location = new Point(220, 160);
             crownTextBox1.Name = "crownTextBox1";
@@ -1724,7 +1724,7 @@ namespace BarCode
             crownTextBox1.TextChanged += new EventHandler(crownTextBox1_TextChanged);
             crownTextBox1.Leave += new EventHandler(crownTextBox1_Leave);
             crownTextBox2.BackColor = Color.FromArgb(69, 73, 74);
-            crownTextBox2.BorderStyle = BorderStyle.FixedSingle;
+            crownTextBox2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             crownTextBox2.ForeColor = Color.FromArgb(220, 220, 220);
             crownTextBox2.Location = new Point(220, 129);
             crownTextBox2.Name = "crownTextBox2";
@@ -1741,7 +1741,7 @@ namespace BarCode
             crownComboBox2.TabIndex = 10;
             crownComboBox2.SelectedIndexChanged += new EventHandler(crownComboBox2_SelectedIndexChanged);
             crownTextBox3.BackColor = Color.FromArgb(69, 73, 74);
-            crownTextBox3.BorderStyle = BorderStyle.FixedSingle;
+            crownTextBox3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             crownTextBox3.Enabled = false;
             crownTextBox3.ForeColor = Color.FromArgb(220, 220, 220);
             crownTextBox3.Location = new Point(98, 28);
@@ -1794,7 +1794,7 @@ namespace BarCode
             crownLabel6.Text = "条码方向：";
             crownLabel6.Click += new EventHandler(crownLabel6_Click);
             crownTextBox4.BackColor = Color.FromArgb(69, 73, 74);
-            crownTextBox4.BorderStyle = BorderStyle.FixedSingle;
+            crownTextBox4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             crownTextBox4.ForeColor = Color.FromArgb(220, 220, 220);
             crownTextBox4.Location = new Point(96, 22);
             crownTextBox4.Name = "crownTextBox4";
@@ -1866,7 +1866,7 @@ namespace BarCode
             crownComboBox4.TabIndex = 0;
             crownComboBox4.SelectedIndexChanged += new EventHandler(crownComboBox4_SelectedIndexChanged);
             crownTextBox5.BackColor = Color.FromArgb(69, 73, 74);
-            crownTextBox5.BorderStyle = BorderStyle.FixedSingle;
+            crownTextBox5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             crownTextBox5.ForeColor = Color.FromArgb(220, 220, 220);
             crownTextBox5.Location = new Point(99, 89);
             crownTextBox5.Name = "crownTextBox5";
@@ -1889,7 +1889,7 @@ namespace BarCode
             crownLabel11.TabIndex = 26;
             crownLabel11.Text = "产品代码：";
             crownTextBox6.BackColor = Color.FromArgb(69, 73, 74);
-            crownTextBox6.BorderStyle = BorderStyle.FixedSingle;
+            crownTextBox6.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             crownTextBox6.ForeColor = Color.FromArgb(220, 220, 220);
             crownTextBox6.Location = new Point(99, 122);
             crownTextBox6.Name = "crownTextBox6";
@@ -1905,7 +1905,7 @@ namespace BarCode
             crownLabel12.TabIndex = 28;
             crownLabel12.Text = "校验位：";
             crownTextBox7.BackColor = Color.FromArgb(69, 73, 74);
-            crownTextBox7.BorderStyle = BorderStyle.FixedSingle;
+            crownTextBox7.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             crownTextBox7.Enabled = false;
             crownTextBox7.ForeColor = Color.FromArgb(220, 220, 220);
             crownTextBox7.Location = new Point(99, 155);
@@ -2131,7 +2131,7 @@ namespace BarCode
             crownGroupBox3.TabStop = false;
             crownGroupBox3.Text = "条码数据设置";
             crownTextBox9.BackColor = Color.FromArgb(69, 73, 74);
-            crownTextBox9.BorderStyle = BorderStyle.FixedSingle;
+            crownTextBox9.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             crownTextBox9.ForeColor = Color.FromArgb(220, 220, 220);
             crownTextBox9.Location = new Point(99, 187);
             crownTextBox9.Name = "crownTextBox9";
@@ -2213,7 +2213,7 @@ namespace BarCode
             crownLabel25.TabIndex = 38;
             crownLabel25.Text = "所属国家：";
             crownTextBox8.BackColor = Color.FromArgb(69, 73, 74);
-            crownTextBox8.BorderStyle = BorderStyle.FixedSingle;
+            crownTextBox8.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             crownTextBox8.ForeColor = Color.FromArgb(220, 220, 220);
             crownTextBox8.Location = new Point(107, 230);
             crownTextBox8.Name = "crownTextBox8";

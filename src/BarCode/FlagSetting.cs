@@ -70,11 +70,11 @@ namespace BarCode
         #region 删除
         private void crownButton1_Click_1(object sender, EventArgs e)
         {
-            GlobalConstants.panel1.Controls.Remove(gbcl);
+            Global.panel1.Controls.Remove(gbcl);
             List<Control> conList = new List<Control>();
             conList.Add(gbcl);
             // The removed layer goes on the undo stack as a one-item list.
-            GlobalConstants.ControlStack.Push(conList);
+            Global.ControlStack.Push(conList);
             this.Close();
         }
         #endregion
@@ -90,7 +90,7 @@ namespace BarCode
 
         private void crownTextBox4_Leave(object sender, EventArgs e)
         {
-            foreach (Control contr in GlobalConstants.panel1.Controls)
+            foreach (Control contr in Global.panel1.Controls)
             {
                 // Assumes every control on the panel is an ImageLayerBase. A duplicate name keeps
                 // the old layer name.

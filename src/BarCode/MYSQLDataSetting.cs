@@ -583,7 +583,7 @@ namespace BarCode
             // crownTextBox6
             // 
             crownTextBox6.BackColor = Color.FromArgb(69, 73, 74);
-            crownTextBox6.BorderStyle = BorderStyle.FixedSingle;
+            crownTextBox6.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             crownTextBox6.ForeColor = Color.FromArgb(220, 220, 220);
             crownTextBox6.Location = new Point(218, 52);
             crownTextBox6.Margin = new Padding(2);
@@ -606,7 +606,7 @@ namespace BarCode
             // crownTextBox5
             // 
             crownTextBox5.BackColor = Color.FromArgb(69, 73, 74);
-            crownTextBox5.BorderStyle = BorderStyle.FixedSingle;
+            crownTextBox5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             crownTextBox5.ForeColor = Color.FromArgb(220, 220, 220);
             crownTextBox5.Location = new Point(79, 52);
             crownTextBox5.Margin = new Padding(2);
@@ -617,7 +617,7 @@ namespace BarCode
             // crownTextBox4
             // 
             crownTextBox4.BackColor = Color.FromArgb(69, 73, 74);
-            crownTextBox4.BorderStyle = BorderStyle.FixedSingle;
+            crownTextBox4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             crownTextBox4.ForeColor = Color.FromArgb(220, 220, 220);
             crownTextBox4.Location = new Point(324, 20);
             crownTextBox4.Margin = new Padding(2);
@@ -650,7 +650,7 @@ namespace BarCode
             // crownTextBox2
             // 
             crownTextBox2.BackColor = Color.FromArgb(69, 73, 74);
-            crownTextBox2.BorderStyle = BorderStyle.FixedSingle;
+            crownTextBox2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             crownTextBox2.ForeColor = Color.FromArgb(220, 220, 220);
             crownTextBox2.Location = new Point(362, 52);
             crownTextBox2.Margin = new Padding(2);
@@ -672,7 +672,7 @@ namespace BarCode
             // crownTextBox1
             // 
             crownTextBox1.BackColor = Color.FromArgb(69, 73, 74);
-            crownTextBox1.BorderStyle = BorderStyle.FixedSingle;
+            crownTextBox1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             crownTextBox1.ForeColor = Color.FromArgb(220, 220, 220);
             crownTextBox1.Location = new Point(106, 20);
             crownTextBox1.Margin = new Padding(2);
@@ -768,7 +768,7 @@ namespace BarCode
             // crownTextBox3
             // 
             crownTextBox3.BackColor = Color.FromArgb(69, 73, 74);
-            crownTextBox3.BorderStyle = BorderStyle.FixedSingle;
+            crownTextBox3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             crownTextBox3.ForeColor = Color.FromArgb(220, 220, 220);
             crownTextBox3.Location = new Point(112, 46);
             crownTextBox3.Margin = new Padding(2);

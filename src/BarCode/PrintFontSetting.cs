@@ -235,7 +235,7 @@ namespace BarCode
             // crownTextBox4
             // 
             this.crownTextBox4.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox4.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox4.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox4.Location = new Point(104, 153);
             this.crownTextBox4.Name = "crownTextBox4";
@@ -245,7 +245,7 @@ namespace BarCode
             // crownTextBox3
             // 
             this.crownTextBox3.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox3.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox3.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox3.Location = new Point(104, 113);
             this.crownTextBox3.Name = "crownTextBox3";
@@ -255,7 +255,7 @@ namespace BarCode
             // crownTextBox2
             // 
             this.crownTextBox2.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox2.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox2.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox2.Location = new Point(104, 73);
             this.crownTextBox2.Name = "crownTextBox2";
@@ -265,7 +265,7 @@ namespace BarCode
             // crownTextBox1
             // 
             this.crownTextBox1.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox1.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox1.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox1.Location = new Point(104, 35);
             this.crownTextBox1.Name = "crownTextBox1";

@@ -262,7 +262,7 @@ namespace BarCode
             SuspendLayout();
             // crownTextBox1
             crownTextBox1.BackColor = Color.FromArgb(69, 73, 74);
-            crownTextBox1.BorderStyle = BorderStyle.FixedSingle;
+            crownTextBox1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             crownTextBox1.ForeColor = Color.FromArgb(220, 220, 220);
             crownTextBox1.Location = new Point(69, 75);
             crownTextBox1.Margin = new Padding(2);
@@ -274,7 +274,7 @@ namespace BarCode
             crownTextBox1.TextChanged += crownTextBox1_TextChanged;
             // crownTextBox2
             crownTextBox2.BackColor = Color.FromArgb(69, 73, 74);
-            crownTextBox2.BorderStyle = BorderStyle.FixedSingle;
+            crownTextBox2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             crownTextBox2.ForeColor = Color.FromArgb(220, 220, 220);
             crownTextBox2.Location = new Point(69, 105);
             crownTextBox2.Margin = new Padding(2);
@@ -313,7 +313,7 @@ namespace BarCode
             crownLabel5.Text = "矩形线宽：";
             // crownTextBox3
             crownTextBox3.BackColor = Color.FromArgb(69, 73, 74);
-            crownTextBox3.BorderStyle = BorderStyle.FixedSingle;
+            crownTextBox3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             crownTextBox3.ForeColor = Color.FromArgb(220, 220, 220);
             crownTextBox3.Location = new Point(68, 132);
             crownTextBox3.Margin = new Padding(2);
@@ -352,7 +352,7 @@ namespace BarCode
             crownLabel3.Text = "图层名称：";
             // crownTextBox4
             crownTextBox4.BackColor = Color.FromArgb(69, 73, 74);
-            crownTextBox4.BorderStyle = BorderStyle.FixedSingle;
+            crownTextBox4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             crownTextBox4.ForeColor = Color.FromArgb(220, 220, 220);
             crownTextBox4.Location = new Point(82, 40);
             crownTextBox4.Margin = new Padding(2);

@@ -294,7 +294,7 @@ namespace BarCode
             // crownTextBox1
             // 
             this.crownTextBox1.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox1.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox1.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox1.Location = new Point(167, 71);
             this.crownTextBox1.Margin = new Padding(2);
@@ -308,7 +308,7 @@ namespace BarCode
             // crownTextBox2
             // 
             this.crownTextBox2.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox2.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox2.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox2.Location = new Point(167, 104);
             this.crownTextBox2.Margin = new Padding(2);
@@ -355,7 +355,7 @@ namespace BarCode
             // crownTextBox3
             // 
             this.crownTextBox3.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox3.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox3.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox3.Location = new Point(167, 136);
             this.crownTextBox3.Margin = new Padding(2);
@@ -402,7 +402,7 @@ namespace BarCode
             // crownTextBox4
             // 
             this.crownTextBox4.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox4.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox4.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox4.Location = new Point(82, 36);
             this.crownTextBox4.Margin = new Padding(2);
@@ -438,7 +438,7 @@ namespace BarCode
             // crownTextBox5
             // 
             this.crownTextBox5.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox5.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox5.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox5.Location = new Point(80, 167);
             this.crownTextBox5.Margin = new Padding(2);

@@ -443,7 +443,7 @@ namespace BarCode
 			this.crownLabel2.TabIndex = 9;
 			this.crownLabel2.Text = "字体设置：";
 			this.crownTextBox3.BackColor = Color.FromArgb(69, 73, 74);
-			this.crownTextBox3.BorderStyle = BorderStyle.FixedSingle;
+			this.crownTextBox3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.crownTextBox3.ForeColor = Color.FromArgb(220, 220, 220);
 			this.crownTextBox3.Location = new Point(4, 42);
 			this.crownTextBox3.Margin = new Padding(2);
@@ -486,7 +486,7 @@ namespace BarCode
 			this.crownLabel4.TabIndex = 19;
 			this.crownLabel4.Text = "图层名称：";
 			this.crownTextBox4.BackColor = Color.FromArgb(69, 73, 74);
-			this.crownTextBox4.BorderStyle = BorderStyle.FixedSingle;
+			this.crownTextBox4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.crownTextBox4.ForeColor = Color.FromArgb(220, 220, 220);
 			this.crownTextBox4.Location = new Point(86, 26);
 			this.crownTextBox4.Margin = new Padding(2);

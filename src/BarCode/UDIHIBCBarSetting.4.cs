@@ -285,7 +285,7 @@ namespace BarCode
             // crownTextBox1
             // 
             this.crownTextBox1.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox1.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox1.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox1.Location = new Point(170, 149);
             this.crownTextBox1.Margin = new Padding(2);
@@ -299,7 +299,7 @@ namespace BarCode
             // crownTextBox2
             // 
             this.crownTextBox2.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox2.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox2.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox2.Location = new Point(171, 120);
             this.crownTextBox2.Margin = new Padding(2);
@@ -326,7 +326,7 @@ namespace BarCode
             // crownTextBox3
             // 
             this.crownTextBox3.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox3.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox3.Enabled = false;
             this.crownTextBox3.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox3.Location = new Point(129, 19);
@@ -404,7 +404,7 @@ namespace BarCode
             // crownTextBox4
             // 
             this.crownTextBox4.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox4.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox4.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox4.Location = new Point(83, 20);
             this.crownTextBox4.Margin = new Padding(2);
@@ -521,7 +521,7 @@ namespace BarCode
             // crownTextBox5
             // 
             this.crownTextBox5.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox5.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox5.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox5.Location = new Point(97, 17);
             this.crownTextBox5.Margin = new Padding(2);
@@ -556,7 +556,7 @@ namespace BarCode
             // crownTextBox6
             // 
             this.crownTextBox6.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox6.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox6.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox6.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox6.Location = new Point(97, 46);
             this.crownTextBox6.Margin = new Padding(2);
@@ -933,7 +933,7 @@ namespace BarCode
             // crownTextBox15
             // 
             this.crownTextBox15.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox15.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox15.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox15.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox15.Location = new Point(124, 23);
             this.crownTextBox15.Margin = new Padding(2);
@@ -1050,7 +1050,7 @@ namespace BarCode
             // crownTextBox38
             // 
             this.crownTextBox38.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox38.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox38.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox38.Font = new Font("Segoe UI", 7.5F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.crownTextBox38.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox38.Location = new Point(511, 185);
@@ -1090,7 +1090,7 @@ namespace BarCode
             // crownTextBox12
             // 
             this.crownTextBox12.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox12.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox12.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox12.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox12.Location = new Point(95, 35);
             this.crownTextBox12.Margin = new Padding(2);
@@ -1234,7 +1234,7 @@ namespace BarCode
             // crownTextBox11
             // 
             this.crownTextBox11.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox11.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox11.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox11.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox11.Location = new Point(194, 76);
             this.crownTextBox11.Margin = new Padding(2);
@@ -1247,7 +1247,7 @@ namespace BarCode
             // crownTextBox10
             // 
             this.crownTextBox10.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox10.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox10.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox10.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox10.Location = new Point(195, 46);
             this.crownTextBox10.Margin = new Padding(2);
@@ -1260,7 +1260,7 @@ namespace BarCode
             // crownTextBox9
             // 
             this.crownTextBox9.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox9.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox9.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox9.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox9.Location = new Point(86, 105);
             this.crownTextBox9.Margin = new Padding(2);
@@ -1273,7 +1273,7 @@ namespace BarCode
             // crownTextBox8
             // 
             this.crownTextBox8.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox8.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox8.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox8.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox8.Location = new Point(86, 17);
             this.crownTextBox8.Margin = new Padding(2);
@@ -1369,7 +1369,7 @@ namespace BarCode
             // crownTextBox36
             // 
             this.crownTextBox36.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox36.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox36.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox36.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox36.Location = new Point(381, 37);
             this.crownTextBox36.Margin = new Padding(2);
@@ -1380,7 +1380,7 @@ namespace BarCode
             // crownTextBox35
             // 
             this.crownTextBox35.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox35.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox35.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox35.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox35.Location = new Point(382, 73);
             this.crownTextBox35.Margin = new Padding(2);
@@ -1391,7 +1391,7 @@ namespace BarCode
             // crownTextBox34
             // 
             this.crownTextBox34.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox34.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox34.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox34.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox34.Location = new Point(124, 73);
             this.crownTextBox34.Margin = new Padding(2);
@@ -1402,7 +1402,7 @@ namespace BarCode
             // crownTextBox33
             // 
             this.crownTextBox33.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox33.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox33.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox33.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox33.Location = new Point(124, 46);
             this.crownTextBox33.Margin = new Padding(2);
@@ -1413,7 +1413,7 @@ namespace BarCode
             // crownTextBox32
             // 
             this.crownTextBox32.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox32.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox32.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox32.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox32.Location = new Point(124, 19);
             this.crownTextBox32.Margin = new Padding(2);
@@ -1579,7 +1579,7 @@ namespace BarCode
             // crownTextBox37
             // 
             this.crownTextBox37.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox37.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox37.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox37.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox37.Location = new Point(131, 168);
             this.crownTextBox37.Margin = new Padding(2);
@@ -1590,7 +1590,7 @@ namespace BarCode
             // crownTextBox31
             // 
             this.crownTextBox31.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox31.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox31.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox31.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox31.Location = new Point(131, 141);
             this.crownTextBox31.Margin = new Padding(2);
@@ -1631,7 +1631,7 @@ namespace BarCode
             // crownTextBox28
             // 
             this.crownTextBox28.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox28.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox28.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox28.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox28.Location = new Point(131, 111);
             this.crownTextBox28.Margin = new Padding(2);
@@ -1704,7 +1704,7 @@ namespace BarCode
             // crownTextBox17
             // 
             this.crownTextBox17.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox17.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox17.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox17.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox17.Location = new Point(489, 200);
             this.crownTextBox17.Margin = new Padding(2);
@@ -1833,7 +1833,7 @@ namespace BarCode
             // crownTextBox16
             // 
             this.crownTextBox16.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox16.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox16.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox16.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox16.Location = new Point(131, 261);
             this.crownTextBox16.Margin = new Padding(2);
@@ -1880,7 +1880,7 @@ namespace BarCode
             // crownTextBox13
             // 
             this.crownTextBox13.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox13.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox13.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox13.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox13.Location = new Point(331, 138);
             this.crownTextBox13.Margin = new Padding(2);
@@ -1955,7 +1955,7 @@ namespace BarCode
             // crownTextBox18
             // 
             this.crownTextBox18.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox18.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox18.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox18.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox18.Location = new Point(209, 92);
             this.crownTextBox18.Margin = new Padding(2);
@@ -1966,7 +1966,7 @@ namespace BarCode
             // crownTextBox19
             // 
             this.crownTextBox19.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox19.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox19.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox19.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox19.Location = new Point(209, 62);
             this.crownTextBox19.Margin = new Padding(2);
@@ -2034,7 +2034,7 @@ namespace BarCode
             // crownTextBox14
             // 
             this.crownTextBox14.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox14.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox14.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox14.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox14.Location = new Point(209, 122);
             this.crownTextBox14.Margin = new Padding(2);
@@ -2135,7 +2135,7 @@ namespace BarCode
             // crownTextBox21
             // 
             this.crownTextBox21.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox21.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox21.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox21.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox21.Location = new Point(217, 49);
             this.crownTextBox21.Margin = new Padding(2);
@@ -2146,7 +2146,7 @@ namespace BarCode
             // crownTextBox22
             // 
             this.crownTextBox22.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox22.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox22.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox22.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox22.Location = new Point(217, 106);
             this.crownTextBox22.Margin = new Padding(2);
@@ -2179,7 +2179,7 @@ namespace BarCode
             // crownTextBox20
             // 
             this.crownTextBox20.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox20.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox20.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox20.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox20.Location = new Point(217, 21);
             this.crownTextBox20.Margin = new Padding(2);
@@ -2321,7 +2321,7 @@ namespace BarCode
             // crownTextBox26
             // 
             this.crownTextBox26.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox26.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox26.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox26.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox26.Location = new Point(195, 109);
             this.crownTextBox26.Margin = new Padding(2);
@@ -2354,7 +2354,7 @@ namespace BarCode
             // crownTextBox23
             // 
             this.crownTextBox23.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox23.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox23.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox23.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox23.Location = new Point(195, 22);
             this.crownTextBox23.Margin = new Padding(2);
@@ -2365,7 +2365,7 @@ namespace BarCode
             // crownTextBox25
             // 
             this.crownTextBox25.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox25.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox25.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox25.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox25.Location = new Point(195, 79);
             this.crownTextBox25.Margin = new Padding(2);
@@ -2376,7 +2376,7 @@ namespace BarCode
             // crownTextBox24
             // 
             this.crownTextBox24.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox24.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox24.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox24.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox24.Location = new Point(195, 50);
             this.crownTextBox24.Margin = new Padding(2);
@@ -2481,7 +2481,7 @@ namespace BarCode
             // crownTextBox29
             // 
             this.crownTextBox29.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox29.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox29.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox29.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox29.Location = new Point(142, 48);
             this.crownTextBox29.Margin = new Padding(2);
@@ -2492,7 +2492,7 @@ namespace BarCode
             // crownTextBox27
             // 
             this.crownTextBox27.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox27.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox27.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox27.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox27.Location = new Point(142, 75);
             this.crownTextBox27.Margin = new Padding(2);
@@ -2525,7 +2525,7 @@ namespace BarCode
             // crownTextBox30
             // 
             this.crownTextBox30.BackColor = Color.FromArgb(69, 73, 74);
-            this.crownTextBox30.BorderStyle = BorderStyle.FixedSingle;
+            this.crownTextBox30.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.crownTextBox30.ForeColor = Color.FromArgb(220, 220, 220);
             this.crownTextBox30.Location = new Point(142, 20);
             this.crownTextBox30.Margin = new Padding(2);

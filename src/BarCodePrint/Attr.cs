@@ -469,4 +469,101 @@ namespace BarCodePrint
 
         }
     }
+
+    public class RfidAttr : Attr
+    {
+        [Browsable(true)]
+        [Category("布局")]
+        [Description("宽度")]
+        [DisplayName("宽")]
+        public int RfidWidth { get; set; }
+
+        [Browsable(true)]
+        [Category("布局")]
+        [Description("高度")]
+        [DisplayName("高")]
+        public int RfidHeight { get; set; }
+
+        [Browsable(true)]
+        [Category("布局")]
+        [Description("圆角半径")]
+        [DisplayName("圆角")]
+        public int RfidRadius { get; set; }
+
+        [Browsable(true)]
+        [Category("布局")]
+        [Description("线框粗细")]
+        [DisplayName("线宽")]
+        public int LineWidth { get; set; }
+
+        [Browsable(true)]
+        [Category("标签")]
+        [Description("标签编号")]
+        [DisplayName("编号")]
+        public string RfidId { get; set; }
+
+        [Browsable(true)]
+        [Category("数据")]
+        [Description("内容")]
+        [DisplayName("值")]
+        public string RfidContent { get; set; }
+
+        [Browsable(true)]
+        [Category("标签")]
+        [Description("标签类型")]
+        [DisplayName("类型")]
+        public RfidT RfidType { get; set; }
+
+        [Browsable(true)]
+        [Category("标签")]
+        [Description("标签协议")]
+        [DisplayName("协议")]
+        public RfidP RfidProtol { get; set; }
+
+        [Browsable(true)]
+        [Category("标签")]
+        [Description("EPC编码类型")]
+        [DisplayName("EPC类型")]
+        public EPCT EPCType { get; set; }
+
+        [Browsable(true)]
+        [Category("数据")]
+        [Description("写入的存储区")]
+        [DisplayName("存储区")]
+        public TagSegment RfidSeg { get; set; }
+
+        [Browsable(true)]
+        [Category("数据")]
+        [Description("数据格式")]
+        [DisplayName("格式")]
+        public DataType dataType { get; set; }
+
+        [Browsable(true)]
+        [Category("数据")]
+        [Description("起始地址")]
+        [DisplayName("起始地址")]
+        public int StartAddress { get; set; }
+
+        [Browsable(true)]
+        [Category("密码")]
+        [Description("访问密码")]
+        [DisplayName("访问密码")]
+        public string AccessPassword { get; set; }
+
+        [Browsable(true)]
+        [Category("密码")]
+        [Description("销毁密码")]
+        [DisplayName("销毁密码")]
+        public string KillPassword { get; set; }
+
+        [Browsable(true)]
+        [Category("标签")]
+        [Description("EAS报警")]
+        [DisplayName("EAS")]
+        public bool EAS { get; set; }
+
+        public RfidAttr(ImageLayerBase imageLayer) : base(imageLayer)
+        {
+        }
+    }
 }

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 namespace BarCodePrint
 {
     //条码图层
-    public class BarCodeLayer : ImageLayerBase
+    public partial class BarCodeLayer : ImageLayerBase
     {
         /// <summary>
         /// Builds one rensarelbar generator for the layer's CodeType. It copies the layer's content,

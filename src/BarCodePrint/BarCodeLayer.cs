@@ -13,7 +13,7 @@ namespace BarCodePrint
     /// size on screen follows the symbol's physical size, divided by CodeSize / 100 and converted
     /// at the display DPI.
     /// </summary>
-    public class BarCodeLayer : ImageLayerBase
+    public partial class BarCodeLayer : ImageLayerBase
     {
         /// <summary>
         /// CodeType is the symbology index used by the constructor switch and OnDoubleClick, from 0

@@ -761,6 +761,179 @@ namespace BarCodePrint
 
     }
     #endregion
+    #region 文本图层配置
+    /// <summary>
+    /// 文本图层配置类
+    /// </summary>
+    [XmlRoot("TextLayer")]
+
+    public class TextLayerConfig
+    {
+
+        //图层的名称，由LayerType序号+数字序号构成
+        [XmlAttribute("LayerName")]
+        public string LayerName;
+
+        //图层的顺序号
+        [XmlAttribute("LayerNumber")]
+        public int LayerNumber;
+
+        //文本内容
+        [XmlAttribute("Content")]
+        public string Content;
+
+        //旋转 0-3 对应 0/90/180/270 度
+        [XmlAttribute("Angle")]
+        public int Angle;
+
+        [XmlIgnore]
+        public System.Drawing.Font ContentFont;
+
+        [XmlIgnore]//不要直接添加颜色属性，windows自带的颜色种类很多，这样写的话不精确
+        public Color ContentColor;
+
+        [XmlElement("Color")]
+        public string XmlColorType
+        {
+            get
+            {
+                return SerializeHelper.SerializeColor(ContentColor);
+            }
+            set
+            {
+                ContentColor = SerializeHelper.DeserializeColor(value);
+            }
+        }
+
+        public XmlFont XmlFontObject
+        {
+            get
+            {
+                return SerializeHelper.SerializeFont(ContentFont);
+            }
+            set
+            {
+                ContentFont = SerializeHelper.DeserializeFont(value);
+            }
+        }
+
+        //文本图层左上角X坐标
+        [XmlAttribute("X")]
+        public int X;
+
+        //文本图层左上角Y坐标
+        [XmlAttribute("Y")]
+        public int Y;
+    }
+    #endregion
+
+    #region 直线图层配置
+    /// <summary>
+    /// 直线图层配置类
+    /// </summary>
+    [XmlRoot("LineLayer")]
+
+    public class LineLayerConfig
+    {
+
+        //图层的名称，由LayerType序号+数字序号构成
+        [XmlAttribute("LayerName")]
+        public string LayerName;
+
+        //图层的顺序号
+        [XmlAttribute("LayerNumber")]
+        public int LayerNumber;
+
+        //线宽
+        [XmlAttribute("lineWidth")]
+        public int lineWidth;
+
+        //长度
+        [XmlAttribute("lineLength")]
+        public int lineLength;
+
+        //方向 1 水平 2 竖直
+        [XmlAttribute("lineDirect")]
+        public int lineDirect;
+
+        [XmlIgnore]//不要直接添加颜色属性，windows自带的颜色种类很多，这样写的话不精确
+        public Color ContentColor;
+
+        [XmlElement("Color")]
+        public string XmlColorType
+        {
+            get
+            {
+                return SerializeHelper.SerializeColor(ContentColor);
+            }
+            set
+            {
+                ContentColor = SerializeHelper.DeserializeColor(value);
+            }
+        }
+
+        //直线图层左上角X坐标
+        [XmlAttribute("X")]
+        public int X;
+
+        //直线图层左上角Y坐标
+        [XmlAttribute("Y")]
+        public int Y;
+    }
+    #endregion
+
+    #region 图片图层配置
+    /// <summary>
+    /// 图片图层配置类
+    /// </summary>
+    [XmlRoot("ImageLayer")]
+
+    public class ImageLayerConfig
+    {
+
+        //图层的名称，由LayerType序号+数字序号构成
+        [XmlAttribute("LayerName")]
+        public string LayerName;
+
+        //图层的顺序号
+        [XmlAttribute("LayerNumber")]
+        public int LayerNumber;
+
+        //图片文件路径
+        [XmlAttribute("ImageFilePath")]
+        public string ImageFilePath;
+
+        //是否公共图片(符号)
+        [XmlAttribute("IsFlag")]
+        public bool IsFlag;
+
+        /// <summary>
+        /// 是否绑定
+        /// </summary>
+        [XmlAttribute("IsVar")]
+        public bool IsVar;
+
+        //旋转角度
+        [XmlAttribute("Rotat")]
+        public int Rotat;
+
+        //图片宽度
+        [XmlAttribute("Width")]
+        public int Width;
+
+        //图片高度
+        [XmlAttribute("Height")]
+        public int Height;
+
+        //图片图层左上角X坐标
+        [XmlAttribute("X")]
+        public int X;
+
+        //图片图层左上角Y坐标
+        [XmlAttribute("Y")]
+        public int Y;
+    }
+    #endregion
     /// <summary>
     /// XmlSerializer cannot write a Font, so this struct holds the four values needed to rebuild
     /// one. Its public fields become child elements named after them, so renaming a field breaks
