@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BraraTra.melteRia;
+using ServiceApi = BraraTra.melteRia.ServiceApi;
 using static BarCodePrint.Global;
 
 

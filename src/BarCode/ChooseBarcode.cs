@@ -841,7 +841,7 @@ namespace BarCode
             width = barcodeEntities[i].Width;
             height = barcodeEntities[i].Height;
             codetype = barcodeEntities[i].CodeType;
-            barlayer = new BarCodePrint.BarCodeLayer(content, width, height, codetype,true);
+            barlayer = new BarCodePrint.BarCodeLayer(content, width, height, codetype,true,0);
             // Counts layers on the designer panel held by BarCodePrint.Global plus its control
             // stack, not this dialog's panel1. So the numeric suffix in the layer name follows the
             // designer's layer count.
@@ -867,11 +867,11 @@ namespace BarCode
                 case 71://PDF417TruncAted
                 case 76://UPNQR
                     barlayer.XDimension = 0.33f;
-                    barlayer.attr.XDimension = 0.33f;
+                    ((BarCodePrint.BarCodeAttr)barlayer.attr).XDimension = 0.33f;
                     break;
                 default :
                     barlayer.XDimension = 1.5f;
-                    barlayer.attr.XDimension = 1.5f;
+                    ((BarCodePrint.BarCodeAttr)barlayer.attr).XDimension = 1.5f;
 
                     break;
 

@@ -14,6 +14,7 @@ using ZintNet;
 using System.Globalization;
 using BraraTra.melteRia.RequsetEntity;
 using BraraTra.melteRia;
+using ServiceApi = BraraTra.melteRia.ServiceApi;
 namespace BarCode
 {
     public partial class DigitalLinkDMBarSetting : LostForm

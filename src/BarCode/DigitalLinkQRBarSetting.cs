@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BarCodePrint;
 using BarCode.drivers;
+using RensaRelGS1DigitalLinkHeader = BarCode.drivers.RensaRelGS1DigitalLinkHeader;
 using BarCode.drivers.RensaRelG1DigitalLinkDrivers;
 using ReaLTaiizor.Controls;
 using Barcoder.Renderer.Svg;
@@ -31,7 +32,7 @@ namespace BarCode
             
             InitializeComponent();
             this.gbcl = bcl;
-            this.attr1 = gbcl.attr;
+            this.attr1 = (BarCodeAttr)gbcl.attr;
            
         }
         private bool CheckValue(string value)
@@ -119,7 +120,7 @@ namespace BarCode
         #endregion
         private void BarSetting_Load(object sender, EventArgs e)
         {
-            BarCodeAttr attr = gbcl.attr;
+            BarCodeAttr attr = (BarCodeAttr)gbcl.attr;
 
 
 
@@ -427,12 +428,12 @@ namespace BarCode
                         // With compression enabled, the compressed URL from crownTextBox11 becomes
                         // the layer content instead of the full link.
                         gbcl.VarContent = gbcl.Content = this.crownTextBox3.Text;
-                        gbcl.attr.value = this.crownTextBox3.Text;
+                        ((BarCodeAttr)gbcl.attr).value = this.crownTextBox3.Text;
                     }
                     else
                     {
                         gbcl.VarContent = gbcl.Content = this.crownTextBox11.Text;
-                        gbcl.attr.value = this.crownTextBox11.Text;
+                        ((BarCodeAttr)gbcl.attr).value = this.crownTextBox11.Text;
                     }
                     gbcl.IsPaint = true;
                     gbcl.Invalidate();
@@ -1004,7 +1005,7 @@ namespace BarCode
         {
             // Index 0 is AUTO and 1 to 40 map to V1 to V40, stored as the index itself.
             this.gbcl.Version = this.crownComboBox9.SelectedIndex;
-            this.gbcl.attr.Version = this.gbcl.Version;
+            ((BarCodeAttr)this.gbcl.attr).Version = this.gbcl.Version;
             
             this.gbcl.IsPaint = true;
             update();
@@ -1031,7 +1032,7 @@ namespace BarCode
             // Inverse of the Load conversion: 2 pixels at 96 DPI store about 0.529 mm.
             // crownNumeric6 also writes attr.XDimension, so whichever changes last wins.
             this.gbcl.XDimension = (25.4f / CurrentGraphics.DpiX) * (float)(this.crownNumeric2.Value);
-            this.gbcl.attr.XDimension = this.gbcl.XDimension;
+            ((BarCodeAttr)this.gbcl.attr).XDimension = this.gbcl.XDimension;
             this.gbcl.IsPaint = true;
             update();
 
@@ -1041,7 +1042,7 @@ namespace BarCode
         {
             // Index order is L, M, Q, H.
             this.gbcl.ErrorLevel = this.crownComboBox12.SelectedIndex;
-            this.gbcl.attr.ErrorLevel = this.gbcl.ErrorLevel;
+            ((BarCodeAttr)this.gbcl.attr).ErrorLevel = this.gbcl.ErrorLevel;
             this.gbcl.IsPaint = true;
             update();
         }
@@ -1334,10 +1335,10 @@ namespace BarCode
         {
             float height = 0;
             // Inverse of the Load mapping: 10 with CodeSize 200 stores height 20.
-            height = (float)this.crownNumeric4.Value * (gbcl.attr.CodeSize / 100);
+            height = (float)this.crownNumeric4.Value * (((BarCodeAttr)gbcl.attr).CodeSize / 100);
 
 
-            this.gbcl.attr.height = height;
+            ((BarCodeAttr)this.gbcl.attr).height = height;
             this.update();
         }
 
@@ -1347,7 +1348,7 @@ namespace BarCode
             // The hidden numeric holds millimetres, converted here to pixels for the layer width.
             width = (int)PagerSetting.MillimeterToPixel(Global.panel1.Handle,(double) this.crownNumeric3.Value, 1);
         
-            this.gbcl.attr.width = width;
+            ((BarCodeAttr)this.gbcl.attr).width = width;
 
             gbcl.Width = width;
             gbcl.Update();
@@ -1358,7 +1359,7 @@ namespace BarCode
         {
             float XDimension = 0;
             XDimension = (float)this.crownNumeric6.Value;
-            this.gbcl.attr.XDimension = XDimension;
+            ((BarCodeAttr)this.gbcl.attr).XDimension = XDimension;
             this.update();
         }
 
@@ -1366,7 +1367,7 @@ namespace BarCode
         {
             float BWR = 0;
             BWR = (float)this.crownNumeric5.Value;
-            this.gbcl.attr.BWR = BWR;
+            ((BarCodeAttr)this.gbcl.attr).BWR = BWR;
             this.update();
         }
 
@@ -1374,11 +1375,11 @@ namespace BarCode
         {
             if (crownComboBox15.SelectedIndex == 0)
             {
-                this.gbcl.attr.IsCYMK = false;
+                ((BarCodeAttr)this.gbcl.attr).IsCYMK = false;
             }
             else
             {
-                this.gbcl.attr.IsCYMK = true;
+                ((BarCodeAttr)this.gbcl.attr).IsCYMK = true;
             }
             this.update();
         }

@@ -8,6 +8,7 @@ using Newtonsoft.Json.Linq;
 using System.Net.Http;
 using BraraTra.melteRia.comm;
 using BraraTra.melteRia;
+using ServiceApi = BraraTra.melteRia.ServiceApi;
 using BarCodePrint;
 using BarCode;
 

@@ -266,7 +266,7 @@ namespace BarCode {
                 catch {
                     // When the request throws, it is re-queued at the tail. A later call retries
                     // it, but behind any requests queued in the meantime.
-                    melteRia.Account.consumequeue.Enqueue(requsetEntity);
+                    BraraTra.melteRia.Account.consumequeue.Enqueue(requsetEntity);
                     // This failure is reported only in the form's title bar.
                     this.Text = "服务器连接异常.....";
                 }
@@ -320,7 +320,7 @@ namespace BarCode {
                         // The folder dialog was cancelled, so no file was written. The request at
                         // the head of consumequeue is taken off and discarded instead of being
                         // sent.
-                        melteRia.Account.consumequeue.Dequeue();
+                        BraraTra.melteRia.Account.consumequeue.Dequeue();
                     }
                 }
                 else {

@@ -151,12 +151,12 @@ namespace BarCode
             this.crownGroupBox1.Hide();
             this.crownTextBox3.Show();
 
-            if (melteRia.Account.syn.Remark.Length > 5 && crownTextBox3.Text.Substring(1, BraraTra.melteRia.Account.syn.Remark.Length) == BraraTra.melteRia.Account.syn.Remark)
+            if (BraraTra.melteRia.Account.syn.Remark.Length > 5 && crownTextBox3.Text.Substring(1, BraraTra.melteRia.Account.syn.Remark.Length) == BraraTra.melteRia.Account.syn.Remark)
             {
                 this.crownComboBox6.SelectedIndex = Convert.ToInt32(this.crownTextBox3.Text.Substring(0, 1));     //包装指示符
-                this.crownTextBox5.Text = melteRia.Account.syn.Remark;    //厂商识别码
-                int pcode = 13 - 1 - melteRia.Account.syn.Remark.Length;
-                this.crownTextBox6.Text = this.crownTextBox3.Text.Substring(melteRia.Account.syn.Remark.Length, pcode);   //产品代码
+                this.crownTextBox5.Text = BraraTra.melteRia.Account.syn.Remark;    //厂商识别码
+                int pcode = 13 - 1 - BraraTra.melteRia.Account.syn.Remark.Length;
+                this.crownTextBox6.Text = this.crownTextBox3.Text.Substring(BraraTra.melteRia.Account.syn.Remark.Length, pcode);   //产品代码
                 this.crownTextBox7.Text = this.crownTextBox3.Text.Substring(13, 1);     //校验位
             }
             else
@@ -996,7 +996,7 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
-            if (!melteRia.Account.CheckUserToken(100))
+            if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
                 System.Windows.Forms.MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:12300000000 ！！");
                 WX frm = new WX();

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using SL.DisplayMetrics;
 
 namespace BarCodePrint
 {
@@ -20,6 +21,7 @@ namespace BarCodePrint
             // therefore holds a new instance's value, never a value from an earlier paint or
             // another type.
             BarCode.rensarelbar hb;
+            BarCodeAttr attr = (BarCodeAttr)this.attr;
             // CodeType is a plain index into this switch, not a ZintNet value. Several indices map
             // to the same symbology with a different encodingMode, so renumbering a case changes
             // what every element with that CodeType draws.

@@ -929,7 +929,7 @@ namespace BarCodePrint
                         // The enum cast relies on ExtAttr[3] matching the numeric values of
                         // ZintNet.DataMatrixSize. The cast does not reject an integer that has no
                         // named member.
-                        genebarCode.dataMatrixSize = ((BarCode.ZintNet.DataMatrixSize)ExtAttr[3]);
+                        genebarCode.dataMatrixSize = ((ZintNet.DataMatrixSize)ExtAttr[3]);
                         // An ExtAttr[0] of 0 requests a square symbol; any other value sets
                         // DataMatrixRectExtn. Only one of the two flags is assigned per export,
                         // and the other keeps the generator's initial value.
@@ -3634,7 +3634,7 @@ namespace BarCodePrint
                         genebarCode.multiplierValue = 15;//放大倍数
                         genebarCode.multiplierValue = (float)CodeSize / 100;//放大倍数
                         genebarCode.barHeight = Height;
-                        genebarCode.dataMatrixSize = ((BarCode.ZintNet.DataMatrixSize)ExtAttr[3]);
+                        genebarCode.dataMatrixSize = ((ZintNet.DataMatrixSize)ExtAttr[3]);
                         if (ExtAttr[0] == 0)
                         {
                             genebarCode.DataMatrixSquare = true;
@@ -4100,7 +4100,7 @@ namespace BarCodePrint
                         genebarCode.multiplierValue = 15;//放大倍数
                         genebarCode.multiplierValue = (float)CodeSize / 100;//放大倍数
                         genebarCode.barHeight = Height;
-                        genebarCode.dataMatrixSize = ((BarCode.ZintNet.DataMatrixSize)ExtAttr[3]);
+                        genebarCode.dataMatrixSize = ((ZintNet.DataMatrixSize)ExtAttr[3]);
 
                         if (ExtAttr[0] == 0)
                         {

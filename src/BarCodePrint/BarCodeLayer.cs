@@ -717,18 +717,17 @@ namespace BarCodePrint
                         // value keeps the axes as they are.
                         if (Rotat == 1 || Rotat == 3)
                         {
-                            // CodeSize / 100 is integer division, so the default 1500 gives a
-                            // divisor of 15 and 1200 gives 12. A symbol 60 mm wide at CodeSize
-                            // 1500 is sized as 4 mm before the millimetre-to-pixel conversion. A
-                            // CodeSize below 100 makes the divisor 0, and the resulting exception
-                            // is swallowed by the catch below, so nothing is drawn.
-                            Height = (int)Math.Ceiling((double)(DisplayMetrics.Convert.MillimetersToPixels(symbolSizeF.Width / (CodeSize / 100), e.Graphics.DpiX)));
-                            Width = (int)Math.Ceiling((double)(DisplayMetrics.Convert.MillimetersToPixels(symbolSizeF.Height / (CodeSize / 100), e.Graphics.DpiY)));
+                            // The divisor is CodeSize / 100f, the multiplier createBar drew with,
+                            // so the default 1500 gives 15 and 150 gives 1.5. A symbol 60 mm wide
+                            // at CodeSize 1500 is sized as 4 mm before the millimetre-to-pixel
+                            // conversion.
+                            Height = (int)Math.Ceiling((double)(DisplayMetrics.Convert.MillimetersToPixels(symbolSizeF.Width / (CodeSize / 100f), e.Graphics.DpiX)));
+                            Width = (int)Math.Ceiling((double)(DisplayMetrics.Convert.MillimetersToPixels(symbolSizeF.Height / (CodeSize / 100f), e.Graphics.DpiY)));
                         }
                         else
                         {
-                            Width = (int)Math.Ceiling((double)(DisplayMetrics.Convert.MillimetersToPixels(symbolSizeF.Width / (CodeSize / 100), e.Graphics.DpiX)));
-                            Height = (int)Math.Ceiling((double)(DisplayMetrics.Convert.MillimetersToPixels(symbolSizeF.Height / (CodeSize / 100), e.Graphics.DpiY)));
+                            Width = (int)Math.Ceiling((double)(DisplayMetrics.Convert.MillimetersToPixels(symbolSizeF.Width / (CodeSize / 100f), e.Graphics.DpiX)));
+                            Height = (int)Math.Ceiling((double)(DisplayMetrics.Convert.MillimetersToPixels(symbolSizeF.Height / (CodeSize / 100f), e.Graphics.DpiY)));
                         }
                     }
                     // barImgs is stretched to the control's full client size, which was just set
@@ -762,8 +761,9 @@ namespace BarCodePrint
                 // with unscaled sizes.
                 Global.g_fm.OriginalPageScale(1.0f);
                 // The symbologies are grouped by dialog, for example all EAN/UPC variants share
-                // EanUpcBarSetting and the Databar family 55 to 61 shares RSSSetting. Any index
-                // not listed opens the generic BarSetting.
+                // EanUpcBarSetting and the Databar family 55 to 61 shares RSSSetting. QR, Aztec,
+                // Han Xin, Codablock-F, MicroPDF417 and any index not listed open the generic
+                // content editor DataSetting; their symbol options are in the property grid.
                 switch (CodeType)
                 {
                     case 0:
@@ -803,11 +803,11 @@ namespace BarCodePrint
                         gs1dm.ShowDialog();
                         break;
                     case 16:
-                        BarCode.QRSetting qr = new BarCode.QRSetting(this);
+                        BarCode.DataSetting qr = new BarCode.DataSetting(this);
                         qr.ShowDialog();
                         break;
                     case 17:
-                        BarCode.AZTECSetting aztec = new BarCode.AZTECSetting(this);
+                        BarCode.DataSetting aztec = new BarCode.DataSetting(this);
                         aztec.ShowDialog();
                         break;
                     case 18:
@@ -823,7 +823,7 @@ namespace BarCodePrint
                         pdf417.ShowDialog();
                         break;
                     case 22:
-                        BarCode.HXSetting hx = new BarCode.HXSetting(this);
+                        BarCode.DataSetting hx = new BarCode.DataSetting(this);
                         hx.ShowDialog();
                         break;
                     case 23:
@@ -851,7 +851,7 @@ namespace BarCodePrint
                         sscc18.ShowDialog();
                         break;
                     case 38:
-                        BarCode.CodaBlockSetting codaBlock = new BarCode.CodaBlockSetting(this);
+                        BarCode.DataSetting codaBlock = new BarCode.DataSetting(this);
                         codaBlock.ShowDialog();
                         break;
                     case 55:
@@ -865,7 +865,7 @@ namespace BarCodePrint
                         rssSetting.ShowDialog();
                         break;
                     case 68:
-                        BarCode.MicrPDF417Setting microPDF417 = new BarCode.MicrPDF417Setting(this);
+                        BarCode.DataSetting microPDF417 = new BarCode.DataSetting(this);
                         microPDF417.ShowDialog();
                         break;
                     case 71:
@@ -954,7 +954,7 @@ namespace BarCodePrint
                         ICCBBADM.ShowDialog();
                         break;
                     default:
-                        BarCode.BarSetting barSetting = new BarCode.BarSetting(this);
+                        BarCode.DataSetting barSetting = new BarCode.DataSetting(this);
                         barSetting.ShowDialog();
                         break;
                 }

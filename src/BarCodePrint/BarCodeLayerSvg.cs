@@ -13,6 +13,7 @@ namespace BarCodePrint
             // from this layer and returns the SVG text produced by SaveToSvg. svgstr only changes
             // in cases that call SaveToSvg; every other path returns it as it is first set here.
             string svgstr = "";
+            BarCodeAttr attr = (BarCodeAttr)this.attr;
             // A new instance is made in each case, so no setting from an earlier layer or call
             // carries over. Anything a case does not assign stays at rensarelbar's own starting
             // value.

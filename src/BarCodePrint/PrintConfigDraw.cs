@@ -42,10 +42,10 @@ namespace BarCodePrint
                     b.barcodeColor = blc.tm_t;
                     b.textColor = blc.tm_zt;
                     b.backgroundColor = blc.tm_k;
-                    // CodeSize is divided by 100 to get the module multiplier, so a CodeSize of
-                    // 300 gives 3. The same division is used in every case that takes the
-                    // multiplier from the element.
-                    b.multiplierValue = blc.CodeSize / 100;
+                    // CodeSize is divided by 100f to get the module multiplier, so a CodeSize of
+                    // 300 gives 3 and 60 gives 0.6, as in the designer. The same division is used
+                    // in every case that takes the multiplier from the element.
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.barHeight = blc.Height;
                     b.TextVisible = blc.IsShowText;
                     b.supplementText = blc.supplementText;
@@ -53,7 +53,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     // The element's X dimension is multiplied by the page scaling. For example,
                     // XDimension 0.5 with Scaling 2 gives 1.0. Cases 90 and 91 never set
                     // ElementXDimension.
@@ -77,7 +77,7 @@ namespace BarCodePrint
                     b.textColor = blc.tm_zt;
                     b.backgroundColor = blc.tm_k;
                     b.multiplierValue = 15;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.barHeight = blc.Height;
                     b.TextVisible = blc.IsShowText;
                     b.supplementText = blc.supplementText;
@@ -85,7 +85,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -100,7 +100,7 @@ namespace BarCodePrint
                     b.textColor = blc.tm_zt;
                     b.backgroundColor = blc.tm_k;
                     b.multiplierValue = 10;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.barHeight = blc.Height;
                     b.TextVisible = blc.IsShowText;
                     b.supplementText = blc.supplementText;
@@ -108,7 +108,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -123,7 +123,7 @@ namespace BarCodePrint
                     b.textColor = blc.tm_zt;
                     b.backgroundColor = blc.tm_k;
                     b.multiplierValue = 15;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.barHeight = blc.Height;
                     b.TextVisible = blc.IsShowText;
                     b.supplementText = blc.supplementText;
@@ -131,7 +131,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -153,7 +153,7 @@ namespace BarCodePrint
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
                     b.itf14BearerStyle = blc.BearerStyle;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -175,7 +175,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension*PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -190,7 +190,7 @@ namespace BarCodePrint
                     b.textColor = blc.tm_zt;
                     b.backgroundColor = blc.tm_k;
                     b.multiplierValue = 10;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.barHeight = blc.Height;
                     b.TextVisible = blc.IsShowText;
                     b.supplementText = blc.supplementText;
@@ -198,7 +198,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -216,14 +216,14 @@ namespace BarCodePrint
                     b.textColor = blc.tm_zt;
                     b.backgroundColor = blc.tm_k;
                     b.multiplierValue = 3;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.barHeight = blc.Height;
                     b.TextVisible = blc.IsShowText;
                     b.barcodeTextFont = blc.ContentFont;
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -240,7 +240,7 @@ namespace BarCodePrint
                     b.textColor = blc.tm_zt;
                     b.backgroundColor = blc.tm_k;
                     b.multiplierValue = 15;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.barHeight = blc.Height;
                     b.TextVisible = blc.IsShowText;
                     b.barHeight = blc.Height;
@@ -248,7 +248,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension*PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -267,7 +267,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -288,7 +288,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -309,7 +309,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -331,7 +331,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -351,7 +351,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -371,7 +371,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -393,7 +393,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -454,7 +454,7 @@ namespace BarCodePrint
                     // Only the dot-styled QR cases (16, 84 and 87) pass a threshold. ExtAttr must
                     // hold at least six entries here, or the read throws IndexOutOfRangeException.
                     b.threshold = blc.ExtAttr[5];
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -479,7 +479,7 @@ namespace BarCodePrint
                     b.textPosition = blc.Position;
                     b.aztecVersion = blc.Version;
                     b.aztecErrorLevel = blc.ErrorLevel;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -550,7 +550,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -573,7 +573,7 @@ namespace BarCodePrint
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
 
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -648,7 +648,7 @@ namespace BarCodePrint
 
                             break;
                     }
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
 
                     b.SetBarcodeProperties();
@@ -677,7 +677,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension*PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -727,7 +727,7 @@ namespace BarCodePrint
                         b.isColors = true;
                         break;
                 }
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -747,7 +747,7 @@ namespace BarCodePrint
                     b.TextVisible = blc.IsShowText;
                     b.qrVersion = blc.Version;
                     b.qrErrorLevel = (ZintNet.QRCodeEccLevel)blc.ErrorLevel;
-                    b.multiplierValue = blc.CodeSize/100;
+                    b.multiplierValue = blc.CodeSize/100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -764,7 +764,7 @@ namespace BarCodePrint
                     b.backgroundColor = blc.tm_k;
                     b.TextVisible = blc.IsShowText;
                     b.barHeight = blc.Height;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -785,7 +785,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -803,7 +803,7 @@ namespace BarCodePrint
                     b.TextVisible = blc.IsShowText;
 
                     b.barHeight = blc.Height;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -823,7 +823,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -848,7 +848,7 @@ namespace BarCodePrint
 
                     b.gridMatrixErrorLevel = blc.ErrorLevel;
 
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -865,7 +865,7 @@ namespace BarCodePrint
                     b.backgroundColor = blc.tm_k;
                     b.TextVisible = blc.IsShowText;
                     b.barHeight = blc.Height;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -886,7 +886,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -907,7 +907,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -927,7 +927,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -949,7 +949,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -969,7 +969,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -989,7 +989,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1009,7 +1009,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1029,7 +1029,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1049,7 +1049,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1069,7 +1069,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1089,7 +1089,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1110,7 +1110,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1130,7 +1130,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1150,7 +1150,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1170,7 +1170,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1190,7 +1190,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1210,7 +1210,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1232,7 +1232,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1252,7 +1252,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1272,7 +1272,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1292,7 +1292,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1315,7 +1315,7 @@ namespace BarCodePrint
                     b.textPosition = blc.Position;
                     b.aztecErrorLevel = blc.ErrorLevel;
                     b.aztecVersion = blc.Version;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1335,7 +1335,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1355,7 +1355,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1376,7 +1376,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1403,7 +1403,7 @@ namespace BarCodePrint
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
                     b.TextVisible = blc.IsShowText;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension*PagerSetting.Scaling;
                     // ExtAttr[0] stores the segment count minus one, so 0 gives 1 and 3 gives 4.
                     // All DataBar cases pass it, whatever the variant.
@@ -1429,7 +1429,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.DatabarExpandedSegments = blc.ExtAttr[0] + 1;
                     b.SetBarcodeProperties();
@@ -1451,7 +1451,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.DatabarExpandedSegments = blc.ExtAttr[0] + 1;
                     b.SetBarcodeProperties();
@@ -1474,7 +1474,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.DatabarExpandedSegments = blc.ExtAttr[0] + 1;
                     b.SetBarcodeProperties();
@@ -1496,7 +1496,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.DatabarExpandedSegments = blc.ExtAttr[0] + 1;
                     b.SetBarcodeProperties();
@@ -1519,7 +1519,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.DatabarExpandedSegments = blc.ExtAttr[0] + 1;
                     b.SetBarcodeProperties();
@@ -1542,7 +1542,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.DatabarExpandedSegments = blc.ExtAttr[0] + 1;
                     b.SetBarcodeProperties();
@@ -1564,7 +1564,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1585,7 +1585,7 @@ namespace BarCodePrint
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
 
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1605,7 +1605,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1627,7 +1627,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1648,7 +1648,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1668,7 +1668,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1692,7 +1692,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1716,7 +1716,7 @@ namespace BarCodePrint
                     b.textPosition = blc.Position;
                     b.qrVersion = blc.Version;
                     b.qrErrorLevel = (ZintNet.QRCodeEccLevel)blc.ErrorLevel;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1736,7 +1736,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1759,7 +1759,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1779,7 +1779,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1799,7 +1799,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1824,7 +1824,7 @@ namespace BarCodePrint
 
                     b.qrVersion = blc.Version;
                     b.qrErrorLevel = (ZintNet.QRCodeEccLevel)blc.ErrorLevel;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1844,7 +1844,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1867,7 +1867,7 @@ namespace BarCodePrint
                     b.textPosition = blc.Position;
                     b.qrVersion = blc.Version;
                     b.qrErrorLevel = (ZintNet.QRCodeEccLevel)blc.ErrorLevel;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1887,7 +1887,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1911,7 +1911,7 @@ namespace BarCodePrint
                     b.textPosition = blc.Position;
                     b.qrVersion = blc.Version;
                     b.qrErrorLevel = (ZintNet.QRCodeEccLevel)blc.ErrorLevel;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1933,7 +1933,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1953,7 +1953,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1974,7 +1974,7 @@ namespace BarCodePrint
 
                     b.aztecVersion = blc.Version;
                     b.aztecErrorLevel = blc.ErrorLevel;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -1994,7 +1994,7 @@ namespace BarCodePrint
 
                     b.aztecVersion = blc.Version;
                     b.aztecErrorLevel = blc.ErrorLevel;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -2015,7 +2015,7 @@ namespace BarCodePrint
 
                     b.aztecVersion = blc.Version;
                     b.aztecErrorLevel = blc.ErrorLevel;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -2072,7 +2072,7 @@ namespace BarCodePrint
                             break;
                     }
                     b.threshold = blc.ExtAttr[5];
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -2135,7 +2135,7 @@ namespace BarCodePrint
 
                             break;
                     }
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                   
                     b.SetBarcodeProperties();
@@ -2157,7 +2157,7 @@ namespace BarCodePrint
 
                     b.textAlignment = blc.Align;
                     b.textPosition = blc.Position;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -2211,7 +2211,7 @@ namespace BarCodePrint
                             break;
                     }
                     b.threshold = blc.ExtAttr[5];
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -2229,7 +2229,7 @@ namespace BarCodePrint
                     b.backgroundColor = blc.tm_k;
                     b.barHeight = blc.Height;
                     b.TextVisible = blc.IsShowText;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -2248,7 +2248,7 @@ namespace BarCodePrint
 
                     b.aztecVersion = blc.Version;
                     b.aztecErrorLevel = blc.ErrorLevel;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -2340,7 +2340,7 @@ namespace BarCodePrint
                     b.textColor = blc.tm_zt;
                     b.backgroundColor = blc.tm_k;
                     b.TextVisible = blc.IsShowText;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.barHeight = blc.Height;
 
                     b.textPosition = blc.Position;
@@ -2373,7 +2373,7 @@ namespace BarCodePrint
                         case 0:
                             break;
                     }
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -2413,7 +2413,7 @@ namespace BarCodePrint
                         case 0:
                             break;
                     }
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -2430,7 +2430,7 @@ namespace BarCodePrint
                     b.textColor = blc.tm_zt;
                     b.backgroundColor = blc.tm_k;
                     b.TextVisible = blc.IsShowText;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.barHeight = blc.Height;
 
                     b.textPosition = blc.Position;
@@ -2450,7 +2450,7 @@ namespace BarCodePrint
                         case 0:
                             break;
                     }
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -2469,7 +2469,7 @@ namespace BarCodePrint
                     b.textColor = blc.tm_zt;
                     b.backgroundColor = blc.tm_k;
                     b.TextVisible = blc.IsShowText;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.barHeight = blc.Height;
                     b.dataMatrixSize = (ZintNet.DataMatrixSize)blc.ExtAttr[3];
                     if (blc.ExtAttr[0] == 0)
@@ -2530,7 +2530,7 @@ namespace BarCodePrint
                         case 0:
                             break;
                     }
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -2548,7 +2548,7 @@ namespace BarCodePrint
                     b.textColor = blc.tm_zt;
                     b.backgroundColor = blc.tm_k;
                     b.TextVisible = blc.IsShowText;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.barHeight = blc.Height;
 
                     switch (blc.Rotat)
@@ -2565,7 +2565,7 @@ namespace BarCodePrint
                         case 0:
                             break;
                     }
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();
@@ -2582,7 +2582,7 @@ namespace BarCodePrint
                     b.textColor = blc.tm_zt;
                     b.backgroundColor = blc.tm_k;
                     b.TextVisible = blc.IsShowText;
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.barHeight = blc.Height;
 
                     switch (blc.Rotat)
@@ -2599,7 +2599,7 @@ namespace BarCodePrint
                         case 0:
                             break;
                     }
-                    b.multiplierValue = blc.CodeSize / 100;
+                    b.multiplierValue = blc.CodeSize / 100f;
                     b.ElementXDimension = blc.XDimension * PagerSetting.Scaling;
                     b.SetBarcodeProperties();
                     bmp = b.createBar();

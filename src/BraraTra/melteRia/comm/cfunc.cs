@@ -9,9 +9,12 @@ namespace BraraTra.melteRia.comm
 {
     public static class cfunc
     {   
+        /// <summary>
+        /// 调用方的约定：返回true表示不是纯数字(含空串、符号、小数点)，false表示全是0-9
+        /// </summary>
         public static bool IsNumeric(string value)
         {
-            return System.Text.RegularExpressions.Regex.IsMatch(value, @"^[+-]?\d*[.]?\d*$");
+            return !System.Text.RegularExpressions.Regex.IsMatch(value, @"^[0-9]+$");
         }
         public static bool isnumeric(string itemvalue)
         {
