@@ -14,8 +14,8 @@ namespace BraraTra.melteRia.ServiceApi
         //JSON接口调用类
     public static class Request_Api
     {
-        public static string server_url = Account.server_url;
-        public static string server_url2 = Account.server_url2;
+        public static string server_url => Account.server_url;
+        public static string server_url2 => Account.server_url2;
         /// <summary>
         /// 普通用户登录 (type 0)
         /// </summary>
@@ -383,7 +383,7 @@ namespace BraraTra.melteRia.ServiceApi
             //参数放在HTTP包内容中
             request.ContentType = "application/x-www-form-urlencoded";
             request.UserAgent = @"Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1;SV1)";
-            byte[] data = Encoding.UTF8.GetBytes(content);
+            byte[] data = Encoding.UTF8.GetBytes(HttpUtility.UrlEncode(content));
             //设置参数
             request.ContentLength = data.Length;
             using (Stream writer = request.GetRequestStream())
