@@ -90,7 +90,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers
                     printDriver = new zpl.RensaRelPrintDriver_ZPL();
                     break;
                 case ProgrammingLanguage.POSTSCRIPT:
-                    printDriver = new ps.RensaRelPrintDriver_POSTSCRIPT();
+                    printDriver = new postscript.RensaRelPrintDriver_POSTSCRIPT();
                     break;
                 case ProgrammingLanguage.ESC:
                     printDriver = new esc.RensaRelPrintDriver_ESC();
@@ -110,9 +110,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers
                 case ProgrammingLanguage.TPCL:
                     printDriver = new tpcl.RensaRelPrintDriver_TPCL();
                     break;
-                // EPS uses the driver in the postscript namespace, while POSTSCRIPT uses the one
-                // in ps. The two cases must keep the same pairing in every switch, or the cast in
-                // that switch returns null.
+                // POSTSCRIPT and EPS both use the driver in the postscript namespace.
                 case ProgrammingLanguage.EPS:
                     printDriver = new postscript.RensaRelPrintDriver_POSTSCRIPT();
                     break;
@@ -223,7 +221,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers
                     break;
                 // POSTSCRIPT and HCP always take outfile, whatever isOutTxt says.
                 case ProgrammingLanguage.POSTSCRIPT:
-                    (printDriver as ps.RensaRelPrintDriver_POSTSCRIPT).RensaRelPrint(outfile);
+                    (printDriver as postscript.RensaRelPrintDriver_POSTSCRIPT).RensaRelPrint(outfile);
                     break;
                 case ProgrammingLanguage.ESC:
                     if (isOutTxt)
@@ -299,8 +297,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers
                     (printDriver as zpl.RensaRelPrintDriver_ZPL).RensaRelParser(cmds, out err_msg, out pcf);
                     break;
                 case ProgrammingLanguage.POSTSCRIPT:
-                    printDriver = new ps.RensaRelPrintDriver_POSTSCRIPT();
-                    (printDriver as ps.RensaRelPrintDriver_POSTSCRIPT).RensaRelParser(cmds, out err_msg, out pcf);
+                    printDriver = new postscript.RensaRelPrintDriver_POSTSCRIPT();
+                    (printDriver as postscript.RensaRelPrintDriver_POSTSCRIPT).RensaRelParser(cmds, out err_msg, out pcf);
                     break;
                 case ProgrammingLanguage.ESC:
                     printDriver = new esc.RensaRelPrintDriver_ESC();
@@ -342,6 +340,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers
         ///</summary>
         public void RensaRelPrint(PrintConfig cfg, out string cmd_script)
         {
+            // Image layers take their graphic command from the helper's language.
+            RensaRelPrintHelper.PrinterProgrammingLanguage = programmingLanguage;
             switch (programmingLanguage)
             {
                 case ProgrammingLanguage.CPCL:
@@ -361,8 +361,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers
                     (printDriver as zpl.RensaRelPrintDriver_ZPL).RensaRelPrint(cfg, out cmd_script);
                     break;
                 case ProgrammingLanguage.POSTSCRIPT:
-                    printDriver = new ps.RensaRelPrintDriver_POSTSCRIPT();
-                    (printDriver as ps.RensaRelPrintDriver_POSTSCRIPT).RensaRelPrint(cfg, out cmd_script);
+                    printDriver = new postscript.RensaRelPrintDriver_POSTSCRIPT();
+                    (printDriver as postscript.RensaRelPrintDriver_POSTSCRIPT).RensaRelPrint(cfg, out cmd_script);
                     break;
                 case ProgrammingLanguage.ESC:
                     printDriver = new esc.RensaRelPrintDriver_ESC();
@@ -425,7 +425,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers
                 // The POSTSCRIPT self-test writes to outfile, so outfile must be set before
                 // calling it.
                 case ProgrammingLanguage.POSTSCRIPT:
-                    (printDriver as ps.RensaRelPrintDriver_POSTSCRIPT).RensaRelPrintSelfTest(outfile);
+                    (printDriver as postscript.RensaRelPrintDriver_POSTSCRIPT).RensaRelPrintSelfTest(outfile);
                     break;
                 case ProgrammingLanguage.ESC:
                     (printDriver as esc.RensaRelPrintDriver_ESC).RensaRelPrintSelfTest();
@@ -459,7 +459,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers
         //打印PDF文档
         public void RensaRelPrintPDF()
         {
-            (printDriver as ps.RensaRelPrintDriver_POSTSCRIPT).RensaRelPrint(outfile);
+            (printDriver as postscript.RensaRelPrintDriver_POSTSCRIPT).RensaRelPrint(outfile);
         }
 
         /// <summary>

@@ -1152,7 +1152,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.cpcl
 
         public void RensaRelPrint(BarCodePrint.PrintConfig cfg, out String cmd_script)
         {
-            RensaRel2CPCL(BarCodePrint.Global.g_fm.m_printConfig);
+            RensaRel2CPCL(cfg);
             RensaRelFormFeed();
             cmds += "PRINT\n";
             cmd_script = cmds;

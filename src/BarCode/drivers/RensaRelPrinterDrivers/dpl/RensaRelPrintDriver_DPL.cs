@@ -2205,12 +2205,12 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
         }
 
         /// <summary>
-        /// cfg is not used; the script is built from the global config. The returned string is the
-        /// whole accumulated cmds, without the closing "E" that RensaRelPrint appends.
+        /// The returned string is the whole accumulated cmds, without the closing "E" that
+        /// RensaRelPrint appends.
         /// </summary>
         public void RensaRelPrint(BarCodePrint.PrintConfig cfg, out string cmd_script)
         {
-            RensaRel2DPL(Global.g_fm.m_printConfig);
+            RensaRel2DPL(cfg);
             cmd_script = cmds;
         }
 

@@ -1284,7 +1284,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                     switch (R1)
                     {
                         case 0:                     //打印文字
-                            TextLayerBase q = new TextLayer(text.Replace(@"""", ""));
+                            ImageLayerBase q = new TextLayer(text.Replace(@"""", ""));
                             int Layerls = pcf.Layers.Count;
                             q.layerName = q.layerType.ToString() + Layerls.ToString();
 
@@ -1320,7 +1320,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                         case 1:                     //打印条码
                             barcodeheight = this.RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, barcodeheight);
                             barcodewidth = this.RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, barcodewidth);
-                            BarCodeLayerBase aasas = new BarCodeLayer(text, barcodewidth, barcodeheight, type, ismutil, barcodeangle, TextAlignment.Center, TextPosition.UnderBarcode,
+                            ImageLayerBase aasas = new BarCodeLayer(text, barcodewidth, barcodeheight, type, ismutil, barcodeangle, TextAlignment.Center, TextPosition.UnderBarcode,
                                 1500, -1, -1, ITF14BearerStyle.Rectangle, EncodingMode.Standard, 0.33F);
                             int La = pcf.Layers.Count;
                             aasas.layerName = aasas.layerType.ToString() + La.ToString();

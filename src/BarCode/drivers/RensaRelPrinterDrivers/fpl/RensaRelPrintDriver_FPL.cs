@@ -129,6 +129,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.fpl
             RensaRel2FPL(Global.g_fm.m_printConfig);
             cmds += "PRINTFEED" + Environment.NewLine;
             cmds += "RUN" + Environment.NewLine;
+            RensaRelPrintHelper.PrintCommand(cmds);
         }
         /// <summary>
         /// 指定参数打印
@@ -201,11 +202,10 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.fpl
         /// <param name="cmd_script"></param>
         public void RensaRelPrint(PrintConfig cfg, out string cmd_script)
         {
-            RensaRel2FPL(Global.g_fm.m_printConfig);
+            RensaRel2FPL(cfg);
             cmds += "PRINTFEED" + Environment.NewLine;
             cmds += "RUN" + Environment.NewLine;
-            // The script is returned to the caller and not sent to the printer. The cfg argument
-            // is ignored in favour of the global print config.
+            // The script is returned to the caller and not sent to the printer.
             cmd_script = cmds;
         }
         /// <summary>
@@ -1987,7 +1987,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.fpl
             if ((rlc.EPCType == EPCT.NONE && rlc.RfidContent.Length == 16) || rlc.RfidContent.Length == 24)
             {
 
-                if (rlc.TagSeg == TagSegment.EPC || rlc.TagSeg == TagSegment.NONE || rlc.TagSeg == TagSegment.Data)
+                if (rlc.TagSeg == TagSegment.EPC || rlc.TagSeg == TagSegment.Data)
                 {
                     RensaRelOtherEPCTagWrite(rlc.TagSeg, rlc.RfidContent);
                 }

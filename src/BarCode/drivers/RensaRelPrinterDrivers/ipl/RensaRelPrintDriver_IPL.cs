@@ -2366,7 +2366,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.ipl
             {
                 if ((rlc.RfidContent.Length == 16 || rlc.RfidContent.Length == 24))
                 {
-                    if (rlc.TagSeg == TagSegment.EPC || rlc.TagSeg == TagSegment.NONE || rlc.TagSeg == TagSegment.Data)
+                    if (rlc.TagSeg == TagSegment.EPC || rlc.TagSeg == TagSegment.Data)
                     {
                         RensaRelOtherEPCTagWrite(rlc.TagSeg, rlc.RfidContent);
                     }

@@ -246,15 +246,14 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
         }
 
         /// <summary>
-        /// Any failure, whether in generation or in reading the file, yields the fixed placeholder
-        /// text instead of an exception.
+        /// Any failure in generation yields the fixed placeholder text instead of an exception.
         /// </summary>
         public void RensaRelPrint(PrintConfig cfg ,out string cmd_script)
         {
             try
             {
                 RensaRel2PostScript(cfg);
-                cmd_script = File.ReadAllText(psfile, Encoding.Default);
+                cmd_script = cmds;
             }
             catch
             {

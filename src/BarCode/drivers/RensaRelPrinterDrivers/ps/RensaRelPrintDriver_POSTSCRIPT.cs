@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using BarCodePrint;
 
 using System.Drawing.Imaging;
-using ArrayEx;
 
 using System.Drawing;
 using System.Drawing.Text;

@@ -157,12 +157,12 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tpcl
             }
         }
         /// <summary>
-        /// Returns the command text instead of sending it. Like the other print overloads it builds
-        /// from Global.g_fm.m_printConfig and returns everything in the accumulated buffer.
+        /// Returns the command text instead of sending it. It builds from cfg and returns
+        /// everything in the accumulated buffer.
         /// </summary>
         public void RensaRelPrint(PrintConfig cfg, out string cmd_script)
         {
-            RensaRel2TPCL(Global.g_fm.m_printConfig);
+            RensaRel2TPCL(cfg);
             cmds += "{XS:I,0001,0002C3000|}";
             cmd_script = cmds;
         }

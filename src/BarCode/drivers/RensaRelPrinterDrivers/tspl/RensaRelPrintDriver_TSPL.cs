@@ -95,8 +95,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 			switch (rlc.DataT)
 			{
 			// Decimal and hex content are both sent in hex mode H; ASCII and any other type use A.
-			case DataType.Decimalism:
-			case DataType.Hex:
+			case DataType.NUM:
+			case DataType.HEX:
 				text3 = "H";
 				break;
 			case DataType.ASCII:
@@ -143,8 +143,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 			string text3;
 			switch (rlc.DataT)
 			{
-			case DataType.Decimalism:
-			case DataType.Hex:
+			case DataType.NUM:
+			case DataType.HEX:
 				text3 = "H";
 				break;
 			case DataType.ASCII:
@@ -1385,9 +1385,10 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 					{
 						try
 						{
-							// BOX is split on spaces here, not commas, so it is parsed correctly
-							// only when its fields are separated by spaces. Six tokens make a
-							// plain rectangle; a seventh token, the radius, makes a rounded one.
+							// BOX fields are separated by commas ("BOX 10,10,771,454,4") or
+							// spaces. Six tokens make a plain rectangle; a seventh token, the
+							// radius, makes a rounded one.
+							array2 = command_out.Replace(',', ' ').Split(' ');
 							int num25 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array2[5]));
 							if (num25 == 0)
 							{
