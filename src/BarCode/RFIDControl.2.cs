@@ -546,7 +546,7 @@ namespace BarCode
                             EAN13_gs1CompanyPrefix = EAN13_gs1CompanyPrefix.Substring(12, 1);
                             // The encoding indicator is fixed to variable-length 7-bit ASCII, so
                             // the serial is passed as text rather than as a number.
-                            BitArray ba = rensaRelBinaryEncoding.SGTINPlusToBinary(_IsGS1: true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text5, EncodingIndicator.VariableLength7bitASCII, text4, (SGTINFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.SGTINPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text5, EncodingIndicator.VariableLength7bitASCII, text4, (SGTINFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
@@ -560,7 +560,7 @@ namespace BarCode
                             EAN13_gs1CompanyPrefix = EAN13_gs1CompanyPrefix.Substring(12, 1);
                             // The date type and the date value "230115" are fixed literals, not
                             // read from the form.
-                            BitArray ba = rensaRelBinaryEncoding.DSGTINPlusToBinary(_IsGS1: true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text5, EncodingIndicator.VariableLength7bitASCII, text4, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text5, EncodingIndicator.VariableLength7bitASCII, text4, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
@@ -574,7 +574,7 @@ namespace BarCode
                             // With index 3, prefix "0614141" and reference "1234567890", the value
                             // is "306141411234567890".
                             string gs1CompanyPrefix2 = text5 + gs1CompanyPrefix + text3;
-                            BitArray ba = rensaRelBinaryEncoding.SSCCPlusToBinary(_IsGS1: true, gs1CompanyPrefix2, (SSCCFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.SSCCPlusToBinary(true, gs1CompanyPrefix2, (SSCCFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
@@ -587,7 +587,7 @@ namespace BarCode
                             string EAN13_gs1CompanyPrefix = BarCodeHelper.EAN13_CRC_TEST(gs1CompanyPrefix + text3);
                             // Unlike case 25, the full helper result is passed here without a
                             // Substring.
-                            BitArray ba = rensaRelBinaryEncoding.SGLNPlusToBinary(_IsGS1: true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text4, (SGLNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.SGLNPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text4, (SGLNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
@@ -600,7 +600,7 @@ namespace BarCode
                             // A literal "0" is passed in the check-digit position instead of a
                             // computed value.
                             string EAN13_gs1CompanyPrefix = "0";
-                            BitArray ba = rensaRelBinaryEncoding.GRAIPlusToBinary(_IsGS1: true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text4, (GRAIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.GRAIPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text4, (GRAIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
@@ -612,7 +612,7 @@ namespace BarCode
                         {
                             // The argument order differs from the neighbouring Plus encoders: the
                             // encoding indicator comes before the item reference.
-                            BitArray ba = rensaRelBinaryEncoding.GIAIPlusToBinary(_IsGS1: true, gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text3, text4, (GIAIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.GIAIPlusToBinary(true, gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text3, text4, (GIAIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
@@ -623,7 +623,7 @@ namespace BarCode
                     case 31:
                         {
                             string EAN13_gs1CompanyPrefix = "0";
-                            BitArray ba = rensaRelBinaryEncoding.GSRNPlusToBinary(_IsGS1: true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text4, (GSRNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.GSRNPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text4, (GSRNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
@@ -634,7 +634,7 @@ namespace BarCode
                     case 32:
                         {
                             string EAN13_gs1CompanyPrefix = "0";
-                            BitArray ba = rensaRelBinaryEncoding.GSRNPPlusToBinary(_IsGS1: true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text4, (GSRNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text4, (GSRNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
@@ -646,7 +646,7 @@ namespace BarCode
                         {
                             string EAN13_gs1CompanyPrefix = "0";
 
-                            BitArray ba = rensaRelBinaryEncoding.GDTIPlusToBinary(_IsGS1: true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text4, (GDTIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.GDTIPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text4, (GDTIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
@@ -666,7 +666,7 @@ namespace BarCode
                         break;
                     case 35:
                         {
-                            BitArray ba = rensaRelBinaryEncoding.CPIPlusToBinary(_IsGS1: true, gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text3, text4, (CPIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.CPIPlusToBinary(true, gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text3, text4, (CPIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
@@ -679,7 +679,7 @@ namespace BarCode
                             string EAN13_gs1CompanyPrefix = "0";
                             // The raw crownComboBox6 index is passed as an int. A -1 from no
                             // selection reaches the encoder unchanged.
-                            BitArray ba = rensaRelBinaryEncoding.SGCNPlusToBinary(_IsGS1: true, ((System.Windows.Forms.ListControl)crownComboBox6).SelectedIndex, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text4, (SGCNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.SGCNPlusToBinary(true, ((System.Windows.Forms.ListControl)crownComboBox6).SelectedIndex, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text4, (SGCNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
@@ -714,7 +714,7 @@ namespace BarCode
                             // The indicator digit is fixed at "0" for this encoding, while the URI
                             // passes put the crownComboBox7 index in front.
                             string indicatorDigit = "0";
-                            BitArray ba = rensaRelBinaryEncoding.ITIPPlusToBinary(_IsGS1: true, gs1CompanyPrefix, text3, indicatorDigit, "0", "15", "26", text4, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.ITIPPlusToBinary(true, gs1CompanyPrefix, text3, indicatorDigit, "0", "15", "26", text4, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);

@@ -4,6 +4,7 @@ using System.IO.Ports;
 using ReaLTaiizor.Forms;
 using BarCode.drivers;
 using BraraTra.melteRia;
+using RensaRelRFIDrivers = BarCode.drivers.RensaRelRFIDrivers;
 namespace BarCode
 {
     public partial class RfidControl : LostForm

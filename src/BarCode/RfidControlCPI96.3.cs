@@ -10,6 +10,8 @@ using System.IO.Ports;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
+using BraraTra.melteRia;
+using BraraTra.melteRia.comm;
 
 namespace BarCode
 {
@@ -272,7 +274,7 @@ namespace BarCode
                 barcode = BarCodeHelper.EAN13_CRC_TEST(barcode);
                 try
                 {
-                    ResponseEntity.queryResponseEntity response = ServiceApi.Request_Api.query(barcode, Account.info.AccessKeyId, Account.info.AccessSecret, Account.info.UserId);
+                    BraraTra.melteRia.ResponseEntity.queryResponseEntity response = BraraTra.melteRia.ServiceApi.Request_Api.query(barcode, Account.info.AccessKeyId, Account.info.AccessSecret, Account.info.UserId);
                     // A ProductCode of "-1" is the server's signal to slow down. No charge is made
                     // in that case.
                     if (response.ProductCode == "-1")
@@ -322,11 +324,11 @@ namespace BarCode
             if (BraraTra.melteRia.Account.consumequeue.Count > 0)
             {
                 // This instance is replaced right away by the dequeued record.
-                BraraTra.melteRia.RequsetEntity.consumeRequsetEntity consumeRequsetEntity = new RequsetEntity.consumeRequsetEntity();
+                BraraTra.melteRia.RequsetEntity.consumeRequsetEntity consumeRequsetEntity = new BraraTra.melteRia.RequsetEntity.consumeRequsetEntity();
                 consumeRequsetEntity = BraraTra.melteRia.Account.consumequeue.Dequeue();
                 try
                 {
-                    ResponseEntity.consumeResponseEntity response = ServiceApi.Request_Api.consume(consumeRequsetEntity);
+                    BraraTra.melteRia.ResponseEntity.consumeResponseEntity response = BraraTra.melteRia.ServiceApi.Request_Api.consume(consumeRequsetEntity);
                     if (response.consumeResult == "ok")
                     {
                         BraraTra.melteRia.Account.info.AccessTotalCount = response.AccessTotalCount;

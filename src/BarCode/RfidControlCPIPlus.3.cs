@@ -15,7 +15,6 @@ using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
 using ZXing;
-using ZXing.Common;
 using ZXing.QrCode;
 using ZXing.Rendering;
 

@@ -15,6 +15,7 @@ using Newtonsoft.Json.Linq;
 using ReaLTaiizor.Controls;
 using static System.Net.WebRequestMethods;
 using BarCodePrint;
+using RensaRelRFIDrivers = BarCode.drivers.RensaRelRFIDrivers;
 
 namespace BarCode
 {

@@ -5,6 +5,7 @@ using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using System.Windows.Forms;
 using BarCode.drivers.RensaRelRFIDrivers;
+using ReaLTaiizor.Forms;
 
 namespace BarCode
 {

@@ -595,7 +595,7 @@ namespace BarCode
                             // and the catch at the end reports bad input.
                             string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef);
                             text15 = text15.Substring(12, 1);
-                            BitArray bitArray14 = rfidHandle.SGTINPlusToBinary(isUri: true, cmpPrefix, itemRef, text15, filter, (EncodingIndicator)crownComboBox9.SelectedIndex, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray14 = rfidHandle.SGTINPlusToBinary(true, cmpPrefix, itemRef, text15, filter, (EncodingIndicator)crownComboBox9.SelectedIndex, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray14);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray14);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray14);
@@ -642,7 +642,7 @@ namespace BarCode
                             // Filter, prefix and item reference are joined into a single digit
                             // string. For example, filter index 3, prefix "0614141" and item
                             // "12345" give "3061414112345".
-                            BitArray bitArray11 = rfidHandle.SSCCPlusToBinary(isUri: true, filter + cmpPrefix + itemRef, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray11 = rfidHandle.SSCCPlusToBinary(true, filter + cmpPrefix + itemRef, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray11);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray11);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray11);
@@ -655,7 +655,7 @@ namespace BarCode
                             // Here the whole helper result, not just its last character, is passed
                             // in the check-digit position.
                             string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef);
-                            BitArray bitArray22 = rfidHandle.SGLNPlusToBinary(isUri: true, cmpPrefix, itemRef, text15, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray22 = rfidHandle.SGLNPlusToBinary(true, cmpPrefix, itemRef, text15, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray22);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray22);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray22);
@@ -668,7 +668,7 @@ namespace BarCode
                             // A literal "0" stands in the check-digit position. No checksum is
                             // computed for this scheme.
                             string text15 = "0";
-                            BitArray bitArray8 = rfidHandle.GRAIPlusToBinary(isUri: true, cmpPrefix, itemRef, text15, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray8 = rfidHandle.GRAIPlusToBinary(true, cmpPrefix, itemRef, text15, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray8);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray8);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray8);
@@ -680,7 +680,7 @@ namespace BarCode
                         {
                             // Prefix and item reference are passed on either side of the encoding
                             // indicator. This argument order differs from the other Plus encoders.
-                            BitArray bitArray2 = rfidHandle.GIAIPlusToBinary(isUri: true, cmpPrefix, EncodingIndicator.VariableLength7bitASCII, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray2 = rfidHandle.GIAIPlusToBinary(true, cmpPrefix, EncodingIndicator.VariableLength7bitASCII, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray2);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray2);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray2);
@@ -691,7 +691,7 @@ namespace BarCode
                     case 31:
                         {
                             string text15 = "0";
-                            BitArray bitArray = rfidHandle.GSRNPlusToBinary(isUri: true, cmpPrefix, itemRef, text15, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray = rfidHandle.GSRNPlusToBinary(true, cmpPrefix, itemRef, text15, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray);
@@ -702,7 +702,7 @@ namespace BarCode
                     case 32:
                         {
                             string text15 = "0";
-                            BitArray bitArray = rfidHandle.GSRNPPlusToBinary(isUri: true, cmpPrefix, itemRef, text15, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray = rfidHandle.GSRNPPlusToBinary(true, cmpPrefix, itemRef, text15, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray);
@@ -713,7 +713,7 @@ namespace BarCode
                     case 33:
                         {
                             string text15 = "0";
-                            BitArray bitArray = rfidHandle.GDTIPlusToBinary(isUri: true, cmpPrefix, itemRef, text15, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray = rfidHandle.GDTIPlusToBinary(true, cmpPrefix, itemRef, text15, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray);
@@ -733,7 +733,7 @@ namespace BarCode
                         }
                     case 35:
                         {
-                            BitArray bitArray27 = rfidHandle.CPIPlusToBinary(isUri: true, cmpPrefix, EncodingIndicator.VariableLength7bitASCII, itemRef, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray27 = rfidHandle.CPIPlusToBinary(true, cmpPrefix, EncodingIndicator.VariableLength7bitASCII, itemRef, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray27);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray27);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray27);
@@ -746,7 +746,7 @@ namespace BarCode
                             string text15 = "0";
                             // The crownComboBox6 index goes in as an integer rather than as the
                             // filter string.
-                            BitArray bitArray1 = rfidHandle.SGCNPlusToBinary(isUri: true, crownComboBox6.SelectedIndex, cmpPrefix, itemRef, text15, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray1 = rfidHandle.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, cmpPrefix, itemRef, text15, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray1);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray1);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray1);
@@ -781,7 +781,7 @@ namespace BarCode
                             string text15 = "0";
                             // The check-digit argument is the literal "0", and the same three
                             // fixed literals follow it.
-                            BitArray bitArray29 = rfidHandle.ITIPPlusToBinary(isUri: true, cmpPrefix, itemRef, text15, "0", "15", "26", serialNumber, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray29 = rfidHandle.ITIPPlusToBinary(true, cmpPrefix, itemRef, text15, "0", "15", "26", serialNumber, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray29);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray29);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray29);

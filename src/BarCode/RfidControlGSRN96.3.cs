@@ -7,16 +7,6 @@ using BarCode.drivers.RensaRelRFIDrivers;
 namespace BarCode {
     public partial class RfidControlGSRN96 : ReaLTaiizor.Forms.LostForm {
 
-        private ReaLTaiizor.Controls.CrownComboBox crownComboBox3;
-        private ReaLTaiizor.Controls.CrownComboBox crownComboBox1;
-        private ReaLTaiizor.Controls.CrownTextBox crownTextBox3;
-        private ReaLTaiizor.Controls.CrownComboBox crownComboBox2;
-        private ReaLTaiizor.Controls.CrownTextBox crownTextBox7;
-        private ReaLTaiizor.Controls.CrownTextBox crownTextBox5;
-        private ReaLTaiizor.Controls.CrownTextBox crownTextBox4;
-        private ReaLTaiizor.Controls.CrownComboBox crownComboBox6;
-        private ReaLTaiizor.Controls.CrownTextBox crownTextBox9;
-
         private void crownComboBox2_SelectedIndexChanged(System.Object sender, System.EventArgs e) {
             // Memory banks at index 3 and above are allowed only when chip index 11 is selected;
             // otherwise the bank falls back to index 0.

@@ -8,8 +8,6 @@ namespace BarCode
 {
     public partial class RfidControlGSRN96 : ReaLTaiizor.Forms.LostForm
     {
-        private byte Maskadr;
-        private byte MaskLen;
 
         /// <summary>
         /// 清理所有正在使用的资源。

@@ -18,7 +18,6 @@ using System.Web.Util;
 using System.Windows.Forms;
 using System.Xml.Schema;
 using ZXing;
-using ZXing.Common;
 using ZXing.QrCode;
 using Timer = System.Threading.Timer;
 using System.Security.Cryptography;

@@ -19,6 +19,9 @@ using BarCode.drivers.RensaRelRFIDrivers;
 using System.Windows.Forms.VisualStyles;
 using Org.BouncyCastle.Asn1.Ocsp;
 using ReaLTaiizor.Controls;
+using RensaRelRFIDrivers = BarCode.drivers.RensaRelRFIDrivers;
+using RensaRelGS1DigitalLinkHeader = BarCode.drivers.RensaRelGS1DigitalLinkHeader;
+using RensaRelG1DigitalLinkDrivers = BarCode.drivers.RensaRelG1DigitalLinkDrivers;
 namespace BarCode
 {
     public partial class  RfidControlGSRNPPlus : ReaLTaiizor.Forms.LostForm

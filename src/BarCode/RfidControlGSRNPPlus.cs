@@ -8,6 +8,7 @@ using System.Web.Security;
 using System.Web;
 using ReaLTaiizor.Forms;
 using static BarCodePrint.RfidLayer;
+using RensaRelRFIDrivers = BarCode.drivers.RensaRelRFIDrivers;
 
 namespace BarCode
 {

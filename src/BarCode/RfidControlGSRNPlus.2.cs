@@ -397,7 +397,7 @@ namespace BarCode
 						{
 							string text8 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text3 + text4);
 							text8 = text8.Substring(12, 1);
-							BitArray bits28 = rensaRelBinaryEncoding.SGTINPlusToBinary(isCouponSerialNumber: true, text3, text4, text8, text6, EncodingIndicator.VariableLength7bitASCII, text5, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits28 = rensaRelBinaryEncoding.SGTINPlusToBinary(true, text3, text4, text8, text6, EncodingIndicator.VariableLength7bitASCII, text5, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits28);
 							RensaRelCommon.BitArray2Bytes(bits28);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits28);
@@ -411,7 +411,7 @@ namespace BarCode
 							text8 = text8.Substring(12, 1);
 							// The date is a fixed YYMMDD literal passed as an expiration date. It
 							// does not come from any form field.
-							BitArray bits27 = rensaRelBinaryEncoding.DSGTINPlusToBinary(isCouponSerialNumber: true, text3, text4, text8, text6, EncodingIndicator.VariableLength7bitASCII, text5, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits27 = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, text3, text4, text8, text6, EncodingIndicator.VariableLength7bitASCII, text5, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits27);
 							RensaRelCommon.BitArray2Bytes(bits27);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits27);
@@ -438,7 +438,7 @@ namespace BarCode
 							// The full helper output is passed here, while cases 25 and 26 pass
 							// only its last character.
 							string modelString2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text3 + text4);
-							BitArray bits20 = rensaRelBinaryEncoding.SGLNPlusToBinary(isCouponSerialNumber: true, text3, text4, modelString2, EncodingIndicator.VariableLength7bitASCII, text5, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits20 = rensaRelBinaryEncoding.SGLNPlusToBinary(true, text3, text4, modelString2, EncodingIndicator.VariableLength7bitASCII, text5, (SGLNFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits20);
 							RensaRelCommon.BitArray2Bytes(bits20);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits20);
@@ -451,7 +451,7 @@ namespace BarCode
 							// A constant "0" is passed where cases 25, 26 and 28 pass a computed
 							// value.
 							string modelString2 = "0";
-							BitArray bits22 = rensaRelBinaryEncoding.GRAIPlusToBinary(isCouponSerialNumber: true, text3, text4, modelString2, EncodingIndicator.VariableLength7bitASCII, text5, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits22 = rensaRelBinaryEncoding.GRAIPlusToBinary(true, text3, text4, modelString2, EncodingIndicator.VariableLength7bitASCII, text5, (GRAIFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits22);
 							RensaRelCommon.BitArray2Bytes(bits22);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits22);
@@ -461,7 +461,7 @@ namespace BarCode
 						}
 					case 30:
 						{
-							BitArray bits21 = rensaRelBinaryEncoding.GIAIPlusToBinary(isCouponSerialNumber: true, text3, EncodingIndicator.VariableLength7bitASCII, text4, text5, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits21 = rensaRelBinaryEncoding.GIAIPlusToBinary(true, text3, EncodingIndicator.VariableLength7bitASCII, text4, text5, (GIAIFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits21);
 							RensaRelCommon.BitArray2Bytes(bits21);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits21);
@@ -472,7 +472,7 @@ namespace BarCode
 					case 33:
 						{
 							string modelString2 = "0";
-							BitArray bits29 = rensaRelBinaryEncoding.GDTIPlusToBinary(isCouponSerialNumber: true, text3, text4, modelString2, EncodingIndicator.VariableLength7bitASCII, text5, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits29 = rensaRelBinaryEncoding.GDTIPlusToBinary(true, text3, text4, modelString2, EncodingIndicator.VariableLength7bitASCII, text5, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits29);
 							RensaRelCommon.BitArray2Bytes(bits29);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits29);
@@ -492,7 +492,7 @@ namespace BarCode
 						}
 					case 35:
 						{
-							BitArray bits3 = rensaRelBinaryEncoding.CPIPlusToBinary(isCouponSerialNumber: true, text3, EncodingIndicator.VariableLength7bitASCII, text4, text5, (CPIFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits3 = rensaRelBinaryEncoding.CPIPlusToBinary(true, text3, EncodingIndicator.VariableLength7bitASCII, text4, text5, (CPIFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits3);
 							RensaRelCommon.BitArray2Bytes(bits3);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits3);
@@ -503,7 +503,7 @@ namespace BarCode
 					case 32:
 						{
 							string modelString = "0";
-							BitArray bits33 = rensaRelBinaryEncoding.GSRNPPlusToBinary(isCouponSerialNumber: true, text3, text4, modelString, text5, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits33 = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, text3, text4, modelString, text5, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits33);
 							RensaRelCommon.BitArray2Bytes(bits33);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits33);
@@ -548,7 +548,7 @@ namespace BarCode
 					case 36:
 						{
 							string modelString = "0";
-							BitArray bits32 = rensaRelBinaryEncoding.SGCNPlusToBinary(isCouponSerialNumber: true, crownComboBox6.SelectedIndex, text3, text4, modelString, text5, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits32 = rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, text3, text4, modelString, text5, (SGCNFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits32);
 							RensaRelCommon.BitArray2Bytes(bits32);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits32);
@@ -581,7 +581,7 @@ namespace BarCode
 					case 39:
 						{
 							string modelString = "0";
-							BitArray bits36 = rensaRelBinaryEncoding.ITIPPlusToBinary(isCouponSerialNumber: true, text3, text4, modelString, "0", "15", "26", text5, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits36 = rensaRelBinaryEncoding.ITIPPlusToBinary(true, text3, text4, modelString, "0", "15", "26", text5, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits36);
 							RensaRelCommon.BitArray2Bytes(bits36);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits36);

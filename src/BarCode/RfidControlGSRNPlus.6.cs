@@ -14,7 +14,6 @@ namespace BarCode
 {
     public partial class RfidControlGSRNPlus : ReaLTaiizor.Forms.LostForm
     {
-        private ReaLTaiizor.Controls.CrownTextBox crownTextBox6;
 
         private void crownTextBox9_TextChanged(object sender, EventArgs e)
         {

@@ -15,6 +15,7 @@ namespace BarCode
     using BarCode.melteRia;
     using BarCode.drivers.RensaRelG1DigitalLinkDrivers;
     using BarCode.drivers.RensaRelRFIDrivers;
+    using RensaRelGS1DigitalLinkHeader = BarCode.drivers.RensaRelGS1DigitalLinkHeader;
     using static BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding;
     using static BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding;
 

@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using BarCode.drivers;
 using BarCode.drivers.RensaRelRFIDrivers;
 using ReaLTaiizor.Forms;
+using RensaRelG1DigitalLinkDrivers = BarCode.drivers.RensaRelG1DigitalLinkDrivers;
+using RensaRelRFIDrivers = BarCode.drivers.RensaRelRFIDrivers;
 
 namespace BarCode
 {
@@ -540,7 +542,7 @@ namespace BarCode
 					{
 						text9 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text5 + text6);
 						text9 = text9.Substring(12, 1);
-						BitArray val18 = rensaRelG1DigitalLinkComm.SGTINPlusToBinary(isInt64: true, text5, text6, text9, text8, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val18 = rensaRelG1DigitalLinkComm.SGTINPlusToBinary(true, text5, text6, text9, text8, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val18);
 						RensaRelCommon.BitArray2Bytes(val18);
 						text4 = RensaRelCommon.BitArray2HexString(val18);
@@ -552,7 +554,7 @@ namespace BarCode
 					{
 						text9 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text5 + text6);
 						text9 = text9.Substring(12, 1);
-						BitArray val17 = rensaRelG1DigitalLinkComm.DSGTINPlusToBinary(isInt64: true, text5, text6, text9, text8, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, RensaRelRFIDrivers.DateTypeIndicator.ExpirationDate, "230115", (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val17 = rensaRelG1DigitalLinkComm.DSGTINPlusToBinary(true, text5, text6, text9, text8, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, RensaRelRFIDrivers.DateTypeIndicator.ExpirationDate, "230115", (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val17);
 						RensaRelCommon.BitArray2Bytes(val17);
 						text4 = RensaRelCommon.BitArray2HexString(val17);
@@ -562,7 +564,7 @@ namespace BarCode
 					}
 					case 27:
 					{
-						BitArray val16 = rensaRelG1DigitalLinkComm.SSCCPlusToBinary(isInt64: true, text8 + text5 + text6, (RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val16 = rensaRelG1DigitalLinkComm.SSCCPlusToBinary(true, text8 + text5 + text6, (RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val16);
 						RensaRelCommon.BitArray2Bytes(val16);
 						text4 = RensaRelCommon.BitArray2HexString(val16);
@@ -573,7 +575,7 @@ namespace BarCode
 					case 28:
 					{
 						text9 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text5 + text6);
-						BitArray val15 = rensaRelG1DigitalLinkComm.SGLNPlusToBinary(isInt64: true, text5, text6, text9, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val15 = rensaRelG1DigitalLinkComm.SGLNPlusToBinary(true, text5, text6, text9, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val15);
 						RensaRelCommon.BitArray2Bytes(val15);
 						text4 = RensaRelCommon.BitArray2HexString(val15);
@@ -584,7 +586,7 @@ namespace BarCode
 					case 29:
 					{
 						text9 = "0";
-						BitArray val14 = rensaRelG1DigitalLinkComm.GRAIPlusToBinary(isInt64: true, text5, text6, text9, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val14 = rensaRelG1DigitalLinkComm.GRAIPlusToBinary(true, text5, text6, text9, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val14);
 						RensaRelCommon.BitArray2Bytes(val14);
 						text4 = RensaRelCommon.BitArray2HexString(val14);
@@ -594,7 +596,7 @@ namespace BarCode
 					}
 					case 30:
 					{
-						BitArray val13 = rensaRelG1DigitalLinkComm.GIAIPlusToBinary(isInt64: true, text5, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text6, text7, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val13 = rensaRelG1DigitalLinkComm.GIAIPlusToBinary(true, text5, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text6, text7, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val13);
 						RensaRelCommon.BitArray2Bytes(val13);
 						text4 = RensaRelCommon.BitArray2HexString(val13);
@@ -605,7 +607,7 @@ namespace BarCode
 					case 31:
 					{
 						text9 = "0";
-						BitArray val12 = rensaRelG1DigitalLinkComm.GSRNPlusToBinary(isInt64: true, text5, text6, text9, text7, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val12 = rensaRelG1DigitalLinkComm.GSRNPlusToBinary(true, text5, text6, text9, text7, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val12);
 						RensaRelCommon.BitArray2Bytes(val12);
 						text4 = RensaRelCommon.BitArray2HexString(val12);
@@ -616,7 +618,7 @@ namespace BarCode
 					case 32:
 					{
 						text9 = "0";
-						BitArray val11 = rensaRelG1DigitalLinkComm.GSRNPPlusToBinary(isInt64: true, text5, text6, text9, text7, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val11 = rensaRelG1DigitalLinkComm.GSRNPPlusToBinary(true, text5, text6, text9, text7, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val11);
 						RensaRelCommon.BitArray2Bytes(val11);
 						text4 = RensaRelCommon.BitArray2HexString(val11);
@@ -627,7 +629,7 @@ namespace BarCode
 					case 33:
 					{
 						text9 = "0";
-						BitArray val10 = rensaRelG1DigitalLinkComm.GDTIPlusToBinary(isInt64: true, text5, text6, text9, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val10 = rensaRelG1DigitalLinkComm.GDTIPlusToBinary(true, text5, text6, text9, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val10);
 						RensaRelCommon.BitArray2Bytes(val10);
 						text4 = RensaRelCommon.BitArray2HexString(val10);
@@ -647,7 +649,7 @@ namespace BarCode
 					}
 					case 35:
 					{
-						BitArray val8 = rensaRelG1DigitalLinkComm.CPIPlusToBinary(isInt64: true, text5, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text6, text7, (RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val8 = rensaRelG1DigitalLinkComm.CPIPlusToBinary(true, text5, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text6, text7, (RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val8);
 						RensaRelCommon.BitArray2Bytes(val8);
 						text4 = RensaRelCommon.BitArray2HexString(val8);
@@ -658,7 +660,7 @@ namespace BarCode
 					case 36:
 					{
 						text9 = "0";
-						BitArray val7 = rensaRelG1DigitalLinkComm.SGCNPlusToBinary(isInt64: true, crownComboBox6.SelectedIndex, text5, text6, text9, text7, (RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val7 = rensaRelG1DigitalLinkComm.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, text5, text6, text9, text7, (RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val7);
 						RensaRelCommon.BitArray2Bytes(val7);
 						text4 = RensaRelCommon.BitArray2HexString(val7);
@@ -701,7 +703,7 @@ namespace BarCode
 						text8 = num.ToString();
 						string arg2 = crownTextBox11.Text.Substring(0, 2);
 						string arg = crownTextBox12.Text.Substring(0, 2);
-						BitArray val4 = rensaRelG1DigitalLinkComm.ITIPPlusToBinary(isInt64: true, text5, text6, text9, text8, arg2, arg, text7, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, (RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val4 = rensaRelG1DigitalLinkComm.ITIPPlusToBinary(true, text5, text6, text9, text8, arg2, arg, text7, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, (RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val4);
 						RensaRelCommon.BitArray2Bytes(val4);
 						text4 = RensaRelCommon.BitArray2HexString(val4);

@@ -252,7 +252,7 @@ namespace BarCode
 				barcode = BarCodeHelper.EAN13_CRC_TEST(barcode);
 				try
 				{
-					ResponseEntity.queryResponseEntity queryResponseEntity = Request_Api.query(barcode, Account.info.AccessKeyId, Account.info.AccessSecret, Account.info.UserId);
+					BraraTra.melteRia.ResponseEntity.queryResponseEntity queryResponseEntity = Request_Api.query(barcode, Account.info.AccessKeyId, Account.info.AccessSecret, Account.info.UserId);
 					// A ProductCode of "-1" is the rate-limit reply. The method returns before
 					// consume is called, so no credit is taken.
 					if (queryResponseEntity.ProductCode == "-1")
@@ -293,10 +293,10 @@ namespace BarCode
 			{
 				// The record is dequeued before sending so that a failed send can be re-enqueued
 				// at the back. This changes its order relative to other pending records.
-				RequsetEntity.consumeRequsetEntity val = Account.consumequeue.Dequeue();
+				BraraTra.melteRia.RequsetEntity.consumeRequsetEntity val = Account.consumequeue.Dequeue();
 				try
 				{
-					ResponseEntity.consumeResponseEntity consumeResponseEntity = Request_Api.consume(val);
+					BraraTra.melteRia.ResponseEntity.consumeResponseEntity consumeResponseEntity = Request_Api.consume(val);
 					// Only an "ok" result refreshes the local account counters and validity
 					// period. Any other result leaves them as they were, and the record is not
 					// queued again.

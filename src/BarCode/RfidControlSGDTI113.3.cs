@@ -276,7 +276,7 @@ namespace BarCode
 
             try
             {
-                ResponseEntity.queryResponseEntity queryResponse = ServiceApi.Request_Api.query(barcode, Account.info.AccessKeyId, Account.info.AccessSecret, Account.info.UserId);
+                BraraTra.melteRia.ResponseEntity.queryResponseEntity queryResponse = BraraTra.melteRia.ServiceApi.Request_Api.query(barcode, Account.info.AccessKeyId, Account.info.AccessSecret, Account.info.UserId);
 
                 // A ProductCode of "-1" is the service's rate-limit reply. It returns before
                 // Account.consume, so the user is not charged for it.
@@ -317,10 +317,10 @@ namespace BarCode
             //处理缓存的扣费任务
             if (Account.consumequeue.Count > 0)
             {
-                RequsetEntity.consumeRequsetEntity consume_temp = Account.consumequeue.Dequeue();
+                BraraTra.melteRia.RequsetEntity.consumeRequsetEntity consume_temp = Account.consumequeue.Dequeue();
                 try
                 {
-                    ResponseEntity.consumeResponseEntity consume_ = ServiceApi.Request_Api.consume(consume_temp);
+                    BraraTra.melteRia.ResponseEntity.consumeResponseEntity consume_ = BraraTra.melteRia.ServiceApi.Request_Api.consume(consume_temp);
                     if (consume_.consumeResult == "ok")
                     {
                         Account.info.AccessTotalCount = consume_.AccessTotalCount;

@@ -340,7 +340,7 @@ namespace BarCode
                 barcode = BarCodeHelper.EAN13_CRC_TEST(barcode);
                 try
                 {
-                    ResponseEntity.queryResponseEntity result = ServiceApi.Request_Api.query(barcode, Account.info.AccessKeyId, Account.info.AccessSecret, Account.info.UserId);
+                    BraraTra.melteRia.ResponseEntity.queryResponseEntity result = BraraTra.melteRia.ServiceApi.Request_Api.query(barcode, Account.info.AccessKeyId, Account.info.AccessSecret, Account.info.UserId);
                     // A ProductCode of "-1" means the query was rate-limited. It returns before
                     // consume, so no token is charged.
                     if (result.ProductCode == "-1")
@@ -390,7 +390,7 @@ namespace BarCode
                 var compel = Account.consumequeue.Dequeue();
                 try
                 {
-                    var do_task = ServiceApi.Request_Api.consume(compel);
+                    var do_task = BraraTra.melteRia.ServiceApi.Request_Api.consume(compel);
                     if (do_task.consumeResult == "ok")
                     {
                         Account.info.AccessTotalCount = do_task.AccessTotalCount;

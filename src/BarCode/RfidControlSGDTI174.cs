@@ -111,7 +111,7 @@ namespace BarCode
         {
             this.InitializeComponent();
             this.gbcl = bcl;
-            this.attr1 = this.gbcl.attr;
+            this.attr1 = (RfidAttr)this.gbcl.attr;
         }
 
         private void RfidControl_Load(object sender, EventArgs e)

@@ -495,19 +495,6 @@ namespace BarCode
                                 crownTextBox10.Text = binaryStr;
                                 break;
                             }
-                        case 12:
-                        case 13:
-                            {
-                                // For USDoD, the reference is passed to the encoder although
-                                // neither URI contains it.
-                                BitArray hexArray8 = rensaRelBinaryEncoding.USDoDTo96Binary(companyPrefix, reference, serial, (drivers.RensaRelRFIDrivers.USDoDFilterValue)crownComboBox7.SelectedIndex);
-                                binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(hexArray8);
-                                drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(hexArray8);
-                                hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(hexArray8);
-                                crownTextBox9.Text = hexStr;
-                                crownTextBox10.Text = binaryStr;
-                                break;
-                            }
                         case 14:
                             {
                                 // SGTIN-198 takes the same arguments as SGTIN-96. Only the encoder

@@ -69,9 +69,9 @@ namespace BarCode
                     // input bytes. The hex and binary shown are what the encoder produces for
                     // those fields and filter.
                     BitArray gDTI = be.GDTI174ToBinary(companyPrefix, itemRef, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    bString = gDTI.BitArray2BinaryString();
-                    gDTI.BitArray2Bytes();
-                    hex = gDTI.BitArray2HexString();
+                    bString = RensaRelCommon.BitArray2BinaryString(gDTI);
+                    RensaRelCommon.BitArray2Bytes(gDTI);
+                    hex = RensaRelCommon.BitArray2HexString(gDTI);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemRef;
                     crownTextBox7.Text = serial;
@@ -90,9 +90,9 @@ namespace BarCode
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     BitArray gDTI113 = be.GDTI113ToBinary(companyPrefix, itemRef, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    bString = gDTI113.BitArray2BinaryString();
-                    gDTI113.BitArray2Bytes();
-                    hex = gDTI113.BitArray2HexString();
+                    bString = RensaRelCommon.BitArray2BinaryString(gDTI113);
+                    RensaRelCommon.BitArray2Bytes(gDTI113);
+                    hex = RensaRelCommon.BitArray2HexString(gDTI113);
 
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemRef;
@@ -110,9 +110,9 @@ namespace BarCode
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     BitArray gDTI96 = be.GDTI96ToBinary(companyPrefix, itemRef, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    bString = gDTI96.BitArray2BinaryString();
-                    gDTI96.BitArray2Bytes();
-                    hex = gDTI96.BitArray2HexString();
+                    bString = RensaRelCommon.BitArray2BinaryString(gDTI96);
+                    RensaRelCommon.BitArray2Bytes(gDTI96);
+                    hex = RensaRelCommon.BitArray2HexString(gDTI96);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemRef;
                     crownTextBox7.Text = serial;
@@ -127,9 +127,9 @@ namespace BarCode
                     companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     BitArray gSRN = be.GSRNPToBinary(companyPrefix, itemRef, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                    bString = gSRN.BitArray2BinaryString();
-                    gSRN.BitArray2Bytes();
-                    hex = gSRN.BitArray2HexString();
+                    bString = RensaRelCommon.BitArray2BinaryString(gSRN);
+                    RensaRelCommon.BitArray2Bytes(gSRN);
+                    hex = RensaRelCommon.BitArray2HexString(gSRN);
 
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemRef;
@@ -145,9 +145,9 @@ namespace BarCode
                     companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     BitArray gSRNP = be.GSRNPToBinary(companyPrefix, itemRef, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                    bString = gSRNP.BitArray2BinaryString();
-                    gSRNP.BitArray2Bytes();
-                    hex = gSRNP.BitArray2HexString();
+                    bString = RensaRelCommon.BitArray2BinaryString(gSRNP);
+                    RensaRelCommon.BitArray2Bytes(gSRNP);
+                    hex = RensaRelCommon.BitArray2HexString(gSRNP);
 
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemRef;
@@ -178,9 +178,9 @@ namespace BarCode
                     // here must not still carry it.
                     BitArray tmpB = be.SGTIN96ToBinary(companyPrefix, itemRef, indicatorDigit, serial,
                             (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                    bString = tmpB.BitArray2BinaryString();
-                    tmpB.BitArray2Bytes();
-                    hex = tmpB.BitArray2HexString();
+                    bString = RensaRelCommon.BitArray2BinaryString(tmpB);
+                    RensaRelCommon.BitArray2Bytes(tmpB);
+                    hex = RensaRelCommon.BitArray2HexString(tmpB);
 
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemRef;
@@ -209,9 +209,9 @@ namespace BarCode
                         itemRef = "";
                     BitArray tmpA = be.SSCC96ToBinary(companyPrefix, itemRef, indicatorDigit, serial,
                             (SSCCFilterValue)crownComboBox7.SelectedIndex);
-                    bString = tmpA.BitArray2BinaryString();
-                    tmpA.BitArray2Bytes();
-                    hex = tmpA.BitArray2HexString();
+                    bString = RensaRelCommon.BitArray2BinaryString(tmpA);
+                    RensaRelCommon.BitArray2Bytes(tmpA);
+                    hex = RensaRelCommon.BitArray2HexString(tmpA);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemRef;
                     crownTextBox7.Text = serial;
@@ -227,9 +227,9 @@ namespace BarCode
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     BitArray SGLN195 = be.SGLN195ToBinary(companyPrefix, itemRef, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                    bString = SGLN195.BitArray2BinaryString();
-                    SGLN195.BitArray2Bytes();
-                    hex = SGLN195.BitArray2HexString();
+                    bString = RensaRelCommon.BitArray2BinaryString(SGLN195);
+                    RensaRelCommon.BitArray2Bytes(SGLN195);
+                    hex = RensaRelCommon.BitArray2HexString(SGLN195);
 
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemRef;
@@ -246,9 +246,9 @@ namespace BarCode
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     BitArray SGLN96 = be.SGLN96ToBinary(companyPrefix, itemRef, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                    bString = SGLN96.BitArray2BinaryString();
-                    SGLN96.BitArray2Bytes();
-                    hex = SGLN96.BitArray2HexString();
+                    bString = RensaRelCommon.BitArray2BinaryString(SGLN96);
+                    RensaRelCommon.BitArray2Bytes(SGLN96);
+                    hex = RensaRelCommon.BitArray2HexString(SGLN96);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemRef;
                     crownTextBox7.Text = serial;
@@ -265,9 +265,9 @@ namespace BarCode
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
 
                     BitArray GRAI96 = be.GRAI96ToBinary(companyPrefix, itemRef, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                    bString = GRAI96.BitArray2BinaryString();
-                    GRAI96.BitArray2Bytes();
-                    hex = GRAI96.BitArray2HexString();
+                    bString = RensaRelCommon.BitArray2BinaryString(GRAI96);
+                    RensaRelCommon.BitArray2Bytes(GRAI96);
+                    hex = RensaRelCommon.BitArray2HexString(GRAI96);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemRef;
                     crownTextBox7.Text = serial;
@@ -284,9 +284,9 @@ namespace BarCode
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
 
                     BitArray GRAI170 = be.GRAI170ToBinary(companyPrefix, itemRef, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                    bString = GRAI170.BitArray2BinaryString();
-                    GRAI170.BitArray2Bytes();
-                    hex = GRAI170.BitArray2HexString();
+                    bString = RensaRelCommon.BitArray2BinaryString(GRAI170);
+                    RensaRelCommon.BitArray2Bytes(GRAI170);
+                    hex = RensaRelCommon.BitArray2HexString(GRAI170);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemRef;
                     crownTextBox7.Text = serial;
@@ -303,9 +303,9 @@ namespace BarCode
 
                     BitArray tmpC = be.GIAI202ToBinary(companyPrefix, itemRef, serial,
                             (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                    bString = tmpC.BitArray2BinaryString();
-                    tmpC.BitArray2Bytes();
-                    hex = tmpC.BitArray2HexString();
+                    bString = RensaRelCommon.BitArray2BinaryString(tmpC);
+                    RensaRelCommon.BitArray2Bytes(tmpC);
+                    hex = RensaRelCommon.BitArray2HexString(tmpC);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemRef;
                     crownTextBox7.Text = serial;
@@ -321,9 +321,9 @@ namespace BarCode
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
 
                     BitArray GIAI96 = be.GIAI96ToBinary(companyPrefix, itemRef, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                    bString = GIAI96.BitArray2BinaryString();
-                    GIAI96.BitArray2Bytes();
-                    hex = GIAI96.BitArray2HexString();
+                    bString = RensaRelCommon.BitArray2BinaryString(GIAI96);
+                    RensaRelCommon.BitArray2Bytes(GIAI96);
+                    hex = RensaRelCommon.BitArray2HexString(GIAI96);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemRef;
                     crownTextBox7.Text = serial;
@@ -342,9 +342,9 @@ namespace BarCode
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
 
                     BitArray tmpC1 = be.GID96ToBinary(companyPrefix, itemRef, serial);
-                    bString = tmpC1.BitArray2BinaryString();
-                    tmpC1.BitArray2Bytes();
-                    hex = tmpC1.BitArray2HexString();
+                    bString = RensaRelCommon.BitArray2BinaryString(tmpC1);
+                    RensaRelCommon.BitArray2Bytes(tmpC1);
+                    hex = RensaRelCommon.BitArray2HexString(tmpC1);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemRef;
                     crownTextBox7.Text = serial;
@@ -370,9 +370,9 @@ namespace BarCode
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     BitArray tmpC2 = be.SGTIN198ToBinary(companyPrefix, itemRef, indicatorDigit, serial,
                             (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                    bString = tmpC2.BitArray2BinaryString();
-                    tmpC2.BitArray2Bytes();
-                    hex = tmpC2.BitArray2HexString();
+                    bString = RensaRelCommon.BitArray2BinaryString(tmpC2);
+                    RensaRelCommon.BitArray2Bytes(tmpC2);
+                    hex = RensaRelCommon.BitArray2HexString(tmpC2);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemRef;
                     crownTextBox7.Text = serial;
@@ -398,9 +398,9 @@ namespace BarCode
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     BitArray tmpC3 = be.CPI_varToBinary(companyPrefix, itemRef, serial,
                             (CPIFilterValue)crownComboBox7.SelectedIndex);
-                    bString = tmpC3.BitArray2BinaryString();
-                    tmpC3.BitArray2Bytes();
-                    hex = tmpC3.BitArray2HexString();
+                    bString = RensaRelCommon.BitArray2BinaryString(tmpC3);
+                    RensaRelCommon.BitArray2Bytes(tmpC3);
+                    hex = RensaRelCommon.BitArray2HexString(tmpC3);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemRef;
                     crownTextBox7.Text = serial;
@@ -423,9 +423,9 @@ namespace BarCode
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     BitArray tmpC4 = be.CPI96ToBinary(companyPrefix, itemRef, indicatorDigit, serial,
                             (CPIFilterValue)crownComboBox7.SelectedIndex);
-                    bString = tmpC4.BitArray2BinaryString();
-                    tmpC4.BitArray2Bytes();
-                    hex = tmpC4.BitArray2HexString();
+                    bString = RensaRelCommon.BitArray2BinaryString(tmpC4);
+                    RensaRelCommon.BitArray2Bytes(tmpC4);
+                    hex = RensaRelCommon.BitArray2HexString(tmpC4);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemRef;
                     crownTextBox7.Text = serial;
@@ -441,9 +441,9 @@ namespace BarCode
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     BitArray SGCN96 = be.SGCN96ToBinary(companyPrefix, itemRef, serial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
-                    bString = SGCN96.BitArray2BinaryString();
-                    SGCN96.BitArray2Bytes();
-                    hex = SGCN96.BitArray2HexString();
+                    bString = RensaRelCommon.BitArray2BinaryString(SGCN96);
+                    RensaRelCommon.BitArray2Bytes(SGCN96);
+                    hex = RensaRelCommon.BitArray2HexString(SGCN96);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemRef;
                     crownTextBox7.Text = serial;
@@ -464,9 +464,9 @@ namespace BarCode
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     BitArray aDI_Var = be.ADI_varToBinary(companyPrefix, itemRef, serial, (ADIFilterValue)crownComboBox7.SelectedIndex);
-                    bString = aDI_Var.BitArray2BinaryString();
-                    aDI_Var.BitArray2Bytes();
-                    hex = aDI_Var.BitArray2HexString();
+                    bString = RensaRelCommon.BitArray2BinaryString(aDI_Var);
+                    RensaRelCommon.BitArray2Bytes(aDI_Var);
+                    hex = RensaRelCommon.BitArray2HexString(aDI_Var);
 
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemRef;
@@ -489,9 +489,9 @@ namespace BarCode
                     // from the tag. The URIs below likewise append the constant "1025" after the
                     // item reference.
                     BitArray ITIP110 = be.ITIP110ToBinary(companyPrefix, itemRef, "0", "10", "25", serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                    bString = ITIP110.BitArray2BinaryString();
-                    ITIP110.BitArray2Bytes();
-                    hex = ITIP110.BitArray2HexString();
+                    bString = RensaRelCommon.BitArray2BinaryString(ITIP110);
+                    RensaRelCommon.BitArray2Bytes(ITIP110);
+                    hex = RensaRelCommon.BitArray2HexString(ITIP110);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemRef;
                     crownTextBox7.Text = serial;
@@ -507,9 +507,9 @@ namespace BarCode
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[4];
                     BitArray ITIP212 = be.ITIP212ToBinary(companyPrefix, itemRef, "0", "10", "25", serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                    bString = ITIP212.BitArray2BinaryString();
-                    ITIP212.BitArray2Bytes();
-                    hex = ITIP212.BitArray2HexString();
+                    bString = RensaRelCommon.BitArray2BinaryString(ITIP212);
+                    RensaRelCommon.BitArray2Bytes(ITIP212);
+                    hex = RensaRelCommon.BitArray2HexString(ITIP212);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemRef;
                     crownTextBox7.Text = serial;

@@ -86,23 +86,23 @@ namespace BarCode
 
                     // The leading "0" after /01/ pads the check-digit result on the left. Example:
                     // a 13-character result becomes a 14-digit element string.
-                    case 25: string EAN13_1 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); EPC编码 = "https://id.gs1.org/01/0" + EAN13_1 + "/21/" + crownTextBox7.Text; break;
-                    case 26: string EAN13_2 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); EPC编码 = "https://id.gs1.org/01/0" + EAN13_2 + "/21/" + crownTextBox7.Text; break;
+                    case 25: string EAN13_1 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); EPC编码 = "https://id.gs1.org/01/0" + EAN13_1 + "/21/" + crownTextBox7.Text; break;
+                    case 26: string EAN13_2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); EPC编码 = "https://id.gs1.org/01/0" + EAN13_2 + "/21/" + crownTextBox7.Text; break;
                     // No check digit is computed for this link. The "0" and the two boxes are
                     // joined exactly as typed.
                     case 27: EPC编码 = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text; break;
-                    case 28: string EAN13_3 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); EPC编码 = "https://id.gs1.org/414/" + EAN13_3 + "/254/" + crownTextBox7.Text; break;
+                    case 28: string EAN13_3 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); EPC编码 = "https://id.gs1.org/414/" + EAN13_3 + "/254/" + crownTextBox7.Text; break;
                     // The serial is appended straight after the check-digit result with no
                     // separator, so the split between the two parts is not recoverable from the
                     // link alone.
-                    case 29: string EAN13_4 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); EPC编码 = "https://id.gs1.org/8003/0" + EAN13_4 + crownTextBox7.Text; break;
+                    case 29: string EAN13_4 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); EPC编码 = "https://id.gs1.org/8003/0" + EAN13_4 + crownTextBox7.Text; break;
                     case 30: EPC编码 = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text; break;
                     case 31: EPC编码 = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text; break;
                     case 32: EPC编码 = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text; break;
-                    case 33: string EAN13_5 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); EPC编码 = "https://id.gs1.org/253/" + EAN13_5 + crownTextBox7.Text; break;
+                    case 33: string EAN13_5 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); EPC编码 = "https://id.gs1.org/253/" + EAN13_5 + crownTextBox7.Text; break;
                     case 34: EPC编码 = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text; break;
                     case 35: EPC编码 = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text; break;
-                    case 36: string EAN13_6 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); EPC编码 = "https://id.gs1.org/8010/" + EAN13_6 + crownTextBox7.Text; break;
+                    case 36: string EAN13_6 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); EPC编码 = "https://id.gs1.org/8010/" + EAN13_6 + crownTextBox7.Text; break;
 
                     // The literal "1025" is placed directly between the item reference and the
                     // serial with no separator. The binary encoder for this index gets the fixed
@@ -143,18 +143,18 @@ namespace BarCode
                     case 22: TAG编码 = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text; break;
                     case 23: TAG编码 = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text; break;
                     case 24: TAG编码 = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text; break;
-                    case 25: string EAN13_1 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); TAG编码 = "https://id.gs1.org/01/0" + EAN13_1 + "/21/" + crownTextBox7.Text; break;
-                    case 26: string EAN13_2 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); TAG编码 = "https://id.gs1.org/01/0" + EAN13_2 + "/21/" + crownTextBox7.Text; break;
+                    case 25: string EAN13_1 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); TAG编码 = "https://id.gs1.org/01/0" + EAN13_1 + "/21/" + crownTextBox7.Text; break;
+                    case 26: string EAN13_2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); TAG编码 = "https://id.gs1.org/01/0" + EAN13_2 + "/21/" + crownTextBox7.Text; break;
                     case 27: TAG编码 = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text; break;
-                    case 28: string EAN13_3 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); TAG编码 = "https://id.gs1.org/414/" + EAN13_3 + "/254/" + crownTextBox7.Text; break;
-                    case 29: string EAN13_4 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); TAG编码 = "https://id.gs1.org/8003/0" + EAN13_4 + crownTextBox7.Text; break;
+                    case 28: string EAN13_3 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); TAG编码 = "https://id.gs1.org/414/" + EAN13_3 + "/254/" + crownTextBox7.Text; break;
+                    case 29: string EAN13_4 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); TAG编码 = "https://id.gs1.org/8003/0" + EAN13_4 + crownTextBox7.Text; break;
                     case 30: TAG编码 = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text; break;
                     case 31: TAG编码 = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text; break;
                     case 32: TAG编码 = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text; break;
-                    case 33: string EAN13_5 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); TAG编码 = "https://id.gs1.org/253/" + EAN13_5 + crownTextBox7.Text; break;
+                    case 33: string EAN13_5 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); TAG编码 = "https://id.gs1.org/253/" + EAN13_5 + crownTextBox7.Text; break;
                     case 34: TAG编码 = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text; break;
                     case 35: TAG编码 = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text; break;
-                    case 36: string EAN13_6 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); TAG编码 = "https://id.gs1.org/8010/" + EAN13_6 + crownTextBox7.Text; break;
+                    case 36: string EAN13_6 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); TAG编码 = "https://id.gs1.org/8010/" + EAN13_6 + crownTextBox7.Text; break;
 
                     // The crownComboBox7 index appears twice here, which differs from case 37 of
                     // the identifier switch.
@@ -364,7 +364,7 @@ namespace BarCode
                         // The name does not match the content. This holds the result of the
                         // check-digit helper for prefix plus reference, not anything fetched from
                         // a server.
-                        String latestAppVerFromServer = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + IndividualAssetReference);
+                        String latestAppVerFromServer = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + IndividualAssetReference);
                         // Index 12 is the 13th character of the helper's result. If the result is
                         // shorter than 13 characters, Substring throws, and the outer catch shows
                         // the input-error message.
@@ -380,7 +380,7 @@ namespace BarCode
                     case 26:
                         // Same rule as case 25: only the 13th character of the helper's result is
                         // passed on, and a shorter result throws into the outer catch.
-                        String latestAppVerFromServer1 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + IndividualAssetReference);
+                        String latestAppVerFromServer1 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + IndividualAssetReference);
                         latestAppVerFromServer1 = latestAppVerFromServer1.Substring(12, 1);
                         // The date is a fixed literal passed as an expiration date, and the form
                         // offers no input for it. Every tag from this index carries that value
@@ -405,7 +405,7 @@ namespace BarCode
                     case 28:
                         // Unlike cases 25 and 26, the whole helper result is passed here, not just
                         // one character.
-                        String latestAppVerFromServer2 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + IndividualAssetReference);
+                        String latestAppVerFromServer2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + IndividualAssetReference);
                         BitArray barr19= bEnc.SGLNPlusToBinary(true, CompanyPrefix, IndividualAssetReference, latestAppVerFromServer2, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, SerialNumber, (drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                         Binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(barr19);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(barr19);

@@ -266,23 +266,23 @@ namespace BarCode
             string reStr = "";
             // Every branch below applies only to a 12-character key that passes this test.
             // Otherwise the method falls through and returns an empty string.
-            if (barcode.Length == 12 && !melteRia.comm.cfunc.IsNumeric(barcode.Trim()))
+            if (barcode.Length == 12 && !BraraTra.melteRia.comm.cfunc.IsNumeric(barcode.Trim()))
             {
-                if (!melteRia.comm.ApiService.IsPingIP(melteRia.Account.server_host))
+                if (!BraraTra.melteRia.comm.ApiService.IsPingIP(BraraTra.melteRia.Account.server_host))
                 {
-                    melteRia.Account.net_state = 0;
+                    BraraTra.melteRia.Account.net_state = 0;
                     return "对不起，系统检测到您的电脑处于离线状态，请检查网络连接后再使用！！！";
                 }
-                if (barcode.Length != 12 || melteRia.comm.cfunc.IsNumeric(barcode))
+                if (barcode.Length != 12 || BraraTra.melteRia.comm.cfunc.IsNumeric(barcode))
                 {
                     return "输入的条码号长度不满足12~13位，或者不是纯数字，请检查后再查询";
                 }
                 // The key is passed through the EAN-13 helper before querying, so the query may
                 // use a value that differs from the 12 characters typed.
-                barcode = melteRia.BarCodeHelper.EAN13_CRC_TEST(barcode);
+                barcode = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(barcode);
                 try
                 {
-                    ResponseEntity.queryResponseEntity res = melteRia.ServiceApi.Request_Api.query(barcode, melteRia.Account.info.AccessKeyId, melteRia.Account.info.AccessSecret, melteRia.Account.info.UserId);
+                    BraraTra.melteRia.ResponseEntity.queryResponseEntity res = BraraTra.melteRia.ServiceApi.Request_Api.query(barcode, BraraTra.melteRia.Account.info.AccessKeyId, BraraTra.melteRia.Account.info.AccessSecret, BraraTra.melteRia.Account.info.UserId);
 
                     // A ProductCode of "-1" marks a rate-limited reply. The method returns before
                     // charging, so no unit is spent.
@@ -327,11 +327,11 @@ namespace BarCode
         {
             if (Account.consumequeue.Count > 0)
             {
-                RequsetEntity.consumeRequsetEntity cq = Account.consumequeue.Dequeue();
+                BraraTra.melteRia.RequsetEntity.consumeRequsetEntity cq = Account.consumequeue.Dequeue();
 
                 try
                 {
-                    var re = ServiceApi.Request_Api.consume(cq);
+                    var re = BraraTra.melteRia.ServiceApi.Request_Api.consume(cq);
 
                     // The local account counters are overwritten only when the server answers
                     // "ok". Any other answer drops the record without requeuing it.

@@ -8,7 +8,6 @@ namespace BarCode
 {
     public partial class RfidControlSGIAI96 : ReaLTaiizor.Forms.LostForm
     {
-        private ReaLTaiizor.Controls.CrownTextBox crownTextBox6;
 
         private void crownTextBox9_TextChanged(object sender, EventArgs e)
         {

@@ -503,9 +503,9 @@ public partial class RfidControlSGIAI96 : LostForm
                         {
                             string gtin = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(indicator + cpcmanager);
                             gtin = gtin.Substring(12, 1);
-                            eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.SGTINPlusToBinary(isGtin14: true, indicator, cpcmanager, gtin, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex));
-                            RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.SGTINPlusToBinary(isGtin14: true, indicator, cpcmanager, gtin, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex));
-                            binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.SGTINPlusToBinary(isGtin14: true, indicator, cpcmanager, gtin, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex));
+                            eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.SGTINPlusToBinary(true, indicator, cpcmanager, gtin, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex));
+                            RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.SGTINPlusToBinary(true, indicator, cpcmanager, gtin, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex));
+                            binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.SGTINPlusToBinary(true, indicator, cpcmanager, gtin, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex));
                             crownTextBox9.Text = binStr;
                             crownTextBox10.Text = eas;
                             break;
@@ -514,26 +514,26 @@ public partial class RfidControlSGIAI96 : LostForm
                         {
                             string gtin = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(indicator + cpcmanager);
                             gtin = gtin.Substring(12, 1);
-                            eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.DSGTINPlusToBinary(isGtin14: true, indicator, cpcmanager, gtin, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex));//有效期，到期日到期时间230115表示2023年01月15日到期
-                            RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.DSGTINPlusToBinary(isGtin14: true, indicator, cpcmanager, gtin, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex));
-                            binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.DSGTINPlusToBinary(isGtin14: true, indicator, cpcmanager, gtin, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex));
+                            eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.DSGTINPlusToBinary(true, indicator, cpcmanager, gtin, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex));//有效期，到期日到期时间230115表示2023年01月15日到期
+                            RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.DSGTINPlusToBinary(true, indicator, cpcmanager, gtin, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex));
+                            binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.DSGTINPlusToBinary(true, indicator, cpcmanager, gtin, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex));
                             crownTextBox9.Text = binStr;
                             crownTextBox10.Text = eas;
                             break;
                         }
                     case 27:
-                        eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.SSCCPlusToBinary(isGTIN: true, sgtins + indicator + cpcmanager, (SSCCFilterValue)crownComboBox7.SelectedIndex));
-                        RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.SSCCPlusToBinary(isGTIN: true, sgtins + indicator + cpcmanager, (SSCCFilterValue)crownComboBox7.SelectedIndex));
-                        binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.SSCCPlusToBinary(isGTIN: true, sgtins + indicator + cpcmanager, (SSCCFilterValue)crownComboBox7.SelectedIndex));
+                        eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.SSCCPlusToBinary(true, sgtins + indicator + cpcmanager, (SSCCFilterValue)crownComboBox7.SelectedIndex));
+                        RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.SSCCPlusToBinary(true, sgtins + indicator + cpcmanager, (SSCCFilterValue)crownComboBox7.SelectedIndex));
+                        binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.SSCCPlusToBinary(true, sgtins + indicator + cpcmanager, (SSCCFilterValue)crownComboBox7.SelectedIndex));
                         crownTextBox9.Text = binStr;
                         crownTextBox10.Text = eas;
                         break;
                     case 28:
                         {
                             sgtins = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(indicator + cpcmanager);
-                            eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.SGLNPlusToBinary(isGLN13: true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex));
-                            RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.SGLNPlusToBinary(isGLN13: true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex));
-                            binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.SGLNPlusToBinary(isGLN13: true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex));
+                            eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.SGLNPlusToBinary(true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex));
+                            RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.SGLNPlusToBinary(true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex));
+                            binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.SGLNPlusToBinary(true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex));
                             crownTextBox9.Text = binStr;
                             crownTextBox10.Text = eas;
                             break;
@@ -541,26 +541,26 @@ public partial class RfidControlSGIAI96 : LostForm
                     case 29:
                         {
                             sgtins = "0";
-                            eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.GRAIPlusToBinary(isGID: true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex));
-                            RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.GRAIPlusToBinary(isGID: true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex));
-                            binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.GRAIPlusToBinary(isGID: true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex));
+                            eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.GRAIPlusToBinary(true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex));
+                            RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.GRAIPlusToBinary(true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex));
+                            binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.GRAIPlusToBinary(true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex));
                             crownTextBox9.Text = binStr;
                             crownTextBox10.Text = eas;
                             break;
                         }
                     case 30:
-                        eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.GIAIPlusToBinary(isGIAI: true, indicator, EncodingIndicator.VariableLength7bitASCII, cpcmanager, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex));
-                        RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.GIAIPlusToBinary(isGIAI: true, indicator, EncodingIndicator.VariableLength7bitASCII, cpcmanager, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex));
-                        binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.GIAIPlusToBinary(isGIAI: true, indicator, EncodingIndicator.VariableLength7bitASCII, cpcmanager, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex));
+                        eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.GIAIPlusToBinary(true, indicator, EncodingIndicator.VariableLength7bitASCII, cpcmanager, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex));
+                        RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.GIAIPlusToBinary(true, indicator, EncodingIndicator.VariableLength7bitASCII, cpcmanager, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex));
+                        binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.GIAIPlusToBinary(true, indicator, EncodingIndicator.VariableLength7bitASCII, cpcmanager, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex));
                         crownTextBox9.Text = binStr;
                         crownTextBox10.Text = eas;
                         break;
                     case 31:
                         {
                             sgtins = "0";
-                            eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.GSRNPlusToBinary(isGSRNP: true, indicator, cpcmanager, sgtins, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex));
-                            RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.GSRNPlusToBinary(isGSRNP: true, indicator, cpcmanager, sgtins, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex));
-                            binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.GSRNPlusToBinary(isGSRNP: true, indicator, cpcmanager, sgtins, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex));
+                            eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.GSRNPlusToBinary(true, indicator, cpcmanager, sgtins, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex));
+                            RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.GSRNPlusToBinary(true, indicator, cpcmanager, sgtins, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex));
+                            binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.GSRNPlusToBinary(true, indicator, cpcmanager, sgtins, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex));
                             crownTextBox9.Text = binStr;
                             crownTextBox10.Text = eas;
                             break;
@@ -568,9 +568,9 @@ public partial class RfidControlSGIAI96 : LostForm
                     case 32:
                         {
                             sgtins = "0";
-                            eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.GSRNPPlusToBinary(isGSRNP: true, indicator, cpcmanager, sgtins, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex));
-                            RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.GSRNPPlusToBinary(isGSRNP: true, indicator, cpcmanager, sgtins, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex));
-                            binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.GSRNPPlusToBinary(isGSRNP: true, indicator, cpcmanager, sgtins, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex));
+                            eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.GSRNPPlusToBinary(true, indicator, cpcmanager, sgtins, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex));
+                            RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.GSRNPPlusToBinary(true, indicator, cpcmanager, sgtins, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex));
+                            binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.GSRNPPlusToBinary(true, indicator, cpcmanager, sgtins, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex));
                             crownTextBox9.Text = binStr;
                             crownTextBox10.Text = eas;
                             break;
@@ -578,9 +578,9 @@ public partial class RfidControlSGIAI96 : LostForm
                     case 33:
                         {
                             sgtins = "0";
-                            eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.GDTIPlusToBinary(isGDTI: true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex));
-                            RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.GDTIPlusToBinary(isGDTI: true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex));
-                            binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.GDTIPlusToBinary(isGDTI: true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex));
+                            eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.GDTIPlusToBinary(true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex));
+                            RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.GDTIPlusToBinary(true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex));
+                            binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.GDTIPlusToBinary(true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex));
                             crownTextBox9.Text = binStr;
                             crownTextBox10.Text = eas;
                             break;
@@ -593,18 +593,18 @@ public partial class RfidControlSGIAI96 : LostForm
                         crownTextBox10.Text = eas;
                         break;
                     case 35:
-                        eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.CPIPlusToBinary(isCPI: true, indicator, EncodingIndicator.VariableLength7bitASCII, cpcmanager, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex));
-                        RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.CPIPlusToBinary(isCPI: true, indicator, EncodingIndicator.VariableLength7bitASCII, cpcmanager, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex));
-                        binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.CPIPlusToBinary(isCPI: true, indicator, EncodingIndicator.VariableLength7bitASCII, cpcmanager, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex));
+                        eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.CPIPlusToBinary(true, indicator, EncodingIndicator.VariableLength7bitASCII, cpcmanager, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex));
+                        RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.CPIPlusToBinary(true, indicator, EncodingIndicator.VariableLength7bitASCII, cpcmanager, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex));
+                        binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.CPIPlusToBinary(true, indicator, EncodingIndicator.VariableLength7bitASCII, cpcmanager, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex));
                         crownTextBox9.Text = binStr;
                         crownTextBox10.Text = eas;
                         break;
                     case 36:
                         {
                             sgtins = "0";
-                            eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.SGCNPlusToBinary(isSGCN: true, crownComboBox6.SelectedIndex, indicator, cpcmanager, sgtins, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex));
-                            RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.SGCNPlusToBinary(isSGCN: true, crownComboBox6.SelectedIndex, indicator, cpcmanager, sgtins, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex));
-                            binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.SGCNPlusToBinary(isSGCN: true, crownComboBox6.SelectedIndex, indicator, cpcmanager, sgtins, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex));
+                            eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, indicator, cpcmanager, sgtins, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex));
+                            RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, indicator, cpcmanager, sgtins, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex));
+                            binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, indicator, cpcmanager, sgtins, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex));
                             crownTextBox9.Text = binStr;
                             crownTextBox10.Text = eas;
                             break;
@@ -626,9 +626,9 @@ public partial class RfidControlSGIAI96 : LostForm
                     case 39:
                         {
                             sgtins = "0";
-                            eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.ITIPPlusToBinary(isITIP: true, indicator, cpcmanager, sgtins, "0", "15", "26", serialNumber, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex));
-                            RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.ITIPPlusToBinary(isITIP: true, indicator, cpcmanager, sgtins, "0", "15", "26", serialNumber, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex));
-                            binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.ITIPPlusToBinary(isITIP: true, indicator, cpcmanager, sgtins, "0", "15", "26", serialNumber, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex));
+                            eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.ITIPPlusToBinary(true, indicator, cpcmanager, sgtins, "0", "15", "26", serialNumber, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex));
+                            RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.ITIPPlusToBinary(true, indicator, cpcmanager, sgtins, "0", "15", "26", serialNumber, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex));
+                            binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.ITIPPlusToBinary(true, indicator, cpcmanager, sgtins, "0", "15", "26", serialNumber, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex));
                             crownTextBox9.Text = binStr;
                             crownTextBox10.Text = eas;
                             break;

@@ -6,6 +6,7 @@ using BarCode.Properties;
 using System;
 using System.Collections;
 using System.Windows.Forms;
+using RensaRelRFIDrivers = BarCode.drivers.RensaRelRFIDrivers;
 
 
 namespace BarCode

@@ -10,6 +10,7 @@ using BarCode.drivers.RensaRelRFIDrivers;
 using BarCode.drivers.RensaRelG1DigitalLinkDrivers;
 using MySql.Data.MySqlClient;
 using static BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon;
+using BarCode.drivers.RensaRelGS1DigitalLinkHeader;
 
 namespace BarCode
 {
@@ -124,12 +125,9 @@ namespace BarCode
                 }
                 Edit_dminfre.Text = Convert.ToString(fdminfre) +"MHz";
                 Edit_dmaxfre.Text = Convert.ToString(fdmaxfre) + "MHz";
-                if (ReaderType == (byte)AA.DeviceType_UHFReader09)
+                if (ReaderType == 0x03 || ReaderType == 0x06)
                     Edit_Type.Text = "UHFReader09";
-                if (ReaderType == (byte)AA.DeviceType_UHFReader18)
-                    Edit_Type.Text = "";
-                   
-                if (ReaderType == (byte)AA.DeviceType_Quanray18)
+                if (ReaderType == 0x09)
                     Edit_Type.Text = "UHFReader18";
                 // Bit 0x02 of TrType controls both protocol check boxes together.
                 if ((TrType & 0x02) == 0x02)

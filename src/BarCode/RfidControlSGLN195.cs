@@ -6,6 +6,7 @@ using System.Net.Http;
 using Newtonsoft.Json;
 using static System.Collections.Specialized.BitVector32;
 using BarCode.drivers;
+using RensaRelRFIDrivers = BarCode.drivers.RensaRelRFIDrivers;
 
 namespace BarCode
 {

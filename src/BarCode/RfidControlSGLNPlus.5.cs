@@ -14,6 +14,9 @@ using static ZintNet.CheckSum;
 using System.Configuration;
 using ZXing.Common;
 using ZintNet;
+using RensaRelRFIDrivers = BarCode.drivers.RensaRelRFIDrivers;
+using RensaRelG1DigitalLinkDrivers = BarCode.drivers.RensaRelG1DigitalLinkDrivers;
+using RensaRelGS1DigitalLinkHeader = BarCode.drivers.RensaRelGS1DigitalLinkHeader;
 
 
 namespace BarCode

@@ -9,7 +9,6 @@ using System.Media;
 using System.Net.Http;
 using System.Web;
 using System.Windows.Forms;
-using ZXing.Common;
 
 namespace BarCode
 {

@@ -13,7 +13,6 @@ namespace BarCode
 {
     public partial class RfidControlSGRAI170 : ReaLTaiizor.Forms.LostForm
     {
-        private ReaLTaiizor.Controls.CrownTextBox crownTextBox6;
 
         private void crownTextBox9_TextChanged(object sender, EventArgs e)
         {

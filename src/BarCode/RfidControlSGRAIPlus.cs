@@ -227,7 +227,7 @@ namespace BarCode
                 // One usage unit is charged before any setting is copied. If it returns false,
                 // nothing is saved and the form closes. If it throws, nothing is saved either, but
                 // the form stays open so the user can retry.
-                if (BarCode.BraraTra.melteRia.Account.consume(this.crownTextBox3.Text, 1))
+                if (BraraTra.melteRia.Account.consume(this.crownTextBox3.Text, 1))
                 {
                     // Runs only after a successful charge.
                     cumsumequeue();

@@ -8,12 +8,13 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
+using RensaRelRFIDrivers = BarCode.drivers.RensaRelRFIDrivers;
+using RensaRelGS1DigitalLinkHeader = BarCode.drivers.RensaRelGS1DigitalLinkHeader;
 
 namespace BarCode
 {
     public partial class RfidControlSgtin96 : LostForm
     {
-        private ReaLTaiizor.Controls.CrownTextBox crownTextBox6;
 
         private void crownTextBox9_TextChanged(object sender, EventArgs e)
         {

@@ -6,6 +6,7 @@ using System;
 using System.Collections;
 using System.Net.Http;
 using System.Windows.Forms;
+using BraraTra.melteRia;
 
 namespace BarCode
 {
@@ -25,7 +26,7 @@ namespace BarCode
             {
                 // A usage credit is spent before any URI or tag data is built. The encoding below
                 // has its own try, so a later encoding failure does not give the credit back.
-                if (melteRia.Account.consume(crownTextBox3.Text,1))
+                if (BraraTra.melteRia.Account.consume(crownTextBox3.Text,1))
                 {
                     cumsumequeue();
                 }
@@ -134,21 +135,21 @@ namespace BarCode
                         s = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 25:
-                        string CRC = melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        string CRC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         // The check-digit helper returns 13 characters. The leading "0" pads this
                         // to a 14-digit GTIN for AI 01. For example, "061414112345" gives
                         // "0614141123452", so the path is "/01/00614141123452".
                         s = "https://id.gs1.org/01/0" + CRC + "/21/" + crownTextBox7.Text;
                         break;
                     case 41:
-                        string CRC54 = melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        string CRC54 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         // Same layout as the id.gs1.org form, but the host comes from
                         // crownTextBox12. The same host text is also encoded into the tag for
                         // index 41.
                         s = "https://" + crownTextBox12.Text + "/01/0" + CRC54 + "/21/" + crownTextBox7.Text;
                         break;
                     case 26:
-                        string CRC1 = melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        string CRC1 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         s = "https://id.gs1.org/01/0" + CRC1 + "/21/" + crownTextBox7.Text;
                         break;
                     case 27:
@@ -156,11 +157,11 @@ namespace BarCode
                         s = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
                     case 28:
-                        string _CRC = melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        string _CRC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         s = "https://id.gs1.org/414/" + _CRC + "/254/" + crownTextBox7.Text;
                         break;
                     case 29:
-                        string _CRC1 = melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        string _CRC1 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         // The serial is appended straight after the check-digit string, with no
                         // separator, to form one AI 8003 value.
                         s = "https://id.gs1.org/8003/0" + _CRC1 + crownTextBox7.Text;
@@ -175,7 +176,7 @@ namespace BarCode
                         s = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
                     case 33:
-                        string _CRC11 = melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        string _CRC11 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         s = "https://id.gs1.org/253/" + _CRC11 + crownTextBox7.Text;
                         break;
                     case 34:
@@ -185,7 +186,7 @@ namespace BarCode
                         s = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
                         break;
                     case 36:
-                        string _CRC2 = melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        string _CRC2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         s = "https://id.gs1.org/8010/" + _CRC2 + crownTextBox7.Text;
                         break;
                     case 37:
@@ -287,22 +288,22 @@ namespace BarCode
                         s1 = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 25:
-                        string CRC = melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        string CRC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         s1 = "https://id.gs1.org/01/0" + CRC + "/21/" + crownTextBox7.Text;
                         break;
                     case 26:
-                        string CRC1 = melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        string CRC1 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         s1 = "https://id.gs1.org/01/0" + CRC1 + "/21/" + crownTextBox7.Text;
                         break;
                     case 27:
                         s1 = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
                     case 28:
-                        string _CRC = melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        string _CRC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         s1 = "https://id.gs1.org/414/" + _CRC + "/254/" + crownTextBox7.Text;
                         break;
                     case 29:
-                        string _CRC1 = melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        string _CRC1 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         s1 = "https://id.gs1.org/8003/0" + _CRC1 + crownTextBox7.Text;
                         break;
                     case 30:
@@ -315,7 +316,7 @@ namespace BarCode
                         s1 = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
                     case 33:
-                        string _CRC11 = melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        string _CRC11 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         s1 = "https://id.gs1.org/253/" + _CRC11 + crownTextBox7.Text;
                         break;
                     case 34:
@@ -325,7 +326,7 @@ namespace BarCode
                         s1 = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
                         break;
                     case 36:
-                        string _CRC2 = melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        string _CRC2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         s1 = "https://id.gs1.org/8010/" + _CRC2 + crownTextBox7.Text;
                         break;
                     case 37:
@@ -577,7 +578,7 @@ namespace BarCode
                     // "+" encoder runs below.
                     case 25:
                     case 41:
-                        string s6 = melteRia.BarCodeHelper.EAN13_CRC_TEST(s2 + s3);
+                        string s6 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(s2 + s3);
                         // Only the 13th character, the check digit, is kept. For example,
                         // "0614141123452" gives "2". If the helper returns fewer than 13
                         // characters, this throws and the catch below reports bad input.
@@ -626,7 +627,7 @@ namespace BarCode
                     case 26:
                         // Same check-digit extraction as above: index 12 of the 13-character
                         // result.
-                        string s61 = melteRia.BarCodeHelper.EAN13_CRC_TEST(s2 + s3);
+                        string s61 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(s2 + s3);
                         s61 = s61.Substring(12, 1);
                         // The first argument and the encoding indicator are fixed here, unlike
                         // index 25. The date type and the date value are hard-coded, so the user
@@ -659,7 +660,7 @@ namespace BarCode
                     case 28:
                         // Unlike the SGTIN cases, the full 13-character helper result is passed,
                         // not just its last digit.
-                        string s6200 = melteRia.BarCodeHelper.EAN13_CRC_TEST(s2 + s3);
+                        string s6200 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(s2 + s3);
 
                         BitArray isTestBitArray25 = RensaRelBinaryEncoding.SGLNPlusToBinary(true, s2, s3,
                               s6200, EncodingIndicator.VariableLength7bitASCII, s4, (SGLNFilterValue)crownComboBox7.SelectedIndex);

@@ -8,37 +8,6 @@ namespace BarCode
 {
     public partial class RfidControlSgtinPlus : LostForm
 	{
-		private CrownComboBox crownComboBox3;
-
-		private CrownComboBox crownComboBox1;
-
-		private CrownTextBox crownTextBox3;
-
-		private CrownComboBox crownComboBox2;
-
-		private CrownTextBox crownTextBox7;
-
-		private CrownTextBox crownTextBox5;
-
-		private CrownTextBox crownTextBox4;
-
-		private CrownComboBox crownComboBox6;
-
-		private CrownComboBox crownComboBox7;
-
-		private CrownTextBox crownTextBox9;
-
-		private CrownComboBox crownComboBox9;
-
-		private CrownComboBox crownComboBox11;
-
-		private CrownTextBox crownTextBox11;
-
-		private CrownCheckBox crownCheckBox2;
-
-		private CrownTextBox crownTextBox12;
-
-		private CrownComboBox crownComboBox10;
 
 		private void crownComboBox2_SelectedIndexChanged(object sender, EventArgs e)
 		{
