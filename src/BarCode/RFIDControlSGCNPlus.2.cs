@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using BarCodePrint;
 using RensaRelRFIDrivers = BarCode.drivers.RensaRelRFIDrivers;
+using BarCode.drivers.RensaRelRFIDrivers;
 
 namespace BarCode
 {
@@ -26,202 +27,133 @@ namespace BarCode
         //底层解码为二进制，然后再分别转换成16进制
         private void crownButton4_Click(object sender, EventArgs e)
         {
+            //使用类库：数值转换为各种格式编码
+            RensaRelBinaryEncoding BinaryEncoding = new RensaRelBinaryEncoding();
+            string binaryResult = ""; //二进制：来保存结果 01101010101*******
+            string hexResult = ""; //十六进制：来保存结果ABBFC
 
-            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding hbe = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
-            string binaryCode = "";
-            string HexCode = "";
-            string GS1_CompanyPrefix = crownTextBox4.Text;
-            string AI_VlaueHeader = crownTextBox5.Text;
-            string serialNumberstr = crownTextBox7.Text;
-            // The partition is the combo's index as a string. With nothing selected this is "-1",
-            // which is passed to the encoders unchanged.
-            string partion = crownComboBox6.SelectedIndex.ToString();
-            // An empty field is replaced with a fixed default, so encoding always produces output.
-            // A value typed into a field is passed on as is, with no length or digit check.
+            string GS1Company = crownTextBox4.Text;         //GS1公司前缀号或UCC公司前缀号(后期调用函数需要字符串)
+            string Product = crownTextBox5.Text;             //商品代码或资产代码
+            string SerialNumber = crownTextBox7.Text;           //序列号
+            // The level is the selected index as text, so no selection gives "-1".
+            string Level = "" + crownComboBox6.SelectedIndex;           //级别(后期调用函数需要字符串)
+            #region         给值为空的初值赋值
+            // Blank fields fall back to fixed sample values so the encoders always receive
+            // non-empty strings.
             if (crownTextBox4.Text == "")
             {
-                GS1_CompanyPrefix = "999999999999";
-
+                GS1Company = "999999999999";
             }
             if (crownTextBox5.Text == "")
             {
-                AI_VlaueHeader = "0";
+                Product = "0";
             }
             if (crownTextBox7.Text == "")
             {
-                serialNumberstr = "12345";
+                SerialNumber = "12345";
             }
-
-            // crownComboBox1's index is compared against EPCT values, so the list items must stay
-            // in enum order. An index that matches no case leaves crownTextBox3 unchanged.
+            #endregion
+            // The combo index selects the encoding scheme. Indices 0, 12 and 13, and anything
+            // unlisted, write nothing, so crownTextBox3 keeps its previous output.
             switch (crownComboBox1.SelectedIndex)
             {
-
-                #region EPC_GID96
-
-                case (int)EPCT.GID96:
-                    {
-                        BitArray encodeData = hbe.GID96ToBinary(GS1_CompanyPrefix, AI_VlaueHeader, serialNumberstr);
-                        binaryCode = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(encodeData);
-                        byte[] bytes = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(encodeData);
-                        HexCode = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(encodeData);
-                        crownTextBox3.Text = "二进制：" + binaryCode + Environment.NewLine + "十六进制：" + HexCode;
-                    }
+                case 0:
+                case 12:
+                case 13:
                     break;
-
-                #endregion
-
-                #region EPC_SGTIN96
-
-                // The 96-bit encoder also handles the _Y and 198 variants, so those choices
-                // produce the same bits as SGTIN96.
-                case (int)EPCT.SGTIN96:
-                case (int)EPCT.SGTIN96_Y:
-                case (int)EPCT.SGTIN198:
-                    {
-                        BitArray encodeData1 = hbe.SGTIN96ToBinary(GS1_CompanyPrefix, AI_VlaueHeader, partion, serialNumberstr, RensaRelRFIDrivers.SGTINFilterValue.AllOthers);
-                        binaryCode = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(encodeData1);
-                        byte[] bytes = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(encodeData1);
-                        HexCode = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(encodeData1);
-                        crownTextBox3.Text = "二进制：" + binaryCode + Environment.NewLine + "十六进制：" + HexCode;
-                    }
+                case 1: //GID-96
+                    BitArray gid96 = BinaryEncoding.GID96ToBinary(GS1Company, Product, SerialNumber);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(gid96);
+                    byte[] gid96Result = RensaRelCommon.BitArray2Bytes(gid96);
+                    hexResult = RensaRelCommon.BitArray2HexString(gid96);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                #endregion
-
-                #region EPC_SSCC96
-                case (int)EPCT.SSCC96:
-                case (int)EPCT.SSCC96_N:
-                    {
-                        BitArray encodeData2 = hbe.SSCC96ToBinary(GS1_CompanyPrefix, AI_VlaueHeader, partion, serialNumberstr, RensaRelRFIDrivers.SSCCFilterValue.AllOthers);
-
-                        binaryCode = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(encodeData2);
-                        byte[] bytes = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(encodeData2);
-                        HexCode = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(encodeData2);
-                        crownTextBox3.Text = "二进制：" + binaryCode + Environment.NewLine + "十六进制：" + HexCode;
-                    }
+                // The 64-bit and 96-bit entries, plus the extra index, all share the 96-bit
+                // encoder.
+                case 2: //SGTIN-64
+                case 3: //SGTIN-96
+                case 14:
+                    BitArray sgtin96 = BinaryEncoding.SGTIN96ToBinary(GS1Company, Product, Level, SerialNumber, SGTINFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(sgtin96);
+                    byte[] sgtin96Result = RensaRelCommon.BitArray2Bytes(sgtin96);
+                    hexResult = RensaRelCommon.BitArray2HexString(sgtin96);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-
-
-                #endregion
-
-                #region EPC_SGLN96
-                case (int)EPCT.SGLN96:
-                case (int)EPCT.SGLN96_Y:
-                case (int)EPCT.SGLN195:
-                    {
-                        BitArray encodeData3 = hbe.SGLN96ToBinary(GS1_CompanyPrefix, AI_VlaueHeader, serialNumberstr, RensaRelRFIDrivers.SGLNFilterValue.AllOthers);
-                        binaryCode = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(encodeData3);
-                        byte[] bytes = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(encodeData3);
-                        HexCode = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(encodeData3);
-                        crownTextBox3.Text = "二进制：" + binaryCode + Environment.NewLine + "十六进制：" + HexCode;
-                    }
+                case 4: //SSCC-64
+                case 5: //SSCC-96
+                    BitArray sscc = BinaryEncoding.SSCC96ToBinary(GS1Company, Product, Level, SerialNumber, SSCCFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(sscc);
+                    byte[] ssccResult = RensaRelCommon.BitArray2Bytes(sscc);
+                    hexResult = RensaRelCommon.BitArray2HexString(sscc);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-
-                #endregion
-
-                #region EPC_GRAI96
-                case (int)EPCT.GRAI96:
-                case (int)EPCT.GRAI96_Y:
-                case (int)EPCT.GRAI170:
-                    {
-                        BitArray encodeData4 = hbe.GRAI96ToBinary(GS1_CompanyPrefix, AI_VlaueHeader, serialNumberstr, RensaRelRFIDrivers.GRAIFilterValue.AllOthers);
-                        binaryCode = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(encodeData4);
-                        byte[] bytes = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(encodeData4);
-                        HexCode = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(encodeData4);
-                        crownTextBox3.Text = "二进制：" + binaryCode + Environment.NewLine + "十六进制：" + HexCode;
-                    }
+                case 6: //SGLN-64
+                case 7: //SGLN-96
+                case 15:
+                    BitArray sgln = BinaryEncoding.SGLN96ToBinary(GS1Company, Product, SerialNumber, SGLNFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(sgln);
+                    byte[] slgnResult = RensaRelCommon.BitArray2Bytes(sgln);
+                    hexResult = RensaRelCommon.BitArray2HexString(sgln);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-
-                #endregion
-
-                #region EPC_GIAI96
-                case (int)EPCT.GIAI96:
-                case (int)EPCT.GIAI96_Y:
-                case (int)EPCT.GIAI202:
-                    {
-                        BitArray encodeData5 = hbe.GIAI96ToBinary(GS1_CompanyPrefix, AI_VlaueHeader, serialNumberstr, RensaRelRFIDrivers.GIAIFilterValue.AllOthers);
-                        binaryCode = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(encodeData5);
-                        byte[] bytes = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(encodeData5);
-                        HexCode = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(encodeData5);
-                        crownTextBox3.Text = "二进制：" + binaryCode + Environment.NewLine + "十六进制：" + HexCode;
-                    }
+                case 8: //GRAI-64
+                case 9: //GRAI-96
+                case 16:
+                    BitArray grai = BinaryEncoding.GRAI96ToBinary(GS1Company, Product, SerialNumber, GRAIFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(grai);
+                    byte[] graiResult = RensaRelCommon.BitArray2Bytes(grai);
+                    hexResult = RensaRelCommon.BitArray2HexString(grai);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                #endregion
-
-                #region EPC_GDTI96
-                case (int)EPCT.GDTI96:
-                case (int)EPCT.GDTI113:
-                case (int)EPCT.GDTI174:
-                    {
-                        BitArray encodeData6 = hbe.GDTI96ToBinary(GS1_CompanyPrefix, AI_VlaueHeader, serialNumberstr, RensaRelRFIDrivers.GDTIFilterValue.AllOthers);
-                        binaryCode = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(encodeData6);
-                        byte[] bytes = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(encodeData6);
-                        HexCode = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(encodeData6);
-                        crownTextBox3.Text = "二进制：" + binaryCode + Environment.NewLine + "十六进制：" + HexCode;
-                    }
+                case 10: //GIAI-64
+                case 11: //GIAI-96
+                case 17:
+                    BitArray giai = BinaryEncoding.GIAI96ToBinary(GS1Company, Product, SerialNumber, GIAIFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(giai);
+                    byte[] giaiResult = RensaRelCommon.BitArray2Bytes(giai);
+                    hexResult = RensaRelCommon.BitArray2HexString(giai);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-
-                #endregion
-
-                #region EPC_GSRN96
-                // GSRN96 and GSRNP both call GSRNPToBinary, so they give the same output for the
-                // same input.
-                case (int)EPCT.GSRN96:
-                    {
-                        BitArray encodeData7 = hbe.GSRNPToBinary(GS1_CompanyPrefix, AI_VlaueHeader, serialNumberstr, RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
-                        binaryCode = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(encodeData7);
-                        byte[] bytes = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(encodeData7);
-                        HexCode = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(encodeData7);
-                        crownTextBox3.Text = "二进制：" + binaryCode + Environment.NewLine + "十六进制：" + HexCode;
-                    }
+                case 18: //GDTI-64
+                case 19: //GDTI-96
+                case 20:
+                    BitArray gdti = BinaryEncoding.GDTI96ToBinary(GS1Company, Product, SerialNumber, GDTIFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(gdti);
+                    byte[] gdtiResult = RensaRelCommon.BitArray2Bytes(gdti);
+                    hexResult = RensaRelCommon.BitArray2HexString(gdti);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-
-                #endregion
-
-                #region EPC_GSRNP
-                case (int)EPCT.GSRNP:
-                    {
-                        BitArray encodeData7 = hbe.GSRNPToBinary(GS1_CompanyPrefix, AI_VlaueHeader, serialNumberstr, RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
-                        binaryCode = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(encodeData7);
-                        byte[] bytes = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(encodeData7);
-                        HexCode = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(encodeData7);
-                        crownTextBox3.Text = "二进制：" + binaryCode + Environment.NewLine + "十六进制：" + HexCode;
-                    }
+                // Both GSRN entries use GSRNPToBinary with the same arguments, so they produce
+                // identical output.
+                case 21: //GSRN-64
+                    BitArray gsrn64 = BinaryEncoding.GSRNPToBinary(GS1Company, Product, SerialNumber, GSRNFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(gsrn64);
+                    byte[] gsrn64Result = RensaRelCommon.BitArray2Bytes(gsrn64);
+                    hexResult = RensaRelCommon.BitArray2HexString(gsrn64);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                #endregion
-
-                #region EPC_CPI96
-                case (int)EPCT.CPI96:
-                    {
-                        BitArray encodeData8 = hbe.CPI96ToBinary(GS1_CompanyPrefix, AI_VlaueHeader, partion, serialNumberstr, RensaRelRFIDrivers.CPIFilterValue.AllOthers);
-                        binaryCode = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(encodeData8);
-                        byte[] bytes = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(encodeData8);
-                        HexCode = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(encodeData8);
-                        crownTextBox3.Text = "二进制：" + binaryCode + Environment.NewLine + "十六进制：" + HexCode;
-                    }
+                case 22: //GSRN-96
+                    BitArray gsrn96 = BinaryEncoding.GSRNPToBinary(GS1Company, Product, SerialNumber, GSRNFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(gsrn96);
+                    byte[] gsrn96Result = RensaRelCommon.BitArray2Bytes(gsrn96);
+                    hexResult = RensaRelCommon.BitArray2HexString(gsrn96);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-
-                #endregion
-
-                #region EPC-SGCN96
-
-                //SGCN-16进制                    
-                case (int)EPCT.SGCN96:
-                    {
-
-                        BitArray encodeData9;
-                        // No partition is passed here, unlike the SGTIN, SSCC and CPI cases.
-                        encodeData9 = hbe.SGCN96ToBinary(GS1_CompanyPrefix, AI_VlaueHeader, serialNumberstr, RensaRelRFIDrivers.SGCNFilterValue.AllOthers);
-
-                        binaryCode = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(encodeData9);
-                        byte[] bytes = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(encodeData9);
-                        HexCode = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(encodeData9);
-                        crownTextBox3.Text = "二进制：" + binaryCode + Environment.NewLine + "十六进制：" + HexCode;
-                    }
+                case 23: //CPI-64
+                    BitArray cpi = BinaryEncoding.CPI96ToBinary(GS1Company, Product, Level, SerialNumber, CPIFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(cpi);
+                    byte[] cpiResult = RensaRelCommon.BitArray2Bytes(cpi);
+                    hexResult = RensaRelCommon.BitArray2HexString(cpi);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-
-                #endregion
-
+                case 24:
+                    BitArray sgcn = BinaryEncoding.SGCN96ToBinary(GS1Company, Product, SerialNumber, SGCNFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(sgcn);
+                    byte[] sgcnResult = RensaRelCommon.BitArray2Bytes(sgcn);
+                    hexResult = RensaRelCommon.BitArray2HexString(sgcn);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
+                    break;
+                default: break;
             }
         }
 

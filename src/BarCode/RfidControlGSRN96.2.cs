@@ -70,146 +70,146 @@ namespace BarCode
         switch (crownComboBox1.SelectedIndex)
         {
 
-          case (int)EncodingBarTypeGs1.General_Identifier:
+          case 1:
             url1 = "urn:epc:id:gid:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Serialized_Global_Trade_Item_Number:
+          case 2:
             // The crownComboBox6 index is glued in front of the item reference as one leading
             // digit. For example, prefix "0614141", index 1 and reference "12345" give
             // "0614141.112345".
             url1 = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Serialized_Shipping_Container_Code:
+          case 3:
             url1 = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Serialized_Shipping_Container_Code198:
+          case 14:
            url1 = "urn:epc:id:sgtin-198:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Serial_Shipping_Container:
+          case 4:
             url1 = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
             break;
-          case (int)EncodingBarTypeGs1.Serial_Shipping_Container198:
+          case 5:
             url1 = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Location_Number96:
+          case 6:
            url1 = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.GLOBAL_LOCATION_NUMBER98:
+          case 7:
             url1 = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Scalable_Global_Location_Number:
+          case 15:
             url1 = "urn:epc:id:sgln-195:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Serialised_Global_Returnable:
+          case 8:
             url1 = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Serialised_Global_Returnable98:
+          case 9:
             url1 = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Serialised_Global_Returnable170:
+          case 16:
             url1 = "urn:epc:id:grai-170:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Individual_Asset_Identifier:
+          case 10:
             url1 = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Individual_Asset_Identifier98:
+          case 11:
             url1 = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Individual_Asset_Identifier202:
+          case 17:
             url1 = "urn:epc:id:giai-202:" + crownTextBox4.Text + "." + crownTextBox5.Text;
             break;
-          case (int)EncodingBarTypeGs1.US_Department_of_Defence:
+          case 12:
             url1 = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.US_Department_of_Defence98:
+          case 13:
             url1 = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Document_Type_Identifier:
+          case 18:
             url1 = "urn:epc:id:gdti-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Document_Type_Identifier113:
+          case 19:
             url1 = "urn:epc:id:gdti-113:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Document_Type_Identifier174:
+          case 20:
             url1 = "urn:epc:id:gdti-174:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Service_Relation_Number:
+          case 21:
             url1 = "urn:epc:id:gsrn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
 
             break;
-          case (int)EncodingBarTypeGs1.Global_Service_Relation_Number_for_Provider:
+          case 22:
             url1 = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
             break;
-          case (int)EncodingBarTypeGs1.Component_or_Part_Identifier96:
+          case 23:
             url1 = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Returnable_Container_Identifier:
+          case 24:
             url1 = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Trade_Item_Number:
+          case 25:
             // Only the prefix and reference go into the helper. The "0" written before its result
             // is part of the address text.
             string gtin = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
             url1 = "https://id.gs1.org/01/0" + gtin + "/21/" + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.GTIN14:
+          case 26:
             string GTIN14 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
             url1 = "https://id.gs1.org/01/0" + GTIN14 + "/21/" + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.GTIN12:
+          case 27:
             url1 = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Location_Number:
+          case 28:
             string gln = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
 
             url1 = "https://id.gs1.org/414/" + gln + "/254/" + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Returnable_Asset_Identifier:
+          case 29:
             string grai = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
             url1 = "https://id.gs1.org/8003/0" + grai + crownTextBox7.Text;
             break;
 
-          case (int)EncodingBarTypeGs1.Global_Individual_Asset_Identifier2:
+          case 30:
             url1 = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
 
             break;
-          case (int)EncodingBarTypeGs1.Global_Service_Relation_Number2:
+          case 31:
             url1 = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
 
             break;
-          case (int)EncodingBarTypeGs1.Global_Service_Relation_Number_for_Provider2:
+          case 32:
             url1 = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
 
             break;
-          case (int)EncodingBarTypeGs1.Global_Document_Type_Identifier2:
+          case 33:
             string gdti = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
             url1 = "https://id.gs1.org/253/" + gdti + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Component_or_Part_Identifier96Sd:
+          case 34:
             url1 = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Defined_Attributes_for_a_Global_Trade_item:
+          case 35:
             url1 = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.GDTI2:
+          case 36:
             string gdti2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
             url1 = "https://id.gs1.org/8010/" + gdti2 + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Individual_Trade_Item_Piece:
+          case 37:
             // The literal "1025" is appended straight after the reference with no separator. The
             // serial then follows directly after it.
             url1 = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Individual_Trade_Item_Piece212:
+          case 38:
             url1 = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Companyprefix_and_Item_Reference:
+          case 39:
             // The filter index, prefix, reference and "1025" are joined into one string with no
             // separators.
             string ItemReference = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
             url1 = "https://id.gs1.org/8006/" + ItemReference + "/21/" + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.SAM:
+          case 40:
             url1 = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
 
@@ -221,137 +221,137 @@ namespace BarCode
         switch (crownComboBox1.SelectedIndex)
         {
 
-          case (int)EncodingBarTypeGs1.General_Identifier:
+          case 1:
             url2 = "urn:epc:tag:gid-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Serialized_Global_Trade_Item_Number:
+          case 2:
             url2 = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Serialized_Shipping_Container_Code:
+          case 3:
             url2 = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Serialized_Shipping_Container_Code198:
+          case 14:
             url2 = "urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Serial_Shipping_Container:
+          case 4:
             url2 = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
             break;
-          case (int)EncodingBarTypeGs1.Serial_Shipping_Container198:
+          case 5:
             url2 = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Location_Number96:
+          case 6:
             url2 = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.GLOBAL_LOCATION_NUMBER98:
+          case 7:
             url2 = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Scalable_Global_Location_Number:
+          case 15:
             url2 = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Serialised_Global_Returnable:
+          case 8:
             url2 = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Serialised_Global_Returnable98:
+          case 9:
             url2 = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Serialised_Global_Returnable170:
+          case 16:
             url2 = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Individual_Asset_Identifier:
+          case 10:
             url2 = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Individual_Asset_Identifier98:
+          case 11:
             url2 = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Individual_Asset_Identifier202:
+          case 17:
             url2 = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
             break;
-          case (int)EncodingBarTypeGs1.US_Department_of_Defence:
+          case 12:
             // No filter field is added here, unlike the other tag URIs.
             url2 = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.US_Department_of_Defence98:
+          case 13:
             url2 = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Document_Type_Identifier:
+          case 18:
             url2 = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Document_Type_Identifier113:
+          case 19:
             url2 = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Document_Type_Identifier174:
+          case 20:
             url2 = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Service_Relation_Number:
+          case 21:
             url2 = "urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Service_Relation_Number_for_Provider:
+          case 22:
             url2 = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
             break;
-          case (int)EncodingBarTypeGs1.Component_or_Part_Identifier96:
+          case 23:
             url2 = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Returnable_Container_Identifier:
+          case 24:
             url2 = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Trade_Item_Number:
+          case 25:
             string gtin = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
             url2 = "https://id.gs1.org/01/0" + gtin + "/21/" + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.GTIN14:
+          case 26:
             string GTIN14 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
             url2 = "https://id.gs1.org/01/0" + GTIN14 + "/21/" + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.GTIN12:
+          case 27:
             url2 = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Location_Number:
+          case 28:
             string gln = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
 
             url2 = "https://id.gs1.org/414/" + gln + "/254/" + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Global_Returnable_Asset_Identifier:
+          case 29:
             string grai = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
             url2 = "https://id.gs1.org/8003/0" + grai + crownTextBox7.Text;
             break;
 
-          case (int)EncodingBarTypeGs1.Global_Individual_Asset_Identifier2:
+          case 30:
             url2 = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
 
             break;
-          case (int)EncodingBarTypeGs1.Global_Service_Relation_Number2:
+          case 31:
             url2 = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
 
             break;
-          case (int)EncodingBarTypeGs1.Global_Service_Relation_Number_for_Provider2:
+          case 32:
             url2 = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
 
             break;
-          case (int)EncodingBarTypeGs1.Global_Document_Type_Identifier2:
+          case 33:
             string gdti = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
             url2 = "https://id.gs1.org/253/" + gdti + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Component_or_Part_Identifier96Sd:
+          case 34:
             url2 = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Defined_Attributes_for_a_Global_Trade_item:
+          case 35:
             url2 = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.GDTI2:
+          case 36:
             string gdti2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
             url2 = "https://id.gs1.org/8010/" + gdti2 + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Individual_Trade_Item_Piece:
+          case 37:
             url2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Individual_Trade_Item_Piece212:
+          case 38:
             url2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.Companyprefix_and_Item_Reference:
+          case 39:
             string ItemReference = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
             url2 = "https://id.gs1.org/8006/" + ItemReference + "/21/" + crownTextBox7.Text;
             break;
-          case (int)EncodingBarTypeGs1.SAM:
+          case 40:
             url2 = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
             break;
 
@@ -387,7 +387,7 @@ namespace BarCode
         {
 
 
-          case (int)EncodingBarTypeGs1.General_Identifier:
+          case 1:
             {
               #region 
               BitArray bg = binaryEncoding.GID96ToBinary(companyPrefix, itemRef, serialNumber);
@@ -399,7 +399,7 @@ namespace BarCode
               #endregion
               break;
             }
-          case (int)EncodingBarTypeGs1.Serialized_Global_Trade_Item_Number:
+          case 2:
             {
               #region 
               // The precise argument is the crownComboBox6 index as text, the same digit placed in
@@ -414,7 +414,7 @@ namespace BarCode
               break;
             }
 
-          case (int)EncodingBarTypeGs1.Serialized_Shipping_Container_Code:
+          case 3:
             {
               #region 
               BitArray bg = binaryEncoding.SGTIN96ToBinary(companyPrefix, itemRef, precise, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
@@ -426,7 +426,7 @@ namespace BarCode
               #endregion
               break;
             }
-          case (int)EncodingBarTypeGs1.Serialized_Shipping_Container_Code198:
+          case 14:
             {
               #region 
 
@@ -439,7 +439,7 @@ namespace BarCode
               #endregion
               break;
             }
-          case (int)EncodingBarTypeGs1.Serial_Shipping_Container:
+          case 4:
             {
               #region 
 
@@ -453,7 +453,7 @@ namespace BarCode
               break;
             }
 
-          case (int)EncodingBarTypeGs1.Serial_Shipping_Container198:
+          case 5:
             {
               #region
 
@@ -468,7 +468,7 @@ namespace BarCode
               break;
             }
 
-          case (int)EncodingBarTypeGs1.Global_Location_Number96:
+          case 6:
             {
               #region 
 
@@ -482,7 +482,7 @@ namespace BarCode
               break;
             }
 
-          case (int)EncodingBarTypeGs1.GLOBAL_LOCATION_NUMBER98:
+          case 7:
             {
               #region 
 
@@ -495,7 +495,7 @@ namespace BarCode
               #endregion
               break;
             }
-          case (int)EncodingBarTypeGs1.Scalable_Global_Location_Number:
+          case 15:
             {
               #region 
 
@@ -509,7 +509,7 @@ namespace BarCode
               break;
             }
 
-          case (int)EncodingBarTypeGs1.Serialised_Global_Returnable:
+          case 8:
             {
               #region 
               BitArray bg = binaryEncoding.GRAI96ToBinary(companyPrefix, itemRef, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
@@ -523,7 +523,7 @@ namespace BarCode
               break;
             }
 
-          case (int)EncodingBarTypeGs1.Serialised_Global_Returnable98:
+          case 9:
             {
               #region 
               BitArray bg = binaryEncoding.GRAI96ToBinary(companyPrefix, itemRef, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
@@ -537,7 +537,7 @@ namespace BarCode
               break;
             }
 
-          case (int)EncodingBarTypeGs1.Serialised_Global_Returnable170:
+          case 16:
             {
               #region 
               BitArray bg = binaryEncoding.GRAI170ToBinary(companyPrefix, itemRef, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
@@ -551,7 +551,7 @@ namespace BarCode
               break;
             }
 
-          case (int)EncodingBarTypeGs1.Global_Individual_Asset_Identifier:
+          case 10:
             {
               #region 
               BitArray bg = binaryEncoding.GIAI96ToBinary(companyPrefix, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
@@ -564,7 +564,7 @@ namespace BarCode
               break;
             }
 
-          case (int)EncodingBarTypeGs1.Global_Individual_Asset_Identifier98:
+          case 11:
             {
               #region
               BitArray bg = binaryEncoding.GIAI96ToBinary(companyPrefix, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
@@ -576,7 +576,7 @@ namespace BarCode
               #endregion
               break;
             }
-          case (int)EncodingBarTypeGs1.Global_Individual_Asset_Identifier202:
+          case 17:
             {
               #region 
               BitArray bg = binaryEncoding.GIAI202ToBinary(companyPrefix, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
@@ -589,7 +589,7 @@ namespace BarCode
               break;
             }
 
-          case (int)EncodingBarTypeGs1.Global_Document_Type_Identifier:
+          case 18:
             {
               #region 
               BitArray bg = binaryEncoding.GDTI96ToBinary(companyPrefix, itemRef, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
@@ -602,7 +602,7 @@ namespace BarCode
               #endregion
               break;
             }
-          case (int)EncodingBarTypeGs1.Global_Document_Type_Identifier113:
+          case 19:
             {
               #region 
               BitArray bg = binaryEncoding.GDTI113ToBinary(companyPrefix, itemRef, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
@@ -615,7 +615,7 @@ namespace BarCode
               #endregion
               break;
             }
-          case (int)EncodingBarTypeGs1.Global_Document_Type_Identifier174:
+          case 20:
             {
               #region 
               BitArray bg = binaryEncoding.GDTI174ToBinary(companyPrefix, itemRef, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
@@ -629,7 +629,7 @@ namespace BarCode
               break;
             }
 
-          case (int)EncodingBarTypeGs1.Global_Service_Relation_Number:
+          case 21:
             {
               #region 
               BitArray bg = binaryEncoding.GSRN96ToBinary(companyPrefix, itemRef, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
@@ -643,7 +643,7 @@ namespace BarCode
               break;
             }
 
-          case (int)EncodingBarTypeGs1.Global_Service_Relation_Number_for_Provider:
+          case 22:
             {
               #region 
               BitArray bg = binaryEncoding.GSRNPToBinary(companyPrefix, itemRef, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
@@ -656,7 +656,7 @@ namespace BarCode
               #endregion
               break;
             }
-          case (int)EncodingBarTypeGs1.Component_or_Part_Identifier96:
+          case 23:
             {
               #region 
               BitArray bg = binaryEncoding.CPI96ToBinary(companyPrefix, itemRef, precise, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
@@ -668,7 +668,7 @@ namespace BarCode
               #endregion
               break;
             }
-          case (int)EncodingBarTypeGs1.Global_Returnable_Container_Identifier:
+          case 24:
             {
               #region 
               BitArray bg = binaryEncoding.SGCN96ToBinary(companyPrefix, itemRef, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
@@ -680,7 +680,7 @@ namespace BarCode
               #endregion
               break;
             }
-          case (int)EncodingBarTypeGs1.Global_Trade_Item_Number:
+          case 25:
             {
               #region 
               // The helper result must be at least 13 characters long, or Substring throws and the
@@ -698,7 +698,7 @@ namespace BarCode
               #endregion 
               break;
             }
-          case (int)EncodingBarTypeGs1.GTIN14:
+          case 26:
             {
               #region 
               string gtin = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + itemRef);
@@ -714,7 +714,7 @@ namespace BarCode
               #endregion 
               break;
             }
-          case (int)EncodingBarTypeGs1.GTIN12:
+          case 27:
             {
               #region 
               // Precise digit, prefix and reference are passed as one joined string. For example,
@@ -729,7 +729,7 @@ namespace BarCode
               break;
             }
 
-          case (int)EncodingBarTypeGs1.Global_Location_Number:
+          case 28:
             {
               #region 
               string gln = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + itemRef);
@@ -745,7 +745,7 @@ namespace BarCode
               break;
             }
 
-          case (int)EncodingBarTypeGs1.Global_Returnable_Asset_Identifier:
+          case 29:
             {
               #region 
               // A fixed "0" is passed in the class position, so the typed serial is the only
@@ -761,7 +761,7 @@ namespace BarCode
               break;
             }
 
-          case (int)EncodingBarTypeGs1.Global_Individual_Asset_Identifier2:
+          case 30:
             {
               #region 
               BitArray bg = binaryEncoding.GIAIPlusToBinary(true, companyPrefix, EncodingIndicator.VariableLength7bitASCII, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
@@ -773,7 +773,7 @@ namespace BarCode
               #endregion 
               break;
             }
-          case (int)EncodingBarTypeGs1.Global_Service_Relation_Number2:
+          case 31:
             {
               #region 
               string forBinaryClassgsrn = "0";
@@ -786,7 +786,7 @@ namespace BarCode
               #endregion 
               break;
             }
-          case (int)EncodingBarTypeGs1.Global_Service_Relation_Number_for_Provider2:
+          case 32:
             {
               #region 
               string forBinaryClassgsrnp = "0";
@@ -799,7 +799,7 @@ namespace BarCode
               #endregion 
               break;
             }
-          case (int)EncodingBarTypeGs1.Global_Document_Type_Identifier2:
+          case 33:
             {
               #region 
               string forBinarygdti = "0";
@@ -812,7 +812,7 @@ namespace BarCode
               #endregion 
               break;
             }
-          case (int)EncodingBarTypeGs1.Component_or_Part_Identifier96Sd:
+          case 34:
             {
               #region 
               BitArray bg = binaryEncoding.CPI_varToBinary(companyPrefix, itemRef, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
@@ -824,7 +824,7 @@ namespace BarCode
               #endregion 
               break;
             }
-          case (int)EncodingBarTypeGs1.Defined_Attributes_for_a_Global_Trade_item:
+          case 35:
             {
               #region 
               BitArray bg = binaryEncoding.CPIPlusToBinary(true, companyPrefix, EncodingIndicator.VariableLength7bitASCII, itemRef, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
@@ -836,7 +836,7 @@ namespace BarCode
               #endregion 
               break;
             }
-          case (int)EncodingBarTypeGs1.GDTI2:
+          case 36:
             {
               #region 
               string forBinaryclasssgcn = "0";
@@ -851,7 +851,7 @@ namespace BarCode
               #endregion 
               break;
             }
-          case (int)EncodingBarTypeGs1.Individual_Trade_Item_Piece:
+          case 37:
             {
               #region 
               // Fixed string arguments sit between the reference and the serial, so only prefix,
@@ -865,7 +865,7 @@ namespace BarCode
               #endregion 
               break;
             }
-          case (int)EncodingBarTypeGs1.Individual_Trade_Item_Piece212:
+          case 38:
             {
               #region 
               BitArray bg = binaryEncoding.ITIP212ToBinary(companyPrefix, itemRef, "0", "15", "26", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
@@ -877,7 +877,7 @@ namespace BarCode
               #endregion 
               break;
             }
-          case (int)EncodingBarTypeGs1.Companyprefix_and_Item_Reference:
+          case 39:
             {
               #region 
               string forBinaryclass_gcp_ir = "0";
@@ -890,7 +890,7 @@ namespace BarCode
               #endregion 
               break;
             }
-          case (int)EncodingBarTypeGs1.SAM:
+          case 40:
             {
               #region 
               string forBinaryclass_SAM = "0";

@@ -80,99 +80,99 @@ namespace BarCode
             try
             {
                 #region URI
-                // Both strings start empty so that a scheme with no case, or SGTIN_75_URI, leaves
+                // Both strings start empty so that a scheme with no case, or index 0, leaves
                 // blank lines in the output rather than stale text.
                 string resultURI = "";
                 string resultMID = "";
-                // The SelectedIndex of crownComboBox1 is compared with EncodingScheme values, so
-                // the combo items must stay in the same order as that enum.
+                // The SelectedIndex of crownComboBox1 is the EPCT value, so the combo items must stay
+                // in the same order as that enum.
                 switch (crownComboBox1.SelectedIndex)
                 {
-                    // SGTIN_75_URI produces no identity URI and, with no case in the binary
+                    // Index 0 produces no identity URI and, with no case in the binary
                     // switch, no EPC either.
-                    case (int)EncodingScheme.SGTIN_75_URI:
+                    case 0:
                         break;
-                    case (int)EncodingScheme.GID_URI:
+                    case 1:
                         resultURI = "urn:epc:id:gid:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.SGTIN_96_URI:
+                    case 2:
                         // crownComboBox6.SelectedIndex is put directly in front of the reference
                         // with no separator, so it acts as a single leading digit. Example: index
                         // 3 and reference "123456" give "3123456".
                         resultURI = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     // The QTY variant builds exactly the same identity URI as plain SGTIN-96.
-                    case (int)EncodingScheme.SGTIN_96_QTY_URI:
+                    case 3:
                         resultURI = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.SGTIN_198_URI:
+                    case 14:
                         resultURI = "urn:epc:id:sgtin-198:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.SSCC_64_URI:
+                    case 4:
                         // The SSCC cases write an sscc-96 URI while the enum name says 64; both
                         // SSCC variants give the same text.
                         resultURI = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
                         break;
-                    case (int)EncodingScheme.SSCC_64_ZERO_SUPPRESS_URI:
+                    case 5:
                         resultURI = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
                         break;
-                    case (int)EncodingScheme.SGLN_96_URI:
+                    case 6:
                         resultURI = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.SGLN_96_ZERO_SUPPRESS_URI:
+                    case 7:
                         resultURI = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.SGLN_195_URI:
+                    case 15:
                         resultURI = "urn:epc:id:sgln-195:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.GRAI_96_URI:
+                    case 8:
                         resultURI = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.GRAI_96_ZERO_SUPPRESS_URI:
+                    case 9:
                         resultURI = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.GRAI_170_URI:
+                    case 16:
                         resultURI = "urn:epc:id:grai-170:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.GIAI_96_URI:
+                    case 10:
                         resultURI = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
-                    case (int)EncodingScheme.GIAI_96_ZERO_SUPPRESS_URI:
+                    case 11:
                         resultURI = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
-                    case (int)EncodingScheme.GIAI_202_URI:
+                    case 17:
                         resultURI = "urn:epc:id:giai-202:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
-                    case (int)EncodingScheme.USDOD_64_URI:
+                    case 12:
                         // USDOD uses prefix and serial (crownTextBox7) only; the reference box is
                         // not part of the URI.
                         resultURI = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.USDOD_64_ZERO_SUPPRESS_URI:
+                    case 13:
                         resultURI = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.GDTI_96_URI:
+                    case 18:
                         resultURI = "urn:epc:id:gdti-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.GDTI_113_URI:
+                    case 19:
                         resultURI = "urn:epc:id:gdti-113:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.GDTI_174_URI:
+                    case 20:
                         resultURI = "urn:epc:id:gdti-174:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.GSRN_96_URI:
+                    case 21:
                         resultURI = "urn:epc:id:gsrn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
-                    case (int)EncodingScheme.GSRNP_96_URI:
+                    case 22:
                         resultURI = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
-                    case (int)EncodingScheme.CPI_96_URI:
+                    case 23:
                         resultURI = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.SGCN_96_URI:
+                    case 24:
                         resultURI = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_GTIN_URI:
+                    case 25:
 
                         // EAN13_CRC_TEST gets the 17-digit prefix plus reference; the Digital Link
                         // cases below use its result directly as the GTIN/GLN part of the web
@@ -182,63 +182,63 @@ namespace BarCode
                         // the path length depends entirely on what EAN13_CRC_TEST returns.
                         resultURI = "https://id.gs1.org/01/0" + gtinareweb + "/21/" + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_GTIN_GSN_URI:
+                    case 26:
                         string gtinareweb2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         resultURI = "https://id.gs1.org/01/0" + gtinareweb2 + "/21/" + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_SSCC_URI:
+                    case 27:
                         // SSCC web links add a fixed leading "0" and no check digit is computed
                         // here.
                         resultURI = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_GLN_URI:
+                    case 28:
                         string gtinareadweb = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         resultURI = "https://id.gs1.org/414/" + gtinareadweb + "/254/" + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_GLNX_URI:
+                    case 29:
                         string gtinareadeh = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         // For GLN extension (8003) the serial is appended straight after the
                         // computed value with no separator.
                         resultURI = "https://id.gs1.org/8003/0" + gtinareadeh + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_GRAI_URI:
+                    case 30:
                         // GRAI, GSRN and GSRNP web links use the raw 17 digits with no check digit
                         // computed in this method.
                         resultURI = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_GSRN_URI:
+                    case 31:
                         resultURI = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_SSRP_URI:
+                    case 32:
                         resultURI = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_GDTI_URI:
+                    case 33:
                         string gtinareadp = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         resultURI = "https://id.gs1.org/253/" + gtinareadp + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.CPI_VAR_URI:
+                    case 34:
                         resultURI = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_GTIN_CPV_URI:
+                    case 35:
                         // Both the 8010 and 8011 segments are filled from the form, the first from
                         // prefix plus reference, the second from the serial box.
                         resultURI = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_CPI_URI:
+                    case 36:
                         string cpigtin = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         resultURI = "https://id.gs1.org/8010/" + cpigtin + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.ITIP_110_URI:
+                    case 37:
                         // crownComboBox7.SelectedIndex is the first field of the ITIP URI, and the
                         // fixed "1025" is placed between the reference and the serial with no dot.
                         // Example: index 1, prefix "0614141", reference "812345", serial "7" give
                         // "urn:epc:id:itip-110:1.0614141.8123451025" followed by "7".
                         resultURI = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.ITIP_212_URI:
+                    case 38:
                         resultURI = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_GTIN_ITIP_URI:
+                    case 39:
                         // Both operands of the first + are converted to text, so the index becomes
                         // the first character. Example: index 2 gives "2" + prefix + reference +
                         // "1025".
@@ -246,7 +246,7 @@ namespace BarCode
 
                         resultURI = "https://id.gs1.org/8006/" + itipgtin + "/21/" + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.ADI_VAR_URI:
+                    case 40:
                         resultURI = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
 
@@ -256,144 +256,144 @@ namespace BarCode
                 // the identity switch above for the two output lines to describe the same scheme.
                 switch (crownComboBox1.SelectedIndex)
                 {
-                    case (int)EncodingScheme.SGTIN_75_URI:
+                    case 0:
                         break;
-                    case (int)EncodingScheme.GID_URI:
+                    case 1:
                         resultMID = "urn:epc:tag:gid-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.SGTIN_96_URI:
+                    case 2:
                         // The tag form puts the filter index (crownComboBox7) as its first field,
                         // ahead of the prefix.
                         resultMID = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.SGTIN_96_QTY_URI:
+                    case 3:
                         resultMID = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.SGTIN_198_URI:
+                    case 14:
                         resultMID = "urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.SSCC_64_URI:
+                    case 4:
                         resultMID = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
                         break;
-                    case (int)EncodingScheme.SSCC_64_ZERO_SUPPRESS_URI:
+                    case 5:
                         resultMID = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
                         break;
-                    case (int)EncodingScheme.SGLN_96_URI:
+                    case 6:
                         resultMID = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.SGLN_96_ZERO_SUPPRESS_URI:
+                    case 7:
                         resultMID = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.SGLN_195_URI:
+                    case 15:
                         resultMID = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.GRAI_96_URI:
+                    case 8:
                         resultMID = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.GRAI_96_ZERO_SUPPRESS_URI:
+                    case 9:
                         resultMID = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.GRAI_170_URI:
+                    case 16:
                         resultMID = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.GIAI_96_URI:
+                    case 10:
                         resultMID = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
-                    case (int)EncodingScheme.GIAI_96_ZERO_SUPPRESS_URI:
+                    case 11:
                         resultMID = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
-                    case (int)EncodingScheme.GIAI_202_URI:
+                    case 17:
                         resultMID = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
-                    case (int)EncodingScheme.USDOD_64_URI:
+                    case 12:
                         // The USDOD tag URIs carry no filter field, unlike the other urn:epc:tag
                         // cases.
                         resultMID = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.USDOD_64_ZERO_SUPPRESS_URI:
+                    case 13:
                         resultMID = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.GDTI_96_URI:
+                    case 18:
                         resultMID = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.GDTI_113_URI:
+                    case 19:
                         resultMID = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.GDTI_174_URI:
+                    case 20:
                         resultMID = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.GSRN_96_URI:
+                    case 21:
                         resultMID = "urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
-                    case (int)EncodingScheme.GSRNP_96_URI:
+                    case 22:
                         resultMID = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
-                    case (int)EncodingScheme.CPI_96_URI:
+                    case 23:
                         resultMID = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.SGCN_96_URI:
+                    case 24:
                         resultMID = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     // The Digital Link schemes have no separate tag form, so the second line
                     // repeats the same web address as the first.
-                    case (int)EncodingScheme.WEB_NDEF_GTIN_URI:
+                    case 25:
 
                         string epcgtin = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         resultMID = "https://id.gs1.org/01/0" + epcgtin + "/21/" + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_GTIN_GSN_URI:
+                    case 26:
 
                         string epcgtinw = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         resultMID = "https://id.gs1.org/01/0" + epcgtinw + "/21/" + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_SSCC_URI:
+                    case 27:
                         resultMID = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_GLN_URI:
+                    case 28:
                         string epcgtinwe = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         resultMID = "https://id.gs1.org/414/" + epcgtinwe + "/254/" + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_GLNX_URI:
+                    case 29:
                         string epcgtinwek = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         resultMID = "https://id.gs1.org/8003/0" + epcgtinwek + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_GRAI_URI:
+                    case 30:
                         resultMID = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_GSRN_URI:
+                    case 31:
                         resultMID = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_SSRP_URI:
+                    case 32:
                         resultMID = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_GDTI_URI:
+                    case 33:
                         string epcgtwd = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         resultMID = "https://id.gs1.org/253/" + epcgtwd + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.CPI_VAR_URI:
+                    case 34:
                         resultMID = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_GTIN_CPV_URI:
+                    case 35:
                         resultMID = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_CPI_URI:
+                    case 36:
                         string epcgtwi = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         resultMID = "https://id.gs1.org/8010/" + epcgtwi + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.ITIP_110_URI:
+                    case 37:
                         // The ITIP tag URIs write the crownComboBox7 index twice, as the first two
                         // dot-separated fields.
                         resultMID = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.ITIP_212_URI:
+                    case 38:
                         resultMID = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_GTIN_ITIP_URI:
+                    case 39:
                         string itigtin = crownComboBox7.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text + "1025";
 
                         resultMID = "https://id.gs1.org/8006/" + itigtin + "/21/" + crownTextBox7.Text;
                         break;
-                    case (int)EncodingScheme.ADI_VAR_URI:
+                    case 40:
                         resultMID = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
 
@@ -439,13 +439,13 @@ namespace BarCode
                     sln = "12345";
                 }
 
-                // Cases missing from this switch (SGTIN_75_URI, USDOD) leave the hex and binary
+                // Cases missing from this switch (index 0, USDOD) leave the hex and binary
                 // boxes holding their previous contents.
                 switch (crownComboBox1.SelectedIndex)
                 {
 
                     // GID takes no filter value, unlike every other encoder called here.
-                    case (int)EncodingScheme.GID_URI: //gid96
+                    case 1: //gid96
                         var gidBin = encoding.GID96ToBinary(cpyString, itemNumber, sln);
                         // The bytes from BitArray2Bytes are not used further in any case; only the
                         // binary and hex strings are shown.
@@ -457,8 +457,8 @@ namespace BarCode
                         break;
 
                     // The QTY scheme falls through and is encoded exactly as plain SGTIN-96.
-                    case (int)EncodingScheme.SGTIN_96_URI: //sgtin96
-                    case (int)EncodingScheme.SGTIN_96_QTY_URI:
+                    case 2: //sgtin96
+                    case 3:
                         // The crownComboBox7 index is cast straight to the filter enum, so the
                         // combo items must follow that enum's order; an index outside its range is
                         // still cast without error.
@@ -470,7 +470,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
 
-                    case (int)EncodingScheme.SGTIN_198_URI: //sgtin198
+                    case 14: //sgtin198
                         var sgtin198 = encoding.SGTIN198ToBinary(cpyString, itemNumber, extDigitSizeString, sln, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(sgtin198);
                         var sgtin198Bytes = RensaRelCommon.BitArray2Bytes(sgtin198);
@@ -479,7 +479,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
 
-                    case (int)EncodingScheme.SSCC_64_URI: //sscc64
+                    case 4: //sscc64
                         // The plain SSCC case and the zero-suppress case below call the same
                         // SSCC-96 encoder with the same arguments and give the same bits.
                         var sscc64 = encoding.SSCC96ToBinary(cpyString, itemNumber, extDigitSizeString, sln, (SSCCFilterValue)crownComboBox7.SelectedIndex);
@@ -491,7 +491,7 @@ namespace BarCode
                         break;
 
 
-                    case (int)EncodingScheme.SSCC_64_ZERO_SUPPRESS_URI: //sscczs
+                    case 5: //sscczs
                         var sgcczs = encoding.SSCC96ToBinary(cpyString, itemNumber, extDigitSizeString, sln, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(sgcczs);
                         var sgcczsBtts = RensaRelCommon.BitArray2Bytes(sgcczs);
@@ -500,8 +500,8 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
 
-                    case (int)EncodingScheme.SGLN_96_URI:
-                    case (int)EncodingScheme.SGLN_96_ZERO_SUPPRESS_URI: //sgln
+                    case 6:
+                    case 7: //sgln
                         var sgln96 = encoding.SGLN96ToBinary(cpyString, itemNumber, sln, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(sgln96);
                         var sgln96Bts = RensaRelCommon.BitArray2Bytes(sgln96);
@@ -510,7 +510,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
 
-                    case (int)EncodingScheme.SGLN_195_URI: //sgln195
+                    case 15: //sgln195
                         var sgln195 = encoding.SGLN195ToBinary(cpyString, itemNumber, sln, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(sgln195);
                         var sgln195Btts = RensaRelCommon.BitArray2Bytes(sgln195);
@@ -519,8 +519,8 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
 
-                    case (int)EncodingScheme.GRAI_96_URI: //gari96
-                    case (int)EncodingScheme.GRAI_96_ZERO_SUPPRESS_URI:
+                    case 8: //gari96
+                    case 9:
                         var grai96 = encoding.GRAI96ToBinary(cpyString, itemNumber, sln, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(grai96);
                         var grai96Btts = RensaRelCommon.BitArray2Bytes(grai96);
@@ -529,7 +529,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
 
-                    case (int)EncodingScheme.GRAI_170_URI: //gari170
+                    case 16: //gari170
                         var grai170 = encoding.GRAI170ToBinary(cpyString, itemNumber, sln, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(grai170);
                         var grai170Btts = RensaRelCommon.BitArray2Bytes(grai170);
@@ -538,8 +538,8 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
 
-                    case (int)EncodingScheme.GIAI_96_URI: //gai
-                    case (int)EncodingScheme.GIAI_96_ZERO_SUPPRESS_URI:
+                    case 10: //gai
+                    case 11:
                         var gai96 = encoding.GIAI96ToBinary(cpyString, itemNumber, sln, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(gai96);
                         var gai96Btts = RensaRelCommon.BitArray2Bytes(gai96);
@@ -548,7 +548,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
 
-                    case (int)EncodingScheme.GIAI_202_URI: //gai202
+                    case 17: //gai202
                         var gai202 = encoding.GIAI202ToBinary(cpyString, itemNumber, sln, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(gai202);
                         var gai202Btts = RensaRelCommon.BitArray2Bytes(gai202);
@@ -557,7 +557,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
 
-                    case (int)EncodingScheme.GDTI_96_URI://gdti96
+                    case 18://gdti96
                         var gid96 = encoding.GDTI96ToBinary(cpyString, itemNumber, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(gid96);
                         var gid96Btts = RensaRelCommon.BitArray2Bytes(gid96);
@@ -566,7 +566,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
 
-                    case (int)EncodingScheme.GDTI_113_URI://gdti113
+                    case 19://gdti113
                         var gid113 = encoding.GDTI113ToBinary(cpyString, itemNumber, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(gid113);
                         var gid113Btts = RensaRelCommon.BitArray2Bytes(gid113);
@@ -575,7 +575,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
 
-                    case (int)EncodingScheme.GDTI_174_URI://gdti174
+                    case 20://gdti174
                         var gdti174 = encoding.GDTI174ToBinary(cpyString, itemNumber, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(gdti174);
                         var gdti174Btts = RensaRelCommon.BitArray2Bytes(gdti174);
@@ -586,7 +586,7 @@ namespace BarCode
 
                     // GSRN-96 is encoded with the GSRNP encoder, the same call as the GSRNP case
                     // below, so both schemes give identical bits for the same input.
-                    case (int)EncodingScheme.GSRN_96_URI://gsrn96
+                    case 21://gsrn96
                         var gnsp96 = encoding.GSRNPToBinary(cpyString, itemNumber, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(gnsp96);
                         var gnsp96Btts = RensaRelCommon.BitArray2Bytes(gnsp96);
@@ -594,7 +594,7 @@ namespace BarCode
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
-                    case (int)EncodingScheme.GSRNP_96_URI://gsnp96
+                    case 22://gsnp96
                         var gsnp96 = encoding.GSRNPToBinary(cpyString, itemNumber, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(gsnp96);
                         var gsnp96Btts = RensaRelCommon.BitArray2Bytes(gsnp96);
@@ -603,7 +603,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
                     #region CPI
-                    case (int)EncodingScheme.CPI_96_URI://CPI
+                    case 23://CPI
                         // CPI-96 is one of the few encoders that also receives the extension digit
                         // string.
                         var cpi96 = encoding.CPI96ToBinary(cpyString, itemNumber, extDigitSizeString, sln, (CPIFilterValue)crownComboBox7.SelectedIndex);
@@ -614,7 +614,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
 
-                    case (int)EncodingScheme.SGCN_96_URI://sgcn96
+                    case 24://sgcn96
                         var sgcn96 = encoding.SGCN96ToBinary(cpyString, itemNumber, sln, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(sgcn96);
                         var sgcn96Btts = RensaRelCommon.BitArray2Bytes(sgcn96);
@@ -624,7 +624,7 @@ namespace BarCode
                         break;
 
                     #endregion
-                    case (int)EncodingScheme.WEB_NDEF_GTIN_URI:
+                    case 25:
                         // The binary path feeds the defaulted values into EAN13_CRC_TEST, unlike
                         // the URI switch which uses the raw boxes.
                         string sgtin96gtinweb = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cpyString + itemNumber);
@@ -640,7 +640,7 @@ namespace BarCode
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_GTIN_GSN_URI:
+                    case 26:
                         string sgtin96gtinwebgsn = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cpyString + itemNumber);
 
                         sgtin96gtinwebgsn = sgtin96gtinwebgsn.Substring(12, 1);
@@ -654,7 +654,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
 
-                    case (int)EncodingScheme.WEB_NDEF_SSCC_URI:
+                    case 27:
                         // For SSCC the extension digit, prefix and reference are joined into one
                         // string with no separators, e.g. "3" + prefix + reference.
                         var DLsscc = encoding.SSCCPlusToBinary(true, extDigitSizeString + cpyString + itemNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
@@ -665,7 +665,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
 
-                    case (int)EncodingScheme.WEB_NDEF_GLN_URI:
+                    case 28:
                         string sgtin96gtinwebz = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cpyString + itemNumber);
                         // Unlike the SGTIN cases, the GLN case passes the whole EAN13_CRC_TEST
                         // result rather than one character from it.
@@ -676,7 +676,7 @@ namespace BarCode
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_GLNX_URI:
+                    case 29:
                         // Fixed "0" is passed where the SGTIN cases pass a computed check digit;
                         // the same holds for the GSRN, GSRNP, GDTI, CPI and ITIP web cases below.
                         string sgtin96gtinwebga = "0";
@@ -691,7 +691,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
 
-                    case (int)EncodingScheme.WEB_NDEF_GRAI_URI:
+                    case 30:
                         // The GRAI web scheme is encoded with the GIAI encoder here, and that
                         // encoder takes the encoding indicator before the reference.
                         var gsrgi96 = encoding.GIAIPlusToBinary(true, cpyString, EncodingIndicator.VariableLength7bitASCII, itemNumber, sln, (GIAIFilterValue)crownComboBox7.SelectedIndex);
@@ -703,7 +703,7 @@ namespace BarCode
 
                         break;
 
-                    case (int)EncodingScheme.WEB_NDEF_GSRN_URI:
+                    case 31:
                         string sgtin96gtinwebc = "0";
 
                         var gsrqgsrn96 = encoding.GSRNPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebc, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
@@ -714,7 +714,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
 
-                    case (int)EncodingScheme.WEB_NDEF_SSRP_URI:
+                    case 32:
                         string sgtin96gtinwebp = "0";
 
                         var gsrpgsrnp96 = encoding.GSRNPPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebp, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
@@ -725,7 +725,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
 
-                    case (int)EncodingScheme.WEB_NDEF_GDTI_URI:
+                    case 33:
                         string sgtin96gtinwebd = "0";
 
                         var wbndrgdti = encoding.GDTIPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebd, EncodingIndicator.VariableLength7bitASCII, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
@@ -736,7 +736,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
 
-                    case (int)EncodingScheme.CPI_VAR_URI:
+                    case 34:
                         var cipvar = encoding.CPI_varToBinary(cpyString, itemNumber, sln, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(cipvar);
                         var cipvarBtts = RensaRelCommon.BitArray2Bytes(cipvar);
@@ -744,7 +744,7 @@ namespace BarCode
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_GTIN_CPV_URI:
+                    case 35:
                         var cipvart = encoding.CPIPlusToBinary(true, cpyString, EncodingIndicator.VariableLength7bitASCII, itemNumber, sln, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(cipvart);
                         var cipvarttBtts = RensaRelCommon.BitArray2Bytes(cipvart);
@@ -752,7 +752,7 @@ namespace BarCode
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_CPI_URI:
+                    case 36:
                         string cipvartgtin = "0";
                         // The CPI web scheme is encoded with the SGCN encoder and also receives
                         // the crownComboBox6 index as an int.
@@ -764,7 +764,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
 
-                    case (int)EncodingScheme.ITIP_110_URI:
+                    case 37:
                         // "0", "15" and "26" are fixed in code and are not taken from the form;
                         // the ITIP-212 and ITIP web cases pass the same three values.
                         var itiap110 = encoding.ITIP110ToBinary(cpyString, itemNumber, "0", "15", "26", sln, (ITIPFilterValue)crownComboBox7.SelectedIndex);
@@ -775,7 +775,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
 
-                    case (int)EncodingScheme.ITIP_212_URI:
+                    case 38:
 
                         var itiap212 = encoding.ITIP212ToBinary(cpyString, itemNumber, "0", "15", "26", sln, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(itiap212);
@@ -784,7 +784,7 @@ namespace BarCode
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
-                    case (int)EncodingScheme.WEB_NDEF_GTIN_ITIP_URI:
+                    case 39:
                         string itipgtin = "0";
 
                         var itiap212w = encoding.ITIPPlusToBinary(true, cpyString, itemNumber, itipgtin, "0", "15", "26", sln, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
@@ -794,7 +794,7 @@ namespace BarCode
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
-                    case (int)EncodingScheme.ADI_VAR_URI:
+                    case 40:
                         var adi212 = encoding.ADI_varToBinary(cpyString, itemNumber, sln, (ADIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(adi212);
                         var adi212wBtts = RensaRelCommon.BitArray2Bytes(adi212);

@@ -64,11 +64,11 @@ namespace BarCode
             switch (idx)
             {
                 // This entry encodes nothing, and the output box keeps its previous text.
-                case (int)BarCodePrint.EPCT.GDU96_0:
+                case 0:
                     break;
 
                 //GID-96 Encoding
-                case (int)BarCodePrint.EPCT.GDU96_1:
+                case 1:
                     BitArray GID96dataBits1 = HEncoding.GID96ToBinary(stringValue1, stringValue2, stringValue3);
                     HBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GID96dataBits1);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GID96dataBits1);
@@ -79,9 +79,9 @@ namespace BarCode
                     break;
 
                 //SGTIN-96 EPC encoding
-                case (int)BarCodePrint.EPCT.GDU96_2:
-                case (int)BarCodePrint.EPCT.GDU96_3:
-                case (int)BarCodePrint.EPCT.GDU96_14:
+                case 2:
+                case 3:
+                case 14:
                     // SGTIN, SSCC and CPI take the extra selected-index field as their fourth
                     // argument. The other schemes do not use it.
                     BitArray SGTIN96dataBits1 = HEncoding.SGTIN96ToBinary(stringValue1, stringValue2, fieldvalue4, stringValue3, RensaRelRFIDrivers.SGTINFilterValue.AllOthers);
@@ -92,8 +92,8 @@ namespace BarCode
                     break;
 
                 //SSCC-96 EPC encoding
-                case (int)BarCodePrint.EPCT.GDU96_4:
-                case (int)BarCodePrint.EPCT.GDU96_5:
+                case 4:
+                case 5:
                     BitArray SSCC96dataBits1 = HEncoding.SSCC96ToBinary(stringValue1, stringValue2, fieldvalue4, stringValue3, RensaRelRFIDrivers.SSCCFilterValue.AllOthers);
                     HBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(SSCC96dataBits1);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(SSCC96dataBits1);
@@ -102,9 +102,9 @@ namespace BarCode
                     break;
 
                 //SGLN-96 EPC encoding
-                case (int)BarCodePrint.EPCT.GDU96_6:
-                case (int)BarCodePrint.EPCT.GDU96_7:
-                case (int)BarCodePrint.EPCT.GDU96_15:
+                case 6:
+                case 7:
+                case 15:
                     // Every scheme is encoded with the AllOthers filter value. The form offers no
                     // way to pick another filter.
                     BitArray SGLN96dataBits1 = HEncoding.SGLN96ToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.SGLNFilterValue.AllOthers);
@@ -115,9 +115,9 @@ namespace BarCode
                     break;
 
                 //GRAI-96 EPC encodin
-                case (int)BarCodePrint.EPCT.GDU96_8:
-                case (int)BarCodePrint.EPCT.GDU96_9:
-                case (int)BarCodePrint.EPCT.GDU96_16:
+                case 8:
+                case 9:
+                case 16:
                     BitArray GRAI96dataBits1 = HEncoding.GRAI96ToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.GRAIFilterValue.AllOthers);
                     HBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GRAI96dataBits1);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GRAI96dataBits1);
@@ -126,9 +126,9 @@ namespace BarCode
                     break;
 
                 //GIAI-96 EPC encoding
-                case (int)BarCodePrint.EPCT.GDU96_10:
-                case (int)BarCodePrint.EPCT.GDU96_11:
-                case (int)BarCodePrint.EPCT.GDU96_17:
+                case 10:
+                case 11:
+                case 17:
                     BitArray GIAI96dataBits1 = HEncoding.GIAI96ToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.GIAIFilterValue.AllOthers);
                     HBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GIAI96dataBits1);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GIAI96dataBits1);
@@ -137,9 +137,9 @@ namespace BarCode
                     break;
 
                 //GDTI-96 EPC encoding
-                case (int)BarCodePrint.EPCT.GDU96_18:
-                case (int)BarCodePrint.EPCT.GDU96_19:
-                case (int)BarCodePrint.EPCT.GDU96_20:
+                case 18:
+                case 19:
+                case 20:
                     BitArray GDTI96dataBits1 = HEncoding.GDTI96ToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.GDTIFilterValue.AllOthers);
                     HBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GDTI96dataBits1);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GDTI96dataBits1);
@@ -148,7 +148,7 @@ namespace BarCode
                     break;
 
                 //GSRN EPC encoding
-                case (int)BarCodePrint.EPCT.GDU96_21:
+                case 21:
                     // GSRN entries go through GSRNPToBinary.
                     BitArray GSRN96dataBits1 = HEncoding.GSRNPToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
                     HBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GSRN96dataBits1);
@@ -158,7 +158,7 @@ namespace BarCode
                     break;
 
                 //GSRN Rxx-xxx EPC encoding
-                case (int)BarCodePrint.EPCT.GDU96_22:
+                case 22:
                     // This entry uses the same encoder and arguments as the plain GSRN entry, so
                     // both give identical output for the same input.
                     BitArray GSRN96dataBits2 = HEncoding.GSRNPToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
@@ -169,7 +169,7 @@ namespace BarCode
                     break;
 
                 //CPI-96 EPC encoding
-                case (int)BarCodePrint.EPCT.GDU96_23:
+                case 23:
                     BitArray CPI96dataBits1 = HEncoding.CPI96ToBinary(stringValue1, stringValue2, fieldvalue4, stringValue3, RensaRelRFIDrivers.CPIFilterValue.AllOthers);
                     HBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(CPI96dataBits1);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(CPI96dataBits1);
@@ -178,7 +178,7 @@ namespace BarCode
                     break;
 
                 //SGCN-96 EPC encoding
-                case (int)BarCodePrint.EPCT.GDU96_24:
+                case 24:
                     BitArray SGCN96dataBits1 = HEncoding.SGCN96ToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.SGCNFilterValue.AllOthers);
                     HBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(SGCN96dataBits1);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(SGCN96dataBits1);

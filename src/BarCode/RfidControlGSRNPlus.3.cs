@@ -7,6 +7,7 @@ using System.Collections;
 using Newtonsoft.Json.Linq;
 using BraraTra.melteRia;
 using RensaRelRFIDrivers = BarCode.drivers.RensaRelRFIDrivers;
+using BarCode.drivers.RensaRelRFIDrivers;
 
 namespace BarCode
 {
@@ -34,132 +35,133 @@ namespace BarCode
         /// <param name="e"></param>
         private void crownButton4_Click(object sender, EventArgs e)
         {
-            RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelRFIDrivers.RensaRelBinaryEncoding();
-            string binaryString = "";
-            string HexString = "";
-            string gcp = crownTextBox4.Text;
-            string icr = crownTextBox5.Text;
-            string serialNumber = crownTextBox7.Text;
-            string filterValue;
-            int indexFilterValue = this.crownComboBox6.SelectedIndex;
-            // The filter value passed to the encoders is the combo box position as a decimal
-            // string, so the list order must match the filter codes.
-            filterValue = indexFilterValue.ToString();
-            // Empty fields fall back to fixed sample values so an encoding is always produced.
-            // These checks read the Text properties directly, not the local copies.
-            if (this.crownTextBox4.Text == "")
-            {
-                gcp = "999999999999";
+            //使用类库：数值转换为各种格式编码
+            RensaRelBinaryEncoding BinaryEncoding = new RensaRelBinaryEncoding();
+            string binaryResult = ""; //二进制：来保存结果 01101010101*******
+            string hexResult = ""; //十六进制：来保存结果ABBFC
 
-            }
-            if (this.crownTextBox5.Text == "")
+            string GS1Company = crownTextBox4.Text;         //GS1公司前缀号或UCC公司前缀号(后期调用函数需要字符串)
+            string Product = crownTextBox5.Text;             //商品代码或资产代码
+            string SerialNumber = crownTextBox7.Text;           //序列号
+            // The level is the selected index as text, so no selection gives "-1".
+            string Level = "" + crownComboBox6.SelectedIndex;           //级别(后期调用函数需要字符串)
+            #region         给值为空的初值赋值
+            // Blank fields fall back to fixed sample values so the encoders always receive
+            // non-empty strings.
+            if (crownTextBox4.Text == "")
             {
-                icr = "0";
-
+                GS1Company = "999999999999";
             }
-            if (this.crownTextBox7.Text == "")
+            if (crownTextBox5.Text == "")
             {
-                serialNumber = "12345";
+                Product = "0";
             }
-
-            int index = this.crownComboBox1.SelectedIndex;
-            // Several scheme entries share one encoder. For example, SGTIN64, SGTIN96 and EAN12
-            // all go through SGTIN96ToBinary. An index that matches no case leaves crownTextBox3
-            // unchanged.
-            switch (index)
+            if (crownTextBox7.Text == "")
             {
-                case (int)EPCT.GID96:
-                    BitArray GID96 = rensaRelBinaryEncoding.GID96ToBinary(gcp, icr, serialNumber);
-                    binaryString = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GID96);
-                    byte[] byRet = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GID96);
-                    HexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GID96);
-                    // Output is two labelled lines, binary and then hex, in the same text box the
-                    // decode path reads back.
-                    this.crownTextBox3.Text = "二进制：" + binaryString + Environment.NewLine + "十六进制：" + HexString;
+                SerialNumber = "12345";
+            }
+            #endregion
+            // The combo index selects the encoding scheme. Indices 0, 12 and 13, and anything
+            // unlisted, write nothing, so crownTextBox3 keeps its previous output.
+            switch (crownComboBox1.SelectedIndex)
+            {
+                case 0:
+                case 12:
+                case 13:
                     break;
-                case (int)EPCT.SGTIN64:
-                case (int)EPCT.SGTIN96:
-                case (int)EPCT.EAN12:
-                    BitArray SGTIN96 = rensaRelBinaryEncoding.SGTIN96ToBinary(gcp, icr, filterValue, serialNumber, RensaRelRFIDrivers.SGTINFilterValue.AllOthers);
-                    binaryString = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(SGTIN96);
-                    byte[] byRet2 = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(SGTIN96);
-                    HexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(SGTIN96);
-                    this.crownTextBox3.Text = "二进制：" + binaryString + Environment.NewLine + "十六进制：" + HexString;
+                case 1: //GID-96
+                    BitArray gid96 = BinaryEncoding.GID96ToBinary(GS1Company, Product, SerialNumber);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(gid96);
+                    byte[] gid96Result = RensaRelCommon.BitArray2Bytes(gid96);
+                    hexResult = RensaRelCommon.BitArray2HexString(gid96);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)EPCT.SSCC96:
-                case (int)EPCT.SSCC64:
-                    BitArray SSCC96 = rensaRelBinaryEncoding.SSCC96ToBinary(gcp, icr, filterValue, serialNumber, RensaRelRFIDrivers.SSCCFilterValue.AllOthers);
-                    binaryString = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(SSCC96);
-                    byte[] byRet3 = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(SSCC96);
-                    HexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(SSCC96);
-                    this.crownTextBox3.Text = "二进制：" + binaryString + Environment.NewLine + "十六进制：" + HexString;
+                // The 64-bit and 96-bit entries, plus the extra index, all share the 96-bit
+                // encoder.
+                case 2: //SGTIN-64
+                case 3: //SGTIN-96
+                case 14:
+                    BitArray sgtin96 = BinaryEncoding.SGTIN96ToBinary(GS1Company, Product, Level, SerialNumber, SGTINFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(sgtin96);
+                    byte[] sgtin96Result = RensaRelCommon.BitArray2Bytes(sgtin96);
+                    hexResult = RensaRelCommon.BitArray2HexString(sgtin96);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)EPCT.SGLN96:
-                case (int)EPCT.SGLN64:
-                case (int)EPCT.GTIN12:
-                    BitArray SGLN96 = rensaRelBinaryEncoding.SGLN96ToBinary(gcp, icr, serialNumber, RensaRelRFIDrivers.SGLNFilterValue.AllOthers);
-                    binaryString = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(SGLN96);
-                    byte[] byRet4 = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(SGLN96);
-                    HexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(SGLN96);
-                    this.crownTextBox3.Text = "二进制：" + binaryString + Environment.NewLine + "十六进制：" + HexString;
+                case 4: //SSCC-64
+                case 5: //SSCC-96
+                    BitArray sscc = BinaryEncoding.SSCC96ToBinary(GS1Company, Product, Level, SerialNumber, SSCCFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(sscc);
+                    byte[] ssccResult = RensaRelCommon.BitArray2Bytes(sscc);
+                    hexResult = RensaRelCommon.BitArray2HexString(sscc);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)EPCT.GRAI64:
-                case (int)EPCT.GRAI96:
-                case (int)EPCT.GRAI36:
-                    BitArray GRAI96 = rensaRelBinaryEncoding.GRAI96ToBinary(gcp, icr, serialNumber, RensaRelRFIDrivers.GRAIFilterValue.AllOthers);
-                    binaryString = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GRAI96);
-                    byte[] byRet5 = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GRAI96);
-                    HexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GRAI96);
-                    this.crownTextBox3.Text = "二进制：" + binaryString + Environment.NewLine + "十六进制：" + HexString;
+                case 6: //SGLN-64
+                case 7: //SGLN-96
+                case 15:
+                    BitArray sgln = BinaryEncoding.SGLN96ToBinary(GS1Company, Product, SerialNumber, SGLNFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(sgln);
+                    byte[] slgnResult = RensaRelCommon.BitArray2Bytes(sgln);
+                    hexResult = RensaRelCommon.BitArray2HexString(sgln);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)EPCT.GIAI96:
-                case (int)EPCT.GIAI64:
-                case (int)EPCT.GIAI202:
-                    BitArray GIAI96 = rensaRelBinaryEncoding.GIAI96ToBinary(gcp, icr, serialNumber, RensaRelRFIDrivers.GIAIFilterValue.AllOthers);
-                    binaryString = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GIAI96);
-                    byte[] byRet6 = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GIAI96);
-                    HexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GIAI96);
-                    this.crownTextBox3.Text = "二进制：" + binaryString + Environment.NewLine + "十六进制：" + HexString;
+                case 8: //GRAI-64
+                case 9: //GRAI-96
+                case 16:
+                    BitArray grai = BinaryEncoding.GRAI96ToBinary(GS1Company, Product, SerialNumber, GRAIFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(grai);
+                    byte[] graiResult = RensaRelCommon.BitArray2Bytes(grai);
+                    hexResult = RensaRelCommon.BitArray2HexString(grai);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)EPCT.GSRN96:
-                case (int)EPCT.GSRN64C:
-                case (int)EPCT.GSRN64:
-                    BitArray GDTI96 = rensaRelBinaryEncoding.GDTI96ToBinary(gcp, icr, serialNumber, RensaRelRFIDrivers.GDTIFilterValue.AllOthers);
-                    binaryString = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GDTI96);
-                    byte[] byRet7 = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GDTI96);
-                    HexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GDTI96);
-                    this.crownTextBox3.Text = "二进制：" + binaryString + Environment.NewLine + "十六进制：" + HexString;
+                case 10: //GIAI-64
+                case 11: //GIAI-96
+                case 17:
+                    BitArray giai = BinaryEncoding.GIAI96ToBinary(GS1Company, Product, SerialNumber, GIAIFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(giai);
+                    byte[] giaiResult = RensaRelCommon.BitArray2Bytes(giai);
+                    hexResult = RensaRelCommon.BitArray2HexString(giai);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)EPCT.GSRNP:
-                    BitArray GSRNP = rensaRelBinaryEncoding.GSRNPToBinary(gcp, icr, serialNumber, RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
-                    binaryString = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GSRNP);
-                    byte[] byRet8 = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GSRNP);
-                    HexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GSRNP);
-                    this.crownTextBox3.Text = "二进制：" + binaryString + Environment.NewLine + "十六进制：" + HexString;
+                case 18: //GDTI-64
+                case 19: //GDTI-96
+                case 20:
+                    BitArray gdti = BinaryEncoding.GDTI96ToBinary(GS1Company, Product, SerialNumber, GDTIFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(gdti);
+                    byte[] gdtiResult = RensaRelCommon.BitArray2Bytes(gdti);
+                    hexResult = RensaRelCommon.BitArray2HexString(gdti);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)EPCT.GSRNPlus:
-                    // GSRNPlus uses the same GSRNPToBinary call as GSRNP, so both give identical
-                    // codes for the same input.
-                    BitArray GSRNPP = rensaRelBinaryEncoding.GSRNPToBinary(gcp, icr, serialNumber, RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
-                    binaryString = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GSRNPP);
-                    byte[] byRet11 = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GSRNPP);
-                    HexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GSRNPP);
-                    this.crownTextBox3.Text = "二进制：" + binaryString + Environment.NewLine + "十六进制：" + HexString;
+                // Both GSRN entries use GSRNPToBinary with the same arguments, so they produce
+                // identical output.
+                case 21: //GSRN-64
+                    BitArray gsrn64 = BinaryEncoding.GSRNPToBinary(GS1Company, Product, SerialNumber, GSRNFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(gsrn64);
+                    byte[] gsrn64Result = RensaRelCommon.BitArray2Bytes(gsrn64);
+                    hexResult = RensaRelCommon.BitArray2HexString(gsrn64);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)EPCT.CPI96:
-                    BitArray CPI96 = rensaRelBinaryEncoding.CPI96ToBinary(gcp, icr, filterValue, serialNumber, RensaRelRFIDrivers.CPIFilterValue.AllOthers);
-                    binaryString = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(CPI96);
-                    byte[] byRet9 = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(CPI96);
-                    HexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(CPI96);
-                    this.crownTextBox3.Text = "二进制：" + binaryString + Environment.NewLine + "十六进制：" + HexString;
+                case 22: //GSRN-96
+                    BitArray gsrn96 = BinaryEncoding.GSRNPToBinary(GS1Company, Product, SerialNumber, GSRNFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(gsrn96);
+                    byte[] gsrn96Result = RensaRelCommon.BitArray2Bytes(gsrn96);
+                    hexResult = RensaRelCommon.BitArray2HexString(gsrn96);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)EPCT.SGCN96:
-                    BitArray SGCN96 = rensaRelBinaryEncoding.SGCN96ToBinary(gcp, icr, serialNumber, RensaRelRFIDrivers.SGCNFilterValue.AllOthers);
-                    binaryString = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(SGCN96);
-                    byte[] byRet10 = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(SGCN96);
-                    HexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(SGCN96);
-                    this.crownTextBox3.Text = "二进制：" + binaryString + Environment.NewLine + "十六进制：" + HexString;
+                case 23: //CPI-64
+                    BitArray cpi = BinaryEncoding.CPI96ToBinary(GS1Company, Product, Level, SerialNumber, CPIFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(cpi);
+                    byte[] cpiResult = RensaRelCommon.BitArray2Bytes(cpi);
+                    hexResult = RensaRelCommon.BitArray2HexString(cpi);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
+                case 24:
+                    BitArray sgcn = BinaryEncoding.SGCN96ToBinary(GS1Company, Product, SerialNumber, SGCNFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(sgcn);
+                    byte[] sgcnResult = RensaRelCommon.BitArray2Bytes(sgcn);
+                    hexResult = RensaRelCommon.BitArray2HexString(sgcn);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
+                    break;
+                default: break;
             }
         }
         #endregion

@@ -33,149 +33,133 @@ namespace BarCode
         /// </summary>
         private void crownButton4_Click(object sender, EventArgs e)
         {
-            drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding decoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
-            string value = "";
-            string byteString = "";
-            string valuetemp;
-            string iTFilter;
+            //使用类库：数值转换为各种格式编码
+            RensaRelBinaryEncoding BinaryEncoding = new RensaRelBinaryEncoding();
+            string binaryResult = ""; //二进制：来保存结果 01101010101*******
+            string hexResult = ""; //十六进制：来保存结果ABBFC
 
-
-            valuetemp = crownTextBox4.Text;
-            value = crownTextBox5.Text;
-            iTFilter = crownTextBox7.Text;
-
-            string s1;
-            // s1 carries crownComboBox6's index as a string. Only the SGTIN, SSCC and CPI encoders
-            // take it. index is then reused for crownComboBox1, so s1 must be read first.
-            int index = crownComboBox6.SelectedIndex;
-            s1 = index.ToString();
-
+            string GS1Company = crownTextBox4.Text;         //GS1公司前缀号或UCC公司前缀号(后期调用函数需要字符串)
+            string Product = crownTextBox5.Text;             //商品代码或资产代码
+            string SerialNumber = crownTextBox7.Text;           //序列号
+            // The level is the selected index as text, so no selection gives "-1".
+            string Level = "" + crownComboBox6.SelectedIndex;           //级别(后期调用函数需要字符串)
+            #region         给值为空的初值赋值
+            // Blank fields fall back to fixed sample values so the encoders always receive
+            // non-empty strings.
             if (crownTextBox4.Text == "")
-                valuetemp = "999999999999";
-            if (crownTextBox5.Text == "")
-                value = "0";
-            if (crownTextBox7.Text == "")
-                iTFilter = "12345";
-            index = crownComboBox1.SelectedIndex;
-            // Several enum members share one encoder. For example, SGTIN96, SGTIN198 and MYCODE
-            // all go through SGTIN96ToBinary, so every output here comes from the 96-bit path
-            // whichever variant is chosen. A type with no case leaves crownTextBox3 unchanged.
-            switch (index)
             {
-                case (int)BarCodePrint.EPCT.GID:
-                    //创建GID编码 值
-                    BitArray byte_temp = decoding.GID96ToBinary(valuetemp, value, iTFilter);
-                    value = RensaRelCommon.BitArray2BinaryString(byte_temp);
-                    // The bytes are computed in each case but only the binary and hex strings are
-                    // shown.
-                    byte[] bytes = RensaRelCommon.BitArray2Bytes(byte_temp);
-                    byteString = RensaRelCommon.BitArray2HexString(byte_temp);
-
-                    crownTextBox3.Text = "二进制：" + value + Environment.NewLine + "十六进制：" + byteString;
+                GS1Company = "999999999999";
+            }
+            if (crownTextBox5.Text == "")
+            {
+                Product = "0";
+            }
+            if (crownTextBox7.Text == "")
+            {
+                SerialNumber = "12345";
+            }
+            #endregion
+            // The combo index selects the encoding scheme. Indices 0, 12 and 13, and anything
+            // unlisted, write nothing, so crownTextBox3 keeps its previous output.
+            switch (crownComboBox1.SelectedIndex)
+            {
+                case 0:
+                case 12:
+                case 13:
                     break;
-                case (int)BarCodePrint.EPCT.SGTIN96:
-                case (int)BarCodePrint.EPCT.SGTIN198:
-                case (int)BarCodePrint.EPCT.MYCODE:
-                    //创建SGTIN编码
-                    BitArray byte_temp_sgtin = decoding.SGTIN96ToBinary(valuetemp, value, s1, iTFilter, SGTINFilterValue.AllOthers);
-                    value = RensaRelCommon.BitArray2BinaryString(byte_temp_sgtin);
-                    byte[] bytes_sgtin = RensaRelCommon.BitArray2Bytes(byte_temp_sgtin);
-                    byteString = RensaRelCommon.BitArray2HexString(byte_temp_sgtin);
-
-                    crownTextBox3.Text = "二进制：" + value + Environment.NewLine + "十六进制：" + byteString;
+                case 1: //GID-96
+                    BitArray gid96 = BinaryEncoding.GID96ToBinary(GS1Company, Product, SerialNumber);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(gid96);
+                    byte[] gid96Result = RensaRelCommon.BitArray2Bytes(gid96);
+                    hexResult = RensaRelCommon.BitArray2HexString(gid96);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)BarCodePrint.EPCT.SSCC:
-                case (int)BarCodePrint.EPCT.SSCCNGIS:
-                    //创建BarCodePrint.EPCT.SSCC编码
-                    BitArray byte_temp_sscc = decoding.SSCC96ToBinary(valuetemp, value, s1, iTFilter, SSCCFilterValue.AllOthers);
-                    value = RensaRelCommon.BitArray2BinaryString(byte_temp_sscc);
-                    byte[] bytes_sscc = RensaRelCommon.BitArray2Bytes(byte_temp_sscc);
-                    byteString = RensaRelCommon.BitArray2HexString(byte_temp_sscc);
-
-                    crownTextBox3.Text = "二进制：" + value + Environment.NewLine + "十六进制：" + byteString;
+                // The 64-bit and 96-bit entries, plus the extra index, all share the 96-bit
+                // encoder.
+                case 2: //SGTIN-64
+                case 3: //SGTIN-96
+                case 14:
+                    BitArray sgtin96 = BinaryEncoding.SGTIN96ToBinary(GS1Company, Product, Level, SerialNumber, SGTINFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(sgtin96);
+                    byte[] sgtin96Result = RensaRelCommon.BitArray2Bytes(sgtin96);
+                    hexResult = RensaRelCommon.BitArray2HexString(sgtin96);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)BarCodePrint.EPCT.SGLN:
-                case (int)BarCodePrint.EPCT.SGLN195:
-                case (int)BarCodePrint.EPCT.BRINOZO:
-                    //创建BarCodePrint.EPCT.SGLN编码
-                    BitArray byte_temp_sgln = decoding.SGLN96ToBinary(valuetemp, value, iTFilter, SGLNFilterValue.AllOthers);
-                    value = RensaRelCommon.BitArray2BinaryString(byte_temp_sgln);
-                    byte[] bytes_sgln = RensaRelCommon.BitArray2Bytes(byte_temp_sgln);
-                    byteString = RensaRelCommon.BitArray2HexString(byte_temp_sgln);
-
-                    crownTextBox3.Text = "二进制：" + value + Environment.NewLine + "十六进制：" + byteString;
+                case 4: //SSCC-64
+                case 5: //SSCC-96
+                    BitArray sscc = BinaryEncoding.SSCC96ToBinary(GS1Company, Product, Level, SerialNumber, SSCCFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(sscc);
+                    byte[] ssccResult = RensaRelCommon.BitArray2Bytes(sscc);
+                    hexResult = RensaRelCommon.BitArray2HexString(sscc);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)BarCodePrint.EPCT.GRAI:
-                case (int)BarCodePrint.EPCT.GRAI170:
-                case (int)BarCodePrint.EPCT.ELSAFEN:
-                    //创建BarCodePrint.EPCT.GRAI编码
-                    BitArray byte_temp_grai = decoding.GRAI96ToBinary(valuetemp, value, iTFilter, GRAIFilterValue.AllOthers);
-                    value = RensaRelCommon.BitArray2BinaryString(byte_temp_grai);
-                    byte[] bytes_grai = RensaRelCommon.BitArray2Bytes(byte_temp_grai);
-                    byteString = RensaRelCommon.BitArray2HexString(byte_temp_grai);
-
-                    crownTextBox3.Text = "二进制：" + value + Environment.NewLine + "十六进制：" + byteString;
+                case 6: //SGLN-64
+                case 7: //SGLN-96
+                case 15:
+                    BitArray sgln = BinaryEncoding.SGLN96ToBinary(GS1Company, Product, SerialNumber, SGLNFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(sgln);
+                    byte[] slgnResult = RensaRelCommon.BitArray2Bytes(sgln);
+                    hexResult = RensaRelCommon.BitArray2HexString(sgln);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)BarCodePrint.EPCT.GIAI96:
-                case (int)BarCodePrint.EPCT.GIAI:
-                case (int)BarCodePrint.EPCT.GIAI162:
-                    //创建BarCodePrint.EPCT.GIAI编码
-                    BitArray byte_temp_giai = decoding.GIAI96ToBinary(valuetemp, value, iTFilter, GIAIFilterValue.AllOthers);
-                    value = RensaRelCommon.BitArray2BinaryString(byte_temp_giai);
-                    byte[] bytes_giai = RensaRelCommon.BitArray2Bytes(byte_temp_giai);
-                    byteString = RensaRelCommon.BitArray2HexString(byte_temp_giai);
-
-                    crownTextBox3.Text = "二进制：" + value + Environment.NewLine + "十六进制：" + byteString;
+                case 8: //GRAI-64
+                case 9: //GRAI-96
+                case 16:
+                    BitArray grai = BinaryEncoding.GRAI96ToBinary(GS1Company, Product, SerialNumber, GRAIFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(grai);
+                    byte[] graiResult = RensaRelCommon.BitArray2Bytes(grai);
+                    hexResult = RensaRelCommon.BitArray2HexString(grai);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)BarCodePrint.EPCT.GDTI96:
-                case (int)BarCodePrint.EPCT.GDTI:
-                case (int)BarCodePrint.EPCT.GDTI174:
-                    //创建BarCodePrint.EPCT.GDTI编码
-                    BitArray byte_temp_gdti = decoding.GDTI96ToBinary(valuetemp, value, iTFilter, GDTIFilterValue.AllOthers);
-                    value = RensaRelCommon.BitArray2BinaryString(byte_temp_gdti);
-                    byte[] bytes_gdti = RensaRelCommon.BitArray2Bytes(byte_temp_gdti);
-                    byteString = RensaRelCommon.BitArray2HexString(byte_temp_gdti);
-
-                    crownTextBox3.Text = "二进制：" + value + Environment.NewLine + "十六进制：" + byteString;
+                case 10: //GIAI-64
+                case 11: //GIAI-96
+                case 17:
+                    BitArray giai = BinaryEncoding.GIAI96ToBinary(GS1Company, Product, SerialNumber, GIAIFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(giai);
+                    byte[] giaiResult = RensaRelCommon.BitArray2Bytes(giai);
+                    hexResult = RensaRelCommon.BitArray2HexString(giai);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)BarCodePrint.EPCT.GSRNP:
-                    //创建BarCodePrint.EPCT.GSRNP编码
-                    BitArray byte_temp_gsrnp = decoding.GSRNPToBinary(valuetemp, value, iTFilter, GSRNFilterValue.AllOthers);
-                    value = RensaRelCommon.BitArray2BinaryString(byte_temp_gsrnp);
-                    byte[] bytes_gsrnp = RensaRelCommon.BitArray2Bytes(byte_temp_gsrnp);
-                    byteString = RensaRelCommon.BitArray2HexString(byte_temp_gsrnp);
-
-                    crownTextBox3.Text = "二进制：" + value + Environment.NewLine + "十六进制：" + byteString;
+                case 18: //GDTI-64
+                case 19: //GDTI-96
+                case 20:
+                    BitArray gdti = BinaryEncoding.GDTI96ToBinary(GS1Company, Product, SerialNumber, GDTIFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(gdti);
+                    byte[] gdtiResult = RensaRelCommon.BitArray2Bytes(gdti);
+                    hexResult = RensaRelCommon.BitArray2HexString(gdti);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                // GSRN goes through the same GSRNPToBinary call as GSRNP, so both give identical
-                // output for the same input.
-                case (int)BarCodePrint.EPCT.GSRN:
-                    //创建BarCodePrint.EPCT.GSRN编码
-                    BitArray byte_temp_gsrn = decoding.GSRNPToBinary(valuetemp, value, iTFilter, GSRNFilterValue.AllOthers);
-                    value = RensaRelCommon.BitArray2BinaryString(byte_temp_gsrn);
-                    byte[] bytes_gsrn = RensaRelCommon.BitArray2Bytes(byte_temp_gsrn);
-                    byteString = RensaRelCommon.BitArray2HexString(byte_temp_gsrn);
-
-                    crownTextBox3.Text = "二进制：" + value + Environment.NewLine + "十六进制：" + byteString;
+                // Both GSRN entries use GSRNPToBinary with the same arguments, so they produce
+                // identical output.
+                case 21: //GSRN-64
+                    BitArray gsrn64 = BinaryEncoding.GSRNPToBinary(GS1Company, Product, SerialNumber, GSRNFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(gsrn64);
+                    byte[] gsrn64Result = RensaRelCommon.BitArray2Bytes(gsrn64);
+                    hexResult = RensaRelCommon.BitArray2HexString(gsrn64);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)BarCodePrint.EPCT.CPI:
-                    //创建BarCodePrint.EPCT.CPI编码
-                    BitArray byte_temp_cpi = decoding.CPI96ToBinary(valuetemp, value, s1, iTFilter, CPIFilterValue.AllOthers);
-                    value = RensaRelCommon.BitArray2BinaryString(byte_temp_cpi);
-                    byte[] bytes_cpi = RensaRelCommon.BitArray2Bytes(byte_temp_cpi);
-                    byteString = RensaRelCommon.BitArray2HexString(byte_temp_cpi);
-
-                    crownTextBox3.Text = "二进制：" + value + Environment.NewLine + "十六进制：" + byteString;
+                case 22: //GSRN-96
+                    BitArray gsrn96 = BinaryEncoding.GSRNPToBinary(GS1Company, Product, SerialNumber, GSRNFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(gsrn96);
+                    byte[] gsrn96Result = RensaRelCommon.BitArray2Bytes(gsrn96);
+                    hexResult = RensaRelCommon.BitArray2HexString(gsrn96);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)BarCodePrint.EPCT.SGCN:
-                    //创建BarCodePrint.EPCT.SGCN编码
-                    BitArray byte_temp_sgcn = decoding.SGCN96ToBinary(valuetemp, value, iTFilter, SGCNFilterValue.AllOthers);
-                    value = RensaRelCommon.BitArray2BinaryString(byte_temp_sgcn);
-                    byte[] bytes_sgcn = RensaRelCommon.BitArray2Bytes(byte_temp_sgcn);
-                    byteString = RensaRelCommon.BitArray2HexString(byte_temp_sgcn);
-
-                    crownTextBox3.Text = "二进制：" + value + Environment.NewLine + "十六进制：" + byteString;
+                case 23: //CPI-64
+                    BitArray cpi = BinaryEncoding.CPI96ToBinary(GS1Company, Product, Level, SerialNumber, CPIFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(cpi);
+                    byte[] cpiResult = RensaRelCommon.BitArray2Bytes(cpi);
+                    hexResult = RensaRelCommon.BitArray2HexString(cpi);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
+                case 24:
+                    BitArray sgcn = BinaryEncoding.SGCN96ToBinary(GS1Company, Product, SerialNumber, SGCNFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(sgcn);
+                    byte[] sgcnResult = RensaRelCommon.BitArray2Bytes(sgcn);
+                    hexResult = RensaRelCommon.BitArray2HexString(sgcn);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
+                    break;
+                default: break;
             }
         }
 

@@ -30,152 +30,133 @@ namespace BarCode
         }
         private void crownButton4_Click(object sender, EventArgs e)
         {
+            //使用类库：数值转换为各种格式编码
             RensaRelBinaryEncoding BinaryEncoding = new RensaRelBinaryEncoding();
+            string binaryResult = ""; //二进制：来保存结果 01101010101*******
+            string hexResult = ""; //十六进制：来保存结果ABBFC
 
-            BitArray barray;
-            String EPCString = "";
-            String BinaryStr = "";
-
-            string 序列号 = crownTextBox7.Text;
-
-            //SGTIN-96
-            string 公司前缀 = crownTextBox4.Text;
-            string 商品项目参考码 = crownTextBox5.Text;
-            // The separator passed to the encoders is the selected combo index as text, for
-            // example "2", not the displayed label.
-            string 分隔符 = crownComboBox6.SelectedIndex.ToString();
-
-            // Empty fields fall back to fixed defaults, so encoding always receives non-empty
-            // input. A prefix typed with only spaces is not replaced.
+            string GS1Company = crownTextBox4.Text;         //GS1公司前缀号或UCC公司前缀号(后期调用函数需要字符串)
+            string Product = crownTextBox5.Text;             //商品代码或资产代码
+            string SerialNumber = crownTextBox7.Text;           //序列号
+            // The level is the selected index as text, so no selection gives "-1".
+            string Level = "" + crownComboBox6.SelectedIndex;           //级别(后期调用函数需要字符串)
+            #region         给值为空的初值赋值
+            // Blank fields fall back to fixed sample values so the encoders always receive
+            // non-empty strings.
             if (crownTextBox4.Text == "")
             {
-                公司前缀 = "999999999999";
+                GS1Company = "999999999999";
             }
             if (crownTextBox5.Text == "")
             {
-                商品项目参考码 = "0";
+                Product = "0";
             }
             if (crownTextBox7.Text == "")
             {
-                序列号 = "12345";
+                SerialNumber = "12345";
             }
-            // The EPC type combo index is matched against EPCT values. An index with no matching
-            // case leaves the output box unchanged.
+            #endregion
+            // The combo index selects the encoding scheme. Indices 0, 12 and 13, and anything
+            // unlisted, write nothing, so crownTextBox3 keeps its previous output.
             switch (crownComboBox1.SelectedIndex)
             {
-                case (int)EPCT.GDI:
-                    barray =BinaryEncoding.GID96ToBinary(公司前缀, 商品项目参考码, 序列号);
-                    BinaryStr = RensaRelCommon.BitArray2BinaryString(barray);
-                    byte[] bytearray = RensaRelCommon.BitArray2Bytes(barray);
-                    EPCString = RensaRelCommon.BitArray2HexString(barray);
-                    // The output is always two lines: the binary string, then the hex string of
-                    // the same bits.
-                    crownTextBox3.Text = "二进制：" + BinaryStr+
-                                         Environment.NewLine +"十六进制："+EPCString;
+                case 0:
+                case 12:
+                case 13:
                     break;
-                // All three SGTIN variants produce the same SGTIN-96 encoding with the AllOthers
-                // filter. The variants differ only in the combo selection.
-                case (int)EPCT.SGTIN:
-                case (int)EPCT.SGTIN_PC:
-                case (int)EPCT.SGTIN_PC_AI:
-                    barray = BinaryEncoding.SGTIN96ToBinary(公司前缀, 商品项目参考码, 分隔符, 序列号, SGTINFilterValue.AllOthers);
-                    BinaryStr = RensaRelCommon.BitArray2BinaryString(barray);
-                    byte[] bytearray1 = RensaRelCommon.BitArray2Bytes(barray);
-                    EPCString = RensaRelCommon.BitArray2HexString(barray);
-                    crownTextBox3.Text = "二进制：" + BinaryStr +
-                                         Environment.NewLine + "十六进制：" + EPCString;
+                case 1: //GID-96
+                    BitArray gid96 = BinaryEncoding.GID96ToBinary(GS1Company, Product, SerialNumber);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(gid96);
+                    byte[] gid96Result = RensaRelCommon.BitArray2Bytes(gid96);
+                    hexResult = RensaRelCommon.BitArray2HexString(gid96);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)EPCT.SSCC:
-                case (int)EPCT.SSCC_PC:
-                    barray = BinaryEncoding.SSCC96ToBinary(公司前缀, 商品项目参考码, 分隔符, 序列号, SSCCFilterValue.AllOthers);
-                    BinaryStr = RensaRelCommon.BitArray2BinaryString(barray);
-                    byte[] bytearray2 = RensaRelCommon.BitArray2Bytes(barray);
-                    EPCString = RensaRelCommon.BitArray2HexString(barray);
-                    crownTextBox3.Text = "二进制：" + BinaryStr +
-                                         Environment.NewLine + "十六进制：" + EPCString;
+                // The 64-bit and 96-bit entries, plus the extra index, all share the 96-bit
+                // encoder.
+                case 2: //SGTIN-64
+                case 3: //SGTIN-96
+                case 14:
+                    BitArray sgtin96 = BinaryEncoding.SGTIN96ToBinary(GS1Company, Product, Level, SerialNumber, SGTINFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(sgtin96);
+                    byte[] sgtin96Result = RensaRelCommon.BitArray2Bytes(sgtin96);
+                    hexResult = RensaRelCommon.BitArray2HexString(sgtin96);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)EPCT.SGLN:
-                case (int)EPCT.SGLN_PC:
-                case (int)EPCT.SGLN_PC_AI:
-                    barray = BinaryEncoding.SGLN96ToBinary(公司前缀, 商品项目参考码, 序列号, SGLNFilterValue.AllOthers);
-                    BinaryStr = RensaRelCommon.BitArray2BinaryString(barray);
-                    byte[] bytearray3 = RensaRelCommon.BitArray2Bytes(barray);
-                    EPCString = RensaRelCommon.BitArray2HexString(barray);
-                    crownTextBox3.Text = "二进制：" + BinaryStr +
-                                         Environment.NewLine + "十六进制：" + EPCString;
-
+                case 4: //SSCC-64
+                case 5: //SSCC-96
+                    BitArray sscc = BinaryEncoding.SSCC96ToBinary(GS1Company, Product, Level, SerialNumber, SSCCFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(sscc);
+                    byte[] ssccResult = RensaRelCommon.BitArray2Bytes(sscc);
+                    hexResult = RensaRelCommon.BitArray2HexString(sscc);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)EPCT.GRAI:
-                case (int)EPCT.GRAI_PC:
-                case (int)EPCT.GRAI_PC_AI:
-                    barray = BinaryEncoding.GRAI96ToBinary(公司前缀, 商品项目参考码, 序列号, GRAIFilterValue.AllOthers);
-                    BinaryStr = RensaRelCommon.BitArray2BinaryString(barray);
-                    byte[] bytearray4 = RensaRelCommon.BitArray2Bytes(barray);
-                    EPCString = RensaRelCommon.BitArray2HexString(barray);
-                    crownTextBox3.Text = "二进制：" + BinaryStr +
-                                         Environment.NewLine + "十六进制：" + EPCString;
-
+                case 6: //SGLN-64
+                case 7: //SGLN-96
+                case 15:
+                    BitArray sgln = BinaryEncoding.SGLN96ToBinary(GS1Company, Product, SerialNumber, SGLNFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(sgln);
+                    byte[] slgnResult = RensaRelCommon.BitArray2Bytes(sgln);
+                    hexResult = RensaRelCommon.BitArray2HexString(sgln);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)EPCT.GIAI:
-                case (int)EPCT.GIAI_PC:
-                case (int)EPCT.GIAI_PC_AI:
-                    barray = BinaryEncoding.GIAI96ToBinary(公司前缀, 商品项目参考码, 序列号, GIAIFilterValue.AllOthers);
-                    BinaryStr = RensaRelCommon.BitArray2BinaryString(barray);
-                    byte[] bytearray5 = RensaRelCommon.BitArray2Bytes(barray);
-                    EPCString = RensaRelCommon.BitArray2HexString(barray);
-                    crownTextBox3.Text = "二进制：" + BinaryStr +
-                                         Environment.NewLine + "十六进制：" + EPCString;
-
+                case 8: //GRAI-64
+                case 9: //GRAI-96
+                case 16:
+                    BitArray grai = BinaryEncoding.GRAI96ToBinary(GS1Company, Product, SerialNumber, GRAIFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(grai);
+                    byte[] graiResult = RensaRelCommon.BitArray2Bytes(grai);
+                    hexResult = RensaRelCommon.BitArray2HexString(grai);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)EPCT.GDTI:
-                case (int)EPCT.GDTI_PC:
-                case (int)EPCT.GDTI_PC_AI:
-                    barray = BinaryEncoding.GDTI96ToBinary(公司前缀, 商品项目参考码, 序列号, GDTIFilterValue.AllOthers);
-                    BinaryStr = RensaRelCommon.BitArray2BinaryString(barray);
-                    byte[] bytearray6 = RensaRelCommon.BitArray2Bytes(barray);
-                    EPCString = RensaRelCommon.BitArray2HexString(barray);
-                    crownTextBox3.Text = "二进制：" + BinaryStr +
-                                         Environment.NewLine + "十六进制：" + EPCString;
-
+                case 10: //GIAI-64
+                case 11: //GIAI-96
+                case 17:
+                    BitArray giai = BinaryEncoding.GIAI96ToBinary(GS1Company, Product, SerialNumber, GIAIFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(giai);
+                    byte[] giaiResult = RensaRelCommon.BitArray2Bytes(giai);
+                    hexResult = RensaRelCommon.BitArray2HexString(giai);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                // GSRN and GSRNP both encode through GSRNPToBinary with the same filter, so they
-                // produce identical output.
-                case (int)EPCT.GSRN:
-                    barray = BinaryEncoding.GSRNPToBinary(公司前缀, 商品项目参考码, 序列号, GSRNFilterValue.AllOthers);
-                    BinaryStr = RensaRelCommon.BitArray2BinaryString(barray);
-                    byte[] bytearray7 = RensaRelCommon.BitArray2Bytes(barray);
-                    EPCString = RensaRelCommon.BitArray2HexString(barray);
-                    crownTextBox3.Text = "二进制：" + BinaryStr +
-                                         Environment.NewLine + "十六进制：" + EPCString;
-
+                case 18: //GDTI-64
+                case 19: //GDTI-96
+                case 20:
+                    BitArray gdti = BinaryEncoding.GDTI96ToBinary(GS1Company, Product, SerialNumber, GDTIFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(gdti);
+                    byte[] gdtiResult = RensaRelCommon.BitArray2Bytes(gdti);
+                    hexResult = RensaRelCommon.BitArray2HexString(gdti);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)EPCT.GSRNP:
-                    barray = BinaryEncoding.GSRNPToBinary(公司前缀, 商品项目参考码, 序列号, GSRNFilterValue.AllOthers);
-                    BinaryStr = RensaRelCommon.BitArray2BinaryString(barray);
-                    byte[] bytearray8 = RensaRelCommon.BitArray2Bytes(barray);
-                    EPCString = RensaRelCommon.BitArray2HexString(barray);
-                    crownTextBox3.Text = "二进制：" + BinaryStr +
-                                         Environment.NewLine + "十六进制：" + EPCString;
-
+                // Both GSRN entries use GSRNPToBinary with the same arguments, so they produce
+                // identical output.
+                case 21: //GSRN-64
+                    BitArray gsrn64 = BinaryEncoding.GSRNPToBinary(GS1Company, Product, SerialNumber, GSRNFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(gsrn64);
+                    byte[] gsrn64Result = RensaRelCommon.BitArray2Bytes(gsrn64);
+                    hexResult = RensaRelCommon.BitArray2HexString(gsrn64);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)EPCT.CPI:
-                    // CPI, SGTIN and SSCC are the only types whose encoder takes the separator
-                    // value.
-                    barray = BinaryEncoding.CPI96ToBinary(公司前缀, 商品项目参考码, 分隔符, 序列号, CPIFilterValue.AllOthers);
-                    BinaryStr = RensaRelCommon.BitArray2BinaryString(barray);
-                    byte[] bytearray9 = RensaRelCommon.BitArray2Bytes(barray);
-                    EPCString = RensaRelCommon.BitArray2HexString(barray);
-                    crownTextBox3.Text = "二进制：" + BinaryStr +
-                                         Environment.NewLine + "十六进制：" + EPCString;
+                case 22: //GSRN-96
+                    BitArray gsrn96 = BinaryEncoding.GSRNPToBinary(GS1Company, Product, SerialNumber, GSRNFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(gsrn96);
+                    byte[] gsrn96Result = RensaRelCommon.BitArray2Bytes(gsrn96);
+                    hexResult = RensaRelCommon.BitArray2HexString(gsrn96);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)EPCT.SGCN:
-                    barray = BinaryEncoding.SGCN96ToBinary(公司前缀, 商品项目参考码, 序列号, SGCNFilterValue.AllOthers);
-                    BinaryStr = RensaRelCommon.BitArray2BinaryString(barray);
-                    byte[] bytearray10 = RensaRelCommon.BitArray2Bytes(barray);
-                    EPCString = RensaRelCommon.BitArray2HexString(barray);
-                    crownTextBox3.Text = "二进制：" + BinaryStr +
-                                         Environment.NewLine + "十六进制：" + EPCString;
+                case 23: //CPI-64
+                    BitArray cpi = BinaryEncoding.CPI96ToBinary(GS1Company, Product, Level, SerialNumber, CPIFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(cpi);
+                    byte[] cpiResult = RensaRelCommon.BitArray2Bytes(cpi);
+                    hexResult = RensaRelCommon.BitArray2HexString(cpi);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
+                case 24:
+                    BitArray sgcn = BinaryEncoding.SGCN96ToBinary(GS1Company, Product, SerialNumber, SGCNFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(sgcn);
+                    byte[] sgcnResult = RensaRelCommon.BitArray2Bytes(sgcn);
+                    hexResult = RensaRelCommon.BitArray2HexString(sgcn);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
+                    break;
+                default: break;
             }
         }
 

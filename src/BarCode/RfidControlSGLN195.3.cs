@@ -31,166 +31,133 @@ namespace BarCode
         /// </summary>
         private void crownButton4_Click(object sender, EventArgs e)
         {
-            RensaRelBinaryEncoding binARY = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
-            string bin_Result = "";
-            string hex_Result = "";
-            string GTIN_NO = crownTextBox4.Text;
-            string Company_Prefix = crownTextBox5.Text;
-            string Filter_No = crownTextBox7.Text;
-            // Unlike Filter_No, the filter value is the selected index of crownComboBox6 as text.
-            // With no selection this is "-1".
-            string Filter_value;
-            int Binary_Index = crownComboBox6.SelectedIndex;
-            Filter_value = Binary_Index.ToString();
+            //使用类库：数值转换为各种格式编码
+            RensaRelBinaryEncoding BinaryEncoding = new RensaRelBinaryEncoding();
+            string binaryResult = ""; //二进制：来保存结果 01101010101*******
+            string hexResult = ""; //十六进制：来保存结果ABBFC
 
-            // Empty fields are replaced with fixed sample values, so the encoders always receive
-            // non-empty input.
+            string GS1Company = crownTextBox4.Text;         //GS1公司前缀号或UCC公司前缀号(后期调用函数需要字符串)
+            string Product = crownTextBox5.Text;             //商品代码或资产代码
+            string SerialNumber = crownTextBox7.Text;           //序列号
+            // The level is the selected index as text, so no selection gives "-1".
+            string Level = "" + crownComboBox6.SelectedIndex;           //级别(后期调用函数需要字符串)
+            #region         给值为空的初值赋值
+            // Blank fields fall back to fixed sample values so the encoders always receive
+            // non-empty strings.
             if (crownTextBox4.Text == "")
-                GTIN_NO = "999999999999";
-            if (crownTextBox5.Text == "")
-                Company_Prefix = "0";
-            if (crownTextBox7.Text == "")
-                Filter_No = "12345";
-
-            // The cases compare this index with EPCT values and with literal indexes. Reordering
-            // the combo items changes which encoder runs.
-            int mode = crownComboBox1.SelectedIndex;
-
-            switch (mode)
             {
-
-                case (int)BarCodePrint.EPCT.GID96:
-                    {
-                        //GID96
-                        System.Collections.BitArray BinEncoded = binARY.GID96ToBinary(GTIN_NO, Company_Prefix, Filter_No);
-                        bin_Result = RensaRelCommon.BitArray2BinaryString(BinEncoded);
-                        RensaRelCommon.BitArray2Bytes(BinEncoded);
-                        hex_Result = RensaRelCommon.BitArray2HexString(BinEncoded);
-                        crownTextBox3.Text = "二进制：" + bin_Result + Environment.NewLine + "十六进制：" + hex_Result;
-                        break;
-                    }
-                // The 195-bit and partition variants share the 96-bit encoder, so their output has
-                // the 96-bit layout.
-                case (int)BarCodePrint.EPCT.SGTIN96:
-                case (int)BarCodePrint.EPCT.SGTIN195:
-                case (int)BarCodePrint.EPCT.PSGTIN195:
-                    {
-                        //SGTIN96
-                        System.Collections.BitArray BinEncoded = binARY.SGTIN96ToBinary(GTIN_NO, Company_Prefix,Filter_value, Filter_No, SGTINFilterValue.AllOthers);
-                        bin_Result = RensaRelCommon.BitArray2BinaryString(BinEncoded);
-                        RensaRelCommon.BitArray2Bytes(BinEncoded);
-                        hex_Result = RensaRelCommon.BitArray2HexString(BinEncoded);
-                        crownTextBox3.Text = "二进制：" + bin_Result + Environment.NewLine + "十六进制：" + hex_Result;
-                    }
+                GS1Company = "999999999999";
+            }
+            if (crownTextBox5.Text == "")
+            {
+                Product = "0";
+            }
+            if (crownTextBox7.Text == "")
+            {
+                SerialNumber = "12345";
+            }
+            #endregion
+            // The combo index selects the encoding scheme. Indices 0, 12 and 13, and anything
+            // unlisted, write nothing, so crownTextBox3 keeps its previous output.
+            switch (crownComboBox1.SelectedIndex)
+            {
+                case 0:
+                case 12:
+                case 13:
                     break;
-                case 4:
-                case 5:
-                    { 
-                        //SSCC96
-                        System.Collections.BitArray BinEncoded = binARY.SSCC96ToBinary(GTIN_NO, Company_Prefix, Filter_value, Filter_No, SSCCFilterValue.AllOthers);
-                        bin_Result = RensaRelCommon.BitArray2BinaryString(BinEncoded);
-                        RensaRelCommon.BitArray2Bytes(BinEncoded);
-                        hex_Result = RensaRelCommon.BitArray2HexString(BinEncoded);
-                        crownTextBox3.Text = "二进制：" + bin_Result + Environment.NewLine + "十六进制：" + hex_Result;
-                    }
+                case 1: //GID-96
+                    BitArray gid96 = BinaryEncoding.GID96ToBinary(GS1Company, Product, SerialNumber);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(gid96);
+                    byte[] gid96Result = RensaRelCommon.BitArray2Bytes(gid96);
+                    hexResult = RensaRelCommon.BitArray2HexString(gid96);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                // All three SGLN selections produce the same 96-bit SGLN encoding.
-                case (int)BarCodePrint.EPCT.SGLN96:
-                case (int)BarCodePrint.EPCT.SGLN195:
-                case (int)BarCodePrint.EPCT.PSGLN195:
-                    {
-                        //SGLN96
-                        System.Collections.BitArray BinEncoded = binARY.SGLN96ToBinary(GTIN_NO, Company_Prefix, Filter_No, SGLNFilterValue.AllOthers);
-                        bin_Result = RensaRelCommon.BitArray2BinaryString(BinEncoded);
-                        RensaRelCommon.BitArray2Bytes(BinEncoded);
-                        hex_Result = RensaRelCommon.BitArray2HexString(BinEncoded);
-                        crownTextBox3.Text = "二进制：" + bin_Result + Environment.NewLine + "十六进制：" + hex_Result;
-                    }
+                // The 64-bit and 96-bit entries, plus the extra index, all share the 96-bit
+                // encoder.
+                case 2: //SGTIN-64
+                case 3: //SGTIN-96
+                case 14:
+                    BitArray sgtin96 = BinaryEncoding.SGTIN96ToBinary(GS1Company, Product, Level, SerialNumber, SGTINFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(sgtin96);
+                    byte[] sgtin96Result = RensaRelCommon.BitArray2Bytes(sgtin96);
+                    hexResult = RensaRelCommon.BitArray2HexString(sgtin96);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                // All three GRAI selections use the 96-bit encoder.
-                case (int)BarCodePrint.EPCT.GRAI96:
-                case (int)BarCodePrint.EPCT.GRAI170:
-                case (int)BarCodePrint.EPCT.PGRAI170:
-                    {
-                        //GRAI96
-                        System.Collections.BitArray BinEncoded = binARY.GRAI96ToBinary(GTIN_NO, Company_Prefix, Filter_No, GRAIFilterValue.AllOthers);
-                        bin_Result = RensaRelCommon.BitArray2BinaryString(BinEncoded);
-                        RensaRelCommon.BitArray2Bytes(BinEncoded);
-                        hex_Result = RensaRelCommon.BitArray2HexString(BinEncoded);
-                        crownTextBox3.Text = "二进制：" + bin_Result + Environment.NewLine + "十六进制：" + hex_Result;
-                    }
+                case 4: //SSCC-64
+                case 5: //SSCC-96
+                    BitArray sscc = BinaryEncoding.SSCC96ToBinary(GS1Company, Product, Level, SerialNumber, SSCCFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(sscc);
+                    byte[] ssccResult = RensaRelCommon.BitArray2Bytes(sscc);
+                    hexResult = RensaRelCommon.BitArray2HexString(sscc);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                // All three GIAI selections use the 96-bit encoder.
-                case (int)BarCodePrint.EPCT.GIAI96:
-                case (int)BarCodePrint.EPCT.GIAI202:
-                case (int)BarCodePrint.EPCT.PGIAI202:
-                    {
-                        //GIAI96
-                        System.Collections.BitArray BinEncoded = binARY.GIAI96ToBinary(GTIN_NO, Company_Prefix, Filter_No, GIAIFilterValue.AllOthers);
-                        bin_Result = RensaRelCommon.BitArray2BinaryString(BinEncoded);
-                        RensaRelCommon.BitArray2Bytes(BinEncoded);
-                        hex_Result = RensaRelCommon.BitArray2HexString(BinEncoded);
-                        crownTextBox3.Text = "二进制：" + bin_Result + Environment.NewLine + "十六进制：" + hex_Result;
-                    }
+                case 6: //SGLN-64
+                case 7: //SGLN-96
+                case 15:
+                    BitArray sgln = BinaryEncoding.SGLN96ToBinary(GS1Company, Product, SerialNumber, SGLNFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(sgln);
+                    byte[] slgnResult = RensaRelCommon.BitArray2Bytes(sgln);
+                    hexResult = RensaRelCommon.BitArray2HexString(sgln);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                // All three GDTI selections use the 96-bit encoder.
-                case (int)BarCodePrint.EPCT.GDTI96:
-                case (int)BarCodePrint.EPCT.GDTI113:
-                case (int)BarCodePrint.EPCT.PGDTI113:
-                    {
-                        //GDTI96
-                        System.Collections.BitArray BinEncoded = binARY.GDTI96ToBinary(GTIN_NO, Company_Prefix, Filter_No, GDTIFilterValue.AllOthers);
-                        bin_Result = RensaRelCommon.BitArray2BinaryString(BinEncoded);
-                        RensaRelCommon.BitArray2Bytes(BinEncoded);
-                        hex_Result = RensaRelCommon.BitArray2HexString(BinEncoded);
-                        crownTextBox3.Text = "二进制：" + bin_Result + Environment.NewLine + "十六进制：" + hex_Result;
-                    }
+                case 8: //GRAI-64
+                case 9: //GRAI-96
+                case 16:
+                    BitArray grai = BinaryEncoding.GRAI96ToBinary(GS1Company, Product, SerialNumber, GRAIFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(grai);
+                    byte[] graiResult = RensaRelCommon.BitArray2Bytes(grai);
+                    hexResult = RensaRelCommon.BitArray2HexString(grai);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)BarCodePrint.EPCT.GSRN:
-                    {
-                        //GSRN
-                        System.Collections.BitArray BinEncoded = binARY.GSRNPToBinary(GTIN_NO, Company_Prefix, Filter_No, GSRNFilterValue.AllOthers);
-                        bin_Result = RensaRelCommon.BitArray2BinaryString(BinEncoded);
-                        RensaRelCommon.BitArray2Bytes(BinEncoded);
-                        hex_Result = RensaRelCommon.BitArray2HexString(BinEncoded);
-                        crownTextBox3.Text = "二进制：" + bin_Result + Environment.NewLine + "十六进制：" + hex_Result;
-                    }
+                case 10: //GIAI-64
+                case 11: //GIAI-96
+                case 17:
+                    BitArray giai = BinaryEncoding.GIAI96ToBinary(GS1Company, Product, SerialNumber, GIAIFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(giai);
+                    byte[] giaiResult = RensaRelCommon.BitArray2Bytes(giai);
+                    hexResult = RensaRelCommon.BitArray2HexString(giai);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case (int)BarCodePrint.EPCT.GSRNP:
-                    {
-                        //GSRNP
-                        System.Collections.BitArray BinEncoded = binARY.GSRNPToBinary(GTIN_NO, Company_Prefix, Filter_No, GSRNFilterValue.AllOthers);
-                        bin_Result = RensaRelCommon.BitArray2BinaryString(BinEncoded);
-                        RensaRelCommon.BitArray2Bytes(BinEncoded);
-                        hex_Result = RensaRelCommon.BitArray2HexString(BinEncoded);
-                        crownTextBox3.Text = "二进制：" + bin_Result + Environment.NewLine + "十六进制：" + hex_Result;
-                    }
+                case 18: //GDTI-64
+                case 19: //GDTI-96
+                case 20:
+                    BitArray gdti = BinaryEncoding.GDTI96ToBinary(GS1Company, Product, SerialNumber, GDTIFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(gdti);
+                    byte[] gdtiResult = RensaRelCommon.BitArray2Bytes(gdti);
+                    hexResult = RensaRelCommon.BitArray2HexString(gdti);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case 23:
-                    {
-                        //CPI96
-                        System.Collections.BitArray BinEncoded = binARY.CPI96ToBinary(GTIN_NO, Company_Prefix,Filter_value, Filter_No, CPIFilterValue.AllOthers);
-                        bin_Result = RensaRelCommon.BitArray2BinaryString(BinEncoded);
-                        RensaRelCommon.BitArray2Bytes(BinEncoded);
-                        hex_Result = RensaRelCommon.BitArray2HexString(BinEncoded);
-                        crownTextBox3.Text = "二进制：" + bin_Result + Environment.NewLine + "十六进制：" + hex_Result;
-                    }
+                // Both GSRN entries use GSRNPToBinary with the same arguments, so they produce
+                // identical output.
+                case 21: //GSRN-64
+                    BitArray gsrn64 = BinaryEncoding.GSRNPToBinary(GS1Company, Product, SerialNumber, GSRNFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(gsrn64);
+                    byte[] gsrn64Result = RensaRelCommon.BitArray2Bytes(gsrn64);
+                    hexResult = RensaRelCommon.BitArray2HexString(gsrn64);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
+                    break;
+                case 22: //GSRN-96
+                    BitArray gsrn96 = BinaryEncoding.GSRNPToBinary(GS1Company, Product, SerialNumber, GSRNFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(gsrn96);
+                    byte[] gsrn96Result = RensaRelCommon.BitArray2Bytes(gsrn96);
+                    hexResult = RensaRelCommon.BitArray2HexString(gsrn96);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
+                    break;
+                case 23: //CPI-64
+                    BitArray cpi = BinaryEncoding.CPI96ToBinary(GS1Company, Product, Level, SerialNumber, CPIFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(cpi);
+                    byte[] cpiResult = RensaRelCommon.BitArray2Bytes(cpi);
+                    hexResult = RensaRelCommon.BitArray2HexString(cpi);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
                 case 24:
-                    {
-                        //SGCN96
-                        System.Collections.BitArray BinEncoded = binARY.SGCN96ToBinary(GTIN_NO, Company_Prefix, Filter_No, SGCNFilterValue.AllOthers);
-                        bin_Result = RensaRelCommon.BitArray2BinaryString(BinEncoded);
-                        RensaRelCommon.BitArray2Bytes(BinEncoded);
-                        hex_Result = RensaRelCommon.BitArray2HexString(BinEncoded);
-                        crownTextBox3.Text = "二进制：" + bin_Result + Environment.NewLine + "十六进制：" + hex_Result;
-                    }
+                    BitArray sgcn = BinaryEncoding.SGCN96ToBinary(GS1Company, Product, SerialNumber, SGCNFilterValue.AllOthers);
+                    binaryResult = RensaRelCommon.BitArray2BinaryString(sgcn);
+                    byte[] sgcnResult = RensaRelCommon.BitArray2Bytes(sgcn);
+                    hexResult = RensaRelCommon.BitArray2HexString(sgcn);
+                    crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                // An unmatched mode leaves crownTextBox3 unchanged, so earlier output stays on
-                // screen.
-                default:
-                    break;
-
+                default: break;
             }
         }
 
