@@ -251,7 +251,7 @@ namespace BarCode
                     {
 
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        Global.g_fm.reader.CloseByCom();
+                        Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
                 }
@@ -279,7 +279,7 @@ namespace BarCode
                         if (ComIsOpen == 0x35 || ComIsOpen == 0x30)
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
-                            BarCodePrint.Global.g_fm.reader.CloseByCom();
+                            BarCodePrint.Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
                     }

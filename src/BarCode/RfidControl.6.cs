@@ -242,7 +242,7 @@ namespace BarCode
                     if (fCmdRet == 0 && fBaud == 0x35 | fBaud == 0x30)
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        Global.g_fm.reader.CloseByCom();
+                        Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
                 }
@@ -268,7 +268,7 @@ namespace BarCode
                             {
                                 MessageBox.Show("串口通讯错误", "信息提示");
 
-                                Global.g_fm.reader.CloseByCom();
+                                Global.g_fm.reader18.CloseByCom();
                                 return false;
                             }
                         }

@@ -395,7 +395,7 @@ namespace BarCode
                     // failure the same EPC is tried again on the next tick.
                     if (needcontinue==true)
                     {
-                        for (int i = 0; i < Global.panel1.Controls.Count; i++)
+                        for (int i = Global.panel1.Controls.Count - 1; i >= 0; i--)
                         {
                             // Every control on panel1 must derive from ImageLayerBase, or this
                             // cast throws.
@@ -410,7 +410,7 @@ namespace BarCode
                                 }
                             }
                         }
-                        for (int i = 0; i < Global.g_fm.rfidLayers.Count; i++)
+                        for (int i = Global.g_fm.rfidLayers.Count - 1; i >= 0; i--)
                         {
                             if (Global.g_fm.rfidLayers[i].RfidContent == Global.g_fm.EpcWriteList[0])
                             {

@@ -209,7 +209,7 @@ namespace BarCode
                     if (fCmdRet == 0 && f == 0x35 | f == 0x30)
                     {
                         System.Windows.Forms.MessageBox.Show("串口通讯错误", "信息提示");
-                        Global.g_fm.reader.CloseByCom();
+                        Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
                 }
@@ -229,7 +229,7 @@ namespace BarCode
                         if (f == 0x35 || f == 0x30)
                         {
                             System.Windows.Forms.MessageBox.Show("串口通讯错误", "信息提示");
-                            Global.g_fm.reader.CloseByCom();
+                            Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
                     }

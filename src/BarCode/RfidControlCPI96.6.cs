@@ -197,7 +197,7 @@ namespace BarCode
 					if (fCmdRet == 0 && btFreBand == 53 | (btFreBand == 48 ? true : false))
 					{
 						MessageBox.Show("串口通讯错误", "信息提示");
-						Global.g_fm.reader.CloseByCom();
+						Global.g_fm.reader18.CloseByCom();
 						return false;
 					}
 				}
@@ -216,7 +216,7 @@ namespace BarCode
 					if (fCmdRet == 0 && (btFreBand == 53 || btFreBand == 48))
 					{
 						MessageBox.Show("串口通讯错误", "信息提示");
-						Global.g_fm.reader.CloseByCom();
+						Global.g_fm.reader18.CloseByCom();
 						return false;
 					}
 				}

@@ -233,7 +233,7 @@ namespace BarCode
                     if (fCmdRet == 0x00 & (ComAdr == 0x35 | ComAdr == 0x30))
                     {
                         System.Windows.Forms.MessageBox.Show("串口通讯错误", "信息提示");
-                        BarCodePrint.Global.g_fm.reader.CloseByCom();
+                        BarCodePrint.Global.g_fm.reader18.CloseByCom();
                         return false;
 
                     }
@@ -256,7 +256,7 @@ namespace BarCode
                         if (ComAdr == 0x35 | ComAdr == 0x30)
                         {
                             System.Windows.Forms.MessageBox.Show("串口通讯错误", "信息提示");
-                            BarCodePrint.Global.g_fm.reader.CloseByCom();
+                            BarCodePrint.Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
                     }

@@ -225,7 +225,7 @@ namespace BarCode
                     if (fOpenComIndex == 0 && (Parameter == 0x35 || Parameter == 0x30))
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        Global.g_fm.reader.CloseByCom();
+                        Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
                 }
@@ -245,7 +245,7 @@ namespace BarCode
                         if (Parameter == 0x35 || Parameter == 0x30)
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
-                            Global.g_fm.reader.CloseByCom();
+                            Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
                     }

@@ -219,7 +219,7 @@ namespace BarCode
                     if ((fCmdRet == 0) && ((Type == 0x35) | (Type == 0x30)))
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        BarCodePrint.Global.g_fm.reader.CloseByCom();
+                        BarCodePrint.Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
                 }
@@ -238,7 +238,7 @@ namespace BarCode
                     if ((fCmdRet == 0) && ((Type == 0x35) | (Type == 0x30)))
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        BarCodePrint.Global.g_fm.reader.CloseByCom();
+                        BarCodePrint.Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
                 }

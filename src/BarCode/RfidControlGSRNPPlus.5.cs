@@ -239,7 +239,7 @@ namespace BarCode
                         if ((fCmdRet == 0x00) && ((tmpRet == 0x35) | (tmpRet == 0x30)))
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
-                            Global.g_fm.reader.CloseByCom();
+                            Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
                     }
@@ -263,7 +263,7 @@ namespace BarCode
                             if ((tmpRet == 0x35) || (tmpRet == 0x30))
                             {
                                 MessageBox.Show("串口通讯错误", "信息提示");
-                                Global.g_fm.reader.CloseByCom();
+                                Global.g_fm.reader18.CloseByCom();
                                 return false;
                             }
 
@@ -497,7 +497,7 @@ namespace BarCode
             // match, so the shifted indices are never revisited.
             for (int i = 0; i < Global.g_fm.datalist.Count; i++)
             {
-                if (Global.g_fm.datalist[i].dataSourceName == "SGLN数据源")
+                if (Global.g_fm.datalist[i].dataSourceName == "GSRNP数据源")
                 {
                     Global.g_fm.datalist.RemoveAt(i);
                     Global.g_fm.contentList.Clear();

@@ -224,7 +224,7 @@ namespace BarCode
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
 
-                        BarCodePrint.Global.g_fm.reader.CloseByCom();
+                        BarCodePrint.Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
                 }
@@ -245,7 +245,7 @@ namespace BarCode
                             if (ATodorp == 0x35 || ATodorp == 0x30)
                             {
                                 MessageBox.Show("串口通讯错误", "信息提示");
-                                BarCodePrint.Global.g_fm.reader.CloseByCom();
+                                BarCodePrint.Global.g_fm.reader18.CloseByCom();
                                 return false;
                             }
                         }

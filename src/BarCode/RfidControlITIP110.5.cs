@@ -223,7 +223,7 @@ namespace BarCode
                     if ((f == 0) && ((uartUsed[0] == 0x35) | (uartUsed[0] == 0x30)))
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        Global.g_fm.reader.CloseByCom();
+                        Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
                 }
@@ -243,7 +243,7 @@ namespace BarCode
                         if ((uartUsed[0] == 0x35) || (uartUsed[0] == 0x30))
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
-                            Global.g_fm.reader.CloseByCom();
+                            Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
                     }

@@ -216,7 +216,7 @@ namespace BarCode
                     if ((fCmdRet == 0) && ((Updata == 0x35) || (Updata == 0x30)))
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        Global.g_fm.reader.CloseByCom();
+                        Global.g_fm.reader18.CloseByCom();
                         return false;
 
                     }
@@ -239,7 +239,7 @@ namespace BarCode
                         if ((Updata == 0x35) || (Updata == 0x30))
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
-                            Global.g_fm.reader.CloseByCom();
+                            Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
                     }

@@ -221,7 +221,7 @@ namespace BarCode
 					if (num == 0 && (b == 53 || b == 48))
 					{
 						MessageBox.Show("串口通讯错误", "信息提示");
-						Global.g_fm.reader.CloseByCom();
+						Global.g_fm.reader18.CloseByCom();
 						return false;
 					}
 				}
@@ -239,7 +239,7 @@ namespace BarCode
 					if (num == 0 && (b == 53 || b == 48))
 					{
 						MessageBox.Show("串口通讯错误", "信息提示");
-						Global.g_fm.reader.CloseByCom();
+						Global.g_fm.reader18.CloseByCom();
 						return false;
 					}
 				}

@@ -189,7 +189,7 @@ namespace BarCode
                     if (fCmdRet == 0 && port == 53 | port == 48)
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        BarCodePrint.Global.g_fm.reader.CloseByCom();
+                        BarCodePrint.Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
                 }
@@ -209,7 +209,7 @@ namespace BarCode
                         if ((port == 53) || (port == 48))
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
-                            BarCodePrint.Global.g_fm.reader.CloseByCom();
+                            BarCodePrint.Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
                     }

@@ -239,7 +239,7 @@ namespace BarCode
                     if ((st == 0) && (btReadId == 0x35 || btReadId == 0x30))
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        BarCodePrint.Global.g_fm.reader.CloseByCom();
+                        BarCodePrint.Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
                 }
@@ -260,7 +260,7 @@ namespace BarCode
                         if ((btReadId == 0x35) || (btReadId == 0x30))
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
-                            BarCodePrint.Global.g_fm.reader.CloseByCom();
+                            BarCodePrint.Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
                     }

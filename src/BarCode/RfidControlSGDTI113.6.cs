@@ -224,7 +224,7 @@ namespace BarCode
                     if ((rv == 0) && (state == 0x35 || state == 0x30))
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        Global.g_fm.reader.CloseByCom();
+                        Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
 
@@ -247,7 +247,7 @@ namespace BarCode
                         if (state == 0x35 || state == 0x30)
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
-                            Global.g_fm.reader.CloseByCom();
+                            Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
                     }

@@ -221,7 +221,7 @@ namespace BarCode
                     if ((fCmdRet == 0x00) && ((fBaud == 0x35) | (fBaud == 0x30)))
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        Global.g_fm.reader.CloseByCom();
+                        Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
 
@@ -245,7 +245,7 @@ namespace BarCode
                         if ((fBaud == 0x35) | (fBaud == 0x30))
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
-                            Global.g_fm.reader.CloseByCom();
+                            Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
                     }

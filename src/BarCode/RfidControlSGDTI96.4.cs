@@ -238,7 +238,7 @@ namespace BarCode
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
 
-                        BarCodePrint.Global.g_fm.reader.CloseByCom();
+                        BarCodePrint.Global.g_fm.reader18.CloseByCom();
 
 
                         return false;
@@ -261,7 +261,7 @@ namespace BarCode
                         if ((fPort == 53) || (fPort == 48))
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
-                            BarCodePrint.Global.g_fm.reader.CloseByCom();
+                            BarCodePrint.Global.g_fm.reader18.CloseByCom();
 
 
                             return false;

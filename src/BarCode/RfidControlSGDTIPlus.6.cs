@@ -214,7 +214,7 @@ namespace BarCode
                     if (port == 0 && (ComAddr == 0x35) | (ComAddr == 0x30))
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        Global.g_fm.reader.CloseByCom();
+                        Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
                 }
@@ -234,7 +234,7 @@ namespace BarCode
                         if (ComAddr == 0x35 | ComAddr == 0x30)
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
-                            Global.g_fm.reader.CloseByCom();
+                            Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
                     }

@@ -222,7 +222,7 @@ namespace BarCode
                     if (openResult == 0 && (portNo == 0x35 || portNo == 0x30))
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        BarCodePrint.Global.g_fm.reader.CloseByCom();
+                        BarCodePrint.Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
                 }
@@ -246,7 +246,7 @@ namespace BarCode
                         if (portNo == 0x35 || portNo == 0x30)
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
-                            BarCodePrint.Global.g_fm.reader.CloseByCom();
+                            BarCodePrint.Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
 

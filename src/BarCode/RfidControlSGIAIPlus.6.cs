@@ -228,7 +228,7 @@ public partial class RfidControlSGIAIPlus : LostForm
 				if (Trtype == 0 && format == 0x35 | format == 0x30)
 				{
 					MessageBox.Show("串口通讯错误", "信息提示");
-					Global.g_fm.reader.CloseByCom();
+					Global.g_fm.reader18.CloseByCom();
 
 					return false;
 
@@ -250,7 +250,7 @@ public partial class RfidControlSGIAIPlus : LostForm
 					{
 						MessageBox.Show("串口通讯错误", "信息提示");
 
-						Global.g_fm.reader.CloseByCom();
+						Global.g_fm.reader18.CloseByCom();
 
 						return false;
 

@@ -224,7 +224,7 @@ namespace BarCode
                     if ((result == 0x00) && ((mycomadr == 0x35) || (mycomadr == 0x30)))
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        Global.g_fm.reader.CloseByCom();
+                        Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
                 }
@@ -244,7 +244,7 @@ namespace BarCode
                         if ((mycomadr == 0x35) || (mycomadr == 0x30))
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
-                            Global.g_fm.reader.CloseByCom();
+                            Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
                     }

@@ -229,7 +229,7 @@ namespace BarCode
                     if ((openresult == 0) && ((tagproto == (byte)0x35) | tagproto == (byte)0x30))
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        Global.g_fm.reader.CloseByCom();
+                        Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
                 }
@@ -250,7 +250,7 @@ namespace BarCode
                         if ((tagproto == (byte)0x35) | (tagproto == 0x30))
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
-                            Global.g_fm.reader.CloseByCom();
+                            Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
                     }

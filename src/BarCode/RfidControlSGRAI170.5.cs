@@ -210,7 +210,7 @@ namespace BarCode
                     if ((openRet == 0) && ((rdmtype == 0x35) || (rdmtype == 0x30)))
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        BarCodePrint.Global.g_fm.reader.CloseByCom();
+                        BarCodePrint.Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
 
@@ -236,7 +236,7 @@ namespace BarCode
                             if ((rdmtype == 0x35) || (rdmtype == 0x30))
                             {
                                 MessageBox.Show("串口通讯错误", "信息提示");
-                                BarCodePrint.Global.g_fm.reader.CloseByCom();
+                                BarCodePrint.Global.g_fm.reader18.CloseByCom();
                                 return false;
                             }
 

@@ -223,7 +223,7 @@ namespace BarCode
                         if (ftype == 53 || ftype == 48)
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
-                            Global.g_fm.reader.CloseByCom();
+                            Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
                     }
@@ -246,7 +246,7 @@ namespace BarCode
                         if (ftype == 53 || ftype == 48)
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
-                            Global.g_fm.reader.CloseByCom();
+                            Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
                     }

@@ -241,7 +241,7 @@ namespace BarCode
 					if (fCmdRet == 0 && ((rdType == 0x35) | (rdType == 0x30)))
 					{
 						MessageBox.Show("串口通讯错误", "信息提示");
-						Global.g_fm.reader.CloseByCom();
+						Global.g_fm.reader18.CloseByCom();
 						return false;
 					}
 
@@ -266,7 +266,7 @@ namespace BarCode
 						if (rdType == 0x35 || rdType == 0x30)
 						{
 							MessageBox.Show("串口通讯错误", "信息提示");
-							Global.g_fm.reader.CloseByCom();
+							Global.g_fm.reader18.CloseByCom();
 							return false;
 						}
 					}

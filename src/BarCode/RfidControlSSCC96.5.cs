@@ -209,7 +209,7 @@ namespace BarCode
                     if ((num == 0) && (((nOpenComIfErr == 0x35) || (nOpenComIfErr == 0x30))))
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        Global.g_fm.reader.CloseByCom();
+                        Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
 
@@ -231,7 +231,7 @@ namespace BarCode
                         if ((nOpenComIfErr == 0x35) || (nOpenComIfErr == 0x30))
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
-                            Global.g_fm.reader.CloseByCom();
+                            Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
                     }

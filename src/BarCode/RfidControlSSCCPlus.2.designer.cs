@@ -175,7 +175,7 @@ namespace BarCode
                     {
 
                         System.Windows.Forms.MessageBox.Show("串口通讯错误", "信息提示");
-                        BarCodePrint.Global.g_fm.reader.CloseByCom();
+                        BarCodePrint.Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
                   
@@ -196,7 +196,7 @@ namespace BarCode
                             if (((num) == 0x35) || ((num) == 0x30))
                             {
                                 System.Windows.Forms.MessageBox.Show("串口通讯错误", "信息提示");
-                                BarCodePrint.Global.g_fm.reader.CloseByCom();
+                                BarCodePrint.Global.g_fm.reader18.CloseByCom();
                                 return false;
                             }
                         }

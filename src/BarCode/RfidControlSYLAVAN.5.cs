@@ -215,7 +215,7 @@ namespace BarCode
                     if (fCmdRet == 0 && ((Frmcomportindex == 0x35) | (Frmcomportindex == 0x30)))
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        BarCodePrint.Global.g_fm.reader.CloseByCom();
+                        BarCodePrint.Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
                 }
@@ -235,7 +235,7 @@ namespace BarCode
                         if (Frmcomportindex == 0x35 || Frmcomportindex == 0x30)
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
-                            BarCodePrint.Global.g_fm.reader.CloseByCom();
+                            BarCodePrint.Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
                     }

@@ -206,7 +206,7 @@ namespace BarCode
                     if (fCmdRet == 0 && fIsComBusy == 0x35 | fIsComBusy == 0x30)
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        Global.g_fm.reader.CloseByCom();
+                        Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
                 }
@@ -226,7 +226,7 @@ namespace BarCode
                         if (fIsComBusy == 0x35 || fIsComBusy == 0x30)
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
-                            Global.g_fm.reader.CloseByCom();
+                            Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
                     }

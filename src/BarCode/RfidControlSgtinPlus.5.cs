@@ -220,7 +220,7 @@ namespace BarCode
                     if (fCmdRet == 0 && (fOpenComIndex == 0x35 || fOpenComIndex == 0x30))
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        Global.g_fm.reader.CloseByCom();
+                        Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
                 }
@@ -242,7 +242,7 @@ namespace BarCode
                         if (fOpenComIndex == 0x35 || fOpenComIndex == 0x30)
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
-                            Global.g_fm.reader.CloseByCom();
+                            Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
                 }
