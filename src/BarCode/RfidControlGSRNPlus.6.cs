@@ -14,7 +14,6 @@ namespace BarCode
 {
     public partial class RfidControlGSRNPlus : ReaLTaiizor.Forms.LostForm
     {
-        private ReaLTaiizor.Controls.CrownTextBox crownTextBox6;
 
         private void crownTextBox9_TextChanged(object sender, EventArgs e)
         {
@@ -225,7 +224,7 @@ namespace BarCode
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
 
-                        BarCodePrint.Global.g_fm.reader.CloseByCom();
+                        BarCodePrint.Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
                 }
@@ -246,7 +245,7 @@ namespace BarCode
                             if (ATodorp == 0x35 || ATodorp == 0x30)
                             {
                                 MessageBox.Show("串口通讯错误", "信息提示");
-                                BarCodePrint.Global.g_fm.reader.CloseByCom();
+                                BarCodePrint.Global.g_fm.reader18.CloseByCom();
                                 return false;
                             }
                         }

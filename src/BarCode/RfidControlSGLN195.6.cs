@@ -10,6 +10,7 @@ using BarCode.drivers.RensaRelRFIDrivers;
 using BarCode.drivers.RensaRelG1DigitalLinkDrivers;
 using MySql.Data.MySqlClient;
 using static BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon;
+using BarCode.drivers.RensaRelGS1DigitalLinkHeader;
 
 namespace BarCode
 {
@@ -124,12 +125,9 @@ namespace BarCode
                 }
                 Edit_dminfre.Text = Convert.ToString(fdminfre) +"MHz";
                 Edit_dmaxfre.Text = Convert.ToString(fdmaxfre) + "MHz";
-                if (ReaderType == (byte)AA.DeviceType_UHFReader09)
+                if (ReaderType == 0x03 || ReaderType == 0x06)
                     Edit_Type.Text = "UHFReader09";
-                if (ReaderType == (byte)AA.DeviceType_UHFReader18)
-                    Edit_Type.Text = "";
-                   
-                if (ReaderType == (byte)AA.DeviceType_Quanray18)
+                if (ReaderType == 0x09)
                     Edit_Type.Text = "UHFReader18";
                 // Bit 0x02 of TrType controls both protocol check boxes together.
                 if ((TrType & 0x02) == 0x02)
@@ -226,7 +224,7 @@ namespace BarCode
                     if ((result == 0x00) && ((mycomadr == 0x35) || (mycomadr == 0x30)))
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        Global.g_fm.reader.CloseByCom();
+                        Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
                 }
@@ -246,7 +244,7 @@ namespace BarCode
                         if ((mycomadr == 0x35) || (mycomadr == 0x30))
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
-                            Global.g_fm.reader.CloseByCom();
+                            Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
                     }

@@ -13,7 +13,6 @@ namespace BarCode
 {
     public partial class RfidControlSGRAI170 : ReaLTaiizor.Forms.LostForm
     {
-        private ReaLTaiizor.Controls.CrownTextBox crownTextBox6;
 
         private void crownTextBox9_TextChanged(object sender, EventArgs e)
         {
@@ -211,7 +210,7 @@ namespace BarCode
                     if ((openRet == 0) && ((rdmtype == 0x35) || (rdmtype == 0x30)))
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        BarCodePrint.Global.g_fm.reader.CloseByCom();
+                        BarCodePrint.Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
 
@@ -237,7 +236,7 @@ namespace BarCode
                             if ((rdmtype == 0x35) || (rdmtype == 0x30))
                             {
                                 MessageBox.Show("串口通讯错误", "信息提示");
-                                BarCodePrint.Global.g_fm.reader.CloseByCom();
+                                BarCodePrint.Global.g_fm.reader18.CloseByCom();
                                 return false;
                             }
 

@@ -8,12 +8,13 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
+using RensaRelRFIDrivers = BarCode.drivers.RensaRelRFIDrivers;
+using RensaRelGS1DigitalLinkHeader = BarCode.drivers.RensaRelGS1DigitalLinkHeader;
 
 namespace BarCode
 {
     public partial class RfidControlSgtin96 : LostForm
     {
-        private ReaLTaiizor.Controls.CrownTextBox crownTextBox6;
 
         private void crownTextBox9_TextChanged(object sender, EventArgs e)
         {
@@ -205,7 +206,7 @@ namespace BarCode
                     if (fCmdRet == 0 && fIsComBusy == 0x35 | fIsComBusy == 0x30)
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
-                        Global.g_fm.reader.CloseByCom();
+                        Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
                 }
@@ -225,7 +226,7 @@ namespace BarCode
                         if (fIsComBusy == 0x35 || fIsComBusy == 0x30)
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
-                            Global.g_fm.reader.CloseByCom();
+                            Global.g_fm.reader18.CloseByCom();
                             return false;
                         }
                     }
