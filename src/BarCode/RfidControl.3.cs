@@ -68,7 +68,7 @@ namespace BarCode
 				// The returned byte array is discarded; only the binary and hex strings are shown.
 				RensaRelCommon.BitArray2Bytes(bits4);
 				text2 = RensaRelCommon.BitArray2HexString(bits4);
-				crownTextBox3.Text = "¶þ½øÖÆ£º" + text + Environment.NewLine + "Ê®Áù½øÖÆ£º" + text2;
+				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
 				break;
 			}
 			case 2:
@@ -79,7 +79,7 @@ namespace BarCode
 				text = RensaRelCommon.BitArray2BinaryString(bits8);
 				RensaRelCommon.BitArray2Bytes(bits8);
 				text2 = RensaRelCommon.BitArray2HexString(bits8);
-				crownTextBox3.Text = "¶þ½øÖÆ£º" + text + Environment.NewLine + "Ê®Áù½øÖÆ£º" + text2;
+				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
 				break;
 			}
 			case 4:
@@ -89,7 +89,7 @@ namespace BarCode
 				text = RensaRelCommon.BitArray2BinaryString(bits16);
 				RensaRelCommon.BitArray2Bytes(bits16);
 				text2 = RensaRelCommon.BitArray2HexString(bits16);
-				crownTextBox3.Text = "¶þ½øÖÆ£º" + text + Environment.NewLine + "Ê®Áù½øÖÆ£º" + text2;
+				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
 				break;
 			}
 			case 6:
@@ -100,7 +100,7 @@ namespace BarCode
 				text = RensaRelCommon.BitArray2BinaryString(bits11);
 				RensaRelCommon.BitArray2Bytes(bits11);
 				text2 = RensaRelCommon.BitArray2HexString(bits11);
-				crownTextBox3.Text = "¶þ½øÖÆ£º" + text + Environment.NewLine + "Ê®Áù½øÖÆ£º" + text2;
+				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
 				break;
 			}
 			case 8:
@@ -111,7 +111,7 @@ namespace BarCode
 				text = RensaRelCommon.BitArray2BinaryString(bits3);
 				RensaRelCommon.BitArray2Bytes(bits3);
 				text2 = RensaRelCommon.BitArray2HexString(bits3);
-				crownTextBox3.Text = "¶þ½øÖÆ£º" + text + Environment.NewLine + "Ê®Áù½øÖÆ£º" + text2;
+				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
 				break;
 			}
 			case 10:
@@ -122,7 +122,7 @@ namespace BarCode
 				text = RensaRelCommon.BitArray2BinaryString(bits5);
 				RensaRelCommon.BitArray2Bytes(bits5);
 				text2 = RensaRelCommon.BitArray2HexString(bits5);
-				crownTextBox3.Text = "¶þ½øÖÆ£º" + text + Environment.NewLine + "Ê®Áù½øÖÆ£º" + text2;
+				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
 				break;
 			}
 			case 18:
@@ -133,7 +133,7 @@ namespace BarCode
 				text = RensaRelCommon.BitArray2BinaryString(bits2);
 				RensaRelCommon.BitArray2Bytes(bits2);
 				text2 = RensaRelCommon.BitArray2HexString(bits2);
-				crownTextBox3.Text = "¶þ½øÖÆ£º" + text + Environment.NewLine + "Ê®Áù½øÖÆ£º" + text2;
+				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
 				break;
 			}
 			case 21:
@@ -142,7 +142,7 @@ namespace BarCode
 				text = RensaRelCommon.BitArray2BinaryString(bits10);
 				RensaRelCommon.BitArray2Bytes(bits10);
 				text2 = RensaRelCommon.BitArray2HexString(bits10);
-				crownTextBox3.Text = "¶þ½øÖÆ£º" + text + Environment.NewLine + "Ê®Áù½øÖÆ£º" + text2;
+				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
 				break;
 			}
 			case 22:
@@ -151,7 +151,7 @@ namespace BarCode
 				text = RensaRelCommon.BitArray2BinaryString(bits6);
 				RensaRelCommon.BitArray2Bytes(bits6);
 				text2 = RensaRelCommon.BitArray2HexString(bits6);
-				crownTextBox3.Text = "¶þ½øÖÆ£º" + text + Environment.NewLine + "Ê®Áù½øÖÆ£º" + text2;
+				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
 				break;
 			}
 			case 23:
@@ -160,7 +160,7 @@ namespace BarCode
 				text = RensaRelCommon.BitArray2BinaryString(bits);
 				RensaRelCommon.BitArray2Bytes(bits);
 				text2 = RensaRelCommon.BitArray2HexString(bits);
-				crownTextBox3.Text = "¶þ½øÖÆ£º" + text + Environment.NewLine + "Ê®Áù½øÖÆ£º" + text2;
+				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
 				break;
 			}
 			case 24:
@@ -169,7 +169,7 @@ namespace BarCode
 				text = RensaRelCommon.BitArray2BinaryString(bits9);
 				RensaRelCommon.BitArray2Bytes(bits9);
 				text2 = RensaRelCommon.BitArray2HexString(bits9);
-				crownTextBox3.Text = "¶þ½øÖÆ£º" + text + Environment.NewLine + "Ê®Áù½øÖÆ£º" + text2;
+				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
 				break;
 			}
 			// Indices 0, 12 and 13 leave the output box unchanged.

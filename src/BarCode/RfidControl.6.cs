@@ -281,7 +281,7 @@ namespace BarCode
             }
             if ((fhCOMPort == -1) && (fCmdRet == 0x30))
             {
-                MessageBox.Show("´®¿ÚÍ¨Ñ¶´íÎó", "ÐÅÏ¢ÌáÊ¾");//-1报错
+                MessageBox.Show("串口通讯错误", "信息提示");//-1报错
             }
            
 
@@ -794,11 +794,11 @@ namespace BarCode
             Open();
             if(DestroyTag(crownTextBox9.Text, crownTextBox1.Text))
             {
-                MessageBox.Show("±êÇ©ÒÑÏú»Ù");
+                MessageBox.Show("标签已销毁");
             }
             else
             {
-                MessageBox.Show("Ïú»ÙÊ§°Ü");
+                MessageBox.Show("销毁失败");
             }
             fClose();
         }
@@ -818,7 +818,7 @@ namespace BarCode
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
 
-                MessageBox.Show("ÄúºÃ£¬¸Ã¹¦ÄÜÐèÒªÉý¼¶ÎªÆóÒµÓÃ»§£¬ÇëÁªÏµ¹Ù·½ÊÛºó£¬»ñµÃ¸ü¶à·þÎñÖ§³Ö TEL:17802171021 £¡£¡");
+                MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:17802171021 ！！");
                 WX w = new WX();
                 w.ShowDialog();
                 this.Close();
@@ -832,7 +832,7 @@ namespace BarCode
             // afterward because the user may close the dialog without importing.
             if (Global.datalist.Count == 0 && crownRadioButton2.Checked)
             {
-                MessageBox.Show("ÇëÏÈµ¼ÈëÊý¾ÝÔ´");
+                MessageBox.Show("请先导入数据源");
                 DataSourceSetting n = new DataSourceSetting(Global.g_fm);
                 n.ShowDialog();
             }
@@ -850,7 +850,7 @@ namespace BarCode
             // selected.
             for (int i = 0; i < Global.datalist[0].dataCols; i++)
             {
-                crownComboBox5.Items.Add("×Ö¶Î" + i.ToString());
+                crownComboBox5.Items.Add("字段" + i.ToString());
             }
             if (crownComboBox4.Items.Count == 0 || crownComboBox5.Items.Count == 0)
             {

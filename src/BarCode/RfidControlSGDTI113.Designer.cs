@@ -209,6 +209,7 @@ namespace BarCode
             this.crownComboBox3.Name = "crownComboBox3";
             this.crownComboBox3.Size = new System.Drawing.Size(240, 24);
             this.crownComboBox3.TabIndex = 0;
+            this.crownComboBox3.SelectionChangeCommitted += new System.EventHandler(this.crownComboBox3_SelectedIndexChanged);
             // 
             // crownLabel1
             // 
