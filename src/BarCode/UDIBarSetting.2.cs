@@ -520,8 +520,8 @@ namespace BarCode
         private void crownNumeric5_ValueChanged(object sender, EventArgs e)
         {
             float height = 0;
-            height = (float)crownNumeric5.Value * (gbcl.attr.CodeSize / 100);
-            gbcl.attr.height = height;
+            height = (float)crownNumeric5.Value * (attr1.CodeSize / 100f);
+            attr1.height = height;
             update();
         }
 
@@ -529,7 +529,7 @@ namespace BarCode
         {
             int width = 0;
             width = (int)BarCodePrint.PagerSetting.MillimeterToPixel(BarCodePrint.Global.panel1.Handle, (double)crownNumeric4.Value, 1);
-            gbcl.attr.width = width;
+            attr1.width = width;
             gbcl.Width = width;
             gbcl.Update();
             gbcl.Invalidate();
@@ -539,7 +539,7 @@ namespace BarCode
         {
             float width = 0;
             width = (float)crownNumeric6.Value;
-            gbcl.attr.XDimension = width;
+            attr1.XDimension = width;
             update();
         }
 
@@ -547,7 +547,7 @@ namespace BarCode
         {
             float width = 0;
             width = (float)crownNumeric7.Value;
-            gbcl.attr.BWR = width;
+            attr1.BWR = width;
             update();
         }
 
@@ -565,11 +565,11 @@ namespace BarCode
         {
             if (crownComboBox9.SelectedIndex == 0)
             {
-                gbcl.attr.IsCYMK = false;
+                attr1.IsCYMK = false;
             }
             else
             {
-                gbcl.attr.IsCYMK = true;
+                attr1.IsCYMK = true;
             }
             update();
         }

@@ -247,8 +247,8 @@ namespace BarCode
         {
             float iH = 0;
             // The height is the numeric value scaled by CodeSize as a percentage (CodeSize / 100).
-            iH = (float)(float)crownNumeric5.Value * (gbcl.attr.CodeSize / 100);
-            gbcl.attr.height = iH;
+            iH = (float)(float)crownNumeric5.Value * (attr1.CodeSize / 100f);
+            attr1.height = iH;
 
             update();
         }
@@ -261,7 +261,7 @@ namespace BarCode
             // not update().
             iW = (int)PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric4.Value, 1);
 
-            gbcl.attr.width = iW;
+            attr1.width = iW;
             gbcl.Width = iW;
             gbcl.Update();
             gbcl.Invalidate();
@@ -272,7 +272,7 @@ namespace BarCode
             float iX = 0;
             iX = (float)(float)crownNumeric6.Value;
 
-            gbcl.attr.XDimension = iX;
+            attr1.XDimension = iX;
             update();
         }
 
@@ -281,7 +281,7 @@ namespace BarCode
             float WR = 0;
             WR = (float)(float)crownNumeric7.Value;
 
-            gbcl.attr.BWR = WR;
+            attr1.BWR = WR;
             update();
         }
 
@@ -290,11 +290,11 @@ namespace BarCode
             // Only index 0 clears IsCYMK. Any other index, including -1, sets it.
             if (crownComboBox13.SelectedIndex == 0)
             {
-                gbcl.attr.IsCYMK = false;
+                attr1.IsCYMK = false;
             }
             else
             {
-                gbcl.attr.IsCYMK = true;
+                attr1.IsCYMK = true;
             }
             update();
         }

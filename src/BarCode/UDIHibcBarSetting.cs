@@ -7,11 +7,11 @@ namespace BarCode
     public partial class UDIHibcBarSetting : ReaLTaiizor.Forms.LostForm
     {
         /// <summary>
-        /// Rebuilds the secondary data from lot (8), serial (9), production date (10) and expiry
+        /// Returns the secondary data built from lot (8), serial (9), production date (10) and expiry
         /// (11). Each block below tests all four fields for empty or filled, so at most one block
         /// adds to AllCode.
         /// </summary>
-        private void createCodes()
+        private string getCodes()
         {
             string AllCode = "";
             // Non-short-circuit & evaluates all four tests. The results match && here because the
@@ -224,7 +224,15 @@ namespace BarCode
                 crownTextBox10.Text = dateTimePicker1.Value.Year + dateTimePicker1.Value.Month.ToString("00") + dateTimePicker1.Value.Day.ToString("00");
                 AllCode += "/16D" + crownTextBox10.Text;
             }
+            return AllCode;
+        }
 
+        /// <summary>
+        /// Builds the HIBC text "+" + DI + secondary data into crownTextBox3 and its check
+        /// character into crownTextBox12.
+        /// </summary>
+        private void createCodes()
+        {
             // Any LIC other than empty, one character or exactly four characters lands here. The
             // code is built with an empty DI and an error text first. That text is then replaced,
             // and the method returns before the DI block and the repaint flag.
