@@ -424,7 +424,7 @@ namespace BarCode
                         break;
                     case 64:
                         barcodeEntity.CodeName = "FIM";
-                        barcodeEntity.value = "0";
+                        barcodeEntity.value = "A";
                         barcodeEntity.Width = 120;
                         barcodeEntity.Height = 80;
                         break;

@@ -343,7 +343,7 @@ namespace BarCodePrint
                 case 6:
                     hb = new BarCode.rensarelbar
                     {
-                        symbolID = ZintNet.Symbology.ISBN,
+                        symbolID = ZintNet.Symbology.EAN13,
                         barcodeData = Content,
                         barcodeColor = tm_t,
                         textColor = tm_zt,
@@ -4788,11 +4788,11 @@ namespace BarCodePrint
                     e.Graphics.DrawImage(barImgs, 0, 0, this.Width, this.Height);
                     break;
                 case 94:
-                    // HIBC mode is fixed for this Code 128 type.
+                    // ICCBBA (ISBT 128) data is plain Code 128: HIBC mode refuses its characters.
                     hb = new BarCode.rensarelbar
                     {
                         symbolID = ZintNet.Symbology.Code128,
-                        encodingMode = ZintNet.EncodingMode.HIBC,
+                        encodingMode = ZintNet.EncodingMode.Standard,
                         barcodeData = Content,
                         barcodeColor = tm_t,
                         textColor = tm_zt,
@@ -4833,11 +4833,11 @@ namespace BarCodePrint
                     e.Graphics.DrawImage(barImgs, 0, 0, this.Width, this.Height);
                     break;
                 case 95:
-                    // Same as type 20, except that encodingMode is fixed to HIBC.
+                    // Same as type 20, with ICCBBA (ISBT 128) data in standard mode.
                     hb = new BarCode.rensarelbar
                     {
                         symbolID = ZintNet.Symbology.DataMatrix,
-                        encodingMode = ZintNet.EncodingMode.HIBC,
+                        encodingMode = ZintNet.EncodingMode.Standard,
                         barcodeData = Content,
                         barcodeColor = tm_t,
                         textColor = tm_zt,

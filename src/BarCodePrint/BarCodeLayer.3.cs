@@ -284,10 +284,10 @@ namespace BarCodePrint
 
                     }
                     break;
-                case 6://ISBN-13
+                case 6://ISSN: EAN-13 with prefix 977
                     {
                         BarCode.rensarelbar genebarCode = new BarCode.rensarelbar();
-                        genebarCode.symbolID = ZintNet.Symbology.ISBN;
+                        genebarCode.symbolID = ZintNet.Symbology.EAN13;
                         genebarCode.barcodeData = Content;
                         genebarCode.barcodeColor = tm_t;//设置条码颜色
                         genebarCode.textColor = tm_zt;// 设置字符的颜色
@@ -4053,7 +4053,7 @@ namespace BarCodePrint
                     {
                         BarCode.rensarelbar genebarCode = new BarCode.rensarelbar();
                         genebarCode.symbolID = ZintNet.Symbology.Code128;
-                        genebarCode.encodingMode = ZintNet.EncodingMode.HIBC;
+                        genebarCode.encodingMode = ZintNet.EncodingMode.Standard;
                         genebarCode.barcodeData = Content;
                         genebarCode.barcodeColor = tm_t;//设置条码颜色
                         genebarCode.textColor = tm_zt;// 设置字符的颜色
@@ -4085,13 +4085,13 @@ namespace BarCodePrint
                         msg =genebarCode.SaveToEps(filepath);
                     }
                     break;
-                // This is HIBC Data Matrix with size from ExtAttr[3], shape from ExtAttr[0] and
+                // This is ICCBBA Data Matrix (standard mode) with size from ExtAttr[3], shape from ExtAttr[0] and
                 // style from ExtAttr[4], as in CodeType 20.
                 case 95:
                     {
                         BarCode.rensarelbar genebarCode = new BarCode.rensarelbar();
                         genebarCode.symbolID = ZintNet.Symbology.DataMatrix;
-                        genebarCode.encodingMode = ZintNet.EncodingMode.HIBC;
+                        genebarCode.encodingMode = ZintNet.EncodingMode.Standard;
                         genebarCode.barcodeData = Content;
                         genebarCode.barcodeColor = tm_t;//设置条码颜色
                         genebarCode.textColor = tm_zt;// 设置字符的颜色

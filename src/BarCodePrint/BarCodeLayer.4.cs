@@ -41,8 +41,10 @@ namespace BarCodePrint
 
             Bitmap backImg = new Bitmap(orgWidth + Margin * 4, orgHeight + Margin * 2, PixelFormat.Format24bppRgb);//生成一个白底的新图片
             // The source DPI is carried over so that the framed image prints at the same physical
-            // size as Img.
-            backImg.SetResolution(HResolution, VResolution);
+            // size as Img. Under libgdiplus new bitmaps report 0 dpi, which SetResolution refuses;
+            // the frame then keeps its own default.
+            if (HResolution > 0 && VResolution > 0)
+                backImg.SetResolution(HResolution, VResolution);
 
             // The graphics object is disposed before returning. The brushes, pen and font created
             // below are not.

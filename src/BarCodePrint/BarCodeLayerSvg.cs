@@ -268,9 +268,9 @@ namespace BarCodePrint
                     svgstr = creatbar.SaveToSvg(filepath);
                     break;
 
-                case 6://ISBN13
+                case 6://ISSN: EAN-13 with prefix 977
                     creatbar = new rensarelbar();
-                    creatbar.symbolID = Symbology.ISBN;
+                    creatbar.symbolID = Symbology.EAN13;
                     creatbar.barcodeData = Content;
                     creatbar.barcodeColor = this.tm_t;
                     creatbar.textColor = this.tm_zt;
@@ -3974,11 +3974,11 @@ namespace BarCodePrint
                     svgstr = creatbar.SaveToSvg(filepath);
                     break;
 
-                // Case 94, Code 128 in HIBC mode.
-                case 94://HIBC_128码
+                // Case 94, ICCBBA data in Code 128, standard mode.
+                case 94://ICCBBA_128码
                     creatbar = new rensarelbar();
                     creatbar.symbolID = Symbology.Code128;
-                    creatbar.encodingMode = EncodingMode.HIBC;
+                    creatbar.encodingMode = EncodingMode.Standard;
                     creatbar.barcodeData = Content;
                     creatbar.barcodeColor = this.tm_t;
                     creatbar.textColor = this.tm_zt;
@@ -4010,12 +4010,12 @@ namespace BarCodePrint
                     svgstr = creatbar.SaveToSvg(filepath);
                     break;
 
-                // Case 95, HIBC DataMatrix. Size, shape and module style are read from ExtAttr as
+                // Case 95, ICCBBA DataMatrix (standard mode). Size, shape and module style are read from ExtAttr as
                 // in case 20.
-                case 95://HIBC_DATAMATRIX
+                case 95://ICCBBA_DATAMATRIX
                     creatbar = new rensarelbar();
                     creatbar.symbolID = Symbology.DataMatrix;
-                    creatbar.encodingMode = EncodingMode.HIBC;
+                    creatbar.encodingMode = EncodingMode.Standard;
                     creatbar.barcodeData = Content;
                     creatbar.barcodeColor = this.tm_t;
                     creatbar.textColor = this.tm_zt;

@@ -15,7 +15,7 @@ namespace BarCodePrint
         /// <summary>
         /// Builds the bitmap for one barcode element. CodeType selects both the symbology and how
         /// it is encoded, so several numbers lead to the same Symbology and differ only in mode or
-        /// extra options: ISBN appears twice and Code128 eight times. A CodeType outside 0–97
+        /// extra options: EAN-13 appears for 0, 6 and 90 and Code128 eight times. A CodeType outside 0–97
         /// matches no case and the method returns null. Case 18 rewrites blc.Content on the element
         /// itself, so that call changes the caller's layout data.
         /// </summary>
@@ -181,11 +181,11 @@ namespace BarCodePrint
                     bmp = b.createBar();
                     symbolSizeF = b.symbolSizeF;
                     break;
-                // Same symbol as case 5.
+                // ISSN: an EAN-13 with prefix 977 (ISBN only takes 978/979).
                 case 6:
                     b = new rensarelbar();
                     b.barcodeData = blc.Content;
-                    b.symbolID = Symbology.ISBN;
+                    b.symbolID = Symbology.EAN13;
                     b.barcodeColor = blc.tm_t;
                     b.textColor = blc.tm_zt;
                     b.backgroundColor = blc.tm_k;
@@ -2419,12 +2419,12 @@ namespace BarCodePrint
                     bmp = b.createBar();
                     symbolSizeF = b.symbolSizeF;
                     break;
-                // HIBC Code128 with rotation, otherwise set up like case 80.
+                // ICCBBA Code128 (standard mode) with rotation, otherwise set up like case 80.
                 case 94:
 
                     b = new rensarelbar();
                     b.symbolID = Symbology.Code128;
-                    b.encodingMode = EncodingMode.HIBC;
+                    b.encodingMode = EncodingMode.Standard;
                     b.barcodeData = blc.Content;
                     b.barcodeColor = blc.tm_t;
                     b.textColor = blc.tm_zt;
@@ -2456,14 +2456,14 @@ namespace BarCodePrint
                     bmp = b.createBar();
                     symbolSizeF = b.symbolSizeF;
                     break;
-                // HIBC Data Matrix with rotation. Size, shape and dot style come from the same
+                // ICCBBA Data Matrix (standard mode) with rotation. Size, shape and dot style come from the same
                 // ExtAttr slots as in case 20, and no caption font, alignment or position is
                 // passed.
                 case 95:
 
                     b = new rensarelbar();
                     b.symbolID = Symbology.DataMatrix;
-                    b.encodingMode = EncodingMode.HIBC;
+                    b.encodingMode = EncodingMode.Standard;
                     b.barcodeData = blc.Content;
                     b.barcodeColor = blc.tm_t;
                     b.textColor = blc.tm_zt;
