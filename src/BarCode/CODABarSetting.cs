@@ -148,7 +148,7 @@ namespace BarCode
             this.crownTextBox2.Text = barCodeAttr.height.ToString();
             // This is the inverse of crownNumeric1_ValueChanged. The box shows height divided by
             // CodeSize/100. For example, height 30 with CodeSize 200 shows 15.
-            this.crownNumeric1.Value = (decimal)(barCodeAttr.height / (barCodeAttr.CodeSize / 100));
+            this.crownNumeric1.Value = (decimal)(barCodeAttr.height / (barCodeAttr.CodeSize / 100f));
             this.crownNumeric2.Value = (decimal)barCodeAttr.XDimension;
             this.crownNumeric4.Value = (decimal)barCodeAttr.BWR;
             if (barCodeAttr.IsCYMK)
@@ -1291,7 +1291,7 @@ namespace BarCode
             float height = 0f;
             // Height is scaled by CodeSize/100. A value of 15 with CodeSize 200 stores height 30,
             // which BarSetting_Load divides back to 15.
-            height = (float)this.crownNumeric1.Value * (((BarCodeAttr)this.gbcl.attr).CodeSize / 100);
+            height = (float)this.crownNumeric1.Value * (((BarCodeAttr)this.gbcl.attr).CodeSize / 100f);
             ((BarCodeAttr)this.gbcl.attr).height = height;
             this.update();
         }

@@ -40,7 +40,7 @@ namespace BarCode
                 {
                     case 0:
                         barcodeEntity.CodeName = "EAN13";
-                        barcodeEntity.value = "690123560015";
+                        barcodeEntity.value = "6901235600154";
                         barcodeEntity.Width = 120;
                         barcodeEntity.Height = 80;
                         break;
@@ -1138,7 +1138,12 @@ namespace BarCode
         /// </summary>
         private void treeView1_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
-            // Same node filter as the single-click handler.
+            // Same node filter as the single-click handler. A group node only expands: nothing is
+            // added and the dialog stays open.
+            if (e.Node.Level < 1 || e.Node.Tag == null)
+            {
+                return;
+            }
             if (e.Node.Level >= 1 & e.Node.Tag != null)
             {
                 switch (e.Node.Tag.ToString())

@@ -103,7 +103,7 @@ namespace BarCode
 
             // Shows the stored height divided by CodeSize/100, the inverse of
             // crownNumeric1_ValueChanged. With height 40 and CodeSize 200 the box shows 20.
-            crownNumeric1.Value = (decimal)(attr.height/(attr.CodeSize/100));
+            crownNumeric1.Value = (decimal)(attr.height/(attr.CodeSize/100f));
             crownNumeric4.Value = (decimal)attr.XDimension;
             crownNumeric5.Value = (decimal)attr.BWR;
 
@@ -1220,7 +1220,7 @@ RoyalMailFourStateCodeEncoder.Encode(crownTextBox3.Text);
             float height = 0.0F;
             // Scales the entered value by CodeSize/100 before storing it; with CodeSize 200, an
             // entry of 20 stores a height of 40. Load divides by the same factor.
-            height = (float)crownNumeric1.Value * (((BarCodeAttr)gbcl.attr).CodeSize / 100);
+            height = (float)crownNumeric1.Value * (((BarCodeAttr)gbcl.attr).CodeSize / 100f);
             ((BarCodeAttr)gbcl.attr).height = height;
             update();
         }

@@ -99,7 +99,7 @@ namespace BarCode
             crownTextBox2.Text = tt.height.ToString();
             // This is the inverse of crownNumeric1_ValueChanged: the box shows height divided by
             // CodeSize/100. With CodeSize 200 and height 80 it shows 40.
-            crownNumeric1.Value = (decimal)(tt.height / (tt.CodeSize / 100));
+            crownNumeric1.Value = (decimal)(tt.height / (tt.CodeSize / 100f));
             crownNumeric4.Value = (decimal)(tt.XDimension);
             crownNumeric5.Value = (decimal)(tt.BWR);
             if (tt.IsCYMK)
@@ -1309,7 +1309,7 @@ namespace BarCode
             float height = 0;
             // The entered value is scaled by CodeSize/100 before it becomes the height, so with
             // CodeSize 200, entering 40 stores 80. Width is left unchanged.
-            height = (float)this.crownNumeric1.Value * (((BarCodePrint.BarCodeAttr)this.gbcl.attr).CodeSize/100);
+            height = (float)this.crownNumeric1.Value * (((BarCodePrint.BarCodeAttr)this.gbcl.attr).CodeSize/100f);
             ((BarCodePrint.BarCodeAttr)this.gbcl.attr).height = height;
             this.update();
         }

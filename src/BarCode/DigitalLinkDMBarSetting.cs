@@ -124,7 +124,7 @@ namespace BarCode
             // Height shown is scaled by CodeSize as a percentage; crownNumeric4_ValueChanged
             // applies the inverse. Example: height 50, CodeSize 200 gives 25. Setting Value here
             // runs that handler, which writes attr1.height back.
-            crownNumeric4.Value = (decimal)(attr.height / (attr.CodeSize / 100));            
+            crownNumeric4.Value = (decimal)(attr.height / (attr.CodeSize / 100f));            
             crownNumeric6.Value = (decimal)attr.XDimension;
             crownNumeric5.Value = (decimal)attr.BWR;
             
@@ -1195,8 +1195,9 @@ namespace BarCode
             string gtin = crownTextBox7.Text;
             string lot = crownTextBox8.Text;
             string sn = crownTextBox5.Text;
-            string expirydate = crownTextBox10.Text;
-            string manufacturedate = crownTextBox10.Text;
+            //本对话框没有有效期和生产日期的输入框(crownTextBox10是消费品变体(22))
+            string expirydate = "";
+            string manufacturedate = "";
             string memo= crownTextBox9.Text;
             string sn_start = crownTextBox15.Text;
             // Pad width is the length of the start text, so leading zeros set it. Example:
@@ -1254,7 +1255,7 @@ namespace BarCode
         private void crownNumeric4_ValueChanged(object sender, EventArgs e)
         {
             float h = 0;
-            h = (float)(float)crownNumeric4.Value * (attr1.CodeSize / 100);
+            h = (float)(float)crownNumeric4.Value * (attr1.CodeSize / 100f);
             attr1.height = h;
             update();
         }

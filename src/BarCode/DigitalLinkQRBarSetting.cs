@@ -128,7 +128,7 @@ namespace BarCode
             crownTextBox2.Text = attr.height.ToString();
             // The numeric shows height divided by CodeSize/100: height 20 with CodeSize 200 shows
             // 10.
-            crownNumeric4.Value = (decimal)(attr.height / (attr.CodeSize / 100));
+            crownNumeric4.Value = (decimal)(attr.height / (attr.CodeSize / 100f));
             crownNumeric6.Value = (decimal)(attr.XDimension);
             crownNumeric5.Value = (decimal)(attr.BWR);
             if (attr.IsCYMK == false)
@@ -1262,9 +1262,9 @@ namespace BarCode
             gtin = crownTextBox7.Text;
             lot = crownTextBox8.Text;
             sn = crownTextBox5.Text;
-            expirydate = crownTextBox10.Text;
-            expirydate = crownTextBox10.Text;
-            manufacturedate = crownTextBox10.Text;
+            //本对话框没有有效期和生产日期的输入框(crownTextBox10是消费品变体(22))
+            expirydate = "";
+            manufacturedate = "";
             memo = crownTextBox9.Text;
             sn_start = crownTextBox15.Text;
 
@@ -1335,7 +1335,7 @@ namespace BarCode
         {
             float height = 0;
             // Inverse of the Load mapping: 10 with CodeSize 200 stores height 20.
-            height = (float)this.crownNumeric4.Value * (((BarCodeAttr)gbcl.attr).CodeSize / 100);
+            height = (float)this.crownNumeric4.Value * (((BarCodeAttr)gbcl.attr).CodeSize / 100f);
 
 
             ((BarCodeAttr)this.gbcl.attr).height = height;

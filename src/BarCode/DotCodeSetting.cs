@@ -86,7 +86,7 @@ namespace BarCode
             // The shown value is the stored height divided by the CodeSize percent, the inverse of
             // crownNumeric4_ValueChanged; keep the two formulas matched. Example: with CodeSize
             // 200 a height of 30 shows as 15, and entering 15 there stores 30 again.
-            crownNumeric4.Value = (decimal)(attr.height / (attr.CodeSize / 100));
+            crownNumeric4.Value = (decimal)(attr.height / (attr.CodeSize / 100f));
             crownNumeric5.Value = (decimal)attr.XDimension;
             crownNumeric6.Value = (decimal)attr.BWR;
 
@@ -1162,7 +1162,7 @@ namespace BarCode
             float height = 0f;
             // Stores the entered height times the CodeSize percent; with CodeSize 200, an entry of
             // 15 is stored as 30. This must stay the inverse of the formula in BarSetting_Load.
-            height = (float)(float)crownNumeric4.Value * ((gbcl.attr as BarCodeAttr).CodeSize / 100);
+            height = (float)(float)crownNumeric4.Value * ((gbcl.attr as BarCodeAttr).CodeSize / 100f);
             (gbcl.attr as BarCodeAttr).height = height;
             this.update();
         }

@@ -237,7 +237,7 @@ namespace BarCode
             crownTextBox9.Text = gbcl.supplementText;
             crownTextBox1.Text = barCodeAttr.width.ToString();
             crownTextBox2.Text = barCodeAttr.height.ToString();
-            crownNumeric1.Value = (decimal)(barCodeAttr.height / (barCodeAttr.CodeSize / 100));
+            crownNumeric1.Value = (decimal)(barCodeAttr.height / (barCodeAttr.CodeSize / 100f));
             crownNumeric2.Value = (decimal)barCodeAttr.XDimension;
             crownNumeric4.Value = (decimal)barCodeAttr.BWR;
             if (barCodeAttr.IsCYMK)
@@ -274,7 +274,7 @@ namespace BarCode
             crownTextBox3.ReadOnly = false;
             crownGroupBox1.Hide();
             crownTextBox3.Show();
-            if (Account.syn.Remark.Length > 5 && crownTextBox3.Text.Substring(0, Account.syn.Remark.Length) == Account.syn.Remark)
+            if (Account.syn != null && Account.syn.Remark.Length > 5 && crownTextBox3.Text.Substring(0, Account.syn.Remark.Length) == Account.syn.Remark)
             {
                 crownTextBox5.Text = Account.syn.Remark;
                 int num = 12 - Account.syn.Remark.Length;
@@ -1532,7 +1532,7 @@ namespace BarCode
         private void crownNumeric1_ValueChanged(object sender, EventArgs e)
         {
             float num = 0f;
-            num = (float)crownNumeric1.Value * (((BarCodePrint.BarCodeAttr)gbcl.attr).CodeSize / 100);
+            num = (float)crownNumeric1.Value * (((BarCodePrint.BarCodeAttr)gbcl.attr).CodeSize / 100f);
             ((BarCodePrint.BarCodeAttr)(object)gbcl.attr).height = num;
             update();
         }

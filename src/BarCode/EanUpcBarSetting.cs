@@ -83,7 +83,7 @@ namespace BarCode
 
             // This is the inverse of crownNumeric1_ValueChanged. With CodeSize 200 and height 50
             // the box shows 25, and writing 25 back gives 25 * (200 / 100) = 50.
-            crownNumeric1.Value = (decimal)(attr.height / (attr.CodeSize / 100));
+            crownNumeric1.Value = (decimal)(attr.height / (attr.CodeSize / 100f));
             crownNumeric2.Value = (decimal)attr.XDimension;
             crownNumeric4.Value = (decimal)attr.BWR;
             if ((bool)attr.IsCYMK)
@@ -97,13 +97,17 @@ namespace BarCode
 
 
 
-            // The stored content is cut back to the digits without a check digit: UPCE 7, UPCA 11,
-            // ISBN 6, ITF14 and EANX 12. The check digit is then recomputed. Content shorter than
-            // that length makes Substring throw.
+            // The stored content is cut back to the digits without a check digit: EAN8 and UPCE 7,
+            // UPCA 11, ISBN, ISSN, ITF14 and EANX 12. The check digit is then recomputed (UPCE's
+            // over its UPC-A expansion). Content shorter than that length makes Substring throw.
             switch (gbcl.CodeType)
             {
 
                 case (int)BARCODE_TYPE.UPCE:
+                    crownTextBox3.Text = gbcl.Content.ToString().Substring(0, 7);
+                    crownTextBox6.Text = CheckSum.Mod10CheckDigit(UpceToUpca(crownTextBox3.Text).ToCharArray()).ToString();
+                    break;
+                case (int)BARCODE_TYPE.EAN8:
                     crownTextBox3.Text = gbcl.Content.ToString().Substring(0, 7);
                     crownTextBox6.Text = CheckSum.Mod10CheckDigit(crownTextBox3.Text.ToCharArray()).ToString();
                     break;
@@ -112,7 +116,8 @@ namespace BarCode
                     crownTextBox6.Text = CheckSum.Mod10CheckDigit(crownTextBox3.Text.ToCharArray()).ToString();
                     break;
                 case (int)BARCODE_TYPE.ISBN:
-                    crownTextBox3.Text = gbcl.Content.ToString().Substring(0, 6);
+                case (int)BARCODE_TYPE.ISSN:
+                    crownTextBox3.Text = gbcl.Content.ToString().Substring(0, 12);
                     crownTextBox6.Text = CheckSum.Mod10CheckDigit(crownTextBox3.Text.ToCharArray()).ToString();
                     break;
                 case (int)BARCODE_TYPE.ITF14:
@@ -429,6 +434,12 @@ namespace BarCode
 
                 case (int)BARCODE_TYPE.UPCE:
                     if (crownTextBox3.Text.Length == 7)
+                        crownTextBox6.Text = CheckSum.Mod10CheckDigit(UpceToUpca(crownTextBox3.Text).ToCharArray()).ToString();
+                    else
+                        crownTextBox6.Text = "-";
+                    break;
+                case (int)BARCODE_TYPE.EAN8:
+                    if (crownTextBox3.Text.Length == 7)
                         crownTextBox6.Text = CheckSum.Mod10CheckDigit(crownTextBox3.Text.ToCharArray()).ToString();
                     else
                         crownTextBox6.Text = "-";
@@ -440,7 +451,8 @@ namespace BarCode
                         crownTextBox6.Text = "-";
                     break;
                 case (int)BARCODE_TYPE.ISBN:
-                    if (crownTextBox3.Text.Length == 6)
+                case (int)BARCODE_TYPE.ISSN:
+                    if (crownTextBox3.Text.Length == 12)
                         crownTextBox6.Text = CheckSum.Mod10CheckDigit(crownTextBox3.Text.ToCharArray()).ToString();
                     else
                         crownTextBox6.Text = "-";
@@ -460,6 +472,26 @@ namespace BarCode
             }
             ((BarCodeAttr)gbcl.attr).value = crownTextBox3.Text + crownTextBox6.Text;
 
+        }
+
+        /// <summary>
+        /// UPC-E的校验位按展开的UPC-A(11位)计算：数制位+6位数字 -> UPC-A
+        /// </summary>
+        private static string UpceToUpca(string d)
+        {
+            switch (d[6])
+            {
+                case '0':
+                case '1':
+                case '2':
+                    return d.Substring(0, 3) + d[6] + "0000" + d.Substring(3, 3);
+                case '3':
+                    return d.Substring(0, 4) + "00000" + d.Substring(4, 2);
+                case '4':
+                    return d.Substring(0, 5) + "00000" + d[5];
+                default:
+                    return d.Substring(0, 6) + "0000" + d[6];
+            }
         }
 
         private void crownRadioButton1_CheckedChanged(object sender, EventArgs e)
@@ -605,7 +637,7 @@ namespace BarCode
         private void crownNumeric1_ValueChanged(object sender, EventArgs e)
         {
             float t = 0;
-            t = (float)(float)crownNumeric1.Value * (float)(((BarCodeAttr)gbcl.attr).CodeSize / 100);
+            t = (float)(float)crownNumeric1.Value * (float)(((BarCodeAttr)gbcl.attr).CodeSize / 100f);
             ((BarCodeAttr)gbcl.attr).height = t;
             update();
         }

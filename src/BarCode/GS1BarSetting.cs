@@ -1492,7 +1492,7 @@ namespace BarCode
             this.crownTextBox1.Text = attr.width.ToString();
             this.crownTextBox2.Text = attr.height.ToString();
 
-            this.crownNumeric1.Value = (decimal)(attr.height / (attr.CodeSize / 100));
+            this.crownNumeric1.Value = (decimal)(attr.height / (attr.CodeSize / 100f));
             this.crownNumeric6.Value =(decimal)attr.XDimension;
             this.crownNumeric4.Value = (decimal)attr.BWR;
             if (attr.IsCYMK == false)
@@ -1543,7 +1543,7 @@ namespace BarCode
                     switch (ss[k].Substring(0, 3))
                     {
                         case "01)":
-                            if (BraraTra.melteRia.Account.syn.Remark.Length > 5 && gbcl.Content.Substring(4, BraraTra.melteRia.Account.syn.Remark.Length) == BraraTra.melteRia.Account.syn.Remark)
+                            if (BraraTra.melteRia.Account.syn != null && BraraTra.melteRia.Account.syn.Remark.Length > 5 && gbcl.Content.Substring(4, BraraTra.melteRia.Account.syn.Remark.Length) == BraraTra.melteRia.Account.syn.Remark)
                             {
                                 this.crownComboBox6.SelectedIndex = System.Convert.ToInt32(gbcl.Content.Substring(4, 1));
                                 this.crownTextBox5.Text = BraraTra.melteRia.Account.syn.Remark;
@@ -2797,7 +2797,7 @@ namespace BarCode
                 }
                 else
                 {
-                    vardata = vardata + BarCodePrint.Global.g_fm.sp + "(10)000000";
+                    vardata = vardata + BarCodePrint.Global.g_fm.sp + "(17)000000";
                 }
 
                 if (manufacturedate.Length == 6)
@@ -2806,7 +2806,7 @@ namespace BarCode
                 }
                 else
                 {
-                    vardata = vardata + BarCodePrint.Global.g_fm.sp + "(10)000000";
+                    vardata = vardata + BarCodePrint.Global.g_fm.sp + "(11)000000";
                 }
 
                 if (_sn.Length > 0)
@@ -2815,7 +2815,7 @@ namespace BarCode
                 }
                 else
                 {
-                    vardata = vardata + BarCodePrint.Global.g_fm.sp + "(10)null";
+                    vardata = vardata + BarCodePrint.Global.g_fm.sp + "(21)null";
                 }
 
 
@@ -2825,7 +2825,7 @@ namespace BarCode
                 }
                 else
                 {
-                    vardata = vardata + BarCodePrint.Global.g_fm.sp + "(10)null";
+                    vardata = vardata + BarCodePrint.Global.g_fm.sp + "(91)null";
                 }
 
                 BarCodePrint.Global.g_fm.contentList.Add(vardata);
@@ -3147,7 +3147,7 @@ namespace BarCode
                 }
                 else
                 {
-                    vardata = vardata + BarCodePrint.Global.g_fm.sp + "(10)000000";
+                    vardata = vardata + BarCodePrint.Global.g_fm.sp + "(11)000000";
                 }
 
                 if (_sn.Length > 0)
@@ -3303,7 +3303,7 @@ namespace BarCode
         private void crownNumeric1_ValueChanged(object sender, EventArgs e)
         {
             float high = 0;
-            high = (float)(float)this.crownNumeric1.Value * (((BarCodeAttr)this.gbcl.attr).CodeSize / 100);
+            high = (float)(float)this.crownNumeric1.Value * (((BarCodeAttr)this.gbcl.attr).CodeSize / 100f);
             ((BarCodeAttr)gbcl.attr).height = high;
             update();
         }

@@ -159,7 +159,7 @@ namespace BarCode
             // Shows height divided by CodeSize / 100, and crownNumeric5_ValueChanged applies the
             // inverse. Example: height 50 with CodeSize 200 shows 25, and entering 25 writes 25 ×
             // 2 = 50 back.
-            crownNumeric5.Value = (decimal)(attr.height / (attr.CodeSize / 100));
+            crownNumeric5.Value = (decimal)(attr.height / (attr.CodeSize / 100f));
 
 
             // Module width in millimetres. crownNumeric2 sets the same field in pixels, so
@@ -1271,7 +1271,7 @@ namespace BarCode
             float height = 0;
             // Inverse of the Load conversion: with CodeSize 200, a shown value of 30 stores a
             // height of 60.
-            height = (float)crownNumeric5.Value * (((BarCodeAttr)(gbcl.attr)).CodeSize / 100);
+            height = (float)crownNumeric5.Value * (((BarCodeAttr)(gbcl.attr)).CodeSize / 100f);
             ((BarCodeAttr)(gbcl.attr)).height = height;
             update();
         }

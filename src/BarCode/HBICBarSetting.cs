@@ -1143,7 +1143,7 @@ namespace BarCode {
                 return;
             // The height typed is scaled by CodeSize as a percentage. For example, 15 typed with
             // CodeSize 200 gives 15 * 2 = 30, and with CodeSize 100 it stays 15.
-            bar码高度 = (float)输入高度 * (((BarCodeAttr)gbcl.attr).CodeSize / 100);
+            bar码高度 = (float)输入高度 * (((BarCodeAttr)gbcl.attr).CodeSize / 100f);
             ((BarCodeAttr)gbcl.attr).height = bar码高度;
 
             gbcl.PropertyChange((BarCodeAttr)gbcl.attr);

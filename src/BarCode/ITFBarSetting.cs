@@ -119,7 +119,7 @@ namespace BarCode
             BarCodePrint.BarCodeAttr attr = (BarCodePrint.BarCodeAttr)gbcl.attr;
             this.crownTextBox1.Text = attr.width.ToString();
             this.crownTextBox2.Text = attr.height.ToString();
-            this.crownNumeric1.Value = (decimal)(attr.height / (attr.CodeSize / 100));
+            this.crownNumeric1.Value = (decimal)(attr.height / (attr.CodeSize / 100f));
             this.crownNumeric6.Value = (decimal)attr.XDimension;
             this.crownNumeric4.Value = (decimal)attr.BWR;
 
@@ -151,7 +151,7 @@ namespace BarCode
             this.crownGroupBox1.Hide();
             this.crownTextBox3.Show();
 
-            if (BraraTra.melteRia.Account.syn.Remark.Length > 5 && crownTextBox3.Text.Substring(1, BraraTra.melteRia.Account.syn.Remark.Length) == BraraTra.melteRia.Account.syn.Remark)
+            if (BraraTra.melteRia.Account.syn != null && BraraTra.melteRia.Account.syn.Remark.Length > 5 && crownTextBox3.Text.Substring(1, BraraTra.melteRia.Account.syn.Remark.Length) == BraraTra.melteRia.Account.syn.Remark)
             {
                 this.crownComboBox6.SelectedIndex = Convert.ToInt32(this.crownTextBox3.Text.Substring(0, 1));     //包装指示符
                 this.crownTextBox5.Text = BraraTra.melteRia.Account.syn.Remark;    //厂商识别码
@@ -1316,7 +1316,7 @@ namespace BarCode
         private void crownNumeric1_ValueChanged(object sender, EventArgs e)
         {
             float height = 0;
-            height = (float)this.crownNumeric1.Value * (((BarCodePrint.BarCodeAttr)gbcl.attr).CodeSize / 100);
+            height = (float)this.crownNumeric1.Value * (((BarCodePrint.BarCodeAttr)gbcl.attr).CodeSize / 100f);
             ((BarCodePrint.BarCodeAttr)gbcl.attr).height = height;
             update();
         }

@@ -76,7 +76,7 @@ namespace BarCode
 
             // The height box shows the stored height scaled by CodeSize as a percentage. A height
             // of 50 with CodeSize 200 shows 25, and crownNumeric1_ValueChanged multiplies back.
-            this.crownNumeric1.Value = (decimal)(attr1.height / (attr1.CodeSize / 100));
+            this.crownNumeric1.Value = (decimal)(attr1.height / (attr1.CodeSize / 100f));
             this.crownNumeric6.Value = (decimal)(attr1.XDimension);
             this.crownNumeric4.Value = (decimal)(attr1.BWR);
             if (attr1.IsCYMK)
@@ -1029,7 +1029,7 @@ namespace BarCode
             float height = 0;
             // This is the inverse of the load step: box value × CodeSize / 100. For example, 25
             // with CodeSize 200 gives a height of 50.
-            height = (float)this.crownNumeric1.Value*(float)(((BarCodeAttr)gbcl.attr).CodeSize/100);
+            height = (float)this.crownNumeric1.Value*(float)(((BarCodeAttr)gbcl.attr).CodeSize/100f);
             ((BarCodeAttr)gbcl.attr).height = (float)height;
             update();
 

@@ -1062,7 +1062,7 @@ namespace BarCode
 			// Shows the stored height relative to CodeSize as a percentage base. For example,
 			// height 50 with CodeSize 200 displays 50 / (200 / 100) = 25.
 			// crownNumeric5_ValueChanged applies the inverse.
-			crownNumeric5.Value = (decimal)(a.height/(a.CodeSize/100));
+			crownNumeric5.Value = (decimal)(a.height/(a.CodeSize/100f));
 			crownNumeric6.Value = (decimal)(a.XDimension);
 			
 			
@@ -2102,7 +2102,7 @@ namespace BarCode
 			
 			// Inverse of the conversion in BarSetting_Load. Entering 25 with CodeSize 200 stores
 			// height 25 * (200 / 100) = 50.
-			temp = (float)this.crownNumeric5.Value * (((BarCodeAttr)gbcl.attr).CodeSize/100);
+			temp = (float)this.crownNumeric5.Value * (((BarCodeAttr)gbcl.attr).CodeSize/100f);
 			((BarCodeAttr)gbcl.attr).height = temp;
 			this.update();
 		}

@@ -96,7 +96,7 @@ namespace BarCode
             // The control shows height divided by CodeSize / 100, and crownNumeric4_ValueChanged
             // multiplies by the same factor. Example: CodeSize 200 and height 50 show 25. A factor
             // of zero makes this cast throw.
-            this.crownNumeric4.Value = (decimal)(attr.height / (attr.CodeSize / 100));
+            this.crownNumeric4.Value = (decimal)(attr.height / (attr.CodeSize / 100f));
             this.crownNumeric6.Value = (decimal)attr.XDimension;
             this.crownNumeric5.Value = (decimal)(attr.BWR);
             if (attr.IsCYMK)
@@ -1295,7 +1295,7 @@ namespace BarCode
 
             // This is the inverse of Load: the shown value times CodeSize / 100. Example: 25 with
             // CodeSize 200 stores 50.
-            f = (float)this.crownNumeric4.Value * (((BarCodePrint.BarCodeAttr)gbcl.attr).CodeSize / 100);
+            f = (float)this.crownNumeric4.Value * (((BarCodePrint.BarCodeAttr)gbcl.attr).CodeSize / 100f);
             ((BarCodePrint.BarCodeAttr)gbcl.attr).height = f;
 
             this.update();

@@ -107,7 +107,7 @@ namespace BarCode
             crownTextBox1.Text = attr.width.ToString();
             crownTextBox2.Text = attr.height.ToString();
 
-            crownNumeric1.Value = (decimal)(attr.height / (attr.CodeSize / 100));
+            crownNumeric1.Value = (decimal)(attr.height / (attr.CodeSize / 100f));
 
             crownNumeric2.Value = (decimal)attr.XDimension;
             crownNumeric4.Value = (decimal)attr.BWR;
@@ -165,7 +165,7 @@ namespace BarCode
             try
             {
 
-                if (Account.syn.Remark.Length > 5 && crownTextBox3.Text.Substring(0, Account.syn.Remark.Length) == Account.syn.Remark)
+                if (Account.syn != null && Account.syn.Remark.Length > 5 && crownTextBox3.Text.Substring(0, Account.syn.Remark.Length) == Account.syn.Remark)
                 {
                     crownTextBox5.Text = Account.syn.Remark;
                     int n = 17 - Account.syn.Remark.Length;
@@ -864,7 +864,7 @@ namespace BarCode
         {
 
             float xx = 0;
-            xx = (float)crownNumeric1.Value * (((BarCodeAttr)gbcl.attr).CodeSize / 100);
+            xx = (float)crownNumeric1.Value * (((BarCodeAttr)gbcl.attr).CodeSize / 100f);
 
             ((BarCodeAttr)gbcl.attr).height = xx;
 

@@ -117,7 +117,7 @@ namespace BarCode
             // The numeric shows height divided by CodeSize/100, and crownNumeric1_ValueChanged
             // multiplies back; with height 50 and CodeSize 200 it shows 25. A zero divisor makes
             // this line throw.
-            crownNumeric1.Value = (Decimal)(attr.height / (attr.CodeSize / 100));
+            crownNumeric1.Value = (Decimal)(attr.height / (attr.CodeSize / 100f));
 
             crownNumeric6.Value = (Decimal)attr.XDimension;
 
@@ -166,7 +166,7 @@ namespace BarCode
                     if(s[j].Substring(0, 3) == "01)")
                     {
                         //GTIN码的厂商识别码与企业用户信息一致时
-                        if (BraraTra.melteRia.Account.syn.Remark.Length > 5 && gbcl.Content.Substring(4, BraraTra.melteRia.Account.syn.Remark.Length) == BraraTra.melteRia.Account.syn.Remark)
+                        if (BraraTra.melteRia.Account.syn != null && BraraTra.melteRia.Account.syn.Remark.Length > 5 && gbcl.Content.Substring(4, BraraTra.melteRia.Account.syn.Remark.Length) == BraraTra.melteRia.Account.syn.Remark)
                         {
                             // A non-digit at index 4 makes Convert throw FormatException; the
                             // digit picks one of crownComboBox6's ten items 0–9.
@@ -1644,19 +1644,19 @@ namespace BarCode
                 if (expirydate.Length == 6)
                     con += Global.g_fm.sp + "(17)" + expirydate;
                 else
-                    con += Global.g_fm.sp + "(10)000000";
+                    con += Global.g_fm.sp + "(17)000000";
                 if (manufacturedate.Length == 6)
                     con += Global.g_fm.sp + "(11)" + manufacturedate;
                 else
-                    con += Global.g_fm.sp + "(10)000000";
+                    con += Global.g_fm.sp + "(11)000000";
                 if (sn1.Length > 0)
                     con += Global.g_fm.sp + "(21)" + sn1;
                 else
-                    con += Global.g_fm.sp + "(10)null";
+                    con += Global.g_fm.sp + "(21)null";
                 if (memo.Length > 0)
                     con += Global.g_fm.sp + "(91)" + memo;
                 else
-                    con += Global.g_fm.sp + "(10)null";
+                    con += Global.g_fm.sp + "(91)null";
                 Global.g_fm.contentList.Add(con);
                 // contentList[i] is the row just added only when contentList was empty before the
                 // loop; this overload does not clear it when replacing the old source.
@@ -1809,7 +1809,7 @@ namespace BarCode
                 if (manufacturedate.Length == 6)
                     con += Global.g_fm.sp + "(11)" + manufacturedate;
                 else
-                    con += Global.g_fm.sp + "(10)000000";
+                    con += Global.g_fm.sp + "(11)000000";
                 if (sn1.Length > 0)
                     con += Global.g_fm.sp + "(21)" + sn1;
                 else
@@ -1890,7 +1890,7 @@ namespace BarCode
         {
             float height = 0;
             // Inverse of the scaling in Load: display 25 with CodeSize 200 sets height 50.
-            height = (float)crownNumeric1.Value * (attr1.CodeSize / 100);
+            height = (float)crownNumeric1.Value * (attr1.CodeSize / 100f);
             attr1.height = height;
             //设置本对象属性
             gbcl.PropertyChange(attr1);

@@ -101,7 +101,7 @@ namespace BarCode
             // Example: height 40 with CodeSize 200 shows 20; crownNumeric4_ValueChanged applies
             // the inverse. A zero divisor gives an infinite or NaN float, and the decimal cast
             // then throws OverflowException.
-            this.crownNumeric4.Value = (decimal)(barAttr.height / (barAttr.CodeSize / 100));
+            this.crownNumeric4.Value = (decimal)(barAttr.height / (barAttr.CodeSize / 100f));
             this.crownNumeric6.Value = (decimal)(barAttr.XDimension);
             this.crownNumeric5.Value = (decimal)(barAttr.BWR);
             // In crownComboBox15, index 1 is "CYMK" and index 0 is "RGB".
@@ -2267,7 +2267,7 @@ namespace BarCode
         {
             float FHeight = 0;
             // Inverse of BarSetting_Load: 20 with CodeSize 200 gives a height of 40.
-            FHeight = (float)this.crownNumeric4.Value * (attr1.CodeSize/100);
+            FHeight = (float)this.crownNumeric4.Value * (attr1.CodeSize/100f);
             attr1.height = FHeight;
             
             this.update();

@@ -95,7 +95,7 @@ namespace BarCode
             crownTextBox2.Text = attr.height.ToString();
             // CodeSize/100 is the factor that crownNumeric4_ValueChanged multiplies by, so the box
             // shows the unscaled height. CodeSize 200 and height 50 show 25.
-            crownNumeric4.Value = (decimal)(attr.height / (attr.CodeSize / 100));
+            crownNumeric4.Value = (decimal)(attr.height / (attr.CodeSize / 100f));
             crownNumeric6.Value = (decimal)attr.XDimension;
             crownNumeric5.Value = (decimal)attr.BWR;
             if (attr.IsCYMK == true)
@@ -2036,7 +2036,7 @@ namespace BarCode
             float height=0;
             // This is the inverse of the division in Load: the shown value times CodeSize/100. A
             // value of 25 with CodeSize 200 stores 50.
-            height = (float)crownNumeric4.Value * (attr1.CodeSize / 100);
+            height = (float)crownNumeric4.Value * (attr1.CodeSize / 100f);
             attr1.height = height;
             update();
 

@@ -315,7 +315,7 @@ namespace BarCode
                         // The company prefix stored in the synced account is only trusted when
                         // longer than 5 characters and when it matches the content starting at
                         // index 4, i.e. right after "(01)" plus one indicator digit.
-                        if (BraraTra.melteRia.Account.syn.Remark.Length > 5 && gbcl.Content.Substring(4, BraraTra.melteRia.Account.syn.Remark.Length) == BraraTra.melteRia.Account.syn.Remark)
+                        if (BraraTra.melteRia.Account.syn != null && BraraTra.melteRia.Account.syn.Remark.Length > 5 && gbcl.Content.Substring(4, BraraTra.melteRia.Account.syn.Remark.Length) == BraraTra.melteRia.Account.syn.Remark)
                         {
                             // Index 4 is the first character after "(01)", read as the indicator
                             // digit; a non-digit there makes Convert.ToInt32 throw.
