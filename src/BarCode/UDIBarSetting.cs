@@ -55,12 +55,12 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd=sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
                             // AppendText creates the file when it is missing and appends when it
                             // already exists. Because the name includes the tick count, the file
                             // is new in practice.
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             // Close also flushes and releases the file handle, so the file can be
@@ -84,9 +84,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code1.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code1.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();
@@ -107,9 +107,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code2.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code2.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();
@@ -128,9 +128,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code3.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code3.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();
@@ -149,9 +149,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code4.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code4.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();
@@ -170,9 +170,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code5.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code5.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();
@@ -193,9 +193,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code6.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code6.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();
@@ -216,9 +216,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code7.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code7.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();
@@ -237,9 +237,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code8.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code8.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();
@@ -261,9 +261,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code9.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code9.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();
@@ -285,9 +285,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code10.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code10.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();
@@ -308,9 +308,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code11.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code11.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();
@@ -329,9 +329,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code12.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code12.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();
@@ -351,9 +351,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code13.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code13.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();
@@ -372,9 +372,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code14.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code14.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();
@@ -393,9 +393,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code15.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code15.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();
@@ -414,9 +414,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code16.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code16.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();
@@ -435,9 +435,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code17.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code17.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();
@@ -456,9 +456,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code18.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code18.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();
@@ -479,9 +479,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code19.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code19.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();
@@ -499,9 +499,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code20.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code20.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();
@@ -519,9 +519,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code21.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code21.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();
@@ -539,9 +539,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code22.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code22.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();
@@ -560,9 +560,9 @@ namespace BarCode
                             memor.Position = 0;
                             string sfsd = sr.ReadToEnd();
                             // Write the text file
-                            string dispname = $"\\{code23.Content}" + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
-                            result = foldername+ dispname;
-                            StreamWriter sw = File.AppendText(foldername + dispname);
+                            string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code23.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
+                            result = Path.Combine(foldername, dispname);
+                            StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
                             sw.Write(sfsd);
                             sw.Flush();
                             sw.Close();

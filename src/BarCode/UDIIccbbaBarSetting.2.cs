@@ -65,15 +65,15 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_tdbarcode = t_reader_tdbarcode.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         // The path is recorded before the file is opened. If AppendText throws,
                         // the exception leaves the method, so the caller never sees this value.
-                        mg = filetoozt + filename;
+                        mg = Path.Combine(filetoozt, filename);
                         // AppendText appends to an existing file of the same name. The file-time
                         // stamp in the name is meant to keep names distinct. The name also
-                        // contains the encoded Content, so characters that are invalid in a
-                        // Windows file name make the path itself invalid.
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        // contains the encoded Content, with characters that are invalid in a
+                        // file name replaced by '_'.
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_tdbarcode);
 
@@ -110,9 +110,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_bar = t_reader_bar.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + code128.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(code128.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_bar);
 
@@ -143,9 +143,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_EAN13 = t_reader_EAN13.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + ean13.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(ean13.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_EAN13);
 
@@ -175,9 +175,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_EAN8_ = t_reader_EAN8_.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + ean8.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(ean8.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_EAN8_);
 
@@ -205,9 +205,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_UPCA_ = t_reader_UPCA_.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + uPCA.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(uPCA.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_UPCA_);
 
@@ -235,9 +235,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_UPCE_ = t_reader_UPCE_.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + uPCE.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(uPCE.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_UPCE_);
 
@@ -270,9 +270,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_ITF14_ = t_reader_ITF14_.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + itF14.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(itF14.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_ITF14_);
 
@@ -301,9 +301,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_ISBN_ = t_reader_ISBN_.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + isBN.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(isBN.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_ISBN_);
 
@@ -332,9 +332,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_ISSN_ = t_reader_ISSN_.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + iSSN.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(iSSN.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_ISSN_);
 
@@ -363,9 +363,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_GS128_ = t_reader_GS128_.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + gS128.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(gS128.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_GS128_);
 
@@ -394,9 +394,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_GS1DM_ = t_reader_GS1DM_.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + barcode1.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode1.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_GS1DM_);
 
@@ -425,9 +425,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_Code93_ = t_reader_Code93_.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + barcode2.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode2.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_Code93_);
 
@@ -455,9 +455,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_2_5_ = t_reader_2_5_.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + twoFive.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(twoFive.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_2_5_);
 
@@ -485,9 +485,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_code39_ = t_reader_code39_.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + code39.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(code39.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_code39_);
 
@@ -516,9 +516,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_Code128A_ = t_reader_Code128A_.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + code128a.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(code128a.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_Code128A_);
 
@@ -546,9 +546,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_Code128B_ = t_reader_Code128B_.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + code128b.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(code128b.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_Code128B_);
 
@@ -575,9 +575,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_Code128C_ = t_reader_Code128C_.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + code128c.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(code128c.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_Code128C_);
 
@@ -604,9 +604,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_KIX_ = t_reader_KIX_.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + kIX.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(kIX.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_KIX_);
 
@@ -635,9 +635,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_Qr_ = t_reader_Qr_.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + QR.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(QR.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_Qr_);
 
@@ -665,9 +665,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_AZTEC = t_reader_AZTEC.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + aztec.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(aztec.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_AZTEC);
 
@@ -694,9 +694,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_codeBar = t_reader_codeBar.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + codeBar.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(codeBar.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_codeBar);
 
@@ -723,9 +723,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_roy = t_reader_roy.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + roy.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(roy.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_roy);
 
@@ -752,9 +752,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_dm_ = t_reader_dm_.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + barcode3.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode3.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_dm_);
 
@@ -780,9 +780,9 @@ namespace BarCode
                         //重内存流读取对象（SVG）的字符串
                         string t_str_svg_pdf_ = t_reader_pdf_.ReadToEnd();
                         //创建本地文件
-                        string filename = @"\" + pdf.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = filetoozt + filename;
-                        StreamWriter sw3 = File.AppendText(filetoozt + filename);
+                        string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(pdf.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        mg = Path.Combine(filetoozt, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_pdf_);
 

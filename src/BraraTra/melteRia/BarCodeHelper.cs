@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Text;
 
@@ -37,6 +38,18 @@ namespace BraraTra.melteRia
                 sum += (code[n - 1 - i] - '0') * (i % 2 == 0 ? 3 : 1);
             }
             return code + (10 - sum % 10) % 10;
+        }
+
+        /// <summary>
+        /// 条码内容用作文件名：路径分隔符、冒号等不能出现在文件名里的字符换成'_'
+        /// </summary>
+        public static string SafeFileName(string name)
+        {
+            foreach (char c in Path.GetInvalidFileNameChars().Concat(new[] { '\\', '/', ':', '*', '?', '"', '<', '>', '|' }))
+            {
+                name = name.Replace(c, '_');
+            }
+            return name;
         }
 
         /// <summary>
