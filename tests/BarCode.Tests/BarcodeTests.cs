@@ -1,0 +1,213 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using BarCode;
+using BarCodePrint;
+using BraraTra.melteRia;
+using BraraTra.melteRia.ResponseEntity;
+using VendorServer;
+using Xunit;
+using ZXing;
+
+namespace BarCode.Tests
+{
+    [Collection("Account")]
+    public class BarcodeTests
+    {
+        // 按条码选择窗口的方式建图层：二维码的X尺寸为1.5
+        private static BarCodeLayer Layer(int type, string content, bool twoD)
+        {
+            BarCodeLayer layer = new BarCodeLayer(content, 120, 80, type, true, 0);
+            if (twoD)
+            {
+                layer.XDimension = 1.5f;
+                ((BarCodeAttr)layer.attr).XDimension = 1.5f;
+            }
+            Global.paper.Controls.Add(layer);
+            return layer;
+        }
+
+        private static Bitmap Draw(BarCodeLayer layer)
+        {
+            using (Bitmap canvas = new Bitmap(100, 100))
+            using (Graphics g = Graphics.FromImage(canvas))
+            {
+                return layer.createBar(new PaintEventArgs(g, new Rectangle(0, 0, 100, 100)));
+            }
+        }
+
+        // 标签上条码四周是空白
+        private static Result Decode(Bitmap symbol)
+        {
+            Bitmap label = new Bitmap(symbol.Width + 80, symbol.Height + 80);
+            using (Graphics g = Graphics.FromImage(label))
+            {
+                g.Clear(Color.White);
+                g.DrawImage(symbol, 40, 40, symbol.Width, symbol.Height);
+            }
+            BarcodeReader reader = new BarcodeReader();
+            reader.Options.TryHarder = true;
+            return reader.Decode(label);
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static string Text(object form, string name)
+        {
+            return Field<Control>(form, name).Text;
+        }
+
+        private static void Fill(object form, string name, string text)
+        {
+            Field<Control>(form, name).Text = text;
+        }
+
+        [Theory]
+        [InlineData(0, "6901234567892", false, BarcodeFormat.EAN_13, "6901234567892")]
+        [InlineData(2, "012345678905", false, BarcodeFormat.UPC_A, "012345678905")]
+        [InlineData(13, "Label-128", false, BarcodeFormat.CODE_128, "Label-128")]
+        [InlineData(86, "(01)06901234560015(17)251231", false, BarcodeFormat.CODE_128, "010690123456001517251231")]
+        [InlineData(4, "16901234560012", false, BarcodeFormat.ITF, "16901234560012")]
+        [InlineData(11, "CODE39-TEST", false, BarcodeFormat.CODE_39, "CODE39-TEST")]
+        [InlineData(18, "A20211102001A", false, BarcodeFormat.CODABAR, "20211102001")]
+        [InlineData(16, "HELLO QR 0123456789", true, BarcodeFormat.QR_CODE, "HELLO QR 0123456789")]
+        [InlineData(20, "DataMatrix 2D 0123456789", true, BarcodeFormat.DATA_MATRIX, "DataMatrix 2D 0123456789")]
+        [InlineData(21, "PDF417 label 0123456789", true, BarcodeFormat.PDF_417, "PDF417 label 0123456789")]
+        [InlineData(17, "AZTEC CODE ON A LABEL 0123456789 ABCDEFGHIJ", true, BarcodeFormat.AZTEC, "AZTEC CODE ON A LABEL 0123456789 ABCDEFGHIJ")]
+        [InlineData(29, "0123456789", true, BarcodeFormat.MAXICODE, "0123456789")]
+        public void LayerDrawsASymbolThatReadsBack(int type, string content, bool twoD, BarcodeFormat format, string text)
+        {
+            using (new Form1())
+            {
+                BarCodeLayer layer = Layer(type, content, twoD);
+                Result r = Decode(Draw(layer));
+                Assert.NotNull(r);
+                Assert.Equal(format, r.BarcodeFormat);
+                Assert.Equal(text, r.Text);
+                // 图层按符号的实际尺寸(毫米)换算成像素
+                Assert.True(layer.Width > 0 && layer.Height > 0);
+            }
+        }
+
+        [Fact]
+        public void EpsAndSvgExportWriteFilesThatParse()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            using (new Form1())
+            {
+                BarCodeLayer layer = Layer(7, "(01)06901234560015", false);
+                Draw(layer);
+                layer.createEpsFile(dir);
+                layer.createSvgFile(dir);
+            }
+            string eps = File.ReadAllText(Directory.GetFiles(dir, "*.eps").Single());
+            Assert.StartsWith("%!PS-Adobe-3.0 EPSF-3.0", eps);
+            Assert.Contains("%%BoundingBox:", eps);
+            XDocument svg = XDocument.Load(Directory.GetFiles(dir, "*.svg").Single());
+            Assert.Equal("svg", svg.Root.Name.LocalName);
+            Assert.Contains(svg.Descendants(), e => e.Name.LocalName == "rect");
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void EanDialogAddsTheCheckDigitAndRefusesLetters()
+        {
+            using (new Form1())
+            {
+                BarCodeLayer layer = Layer(0, "6901235600154", false);
+                EANBarSetting dlg = new EANBarSetting(layer);
+                Fill(dlg, "crownTextBox5", "690123456");
+                Fill(dlg, "crownTextBox6", "789");
+                Assert.Equal("2", Text(dlg, "crownTextBox7"));
+                Assert.Equal("6901234567892", layer.Content);
+                Fill(dlg, "crownTextBox6", "78A");
+                Assert.Contains("纯数字", layer.Content);
+            }
+        }
+
+        [Fact]
+        public void Gs1DialogBuildsTheElementStringAndSkipsAShortDate()
+        {
+            using (new Form1())
+            {
+                BarCodeLayer layer = Layer(86, "(01)06901234560015", false);
+                GS1BarSetting dlg = new GS1BarSetting(layer);
+                Field<ComboBox>(dlg, "crownComboBox6").SelectedIndex = 0;
+                Fill(dlg, "crownTextBox8", "ABC123");
+                Fill(dlg, "crownTextBox10", "25123");
+                Fill(dlg, "crownTextBox11", "261231");
+                Fill(dlg, "crownTextBox5", "690123456");
+                Fill(dlg, "crownTextBox6", "001");
+                // 生产日期只有5位：不编入
+                Assert.Equal("(01)06901234560015(10)ABC123(17)261231", layer.Content);
+                Assert.Equal("5", Text(dlg, "crownTextBox7"));
+            }
+        }
+
+        [Fact]
+        public void SsccDialogBuildsSscc18AndRefusesANonDigitSerial()
+        {
+            using (new Form1())
+            {
+                BarCodeLayer layer = Layer(30, "(00)069012345600000015", false);
+                SSCCBarSetting dlg = new SSCCBarSetting(layer);
+                Field<ComboBox>(dlg, "crownComboBox6").SelectedIndex = 1;
+                Fill(dlg, "crownTextBox5", "0614141");
+                Fill(dlg, "crownTextBox6", "123456789");
+                Assert.Equal("(00)106141411234567897", layer.Content);
+                Fill(dlg, "crownTextBox6", "12345678X");
+                Assert.DoesNotContain("(00)", layer.Content);
+            }
+        }
+
+        [Fact]
+        public void HibcDialogBuildsTheStringWhoseCheckCharacterTheSymbolCarries()
+        {
+            using (new Form1())
+            {
+                BarCodeLayer layer = Layer(80, "+M766SCE1000NANB0", false);
+                UDIHibcBarSetting dlg = new UDIHibcBarSetting(layer);
+                Fill(dlg, "crownTextBox5", "A123");
+                Fill(dlg, "crownTextBox6", "BJC5D6E7");
+                Field<ComboBox>(dlg, "crownComboBox6").SelectedIndex = 1;
+                Fill(dlg, "crownTextBox8", "3C001");
+                Assert.Equal("+A123BJC5D6E71/$3C001", layer.Content);
+                // 对话框算出的校验字符与条码里的一致
+                Assert.Equal(layer.Content + Text(dlg, "crownTextBox12"), Decode(Draw(layer)).Text);
+                // DI不足7位：不编码
+                Fill(dlg, "crownTextBox6", "B");
+                Field<ComboBox>(dlg, "crownComboBox6").SelectedIndex = 0;
+                Assert.Contains("DI长度不正确", Text(dlg, "crownTextBox3"));
+            }
+        }
+
+        [Fact]
+        public void OkIsChargedOneUseOnTheServer()
+        {
+            using (StandInServer server = new StandInServer(0, SecurityUtil.Secret_String))
+            using (new Form1())
+            {
+                server.Start();
+                Account.server_url = Account.server_url2 = "http://127.0.0.1:" + server.Port + "/api";
+                VendorAccount a = server.GrantCredit("10001", 1);
+                Account.info = new loginResponseEntity { UserId = a.UserId, AccessKeyId = a.AccessKeyId, AccessSecret = a.AccessSecret };
+                Account.consumequeue.Clear();
+                BarCodeLayer layer = Layer(0, "6901235600154", false);
+                EANBarSetting dlg = new EANBarSetting(layer);
+                Fill(dlg, "crownTextBox5", "690123456");
+                Fill(dlg, "crownTextBox6", "789");
+                dlg.GetType().GetMethod("crownButton1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { null, EventArgs.Empty });
+                Assert.True(layer.IsPaint);
+                Assert.Equal("6901234567892", (string)server.Consumptions.Single()["KeyWords"]);
+            }
+        }
+    }
+}
