@@ -161,7 +161,7 @@ namespace BarCode
             myBarcode.BarcodeHeight = barHeight;
 
             // Text is always forced visible while building. createBar applies the TextVisible
-            // field only after the first draw.
+            // field before it draws.
             myBarcode.TextVisible = true;
             myBarcode.TextAlignment = textAlignment;
             myBarcode.TextPosition = textPosition;
@@ -622,11 +622,10 @@ namespace BarCode
                     // The text margin is overridden to 1.2 here, replacing the value set by
                     // SetBarcodeProperties.
                     myBarcode.TextMargin = 1.2f;
-                    myBarcode.DrawBarcode(g, new Point(2, 2));
-                    // The text visibility is changed only after the first draw, so that draw
-                    // always includes the text. The redraw over a background picture uses this new
-                    // value.
+                    // The text visibility is applied before drawing, so the symbol and its
+                    // measured size agree: a hidden text is neither drawn nor cropped in part.
                     myBarcode.TextVisible = TextVisible;
+                    myBarcode.DrawBarcode(g, new Point(2, 2));
                     symbolSize = myBarcode.SymbolSize(g);
                     symbolSizeF = myBarcode.SymbolSizeF(g);
                         symbolRect.Width = symbolSize.Width + 4; // Add 4 for 2-pixel margin on left and right

@@ -96,6 +96,25 @@ namespace BarCode.Tests
             }
         }
 
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void HumanReadableTextFollowsTheLayer(bool shown)
+        {
+            using (new Form1())
+            {
+                BarCodeLayer layer = Layer(0, "6901234567892", false);
+                layer.IsShowText = shown;
+                layer.tm_zt = Color.Red;
+                Bitmap symbol = Draw(layer);
+                bool red = false;
+                for (int x = 0; x < symbol.Width && !red; x += 2)
+                    for (int y = 0; y < symbol.Height && !red; y += 2)
+                        red = symbol.GetPixel(x, y).R > 200 && symbol.GetPixel(x, y).G < 60;
+                Assert.Equal(shown, red);
+            }
+        }
+
         [Fact]
         public void EpsAndSvgExportWriteFilesThatParse()
         {
