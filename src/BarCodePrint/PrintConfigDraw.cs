@@ -854,11 +854,13 @@ namespace BarCodePrint
                     bmp = b.createBar();
                     symbolSizeF = b.symbolSizeF;
                     break;
-                // MaxiCode. No caption font, alignment or position is passed.
+                // MaxiCode in the mode kept in ExtAttr[0], as the designer draws it. No caption
+                // font, alignment or position is passed.
                 case 29:
                     b = new rensarelbar();
                     b.barcodeData = blc.Content;
                     b.symbolID = Symbology.MaxiCode;
+                    b.maxicodeMod = blc.ExtAttr[0];
                     b.encodingMode = EncodingMode.Standard;
                     b.barcodeColor = blc.tm_t;
                     b.textColor = blc.tm_zt;
