@@ -37,7 +37,7 @@ namespace BarCode
             Global.panel2 = this.panel1;
 
             // 创建标尺
-            var linerScale = new LinearScaleLayerOri(this.panel1.Width, this.panel1.Height);
+            var linerScale = new LinearScaleLayer(this.panel1.Width, this.panel1.Height);
             // 一个图形显示主体
             var layer = new PageLayer(PagerSetting.PageWidth, PagerSetting.PageHeight, PagerSetting.PagePadding, PagerSetting.PageRadius);
             int x = 31, y = 31;

@@ -35,6 +35,7 @@ namespace BarCode
                     list_str = p_fm.serialize(p_fm.m_printConfig_list[i], typeof(PrintConfig));
                     list_str = SecurityUtil.DesEncrypt(list_str, SecurityUtil.Secret_String);
                     list_str = Request_Api.Compress(list_str);
+                    list_str = "#" + list_str + "*";
                     p_fm.cp.SendTag(list_str);
                 }
                 p_fm.m_printConfig_list.Clear();

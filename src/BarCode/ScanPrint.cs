@@ -42,7 +42,7 @@ namespace BarCode
                 consumeRequsetEntity info = Account.consumequeue.Dequeue();
                 try
                 {
-                    consumeResponseEntity pdata = ServiceApi.Request_Api.consume(info);
+                    consumeResponseEntity pdata = Request_Api.consume(info);
                     if (pdata.consumeResult == "ok")
                     {
                         // These four counters replace the local values with the server's figures;
@@ -236,7 +236,7 @@ namespace BarCode
         private void crownTextBox4_TextChanged(object sender, EventArgs e)
         {
             //EAN13码
-            if (checkBox5.Checked && crownTextBox4.Text.Length == 13 && !crownTextBox4.Text.Trim().IsNumeric())
+            if (checkBox5.Checked && crownTextBox4.Text.Length == 13 && crownTextBox4.Text.Trim().IsNumeric())
             {
                 //判断是否断网
                 if (!ApiService.IsPingIP(Account.server_host))
@@ -248,7 +248,7 @@ namespace BarCode
                     return;
                 }
                 string eanStr = crownTextBox4.Text.Trim();
-                if (eanStr.Length != 13 || eanStr.IsNumeric())
+                if (eanStr.Length != 13 || !eanStr.IsNumeric())
                 {
                     MessageBox.Show("输入的条码号长度不满足12~13位，或者不是纯数字，请检查后再查询");
                     return;
@@ -408,6 +408,17 @@ namespace BarCode
         private void crownNumeric2_ValueChanged(object sender, EventArgs e)
         {
             printNmu = (int)crownNumeric2.Value;
+        }
+    }
+
+    public static class StringExtension
+    {
+        /// <summary>
+        /// 是否为纯数字
+        /// </summary>
+        public static bool IsNumeric(this string value)
+        {
+            return System.Text.RegularExpressions.Regex.IsMatch(value, "^[0-9]+$");
         }
     }
 }

@@ -22,6 +22,11 @@ namespace BarCode
         string PrintClientStart;
         private void timer1_Tick(object sender, EventArgs e)
         {
+            // 收到的标签由主窗口依次显示，本机是打印终端时再打印
+            if (!BarCodePrint.Global.printConfigQueue.IsEmpty())
+            {
+                p_fm.preview_tag(BarCodePrint.Global.printConfigQueue.Dequeue(), true, BarCodePrint.Global.IsPrintClient);
+            }
             crownLabel7.Text = mgr.GetClientCount().ToString();
             crownLabel8.Text = BarCodePrint.Global.printConfigQueue.GetCount().ToString();
             crownLabel9.Text = p_fm.PrintPacketCount.ToString();
@@ -55,7 +60,8 @@ namespace BarCode
             // fields are locked while it runs.
             if(  dungeonToggleButton1.Toggled == false)
             {
-           
+                this.UpdateAppSettings("PrintServerIp", this.crownTextBox4.Text.Trim());
+                this.UpdateAppSettings("PrintServerPort", this.crownTextBox1.Text.Trim());
                 if (this.crownCheckBox1.Checked == true)
                 {
                     this.UpdateAppSettings("PrintServerStart", "true");
@@ -130,6 +136,9 @@ namespace BarCode
 
         private void PrinterServer_Load(object sender, EventArgs e)
         {
+            PrintServerIp = ConfigurationManager.AppSettings["PrintServerIp"];
+            PrintServerPort = ConfigurationManager.AppSettings["PrintServerPort"];
+            PrintServerStart = ConfigurationManager.AppSettings["PrintServerStart"];
             if (PrintServerStart == "true")
             {
                 BarCodePrint.Global.PrintServerStart = true;
@@ -207,7 +216,7 @@ namespace BarCode
             if (  dungeonToggleButton1.Toggled== true)
             {
 
-
+                mgr.Set_ip_port(this.crownTextBox4.Text.Trim(), Convert.ToInt32(this.crownTextBox1.Text.Trim()));
                 mgr.Start_threads();
                 this.crownLabel12.Text = "正在运行";
                 this.crownTextBox1.Enabled = false;

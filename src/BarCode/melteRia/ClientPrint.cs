@@ -110,7 +110,7 @@ namespace BarCode.melteRia
                     m_render_queue.Enqueue(createFrame);//保存在缓存
                     Console.WriteLine(str);
                 }
-                buffer.Clear();
+                buffer.Remove(0, end + 1);
                 count++;
             }while (count <= 100);
 
@@ -127,7 +127,9 @@ namespace BarCode.melteRia
                     int count = socketSend.Receive(buffer);
                     if (count == 0)
                     {
-                        continue;
+                        //服务器已关闭连接
+                        ClientReciveFailStats = true;
+                        break;
                     }
                     string strMsg = Encoding.ASCII.GetString(buffer, 0, count);
                     process_bytes(ref stringBuilder, strMsg);
@@ -135,6 +137,7 @@ namespace BarCode.melteRia
                 catch
                 {
                     ClientReciveFailStats = true;
+                    break;
                 }
             }
         }

@@ -134,7 +134,7 @@ namespace BarCode.melteRia
                 createFrame.printConfig = printConfig;                
                 m_render_queue.Enqueue(createFrame);//保存在缓存
                 Console.WriteLine(str);
-                buffer.Clear();
+                buffer.Remove(0, end + 1);
                 count++;
             } while (count <= 100);
             return accessId;

@@ -21,12 +21,12 @@ namespace BarCode.drivers.RensaRelPrinterDrivers
 
             PORT_INFO_2[] portInfo = null;
 
-            // First call passes a zero-size buffer only to learn how many bytes the level-2 port
-            // records need.
-            EnumPorts("", 2, pBytes, 0, ref bytesNeeded, ref itemsReturned);
-
             try
             {
+                // First call passes a zero-size buffer only to learn how many bytes the level-2 port
+                // records need.
+                EnumPorts("", 2, pBytes, 0, ref bytesNeeded, ref itemsReturned);
+
                 // Freed in finally, whether reading the records succeeds or throws.
                 pBytes = Marshal.AllocHGlobal(Convert.ToInt32(bytesNeeded + 1));
 
@@ -64,7 +64,6 @@ namespace BarCode.drivers.RensaRelPrinterDrivers
             catch (Exception ex)
             {
                 Console.WriteLine(string.Format("Error getting available ports: {0}", ex.Message));
-                Console.ReadLine();
 
                 // Any failure returns null rather than an empty list, so callers must check for
                 // null.

@@ -22,6 +22,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.cpcl
         public int printerDPIX;
         public int printerDPIY;
         public string cmds = "";
+        //正在生成指令的标签
+        private BarCodePrint.PrintConfig labelConfig;
 
         /// <summary>
         /// One entry of a CONCAT block: font, size, offset and text on one line.
@@ -71,7 +73,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.cpcl
         /// <param name="tlc">tlc文本信息</param>
         public void RensaRelText(BarCodePrint.TextLayerConfig tlc)
         {
-            BarCodePrint.PrintConfig printConfig = BarCodePrint.Global.g_fm.m_printConfig;
+            BarCodePrint.PrintConfig printConfig = labelConfig;
             Graphics g = BarCodePrint.Global.panel1.CreateGraphics();
             Font myfont = new System.Drawing.Font("C:\\Windows\\Fonts\\simsun.ttc,0", tlc.ContentFont.Size);
             g.PageUnit = GraphicsUnit.Pixel;
@@ -104,7 +106,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.cpcl
         /// <param name="blc">条码信息</param>
         public void RensaRelBarcode(BarCodePrint.BarCodeLayerConfig blc)
         {
-            BarCodePrint.PrintConfig printConfig = BarCodePrint.Global.g_fm.m_printConfig;
+            BarCodePrint.PrintConfig printConfig = labelConfig;
             int X = RensaRelDPIChange((int)printConfig.DpiX, printerDPIX, blc.X);
             int Y = RensaRelDPIChange((int)printConfig.DpiY, printerDPIY, blc.Y);
             float xDimension = (float)BarCodePrint.PagerSetting.MillimeterToPixel(printerDPIX, blc.XDimension);
@@ -174,7 +176,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.cpcl
         /// <param name="llc">直线信息</param>
         public void RensaRelLine(BarCodePrint.LineLayerConfig llc)
         {
-            BarCodePrint.PrintConfig printConfig = BarCodePrint.Global.g_fm.m_printConfig;
+            BarCodePrint.PrintConfig printConfig = labelConfig;
             using (Pen pen = new Pen(Color.Black, llc.lineWidth))
             {
                 if (llc.lineDirect == 1)
@@ -198,7 +200,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.cpcl
         /// <param name="rlc">矩形信息</param>
         public void RensaRelRectangle(BarCodePrint.RectangleLayerConfig rlc)
         {
-            BarCodePrint.PrintConfig printConfig = BarCodePrint.Global.g_fm.m_printConfig;
+            BarCodePrint.PrintConfig printConfig = labelConfig;
             // A zero size is raised to 1 so that the box still has an extent.
             if (rlc.RectangHeight == 0) rlc.RectangHeight = 1;
             if (rlc.RectangWidth == 0) rlc.RectangWidth = 1;
@@ -214,7 +216,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.cpcl
         /// <param name="ilc">图片信息</param>
         public void RensaRelImage(BarCodePrint.ImageLayerConfig ilc)
         {
-            BarCodePrint.PrintConfig printConfig = BarCodePrint.Global.g_fm.m_printConfig;
+            BarCodePrint.PrintConfig printConfig = labelConfig;
             if (ilc.IsFlag)
             {
                 ilc.ImageFilePath = BarCodePrint.PrintConfigDraw.GetPubImg(ilc.ImageFilePath);
@@ -255,7 +257,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.cpcl
         /// <param name="elc">圆形参数信息</param>
         public void RensaRelCircular(BarCodePrint.EllipseLayerConfig elc)
         {
-            BarCodePrint.PrintConfig printConfig = BarCodePrint.Global.g_fm.m_printConfig;
+            BarCodePrint.PrintConfig printConfig = labelConfig;
             if (elc.EllipseWidth == 0) elc.EllipseWidth = 1;
             if (elc.EllipseHeight == 0) elc.EllipseHeight = 1;
         }
@@ -265,7 +267,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.cpcl
         /// <param name="dlc">菱形参数信息</param>
         public void RensaRelDiamond(BarCodePrint.DiamondLayerConfig dlc)
         {
-            BarCodePrint.PrintConfig printConfig = BarCodePrint.Global.g_fm.m_printConfig;
+            BarCodePrint.PrintConfig printConfig = labelConfig;
             if (dlc.DiamondHeight == 0) dlc.DiamondHeight = 1;
             if (dlc.DiamondWidth == 0) dlc.DiamondWidth = 1;
 
@@ -291,7 +293,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.cpcl
         /// <param name="elc">椭圆参数信息</param>
         public void RensaRelEllipse(BarCodePrint.EllipseLayerConfig elc)
         {
-            BarCodePrint.PrintConfig printConfig = BarCodePrint.Global.g_fm.m_printConfig;
+            BarCodePrint.PrintConfig printConfig = labelConfig;
             if (elc.EllipseWidth == 0) elc.EllipseWidth = 1;
             if (elc.EllipseHeight == 0) elc.EllipseHeight = 1;
         }
@@ -301,7 +303,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.cpcl
         /// <param name="rrl">圆角矩形参数信息</param>
         public void RensaRelRoundRectangle(BarCodePrint.RoundRectangleLayerConfig rrl)
         {
-            BarCodePrint.PrintConfig printConfig = BarCodePrint.Global.g_fm.m_printConfig;
+            BarCodePrint.PrintConfig printConfig = labelConfig;
             if (rrl.RoundRectangleWidth == 0) rrl.RoundRectangleWidth = 1;
             if (rrl.RoundRectangleHeight == 0) rrl.RoundRectangleHeight = 1;
         }
@@ -311,7 +313,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.cpcl
         /// <param name="tl">三角形信息</param>
         public void RensaRelTriangle(BarCodePrint.TriangleLayerConfig tl)
         {
-            BarCodePrint.PrintConfig printConfig = BarCodePrint.Global.g_fm.m_printConfig;
+            BarCodePrint.PrintConfig printConfig = labelConfig;
             if (tl.TriangleWidth == 0) tl.TriangleWidth = 1;
             if (tl.TriangleHeight == 0) tl.TriangleHeight = 1;
 
@@ -333,7 +335,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.cpcl
         public void RensaRelPolyline(BarCodePrint.PolylineLayerConfig pl)
         {
             //暂时不绘制,图文版函数无此命令
-            BarCodePrint.PrintConfig printConfig = BarCodePrint.Global.g_fm.m_printConfig;
+            BarCodePrint.PrintConfig printConfig = labelConfig;
             if (pl.PolylineWidth == 0) pl.PolylineWidth = 1;
             if (pl.PolylineHeight == 0) pl.PolylineHeight = 1;
         }
@@ -590,7 +592,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.cpcl
                                     angle = 3;
                                     break;
                             }
-                            BarCodePrint.TextLayer textLayer = new BarCodePrint.TextLayer(c_arr[5]);
+                            BarCodePrint.TextLayer textLayer = new BarCodePrint.TextLayer(string.Join(" ", c_arr, 5, c_arr.Length - 5));
                             textLayer.layerName = textLayer.layerType.ToString() + pcf.Layers.Count.ToString();
                             textLayer.Top = RensaRelDPIChange(dpi, (int)pcf.DpiY, Convert.ToInt32(c_arr[4]));
                             textLayer.Left = RensaRelDPIChange(offset, (int)pcf.DpiX, Convert.ToInt32(c_arr[3]));
@@ -1163,6 +1165,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.cpcl
             BarCodePrint.API.writeLog("创建CPCL文档！");
             if (cfg == null || cfg.Layers == null || cfg.Layers.Count == 0)
                 return;
+            labelConfig = cfg;
             //页面宽高为PC机分辨率下的物理宽高，不支持自定义页面
 
             float height = (float)BarCodePrint.PagerSetting.PixelToMillimeter((float)cfg.DpiY, (float)cfg.PageHeight);

@@ -24,6 +24,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
         public int printerDPIY;
 
         private string cmds = "";
+        //正在生成指令的标签
+        private PrintConfig labelConfig;
 
         /// <summary>
         /// 打印一段文本
@@ -34,7 +36,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
             // Converts one text layer from design pixels, at the design DPI, to printer dots.
             // White text is written as reversed (white on black) text. Any other color is written
             // as normal text.
-            PrintConfig pcf = Global.g_fm.m_printConfig;
+            PrintConfig pcf = labelConfig;
             Graphics gp = Global.panel1.CreateGraphics();
 
             Font font = new Font(@"" + "C:\\Windows\\Fonts\\simsun.ttc,0", tlc.ContentFont.Size);
@@ -65,7 +67,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
         /// <param name="bc">条码配置</param>
         public void RensaRelBarcode(BarCodePrint.BarCodeLayerConfig bc)
         {
-            PrintConfig cfg = Global.g_fm.m_printConfig;
+            PrintConfig cfg = labelConfig;
             int x = this.RensaRelDPIChange((int)cfg.DpiX, this.printerDPIX, bc.X);
             int y = this.RensaRelDPIChange((int)cfg.DpiY, this.printerDPIY, bc.Y);
             int height = 0;
@@ -93,7 +95,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
         public void RensaRelLine(BarCodePrint.LineLayerConfig lc)
         {
 
-            PrintConfig cfg = Global.g_fm.m_printConfig;
+            PrintConfig cfg = labelConfig;
 
             using (Pen p = new Pen(Color.Black, lc.lineWidth))
             {
@@ -114,7 +116,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
         /// <param name="rc">矩形配置</param>
         public void RensaRelRectangle(BarCodePrint.RectangleLayerConfig rc)
         {
-            PrintConfig cfg = Global.g_fm.m_printConfig;
+            PrintConfig cfg = labelConfig;
             // A zero size is raised to 1 in the layer config itself, so the caller's object is
             // changed.
             if (rc.RectangHeight == 0)
@@ -140,7 +142,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
         /// <param name="imglc">图片配置</param>
         public void RensaRelImage(BarCodePrint.ImageLayerConfig imglc)
         {
-            BarCodePrint.PrintConfig cfg = Global.g_fm.m_printConfig;
+            BarCodePrint.PrintConfig cfg = labelConfig;
             Image img = null;
             if (imglc.IsFlag)
             {
@@ -194,7 +196,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
         /// <param name="elc">正圆配置</param>
         public void RensaRelCircular(BarCodePrint.EllipseLayerConfig elc)
         {
-            PrintConfig cfg = Global.g_fm.m_printConfig;
+            PrintConfig cfg = labelConfig;
 
         }
 
@@ -204,7 +206,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
         /// <param name="drc">菱形配置</param>
         public void RensaRelDiamond(BarCodePrint.DiamondLayerConfig drc)
         {
-            PrintConfig cfg = Global.g_fm.m_printConfig;
+            PrintConfig cfg = labelConfig;
             if (drc.DiamondHeight == 0)
             {
                 drc.DiamondHeight = 1;
@@ -233,7 +235,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
         /// <param name="erc"></param>
         public void RensaRelEllipse(BarCodePrint.EllipseLayerConfig erc)
         {
-            PrintConfig cfg = Global.g_fm.m_printConfig;
+            PrintConfig cfg = labelConfig;
             if (erc.EllipseWidth == 0)
             {
                 erc.EllipseWidth = 1;
@@ -250,7 +252,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
         /// <param name="rrlc"></param>
         public void RensaRelRoundRectangle(BarCodePrint.RoundRectangleLayerConfig rrlc)
         {
-            PrintConfig cfg = Global.g_fm.m_printConfig;
+            PrintConfig cfg = labelConfig;
 
             if (rrlc.RoundRectangleWidth == 0)
             {
@@ -269,7 +271,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
         /// <param name="tllc">三角形配置</param>
         public void RensaRelTriangle(BarCodePrint.TriangleLayerConfig tllc)
         {
-            PrintConfig cfg = Global.g_fm.m_printConfig;
+            PrintConfig cfg = labelConfig;
             if (tllc.TriangleWidth == 0)
             {
                 tllc.TriangleWidth = 1;
@@ -296,7 +298,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
         /// <param name="pllc"></param>
         public void RensaRelPolyline(BarCodePrint.PolylineLayerConfig pllc)
         {
-            PrintConfig cfg = Global.g_fm.m_printConfig;
+            PrintConfig cfg = labelConfig;
 
             if (pllc.PolylineWidth == 0)
             {
@@ -313,7 +315,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
         /// </summary>
         public void RensaRelEPCWrite(BarCodePrint.RfidLayerConfig rlc)
         {
-            PrintConfig cfg = Global.g_fm.m_printConfig;
+            PrintConfig cfg = labelConfig;
 
         }
 
@@ -1158,6 +1160,25 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                             }
                             break;
                         #endregion
+                        #region 绘制矩形 X
+                        case "X":
+                            R1 = 6;
+                            try
+                            {
+                                // X起点x,起点y,线宽,终点x,终点y
+                                X = c.Childs[0].Data.Substring(1, c.Childs[0].Data.Length - 1).Trim();
+                                Y = c.Childs[1].Data;
+                                wz = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(c.Childs[2].Data));
+                                barcodewidth = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(c.Childs[3].Data) - Convert.ToInt32(X));
+                                barcodeheight = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(c.Childs[4].Data) - Convert.ToInt32(Y));
+                            }
+                            catch (Exception e)
+                            {
+                                err_msg += "第" + lc.ToString() + "行的"
+                                    + c.Data + "指令错误，错误原因：" + e.Message + System.Environment.NewLine;
+                            }
+                            break;
+                        #endregion
                         #region  E 指令
                         case "E":
 
@@ -1493,6 +1514,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
             {
                 return;
             }
+            labelConfig = cfg;
 
             float height = (float)PagerSetting.PixelToMillimeter(cfg.DpiY, cfg.PageHeight);
             float width = (float)PagerSetting.PixelToMillimeter(cfg.DpiX, cfg.PageWidth);
@@ -2233,7 +2255,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
         }
 
         public void RensaRelrRectangle(int x, int y, int width, int height, int lineWidth, Color color)
-        { }
+        {
+            cmds += "X" + x.ToString() + "," + y + "," + lineWidth.ToString() + "," + (x + width).ToString() + "," + (y + height).ToString() + Environment.NewLine;
+        }
         /// <summary>
         /// 使用EPL为图片进行适配 Convert Graph to instructions applicable EPL
         /// </summary>

@@ -418,9 +418,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                     {
                         try
                         {
-                            // Only the exact "Data:" prefix is removed. The space after it stays
-                            // part of the text.
-                            BarCodePrint.ImageLayerBase textLayer = new BarCodePrint.TextLayer(cmd.Replace("Data:", ""));
+                            // The "Data: " prefix the writer puts before the text is removed.
+                            BarCodePrint.ImageLayerBase textLayer = new BarCodePrint.TextLayer(cmd.Replace("Data: ", ""));
                             textLayer.layerName = textLayer.layerType + pcf.Layers.Count.ToString();
                             ((BarCodePrint.TextLayer)textLayer).Top = RensaRelDPIChange(current_y, (int)pcf.DpiY, Convert.ToInt32(current_moveHeight));
                             ((BarCodePrint.TextLayer)textLayer).Left = RensaRelDPIChange(current_x, (int)pcf.DpiX, Convert.ToInt32(paper_x));
