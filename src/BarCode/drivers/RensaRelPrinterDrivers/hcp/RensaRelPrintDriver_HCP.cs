@@ -167,13 +167,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.hcp
 
         }
 
-        /// <summary>
-        /// Assigned first so the global already holds cfg when saveFile runs.
-        /// </summary>
         public void RensaRelPrint(BarCodePrint.PrintConfig cfg, out string cmd_script)
         {
-            Global.g_fm.m_printConfig = cfg;
-            Global.g_fm.saveFile(null, "hcp");
+            SerializeHelper.Serialize(typeof(BarCodePrint.PrintConfig), cfg, "hcp");
             // "hcp" is a relative path, resolved against the current working directory rather than
             // the startup folder. The read throws if no such file exists there.
             cmd_script = System.IO.File.ReadAllText("hcp", System.Text.Encoding.UTF8);

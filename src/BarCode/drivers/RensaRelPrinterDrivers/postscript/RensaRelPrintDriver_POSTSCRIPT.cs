@@ -620,9 +620,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
         public void RensaRelOpen(float width,float height, int pageCount)
         {
             cmds += "%!PS-Adobe-3.0 EPSF-3.0" + "\n";
-            // Reads the "Version" key from the application config. A missing key makes ToString
-            // throw.
-            cmds += "%%Creator: RensaRelLabelView " + ConfigurationManager.AppSettings["Version"].ToString() + "\n";
+            // Reads the "Version" key from the application config.
+            cmds += "%%Creator: RensaRelLabelView " + ConfigurationManager.AppSettings["Version"] + "\n";
             cmds += "%%Title: RensaRelLabelView Generated Pages" + "\n";
             // One PostScript point is 1/72 inch, which is 25.4/72 ≈ 0.3528 mm.
             cmds += "%%Unit:1pt=0.35277778mm\n";

@@ -1,0 +1,149 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using BarCode.drivers.RensaRelPrinterDrivers;
+using BarCode.melteRia;
+using BarCodePrint;
+using BraraTra.melteRia;
+using BraraTra.melteRia.ServiceApi;
+using PrinterLoopback;
+using Xunit;
+
+namespace BarCode.Tests
+{
+    // Account is static: every test class that touches it belongs to this collection.
+    [Collection("Account")]
+    public class PrintingTests
+    {
+        // 文本、条码、线、矩形各一
+        private static PrintConfig Label()
+        {
+            PrintConfig cfg = new PrintConfig { DpiX = 203, DpiY = 203, PageWidth = 400, PageHeight = 240, PageColor = Color.White };
+            cfg.Layers.Add(new TextLayerConfig { LayerName = "Text0", Content = "HELLO 123", ContentFont = new Font("宋体", 12f), ContentColor = Color.Black, X = 20, Y = 20 });
+            cfg.Layers.Add(new BarCodeLayerConfig { LayerName = "BarCode1", Content = "6901234567892", CodeType = 0, CodeSize = 100, IsShowText = true, tm_t = Color.Black, tm_k = Color.White, tm_zt = Color.Black, ContentFont = new Font("宋体", 9f), ExtAttr = new byte[10], XDimension = 0.25f, Width = 40, Height = 10, X = 20, Y = 60 });
+            cfg.Layers.Add(new LineLayerConfig { LayerName = "Line2", X = 20, Y = 160, lineWidth = 2, lineLength = 300, lineDirect = 1, ContentColor = Color.Black });
+            cfg.Layers.Add(new RectangleLayerConfig { LayerName = "Rectangle3", X = 10, Y = 10, RectangWidth = 380, RectangHeight = 220, LineWidth = 3, ContentColor = Color.Black });
+            return cfg;
+        }
+
+        [Theory]
+        [InlineData(ProgrammingLanguage.TSPL, "RectangleLayer,LineLayer,BarCodeLayer,TextLayer")]
+        [InlineData(ProgrammingLanguage.ZPL, "RectangleLayer,LineLayer,BarCodeLayer,TextLayer")]
+        [InlineData(ProgrammingLanguage.CPCL, "RectangleLayer,LineLayer,BarCodeLayer,TextLayer")]
+        [InlineData(ProgrammingLanguage.EPL, "RectangleLayer,LineLayer,BarCodeLayer,TextLayer")]
+        [InlineData(ProgrammingLanguage.DPL, "RectangleLayer,LineLayer,BarCodeLayer,TextLayer")]
+        [InlineData(ProgrammingLanguage.IPL, "RectangleLayer,LineLayer,BarCodeLayer,TextLayer")]
+        // ESC 页面模式把线打成位图(读回为图片，需登录用户的图片目录)，不打矩形：只比较条码和文本
+        [InlineData(ProgrammingLanguage.ESC, "BarCodeLayer,TextLayer")]
+        [InlineData(ProgrammingLanguage.FPL, null)]
+        [InlineData(ProgrammingLanguage.TPCL, null)]
+        [InlineData(ProgrammingLanguage.POSTSCRIPT, null)]
+        [InlineData(ProgrammingLanguage.HCP, null)]
+        public void LabelBecomesScriptAndReadsBackIntoTheSameLayers(ProgrammingLanguage language, string layers)
+        {
+            using (new Form1())
+            {
+                RensaRelPrinterDriver driver = new RensaRelPrinterDriver { programmingLanguage = language };
+                string script, err;
+                PrintConfig back;
+                driver.RensaRelPrint(Label(), out script);
+                Assert.Contains("HELLO 123", script);
+                if (layers == null)
+                {
+                    return;
+                }
+                driver.RensaRelParser(script, out err, out back);
+                string[] kinds = layers.Split(',');
+                Assert.Equal(kinds, back.Layers.Select(l => l.GetType().Name).Where(kinds.Contains));
+                Assert.Equal("HELLO 123", back.Layers.OfType<TextLayer>().Single().Content);
+                BarCodeLayer bar = back.Layers.OfType<BarCodeLayer>().Single();
+                Assert.Equal("6901234567892", bar.Content);
+                Assert.Equal(0, bar.CodeType);
+            }
+        }
+
+        [Fact]
+        public void PrintSendsTheLabelScriptToTheNetworkPrinter()
+        {
+            using (Form1 form = new Form1())
+            using (LoopbackPrinter printer = new LoopbackPrinter())
+            {
+                Global.PrinterInterface = 5;
+                Global.PrinterIP = "127.0.0.1";
+                Global.PrinterPORT = printer.Port.ToString();
+                string script;
+                new RensaRelPrinterDriver { programmingLanguage = ProgrammingLanguage.TSPL }.RensaRelPrint(Label(), out script);
+                form.m_printConfig = Label();
+                RensaRelPrinterDriver driver = new RensaRelPrinterDriver { programmingLanguage = ProgrammingLanguage.TSPL };
+                driver.RensaRelCreator();
+                driver.RensaRelPrint();
+                byte[] job;
+                Assert.True(printer.Jobs.TryTake(out job, 5000));
+                Assert.Equal(script, RensaRelPrintHelper.TransferFormat.GetString(job));
+            }
+        }
+
+        private static string Frame(PrintConfig cfg)
+        {
+            string xml = new ClientPrint().serialize(cfg, typeof(PrintConfig));
+            return "#" + Account.syn.AccessKeyId + "|" + Request_Api.Compress(SecurityUtil.DesEncrypt(xml, SecurityUtil.Secret_String)) + "*";
+        }
+
+        [Fact]
+        public void ClientLabelsReachTheServerWindowAndComeBack()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            using (Form1 form = new Form1())
+            {
+                Account.syn = new BraraTra.melteRia.ResponseEntity.synResponseEntity { AccessKeyId = "1001" };
+                manager server = new manager("127.0.0.1", port, form);
+                Assert.True(server.Start_threads());
+                ClientPrint client = new ClientPrint();
+                Assert.True(client.Start("127.0.0.1", port));
+                PrintConfig second = Label();
+                ((TextLayerConfig)second.Layers[0]).Content = "SECOND";
+                // 两个标签在一次发送里到达
+                client.SendTag(Frame(Label()) + Frame(second));
+                for (int i = 0; i < 50 && client.m_render_queue.GetCount() < 2; i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
+                server.StopThreads();
+                Assert.Equal(2, Global.printConfigQueue.GetCount());
+                Assert.Equal("HELLO 123", ((TextLayerConfig)Global.printConfigQueue.Dequeue().Layers[0]).Content);
+                Assert.Equal("SECOND", ((TextLayerConfig)Global.printConfigQueue.Dequeue().Layers[0]).Content);
+                Assert.Equal(2, client.m_render_queue.GetCount());
+                client.Stop();
+            }
+        }
+
+        [Fact]
+        public void RegisterRefusesAWrongKey()
+        {
+            using (Form1 form = new Form1())
+            using (Register register = new Register(form))
+            {
+                Global.isRegister = false;
+                register.Show();
+                TextBox key = (TextBox)typeof(Register).GetField("crownTextBox1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(register);
+                key.Text = SecurityUtil.DesEncrypt("another machine", "YOUR_DES_KEY");
+                // 关掉"Verification failed"提示框
+                Timer close = new Timer { Interval = 200 };
+                close.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form && f != register).ToList()) f.Close(); };
+                close.Start();
+                typeof(Register).GetMethod("crownButton1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(register, new object[] { null, EventArgs.Empty });
+                close.Stop();
+                Assert.False(Global.isRegister);
+                Assert.NotEqual("Authorized", register.Text);
+                Assert.False(register.IsDisposed);
+            }
+        }
+    }
+}
