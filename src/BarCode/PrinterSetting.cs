@@ -74,11 +74,12 @@ namespace BarCode
         }
 
         /// <summary>
-        /// 打印自检页：连接测试选好指令语言和端口后，由该语言的驱动发送自检指令
+        /// 打印自检页：连接测试选好指令语言和端口后，由该语言的驱动发送自检指令(有的语言打印当前标签)
         /// </summary>
         private void crownButton2_Click(object sender, EventArgs e)
         {
             SaveSetting();
+            p_fm.PrintPreviewSave();
             RensaRelPrinterDriver driver = new RensaRelPrinterDriver();
             if (!driver.HCratePrintConnectTest())
             {
