@@ -9,7 +9,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
     /// bit array that RensaRelCommon builds so that index 0 is the first bit of the header, and
     /// every field offset below counts from that position.
     /// </summary>
-    public class RensaRelBinaryDecoding
+    public partial class RensaRelBinaryDecoding
     {
         /// <summary>
         /// 进行SGTIN-198二进制数据解码，返回standard格式数据

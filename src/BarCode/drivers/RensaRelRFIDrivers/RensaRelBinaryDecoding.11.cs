@@ -9,7 +9,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
     /// Decodes EPC binary tag data into tag URIs or digital-link URIs. Each method expects the raw
     /// tag bytes for its one scheme.
     /// </summary>
-    public class RensaRelBinaryDecoding
+    public partial class RensaRelBinaryDecoding
     {
         public string DeCodingGRAI170TagFormat(byte[] EpcData)
         {

@@ -8,7 +8,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
     /// or a GS1 Digital Link address. Bit positions are counted from the first header bit after the
     /// header search has run.
     /// </summary>
-    public class RensaRelBinaryDecoding
+    public partial class RensaRelBinaryDecoding
     {
         /// <summary>
         /// GDTI-113 PureIdentityURI

@@ -3,7 +3,7 @@ using System.Collections;
 
 namespace BarCode.drivers.RensaRelRFIDrivers
 {
-    public class RensaRelBinaryDecoding
+    public partial class RensaRelBinaryDecoding
     {
         /// <summary>
         /// Decodes an ITIP-110 tag to a URI. The fields after the 14-bit prefix fill 44 + 7 + 7 +

@@ -6,7 +6,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
     /// <summary>
     /// EPC二进制解码类，当前支持的二进制EPC格式有SGTIN-198，SGTIN+，SGTIN++，DSGTIN+
     /// </summary>
-    public class RensaRelBinaryDecoding
+    public partial class RensaRelBinaryDecoding
     {        
         /// <summary>
         /// SGTIN-198二进制解码

@@ -9,7 +9,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
     /// Turns raw tag memory into GS1 identifiers. Each format has a string decoder that returns a
     /// URN or link, and a Struct decoder that also fills a record with the individual fields.
     /// </summary>
-    public class RensaRelBinaryDecoding
+    public partial class RensaRelBinaryDecoding
     {
         /// <summary>
         /// DSGTINPlus解编码方法

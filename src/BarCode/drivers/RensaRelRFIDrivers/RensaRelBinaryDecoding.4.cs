@@ -3,7 +3,7 @@ using System.Collections;
 
 namespace BarCode.drivers.RensaRelRFIDrivers
 {
-	public class RensaRelBinaryDecoding
+	public partial class RensaRelBinaryDecoding
 	{
 		/// <summary>
 		/// 96-bit GS1-SGLN+.99 Binary Encoding and Decoding.

@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace BarCode.drivers.RensaRelRFIDrivers
 {
-    public class RensaRelBinaryDecoding
+    public partial class RensaRelBinaryDecoding
     {
         /// <summary>
         /// 将字节数组打包,转换为二进制形式的数据，实现功能如下，第一：补齐都没有的数据位;第二：自动识别补齐数据位;

@@ -7,7 +7,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers {
     /*
     *1. ITIP-110 (JAN 프라스 10자리 추출)
     * */
-    public class RensaRelBinaryDecoding {
+    public partial class RensaRelBinaryDecoding {
 
         /// <summary>
         /// Decodes the ITIP-110 layout into a "urn:epc:id:itip-110:" string. The fields are a 3-bit

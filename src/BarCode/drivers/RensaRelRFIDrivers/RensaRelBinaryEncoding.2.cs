@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace BarCode.drivers.RensaRelRFIDrivers
 {
-    public class RensaRelBinaryEncoding
+    public partial class RensaRelBinaryEncoding
     {
 
         //==========================================================================================================================

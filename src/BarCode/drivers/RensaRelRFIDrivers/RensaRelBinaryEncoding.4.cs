@@ -5,7 +5,7 @@ using ZXing;
 
 namespace BarCode.drivers.RensaRelRFIDrivers
 {
-    public class RensaRelBinaryEncoding
+    public partial class RensaRelBinaryEncoding
     {
         /// <summary>
         /// Builds the variable-length returnable-asset layout. Bits go in this order: 8-bit header,
@@ -14,12 +14,12 @@ namespace BarCode.drivers.RensaRelRFIDrivers
         /// part is placed by the running count of the fields before it, so any field width can
         /// change without moving the fixed offsets 8, 9 and 12.
         /// </summary>
-        public BitArray GRAIPlusPlusToBinary(bool Toggle, String Prefix, String Item, String checksum, Enums.EncodingIndicator encodingIndicator, String Serial, Enums.GRAIFilterValue gRAIFilterValue, string hostname, Enums.HostNameEncodingIndicator hostNameEncodingIndicator)
+        public BitArray GRAIPlusPlusToBinary(bool Toggle, String Prefix, String Item, String checksum, EncodingIndicator encodingIndicator, String Serial, GRAIFilterValue gRAIFilterValue, string hostname, HostNameEncodingIndicator hostNameEncodingIndicator)
         {
             BitArray binary;
             BitArray header = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0xEB));
             BitArray filter = new BitArray(3);
-            if (gRAIFilterValue == Enums.GRAIFilterValue.Others)
+            if (gRAIFilterValue == GRAIFilterValue.Others)
             {
                 filter.Set(0, false);
                 filter.Set(1, false);
@@ -57,7 +57,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             BitArray serialDataBit = new BitArray(1);            
             switch (encodingIndicator)
             {
-                case Enums.EncodingIndicator.VariableLengthInteger:                            
+                case EncodingIndicator.VariableLengthInteger:                            
                     var num1 = Convert.ToUInt64(Serial);
                     // The integer field width is the bit count needed for the largest number with
                     // that many digits: ceil(digits × log2 10). Five digits give ceil(16.61) = 17
@@ -66,26 +66,26 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     serialBit = RensaRelCommon.Long2BitArray(num1, log2);
                     serialDataBit = new BitArray(log2);
                     break;
-                case Enums.EncodingIndicator.VariableLengthUpperHexadecimal:                    
+                case EncodingIndicator.VariableLengthUpperHexadecimal:                    
                     serialBit = RensaRelCommon.HexString2BitArray(Serial.ToCharArray(), 4);
                     // Each hex character takes 4 bits, so 6 characters take 24 bits.
                     serialDataBit = new BitArray(serialLen  * 4);
                     break;
-                case Enums.EncodingIndicator.VariableLengthLowerHexadecimal:                                       
+                case EncodingIndicator.VariableLengthLowerHexadecimal:                                       
                     serialBit = RensaRelCommon.HexString2BitArray(Serial.ToCharArray(), 4);
                     serialDataBit = new BitArray(serialLen * 4);
                     break;
-                case Enums.EncodingIndicator.VariableLengthFileSafeURISafe:                   
+                case EncodingIndicator.VariableLengthFileSafeURISafe:                   
                     serialBit = RensaRelCommon.URISafeBase2BitArray(Serial, 6);
                     // Each URI-safe character takes 6 bits, so 10 characters take 60 bits.
                     serialDataBit = new BitArray(serialLen * 6);                                      
                     break;
-                case Enums.EncodingIndicator.VariableLength7bitASCII:                    
+                case EncodingIndicator.VariableLength7bitASCII:                    
                     serialBit = RensaRelCommon.CharArray2BitArray(itemAscii.ToArray());
                     // Each 7-bit ASCII character takes 7 bits, so 8 characters take 56 bits.
                     serialDataBit = new BitArray(serialLen * 7);
                     break;
-                case Enums.EncodingIndicator.VariableLengthURNCode:                    
+                case EncodingIndicator.VariableLengthURNCode:                    
                     serialBit = RensaRelCommon.URNCode402BitArray(Serial);
                     // Characters are taken in groups of three, and each group takes 16 bits,
                     // rounded up. Seven characters make 3 groups, which is 48 bits.
@@ -93,7 +93,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     break;
                 // This case leaves serialBit and serialDataBit at their 1-bit start values, so one
                 // zero data bit is written.
-                case Enums.EncodingIndicator.ReservedForFutureUse:                    
+                case EncodingIndicator.ReservedForFutureUse:                    
                     break;
                 default:
                     serialBit = RensaRelCommon.CharArray2BitArray(itemAscii.ToArray());
@@ -128,7 +128,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             BitArray hostNameSerialLengthIndicatorBit = RensaRelCommon.Inter2BitArray((byte)hostNameSerialLen, 6);
             switch (hostNameEncodingIndicator)
             {
-                case Enums.HostNameEncodingIndicator.URNCODE40:
+                case HostNameEncodingIndicator.URNCODE40:
                     // serialBit is reused for the host name. This is only correct because the
                     // serial bits were already copied into serialDataBit above, so that copy must
                     // stay before this switch.
@@ -137,7 +137,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     // characters, rounded up.
                     hostNameDataBit = new BitArray((int)Math.Ceiling(hostNameSerialLen / (decimal)3) * 16);
                     break;
-                case Enums.HostNameEncodingIndicator.ASCII7BIT:
+                case HostNameEncodingIndicator.ASCII7BIT:
                     serialBit = RensaRelCommon.CharArray2BitArray(hostname.ToArray());
                     hostNameDataBit = new BitArray(hostNameSerialLen * 7);
                     break;                
@@ -240,7 +240,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
         /// partition table the two number fields always add up to 82 bits, so 14 + 82 = 96. For
         /// example, a 7-digit prefix gives 24 + 58.
         /// </summary>
-        public BitArray GIAI96ToBinary(String Prefix, String Item, String Serial, Enums.GIAIFilterValue gIAIFilterValue)
+        public BitArray GIAI96ToBinary(String Prefix, String Item, String Serial, GIAIFilterValue gIAIFilterValue)
         {
             BitArray binary = new BitArray(96);
             BitArray header = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0x34));
@@ -248,12 +248,12 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // A filter value with no case here leaves all three filter bits at zero.
             switch (gIAIFilterValue)
             {
-                case Enums.GIAIFilterValue.AllOthers:
+                case GIAIFilterValue.AllOthers:
                     filter.Set(0, false);
                     filter.Set(1, false);
                     filter.Set(2, false);
                     break;
-                case Enums.GIAIFilterValue.RailVehicle:
+                case GIAIFilterValue.RailVehicle:
                     filter.Set(0, false);
                     filter.Set(1, true);
                     filter.Set(2, false);
@@ -425,19 +425,19 @@ namespace BarCode.drivers.RensaRelRFIDrivers
         /// partition the prefix width plus the character field width is 188. For example, 40 + 148
         /// gives 14 + 188 = 202.
         /// </summary>
-        public BitArray GIAI202ToBinary(String Prefix, String Item, String Serial, Enums.GIAIFilterValue gIAIFilterValue)
+        public BitArray GIAI202ToBinary(String Prefix, String Item, String Serial, GIAIFilterValue gIAIFilterValue)
         {
             BitArray binary = new BitArray(202);
             BitArray header = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0x38));
             BitArray filter = new BitArray(3);
             switch (gIAIFilterValue)
             {
-                case Enums.GIAIFilterValue.AllOthers:
+                case GIAIFilterValue.AllOthers:
                     filter.Set(0, false);
                     filter.Set(1, false);
                     filter.Set(2, false);
                     break;
-                case Enums.GIAIFilterValue.RailVehicle:
+                case GIAIFilterValue.RailVehicle:
                     filter.Set(0, false);
                     filter.Set(1, true);
                     filter.Set(2, false);
@@ -597,19 +597,19 @@ namespace BarCode.drivers.RensaRelRFIDrivers
         /// it writes a short numeric form. Otherwise it writes the prefix numerically and then the
         /// item with its own encoding indicator and length.
         /// </summary>
-        public BitArray GIAIPlusToBinary(bool Toggle, String Prefix, Enums.EncodingIndicator encodingIndicator, String Item, String Serial, Enums.GIAIFilterValue gIAIFilterValue)
+        public BitArray GIAIPlusToBinary(bool Toggle, String Prefix, EncodingIndicator encodingIndicator, String Item, String Serial, GIAIFilterValue gIAIFilterValue)
         {
             BitArray binary;
             BitArray header = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0xFA));
             BitArray filter = new BitArray(3);
             switch (gIAIFilterValue)
             {
-                case Enums.GIAIFilterValue.AllOthers:
+                case GIAIFilterValue.AllOthers:
                     filter.Set(0, false);
                     filter.Set(1, false);
                     filter.Set(2, false);
                     break;
-                case Enums.GIAIFilterValue.RailVehicle:
+                case GIAIFilterValue.RailVehicle:
                     filter.Set(0, false);
                     filter.Set(1, true);
                     filter.Set(2, false);
@@ -704,7 +704,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 BitArray Serial2Bit = new BitArray(210 - itemCode.Count - 4 - 8);
                 switch (encodingIndicator)
                 {
-                    case Enums.EncodingIndicator.VariableLengthInteger:
+                    case EncodingIndicator.VariableLengthInteger:
                         var comp1 = Convert.ToUInt64(Item);
                         // The integer width is ceil(digits × log2 10), so 12 digits give
                         // ceil(39.86) = 40 bits.
@@ -712,24 +712,24 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                         itemBit = RensaRelCommon.Long2BitArray(comp1, log2);
                         Serial2Bit = new BitArray(log2);
                         break;
-                    case Enums.EncodingIndicator.VariableLengthUpperHexadecimal:
+                    case EncodingIndicator.VariableLengthUpperHexadecimal:
 
                         itemBit = RensaRelCommon.HexString2BitArray(Item.ToCharArray(), 4);
                         Serial2Bit = new BitArray(itemLen * 4);
                         break;
-                    case Enums.EncodingIndicator.VariableLengthLowerHexadecimal:
+                    case EncodingIndicator.VariableLengthLowerHexadecimal:
                         itemBit = RensaRelCommon.HexString2BitArray(Item.ToCharArray(), 4);
                         Serial2Bit = new BitArray(itemLen * 4);
                         break;
-                    case Enums.EncodingIndicator.VariableLengthFileSafeURISafe:
+                    case EncodingIndicator.VariableLengthFileSafeURISafe:
                         itemBit = RensaRelCommon.URISafeBase2BitArray(Item, 6);
                         Serial2Bit = new BitArray(itemLen * 6);
                         break;
-                    case Enums.EncodingIndicator.VariableLength7bitASCII:
+                    case EncodingIndicator.VariableLength7bitASCII:
                         itemBit = RensaRelCommon.CharArray2BitArray(Item.ToArray());
                         Serial2Bit = new BitArray(itemLen * 7);
                         break;
-                    case Enums.EncodingIndicator.VariableLengthURNCode:
+                    case EncodingIndicator.VariableLengthURNCode:
                         itemBit = RensaRelCommon.URNCode402BitArray(Item);
                         // The item is sized at 16 bits per three characters, rounded up. Four
                         // characters take 2 × 16 = 32 bits.
@@ -737,7 +737,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                         break;
                     // For this indicator itemBit stays at a single zero bit, so the data field is
                     // the start width from above, with only its first bit copied.
-                    case Enums.EncodingIndicator.ReservedForFutureUse:
+                    case EncodingIndicator.ReservedForFutureUse:
                         break;
                     default:
                         itemBit = RensaRelCommon.CharArray2BitArray(Item.ToArray());

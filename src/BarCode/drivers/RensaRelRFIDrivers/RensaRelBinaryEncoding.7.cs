@@ -11,7 +11,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
     /// 类功能：二进制数与比特数组转化的编码方式类，包含GS1EPC中的核心类型：CPI96、CPI-var、CPI-plus、CPI-plus-plus、SGCN-96
     /// 创建时间：2021年9月8日
     /// </summary>
-    public class RensaRelBinaryEncoding
+    public partial class RensaRelBinaryEncoding
     {
         /// <summary>
         /// 96位二进制EPC

@@ -10,7 +10,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
     /// assembles the fields in a fixed order into one BitArray, with index 0 as the first bit of
     /// the header. Numeric fields are fitted to a fixed width before they are joined.
     /// </summary>
-    public class RensaRelBinaryEncoding
+    public partial class RensaRelBinaryEncoding
     {
         /// <summary>
         /// SGCN+转换为二进制

@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace BarCode.drivers.RensaRelRFIDrivers
 {
-    public class RensaRelBinaryEncoding
+    public partial class RensaRelBinaryEncoding
     {
         /// <summary>
         /// Encoding the ITIP++ Raw Epc valute into the Binary core.

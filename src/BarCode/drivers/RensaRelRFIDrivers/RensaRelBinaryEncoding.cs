@@ -7,7 +7,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
     /// <summary>
     /// 批量编码V3.0 ，编码数据格式转换为BitArray格式
     /// </summary>
-    public class RensaRelBinaryEncoding
+    public partial class RensaRelBinaryEncoding
     {
         /// <summary>
         /// EPC数据段编码，SGTIN96编码

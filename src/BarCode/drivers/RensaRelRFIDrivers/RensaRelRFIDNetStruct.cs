@@ -13,6 +13,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
     public enum CPIFilterValue
     {
         AllOthers = 0,
+        Intetnal_Use = AllOthers,
     }
 
     /// <summary>
@@ -40,6 +41,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
     public enum GRAIFilterValue
     {
         AllOthers = 0,
+        Others = AllOthers,
         GRAIFilter = 3,
     }
 
@@ -59,6 +61,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
     public enum ITIPFilterValue
     {
         AllOthers = 0,
+        AmbiguousValueDepreciated = AllOthers,
     }
 
     /// <summary>
@@ -80,6 +83,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
     public enum SGCNFilterValue
     {
         AllOthers = 0,
+        All_Others = AllOthers,
+        UPCDepreciated = AllOthers,
     }
 
     /// <summary>
@@ -224,5 +229,36 @@ namespace BarCode.drivers.RensaRelRFIDrivers
         ExpirationDate = 4,
         FirstFreezeDate = 5,
         HarvestDate = 6,
+    }
+
+    /// <summary>
+    /// URN Code 40 character table (TDS 2.0)
+    /// </summary>
+    public enum URNCode40
+    {
+        A = 1, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
+        hyphen = 27, fullstop, colon,
+        zero = 30, one, two, three, four, five, six, seven, eight, nine
+    }
+
+    /// <summary>
+    /// URI-safe base64 character table (TDS 2.0)
+    /// </summary>
+    public enum URISafeBase64
+    {
+        A = 0, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
+        a = 26, b, c, d, e, f, g, h, i, j, k, l, m, n, o, p, q, r, s, t, u, v, w, x, y, z,
+        zero = 52, one, two, three, four, five, six, seven, eight, nine,
+        hyphen = 62, underscore = 63
+    }
+
+    /// <summary>
+    /// 6-bit alphanumeric character table (TDS 2.0)
+    /// </summary>
+    public enum Characters6bitAlphanumeric
+    {
+        A = 1, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
+        Pound = 35, hyphen = 45, ForwardSlash = 47,
+        zero = 48, one, two, three, four, five, six, seven, eight, nine
     }
 }
