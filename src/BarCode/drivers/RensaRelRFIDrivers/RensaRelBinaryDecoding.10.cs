@@ -270,9 +270,10 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 case BarCode.drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLengthURNCode://替代7bit ASCII编码四
                     IndicatorData = new BitArray(IndicatorLength / 3 * 16);//根据可变字符长度定义数据长度
                     break;
-                // For the integer and reserved encodings, IndicatorData stays a 1-bit array. One
-                // bit is still copied below and passed to the serial converter.
+                // For the reserved encoding, IndicatorData stays a 1-bit array. One bit is still
+                // copied below and passed to the serial converter.
                 case BarCode.drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLengthInteger:
+                    IndicatorData = new BitArray((int)Math.Ceiling(IndicatorLength * (Math.Log(10) / Math.Log(2))));
                     break;
                 case BarCode.drivers.RensaRelRFIDrivers.EncodingIndicator.ReservedForFutureUse:
                     break;
@@ -575,8 +576,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             Array.Reverse(arrTRBSSCC);//反向
             ulong RBSSCC_SSCC = BitConverter.ToUInt64(arrTRBSSCC, 0);//SSCC数据
 
-            //'urn:epc:tag:sscc:' + FLTVALUE低5bit.PNSSCC.SSCC高（12-分隔符）位 + '.' + SSCC低（分隔符+5）位
-            return "urn:epc:tag:sscc:" + iFilterValue.ToString() + "." + PNSSCC_SSCC.ToString().PadLeft(12 - TagLength, '0') + "." + SRDSSCC_SSCC.ToString().PadLeft(TagLength + 5, '0') + ".";
+            //'urn:epc:tag:sscc-96:' + FLTVALUE低5bit.PNSSCC.SSCC高（12-分隔符）位 + '.' + SSCC低（分隔符+5）位
+            return "urn:epc:tag:sscc-96:" + iFilterValue.ToString() + "." + PNSSCC_SSCC.ToString().PadLeft(12 - TagLength, '0') + "." + SRDSSCC_SSCC.ToString().PadLeft(TagLength + 5, '0');
         }
 
         /// <summary>
@@ -766,8 +767,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             }
             Array.Reverse(arrTSNSGLN);//反向
             ulong SN_SGLN = BitConverter.ToUInt64(arrTSNSGLN, 0);//SSCC数据
-                                                                 //'urn:epc:tag:sgln:' + FLTVALUE低5bit.PNSSCC.SSCC高（12-分隔符）位 + '.' + SSCC低（分隔符+5）位
-            return "urn:epc:tag:sgln:" + iFilterValue.ToString() + "." + PNSGLN.ToString().PadLeft(12 - TagLength, '0') + "." + GITRSGLN_SGLN.ToString().PadLeft(TagLength, '0') + "." + SN_SGLN.ToString();
+                                                                 //'urn:epc:tag:sgln-96:' + FLTVALUE低5bit.PNSSCC.SSCC高（12-分隔符）位 + '.' + SSCC低（分隔符+5）位
+            return "urn:epc:tag:sgln-96:" + iFilterValue.ToString() + "." + PNSGLN.ToString().PadLeft(12 - TagLength, '0') + "." + GITRSGLN_SGLN.ToString().PadLeft(TagLength, '0') + "." + SN_SGLN.ToString();
         }
 
         /// <summary>
@@ -914,8 +915,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 SerialData.Set(i, arrSourceEpc.Get(i + 14 + SNPARTY.Count + LocRef.Count));
 
             string SerialString = RensaRelCommon.CharArray2String(RensaRelCommon.BitArray2CharArray(SerialData));
-            //'urn:epc:tag:sgln:' + PartitionValue(PNGTIN高8bit) + '.' + 位数据.GTIN高（12-数据分隔符2）位 + '.' +GTIN低（数据分隔符2）位 + '扩展数据' 
-            return "urn:epc:tag:sgln:" + Convert.ToInt16(Partition1).ToString() + "." +
+            //'urn:epc:tag:sgln-195:' + PartitionValue(PNGTIN高8bit) + '.' + 位数据.GTIN高（12-数据分隔符2）位 + '.' +GTIN低（数据分隔符2）位 + '扩展数据' 
+            return "urn:epc:tag:sgln-195:" + Convert.ToInt16(Partition1).ToString() + "." +
                 PNGTIN_GTIN.ToString().PadLeft(12 - Partition2, '0') + "." +
                 PNGTINB_GTIN.ToString().PadLeft(Partition2, '0') + "." + SerialString.ToString();
         }
@@ -1158,8 +1159,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             }
             Array.Reverse(arrTSNDGRAI);//反向
             ulong SN_GRAI = BitConverter.ToUInt64(arrTSNDGRAI, 0);//SSCC数据
-            //'urn:epc:tag:grai:' + FLTVALUE低5bit.PNSSCC.SSCC高（12-分隔符）位 + '.' + SSCC低（分隔符）位
-            return "urn:epc:tag:grai:" + iFilterValue.ToString() + "." + PNXGRAI.ToString().PadLeft(12 - TagLength, '0') + "." + ATDGRAI_GRAI.ToString().PadLeft(TagLength, '0') + "." + SN_GRAI.ToString();
+            //'urn:epc:tag:grai-96:' + FLTVALUE低5bit.PNSSCC.SSCC高（12-分隔符）位 + '.' + SSCC低（分隔符）位
+            return "urn:epc:tag:grai-96:" + iFilterValue.ToString() + "." + PNXGRAI.ToString().PadLeft(12 - TagLength, '0') + "." + ATDGRAI_GRAI.ToString().PadLeft(TagLength, '0') + "." + SN_GRAI.ToString();
         }
 
     }

@@ -366,7 +366,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             }
             Array.Reverse(bytes);
             IndividualAssetReferenceValue = BitConverter.ToUInt64(bytes, 0);
-            return "urn:epc:tag:giai:" + FilterValue.ToString() + "." + CompanyPrefixValue.ToString().PadLeft(12 - CompanyPrefixIndex, '0') + "." + IndividualAssetReferenceValue.ToString();
+            return "urn:epc:tag:giai-96:" + FilterValue.ToString() + "." + CompanyPrefixValue.ToString().PadLeft(12 - CompanyPrefixIndex, '0') + "." + IndividualAssetReferenceValue.ToString();
         }
 
         public string DeCodingGIAI202TagFormat(byte[] EpcData)
@@ -589,7 +589,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             }
             string GTINstring = RensaRelCommon.BitArray_FixedLengthNumeric2GTINString(GTIN);
             string IndividualAssetReferenceString = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(individualAssetReference, (EncodingIndicator)EncodingIndices, SerialLength);
-            return "https://id.gs1.org/8003/" + GTINstring + IndividualAssetReferenceString;
+            return "https://id.gs1.org/8004/" + GTINstring + IndividualAssetReferenceString;
         }
 
         public string DeCodingGSRNP96TagFormat(byte[] EpcData)
@@ -720,7 +720,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // The serial number is decoded above but left out of the URI. The item reference is
             // padded to index + 5 digits, so the prefix and item reference together span 17
             // digits; for example, index 2 gives 10 + 7.
-            return "urn:epc:tag:gsrnp:" + FilterValue.ToString() + "." + CompanyPrefixValue.ToString().PadLeft(12 - CompanyPrefixIndex, '0') + "." + ItemReferenceValue.ToString().PadLeft(CompanyPrefixIndex + 5, '0');
+            return "urn:epc:tag:gsrnp-96:" + FilterValue.ToString() + "." + CompanyPrefixValue.ToString().PadLeft(12 - CompanyPrefixIndex, '0') + "." + ItemReferenceValue.ToString().PadLeft(CompanyPrefixIndex + 5, '0');
         }
 
 
@@ -888,7 +888,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             SerialNumberValue = BitConverter.ToUInt64(bytes, 0);
             // The serial number is decoded but not appended, as in the GSRN-P decoder. The item
             // reference is padded to CompanyPrefixIndex + 5 digits.
-            return "urn:epc:tag:gsrn:" + FilterValue.ToString() + "." + CompanyPrefixValue.ToString().PadLeft(12 - CompanyPrefixIndex, '0') + "." + ItemReferenceValue.ToString().PadLeft(CompanyPrefixIndex + 5, '0');
+            return "urn:epc:tag:gsrn-96:" + FilterValue.ToString() + "." + CompanyPrefixValue.ToString().PadLeft(12 - CompanyPrefixIndex, '0') + "." + ItemReferenceValue.ToString().PadLeft(CompanyPrefixIndex + 5, '0');
         }
 
 
@@ -1057,7 +1057,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             SerialNumberValue = BitConverter.ToUInt64(bytes, 0);
             // Company prefix and document type share 12 digits; for example, index 3 gives a
             // 9-digit prefix and a 3-digit document type. The serial prints unpadded.
-            return "urn:epc:tag:gdti:" + FilterValue.ToString() + "." + CompanyPrefixValue.ToString().PadLeft(12 - CompanyPrefixIndex, '0') + "." + DocumentTypeValue.ToString().PadLeft(CompanyPrefixIndex, '0') + "." + SerialNumberValue.ToString();
+            return "urn:epc:tag:gdti-96:" + FilterValue.ToString() + "." + CompanyPrefixValue.ToString().PadLeft(12 - CompanyPrefixIndex, '0') + "." + DocumentTypeValue.ToString().PadLeft(CompanyPrefixIndex, '0') + "." + SerialNumberValue.ToString();
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 
 namespace BarCode.drivers.RensaRelRFIDrivers
 {
@@ -276,11 +277,12 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
             // The padding widths come from partrition itself. For partition 0, the first field is
             // padded to 12 digits and the second is left as is, since PadLeft(0) changes nothing.
-            // For partition 3, they are padded to 9 and 3 digits. The third field is never padded.
+            // For partition 3, they are padded to 9 and 3 digits. The third field drops the leading
+            // "1" of its encoding.
             String PureIdentityURI = "urn:epc:tag:gdti-113:" + filter.ToString() + "." +
                 ToUintValue_GDTI113_Value1.ToString().PadLeft(12 - partrition, '0') + "." +
                 ToUintValue_GDTI113_Value2.ToString().PadLeft(partrition, '0') + "." +
-                ToUintValue_GDTI113_Value3.ToString();
+                ToUintValue_GDTI113_Value3.ToString().Substring(1);
 
             return PureIdentityURI;
         }
@@ -852,7 +854,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // Only the first field is padded, to 12 - partition digits. The second and third
             // fields are printed without padding.
             string PureIdentityURI =
-            "urn:epc:tag:cpi:" + filter.ToString() + "." +
+            "urn:epc:tag:cpi-96:" + filter.ToString() + "." +
             ToUintValue_ItemsReferenceTag.ToString().PadLeft(12 - CompanyPrefixNumbers, '0') + "." +
             ConvertTypeRefValue.ToString() + "." +
             ByteToValue.ToString();
@@ -996,6 +998,11 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     asciiValue = new BitArray((LastCut - (str1.Count + 40) - 14));
                     break;
             }
+            // The middle field is 6-bit characters ended by six zero bits, which it keeps here so
+            // the last field starts after them.
+            int componentBits = 6;
+            while (Enumerable.Range(componentBits - 6, 6).Any(k => tag[14 + str1.Count + k])) componentBits += 6;
+            asciiValue = new BitArray(componentBits);
             // The first field starts at bit 14 and is turned into a number through the same 8-byte
             // path.
             for (int i = 0; i < str1.Count; i++)
@@ -1034,7 +1041,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 asciiValue.Set(i, tag[i + 14 + str1.Count]);
             }
             char[] asciiValueToCharArray = RensaRelCommon.BitArray2CharArray(asciiValue);
-            String asciiValueToString = RensaRelCommon.CharArray2String(asciiValueToCharArray);
+            String asciiValueToString = RensaRelCommon.BitArray_Characters6bitAlphanumeric2tring(asciiValue);
 
             // The last 40 bits follow the middle field and end at LastCut + 14 + ... only when the
             // length arithmetic above holds.
@@ -1482,10 +1489,10 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // Both of the first two fields are padded using the partition, to 12 - p and p digits,
             // so their digit widths always add up to 12. The third field is unpadded.
             string PureIdentityURI =
-            "urn:epc:tag:sgcn:" + filter.ToString() + "." +
+            "urn:epc:tag:sgcn-96:" + filter.ToString() + "." +
             ToUintValue_ItemsReferenceTag.ToString().PadLeft(12 - CompanyPrefixNumbers, '0') + "." +
             ConvertTypeRefValue.ToString().PadLeft(CompanyPrefixNumbers, '0') + "." +
-            ByteToValue.ToString();
+            ByteToValue.ToString().Substring(1);
 
             return PureIdentityURI.ToString();
         }
@@ -1703,7 +1710,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // None of the fields is zero-padded, so leading zeros in any field do not appear in
             // the URI.
             string PureIdentityURI =
-            "urn:epc:tag:gid:" + ToUintValue_GeneralManagerNumberTag.ToString() + "." +
+            "urn:epc:tag:gid-96:" + ToUintValue_GeneralManagerNumberTag.ToString() + "." +
             ToUintValue_VoucherClassTag.ToString() + "." +
             ToUintValue_SerialNumberTag.ToString();
 

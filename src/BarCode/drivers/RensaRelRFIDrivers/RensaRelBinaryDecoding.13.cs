@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 
 namespace BarCode.drivers.RensaRelRFIDrivers
 {
@@ -208,8 +209,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
             // The second field is left-padded with zeros to partition2 + 1 digits. For example,
             // partition2 = 2 and second = 5 give "005".
-            string URIData = "urn:epc:tag:itip-110:" + partition.ToString() + "." + first.ToString() + "." +
-                             second.ToString().PadLeft((partition2 + 1), '0') + "." + third_1.ToString("00") + third_2.ToString("00") + "." + third.ToString();
+            string URIData = "urn:epc:tag:itip-110:" + partition.ToString() + "." + first.ToString().PadLeft(12 - partition2, '0') + "." +
+                             second.ToString().PadLeft((partition2 + 1), '0') + "." + third_1.ToString("00") + "." + third_2.ToString("00") + "." + third.ToString();
 
             return URIData;
         }
@@ -381,8 +382,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // The last field is decoded as characters, not as a number, so it has no 8-byte limit.
             string third = RensaRelCommon.CharArray2String(RensaRelCommon.BitArray2CharArray(bitArray4));
 
-            string URIData = "urn:epc:tag:itip-212:" + partition.ToString() + "." + first.ToString() + "." +
-                             second.ToString().PadLeft((partition2 + 1), '0') + "." + third_1.ToString("00") + third_2.ToString("00") + "." + third.ToString();
+            string URIData = "urn:epc:tag:itip-212:" + partition.ToString() + "." + first.ToString().PadLeft(12 - partition2, '0') + "." +
+                             second.ToString().PadLeft((partition2 + 1), '0') + "." + third_1.ToString("00") + "." + third_2.ToString("00") + "." + third.ToString();
 
             return URIData;
         }
@@ -541,12 +542,11 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             {
                 bitArray2.Set(i, recVal.Get(0 + 50 + i));
             }
-            string bitArray_2 = RensaRelCommon.BitArray_Characters6bitAlphanumeric2tring(bitArray2);
-
-            // bitArray_2 must contain '#'. Without it, the index [1] on the next line throws
-            // IndexOutOfRangeException. Anything after a second '#' is ignored.
-            string ID3 = bitArray_2.Split('#')[0];
-            string ID5 = bitArray_2.Split('#')[1];
+            // The part number ends at the first six zero bits; the serial follows them.
+            int partBits = 0;
+            while (Enumerable.Range(partBits, 6).Any(k => bitArray2[k])) partBits += 6;
+            string ID3 = RensaRelCommon.BitArray_Characters6bitAlphanumeric2tring(new BitArray(bitArray2.Cast<bool>().Take(partBits).ToArray()));
+            string ID5 = RensaRelCommon.BitArray_Characters6bitAlphanumeric2tring(new BitArray(bitArray2.Cast<bool>().Skip(partBits + 6).ToArray()));
 
             string URIData = "urn:epc:tag:adi-var:" + protocolKey.ToString() + "." + bitArray_1 + "." + ID3 + "." + ID5;
 

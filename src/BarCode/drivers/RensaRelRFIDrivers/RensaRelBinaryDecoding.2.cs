@@ -169,7 +169,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             GtinSerialData = RensaRelCommon.CharArray2String(RensaRelCommon.BitArray2CharArray(SerialBitArray));
             // The item number is zero-padded to BitCount + 1 digits. For partition 5 (20 bits), 42
             // becomes "000042".
-            return "urn:epc:id:sgtin-198:" + Serial.ToString() + "." + Gtin.ToString().PadLeft(BitCount+1, '0') + "."+GtinSerialData.ToString();
+            return "urn:epc:id:sgtin:" + Serial.ToString().PadLeft(12 - BitCount, '0') + "." + Gtin.ToString().PadLeft(BitCount+1, '0') + "."+GtinSerialData.ToString();
         }
         /// <summary>
         /// SGTIN+二进制解码
@@ -839,9 +839,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             }
             Gtin = RensaRelCommon.BitArray_FixedLengthNumeric2GTINString(CommandBitArray);
             Serial = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(dataBitArray, (EncodingIndicator)Filter, BitCount);
-            // This variant appends the date as extra path segments, /{AI}/{YYMMDD}, after the
-            // serial.
-            return "https://id.gs1.org/01/" + Gtin + "/" + "21/" + Serial +"/"+ DateType + "/" +t11 + t22 + t33; 
+            // The date follows as ?{AI}={YYMMDD}, as in the struct variant.
+            return "https://id.gs1.org/01/" + Gtin + "/" + "21/" + Serial +"?"+ DateType + "=" +t11 + t22 + t33; 
             }
         /// <summary>
         /// 同DeCodingDSGTINPlus,返回值为结构体

@@ -570,7 +570,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
             // The item is zero-padded to partition + 5 digits. For example, partition 5 gives 10
             // digits.
-            return "urn:epc:id:sscc:"+ prefix11.ToString()+"."+ item11.ToString().PadLeft(RLenthBitFlage+5,'0')+ ".";
+            return "urn:epc:id:sscc:"+ prefix11.ToString().PadLeft(12 - RLenthBitFlage, '0')+"."+ item11.ToString().PadLeft(RLenthBitFlage+5,'0');
 
         }
 
@@ -758,8 +758,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 ASCII = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(CIFilter, EncodingIndicator.VariableLength7bitASCII, iCIFilterLength);
             }
 
-            // AI 01 is placed in front of the decoded 18-digit value.
-            return "https://" + ASCII + "/01/"+GS1GTIN;
+            // AI 00 is placed in front of the decoded 18-digit value.
+            return "https://" + ASCII + "/00/"+GS1GTIN;
         }
         /// <summary>
         /// SSCCPlusPlus解编码方法
@@ -857,7 +857,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 ASCII = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(CIFilter, EncodingIndicator.VariableLength7bitASCII, iCIFilterLength);
             }
             sSCC.hostName = ASCII;
-            string ss = "https://" + ASCII + "/01/";
+            string ss = "https://" + ASCII + "/00/";
             ss += GS1GTIN;
             sSCC.Gs1DigitalLink= ss;
             return sSCC;
@@ -1002,7 +1002,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
             // The location reference is zero-padded to as many digits as the partition value. For
             // example, partition 3 pads to 3 digits.
-            return "urn:epc:id:sgln:"+ prefix11.ToString()+"."+ locationReference11.ToString().PadLeft(RLenthBitFlage, '0')+ "." + serialNumber11.ToString();
+            return "urn:epc:id:sgln:"+ prefix11.ToString().PadLeft(12 - RLenthBitFlage, '0')+"."+ locationReference11.ToString().PadLeft(RLenthBitFlage, '0')+ "." + serialNumber11.ToString();
 
         }
         public string DeCodingSGLN195(byte[] EpcData)
@@ -1157,7 +1157,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             string serialNumber11 = RensaRelCommon.CharArray2String(RensaRelCommon.BitArray2CharArray(serialNumber));
             // The location reference is padded to the partition value's digit count, as in the
             // 96-bit form.
-            return "urn:epc:id:sgln:" + prefix11.ToString() + "." + locationReference11.ToString().PadLeft(TheLBitFlageData, '0') + "." + serialNumber11.ToString();
+            return "urn:epc:id:sgln:" + prefix11.ToString().PadLeft(12 - TheLBitFlageData, '0') + "." + locationReference11.ToString().PadLeft(TheLBitFlageData, '0') + "." + serialNumber11.ToString();
 
         }
     }

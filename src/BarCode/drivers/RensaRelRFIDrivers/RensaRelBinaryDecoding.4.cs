@@ -463,7 +463,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 			else { hostName = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(hostNameBits, EncodingIndicator.VariableLength7bitASCII, hostNameLength); }
 
 			// This fixed path segment is placed between the host name and the prefix in the URL.
-			string bitmapIdentifierBits = "01";
+			string bitmapIdentifierBits = "414";
 
 			// Builds the URL on the host name decoded from the tag instead of id.gs1.org.
 			string GS1_Url = "https://" + hostName + "/" + bitmapIdentifierBits + "/";
@@ -670,7 +670,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
 			_SGLNPP.hostName = hostName;
 
-			string bitmapIdentifierBits = "01";
+			string bitmapIdentifierBits = "414";
 
 			// Setting the final GS1 Url about SGLNPlusPlus
 			string GS1_Url = "https://" + hostName + "/" + bitmapIdentifierBits + "/";
@@ -830,7 +830,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
 			// The asset type is zero-padded to as many digits as the partition number, so
 			// partition 3 with asset type 42 gives "042".
-			return "urn:epc:id:grai:" + companyPrefixValue.ToString()
+			return "urn:epc:id:grai:" + companyPrefixValue.ToString().PadLeft(12 - partitionValue, '0')
 				+ "." + AssettypeNumberValue.ToString().PadLeft(partitionValue, '0')
 				+ "." + BassetSerialNumbValue.ToString();
 		}
@@ -986,7 +986,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 			string alphanumSerialNumber = RensaRelCommon.CharArray2String(RensaRelCommon.BitArray2CharArray(AlphanumSerialNumber));
 
 			// The asset type is padded by partition number in the same way as in GRAI-96.
-			return "urn:epc:id:grai-170:" + companyPrefixValue.ToString()
+			return "urn:epc:id:grai:" + companyPrefixValue.ToString().PadLeft(12 - partitionGRAI170Value, '0')
 				+ "." + AssettypeNumberValue.ToString().PadLeft(partitionGRAI170Value, '0')
 				+ "." + alphanumSerialNumber.ToString();
 		}

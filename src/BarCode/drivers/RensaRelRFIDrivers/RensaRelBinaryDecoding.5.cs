@@ -508,9 +508,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             }
             Array.Reverse(endpoint);
             UInt64 IndividualAssetReference2 = BitConverter.ToUInt64(endpoint, 0);
-            // The numbers are written without zero padding, so leading zeros in a prefix do not
-            // show up.
-            return "urn:epc:id:giai:" + ll.ToString() + "." + IndividualAssetReference2.ToString();
+            return "urn:epc:id:giai:" + ll.ToString().PadLeft(12 - partitionValueBit, '0') + "." + IndividualAssetReference2.ToString();
         }
 
 
@@ -636,7 +634,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             }
             // The reference is turned into characters from its bits as one string.
             var IndividualAssetReference1 = RensaRelCommon.CharArray2String(RensaRelCommon.BitArray2CharArrayNotFix(IndividualAssetReference));
-            return "urn:epc:id:giai-202:" + ll.ToString() + "." + IndividualAssetReference1.ToString();
+            return "urn:epc:id:giai:" + ll.ToString().PadLeft(12 - partitionValue, '0') + "." + IndividualAssetReference1.ToString();
         }
 
         /// <summary>
@@ -793,7 +791,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             }
 
 
-            return "https://id.gs1.org/8003/" + value1 + value2;
+            return "https://id.gs1.org/8004/" + value1 + value2;
 
         }
 
@@ -960,7 +958,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
 
 
-            string temp = "https://id.gs1.org/8003/";
+            string temp = "https://id.gs1.org/8004/";
             temp += value1;
             temp += value2;
             grGIAIPlus.Gs1DigitalLink = temp;
@@ -977,6 +975,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
         {
             string value1 = "";
             string value2 = "";
+            string hostName = "id.gs1.org";
             BitArray epcDataBit = RensaRelCommon.BigEndingChange(RensaRelCommon.Bytes2BitArray(EpcData));
 
             //卡1比特
@@ -1145,11 +1144,11 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 if (!hostNameToggle.Get(0))
                 {
                     
-                    RensaRelCommon.BitArray2URNCode40(hostNameBit);
+                    hostName = RensaRelCommon.BitArray2URNCode40(hostNameBit);
                 }
                 else
                 {
-                    RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(hostNameBit, EncodingIndicator.VariableLength7bitASCII, (int)hmm);
+                    hostName = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(hostNameBit, EncodingIndicator.VariableLength7bitASCII, (int)hmm);
 
                 }
                
@@ -1204,19 +1203,17 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
                 if (!hostNameToggle.Get(0))
                 {
-                    RensaRelCommon.BitArray2URNCode40(hostNameBit);
+                    hostName = RensaRelCommon.BitArray2URNCode40(hostNameBit);
                 }
                 else
                 {
-                    RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(hostNameBit, EncodingIndicator.VariableLength7bitASCII, (int)hmm);
+                    hostName = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(hostNameBit, EncodingIndicator.VariableLength7bitASCII, (int)hmm);
                 }
             }
 
 
 
-            // The link always uses the id.gs1.org host; the host name read from the tag does not
-            // appear in the result.
-            return "https://id.gs1.org/8003/" + value1 + value2;
+            return "https://" + hostName + "/8004/" + value1 + value2;
 
         }
     }

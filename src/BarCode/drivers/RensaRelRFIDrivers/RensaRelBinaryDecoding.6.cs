@@ -260,9 +260,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 }
             }
 
-            // The link always uses the id.gs1.org host, even though a host name was decoded. Prefx
-            // and item are joined with no separator.
-            string MothedURI = "https://id.gs1.org/8003/";
+            // The link uses the decoded host name. Prefx and item are joined with no separator.
+            string MothedURI = "https://" + aGIAIPlusPlus.hostName + "/8004/";
             getdata = MothedURI;
             getdata += Prefx;
             getdata += item;
@@ -421,7 +420,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
             // The serial is zero-padded to partition + 5 digits. For example, partition 2 pads
             // "42" to "0000042".
-            return "urn:epc:id:gsrnp:" + GSRNTypeCheck.ToString() + "." + GSRNSerialCheck.ToString().PadLeft(tagType + 5, '0');
+            return "urn:epc:id:gsrnp:" + GSRNTypeCheck.ToString().PadLeft(12 - tagType, '0') + "." + GSRNSerialCheck.ToString().PadLeft(tagType + 5, '0');
 
         }
         /* --Purpose---------------------
@@ -828,7 +827,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             UInt64 GSRNProcessCheck = BitConverter.ToUInt64(byte8, 0);
 
             // The serial is zero-padded to partition + 5 digits.
-            return "urn:epc:id:gsrn:" + GSRNTypeCheck.ToString() + "." + GSRNSerialCheck.ToString().PadLeft(tagType + 5, '0');
+            return "urn:epc:id:gsrn:" + GSRNTypeCheck.ToString().PadLeft(12 - tagType, '0') + "." + GSRNSerialCheck.ToString().PadLeft(tagType + 5, '0');
 
         }
         /* --Purpose---------------------

@@ -176,7 +176,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             var SerialComponentNum = BitConverter.ToUInt64(tempBytes, 0);
             // The item reference is padded with zeros to at least temp_int characters, so the
             // partition value sets the minimum width, e.g. 42 with partition 5 becomes 00042.
-            return "urn:epc:id:gdti:" + GS1CompanyPrefxNum.ToString() + "." + GS1ItemReferenceNum.ToString().PadLeft(temp_int, '0') + "." + SerialComponentNum.ToString();
+            return "urn:epc:id:gdti:" + GS1CompanyPrefxNum.ToString().PadLeft(12 - temp_int, '0') + "." + GS1ItemReferenceNum.ToString().PadLeft(temp_int, '0') + "." + SerialComponentNum.ToString();
         }
 
         /// <summary>
@@ -364,7 +364,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             Array.Reverse(tempBytes);
             var SerialComponentNum = BitConverter.ToUInt64(tempBytes, 0);
             // The item reference is padded to at least partionValue characters.
-            return "urn:epc:id:gdti-113:" + GS1CompanyPrefxNum.ToString() + "." + GS1ItemReferenceNum.ToString().PadLeft(partionValue, '0') + "." + SerialComponentNum.ToString();
+            return "urn:epc:id:gdti:" + GS1CompanyPrefxNum.ToString().PadLeft(12 - partionValue, '0') + "." + GS1ItemReferenceNum.ToString().PadLeft(partionValue, '0') + "." + SerialComponentNum.ToString().Substring(1);
         }
 
         /// <summary>
@@ -524,7 +524,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // The 119 bits are turned into characters by the helpers instead of by a UInt64, since
             // 119 bits cannot fit in 64.
             var tempstring = RensaRelCommon.CharArray2String(RensaRelCommon.BitArray2CharArray(SerialComponentBin));
-            return "urn:epc:id:gdti-174:" + GS1CompanyPrefxNum.ToString() + "." + GS1ItemReferencewNum.ToString().PadLeft(partionValue, '0') + "." + tempstring.ToString();
+            return "urn:epc:id:gdti:" + GS1CompanyPrefxNum.ToString().PadLeft(12 - partionValue, '0') + "." + GS1ItemReferencewNum.ToString().PadLeft(partionValue, '0') + "." + tempstring.ToString();
         }
         /// <summary>
         /// GB/T 37125.2-2018-GDTIPlus标签解码
@@ -1222,7 +1222,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             var SerialComponentNum = BitConverter.ToUInt64(tempBytes, 0);
             // Unlike the GDTI forms, the item reference is written without zero padding, so
             // leading zeros are dropped.
-            return "urn:epc:id:cpi:" + GS1CompanyPrefxNum.ToString() + "." + GS1ItemReferenceNum.ToString() + "." + SerialComponentNum.ToString();
+            return "urn:epc:id:cpi:" + GS1CompanyPrefxNum.ToString().PadLeft(12 - temp_int, '0') + "." + GS1ItemReferenceNum.ToString() + "." + SerialComponentNum.ToString();
         }
 
     }

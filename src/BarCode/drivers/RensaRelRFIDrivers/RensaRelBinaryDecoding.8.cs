@@ -90,11 +90,11 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     break;
             }
 
-            // The component gets whatever is left after the 14 header bits, the prefix and the
-            // serial. For example, 96 usable bits with PC = 0 give 96 - 40 - 40 - 14 = 2 bits. A
-            // short input makes this negative, and the BitArray constructor then throws
-            // ArgumentOutOfRangeException.
-            ComponentBitArray = new BitArray(GS1ValueBitLength - PrefxBitArray.Count - SerialBitArray.Count - 14);
+            // The component is 6-bit characters ended by six zero bits, which it keeps here so the
+            // serial starts after them.
+            int componentBits = 6;
+            while (Enumerable.Range(componentBits - 6, 6).Any(k => allBitArray.Get(14 + PrefxBitArray.Count + k))) componentBits += 6;
+            ComponentBitArray = new BitArray(componentBits);
             //Prefx 提取
             for (int i = 0; i < PrefxBitArray.Count; i++)
             {
@@ -134,7 +134,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 ComponentBitArray.Set(i, allBitArray.Get(i + 14 + PrefxBitArray.Count));
             }
             char[] DataMapping = RensaRelCommon.BitArray2CharArray(ComponentBitArray);
-            string data = RensaRelCommon.CharArray2String(DataMapping);
+            string data = RensaRelCommon.BitArray_Characters6bitAlphanumeric2tring(ComponentBitArray);
 
             //Serial
             for (int i = 0; i < SerialBitArray.Count; i++)
@@ -165,7 +165,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             ulong serial = BitConverter.ToUInt64(PrefxM, 0);
             // The result is the prefix, component and serial in decimal or text form, separated by
             // dots.
-            return "urn:epc:id:cpi-var:" + prefx.ToString() + "." + data.ToString() + "." + serial.ToString();
+            return "urn:epc:id:cpi:" + prefx.ToString().PadLeft(12 - PC, '0') + "." + data.ToString() + "." + serial.ToString();
         }
 
         //IFA:385-3:202311 5.4.6.3.4.2.2.a Header

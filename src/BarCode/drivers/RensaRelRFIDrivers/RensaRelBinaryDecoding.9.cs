@@ -172,10 +172,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers {
             Array.Reverse(_byte8Ext);
             ulong j8CheckDigit = BitConverter.ToUInt64(_byte8Ext, 0);
             // The indicator is zero-padded to partition + 1 digits; for example, partition 3 with
-            // indicator 42 gives "0042". The two 7-bit fields are each formatted with "00" and
-            // joined without a separator. A value of 100..127 prints three digits, which shifts
-            // the width of that part.
-            return "urn:epc:id:itip-110:" + j8Prefix.ToString() + "." + (j8Ext.ToString()).PadLeft((_byte7bitExt[0] + 1), '0') + "." + _bitFormatOption[0].ToString("00") + _bitItemReferenceCode[0].ToString("00") + "." + j8CheckDigit.ToString();
+            // indicator 42 gives "0042". The two 7-bit fields are each formatted with "00".
+            return "urn:epc:id:itip:" + j8Prefix.ToString().PadLeft(12 - _byte7bitExt[0], '0') + "." + (j8Ext.ToString()).PadLeft((_byte7bitExt[0] + 1), '0') + "." + _bitFormatOption[0].ToString("00") + "." + _bitItemReferenceCode[0].ToString("00") + "." + j8CheckDigit.ToString();
         }
 
 
@@ -314,7 +312,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers {
             String strGtin = RensaRelCommon.CharArray2String(charGtin);
             // The URN is built the same way as ITIP-110, with the character field appended after
             // the last dot.
-            return "urn:epc:id:itip-212:" + j8Prefix.ToString() + "." + (j8Ext.ToString()).PadLeft((_byte7bitExt[0] + 1), '0') + "." + _bitFormatOption[0].ToString("00") + _bitItemReferenceCode[0].ToString("00") + "." + strGtin.ToString();
+            return "urn:epc:id:itip:" + j8Prefix.ToString().PadLeft(12 - _byte7bitExt[0], '0') + "." + (j8Ext.ToString()).PadLeft((_byte7bitExt[0] + 1), '0') + "." + _bitFormatOption[0].ToString("00") + "." + _bitItemReferenceCode[0].ToString("00") + "." + strGtin.ToString();
         }
 
 
@@ -811,8 +809,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers {
         urn:epc:tag:adi-var:<Filter Value>.<UPC Code>
         */
         public string DeCodingADIPlus(byte[] EpcData) {
-            // Decodes an ADI-style tag into "urn:epc:tag:adi-var:" plus the UPC field and two
-            // '#'-separated parts. The layout is a 6-bit filter (8..13), 36 bits of 6-bit
+            // Decodes an ADI-style tag into "urn:epc:id:adi:" plus the UPC field and two
+            // zero-terminated parts. The layout is a 6-bit filter (8..13), 36 bits of 6-bit
             // characters (14..49) and a variable-length rest from bit 50.
             int _nOffset = 0;
             System.Collections.BitArray TotalEpcBits = RensaRelCommon.BigEndingChange(RensaRelCommon.Bytes2BitArrayFull(EpcData));
@@ -852,14 +850,12 @@ namespace BarCode.drivers.RensaRelRFIDrivers {
             for (int i = 0; i < _bitWormDoDKey.Count; i++) {
                 _bitWormDoDKey.Set(i, TotalEpcBits[i + 50]);
             }
-            string _wormDoDKey = RensaRelCommon.BitArray_Characters6bitAlphanumeric2tring(_bitWormDoDKey);
-
-            // The decoded rest must contain at least one '#'. Without one, Split returns a single
-            // element and index [1] throws IndexOutOfRangeException. Anything after a second '#'
-            // is dropped.
-            string _item1 = _wormDoDKey.Split('#')[0];
-            string _item2 = _wormDoDKey.Split('#')[1];
-            return "urn:epc:tag:adi-var:" + _upcCode + "." + _item1 + "." + _item2;
+            // The part number ends at the first six zero bits; the serial follows them.
+            int partBits = 0;
+            while (Enumerable.Range(partBits, 6).Any(k => _bitWormDoDKey[k])) partBits += 6;
+            string _item1 = RensaRelCommon.BitArray_Characters6bitAlphanumeric2tring(new BitArray(_bitWormDoDKey.Cast<bool>().Take(partBits).ToArray()));
+            string _item2 = RensaRelCommon.BitArray_Characters6bitAlphanumeric2tring(new BitArray(_bitWormDoDKey.Cast<bool>().Skip(partBits + 6).ToArray()));
+            return "urn:epc:id:adi:" + _upcCode + "." + _item1 + "." + _item2;
         }
 
         /*
@@ -876,7 +872,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers {
         urn:epc:tag:sgtin:718402.000025.52371
         */
         public string DeCodingSGTIN96TagFormat(byte[] EpcData) {
-            // Decodes an SGTIN-96 tag into "urn:epc:tag:sgtin:filter.prefix.indicator.serial".
+            // Decodes an SGTIN-96 tag into "urn:epc:tag:sgtin-96:filter.prefix.indicator.serial".
             // Unlike the other methods, there is no header alignment loop: the fields are read at
             // fixed offsets, and the 3-bit filter and 3-bit partition come straight from the
             // second byte.
@@ -994,7 +990,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers {
             // The prefix is padded to 12 − partition digits and the indicator to partition + 1
             // digits, so together they always make 13 digits. For example, partition 5 gives a
             // 7-digit prefix and a 6-digit indicator. The serial is not padded.
-            return "urn:epc:tag:sgtin:" + _filterValue.ToString() + "." + (_prefix.ToString()).PadLeft(12 - _byte7bitLength, '0') + "." + (_indicator.ToString()).PadLeft(_byte7bitLength + 1, '0') + "." + _serial.ToString();
+            return "urn:epc:tag:sgtin-96:" + _filterValue.ToString() + "." + (_prefix.ToString()).PadLeft(12 - _byte7bitLength, '0') + "." + (_indicator.ToString()).PadLeft(_byte7bitLength + 1, '0') + "." + _serial.ToString();
         }
     }
 }

@@ -552,7 +552,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                         CallBackData = DeCodingGDTI96(epc);
                         break;
                     case 0x2D:
-                        CallBackData = DeCodingGSRNP96(epc);
+                        CallBackData = DeCodingGSRN96(epc);
                         break;
                     case 0x2E:
                         CallBackData = DeCodingGSRNP96(epc);
@@ -656,32 +656,35 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     case 0xEC:
                         CallBackData = DeCodingSGCNPlusPlus(epc);
                         break;
+                    case 0xE6:
+                        CallBackData = DeCodingCPIPlusPlus(epc);
+                        break;
                     case 0x2F:
                         // Undefined EPC
                         break;
                     case 0xE8:
-                        // Undefined EPC
+                        CallBackData = DeCodingGSRNPPlusPlus(epc);
                         break;
                     case 0xE9:
-                        // Undefined EPC
+                        CallBackData = DeCodingSGLNPlusPlus(epc);
                         break;
                     case 0xEA:
-                        // Undefined EPC
+                        CallBackData = DeCodingGDTINPlusPlus(epc);
                         break;
                     case 0xEB:
-                        // Undefined EPC
+                        CallBackData = DeCodingGRAIPlusPlus(epc);
                         break;
                     case 0xEE:
-                        // Undefined EPC
+                        CallBackData = DeCodingGIAIPlusPlus(epc);
                         break;
                     case 0xEF:
-                        // Undefined EPC
+                        CallBackData = DeCodingSSCCPlusPlus(epc);
                         break;
                     case 0xFC:
-                        // Undefined EPC
+                        CallBackData = DeCodingDSGTINPlusPlus(epc);
                         break;
                     case 0xFD:
-                        // Undefined EPC
+                        CallBackData = DeCodingSGTINPlusPlus(epc);
                         break;
                     case 0xFE:
                         // Undefined EPC
@@ -718,7 +721,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                         CallBackData = DeCodingGDTI96TagFormat(epc);
                         break;
                     case 0x2D:
-                        CallBackData = DeCodingGSRNP96TagFormat(epc);
+                        CallBackData = DeCodingGSRN96TagFormat(epc);
                         break;
                     case 0x2E:
                         CallBackData = DeCodingGSRNP96TagFormat(epc);
@@ -826,14 +829,12 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                         // Undefined EPC
                         break;
 
-                    case 0xFC:
-                        // Undefined EPC
-                        break;
-                    case 0xFD:
-                        // Undefined EPC
-                        break;
                     case 0xFE:
                         // Undefined EPC
+                        break;
+                    default:
+                        // The '++' schemes have no tag URI; they decode to the same GS1 Digital Link URI.
+                        CallBackData = DeCoding(epc);
                         break;
                 }
 
@@ -865,7 +866,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                         break;
 
                     case EPCT.GSRN96:
-                        CallBackData = DeCodingGSRNP96(epc);
+                        CallBackData = DeCodingGSRN96(epc);
                         break;
 
                     case EPCT.GSRNP96:
@@ -1032,7 +1033,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                         break;
 
                     case EPCT.GSRN96:
-                        CallBackData = DeCodingGSRNP96TagFormat(epc);
+                        CallBackData = DeCodingGSRN96TagFormat(epc);
                         break;
 
                     case EPCT.GSRNP96:
@@ -1139,7 +1140,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                         break;
 
                     default:
-                        // Undefined EPC
+                        // The '++' schemes have no tag URI; they decode to the same GS1 Digital Link URI.
+                        CallBackData = DeCoding(epc, ePCT);
                         break;
                 }
 
@@ -1306,8 +1308,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             thirdValue =BitConverter.ToUInt64(result, 0);
             // The item reference is padded with leading zeros to the partition value plus one
             // digits. For example, with partition 5 an item value of 42 prints as "000042". The
-            // prefix and the serial are printed without padding.
-            return "urn:epc:id:sgtin:" + firstValue.ToString() + "." + secondValue.ToString().PadLeft( typeValue+1 , '0') + "." + thirdValue.ToString();
+            // prefix is padded to 12 minus the partition value digits.
+            return "urn:epc:id:sgtin:" + firstValue.ToString().PadLeft(12 - typeValue, '0') + "." + secondValue.ToString().PadLeft( typeValue+1 , '0') + "." + thirdValue.ToString();
         }
 
 

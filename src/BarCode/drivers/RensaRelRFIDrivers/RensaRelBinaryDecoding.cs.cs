@@ -537,9 +537,9 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             serial = BitConverter.ToUInt64(tempByte, 0);
 
             // The coupon is left-padded to as many digits as the partition value. Partition 0
-            // therefore adds no padding, and partition 3 turns 7 into "007". The prefix and serial
-            // are not padded.
-            return "urn:epc:id:sgcn:" + @prefix.ToString() + "." + ((UInt64)coupon).ToString().PadLeft(tempPartition, '0') + "." + @serial.ToString();
+            // therefore adds no padding, and partition 3 turns 7 into "007". The prefix is padded
+            // to the remaining digits, and the serial drops the leading "1" of its encoding.
+            return "urn:epc:id:sgcn:" + @prefix.ToString().PadLeft(12 - tempPartition, '0') + "." + ((UInt64)coupon).ToString().PadLeft(tempPartition, '0') + "." + @serial.ToString().Substring(1);
         }
 
         //SGCNPlus解码

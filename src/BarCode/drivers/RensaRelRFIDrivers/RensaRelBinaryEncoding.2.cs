@@ -50,7 +50,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             }
 
 
-            BitArray FilterValue = new BitArray(3);
+            BitArray FilterValue = RensaRelCommon.Inter2BitArray((byte)sGTINFilterValue, 3);
 
             switch (sGTINFilterValue)
             {
@@ -396,7 +396,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             }
 
 
-            BitArray FilterValue = new BitArray(3);
+            BitArray FilterValue = RensaRelCommon.Inter2BitArray((byte)sGTINFilterValue, 3);
 
             switch (sGTINFilterValue)
             {
@@ -793,7 +793,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             //SSCC BINARY ENCODING
 
             BitArray Header = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(49));
-            BitArray Filter = new BitArray(3);
+            BitArray Filter = RensaRelCommon.Inter2BitArray((byte)sSCCFilterValue, 3);
 
             switch (sSCCFilterValue)
             {
@@ -1039,7 +1039,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             //SSCC BINARY ENCODING
 
             BitArray Header = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(249));
-            BitArray FilterValue = new BitArray(3);
+            BitArray FilterValue = RensaRelCommon.Inter2BitArray((byte)sSCCFilterValue, 3);
 
             switch (sSCCFilterValue)
             {
@@ -1131,7 +1131,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             //SSCC BINARY ENCODING
 
             BitArray Header = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(239));
-            BitArray FilterValue = new BitArray(3);
+            BitArray FilterValue = RensaRelCommon.Inter2BitArray((byte)sSCCFilterValue, 3);
 
             switch (sSCCFilterValue)
             {
@@ -1307,10 +1307,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             //SGLNBINARYENCODING
 
             BitArray Header = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(50));
-            BitArray Filter = new BitArray(3);
+            BitArray Filter = RensaRelCommon.Inter2BitArray((byte)sGLNFilterValue, 3);
 
-            // Only AllOthers is set explicitly; any other filter value leaves all three bits
-            // false, which is the same as AllOthers.
             switch (sGLNFilterValue)
             {
                 case SGLNFilterValue.AllOthers:

@@ -14,9 +14,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // The header occupies bits 0 to 7 of the result, so the bit order BigEndingChange
             // produces is the order that reaches the tag.
             BitArray bitArrayHeader = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(57));
-            BitArray bitArrayFilter = new BitArray(3);
-            // Only AllOthers is handled. Any other filter value leaves the 3 filter bits at their
-            // default of false, which is the same result as AllOthers.
+            BitArray bitArrayFilter = RensaRelCommon.Inter2BitArray((byte)sGLNFilterValue, 3);
             switch (sGLNFilterValue)
             {
                 case SGLNFilterValue.AllOthers:
@@ -209,7 +207,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // This header byte differs from the one in the fixed 195-bit form, so a reader can
             // tell the two layouts apart by the first 8 bits.
             BitArray bitArrayHeader = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(242));
-            BitArray bitArrayFilter = new BitArray(3);
+            BitArray bitArrayFilter = RensaRelCommon.Inter2BitArray((byte)sGLNFilterValue, 3);
             switch (sGLNFilterValue)
             {
                 case SGLNFilterValue.AllOthers:
@@ -348,7 +346,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // This header byte differs from the SGLN+ one, so the first 8 bits mark that the host
             // name extension follows.
             BitArray bitArrayHeader = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(233));
-            BitArray bitArrayFilter = new BitArray(3);
+            BitArray bitArrayFilter = RensaRelCommon.Inter2BitArray((byte)sGLNFilterValue, 3);
             switch (sGLNFilterValue)
             {
                 case SGLNFilterValue.AllOthers:
@@ -529,9 +527,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             BitArray bitArray = new BitArray(96);
             // The header occupies bits 0 to 7. This value marks the 96-bit layout.
             BitArray bitArrayHeader = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(51));
-            BitArray bitArrayFilter = new BitArray(3);
-            // GRAIFilter sets the filter bits to false, true, true. Any other value except
-            // AllOthers leaves all three false.
+            BitArray bitArrayFilter = RensaRelCommon.Inter2BitArray((byte)gRAIFilterValue, 3);
+            // GRAIFilter sets the filter bits to false, true, true.
             switch (gRAIFilterValue)
             {
                 case GRAIFilterValue.AllOthers:
@@ -715,9 +712,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             BitArray bitArray = new BitArray(170);
 
             BitArray bitArrayHeader = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(55));
-            BitArray bitArrayFilter = new BitArray(3);
-            // Only AllOthers is handled here, so GRAIFilter and other values leave the filter bits
-            // false.
+            BitArray bitArrayFilter = RensaRelCommon.Inter2BitArray((byte)gRAIFilterValue, 3);
             switch (gRAIFilterValue)
             {
                 case GRAIFilterValue.AllOthers:
@@ -889,7 +884,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
         {
             BitArray bitArray;
             BitArray bitArrayHeader = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(241));
-            BitArray bitArrayFilter = new BitArray(3);
+            BitArray bitArrayFilter = RensaRelCommon.Inter2BitArray((byte)gRAIFilterValue, 3);
             switch (gRAIFilterValue)
             {
                 case GRAIFilterValue.AllOthers:

@@ -18,7 +18,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
         {
             BitArray binary;
             BitArray header = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0xEB));
-            BitArray filter = new BitArray(3);
+            BitArray filter = RensaRelCommon.Inter2BitArray((byte)gRAIFilterValue, 3);
             if (gRAIFilterValue == GRAIFilterValue.Others)
             {
                 filter.Set(0, false);
@@ -244,8 +244,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
         {
             BitArray binary = new BitArray(96);
             BitArray header = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0x34));
-            BitArray filter = new BitArray(3);
-            // A filter value with no case here leaves all three filter bits at zero.
+            BitArray filter = RensaRelCommon.Inter2BitArray((byte)gIAIFilterValue, 3);
             switch (gIAIFilterValue)
             {
                 case GIAIFilterValue.AllOthers:
@@ -255,8 +254,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     break;
                 case GIAIFilterValue.RailVehicle:
                     filter.Set(0, false);
-                    filter.Set(1, true);
-                    filter.Set(2, false);
+                    filter.Set(1, false);
+                    filter.Set(2, true);
                     break;
             }
 
@@ -429,7 +428,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
         {
             BitArray binary = new BitArray(202);
             BitArray header = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0x38));
-            BitArray filter = new BitArray(3);
+            BitArray filter = RensaRelCommon.Inter2BitArray((byte)gIAIFilterValue, 3);
             switch (gIAIFilterValue)
             {
                 case GIAIFilterValue.AllOthers:
@@ -439,8 +438,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     break;
                 case GIAIFilterValue.RailVehicle:
                     filter.Set(0, false);
-                    filter.Set(1, true);
-                    filter.Set(2, false);
+                    filter.Set(1, false);
+                    filter.Set(2, true);
                     break;
             }
 
@@ -601,7 +600,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
         {
             BitArray binary;
             BitArray header = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0xFA));
-            BitArray filter = new BitArray(3);
+            BitArray filter = RensaRelCommon.Inter2BitArray((byte)gIAIFilterValue, 3);
             switch (gIAIFilterValue)
             {
                 case GIAIFilterValue.AllOthers:
@@ -611,8 +610,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     break;
                 case GIAIFilterValue.RailVehicle:
                     filter.Set(0, false);
-                    filter.Set(1, true);
-                    filter.Set(2, false);
+                    filter.Set(1, false);
+                    filter.Set(2, true);
                     break;
             }
 

@@ -18,7 +18,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // paths end with the host name section.
             BitArray bitArray = new BitArray(80);
             BitArray HeaderBitArray = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0xEE));
-            BitArray FilterBitArray = new BitArray(3);//Filter value
+            BitArray FilterBitArray = RensaRelCommon.Inter2BitArray((byte)gIAIFilterValue, 3);//Filter value
 
             switch (gIAIFilterValue)
             {
@@ -29,8 +29,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     break;
                 case GIAIFilterValue.RailVehicle:
                     FilterBitArray.Set(0, false);
-                    FilterBitArray.Set(1, true);
-                    FilterBitArray.Set(2, false);
+                    FilterBitArray.Set(1, false);
+                    FilterBitArray.Set(2, true);
                     break;
                 default:
                     break;
@@ -352,10 +352,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
         {
             BitArray bitArray = new BitArray(96);
             BitArray HeaderBitArray = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0x2D));
-            BitArray FilterBitArray = new BitArray(3);//Filter value
+            BitArray FilterBitArray = RensaRelCommon.Inter2BitArray((byte)gSRNFilterValue, 3);//Filter value
 
-            // Only AllOthers is set explicitly. Any other filter value leaves all three bits
-            // false, which is the BitArray default.
             switch (gSRNFilterValue)
             {
                 case GSRNFilterValue.AllOthers:
@@ -534,7 +532,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
         {
             BitArray bitArray = new BitArray(84);
             BitArray HeaderBitArray = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0xF4));
-            BitArray FilterBitArray = new BitArray(3);//Filter value
+            BitArray FilterBitArray = RensaRelCommon.Inter2BitArray((byte)gSRNFilterValue, 3);//Filter value
 
             switch (gSRNFilterValue)
             {
@@ -598,7 +596,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
         {
             BitArray bitArray = new BitArray(84);
             BitArray HeaderBitArray = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0xE7));
-            BitArray FilterBitArray = new BitArray(3);//Filter value
+            BitArray FilterBitArray = RensaRelCommon.Inter2BitArray((byte)gSRNFilterValue, 3);//Filter value
 
             switch (gSRNFilterValue)
             {
@@ -721,14 +719,13 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             #endregion
             #region GSRN-P Binary method Begin
             /// <summary>
-            /// Produces the same 96-bit layout and 0x2D header as GSRN96ToBinary. Only the input
-            /// values differ in the output.
+            /// Produces the same 96-bit layout as GSRN96ToBinary, with the GSRNP-96 header 0x2E.
             /// </summary>
             public BitArray GSRNPToBinary(String Prefix, String Item, String Serial, GSRNFilterValue gSRNFilterValue)
         {
             BitArray bitArray = new BitArray(96);
-            BitArray HeaderBitArray = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0x2D));
-            BitArray FilterBitArray = new BitArray(3);//Filter value
+            BitArray HeaderBitArray = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0x2E));
+            BitArray FilterBitArray = RensaRelCommon.Inter2BitArray((byte)gSRNFilterValue, 3);//Filter value
             switch (gSRNFilterValue)
             {
                 case GSRNFilterValue.AllOthers:
@@ -901,7 +898,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
         {
             BitArray bitArray = new BitArray(84);
             BitArray HeaderBitArray = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0xF5));
-            BitArray FilterBitArray = new BitArray(3);//Filter value
+            BitArray FilterBitArray = RensaRelCommon.Inter2BitArray((byte)gSRNFilterValue, 3);//Filter value
 
             switch (gSRNFilterValue)
             {
@@ -962,7 +959,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
         {
             BitArray bitArray = new BitArray(84);
             BitArray HeaderBitArray = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0xE8));
-            BitArray FilterBitArray = new BitArray(3);//Filter value
+            BitArray FilterBitArray = RensaRelCommon.Inter2BitArray((byte)gSRNFilterValue, 3);//Filter value
 
             switch (gSRNFilterValue)
             {

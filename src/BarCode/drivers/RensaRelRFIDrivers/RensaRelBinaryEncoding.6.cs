@@ -23,9 +23,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             //Header 8 Bits
             BitArray Header = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0x2C));
             //Filter 3 Bits
-            BitArray Filter = new BitArray(3);
-            // Any filter value other than the two listed cases leaves all three filter bits false,
-            // the same as AllOthers.
+            BitArray Filter = RensaRelCommon.Inter2BitArray((byte)gDTIFilterValue, 3);
             switch (gDTIFilterValue)
             {
                 case GDTIFilterValue.AllOthers:
@@ -35,8 +33,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     break;
                 case GDTIFilterValue.TravelDocument:
                     Filter.Set(0, false);
-                    Filter.Set(1, true);
-                    Filter.Set(2, false);
+                    Filter.Set(1, false);
+                    Filter.Set(2, true);
                     break;
             }
             //Header and Filter = 11 Bites
@@ -255,7 +253,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             //Header 8 Bits
             BitArray Header = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0x3A));
             //Filter 3 Bits
-            BitArray Filter = new BitArray(3);
+            BitArray Filter = RensaRelCommon.Inter2BitArray((byte)gDTIFilterValue, 3);
             switch (gDTIFilterValue)
             {
                 case GDTIFilterValue.AllOthers:
@@ -265,14 +263,14 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     break;
                 case GDTIFilterValue.TravelDocument:
                     Filter.Set(0, false);
-                    Filter.Set(1, true);
-                    Filter.Set(2, false);
+                    Filter.Set(1, false);
+                    Filter.Set(2, true);
                     break;
             }
             //Header and Filter = 11 Bites
             ulong prefix = Convert.ToUInt64(Prefix);
             ulong item = Convert.ToUInt64(Item);
-            ulong serial = Convert.ToUInt64(Serial);
+            ulong serial = Convert.ToUInt64("1" + Serial);
             BitArray PartitionBits = new BitArray(3);
             BitArray prefixBits, assetbits, valueBits, itemValueBits, serialBits;
             int BitNumber = 0;
@@ -470,7 +468,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             //Header 8 Bits
             BitArray Header = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0x3E));
             //Filter 3 Bits
-            BitArray Filter = new BitArray(3);
+            BitArray Filter = RensaRelCommon.Inter2BitArray((byte)gDTIFilterValue, 3);
             switch (gDTIFilterValue)
             {
                 case GDTIFilterValue.AllOthers:
@@ -480,8 +478,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     break;
                 case GDTIFilterValue.TravelDocument:
                     Filter.Set(0, false);
-                    Filter.Set(1, true);
-                    Filter.Set(2, false);
+                    Filter.Set(1, false);
+                    Filter.Set(2, true);
                     break;
             }
             //Header and Filter = 11 Bites
@@ -674,7 +672,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             //Header 8 Bits
             BitArray Header = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0xF6));
             //Filter 3 Bits
-            BitArray Filter = new BitArray(3);
+            BitArray Filter = RensaRelCommon.Inter2BitArray((byte)gDTIFilterValue, 3);
             switch (gDTIFilterValue)
             {
                 case GDTIFilterValue.AllOthers:
@@ -684,8 +682,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     break;
                 case GDTIFilterValue.TravelDocument:
                     Filter.Set(0, false);
-                    Filter.Set(1, true);
-                    Filter.Set(2, false);
+                    Filter.Set(1, false);
+                    Filter.Set(2, true);
                     break;
             }
             //Toggle
@@ -846,7 +844,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             //Header 8 Bits
             BitArray Header = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0xEA));
             //Filter 3 Bits
-            BitArray Filter = new BitArray(3);
+            BitArray Filter = RensaRelCommon.Inter2BitArray((byte)gDTIFilterValue, 3);
             switch (gDTIFilterValue)
             {
                 case GDTIFilterValue.AllOthers:
@@ -856,8 +854,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     break;
                 case GDTIFilterValue.TravelDocument:
                     Filter.Set(0, false);
-                    Filter.Set(1, true);
-                    Filter.Set(2, false);
+                    Filter.Set(1, false);
+                    Filter.Set(2, true);
                     break;
             }
             //Toggle

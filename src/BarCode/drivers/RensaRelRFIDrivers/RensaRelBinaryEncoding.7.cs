@@ -30,7 +30,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // 65).
             BitArray Tempa = new BitArray(96);
             BitArray EPCHeaders = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(60));
-            BitArray Filter = new BitArray(3);
+            BitArray Filter = RensaRelCommon.Inter2BitArray((byte)cPIFilterValue, 3);
             if (cPIFilterValue == CPIFilterValue.Intetnal_Use)
             {
                 //internal
@@ -256,7 +256,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // serial.
             BitArray Tempa;
             BitArray EPCHeaders = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(61));
-            BitArray Filter = new BitArray(3);
+            BitArray Filter = RensaRelCommon.Inter2BitArray((byte)cPIFilterValue, 3);
             if (cPIFilterValue == CPIFilterValue.Intetnal_Use)
             {
                 //internal
@@ -269,7 +269,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             ulong ints = Convert.ToUInt64(Prefix);
             char[] itemsChar;
             // The item is kept as characters rather than parsed as a number, so it may contain
-            // non-digits. Each character is turned into bits by CharArray2BitArray.
+            // non-digits. Each character takes 6 bits, and six zero bits end the item.
             itemsChar = Item.ToCharArray();
             ulong intserial = Convert.ToUInt64(Serial);
             BitArray cpiPartition = new BitArray(3);
@@ -293,7 +293,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     itembinary = new BitArray(114);
                     serialbinary = new BitArray(40);
                     intRefs = RensaRelCommon.Long2BitArray(ints);
-                    itemChars = RensaRelCommon.CharArray2BitArray(itemsChar.Select(x => (char)x).ToArray());
+                    itemChars = RensaRelCommon.Characters6bitAlphanumeric2BitArray(Item + "\0", 6);
                     sgtin96Serial = RensaRelCommon.Long2BitArray(intserial);
                     break;
                 case 11:
@@ -304,7 +304,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     itembinary = new BitArray(120);
                     serialbinary = new BitArray(40);
                     intRefs = RensaRelCommon.Long2BitArray(ints);
-                    itemChars = RensaRelCommon.CharArray2BitArray(itemsChar.Select(x => (char)x).ToArray());
+                    itemChars = RensaRelCommon.Characters6bitAlphanumeric2BitArray(Item + "\0", 6);
                     sgtin96Serial = RensaRelCommon.Long2BitArray(intserial);
                     break;
                 case 10:
@@ -315,7 +315,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     itembinary = new BitArray(126);
                     serialbinary = new BitArray(40);
                     intRefs = RensaRelCommon.Long2BitArray(ints);
-                    itemChars = RensaRelCommon.CharArray2BitArray(itemsChar.Select(x => (char)x).ToArray());
+                    itemChars = RensaRelCommon.Characters6bitAlphanumeric2BitArray(Item + "\0", 6);
                     sgtin96Serial = RensaRelCommon.Long2BitArray(intserial);
                     break;
                 case 9:
@@ -326,7 +326,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     itembinary = new BitArray(132);
                     serialbinary = new BitArray(40);
                     intRefs = RensaRelCommon.Long2BitArray(ints);
-                    itemChars = RensaRelCommon.CharArray2BitArray(itemsChar.Select(x => (char)x).ToArray());
+                    itemChars = RensaRelCommon.Characters6bitAlphanumeric2BitArray(Item + "\0", 6);
                     sgtin96Serial = RensaRelCommon.Long2BitArray(intserial);
                     break;
                 case 8:
@@ -337,7 +337,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     itembinary = new BitArray(138);
                     serialbinary = new BitArray(40);
                     intRefs = RensaRelCommon.Long2BitArray(ints);
-                    itemChars = RensaRelCommon.CharArray2BitArray(itemsChar.Select(x => (char)x).ToArray());
+                    itemChars = RensaRelCommon.Characters6bitAlphanumeric2BitArray(Item + "\0", 6);
                     sgtin96Serial = RensaRelCommon.Long2BitArray(intserial);
                     break;
                 case 7:
@@ -348,7 +348,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     itembinary = new BitArray(144);
                     serialbinary = new BitArray(40);
                     intRefs = RensaRelCommon.Long2BitArray(ints);
-                    itemChars = RensaRelCommon.CharArray2BitArray(itemsChar.Select(x => (char)x).ToArray());
+                    itemChars = RensaRelCommon.Characters6bitAlphanumeric2BitArray(Item + "\0", 6);
                     sgtin96Serial = RensaRelCommon.Long2BitArray(intserial);
 
                     break;
@@ -360,7 +360,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     itembinary = new BitArray(150);
                     serialbinary = new BitArray(40);
                     intRefs = RensaRelCommon.Long2BitArray(ints);
-                    itemChars = RensaRelCommon.CharArray2BitArray(itemsChar.Select(x => (char)x).ToArray());
+                    itemChars = RensaRelCommon.Characters6bitAlphanumeric2BitArray(Item + "\0", 6);
                     sgtin96Serial = RensaRelCommon.Long2BitArray(intserial);
                     break;
 
@@ -373,7 +373,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     itembinary = new BitArray(150);
                     serialbinary = new BitArray(40);
                     intRefs = RensaRelCommon.Long2BitArray(ints);
-                    itemChars = RensaRelCommon.CharArray2BitArray(itemsChar.Select(x => (char)x).ToArray());
+                    itemChars = RensaRelCommon.Characters6bitAlphanumeric2BitArray(Item + "\0", 6);
                     sgtin96Serial = RensaRelCommon.Long2BitArray(intserial);
 
                     break;
@@ -491,7 +491,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             //EPC Header
             BitArray EPCHeaders = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(240));
             //filter
-            BitArray Filter = new BitArray(3);
+            BitArray Filter = RensaRelCommon.Inter2BitArray((byte)cPIFilterValue, 3);
             if (cPIFilterValue == CPIFilterValue.Intetnal_Use)
             {
                 //internal
@@ -715,7 +715,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             //EPC Header
             BitArray EPCHeaders = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(230));
             //filter
-            BitArray Filter = new BitArray(3);
+            BitArray Filter = RensaRelCommon.Inter2BitArray((byte)cPIFilterValue, 3);
             if (cPIFilterValue == CPIFilterValue.Intetnal_Use)
             {
                 //internal
@@ -992,7 +992,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // The serial therefore starts at bit 55 (14 + 41).
             BitArray Tempa = new BitArray(96);
             BitArray EPCHeaders = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(63));
-            BitArray Filter = new BitArray(3);
+            BitArray Filter = RensaRelCommon.Inter2BitArray((byte)sGCNFilterValue, 3);
             if (sGCNFilterValue == SGCNFilterValue.All_Others)
             {
                 Filter.Set(0, false);
@@ -1002,7 +1002,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             //Partition
             ulong ints = Convert.ToUInt64(Prefix);
             ulong intitem = Convert.ToUInt64(Item);
-            ulong intserial = Convert.ToUInt64(Serial);
+            ulong intserial = Convert.ToUInt64("1" + Serial);
             BitArray sgcnPartition = new BitArray(3);
             BitArray intbinary;
             BitArray itembinary;

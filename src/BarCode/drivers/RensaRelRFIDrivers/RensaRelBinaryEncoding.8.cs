@@ -30,9 +30,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             BitArray head = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray((byte)0xF8));
 
             //第3步筛选码
-            BitArray component_source = new BitArray(3);
-            // A new BitArray starts all false, so the filter is 000 for every filter value, not
-            // only this one.
+            BitArray component_source = RensaRelCommon.Inter2BitArray((byte)sGCNFilterValue, 3);
             if (sGCNFilterValue == SGCNFilterValue.UPCDepreciated)
             {
                 component_source.Set(0, false);
@@ -177,9 +175,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             BitArray head = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray((byte)0xEC));
 
             //第3步筛选码
-            BitArray component_source = new BitArray(3);
-            // A new BitArray starts all false, so the filter is 000 for every filter value, not
-            // only this one.
+            BitArray component_source = RensaRelCommon.Inter2BitArray((byte)sGCNFilterValue, 3);
             if (sGCNFilterValue == SGCNFilterValue.UPCDepreciated)
             {
                 component_source.Set(0, false);
@@ -512,7 +508,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             var ITIP110 = new BitArray(110);
             var head = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray((byte)0x40));
 
-            var filter = new BitArray(3);
+            var filter = RensaRelCommon.Inter2BitArray((byte)iTIPFilterValue, 3);
             if (iTIPFilterValue == ITIPFilterValue.AmbiguousValueDepreciated)
             {
                 filter.Set(0, false);
@@ -726,7 +722,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // serial tail holding the character encoding of Serial instead of a number.
             var ITIP212 = new BitArray(212);
             var head = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray((byte)0x41));
-            var filter = new BitArray(3);
+            var filter = RensaRelCommon.Inter2BitArray((byte)iTIPFilterValue, 3);
 
             if (iTIPFilterValue == ITIPFilterValue.AmbiguousValueDepreciated)
             {
@@ -937,7 +933,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // the serial bits, whose width depends on the encoding.
             BitArray ITIP_;
             var head = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray((byte)0xF3));
-            var filter = new BitArray(3);
+            var filter = RensaRelCommon.Inter2BitArray((byte)iTIPFilterValue, 3);
 
             if (iTIPFilterValue == ITIPFilterValue.AmbiguousValueDepreciated)
             {

@@ -14,7 +14,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
             System.Collections.BitArray tmp_Header = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0xED));//0xED ITIP++
 
-            System.Collections.BitArray tmp_Filter= new System.Collections.BitArray(3);
+            System.Collections.BitArray tmp_Filter= RensaRelCommon.Inter2BitArray((byte)iTIPFilterValue, 3);
             if (iTIPFilterValue == ITIPFilterValue.AllOthers)
             {
                 tmp_Filter.Set(0, false);
@@ -210,31 +210,13 @@ namespace BarCode.drivers.RensaRelRFIDrivers
         {
             System.Collections.BitArray tmp_Result;
             System.Collections.BitArray tmp_Header = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0x3B));//0x3B ADI_var
-            System.Collections.BitArray tmp_Filter=new System.Collections.BitArray(6);
+            System.Collections.BitArray tmp_Filter=RensaRelCommon.Inter2BitArray((byte)aDIFilterValue, 6);
 
-            switch (aDIFilterValue)
-            {
-                case ADIFilterValue.AllOthers:
-                    tmp_Filter.Set(0, false);
-                    tmp_Filter.Set(1, false);
-                    tmp_Filter.Set(2, false);
-                    break;
-                case ADIFilterValue.Carton:
-                    tmp_Filter.Set(0, false);
-                    tmp_Filter.Set(1, true);
-                    tmp_Filter.Set(2, false);
-                    break;
-                case ADIFilterValue.Item:
-                    tmp_Filter.Set(0, false);
-                    tmp_Filter.Set(1, false);
-                    tmp_Filter.Set(2, true);
-                    break;
-            }
-
-
-            System.Collections.BitArray CAGE_Six6BitArray = RensaRelCommon.Characters6bitAlphanumeric2BitArray(CAGE, 6);
-            System.Collections.BitArray PartNumber_Six6BitArray = RensaRelCommon.Characters6bitAlphanumeric2BitArray(PartNumber, 6);
-            System.Collections.BitArray Serial_Six6BitArray = RensaRelCommon.Characters6bitAlphanumeric2BitArray(Serial, 6);
+            // The CAGE/DoDAAC field is 6 characters (a 5-character CAGE gets a leading space);
+            // part number and serial each end with six zero bits.
+            System.Collections.BitArray CAGE_Six6BitArray = RensaRelCommon.Characters6bitAlphanumeric2BitArray(CAGE.PadLeft(6), 6);
+            System.Collections.BitArray PartNumber_Six6BitArray = RensaRelCommon.Characters6bitAlphanumeric2BitArray(PartNumber + "\0", 6);
+            System.Collections.BitArray Serial_Six6BitArray = RensaRelCommon.Characters6bitAlphanumeric2BitArray(Serial + "\0", 6);
 
 
             int tmp_Length = tmp_Header.Count + tmp_Filter.Count + CAGE_Six6BitArray.Count + PartNumber_Six6BitArray.Count + Serial_Six6BitArray.Count;

@@ -27,9 +27,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // The header byte is converted and then reordered by BigEndingChange, so bit 0 of
             // HeaderBinary is the first bit written to the code.
             BitArray HeaderBinary = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0x30));
-            BitArray FilterBinary = new BitArray(3);
-            // Each filter value is three bits, with index 0 written first. A value not listed
-            // leaves all three bits false, the same as AllOthers.
+            BitArray FilterBinary = RensaRelCommon.Inter2BitArray((byte)sGTINFilterValue, 3);
+            // Each filter value is three bits, with index 0 written first.
             switch (sGTINFilterValue)
             {
                 case SGTINFilterValue.AllOthers:
@@ -248,7 +247,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // 140-bit serial field (58+140 = 198).
             BitArray EPC = new BitArray(198);
             BitArray HeaderBinary = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0x36));
-            BitArray FilterBinary = new BitArray(3);
+            BitArray FilterBinary = RensaRelCommon.Inter2BitArray((byte)sGTINFilterValue, 3);
             switch (sGTINFilterValue)
             {
                 case SGTINFilterValue.AllOthers:
@@ -458,7 +457,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
             BitArray EPC;
             BitArray HeaderBinary = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0xF7));
-            BitArray FilterBinary = new BitArray(3);
+            BitArray FilterBinary = RensaRelCommon.Inter2BitArray((byte)sGTINFilterValue, 3);
             switch (sGTINFilterValue)
             {
                 case SGTINFilterValue.AllOthers:
@@ -656,7 +655,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
             BitArray EPC;
             BitArray HeaderBinary = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0xFD));
-            BitArray FilterBinary = new BitArray(3);
+            BitArray FilterBinary = RensaRelCommon.Inter2BitArray((byte)sGTINFilterValue, 3);
             #region header
             switch (sGTINFilterValue)
             {

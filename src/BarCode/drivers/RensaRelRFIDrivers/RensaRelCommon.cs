@@ -1477,7 +1477,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             {
                 sb.Append(c);
             }
-            return sb.ToString();
+            return sb.ToString().TrimEnd('\0');
         }
 
         /// <summary>
@@ -2140,7 +2140,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             byte[] b = new byte[c.Length];
             for (int i = 0; i < c.Length; i++)
             {
-                // The digits and symbols take their ASCII code values (48..57, 45, 35, 47);
+                // The digits and symbols take their ASCII code values (48..57, 45, 35, 47, 32);
                 // letters are 1..26. A character not listed leaves 0.
                 if (c[i] == 'A') { b[i] = 1; }
                 else if (c[i] == 'B') { b[i] = 2; }
@@ -2181,6 +2181,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 else if (c[i] == '-') { b[i] = 45; }
                 else if (c[i] == '#') { b[i] = 35; }
                 else if (c[i] == '/') { b[i] = 47; }
+                else if (c[i] == ' ') { b[i] = 32; }
             }
             return b;
         }
