@@ -278,7 +278,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
             }
             // If no primary component was found in Partially mode, the prefix is empty and only
             // the packed text is returned.
-            return primaryIDAiValue + RensaRelCommon.BitArray2SafeURISafe(bitArray);
+            return (primaryIDAiValue + RensaRelCommon.BitArray2SafeURISafe(bitArray)).TrimEnd('/');
         }
 
         /// <summary>
@@ -335,7 +335,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
             // Ai使用hex编码
             BitArray aiBits = RensaRelCommon.HexString2BitArray(ai.ToCharArray(), 4);
             // 数据长度占用bit位数量
-            int sizeBitCouint = (int)Math.Ceiling(Math.Log(RensaRelGS1DigitalLinkComm.GetDmaxMOrFixLengthL(ai)) / Math.Log(2));
+            int sizeBitCouint = (int)Math.Ceiling(Math.Log(RensaRelGS1DigitalLinkComm.GetDmaxMOrFixLengthL(ai) + 1) / Math.Log(2));
             // 数据长度转换为bit
             BitArray dataLengthBits = RensaRelCommon.Inter2BitArray((byte)data.Length, sizeBitCouint);
             // 12356-->10001100000100(转换为二进制，除去高位的0)
@@ -380,7 +380,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
             // The encoding indicator always takes 3 bits, so only enum values 0–7 fit.
             BitArray numIdentifierBits = RensaRelCommon.Inter2BitArray((byte)gS1DigitalLinkEncodingIndicator, 3);
             // 数据长度占用bit位数量
-            int sizeBitCouint = (int)Math.Ceiling(Math.Log(RensaRelGS1DigitalLinkComm.GetDmaxMOrFixLengthL(ai)) / Math.Log(2));
+            int sizeBitCouint = (int)Math.Ceiling(Math.Log(RensaRelGS1DigitalLinkComm.GetDmaxMOrFixLengthL(ai) + 1) / Math.Log(2));
             // 数据长度转换为bit
             BitArray dataLengthBits = RensaRelCommon.Inter2BitArray((byte)data.Length, sizeBitCouint);
             // Layout: AI hex digits, then the 3-bit indicator, then the length, then the content.
@@ -566,7 +566,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
 
             BitArray finalBits = null;
             // 数据长度占用bit位数量
-            int sizeBitCouint = (int)Math.Ceiling(Math.Log(Dmax) / Math.Log(2));
+            int sizeBitCouint = (int)Math.Ceiling(Math.Log(Dmax + 1) / Math.Log(2));
             // 数据长度转换为bit
             BitArray dataLengthBits = RensaRelCommon.Inter2BitArray((byte)data.Length, sizeBitCouint);
             // 12356-->10001100000100(转换为二进制，除去高位的0)
@@ -594,7 +594,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
             BitArray finalBits = null;
             BitArray numIdentifierBits = RensaRelCommon.Inter2BitArray((byte)gS1DigitalLinkEncodingIndicator, 3);
             // 数据长度占用bit位数量
-            int sizeBitCouint = (int)Math.Ceiling(Math.Log(Dmax) / Math.Log(2));
+            int sizeBitCouint = (int)Math.Ceiling(Math.Log(Dmax + 1) / Math.Log(2));
             // 数据长度转换为bit
             BitArray dataLengthBits = RensaRelCommon.Inter2BitArray((byte)data.Length, sizeBitCouint);
             BitArray dataContentBits = null;

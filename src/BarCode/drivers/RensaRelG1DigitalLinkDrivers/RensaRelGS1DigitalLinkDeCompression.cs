@@ -27,12 +27,13 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
         /// <returns></returns>
         public String Decoding(String url)
         {
+            // An uncompressed link is already its element string.
+            if (IsUnCompressionUrl(url)) return ParseGS1Format(url);
             string inputCompression = GetCompressionValue(url);
             string outPutCompression = UnCompressionAlgorithm(inputCompression);
-            // The compressed segment is swapped for the decoded element strings in two steps,
-            // first to "$" and then from "$" to the output, so ParseGS1Format sees the link with
-            // its compressed part already expanded.
-            string outPutGS1 = ParseGS1Format(url.Replace(inputCompression, "$").Replace("$", outPutCompression));
+            // The rest of the link without the compressed segment (the primary key of a partial
+            // link) gives the leading element string; the decoded segment follows it.
+            string outPutGS1 = ParseGS1Format(url.Replace("/" + inputCompression, "")) + outPutCompression;
             return outPutGS1;
         }
 
@@ -319,7 +320,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                         case GS1DigitalLinkEncodingIndicator.VariableLengthLowerHexadecimal:
                             subBitArray = CopyBitarray(0, 4 * dMaxorFixLength, bitArray);
                             bitArray = RemoveBitarray(0, 4 * dMaxorFixLength, bitArray);
-                            result += "(" + ai + ")" + (BitArray2HexString(subBitArray));
+                            result += "(" + ai + ")" + (BitArray2HexString(subBitArray).ToLower());
                             break;
                         case GS1DigitalLinkEncodingIndicator.VariableLengthFileSafeURISafe:
                             subBitArray = CopyBitarray(0, 6 * dMaxorFixLength, bitArray);
@@ -357,8 +358,8 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                     int encodingIndicator = BitArray2Int(subBitArray);
 
                     // The length field is just wide enough to hold the AI's maximum length. For
-                    // example, a maximum of 20 gives ceil(4.32) = 5 bits.
-                    length = (int)Math.Ceiling((Math.Log(GetDmaxMOrFixLengthL(ai)) / Math.Log(2)));
+                    // example, a maximum of 20 gives ceil(4.39) = 5 bits, and 8 gives 4 bits.
+                    length = (int)Math.Ceiling((Math.Log(GetDmaxMOrFixLengthL(ai) + 1) / Math.Log(2)));
                     subBitArray = CopyBitarray(0, length, bitArray);
                     bitArray = RemoveBitarray(0, length, bitArray);
                     dataLength = BitArray2Int(subBitArray);
@@ -378,7 +379,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                         case GS1DigitalLinkEncodingIndicator.VariableLengthLowerHexadecimal:
                             subBitArray = CopyBitarray(0, 4 * dataLength, bitArray);
                             bitArray = RemoveBitarray(0, 4 * dataLength, bitArray);
-                            result += "(" + ai + ")" + BitArray2HexString(subBitArray);
+                            result += "(" + ai + ")" + BitArray2HexString(subBitArray).ToLower();
                             break;
                         case GS1DigitalLinkEncodingIndicator.VariableLengthFileSafeURISafe:
                             subBitArray = CopyBitarray(0, 6 * dataLength, bitArray);
@@ -386,23 +387,28 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                             result += "(" + ai + ")" + BitArray2SafeURISafe(subBitArray);
                             break;
                         case GS1DigitalLinkEncodingIndicator.VariableLengthInteger:
-                            // The bit width is computed from the decoded character count. Unlike
-                            // the fixed-length branch, the result is not padded with zeros.
+                            // The bit width is computed from the decoded character count, and the
+                            // result is padded back to that count with zeros.
+                            int charCount = dataLength;
                             dataLength = (int)Math.Ceiling(dataLength * Math.Log(10) / Math.Log(2));
                             subBitArray = CopyBitarray(0, dataLength, bitArray);
                             bitArray = RemoveBitarray(0, dataLength, bitArray);
-                            result += "(" + ai + ")" + BitArray2UInt64(subBitArray);
+                            result += "(" + ai + ")" + BitArray2UInt64(subBitArray).ToString().PadLeft(charCount, '0');
                             break;
                     }
                 }
                 else
                 {
-                    // Variable-length numeric AIs read no length field. The bit width comes from
-                    // the maximum length, and the integer is appended without padding.
-                    dataLength = (int)Math.Ceiling(dMaxorFixLength * Math.Log(10) / Math.Log(2));
+                    // Variable-length numeric AIs read the length field the encoder writes, then
+                    // the digits, padded back to that length.
+                    length = (int)Math.Ceiling((Math.Log(dMaxorFixLength + 1) / Math.Log(2)));
+                    subBitArray = CopyBitarray(0, length, bitArray);
+                    bitArray = RemoveBitarray(0, length, bitArray);
+                    int digits = BitArray2Int(subBitArray);
+                    dataLength = (int)Math.Ceiling(digits * Math.Log(10) / Math.Log(2));
                     subBitArray = CopyBitarray(0, dataLength, bitArray);
                     bitArray = RemoveBitarray(0, dataLength, bitArray);
-                    result += "(" + ai + ")" + BitArray2UInt64(subBitArray);
+                    result += "(" + ai + ")" + BitArray2UInt64(subBitArray).ToString().PadLeft(digits, '0');
                 }
 
             }

@@ -610,7 +610,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 case "8001": ret = false; break;
                 case "8002": ret = true; break;
                 case "8003": ret = false; break;
-                case "8004": ret = false; break;
+                case "8004": ret = true; break;
                 case "8005": ret = false; break;
                 case "8006": ret = false; break;
                 case "8007": ret = true; break;
@@ -956,10 +956,9 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 // keeps i+1 in range.
                 for(int i=1;i< path_and_query.Split('/').Length; i=i+2)
                 {
-                    // Every value, not just the primary one, must equal the table length, so a
-                    // variable-length value shorter than its maximum, e.g. a "10" lot of 4
-                    // characters against 20, makes the link fail.
-                    if (GetDmaxMOrFixLengthL(pat[i]) != pat[i+1].Length)
+                    // A fixed-length value must equal the table length; a variable-length one
+                    // may be shorter than its maximum, e.g. a "10" lot of 4 characters against 20.
+                    if (IsFixdLength(pat[i]) ? GetDmaxMOrFixLengthL(pat[i]) != pat[i+1].Length : GetDmaxMOrFixLengthL(pat[i]) < pat[i+1].Length)
                     {
                         return false;
                     }
