@@ -210,7 +210,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // The second field is left-padded with zeros to partition2 + 1 digits. For example,
             // partition2 = 2 and second = 5 give "005".
             string URIData = "urn:epc:tag:itip-110:" + partition.ToString() + "." + first.ToString().PadLeft(12 - partition2, '0') + "." +
-                             second.ToString().PadLeft((partition2 + 1), '0') + "." + third_1.ToString("00") + "." + third_2.ToString("00") + "." + third.ToString();
+                             second.ToString().PadLeft((partition2 + 1), '0') + "." + third_1.ToString("00") + third_2.ToString("00") + "." + third.ToString();
 
             return URIData;
         }
@@ -383,7 +383,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             string third = RensaRelCommon.CharArray2String(RensaRelCommon.BitArray2CharArray(bitArray4));
 
             string URIData = "urn:epc:tag:itip-212:" + partition.ToString() + "." + first.ToString().PadLeft(12 - partition2, '0') + "." +
-                             second.ToString().PadLeft((partition2 + 1), '0') + "." + third_1.ToString("00") + "." + third_2.ToString("00") + "." + third.ToString();
+                             second.ToString().PadLeft((partition2 + 1), '0') + "." + third_1.ToString("00") + third_2.ToString("00") + "." + third.ToString();
 
             return URIData;
         }
