@@ -726,7 +726,7 @@ namespace BarCode
                         {
                             // A "#" is prepended to the serial before encoding. The URI passes
                             // show crownTextBox7 without it.
-                            BitArray ba = rensaRelBinaryEncoding.ADI_varToBinary(gs1CompanyPrefix, text3, "#" + text4, (ADIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.ADI_varToBinary(gs1CompanyPrefix, text3, text4, (ADIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);

@@ -640,6 +640,8 @@ namespace BarCode
                     Strn = (Convert.ToString(((temp / 4) & 0x3f) << 3, 16)).PadLeft(2, '0') + "00";
                 }
                 Data = this.HexStringToByteArray(Strn + NewData);
+                // The PC word is written too, one word more than the data.
+                Len = Convert.ToByte(Len + 1);
             }
 
             fCmdRet = Global.g_fm.reader18.WriteData_G2(ref fComAdr, ID_len, Len, TmpLen, Mem, StartAddress, Data, fPassWord, Maskadr, MaskLen, ref ferrorcode);

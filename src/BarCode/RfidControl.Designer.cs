@@ -589,7 +589,7 @@ namespace BarCode
                         break;
                     case 40:
                         temp_00 = "0";
-                        System.Collections.BitArray advvar = RensaRelBinaryEncoding.ADI_varToBinary(CompanyPrefix, CompanyPrefixIndex, "#" + SerialNumber, (RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray advvar = RensaRelBinaryEncoding.ADI_varToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(advvar);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(advvar);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(advvar);

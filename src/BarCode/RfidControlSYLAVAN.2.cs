@@ -770,7 +770,7 @@ namespace BarCode
                             string indicator_digit = "0";
                             // "#" is put in front of the serial only for this encoding. For
                             // example, a default serial "12345" is encoded as "#12345".
-                            var bitArray = rensaRelBinaryEncoding.ADI_varToBinary(Company_prefix, Item_reference, "#" + Serial_number, (RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
+                            var bitArray = rensaRelBinaryEncoding.ADI_varToBinary(Company_prefix, Item_reference, Serial_number, (RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
                             BinaryValueResult = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitArray);
                             byte[] bytes = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitArray);
                             HexValueResult = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitArray);

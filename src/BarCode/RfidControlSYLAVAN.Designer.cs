@@ -396,7 +396,7 @@ namespace BarCode
                     subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
                     str4 = epc2.Split(':')[4].Split('.')[2];
                     serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray zsh4 = rensarel.ADI_varToBinary(subCompanyPrefix, str4, "#"+serial, (drivers.RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray zsh4 = rensarel.ADI_varToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(zsh4);
                     byte[] bigbytesh4 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(zsh4);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(zsh4);
