@@ -11,6 +11,7 @@ namespace ZintNet
         CCA = 0,
         CCB = 1,
         CCC = 2,
+        SymbolIsLinear = 3,
     }
 
     public enum EncodingMode
@@ -18,6 +19,7 @@ namespace ZintNet
         Standard = 0,
         GS1 = 1,
         HIBC = 2,
+        DataModeMinimal = 3,
     }
 
     public enum I2of5CheckDigitType
@@ -59,6 +61,10 @@ namespace ZintNet
 
     public enum QRCodeEccLevel
     {
+        /// <summary>
+        /// NotSet lets the encoder choose; a layer's ErrorLevel of -1 casts to it.
+        /// </summary>
+        NotSet = -1,
         /// <summary>
         /// default(QRCodeEccLevel) is Low.
         /// </summary>
