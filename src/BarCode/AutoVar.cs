@@ -127,7 +127,7 @@ namespace BarCode
                 b.Top = b.Top + (int)BarCodePrint.Global.labletop;
                 b.Left = b.Left + (int)BarCodePrint.Global.lableleft;
                 b.layerNumber = BarCodePrint.Global.panel1.Controls.Count + BarCodePrint.Global.ControlStack.Count;
-                b.DataSource = 0;
+                b.DataSource = BarCodePrint.Global.g_fm.datalist.Count - 1;
                 b.IsVar = true;
                 b.Var = 0;
                 BarCodePrint.Global.ilb = b;
@@ -145,7 +145,7 @@ namespace BarCode
                 t.Top = t.Top + (int)BarCodePrint.Global.labletop;
                 t.Left = t.Left + (int)BarCodePrint.Global.lableleft + x;
                 t.IsVar = true;
-                t.DataSource = 0;
+                t.DataSource = BarCodePrint.Global.g_fm.datalist.Count - 1;
                 t.Var = 0;
                 BarCodePrint.Global.ilb = t;
                 BarCodePrint.Global.panel1.Controls.Add(t);

@@ -384,8 +384,8 @@ namespace BarCode
 
         private void crownComboBox4_SelectedIndexChanged(object sender, EventArgs e)
         {
-            changeBar();
             gdt.Head = (byte)crownComboBox4.SelectedIndex;
+            changeBar();
         }
     }
 }

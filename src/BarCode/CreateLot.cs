@@ -6,6 +6,7 @@ using BraraTra.melteRia.RequsetEntity;
 using BraraTra.melteRia.ResponseEntity;
 using BraraTra.melteRia.ServiceApi;
 using System;
+using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -70,7 +71,7 @@ namespace BarCode
 				{
 					try
 					{
-						pictureBox1.Load("http://203.0.113.10:806/" + lot.ProductPic);
+						pictureBox1.Load(ConfigurationManager.AppSettings["PicUrl"] + lot.ProductPic);
 					}
 					catch
 					{
@@ -82,12 +83,12 @@ namespace BarCode
 				{
 					try
 					{
-						// Report paths containing "upload" are fetched from port 8080; all others
-						// come from port 806.
+						// Report paths containing "upload" are fetched from the upload server; all
+						// others come from the picture server (App.config).
 						if (!lot.LotTestReport.Contains("upload"))
-							pictureBox2.Load("http://203.0.113.10:806/" + lot.LotTestReport);
+							pictureBox2.Load(ConfigurationManager.AppSettings["PicUrl"] + lot.LotTestReport);
 						else
-							pictureBox2.Load("http://203.0.113.10:8080/" + lot.LotTestReport);
+							pictureBox2.Load(ConfigurationManager.AppSettings["PicUploadUrl"] + lot.LotTestReport);
 					}
 					catch
 					{
@@ -191,8 +192,7 @@ namespace BarCode
 			// Only the first 13 characters are used. Shorter input throws here, and
 			// crownLabel16_Click catches it and shows its own message.
 			string barcode = crownTextBox2.Text.Trim().Substring(0, 13);
-			barcode = BarCodeHelper.EAN13_CRC_TEST(barcode);
-			if ((barcode.Length != 13) || (cfunc.IsNumeric(barcode)))
+			if ((barcode.Length != 13) || (!cfunc.IsNumeric(barcode)))
 			{
 				MessageBox.Show("输入的条码号长度不满足12~13位，或者不是纯数字，请检查后再查询");
 				return;
@@ -261,7 +261,7 @@ namespace BarCode
 					+ "&ConcentFormat=" + lot.ConcentFormat.ToString()
 					+ "&LotCount=" + lot.LotCount.ToString()
 					+ "&LotFirmName=" + QueryValue(lot.LotFirmName)
-					+ "&LotManufactureDate=" + QueryValue(lot.LotManufactureDate.ToString())
+					+ "&LotManufactureDate=" + QueryValue(lot.LotManufactureDate?.ToString("yyyy-MM-dd HH:mm:ss"))
 					+ "&LotNumber=" + QueryValue(lot.LotNumber)
 					+ "&LotOEM=" + QueryValue(lot.LotOEM)
 					+ "&LotProductName=" + QueryValue(lot.LotProductName)

@@ -261,8 +261,9 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
-            // CheckedChanged fires on uncheck as well as check, and this test runs before any look
-            // at Checked. If the test fails, the whole dialog closes.
+            // CheckedChanged fires on uncheck as well; only checking needs the token test. If the
+            // test fails, the whole dialog closes.
+            if (!crownRadioButton2.Checked) return;
             if (BraraTra.melteRia.Account.CheckUserToken(100) == false)
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:555-0100 ！！");

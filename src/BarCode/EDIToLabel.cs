@@ -132,7 +132,7 @@ namespace BarCode
                 // xml keeps the converted message for outXML.
                 xml = rensaRelEDIDriver.Edi2Xml();
                 drivers.RensaRelEDIDrivers.EDINode<string> ediTree = rensaRelEDIDriver.EdiTree;
-                EdiType = rensaRelEDIDriver.ediLanguage;
+                EdiType = rensaRelEDIDriver.ediLanguage.Value;
                 EdiElementsChoose objEdi = new EdiElementsChoose(ediTree, this);
                 // The chooser receives this form. loadFile afterwards shows whatever elementList
                 // holds when the chooser closes.
@@ -689,7 +689,7 @@ namespace BarCode
                 return;
             }
             // ToFileTime counts 100 ns ticks, so each export gets a new numeric file name.
-            savefilepath = savefilepath +"\\"+ DateTime.Now.ToFileTime().ToString() + ".json";
+            savefilepath = Path.Combine(savefilepath, DateTime.Now.ToFileTime().ToString() + ".json");
             File.WriteAllText(savefilepath, jsonFileValue);
             MessageBox.Show("映射关系已导出" + savefilepath);
         }
@@ -803,8 +803,7 @@ namespace BarCode
             {
                 return;
             }
-            savefilepath = savefilepath + "\\" + DateTime.Now.ToFileTime().ToString() + ".XML";
-            xml = xml.Replace("&","");//因为EDI文件拼成XML的时候可能会有&创造出来的，特我们删掉
+            savefilepath = Path.Combine(savefilepath, DateTime.Now.ToFileTime().ToString() + ".XML");
             File.WriteAllText(savefilepath, xml);
             MessageBox.Show("XML文件已导出" + savefilepath);//提示保存路径
         }

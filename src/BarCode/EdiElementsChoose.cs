@@ -740,7 +740,7 @@ namespace BarCode
             }
         }
 
-        private void consume()
+        private bool consume()
         {
             try
             {
@@ -750,6 +750,7 @@ namespace BarCode
                 if (isValid)
                 {
                     cumsumequeue();
+                    return true;
                 }
                 else
                 {
@@ -763,7 +764,7 @@ namespace BarCode
             {
                 MessageBox.Show("服务器连接失败...");
             }
-
+            return false;
         }
 
         public async void AskAi()
@@ -780,8 +781,11 @@ namespace BarCode
 
                 if (result == DialogResult.Yes)
                 {
-                    // The charge is made before the request is sent.
-                    consume();
+                    // The charge is made before the request is sent; without it nothing is sent.
+                    if (!consume())
+                    {
+                        return;
+                    }
                     crownLabel14.Text = "AI分析中,请勿关闭...";
                     timer1.Enabled = true;
                     timer1.Start();
@@ -798,7 +802,7 @@ namespace BarCode
                         return;
                     }
                     // ToFileTime counts 100 ns ticks, so each save gets a new file name.
-                    Findpath = Findpath + "\\" + DateTime.Now.ToFileTime().ToString() + ".json";
+                    Findpath = Path.Combine(Findpath, DateTime.Now.ToFileTime().ToString() + ".json");
                     using (StreamWriter sw = new StreamWriter(Findpath))
                     {
                         sw.WriteLine(ResponseMsg);
@@ -818,7 +822,7 @@ namespace BarCode
         /// </summary>
         private static async Task CallApiAsync()
         {
-            string apiUrl = "https://api.deepseek.com/chat/completions";
+            string apiUrl = System.Configuration.ConfigurationManager.AppSettings["AiChatUrl"];
 
             string deepseekApiKey = "YOUR_API_KEY"; // 替换成你的API密钥
 

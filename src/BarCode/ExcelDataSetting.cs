@@ -157,12 +157,12 @@ namespace BarCode
       if (string.IsNullOrEmpty(ext)) return;
       using (DataSet ds = new DataSet())
       {
-        // A ".xls" file uses ACE 4.0 with Excel 8.0; any other extension uses 12.0 with Excel
+        // A ".xls" file uses Jet 4.0 with Excel 8.0; any other extension uses ACE 12.0 with Excel
         // 12.0. The match is case-sensitive. HDR=NO keeps the first row as data, and IMEX=1 reads
         // mixed-type columns as text.
         string strConn =
-         string.Format("Provider=Microsoft.ACE.OLEDB.{0}.0;Extended Properties=\"Excel {1}.0;HDR={2};IMEX=1;\";data source={3};",
-         ext == ".xls" ? 4 : 12, ext == ".xls" ? 8 : 12, hasTitle ? "Yes" : "NO", filepath);
+         string.Format("Provider={0};Extended Properties=\"Excel {1}.0;HDR={2};IMEX=1;\";data source={3};",
+         ext == ".xls" ? "Microsoft.Jet.OLEDB.4.0" : "Microsoft.ACE.OLEDB.12.0", ext == ".xls" ? 8 : 12, hasTitle ? "Yes" : "NO", filepath);
         using (OleDbConnection conn = new OleDbConnection(strConn))
         {
           conn.Open();
@@ -196,8 +196,8 @@ namespace BarCode
         // Must stay identical to the connection string in GetTableName, or the sheet list and the
         // data would come from different drivers.
         string strConn =
-        string.Format("Provider=Microsoft.ACE.OLEDB.{0}.0;Extended Properties=\"Excel {1}.0;HDR={2};IMEX=1;\";data source={3};",
-        ext == ".xls" ? 4 : 12, ext == ".xls" ? 8 : 12, hasTitle ? "Yes" : "NO", filepath);
+        string.Format("Provider={0};Extended Properties=\"Excel {1}.0;HDR={2};IMEX=1;\";data source={3};",
+        ext == ".xls" ? "Microsoft.Jet.OLEDB.4.0" : "Microsoft.ACE.OLEDB.12.0", ext == ".xls" ? 8 : 12, hasTitle ? "Yes" : "NO", filepath);
 
         string strSql;
         if (sqlfun == null)

@@ -119,10 +119,10 @@ namespace BarCode
             List<string> sheetNames = new List<string>();
             DataSet ds = new DataSet();
             // HDR=NO makes the first row data rather than column names, and IMEX=1 reads
-            // mixed-type columns as text. Only the exact extension ".xls" picks the first pair of
-            // version numbers; every other extension, .csv included, gets the second pair.
-            string strCon = string.Format("Provider=Microsoft.ACE.OLEDB.{0}.0;Extended Properties=\"Excel {1}.0;HDR={2};IMEX=1;\";data source={3};",
-                extension == ".xls" ? 4 : 12, extension == ".xls" ? 8 : 12, hasTitle ? "Yes" : "NO", filepath);
+            // mixed-type columns as text. Only the exact extension ".xls" picks Jet 4.0 and Excel 8.0;
+            // every other extension, .csv included, gets ACE 12.0 and Excel 12.0.
+            string strCon = string.Format("Provider={0};Extended Properties=\"Excel {1}.0;HDR={2};IMEX=1;\";data source={3};",
+                extension == ".xls" ? "Microsoft.Jet.OLEDB.4.0" : "Microsoft.ACE.OLEDB.12.0", extension == ".xls" ? 8 : 12, hasTitle ? "Yes" : "NO", filepath);
             using (OleDbConnection con = new OleDbConnection(strCon))
             {
 
@@ -720,7 +720,7 @@ namespace BarCode
             }
             // ToFileTime counts 100-nanosecond intervals, so each export normally gets a new name
             // instead of overwriting an earlier file.
-            path = path + @"\" + System.DateTime.Now.ToFileTime().ToString() + ".json";
+            path = Path.Combine(path, System.DateTime.Now.ToFileTime().ToString() + ".json");
             File.WriteAllText(path, jsonstr);
             MessageBox.Show("映射关系已导出" + path);
         }

@@ -210,14 +210,7 @@ namespace BarCode
             // After a new file is loaded, the preview starts as one record per line.
             g_fm.sp = null;
             readTListView();
-            if (g_fm.contentList.Count > 1)
-            {
-                crownNumeric2.Value = g_fm.contentList.Count - 1;
-            }
-            else
-            {
-                crownNumeric2.Value = 0;
-            }
+            crownNumeric2.Value = g_fm.contentList.Count;
             crownLabel4.Text = "共 " + g_fm.contentList.Count.ToString() + " 条记录";
         }
 

@@ -709,7 +709,7 @@ namespace BarCode
             bool flag = path == "";
             if (!flag)
             {
-                path = path + "\\" + DateTime.Now.ToFileTime() + ".json";
+                path = Path.Combine(path, DateTime.Now.ToFileTime() + ".json");
                 File.WriteAllText(path,text);
                 _ = MessageBox.Show("映射关系已导出" + path);
             }

@@ -124,11 +124,9 @@ namespace BarCode
         /// <param name="connectionString"></param>
         private void GetTableName(string connectionString)
         {
-            // Names are appended to tablelist, and nothing here clears it. A second login adds its
-            // names after the existing ones.
+            tablelist.Clear();
             MySqlConnection conn = new MySqlConnection(connectionString);
-            // Connection or schema errors are swallowed, so tablelist keeps whatever it held
-            // before.
+            // Connection or schema errors are swallowed, leaving tablelist empty.
             try
             {
                 if (conn.State == ConnectionState.Closed)
@@ -469,7 +467,8 @@ namespace BarCode
                 // below.
                 crownNumeric2.Value = g_fm.contentList.Count;
                 crownLabel4.Text = "共 " + g_fm.contentList.Count.ToString() + " 条记录";
-                connectionString = "server=" + ip + ";user id=" + name + ";password=" + password + ";database=" + user;
+                connectionString = "server=" + ip + ";user id=" + name + ";password=" + password + ";database=" + user
+                    + (crownTextBox2.Text.Trim() == "" ? "" : ";port=" + crownTextBox2.Text.Trim());
                 GetTableName(connectionString);
                 readMYSQL(connectionString);
                 readTableListView();

@@ -458,6 +458,7 @@ namespace BarCode
                             break;
                         case 4:
                             cc = ZintNet.CheckSum.ModPOCN(sn);
+                            sn = sn + "(" + cc + ")";
                             break;
                     }
                 }
@@ -483,21 +484,13 @@ namespace BarCode
                 g_fm.sp = null;
             }
             readTListView();
-            if (g_fm.contentList.Count > 1)
-            {
-                crownNumeric2.Value = g_fm.contentList.Count - 1;
-            }
-            else
-            {
-                crownNumeric2.Value = 0;
-            }
+            crownNumeric2.Value = g_fm.contentList.Count;
             this.crownLabel4.Text = "共 " + g_fm.contentList.Count.ToString() + " 条记录";
         }
         /// <summary>
-        /// Fills contentList with exactly icount distinct codes, retrying on duplicates. The loop
-        /// ends only once icount distinct codes exist, so codetable.Count raised to length must be
-        /// at least icount. With digits only and length 2 there are 100 possible codes, so icount
-        /// must be at most 100.
+        /// Fills contentList with icount distinct codes, retrying on duplicates. When fewer codes
+        /// exist (codetable.Count raised to length, e.g. 100 for digits only and length 2), it stops
+        /// at that many.
         /// </summary>
         void createSN()
         {
@@ -514,7 +507,8 @@ namespace BarCode
             }
             HashSet<string> slist = new HashSet<string>();
             int snCount = 0;
-            while (g_fm.contentList.Count < icount)
+            double most = Math.Min(icount, Math.Pow(codetable.Count, length));
+            while (g_fm.contentList.Count < most)
             {
                 string sn = "";
                 for (int j = 0; j < length; j++)
@@ -546,6 +540,7 @@ namespace BarCode
                             break;
                         case 4:
                             cc = ZintNet.CheckSum.ModPOCN(sn);
+                            sn = sn + "(" + cc + ")";
                             break;
                     }
                 }
@@ -577,14 +572,7 @@ namespace BarCode
             }
             readTListView();
             // Setting Value raises crownNumeric2_ValueChanged, which redraws the list again.
-            if (g_fm.contentList.Count > 1)
-            {
-                crownNumeric2.Value = g_fm.contentList.Count - 1;
-            }
-            else
-            {
-                crownNumeric2.Value = 0;
-            }
+            crownNumeric2.Value = g_fm.contentList.Count;
             this.crownLabel4.Text = "共 " + g_fm.contentList.Count.ToString() + " 条记录";
         }
 
@@ -750,7 +738,7 @@ namespace BarCode
             }
 
             // ToFileTime counts 100-nanosecond ticks, so each export gets a new file name.
-            fileName = fileName + @"\" + DateTime.Now.ToFileTime().ToString() + ".txt";
+            fileName = Path.Combine(fileName, DateTime.Now.ToFileTime().ToString() + ".txt");
             using (StreamWriter outputFile = new StreamWriter(fileName))
             {
                 foreach (string line in g_fm.contentList)

@@ -469,10 +469,7 @@ namespace BarCode
             readTListView();
             // Setting this value raises ValueChanged when it differs. That handler checks it
             // against the new count and redraws the list again.
-            if(g_fm.contentList.Count>1) 
-                crownNumeric2.Value = (g_fm.contentList.Count - 1);
-            else
-                crownNumeric2.Value = 0;
+            crownNumeric2.Value = g_fm.contentList.Count;
             crownLabel4.Text = "共 " + g_fm.contentList.Count + " 条记录";
         }
         private void crownButton4_Click(object sender, EventArgs e)
@@ -540,7 +537,7 @@ namespace BarCode
                 return;
             // The file name is the current time as a Windows file time in 100-nanosecond ticks,
             // written into the chosen folder.
-            spath += "\\" + DateTime.Now.ToFileTime().ToString() + ".txt";
+            spath = Path.Combine(spath, DateTime.Now.ToFileTime().ToString() + ".txt");
             using (StreamWriter sw = new StreamWriter(spath))
             {
                 foreach (string str in g_fm.contentList)

@@ -67,8 +67,9 @@ namespace BarCode
                     this.crownComboBox3.SelectedIndex = this.crownComboBox3.Items.IndexOf(pkInstalledPrinters);                   
                 }
             }
-            // Keeps printDocument on the printer shown in the list.
-            g_fm.printDocument.PrinterSettings.PrinterName = this.crownComboBox3.SelectedItem.ToString();
+            // Keeps printDocument on the printer shown in the list; with none matching it stays as is.
+            if (this.crownComboBox3.SelectedItem != null)
+                g_fm.printDocument.PrinterSettings.PrinterName = this.crownComboBox3.SelectedItem.ToString();
 
             int count3 = 0;
             if (BarCodePrint.Global.panel1.Controls.Count > 0)

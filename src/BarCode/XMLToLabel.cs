@@ -757,7 +757,7 @@ namespace BarCode
             }
             // The file name is the current time as a Windows file time, the count of 100 ns
             // intervals since 1601 UTC, so each export gets a new name.
-            strSaveFile = strSaveFile + "\\" + DateTime.Now.ToFileTime().ToString() + ".json";
+            strSaveFile = System.IO.Path.Combine(strSaveFile, DateTime.Now.ToFileTime().ToString() + ".json");
             //保存文件
             System.IO.File.WriteAllText(strSaveFile, strDeviceState);
             //提示保存完成

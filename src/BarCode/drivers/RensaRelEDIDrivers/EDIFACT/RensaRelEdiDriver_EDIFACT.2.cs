@@ -26,7 +26,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                 {
                     xml += "<item " + GetHeader(cmd) + "=\"" + GetHeader(cmd) + "\">";
                     EDINode<string> node = new EDINode<string>();
-                    AddAllElement(ref root, cmd);
+                    AddAllElement(ref node, cmd);
                     node.Data = cmd;
                     root.Childs.Add(node);
                     ParserORDERS(cmd_queue, ref node);
@@ -36,7 +36,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                 {
                     xml += "<item " + GetHeader(cmd) + "=\"" + GetHeader(cmd) + "\">";
                     EDINode<string> node = new EDINode<string>();
-                    AddAllElement(ref root, cmd);
+                    AddAllElement(ref node, cmd);
                     node.Data = cmd;
                     root.Childs.Add(node);
                     ParserORDERS(cmd_queue, ref node);
@@ -46,7 +46,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                 {
                     xml += "<item " + GetHeader(cmd) + "=\"" + GetHeader(cmd) + "\">";
                     EDINode<string> node = new EDINode<string>();
-                    AddAllElement(ref root, cmd);
+                    AddAllElement(ref node, cmd);
                     node.Data = cmd;
                     root.Childs.Add(node);
                     ParserORDERS(cmd_queue, ref node);

@@ -58,7 +58,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                     var nxt_1 = new EDINode<string>();
                     // The elements of this line are added to root, the parent, and not to nxt_1.
                     // The UNB node itself gets only Data and the children the recursive call adds.
-                    AddAllElement(ref root, line);
+                    AddAllElement(ref nxt_1, line);
                     nxt_1.Data = line;
                     root.Childs.Add(nxt_1);
                     // The recursive call stops on the first UNT, UNE or UNZ it sees, and that
@@ -80,7 +80,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                     var nxt_1 = new EDINode<string>();
                     // As with UNB, the elements of this line are attached to the parent root, not
                     // to nxt_1.
-                    AddAllElement(ref root, line);
+                    AddAllElement(ref nxt_1, line);
                     nxt_1.Data = line;
                     root.Childs.Add(nxt_1);
                     // The nested call returns after the first trailer it meets, whichever of UNT,
@@ -98,7 +98,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                     var nxt_1 = new EDINode<string>();
                     // As for UNB and UNG, the elements of this line go on root, not on the UNH
                     // node.
-                    AddAllElement(ref root, line);
+                    AddAllElement(ref nxt_1, line);
                     nxt_1.Data = line;
                     root.Childs.Add(nxt_1);
                     // Inside this call, cnt starts at zero again, so the first ALC of each message

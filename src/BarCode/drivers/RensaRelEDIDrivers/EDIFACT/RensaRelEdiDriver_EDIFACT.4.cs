@@ -67,7 +67,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
 
                     // The parsed elements of this line are added to the node passed in, not to the
                     // UNB node, while UNB.Data holds the raw line.
-                    AddAllElement(ref root, dataline);
+                    AddAllElement(ref UNB, dataline);
 
                     UNB.Data = dataline;
                     root.Childs.Add(UNB);
@@ -84,7 +84,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                     // attach the node, recurse until a trailer returns, then close the element.
                     xml += "<item " + GetHeader(dataline) + "=\"" + GetHeader(dataline) + "\">";
                     EDINode<string> UNG = new EDINode<string>();
-                    AddAllElement(ref root, dataline);
+                    AddAllElement(ref UNG, dataline);
                     UNG.Data = dataline;
                     root.Childs.Add(UNG);
                     ParserINVOIC(cmd_queue, ref UNG);
@@ -98,7 +98,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                     // locals.
                     xml += "<item " + GetHeader(dataline) + "=\"" + GetHeader(dataline) + "\">";
                     EDINode<string> Message = new EDINode<string>();
-                    AddAllElement(ref root, dataline);
+                    AddAllElement(ref Message, dataline);
                     Message.Data = dataline;
                     root.Childs.Add(Message);
 

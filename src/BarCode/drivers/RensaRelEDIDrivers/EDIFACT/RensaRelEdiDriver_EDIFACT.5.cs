@@ -40,7 +40,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                 {
                     xml = xml + $"<item {GetHeader(data)}=\"{GetHeader(data)}\">";
                     EDINode<String> ediNode = new EDINode<String>();
-                    AddAllElement(ref root, data);
+                    AddAllElement(ref ediNode, data);
                     ediNode.Data = data;
                     root.Childs.Add(ediNode);
                     // The recursive call receives the new node, so everything up to the next UNT,
@@ -52,7 +52,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                 {
                     xml = xml + $"<item {GetHeader(data)}=\"{GetHeader(data)}\">";
                     EDINode<String> ediNode = new EDINode<String>();
-                    AddAllElement(ref root, data);
+                    AddAllElement(ref ediNode, data);
                     ediNode.Data = data;
                     root.Childs.Add(ediNode);
                     ParserDESADV(cmd_queue, ref ediNode);
@@ -62,7 +62,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                 {
                     xml = xml + $"<item {GetHeader(data)}=\"{GetHeader(data)}\">";
                     EDINode<String> ediNode = new EDINode<String>();
-                    AddAllElement(ref root, data);
+                    AddAllElement(ref ediNode, data);
                     ediNode.Data = data;
                     root.Childs.Add(ediNode);
                     ParserDESADV(cmd_queue, ref ediNode);

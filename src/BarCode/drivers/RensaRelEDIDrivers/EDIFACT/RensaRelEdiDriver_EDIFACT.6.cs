@@ -65,9 +65,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                     // not the escaped data.
                     xml += "<item " + GetHeader(cmd) + "=\"" + GetHeader(cmd) + "\">";
                     EDINode<string> child = new EDINode<string>();
-                    // Here the segment elements are added to the current root, while the segment
-                    // text itself is stored on the new child.
-                    AddAllElement(ref root, cmd);
+                    AddAllElement(ref child, cmd);
                     child.Data = cmd;
                     // The child is attached before the recursion, so its position among its
                     // siblings follows the order of the segments even though it is filled in
@@ -83,7 +81,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                 {
                     xml += "<item " + GetHeader(cmd) + "=\"" + GetHeader(cmd) + "\">";
                     EDINode<string> child = new EDINode<string>();
-                    AddAllElement(ref root, cmd);
+                    AddAllElement(ref child, cmd);
                     child.Data = cmd;
                     root.Childs.Add(child);
                     // This nested level ends on the first closing segment of any of the three
@@ -95,7 +93,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                 {
                     xml += "<item " + GetHeader(cmd) + "=\"" + GetHeader(cmd) + "\">";
                     EDINode<string> child = new EDINode<string>();
-                    AddAllElement(ref root, cmd);
+                    AddAllElement(ref child, cmd);
                     child.Data = cmd;
                     root.Childs.Add(child);
                     // The body segments are collected by the general branch below, one recursion

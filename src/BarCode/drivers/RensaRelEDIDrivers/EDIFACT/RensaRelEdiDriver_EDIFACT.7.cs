@@ -35,7 +35,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                     xml += "<item " + GetHeader(item) + "=\"" + GetHeader(item) + "\">";
                     //文件头部分
                     EDINode<string> childRoot = new EDINode<string>();
-                    AddAllElement(ref root, item);//把当前数据序列所有元素添加到当前节点数据结构 用户递归调用
+                    AddAllElement(ref childRoot, item);//把当前数据序列所有元素添加到当前节点数据结构 用户递归调用
                     childRoot.Data = item;//递规跟节点
                     root.Childs.Add(childRoot);
                     ParserINVRPT(cmd_queue, ref childRoot);
@@ -45,7 +45,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                 {
                     xml += "<item " + GetHeader(item) + "=\"" + GetHeader(item) + "\">";
                     EDINode<string> childRoot = new EDINode<string>();
-                    AddAllElement(ref root, item);//把当前数据序列所有元素添加到当前节点数据结构 用户递归调用
+                    AddAllElement(ref childRoot, item);//把当前数据序列所有元素添加到当前节点数据结构 用户递归调用
                     childRoot.Data = item;//递规跟节点
                     root.Childs.Add(childRoot);
                     ParserINVRPT(cmd_queue, ref childRoot);
@@ -55,7 +55,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                 {
                     xml += "<item " + GetHeader(item) + "=\"" + GetHeader(item) + "\">";
                     EDINode<string> childRoot = new EDINode<string>();
-                    AddAllElement(ref root, item);//把当前数据序列所有元素添加到当前节点数据结构 用户递归调用
+                    AddAllElement(ref childRoot, item);//把当前数据序列所有元素添加到当前节点数据结构 用户递归调用
                     childRoot.Data = item;//递规跟节点
                     root.Childs.Add(childRoot);
                     ParserINVRPT(cmd_queue, ref childRoot);
@@ -379,7 +379,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                     xml += "<" + GetHeader(item) + " ";
                     //文件头部分
                     EDINode<string> childRoot = new EDINode<string>();
-                    AddAllElement(ref root, item);//把当前数据序列所有元素添加到当前节点数据结构 用户递归调用
+                    AddAllElement(ref childRoot, item);//把当前数据序列所有元素添加到当前节点数据结构 用户递归调用
                     childRoot.Data = item;//递规跟节点
                     root.Childs.Add(childRoot);
                     ParserUnknowType(cmd_queue, ref childRoot);
@@ -389,7 +389,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                 {
                     xml += "<" + GetHeader(item) + " ";
                     EDINode<string> childRoot = new EDINode<string>();
-                    AddAllElement(ref root, item);//把当前数据序列所有元素添加到当前节点数据结构 用户递归调用
+                    AddAllElement(ref childRoot, item);//把当前数据序列所有元素添加到当前节点数据结构 用户递归调用
                     childRoot.Data = item;//递规跟节点
                     root.Childs.Add(childRoot);
                     ParserUnknowType(cmd_queue, ref childRoot);
@@ -399,7 +399,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                 {
                     xml += "<" + GetHeader(item) + " ";
                     EDINode<string> childRoot = new EDINode<string>();
-                    AddAllElement(ref root, item);//把当前数据序列所有元素添加到当前节点数据结构 用户递归调用
+                    AddAllElement(ref childRoot, item);//把当前数据序列所有元素添加到当前节点数据结构 用户递归调用
                     childRoot.Data = item;//递规跟节点
                     root.Childs.Add(childRoot);
                     ParserUnknowType(cmd_queue, ref childRoot);

@@ -163,9 +163,8 @@ namespace BarCode.drivers.RensaRelEDIDrivers.TRADACOMS
         /// </summary>
         private void AddAllElement(ref EDINode<string> node, string cmds)
         {
-            // values[0] is everything before the first '+', including the header and its '=' text.
-            // The switch compares against that whole piece.
-            string[] values = cmds.Split('+');
+            // values[0] is the header; '=' separates it from the first data element.
+            string[] values = cmds.Split('=', '+');
             string[] attributes = null;
             switch (values[0])
             {
@@ -414,7 +413,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.TRADACOMS
                     xml += "<" + GetHeader(cmds) + " ";
                     //根结点出队列,进树
                     EDINode<string> node = new EDINode<string>();
-                    string[] cmds_sp = cmds.Split('+');//分割命令，获取属性
+                    string[] cmds_sp = cmds.Split('=', '+');//分割命令，获取属性
                     //队列中命令的属性必须小于配置文件中属性
                     if (xNode.Attributes.Count > 0
                         && cmds_sp.Length <= xNode.Attributes.Count)
