@@ -1,0 +1,272 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BarCode;
+using BarCode.drivers.RensaRelEDIDrivers;
+using BarCode.melteRia;
+using BarCodePrint;
+using MySql.Data.MySqlClient;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace BarCode.Tests
+{
+    // 数据源和导入映射：对话框的处理函数按用户操作的顺序调用。
+    // MySQL: MYSQL_HOST/MYSQL_PORT/MYSQL_USER/MYSQL_PASSWORD/MYSQL_DATABASE，默认 127.0.0.1/3306/barcode/barcode/barcode_test。
+    public class DataTests
+    {
+        static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+
+        static void Click(object o, string name)
+        {
+            Call(o, name, null, EventArgs.Empty);
+        }
+
+        static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        // 运行 act，期间弹出的消息框由计时器关掉，返回它们的文字
+        static List<string> Run(Action act)
+        {
+            List<string> shown = new List<string>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    shown.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { act(); } finally { timer.Stop(); }
+            return shown;
+        }
+
+        static string TempFile(string name, string text)
+        {
+            string path = Path.Combine(Path.GetTempPath(), name);
+            File.WriteAllText(path, text);
+            return path;
+        }
+
+        static TextLayer AddText(string name)
+        {
+            TextLayer t = new TextLayer("?") { layerName = name };
+            Global.panel1.Controls.Add(t);
+            return t;
+        }
+
+        [Fact]
+        public void CsvFileBecomesDataSourceAndTreeNode()
+        {
+            string path = TempFile("螺丝清单.csv", "6901234567892,螺丝 M3,L1\n\n6901234567908,螺母 M3,L2\n");
+            using (Form1 form = new Form1())
+            using (FileDataSetting dlg = new FileDataSetting(form))
+            {
+                Click(dlg, "FileDataSetting_Load");
+                Get<TextBox>(dlg, "crownTextBox1").Text = path;
+                Get<RadioButton>(dlg, "crownRadioButton4").Checked = true;
+                Assert.Equal(new[] { "数据源设置完毕" }, Run(() => Click(dlg, "crownButton1_Click")));
+                DataSource ds = Global.datalist.Single();
+                Assert.Equal("螺丝清单", ds.dataSourceName);
+                Assert.Equal(2, ds.dataRows);
+                Assert.Equal(3, ds.dataCols);
+                Assert.Equal(",", ds.sp);
+                Assert.Equal("6901234567908,螺母 M3,L2", ds.dataConent[1]);
+                TreeNode node = Get<TreeView>(form, "treeView1").Nodes.Cast<TreeNode>().Single();
+                Assert.Equal(3, node.Nodes.Count);
+            }
+        }
+
+        [Fact]
+        public void EmptyFileNameOrWrongSeparatorIsRefused()
+        {
+            string path = TempFile("refused.csv", "a,b\nc,d\n");
+            using (Form1 form = new Form1())
+            using (FileDataSetting dlg = new FileDataSetting(form))
+            {
+                Click(dlg, "FileDataSetting_Load");
+                Assert.Equal(new[] { "请选择正确的数据源" }, Run(() => Click(dlg, "crownButton1_Click")));
+                // 自定义分隔符为空
+                Get<TextBox>(dlg, "crownTextBox1").Text = path;
+                Get<TextBox>(dlg, "crownTextBox2").Text = "";
+                Get<RadioButton>(dlg, "crownRadioButton6").Checked = true;
+                Assert.Equal(new[] { "请检查数据文件是否正常" }, Run(() => Click(dlg, "crownButton1_Click")));
+                Assert.Empty(Global.datalist);
+            }
+        }
+
+        [Fact]
+        public void RunningNumbersKeepWidthAndCheckCharacterInRangeMode()
+        {
+            using (Form1 form = new Form1())
+            using (SerialDataSetting dlg = new SerialDataSetting(form))
+            {
+                Click(dlg, "FileDataSetting_Load");
+                Get<NumericUpDown>(dlg, "crownNumeric3").Value = 5;
+                Get<TextBox>(dlg, "crownTextBox1").Text = "0098";
+                Get<CheckBox>(dlg, "crownCheckBox1").Checked = true;
+                // 记录号从 0 到 5：最后一条也在内
+                Get<RadioButton>(dlg, "crownRadioButton8").Checked = true;
+                Run(() => Click(dlg, "crownButton1_Click"));
+                DataSource ds = Global.datalist.Single(d => d.dataSourceName == "流水号数据");
+                Assert.Equal(5, ds.dataRows);
+                Assert.Equal("0098" + ZintNet.CheckSum.Mod10CheckDigit("0098".ToCharArray()), ds.dataConent[0]);
+                Assert.Equal("0102" + ZintNet.CheckSum.Mod10CheckDigit("0102".ToCharArray()), ds.dataConent[4]);
+            }
+        }
+
+        [Fact]
+        public void SecurityCodesAreDistinctEvenWhenFewerExistThanAsked()
+        {
+            using (Form1 form = new Form1())
+            using (SecurityDataSetting dlg = new SecurityDataSetting(form))
+            {
+                Click(dlg, "FileDataSetting_Load");
+                Assert.Equal(80, form.contentList.Distinct().Count());
+                Assert.All(form.contentList, c => Assert.Matches("^[0-9]{20}$", c));
+                // 一位数字只有10个码：要80个时给出这10个
+                Get<NumericUpDown>(dlg, "crownNumeric4").Value = 1;
+                Click(dlg, "crownButton4_Click");
+                Assert.Equal(10, form.contentList.Distinct().Count());
+                // ModCN 校验符加在码后
+                Get<NumericUpDown>(dlg, "crownNumeric4").Value = 8;
+                Get<ComboBox>(dlg, "crownComboBox2").SelectedIndex = 4;
+                Get<CheckBox>(dlg, "crownCheckBox6").Checked = true;
+                string code = form.contentList[0].Substring(0, 8);
+                Assert.Equal(code + "(" + ZintNet.CheckSum.ModPOCN(code) + ")", form.contentList[0]);
+            }
+        }
+
+        [Fact]
+        public void MySqlTableBecomesDataSource()
+        {
+            Func<string, string, string> env = (k, d) => Environment.GetEnvironmentVariable(k) ?? d;
+            string host = env("MYSQL_HOST", "127.0.0.1"), port = env("MYSQL_PORT", "3306"), user = env("MYSQL_USER", "barcode"),
+                pwd = env("MYSQL_PASSWORD", "barcode"), db = env("MYSQL_DATABASE", "barcode_test");
+            using (MySqlConnection conn = new MySqlConnection("server=" + host + ";port=" + port + ";user id=" + user + ";password=" + pwd + ";database=" + db))
+            {
+                conn.Open();
+                new MySqlCommand("DROP TABLE IF EXISTS goods; CREATE TABLE goods(code VARCHAR(20), name VARCHAR(20), lot VARCHAR(10)) CHARACTER SET utf8mb4;"
+                    + "INSERT INTO goods VALUES ('6901234567892','螺丝 M3','L2024A'),('6901234567908','螺母 M3','L2024B')", conn).ExecuteNonQuery();
+            }
+            using (Form1 form = new Form1())
+            using (MYSQLDataSetting dlg = new MYSQLDataSetting(form))
+            {
+                Click(dlg, "FileDataSetting_Load");
+                Get<TextBox>(dlg, "crownTextBox1").Text = host;
+                Get<TextBox>(dlg, "crownTextBox2").Text = port;
+                Get<TextBox>(dlg, "crownTextBox4").Text = db;
+                Get<TextBox>(dlg, "crownTextBox5").Text = user;
+                Get<TextBox>(dlg, "crownTextBox6").Text = pwd;
+                Click(dlg, "crownButton4_Click");
+                Run(() => Click(dlg, "crownButton1_Click"));
+                DataSource ds = Global.datalist.Single();
+                Assert.Equal("goods", ds.dataSourceName);
+                Assert.Equal(2, ds.dataRows);
+                Assert.Equal("6901234567892#螺丝 M3#L2024A#", ds.dataConent[0]);
+            }
+        }
+
+        [Fact]
+        public void AutoVarBindsNewLayersToTheSourceItCreates()
+        {
+            using (Form1 form = new Form1())
+            using (AutoVar dlg = new AutoVar(form))
+            {
+                form.datalist.Add(new DataSource { dataSourceName = "其他", dataRows = 1, dataCols = 1, dataConent = new List<string> { "x" } });
+                Click(dlg, "AutoVar_Load");
+                Get<CheckBox>(dlg, "crownCheckBox4").Checked = false;
+                Click(dlg, "crownButton2_Click");
+                TextLayer t = Global.panel1.Controls.OfType<TextLayer>().Single();
+                Assert.Equal("流水号数据源", form.datalist[t.DataSource].dataSourceName);
+            }
+        }
+
+        [Theory]
+        [InlineData("UNA:+.? '\nUNB+UNOC:3+5412345000013:14+4012345000009:14+240115:1030+R1'\nUNH+1+ORDERS:D:96A:UN'\nBGM+220+PO?+12&3+9'\n"
+            + "NAD+BY+5412345000013::9'\nLIN+1++4000862141404:EN'\nQTY+21:48'\nUNS+S'\nUNT+7+1'\nUNZ+1+R1'", EdiLanguage.EDIFACT, "BGM", 1, "PO+12&3", "LIN>QTY")]
+        [InlineData("ISA*00*          *00*          *ZZ*SENDER         *ZZ*RECEIVER       *240115*1030*U*00401*000000001*0*P*>~\n"
+            + "GS*PO*SENDER*RECEIVER*20240115*1030*1*X*004010~\nST*850*0001~\nBEG*00*SA*PO-4711**20240115~\nPO1*1*10*EA*9.95**UP*012345678905~\n"
+            + "PID*F****Blue <Widget>~\nCTT*1~\nSE*6*0001~\nGE*1*1~\nIEA*1*000000001~", EdiLanguage.X12, "BEG", 2, "PO-4711", "PO1>PID")]
+        [InlineData("STX=ANA:1+5000000000000:STORES+5010000000000:SUPPLIER+240115:103000+REF1++ORDHDR'\nMHD=1+ORDHDR:9'\nTYP=0430+NEW-ORDERS'\nMTR=3'\n"
+            + "MHD=2+ORDERS:9'\nCLO=5000000000001+STORE 1 ?+ BRANCH'\nORD=PO778::240115'\nMTR=4'\nEND=2'", EdiLanguage.TRADACOMS, "CLO", 1, "STORE 1 + BRANCH", "MHD>CLO")]
+        public void EdiMessageParsesAndItsMappingFillsTheLabel(string message, EdiLanguage language, string segment, int element, string value, string path)
+        {
+            Global.EdiXmlTempeleURL = Path.GetTempPath();
+            RensaRelEDIDriver driver = new RensaRelEDIDriver { EdiMsg = message };
+            new System.Xml.XmlDocument().LoadXml(driver.Edi2Xml());
+            Assert.Equal(language, driver.ediLanguage);
+            Func<EDINode<string>, IEnumerable<EDINode<string>>> all = null;
+            all = n => new[] { n }.Concat(n.Childs.SelectMany(all));
+            string[] tags = path.Split('>');
+            Assert.Contains(all(driver.EdiTree), n => (n.Data ?? "").StartsWith(tags[0]) && n.Childs.Any(c => c.Data.StartsWith(tags[1])));
+            string shown = all(driver.EdiTree).First(n => (n.Data ?? "").StartsWith(segment)).Elements[element];
+
+            using (Form1 form = new Form1())
+            using (EDIToLabel dlg = new EDIToLabel(form))
+            {
+                TextLayer label = AddText("Text9");
+                Click(dlg, "ZH_Load");
+                Call(dlg, "createFileText", shown, "ElementName0");
+                Global.layerTable = new List<NetLayer> { new NetLayer { ilb = "ElementName0", libList = new List<string> { "Text9" } } };
+                dlg.G_filepath = "message.edi";
+                Click(dlg, "crownButton7_Click_1");
+                Assert.Equal(value, label.Content);
+            }
+        }
+
+        [Fact]
+        public void UnrecognisedEdiIsRefused()
+        {
+            Assert.Throws<NotSupportedException>(() => new RensaRelEDIDriver { EdiMsg = "hello world\nnot edi\n" }.Edi2Xml());
+        }
+
+        [Fact]
+        public void JsonAndXmlFilesMapOntoLabelElements()
+        {
+            string json = TempFile("order.json", "{\"order\":{\"no\":\"PO-1\",\"items\":[{\"gtin\":\"6901234567892\"}]}}");
+            string xml = TempFile("order.xml", "<order no=\"PO-1\"><item lot=\"L7\"><gtin>6901234567908</gtin><name>螺丝 &amp; 螺母</name></item></order>");
+            using (Form1 form = new Form1())
+            {
+                TextLayer code = AddText("Text1"), name = AddText("Text2");
+                using (JSONToLabel dlg = new JSONToLabel(form))
+                {
+                    Click(dlg, "ZH_Load");
+                    Call(dlg, "TraverseJson", JToken.Parse(File.ReadAllText(json)), "");
+                    Assert.Equal(new[] { "order.no", "order.items[0].gtin" }, Get<List<string>>(dlg, "elementList"));
+                    Global.layerTable = new List<NetLayer> { new NetLayer { ilb = "order.items[0].gtin", libList = new List<string> { "Text1" } } };
+                    dlg.GetType().GetField("G_filepath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dlg, json);
+                    Assert.Empty(Run(() => Click(dlg, "crownButton7_Click_1")));
+                }
+                Assert.Equal("6901234567892", code.Content);
+                using (XMLToLabel dlg = new XMLToLabel(form))
+                {
+                    Click(dlg, "ZH_Load");
+                    System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+                    doc.Load(xml);
+                    Call(dlg, "TravelXml", doc.DocumentElement.ChildNodes);
+                    Assert.Equal(new[] { "lot:L7", "gtin:6901234567908", "name:螺丝 & 螺母" }, Get<List<string>>(dlg, "xmlList"));
+                    Global.layerTable = new List<NetLayer>
+                    {
+                        new NetLayer { ilb = "gtin:6901234567908", libList = new List<string> { "Text1" } },
+                        new NetLayer { ilb = "name:螺丝 & 螺母", libList = new List<string> { "Text2" } }
+                    };
+                    dlg.GetType().GetField("G_filepath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(dlg, xml);
+                    Assert.Empty(Run(() => Click(dlg, "crownButton7_Click_1")));
+                }
+                Assert.Equal("6901234567908", code.Content);
+                Assert.Equal("螺丝 & 螺母", name.Content);
+            }
+        }
+    }
+}
