@@ -508,7 +508,7 @@ namespace BarCode
 				crownNumeric2.Value = g_fm.contentList.Count;
 				crownLabel4.Text = "共 " + g_fm.contentList.Count + " 条记录";
 				SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
-				builder.DataSource = text;
+				builder.DataSource = text + (crownTextBox2.Text.Trim() == "" ? "" : "," + crownTextBox2.Text.Trim());
 				builder.UserID = text3;
 				builder.Password = text4;
 				builder.InitialCatalog = text2;
