@@ -45,6 +45,11 @@ namespace ReaLTaiizor.Controls
 
     public class ThunderLabel : Control
     {
+        public ThunderLabel()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
 
         protected override void OnPaint(PaintEventArgs e)
