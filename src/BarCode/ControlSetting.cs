@@ -63,7 +63,8 @@ namespace BarCode
             // Every control in Global.panel1 is cast to ImageLayerBase, so any other kind of
             // control there throws InvalidCastException. Layers are matched by name, not by the
             // g_ctl reference.
-            for(int i = 0; i < Global.panel1.Controls.Count; i++)
+            // Backwards, so a removal does not skip the next control.
+            for(int i = Global.panel1.Controls.Count - 1; i >= 0; i--)
             {
                 if(((ImageLayerBase)Global.panel1.Controls[i]).layerName.ToString() == g_objname)
                 {

@@ -205,7 +205,7 @@ namespace BarCode
             int id = 0;
             // Each font gets 87 consecutive entries in typelist order. Id therefore equals the
             // list index, and FlagType * 87 + character position finds an entry.
-            for (int i = 0; i <= fontlist.Count; i++)
+            for (int i = 0; i < fontlist.Count; i++)
             {
                 for (int j = 0; j < typelist.ToCharArray().Length; j++)
                 {

@@ -189,6 +189,10 @@ namespace BarCode
 
 		private void create_image(int icnt)
 		{
+			if (Global.g_fm.m_printConfig == null)
+			{
+				return;
+			}
 			if (!Global.g_fm.m_printConfig.IsVar)
 			{
 				Global.totalPage = 1;

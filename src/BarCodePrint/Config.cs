@@ -351,6 +351,10 @@ namespace BarCodePrint
         [XmlAttribute("LineWidth")]
         public int LineWidth;
 
+        //是否闭合(多边形)
+        [XmlAttribute("IsClosed")]
+        public bool IsClosed;
+
         /// <summary>
         /// The colour is saved through the Color element; if the element is missing, Color.Empty is
         /// kept.
@@ -786,6 +790,32 @@ namespace BarCodePrint
         [XmlAttribute("Angle")]
         public int Angle;
 
+        //每行字数
+        [XmlAttribute("LineChange")]
+        public int LineChange;
+
+        //字间距
+        [XmlAttribute("LineSpace")]
+        public float LineSpace;
+
+        //是否符号(标识)
+        [XmlAttribute("IsFlag")]
+        public bool IsFlag;
+
+        /// <summary>
+        /// 是否绑定
+        /// </summary>
+        [XmlAttribute("IsVar")]
+        public bool IsVar;
+
+        //数据源
+        [XmlAttribute("DataSource")]
+        public int DataSource;
+
+        //列
+        [XmlAttribute("Var")]
+        public int Var;
+
         [XmlIgnore]
         public System.Drawing.Font ContentFont;
 
@@ -855,6 +885,18 @@ namespace BarCodePrint
         //方向 1 水平 2 竖直
         [XmlAttribute("lineDirect")]
         public int lineDirect;
+
+        //虚线
+        [XmlAttribute("isDash")]
+        public bool isDash;
+
+        //虚线段长
+        [XmlAttribute("DashLength")]
+        public int DashLength;
+
+        //线条种类 Line/DrawLine/CurveLine
+        [XmlAttribute("LineType")]
+        public LayerType LineType = LayerType.Line;
 
         [XmlIgnore]//不要直接添加颜色属性，windows自带的颜色种类很多，这样写的话不精确
         public Color ContentColor;

@@ -110,45 +110,7 @@ namespace BarCodePrint
         /// </summary>
         string GetImg(string filepath)
         {
-            if (IsVar == true)
-            {
-                return filepath;
-            }
-
-            string filename = Path.GetFileName(filepath);
-
-            var path = Application.StartupPath + "\\images\\" + BraraTra.melteRia.Account.syn.UserId + "\\" + filename;
-
-            string DirPath = Application.StartupPath + "\\images\\" + BraraTra.melteRia.Account.syn.UserId + "\\";
-
-            if (!Directory.Exists(DirPath))
-            {//判断下载路径是否存在
-                Directory.CreateDirectory(DirPath);//创建下载路径
-            }
-
-            if (File.Exists(path) == false)
-            {
-
-                try
-                {
-                    WebClient web = new WebClient();
-                    // A failed download may leave a partial file at path, which later calls will
-                    // find and treat as cached.
-                    web.DownloadFile("http://203.0.113.10:806/images/" + BraraTra.melteRia.Account.syn.UserId + "/" + filename, path);  //基础url+下载下来的
-
-                    return path;
-                }
-                catch
-                {
-                    return "";
-                }
-
-            }
-            else
-            {
-                return path;
-            }
-
+            return PrintConfigDraw.GetImg(filepath, IsVar);
         }
 
 
@@ -158,30 +120,7 @@ namespace BarCodePrint
         /// </summary>
         string GetPubImg(string filepath)
         {
-            string filename = Path.GetFileName(filepath);
-
-            var path = Application.StartupPath + "\\" + filename;
-
-            if (File.Exists(path) == false)
-            {
-
-                try
-                {
-                    WebClient web = new WebClient();
-                    web.DownloadFile("http://images.example/flag/" + filename, path);  //下个图片公共的
-
-                    return path;
-                }
-                catch
-                {
-                    return "";
-                }
-
-            }
-            else
-            {
-                return path;
-            }
+            return PrintConfigDraw.GetPubImg(filepath);
         }
 
 

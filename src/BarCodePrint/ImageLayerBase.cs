@@ -197,14 +197,14 @@ namespace BarCodePrint
                     break;
                 case LayerType.Line:
                     LineLayer lins = (LineLayer)this;
-                    // lineDirect 1 passes Height before Width and lineDirect 2 passes Width before
-                    // Height. Any other value leaves line null, and setting Top then throws.
+                    // lineDirect 1 passes Height before Width; any other value is vertical, as
+                    // LineLayer draws it, and passes Width before Height.
                     LineLayer line = null;
                     if (lins.lineDirect == 1)
                     {
                         line = new LineLayer(lins.Height, lins.Width, lins.lineDirect, lins.attr.foreColor);
                     }
-                    if (lins.lineDirect == 2)
+                    else
                     {
                         line = new LineLayer(lins.Width, lins.Height, lins.lineDirect, lins.attr.foreColor);
                     }
@@ -271,7 +271,8 @@ namespace BarCodePrint
                         Left = this.Left
                     };
                     break;
-
+                default:
+                    return copyObj_static(this);
             }
             // Marks the copy as a snapshot rather than a newly created layer, and keeps the
             // source's name.
@@ -323,7 +324,7 @@ namespace BarCodePrint
                     {
                         line = new LineLayer(lins.Height, lins.Width, lins.lineDirect, lins.attr.foreColor);
                     }
-                    if (lins.lineDirect == 2)
+                    else
                     {
                         line = new LineLayer(lins.Width, lins.Height, lins.lineDirect, lins.attr.foreColor);
                     }
@@ -384,6 +385,30 @@ namespace BarCodePrint
                 case LayerType.Rfid:
                     RfidLayer rfid = (RfidLayer)temp_ilb;
                     Global.ilb = new RfidLayer(rfid.Width, rfid.Height, rfid.LineWidth, rfid.RfidRadius, rfid.attr.foreColor, "120500001", RfidT.EPCClass1G2, RfidP.Passive, EPCT.SGTIN96, "30120E85BC80004000003039", TagSegment.EPC, 3, 0)
+                    {
+                        Top = temp_ilb.Top,
+                        Left = temp_ilb.Left
+                    };
+                    break;
+                case LayerType.Polygon:
+                    PolygonLayer polygon = (PolygonLayer)temp_ilb;
+                    Global.ilb = new PolygonLayer(polygon.Width, polygon.Height, polygon.LineWidth, polygon.points, polygon.attr.foreColor)
+                    {
+                        Top = temp_ilb.Top,
+                        Left = temp_ilb.Left
+                    };
+                    break;
+                case LayerType.CurveLine:
+                    CurveLineLayer curve = (CurveLineLayer)temp_ilb;
+                    Global.ilb = new CurveLineLayer(curve.lineWidth, curve.lineLength, curve.lineDirect, curve.attr.foreColor)
+                    {
+                        Top = temp_ilb.Top,
+                        Left = temp_ilb.Left
+                    };
+                    break;
+                case LayerType.DrawLine:
+                    DrawLineLayer draw = (DrawLineLayer)temp_ilb;
+                    Global.ilb = new DrawLineLayer(draw.lineWidth, draw.lineLength, draw.lineDirect, draw.attr.foreColor)
                     {
                         Top = temp_ilb.Top,
                         Left = temp_ilb.Left
@@ -990,6 +1015,10 @@ namespace BarCodePrint
         }
         public static void Vertical_Distribution()
         {
+            if (Global.chooseLay.Count < 2)
+            {
+                return;
+            }
             int max = 0;
             int min = 1000000;
             int value = 0;
@@ -1013,8 +1042,7 @@ namespace BarCodePrint
             // to bottom. This replaces the Global.chooseLay dictionary object itself, so anything
             // holding the old dictionary no longer sees the selection.
             Global.chooseLay = Global.chooseLay.OrderBy(r => r.Value.Top).ToDictionary(r => r.Key, r => r.Value);
-            // Divides by the selection count minus one, so a single selected element gives a
-            // divide-by-zero. With tops 20, 50 and 110 the step is (110 - 20) / 2 = 45, which
+            // Divides by the selection count minus one. With tops 20, 50 and 110 the step is (110 - 20) / 2 = 45, which
             // gives 20, 65 and 110; integer division drops any remainder, so the last element can
             // end short of the old maximum.
             value = (max - min) / (Global.chooseLay.Count - 1);
@@ -1030,6 +1058,10 @@ namespace BarCodePrint
         }
         public static void Horizontal_segment()
         {
+            if (Global.chooseLay.Count < 2)
+            {
+                return;
+            }
             int max = 0;
             int min = 1000000;
             int value = 0;

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace BarCodePrint
@@ -22,6 +23,12 @@ namespace BarCodePrint
             this.layerName = LayerType.LinearScale.ToString();
         }
 
+        //刻度的缩放比例
+        protected virtual float Scaling
+        {
+            get { return PagerSetting.Scaling; }
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -37,10 +44,12 @@ namespace BarCodePrint
                 g.FillRectangle(Brushes.LightSkyBlue, 0, ilb.Top - Top, ScaleSize, ilb.Height);
             }
 
-            int x0 = Global.paper != null ? Global.paper.Left - Left : ScaleSize;
-            int y0 = Global.paper != null ? Global.paper.Top - Top : ScaleSize;
-            double mmx = PagerSetting.MillimeterToPixel(g.DpiX, 1) * PagerSetting.Scaling;
-            double mmy = PagerSetting.MillimeterToPixel(g.DpiY, 1) * PagerSetting.Scaling;
+            //零点为同一画板上纸张的左上角
+            PageLayer paper = Parent == null ? null : Parent.Controls.OfType<PageLayer>().FirstOrDefault();
+            int x0 = paper != null ? paper.Left - Left : ScaleSize;
+            int y0 = paper != null ? paper.Top - Top : ScaleSize;
+            double mmx = PagerSetting.MillimeterToPixel(g.DpiX, 1) * Scaling;
+            double mmy = PagerSetting.MillimeterToPixel(g.DpiY, 1) * Scaling;
             using (Font font = new Font("Arial", 7f))
             {
                 for (int mm = -(int)(x0 / mmx); x0 + mm * mmx < Width; mm++)
@@ -62,6 +71,22 @@ namespace BarCodePrint
             }
             g.DrawLine(Pens.Gray, ScaleSize, ScaleSize, Width, ScaleSize);
             g.DrawLine(Pens.Gray, ScaleSize, ScaleSize, ScaleSize, Height);
+        }
+    }
+
+    /// <summary>
+    /// 原始比例的标尺(激光雕刻窗口的画板)，不随设计画板缩放
+    /// </summary>
+    public class LinearScaleLayerOri : LinearScaleLayer
+    {
+        public LinearScaleLayerOri(int w, int h)
+            : base(w, h)
+        {
+        }
+
+        protected override float Scaling
+        {
+            get { return 1f; }
         }
     }
 }

@@ -72,19 +72,7 @@ namespace BarCodePrint
         /// </summary>
         public string LineText(string text)
         {
-            if (LineChange <= 0 || text == null)
-            {
-                return text;
-            }
-            List<string> lines = new List<string>();
-            foreach (string line in text.Replace("\r", "").Split('\n'))
-            {
-                for (int i = 0; i < line.Length || i == 0; i += LineChange)
-                {
-                    lines.Add(line.Substring(i, Math.Min(LineChange, line.Length - i)));
-                }
-            }
-            return string.Join("\n", lines);
+            return PrintConfigDraw.WrapText(text, LineChange);
         }
 
         public override void PropertyChange(Attr attr)
