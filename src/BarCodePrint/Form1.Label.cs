@@ -300,6 +300,8 @@ namespace BarCodePrint
                     }
                     m_printConfig_list.Add(cfg);
                 }
+                // 只用于这一次打印
+                m_printVar_list.Clear();
             }
             PrintNumber = count;
             CurrentPage = 0;

@@ -51,6 +51,7 @@ namespace BarCodePrint
             listBox1.SelectedIndexChanged += listBox1_SelectedIndexChanged;
             listBox1.DoubleClick += listBox1_DoubleClick;
             printDocument.PrintPage += printDocument_PrintPage;
+            components.Add(printTimer);
             printTimer.Tick += printTimer_Tick;
             printTimer.Start();
         }
@@ -435,8 +436,12 @@ namespace BarCodePrint
             {
                 return;
             }
-            a.self.Left = Global.paper.Left + a.left;
-            a.self.Top = Global.paper.Top + a.top;
+            string name = e.ChangedItem.PropertyDescriptor == null ? "" : e.ChangedItem.PropertyDescriptor.Name;
+            if (name == "left" || name == "top")
+            {
+                a.self.Left = Global.paper.Left + a.left;
+                a.self.Top = Global.paper.Top + a.top;
+            }
             a.self.PropertyChange(a);
             a.self.Invalidate();
         }
