@@ -101,6 +101,7 @@ namespace BarCode.Tests
             int port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
             using (Form1 form = new Form1())
+            try
             {
                 Account.syn = new BraraTra.melteRia.ResponseEntity.synResponseEntity { AccessKeyId = "1001" };
                 manager server = new manager("127.0.0.1", port, form);
@@ -121,6 +122,10 @@ namespace BarCode.Tests
                 Assert.Equal("SECOND", ((TextLayerConfig)Global.printConfigQueue.Dequeue().Layers[0]).Content);
                 Assert.Equal(2, client.m_render_queue.GetCount());
                 client.Stop();
+            }
+            finally
+            {
+                Account.syn = null;
             }
         }
 
