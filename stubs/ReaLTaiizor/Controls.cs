@@ -137,6 +137,11 @@ namespace ReaLTaiizor.Controls
                 CheckedChanged?.Invoke(this);
             }
         }
+        public DungeonRadioButton()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public Color BorderColor { get; set; } = Color.Gray;
         public Color CheckedBackColorA { get; set; }
         public Color CheckedBackColorB { get; set; }
@@ -210,6 +215,11 @@ namespace ReaLTaiizor.Controls
         public enum Alignment { Left, Right }
 
         private int value, minimum, maximum = 100;
+
+        public DungeonProgressBar()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
 
         public int Minimum { get { return minimum; } set { minimum = value; Invalidate(); } }
         public int Maximum { get { return maximum; } set { maximum = value; Invalidate(); } }
