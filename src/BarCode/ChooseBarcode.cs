@@ -604,7 +604,7 @@ namespace BarCode
                         break;
                     case 94:
                         barcodeEntity.CodeName = "ICCBBACODE128";
-                        barcodeEntity.value = "=+06000=/A9999XYZ100T0476=,000025=A99971712345600=>019032=}017032&,1000000000000XYZ123";
+                        barcodeEntity.value = "=A99971712345600";
                         barcodeEntity.Width = 120;
                         barcodeEntity.Height = 80;
                         break;
