@@ -99,7 +99,7 @@ namespace BarCode
                             this.Close();
                             break;
                         case LayerType.BarCode:
-                            BarSetting m_BarSetting = new BarSetting((BarCodeLayer)Global.panel1.Controls[i]);
+                            DataSetting m_BarSetting = new DataSetting((BarCodeLayer)Global.panel1.Controls[i]);
                             m_BarSetting.ShowDialog();
                             this.Close();
                             break;

@@ -287,7 +287,7 @@ namespace BarCode
         private string GetProduct(string barcode)
         {
             string result = "";
-            if (barcode.Length == 12 && BraraTra.melteRia.comm.cfunc.IsNumeric(barcode.Trim()) == true)
+            if (barcode.Length == 12 && BraraTra.melteRia.comm.cfunc.IsNumeric(barcode.Trim()) == false)
             {
                 // Connectivity is checked by pinging the server host first. If that fails,
                 // net_state is set to 0 and no query is made or charged.
@@ -300,7 +300,7 @@ namespace BarCode
                 {
                     // This repeats the outer check on the untrimmed code and so always passes
                     // here. The message in the else branch is never reached.
-                    if (barcode.Length == 12 && BraraTra.melteRia.comm.cfunc.IsNumeric(barcode) == true)
+                    if (barcode.Length == 12 && BraraTra.melteRia.comm.cfunc.IsNumeric(barcode) == false)
                     {
                         // EAN13_CRC_TEST is given the 12-digit code and its result is what gets
                         // queried and charged.

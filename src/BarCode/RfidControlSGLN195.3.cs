@@ -252,7 +252,7 @@ namespace BarCode
                     BraraTra.melteRia.Account.net_state = 0;
                     return "对不起，系统检测到您的电脑处于离线状态，请检查网络连接后再使用！！！";
                 }
-                if (barcode.Length == 12 && BraraTra.melteRia.comm.cfunc.IsNumeric(barcode))
+                if (barcode.Length == 12 && !BraraTra.melteRia.comm.cfunc.IsNumeric(barcode))
                 {
                     // The 12-digit code is passed through the EAN-13 helper before the query, and
                     // the returned value is what is queried and charged.
