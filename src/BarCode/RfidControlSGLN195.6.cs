@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using BarCode.melteRia;
 using BarCode.drivers.RensaRelRFIDrivers;
 using BarCode.drivers.RensaRelG1DigitalLinkDrivers;
-using MySql.Data.MySqlClient;
 using static BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon;
 using BarCode.drivers.RensaRelGS1DigitalLinkHeader;
 
