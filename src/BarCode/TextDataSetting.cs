@@ -193,6 +193,10 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+            {
+                return;
+            }
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
                

@@ -8,6 +8,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using BarCode;
+using BarCode.drivers.RensaRelPrinterDrivers;
 using BarCode.melteRia;
 
 namespace BarCodePrint
@@ -307,6 +308,17 @@ namespace BarCodePrint
             CurrentPage = 0;
             printCopy = 0;
             TotalPage = (m_printConfig_list.Count > 0 ? m_printConfig_list.Count : 1) * count;
+            if (cp != null)
+            {
+                //打印客户端运行时由它发给打印服务器
+                SingalPrint = true;
+                return;
+            }
+            if (Global.IsBarcodePrinterDriver)
+            {
+                PrintCommands();
+                return;
+            }
             PrintStopOrStart = true;
             printTimer_Tick(null, null);
         }
@@ -337,6 +349,51 @@ namespace BarCodePrint
             if (Done())
             {
                 PrintStopOrStart = false;
+            }
+        }
+
+        //打印语言，顺序同 Global.PrintProtocol
+        private static readonly ProgrammingLanguage[] PrintLanguages = { ProgrammingLanguage.ZPL, ProgrammingLanguage.TSPL, ProgrammingLanguage.CPCL, ProgrammingLanguage.EPL, ProgrammingLanguage.ESC,
+            ProgrammingLanguage.POSTSCRIPT, ProgrammingLanguage.HCP, ProgrammingLanguage.DPL, ProgrammingLanguage.IPL, ProgrammingLanguage.FPL, ProgrammingLanguage.TPCL, ProgrammingLanguage.EPS };
+
+        /// <summary>
+        /// 所选打印语言的驱动，语言序号超出范围时用 POSTSCRIPT(同连接测试)
+        /// </summary>
+        public RensaRelPrinterDriver PrinterDriver()
+        {
+            int p = Global.PrintProtocol;
+            return new RensaRelPrinterDriver() { programmingLanguage = p >= 0 && p < PrintLanguages.Length ? PrintLanguages[p] : ProgrammingLanguage.POSTSCRIPT };
+        }
+
+        /// <summary>
+        /// 条码打印机指令打印：每张标签由所选语言的驱动生成指令，经所选接口发给打印机
+        /// </summary>
+        private void PrintCommands()
+        {
+            PrintConfig label = m_printConfig;
+            bool isList = m_printConfig_list.Count > 0;
+            try
+            {
+                foreach (PrintConfig cfg in isList ? m_printConfig_list : new List<PrintConfig>() { label })
+                {
+                    m_printConfig = cfg;
+                    for (int i = 0; i < PrintNumber; i++)
+                    {
+                        RensaRelPrinterDriver driver = PrinterDriver();
+                        driver.RensaRelCreator();
+                        driver.RensaRelPrint();
+                        if (!isList) CurrentPage++;
+                    }
+                    if (isList) CurrentPage++;
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("打印失败：" + ex.Message);
+            }
+            finally
+            {
+                m_printConfig = label;
             }
         }
 

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using BarCode;
+using BarCode.drivers.RensaRelPrinterDrivers;
 
 namespace BarCodePrint
 {
@@ -85,15 +86,17 @@ namespace BarCodePrint
             Item(data, "EDI导入...", () => new EDIToLabel(this).ShowDialog());
 
             ToolStripItemCollection printer = TopMenu("打印");
-            Item(printer, "打印进度...", () => new Printer(this).Show());
+            Item(printer, "打印机设置...", () => new PrinterSetting(this).ShowDialog());
+            Item(printer, "打印进度...", () => { if (TotalPage > 0) new Printer(this).Show(); });
             Item(printer, "扫描打印...", () => new ScanPrint(this).ShowDialog());
             Item(printer, "打印服务器...", () => { if (pserver == null) { pserver = new PrinterServer(this); pserver.Show(); } else pserver.Activate(); });
             Item(printer, "打印客户端...", () => { if (pclient == null) { pclient = new PrinterClient(this); pclient.Show(); } else pclient.Activate(); });
             Item(printer, "打印机字体...", () => new PrintFontSetting().ShowDialog());
-            Item(printer, "指令助手...", () => new Assister(new CmdParser()).ShowDialog());
+            Item(printer, "指令助手...", ShowAssister);
             Item(printer, "激光雕刻...", () => { PrintPreviewSave(); new GrblControl(this, PrintConfigDraw.Draw(m_printConfig)).ShowDialog(); });
 
             ToolStripItemCollection help = TopMenu("帮助");
+            Item(help, "登录...", () => new Login().ShowDialog());
             Item(help, "注册...", () => new Register(this).ShowDialog());
 
             Item(layerMenu.Items, "复制", CopyLayers);
@@ -150,6 +153,20 @@ namespace BarCodePrint
                     new RfidDataSetting(r).ShowDialog();
                     break;
             }
+        }
+
+        /// <summary>
+        /// 指令助手：当前标签按所选打印语言生成的指令交给助手
+        /// </summary>
+        private void ShowAssister()
+        {
+            PrintPreviewSave();
+            RensaRelPrinterDriver driver = PrinterDriver();
+            string script;
+            driver.RensaRelPrint(m_printConfig, out script);
+            ProgrammingLanguage language = driver.programmingLanguage == ProgrammingLanguage.EPS ? ProgrammingLanguage.POSTSCRIPT : driver.programmingLanguage;
+            CmdParser cmd = new CmdParser() { AllInstrion = script, cmdt = (CmdParser.t_cmdType)Enum.Parse(typeof(CmdParser.t_cmdType), language.ToString()) };
+            new Assister(cmd).ShowDialog();
         }
 
         private void OpenLabel()

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Drawing;
 using System.Drawing.Text;
 using System.IO;
@@ -38,6 +39,15 @@ namespace BarCodePrint
             Global.textColor = Color.Black;
             CreatePage();
             InitMenu();
+            Global.PrinterIP = ConfigurationManager.AppSettings["PrinterIP"] ?? Global.PrinterIP;
+            // 保存过的注册码与本机序列号相符时去掉条码水印，与注册窗口的校验相同
+            try
+            {
+                Global.isRegister = BraraTra.melteRia.SecurityUtil.DesDecrypt(ConfigurationManager.AppSettings["SecretKey"], "YOUR_DES_KEY") == GetSN();
+            }
+            catch
+            {
+            }
             foreach (FontFamily family in new InstalledFontCollection().Families)
             {
                 FontNameComboBox.Items.Add(family.Name);

@@ -125,7 +125,7 @@ namespace BarCodePrint
         //库图层
         public static List<NetLayer> layerTable=new List<NetLayer>();
 
-        public static string EdiXmlTempeleURL = "http://www.tmdc.org.cn/edi";
+        public static string EdiXmlTempeleURL = "edi";
 
 
         /// <summary>
