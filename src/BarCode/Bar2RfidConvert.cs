@@ -97,7 +97,8 @@ namespace BarCode
 
         private void crownComboBox6_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Only the custom choice (1) leaves the address editable; choices 0 and 2 lock it.
+            // Only the custom choice (1) leaves the address editable (crownButton3 stores it);
+            // choices 0 and 2 lock it.
             // Index -1 matches no case and changes nothing.
             switch (crownComboBox6.SelectedIndex)
             {
@@ -108,8 +109,9 @@ namespace BarCode
                     crownTextBox6.ReadOnly = true;
                     break;
                 case 1:
-                    crownTextBox6.Text = "http://www.example.com";
-                    Global.TagetURL = "http://www.example.com";
+                    // A custom address kept from before stays; otherwise the example is offered.
+                    crownTextBox6.Text = Global.TagetURLType == 1 ? Global.TagetURL : "http://www.example.com";
+                    Global.TagetURL = crownTextBox6.Text;
                     Global.TagetURLType = 1;
                     crownTextBox6.ReadOnly = false;
                     break;
@@ -124,12 +126,15 @@ namespace BarCode
 
         private void crownComboBox19_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Stores the item text, such as "gs1:pip", not its index.
+            // Stores the item text, such as "gs1:pip", and its index for the next Load.
             Global.TagetLink = crownComboBox19.Text;
+            Global.TagetLinkType = crownComboBox19.SelectedIndex;
         }
 
         private void crownButton3_Click(object sender, EventArgs e)
         {
+            // Keeps the address typed for the custom choice; the presets are read-only.
+            Global.TagetURL = crownTextBox6.Text;
             Close();
         }
 

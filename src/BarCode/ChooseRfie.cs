@@ -107,7 +107,7 @@ namespace BarCode
                         createNewRfidTag();
                         break;
                     case "SGTIN-198":
-                        createNewRfidTag( RfidT.EPCClass1G2, EPCT.SGTIN198, "0D8483A16F2000162C99B46B06142000000000000000000000") ;
+                        createNewRfidTag( RfidT.EPCClass1G2, EPCT.SGTIN198, "36120E85BC800058B266D1AC1850C000000000000000000000") ;
                         break;
                     case "SGTIN+":
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTINPlus, "0F78069012345000118862C99B46B06143");
@@ -125,7 +125,7 @@ namespace BarCode
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGLN96, "32120E85BC80020000003039");
                         break;
                     case "SGLN-195":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGLN195, "01C890742DE400162C99B46800000000000000000000000000");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGLN195, "39120E85BC8002C593368D4000000000000000000000000000");
                         break;
                     case "SGLN+":
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGLNPlus, "F2069012345000118562C99B46A0");
@@ -134,7 +134,7 @@ namespace BarCode
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAI96, "33120E85BC80004000003039");
                         break;
                     case "GRAI-170":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAI170, "00DC483A16F2000162C99B4680000000000000000000");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAI170, "37120E85BC800058B266D1A800000000000000000000");
                         break;
                     case "GRAI+":
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAIPlus, "78C0348091A28000842B164CDA35");
@@ -153,16 +153,16 @@ namespace BarCode
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNPlus, "0F48690123450001000000");
                         break;
                     case "GSRN-96":
-                        // GSRN-96 and GSRNP-96 share one sample string, and only the EPCT value
-                        // differs. The same holds for GSRN+ and GSRNP+.
+                        // GSRN-96 and GSRNP-96 samples differ only in the header (2D, 2E); likewise
+                        // GSRN+ and GSRNP+ (F4, F5).
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRN96, "2D120E85BC80000001000000");
                         break;
                     case "GSRNP-96":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNP96, "2D120E85BC80000001000000");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNP96, "2E120E85BC80000001000000");
                         break;
 
                     case "GSRNP+":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNPPlus, "0F48690123450001000000");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNPPlus, "0F58690123450001000000");
                         break;
 
                     case "GDTI-96":
@@ -181,10 +181,10 @@ namespace BarCode
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.CPI96, "3C120E85BC80000080003039");
                         break;
                     case "CPI-var":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.CPIVar, "07A241D0B7960C18310000003039");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.CPIVar, "3D120E85BCE20000000181C8");
                         break;
                     case "CPI+":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.CPIPlus, "01E10D202468BF08C183062A3039");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.CPIPlus, "F00690123450001F5181C8");
                         break;
                     case "SGCN-96":
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGCN96, "3F120E85BC80020000003039");
@@ -206,7 +206,7 @@ namespace BarCode
                         break;
 
                     case "ADI-var":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.SylaVan, "00EC0DB9C31CB4D35C30C318F1CB3D35");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.SylaVan, "3B020C93C79D31CB3D350420C0C72CF4D400");
                        break;
 
                     case "SGTIN++":
@@ -222,7 +222,7 @@ namespace BarCode
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGLNPlusPlus, "E9069012345000118562C99B46A28E3F4BB62C5ACAF040");
                         break;
                     case "GRAI++":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAIPlusPlus, "000000000000000000000000");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAIPlusPlus, "EB0069012345000118562C99B46B2B4E45D9F9B15DBF9670");
                         break;
                     case "GIAI++":
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.GIAIPlusPlus, "EE0690123450001F1471FA5DB162D65782");
@@ -236,7 +236,7 @@ namespace BarCode
                         break;
 
                     case "GDTI++":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTIPlusPlus, "000000000000000000000000");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTIPlusPlus, "EA069012345000118562C99B46B2B4E45D9F9B15DBF967");
                         break;
                     case "CPI++":
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.CPIPlusPlus, "E6069012345E8760C1831830A1A8C0E451C7E976C58B595E08");
@@ -245,7 +245,7 @@ namespace BarCode
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGCNPlusPlus, "EC046901234600015181C8A38FD2ED8B16B2BC10");
                         break;
                     case "ITIP++":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIPPlusPlus, "000000000000000000000000");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIPPlusPlus, "ED00690123450001101028562C99B46B2B4E45D9F9B15DBF9670");
                         break;
                     case "无格式标签":
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.NONE, "000000000000000000000000"); 
@@ -296,7 +296,7 @@ namespace BarCode
                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTIN96, "30120E85BC80004000003039");
                     break;
                 case "SGTIN-198":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTIN198, "0D8483A16F2000162C99B46B06142000000000000000000000");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTIN198, "36120E85BC800058B266D1AC1850C000000000000000000000");
                     break;
                 case "SGTIN+":
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTINPlus, "0F78069012345000118862C99B46B06143");
@@ -314,7 +314,7 @@ namespace BarCode
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGLN96, "32120E85BC80020000003039");
                     break;
                 case "SGLN-195":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGLN195, "01C890742DE400162C99B46800000000000000000000000000");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGLN195, "39120E85BC8002C593368D4000000000000000000000000000");
                     break;
                 case "SGLN+":
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGLNPlus, "F2069012345000118562C99B46A0");
@@ -323,7 +323,7 @@ namespace BarCode
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAI96, "33120E85BC80004000003039");
                     break;
                 case "GRAI-170":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAI170, "00DC483A16F2000162C99B4680000000000000000000");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAI170, "37120E85BC800058B266D1A800000000000000000000");
                     break;
                 case "GRAI+":
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAIPlus, "78C0348091A28000842B164CDA35");
@@ -345,11 +345,11 @@ namespace BarCode
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRN96, "2D120E85BC80000001000000");
                     break;
                 case "GSRNP-96":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNP96, "2D120E85BC80000001000000");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNP96, "2E120E85BC80000001000000");
                     break;
 
                 case "GSRNP+":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNPPlus, "0F48690123450001000000");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNPPlus, "0F58690123450001000000");
                     break;
 
                 case "GDTI-96":
@@ -368,10 +368,10 @@ namespace BarCode
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.CPI96, "3C120E85BC80000080003039");
                     break;
                 case "CPI-var":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.CPIVar, "07A241D0B7960C18310000003039");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.CPIVar, "3D120E85BCE20000000181C8");
                     break;
                 case "CPI+":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.CPIPlus, "01E10D202468BF08C183062A3039");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.CPIPlus, "F00690123450001F5181C8");
                     break;
                 case "SGCN-96":
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGCN96, "3F120E85BC80020000003039");
@@ -393,7 +393,7 @@ namespace BarCode
                     break;
 
                 case "ADI-var":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SylaVan, "00EC0DB9C31CB4D35C30C318F1CB3D35");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SylaVan, "3B020C93C79D31CB3D350420C0C72CF4D400");
                     break;
 
                 case "SGTIN++":
@@ -409,7 +409,7 @@ namespace BarCode
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGLNPlusPlus, "E9069012345000118562C99B46A28E3F4BB62C5ACAF040");
                     break;
                 case "GRAI++":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAIPlusPlus, "000000000000000000000000");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAIPlusPlus, "EB0069012345000118562C99B46B2B4E45D9F9B15DBF9670");
                     break;
                 case "GIAI++":
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GIAIPlusPlus, "EE0690123450001F1471FA5DB162D65782");
@@ -423,7 +423,7 @@ namespace BarCode
                     break;
 
                 case "GDTI++":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTIPlusPlus, "000000000000000000000000");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTIPlusPlus, "EA069012345000118562C99B46B2B4E45D9F9B15DBF967");
                     break;
                 case "CPI++":
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.CPIPlusPlus, "E6069012345E8760C1831830A1A8C0E451C7E976C58B595E08");
@@ -432,7 +432,7 @@ namespace BarCode
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGCNPlusPlus, "EC046901234600015181C8A38FD2ED8B16B2BC10");
                     break;
                 case "ITIP++":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIPPlusPlus, "000000000000000000000000");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIPPlusPlus, "ED00690123450001101028562C99B46B2B4E45D9F9B15DBF9670");
                     break;
                 case "无格式标签":
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.NONE, "000000000000000000000000");
@@ -482,7 +482,7 @@ namespace BarCode
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTIN96, "30120E85BC80004000003039");
                         break;
                     case "SGTIN-198":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTIN198, "0D8483A16F2000162C99B46B06142000000000000000000000");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTIN198, "36120E85BC800058B266D1AC1850C000000000000000000000");
                         break;
                     case "SGTIN+":
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTINPlus, "0F78069012345000118862C99B46B06143");
@@ -500,7 +500,7 @@ namespace BarCode
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGLN96, "32120E85BC80020000003039");
                         break;
                     case "SGLN-195":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGLN195, "01C890742DE400162C99B46800000000000000000000000000");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGLN195, "39120E85BC8002C593368D4000000000000000000000000000");
                         break;
                     case "SGLN+":
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGLNPlus, "F2069012345000118562C99B46A0");
@@ -509,7 +509,7 @@ namespace BarCode
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAI96, "33120E85BC80004000003039");
                         break;
                     case "GRAI-170":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAI170, "00DC483A16F2000162C99B4680000000000000000000");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAI170, "37120E85BC800058B266D1A800000000000000000000");
                         break;
                     case "GRAI+":
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAIPlus, "78C0348091A28000842B164CDA35");
@@ -531,11 +531,11 @@ namespace BarCode
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRN96, "2D120E85BC80000001000000");
                         break;
                     case "GSRNP-96":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNP96, "2D120E85BC80000001000000");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNP96, "2E120E85BC80000001000000");
                         break;
 
                     case "GSRNP+":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNPPlus, "0F48690123450001000000");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNPPlus, "0F58690123450001000000");
                         break;
 
                     case "GDTI-96":
@@ -554,10 +554,10 @@ namespace BarCode
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.CPI96, "3C120E85BC80000080003039");
                         break;
                     case "CPI-var":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.CPIVar, "07A241D0B7960C18310000003039");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.CPIVar, "3D120E85BCE20000000181C8");
                         break;
                     case "CPI+":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.CPIPlus, "01E10D202468BF08C183062A3039");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.CPIPlus, "F00690123450001F5181C8");
                         break;
                     case "SGCN-96":
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGCN96, "3F120E85BC80020000003039");
@@ -579,7 +579,7 @@ namespace BarCode
                         break;
 
                     case "ADI-var":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SylaVan, "00EC0DB9C31CB4D35C30C318F1CB3D35");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SylaVan, "3B020C93C79D31CB3D350420C0C72CF4D400");
                         break;
 
                     case "SGTIN++":
@@ -595,7 +595,7 @@ namespace BarCode
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGLNPlusPlus, "E9069012345000118562C99B46A28E3F4BB62C5ACAF040");
                         break;
                     case "GRAI++":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAIPlusPlus, "000000000000000000000000");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAIPlusPlus, "EB0069012345000118562C99B46B2B4E45D9F9B15DBF9670");
                         break;
                     case "GIAI++":
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GIAIPlusPlus, "EE0690123450001F1471FA5DB162D65782");
@@ -609,7 +609,7 @@ namespace BarCode
                         break;
 
                     case "GDTI++":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTIPlusPlus, "000000000000000000000000");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTIPlusPlus, "EA069012345000118562C99B46B2B4E45D9F9B15DBF967");
                         break;
                     case "CPI++":
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.CPIPlusPlus, "E6069012345E8760C1831830A1A8C0E451C7E976C58B595E08");
@@ -618,7 +618,7 @@ namespace BarCode
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGCNPlusPlus, "EC046901234600015181C8A38FD2ED8B16B2BC10");
                         break;
                     case "ITIP++":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIPPlusPlus, "000000000000000000000000");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIPPlusPlus, "ED00690123450001101028562C99B46B2B4E45D9F9B15DBF9670");
                         break;
                     case "无格式标签":
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.NONE, "000000000000000000000000");

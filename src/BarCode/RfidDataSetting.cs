@@ -29,7 +29,7 @@ namespace BarCode
             {
                 if (updateFlag)
                 {
-                    gbcl.PropertyChange((TextLayerAttr)gbcl.attr);
+                    gbcl.PropertyChange(gbcl.attr);
                     gbcl.Update();
                     gbcl.Invalidate();
                 }

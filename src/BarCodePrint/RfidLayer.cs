@@ -173,8 +173,7 @@ namespace BarCodePrint
             StartAddress = 0;
             this.EPCType = EPCType;
 
-            // Image is the shared resource bitmap, and OnPaint draws text straight onto it, so the
-            // text piles up on the same bitmap from one repaint to the next.
+            // Image is the resource bitmap; OnPaint writes the text onto a copy of it.
             Image = Resources.rfid;
 
             using (var g = Graphics.FromImage(Image))
@@ -582,8 +581,8 @@ namespace BarCodePrint
         }
 
         /// <summary>
-        /// Clears the control to white, writes the tag fields as text onto the tag bitmap, then
-        /// draws that bitmap scaled to the control size.
+        /// Clears the control to white, writes the tag fields as text onto a copy of the tag bitmap,
+        /// then draws that copy scaled to the control size.
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -593,7 +592,8 @@ namespace BarCodePrint
             g.SmoothingMode = SmoothingMode.HighQuality;
             g.Clear(Color.White);
             //绘制标签图样
-            var g2 = Graphics.FromImage(Image);
+            var img = new Bitmap(Image);
+            var g2 = Graphics.FromImage(img);
             var greenBrush = new SolidBrush(Color.Green);
             var orangeBrush = new SolidBrush(Color.OrangeRed);
             var f9 = new Font("OCRB", 15f);
@@ -616,7 +616,7 @@ namespace BarCodePrint
 
 
             //绘制标签种类到图片
-            g.DrawImage(Image, 0, 0, Width, Height);
+            g.DrawImage(img, 0, 0, Width, Height);
             //绘制边框
             if (isActive)
             {               
@@ -625,9 +625,8 @@ namespace BarCodePrint
                 DrawRectangle();
                 Global.propertyGrid1.SelectedObject = attr;
             }
-            // Disposes the Graphics from the event args, which belongs to the caller.
-            g.Dispose();
             g2.Dispose();
+            img.Dispose();
             GC.Collect();
         }
     }
