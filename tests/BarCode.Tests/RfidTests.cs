@@ -1,0 +1,236 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BarCode.drivers.RensaRelRFIDrivers;
+using BarCodePrint;
+using BraraTra.melteRia;
+using BraraTra.melteRia.comm;
+using BraraTra.melteRia.ResponseEntity;
+using VendorServer;
+using Xunit;
+
+namespace BarCode.Tests
+{
+    [Collection("Account")]
+    public class RfidTests
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        private static T F<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, Any).GetValue(o);
+        }
+
+        private static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, Any).Invoke(o, args);
+        }
+
+        private static TreeNode Node(ChooseRfie c, string text)
+        {
+            return F<TreeView>(c, "treeView1").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).First(n => n.Text == text);
+        }
+
+        /// <summary>
+        /// 双击标签打开它的编码窗口，在窗口里执行 act 后关闭；返回期间弹出的提示
+        /// </summary>
+        private static List<string> InDialog<T>(RfidLayer layer, Action<T> act) where T : Form
+        {
+            List<string> shown = new List<string>();
+            bool done = false;
+            Exception error = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" || f is WX).ToList())
+                {
+                    if (f is WX == false)
+                        shown.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
+                    f.Close();
+                }
+                T dlg = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (dlg != null && !done)
+                {
+                    done = true;
+                    // 在消息循环里执行，弹出的提示框才能被这个计时器关掉
+                    dlg.BeginInvoke((Action)(() => { try { act(dlg); } catch (Exception x) { error = x; } dlg.Close(); }));
+                }
+            };
+            timer.Start();
+            try { Call(layer, "OnDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)); } finally { timer.Stop(); }
+            Assert.True(done);
+            if (error != null)
+                throw error;
+            return shown;
+        }
+
+        /// <summary>
+        /// 计费服务替身，账号 10001 由测试自己充值 credit 次
+        /// </summary>
+        private static StandInServer Serve(int credit)
+        {
+            StandInServer server = new StandInServer(0, SecurityUtil.Secret_String);
+            server.Start();
+            Account.server_url = Account.server_url2 = "http://127.0.0.1:" + server.Port + "/api";
+            Account.consumequeue.Clear();
+            VendorAccount a = server.GrantCredit("10001", credit);
+            Account.info = new loginResponseEntity { UserId = a.UserId, AccessKeyId = a.AccessKeyId, AccessSecret = a.AccessSecret };
+            return server;
+        }
+
+        private static void Sgtin(Form d, string prefix, string item, string serial)
+        {
+            F<Control>(d, "crownTextBox4").Text = prefix;
+            F<Control>(d, "crownTextBox5").Text = item;
+            F<Control>(d, "crownTextBox7").Text = serial;
+            F<ComboBox>(d, "crownComboBox6").SelectedIndex = 8;
+            F<ComboBox>(d, "crownComboBox7").SelectedIndex = 0;
+        }
+
+        [Fact]
+        public void ChooseRfieOkPlacesTheTagOnThePaper()
+        {
+            using (Form1 fm = new Form1())
+            using (ChooseRfie c = new ChooseRfie())
+            {
+                Call(c, "treeView1_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(Node(c, "GSRNP-96"), MouseButtons.Left, 1, 0, 0));
+                Call(c, "crownButton2_Click", null, EventArgs.Empty);
+                RfidLayer l = Assert.Single(fm.rfidLayers);
+                Assert.Same(Global.panel1, l.Parent);
+                Assert.Equal(EPCT.GSRNP96, l.EPCType);
+                Assert.Equal(EPCT.GSRNP96, new RensaRelBinaryDecoding().Detect(RensaRelCommon.HexString2Bytes(l.RfidContent)));
+            }
+        }
+
+        [Fact]
+        public void EverySampleDecodesAsItsScheme()
+        {
+            using (new Form1())
+            using (ChooseRfie c = new ChooseRfie())
+            {
+                foreach (TreeNode n in F<TreeView>(c, "treeView1").Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()))
+                {
+                    Call(c, "treeView1_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(n, MouseButtons.Left, 1, 0, 0));
+                    RfidLayer l = F<Panel>(c, "panel1").Controls.OfType<RfidLayer>().Single();
+                    if (l.EPCType != EPCT.NONE)
+                        Assert.True(new RensaRelBinaryDecoding().DeCoding(RensaRelCommon.HexString2Bytes(l.RfidContent), l.EPCType) != "", n.Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void PaintLeavesTheTagBitmapAndTheCallersGraphicsAlone()
+        {
+            using (Form1 fm = new Form1())
+            {
+                fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTIN96, "30120E85BC80004000003039");
+                RfidLayer l = fm.rfidLayers[0];
+                Bitmap before = new Bitmap(l.Image);
+                using (Bitmap b = new Bitmap(l.Width, l.Height))
+                using (Graphics g = Graphics.FromImage(b))
+                {
+                    Call(l, "OnPaint", new PaintEventArgs(g, l.ClientRectangle));
+                    g.Clear(Color.White);
+                }
+                Bitmap after = (Bitmap)l.Image;
+                Assert.True(Enumerable.Range(0, before.Width * before.Height).All(i => before.GetPixel(i % before.Width, i / before.Width) == after.GetPixel(i % before.Width, i / before.Width)));
+            }
+        }
+
+        [Fact]
+        public void DoubleClickEncodesThroughTheSchemeDialogIntoTheTag()
+        {
+            using (Form1 fm = new Form1())
+            using (Serve(5))
+            {
+                fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTIN96, "30120E85BC80004000003039");
+                RfidLayer l = fm.rfidLayers[0];
+                InDialog<RfidControlSgtin96>(l, d =>
+                {
+                    Sgtin(d, "0614141", "12345", "6789");
+                    Call(d, "crownButton3_Click", null, EventArgs.Empty);
+                });
+                Assert.Equal("3014257BF7194E4000001A85", l.RfidContent);
+            }
+        }
+
+        [Fact]
+        public void DialogWritesTheEpcToTheReaderAndReadsItBack()
+        {
+            using (Form1 fm = new Form1())
+            {
+                fm.reader18.PlaceTag("000000000000000000000000", "E2003412012345678900ABCD");
+                fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTIN96, "3014257BF7194E4000001A85");
+                RfidLayer l = fm.rfidLayers[0];
+                List<string> shown = InDialog<RfidControlSgtin96>(l, d =>
+                {
+                    F<Control>(d, "crownTextBox6").Text = "00000000";
+                    Call(d, "crownButton6_Click", null, EventArgs.Empty);
+                    F<Control>(d, "crownTextBox9").Text = "";
+                    Call(d, "crownButton7_Click", null, EventArgs.Empty);
+                });
+                Assert.Contains("写EPC成功", shown);
+                Assert.Equal("3014257BF7194E4000001A85", l.RfidContent);
+            }
+        }
+
+        [Fact]
+        public void EncodeRefusesAPrefixAndItemNotTwelveDigits()
+        {
+            using (Form1 fm = new Form1())
+            {
+                fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTIN96, "30120E85BC80004000003039");
+                RfidLayer l = fm.rfidLayers[0];
+                List<string> shown = InDialog<RfidControlSgtin96>(l, d =>
+                {
+                    Sgtin(d, "0614141", "1234", "6789");
+                    Call(d, "crownButton3_Click", null, EventArgs.Empty);
+                });
+                Assert.Equal("输入的参数有误,请检查厂商识别码、产代码、序列号是否符合GS1规范", Assert.Single(shown));
+                Assert.Equal("30120E85BC80004000003039", l.RfidContent);
+            }
+        }
+
+        [Fact]
+        public void DataSettingBindsTheTagToADataSourceField()
+        {
+            using (Form1 fm = new Form1())
+            using (Serve(100))
+            {
+                fm.datalist.Add(new BarCode.melteRia.DataSource { dataSourceName = "单品数据源", dataCols = 3, dataRows = 1 });
+                fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.NONE, "000000000000000000000000");
+                RfidLayer l = fm.rfidLayers[0];
+                using (RfidDataSetting d = new RfidDataSetting(l))
+                {
+                    d.Show();
+                    F<RadioButton>(d, "crownRadioButton2").Checked = true;
+                    F<ComboBox>(d, "crownComboBox5").SelectedIndex = 2;
+                }
+                Assert.True(l.IsVar);
+                Assert.Equal(0, l.DataSource);
+                Assert.Equal(2, l.Var);
+            }
+        }
+
+        [Fact]
+        public void ConvertSettingsKeepTheLinkTypeAndCustomUrl()
+        {
+            using (Bar2RfidConvert c = new Bar2RfidConvert())
+            {
+                c.Show();
+                F<ComboBox>(c, "crownComboBox19").SelectedIndex = 1;
+                F<ComboBox>(c, "crownComboBox6").SelectedIndex = 1;
+                F<Control>(c, "crownTextBox6").Text = "https://id.maker.example";
+                Call(c, "crownButton3_Click", null, EventArgs.Empty);
+            }
+            using (Bar2RfidConvert c = new Bar2RfidConvert())
+                c.Show();
+            Assert.Equal("gs1:pip", Global.TagetLink);
+            Assert.Equal("https://id.maker.example", Global.TagetURL);
+            Global.TagetLinkType = Global.TagetURLType = 0;
+        }
+    }
+}
