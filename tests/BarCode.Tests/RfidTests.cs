@@ -178,6 +178,33 @@ namespace BarCode.Tests
         }
 
         [Fact]
+        public void BatchWritesEveryQueuedEpcAndRemovesItsTag()
+        {
+            using (Form1 fm = new Form1())
+            {
+                fm.reader18.PlaceTag("000000000000000000000000", "E2003412012345678900ABCD");
+                fm.sp = ",";
+                fm.contentList.AddRange(new[] { "3014257BF7194E4000001A85,a", "3014257BF7194E4000001A86,b" });
+                fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.NONE, "000000000000000000000000");
+                RfidLayer l = fm.rfidLayers[0];
+                InDialog<RfidControl>(l, d =>
+                {
+                    F<Control>(d, "crownTextBox6").Text = "00000000";
+                    Call(d, "crownButton17_Click", null, EventArgs.Empty);
+                    Call(d, "crownButton15_Click", null, EventArgs.Empty);
+                    for (int i = 0; i < 100 && fm.EpcWriteList.Count > 0; i++)
+                    {
+                        System.Threading.Thread.Sleep(20);
+                        Application.DoEvents();
+                    }
+                });
+                Assert.Same(l, Assert.Single(fm.rfidLayers));
+                // 写成功的标签才从画板上移走
+                Assert.Same(l, Assert.Single(Global.panel1.Controls.OfType<RfidLayer>()));
+            }
+        }
+
+        [Fact]
         public void EncodeRefusesAPrefixAndItemNotTwelveDigits()
         {
             using (Form1 fm = new Form1())
