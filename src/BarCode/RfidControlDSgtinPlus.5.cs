@@ -261,7 +261,7 @@ namespace BarCode
             {
                 MessageBox.Show("串口通讯错误", "信息提示");
             }
-            if (fOpenPort != -1 && fOpenComIndex != 0x35 && fOpenComIndex != 0x30 && Parameter == 0)
+            if (fOpenPort != -1 && fOpenComIndex != 0x35 && fOpenComIndex != 0x30 && Parameter == 0 & (PrinterPorts != ""))
             {
                 // Expects PrinterPorts in the form "COM12:": Substring(3, Length - 4) gives "12".
                 comport = Convert.ToInt32(PrinterPorts.Substring(3, PrinterPorts.Length - 4));

@@ -223,7 +223,7 @@ namespace BarCode
             {
                 MessageBox.Show("串口通讯错误", "信息提示");
             }
-            if (((fOpenComIndex != -1) && (fCmdRet != 53)) && ((fCmdRet != 48) && (port == 0)))
+            if (((fOpenComIndex != -1) && (fCmdRet != 53)) && ((fCmdRet != 48) && (port == 0)) & (PrinterPorts != ""))
             {
                 comport = Convert.ToInt32(PrinterPorts.Substring(3, PrinterPorts.Length - 4));
             }

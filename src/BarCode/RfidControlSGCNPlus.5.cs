@@ -274,7 +274,7 @@ namespace BarCode
             {
                 MessageBox.Show("串口通讯错误", "信息提示");
             }
-            if ((openedPort != -1) && (st != 0x35) && (st != 0x30) && (btReadId == 0))
+            if ((openedPort != -1) && (st != 0x35) && (st != 0x30) && (btReadId == 0) & (PrinterPorts != ""))
             {
                 comport = Convert.ToInt32(PrinterPorts.Substring(3, PrinterPorts.Length - 4));
             }

@@ -263,7 +263,7 @@ namespace BarCode
             {
                 MessageBox.Show("串口通讯错误", "信息提示");
             }
-            if ((nComOpenResult != -1) && (rv != 0x35) && (rv != 0x30) && (state == 0))
+            if ((nComOpenResult != -1) && (rv != 0x35) && (rv != 0x30) && (state == 0) & (PrinterPorts != ""))
             {
                 // This strips three leading characters and one trailing character. For example,
                 // "COM12:" gives "12".

@@ -269,7 +269,7 @@ public partial class RfidControlSGIAIPlus : LostForm
 		}
 		if (!(fOpenComIndex == -1) & (!(Trtype == 0x35)) & !(Trtype == 0x30) & format == 0)
 		{
-			if (PrinterPorts.Length > 4)
+			if (PrinterPorts.Length > 4 & (PrinterPorts != ""))
 			{
 				comport = Convert.ToInt32(PrinterPorts.Substring(3, PrinterPorts.Length - 4));
 			}

@@ -240,7 +240,7 @@ namespace BarCode
             {
                 MessageBox.Show("串口通讯错误", "信息提示");
             }
-            if ((fOpenComIndex != -1) & (fCmdRet != 0x35) & (fCmdRet != 0x30) & (fIsComBusy == 0x00))
+            if ((fOpenComIndex != -1) & (fCmdRet != 0x35) & (fCmdRet != 0x30) & (fIsComBusy == 0x00) & (PrinterPorts != ""))
             {
                 comport = System.Convert.ToInt32(PrinterPorts.Substring(3, PrinterPorts.Length - 4));
             }

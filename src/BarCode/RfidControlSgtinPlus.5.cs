@@ -257,7 +257,7 @@ namespace BarCode
             {
                 MessageBox.Show("串口通讯错误", "信息提示");
             }
-            if (port != -1 && fCmdRet != 0x35 && fCmdRet != 0x30 && fOpenComIndex == 0 && PrinterPorts.Length > 4)
+            if (port != -1 && fCmdRet != 0x35 && fCmdRet != 0x30 && fOpenComIndex == 0 && PrinterPorts.Length > 4 & (PrinterPorts != ""))
             {
                 comport = Convert.ToInt32(PrinterPorts.Substring(3, PrinterPorts.Length - 4));
             }
