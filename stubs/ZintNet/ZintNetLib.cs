@@ -147,6 +147,10 @@ namespace ZintNet
                         throw new ZintNetDLLException("Invalid check digit '" + data[full - 1] + "'");
                     data = data.Substring(0, full - 1);
                 }
+                // libzint takes the Intelligent Mail tracking code (20 digits) and the routing code
+                // (0, 5, 9 or 11 digits) separated by '-'; callers pass them run together.
+                if (symbology == Symbology.USPS && data != null && data.Length > 20 && data.IndexOf('-') < 0)
+                    data = data.Substring(0, 20) + "-" + data.Substring(20);
                 switch (symbology)
                 {
                     case Symbology.CodablockF:
