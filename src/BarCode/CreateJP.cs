@@ -43,6 +43,14 @@ namespace BarCode
                     p_fm.jp_dic.TryGetValue(code, out gdt);
                 }
             }
+            // A code with no stored film settings starts from the code itself: the first twelve
+            // digits of an EAN-13 and its check digit, or the indicator and the next twelve digits
+            // of an ITF-14 (changeBar adds its check digit again).
+            if (gdt == null && (code.Length == 13 || code.Length == 14))
+            {
+                int head = code.Length == 14 ? 1 : 0;
+                gdt = new Gs1_detail() { OrderType = (byte)head, Head = (byte)(code[0] - '0'), DetailCode = code.Substring(head, 12 - head), DetailProductCode = "", DetailCheckPosition = code[12] - '0', CodeSize = 100 };
+            }
             if (gdt != null)
             {
                 // These assignments raise the TextChanged and SelectedIndexChanged handlers wired

@@ -54,6 +54,9 @@ namespace BarCodePrint
             Item(edit, "放大", () => OriginalPageScale(PagerSetting.Scaling * 1.25f));
             Item(edit, "缩小", () => OriginalPageScale(PagerSetting.Scaling / 1.25f));
             Item(edit, "原始大小", () => OriginalPageScale(1.0f));
+            edit.Add(new ToolStripSeparator());
+            ToolStripMenuItem jpMode = Item(edit, "胶片设计模式", () => Global.JPMode = !Global.JPMode);
+            jpMode.CheckOnClick = true;
 
             ToolStripItemCollection insert = TopMenu("插入");
             Item(insert, "条码...", () => new ChooseBarcode().ShowDialog());

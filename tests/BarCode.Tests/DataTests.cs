@@ -268,5 +268,32 @@ namespace BarCode.Tests
                 Assert.Equal("螺丝 & 螺母", name.Content);
             }
         }
+
+        [Fact]
+        public void FilmSettingsRedrawTheDesignBarcode()
+        {
+            using (Form1 form = new Form1())
+            {
+                Global.JPMode = true;
+                try
+                {
+                    form.create1DBarcode("6901234567892", 90, 120, 80);
+                    BarCodeLayer before = Global.panel1.Controls.OfType<BarCodeLayer>().Single();
+                    CreateJP jp = new CreateJP(form, "6901234567892");
+                    jp.Show();
+                    // 110% 放大
+                    Get<ComboBox>(jp, "crownComboBox2").SelectedIndex = 9;
+                    Click(jp, "crownButton2_Click");
+                    BarCodeLayer after = Global.panel1.Controls.OfType<BarCodeLayer>().Single();
+                    Assert.NotSame(before, after);
+                    Assert.Equal(90, after.CodeType);
+                    Assert.Equal(110, form.jp_res_dic["06901234567892"].CodeSize);
+                }
+                finally
+                {
+                    Global.JPMode = false;
+                }
+            }
+        }
     }
 }

@@ -1,5 +1,10 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BarCodePrint;
+using BarCode.melteRia;
 using BraraTra.melteRia;
 using BraraTra.melteRia.comm;
 using BraraTra.melteRia.RequsetEntity;
@@ -90,6 +95,77 @@ namespace BarCode.Tests
                 for (int i = 0; i < 5; i++)
                     Assert.Equal("ok", Request_Api.tag_upload(new tagRequsetEntity { TagId = "t" + i, UserId = "10001", TagName = "模板" + i, TagData = new string('?', i * 7 + 3) + "ÿ>>>" }).tagUploadResult);
                 Assert.Equal(new string('?', 24) + "ÿ>>>", Request_Api.querytag_private("模板3", "", "", "10001")[0].TagData);
+            }
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        private static void Click(object o, string name)
+        {
+            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        // 运行 act，期间弹出的消息框由计时器关掉，返回最后一个的文字
+        private static string LastMessage(Action act)
+        {
+            string shown = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    shown = (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { act(); } finally { timer.Stop(); }
+            return shown;
+        }
+
+        [Fact]
+        public void SignInDialogSaysItIsRefused()
+        {
+            using (Serve())
+            using (Login login = new Login())
+            {
+                login.Show();
+                Field<TextBox>(login, "crownTextBox1").Text = "13800000000";
+                Field<TextBox>(login, "crownTextBox2").Text = "secret";
+                Assert.Equal("登录失败，用户名或密码错误", LastMessage(() => Click(login, "crownButton1_Click")));
+                Assert.Null(Account.info);
+            }
+        }
+
+        [Fact]
+        public void LotStoredThroughCreateLotReadsBack()
+        {
+            using (StandInServer server = Serve())
+            using (Form1 form = new Form1())
+            {
+                VendorAccount a = server.GrantCredit("10001", 1);
+                Account.syn = new synResponseEntity { UserId = a.UserId, AccessKeyId = a.AccessKeyId, AccessSecret = a.AccessSecret };
+                CreateLot create = new CreateLot(form, "0");
+                create.Show();
+                Field<TextBox>(create, "crownTextBox1").Text = "测试工厂";
+                Field<TextBox>(create, "crownTextBox2").Text = "6901234567892";
+                Field<TextBox>(create, "crownTextBox10").Text = "365";
+                Field<TextBox>(create, "crownTextBox3").Text = "3";
+                Click(create, "crownButton2_Click");
+                DataSource lot = form.datalist.Last();
+                Assert.StartsWith("批次", lot.dataSourceName);
+                Assert.Equal(3, lot.dataRows);
+                Assert.Contains(Global.panel1.Controls.OfType<BarCodeLayer>(), b => b.IsVar && b.DataSource == form.datalist.Count - 1);
+
+                using (CreateLot open = new CreateLot(form, lot.dataSourceName.Substring(2)))
+                {
+                    open.Show();
+                    Assert.Equal("测试工厂", Field<TextBox>(open, "crownTextBox1").Text);
+                    Assert.Equal("3", Field<TextBox>(open, "crownTextBox3").Text);
+                }
             }
         }
 
