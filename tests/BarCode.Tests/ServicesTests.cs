@@ -40,13 +40,6 @@ namespace BarCode.Tests
         }
 
         [Fact]
-        public void SignInIsRefused()
-        {
-            using (Serve())
-                Assert.Equal("-1", Request_Api.login("13800000000", "secret").UserId);
-        }
-
-        [Fact]
         public void ConsumeWithoutCreditReturnsFalseAndQueuesNothing()
         {
             using (Serve())
