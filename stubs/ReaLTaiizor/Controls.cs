@@ -10,7 +10,18 @@ namespace ReaLTaiizor.Controls
     public class CrownLabel : Label { }
     public class CrownTextBox : TextBox { }
     public class CrownComboBox : ComboBox { }
-    public class CrownButton : Button { }
+    public class CrownButton : Button
+    {
+        public CrownButton()
+        {
+            BackColor = Color.FromArgb(69, 73, 74);
+            ForeColor = Color.FromArgb(220, 220, 220);
+            UseVisualStyleBackColor = false;
+        }
+
+        // The Crown button draws its text centred whatever the padding; kept out of the layout.
+        public new Padding Padding { get; set; }
+    }
     public class CrownCheckBox : CheckBox { }
     public class CrownRadioButton : RadioButton { }
     public class CrownNumeric : NumericUpDown { }

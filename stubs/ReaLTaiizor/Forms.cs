@@ -9,6 +9,13 @@ namespace ReaLTaiizor.Forms
     {
         private Image image;
 
+        // The dark theme the dialogs' light text colours are written for.
+        public LostForm()
+        {
+            BackColor = Color.FromArgb(60, 63, 65);
+            ForeColor = Color.FromArgb(220, 220, 220);
+        }
+
         public Image Image
         {
             get { return image; }
