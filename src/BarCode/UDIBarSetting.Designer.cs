@@ -2105,6 +2105,7 @@ namespace BarCode
             this.dataGridViewTextBoxColumn6,
             this.dataGridViewTextBoxColumn7});
             this.dataGridView3.Location = new System.Drawing.Point(6, 17);
+            this.dataGridView3.AllowUserToAddRows = false;
             this.dataGridView3.Name = "dataGridView3";
             this.dataGridView3.RowTemplate.Height = 23;
             this.dataGridView3.Size = new System.Drawing.Size(552, 128);
@@ -2284,6 +2285,7 @@ namespace BarCode
             this.dataGridViewTextBoxColumn3,
             this.计量单位});
             this.dataGridView2.Location = new System.Drawing.Point(6, 22);
+            this.dataGridView2.AllowUserToAddRows = false;
             this.dataGridView2.Name = "dataGridView2";
             this.dataGridView2.RowTemplate.Height = 23;
             this.dataGridView2.Size = new System.Drawing.Size(552, 128);
@@ -2461,6 +2463,7 @@ namespace BarCode
             this.尺寸值,
             this.尺寸单位});
             this.dataGridView1.Location = new System.Drawing.Point(6, 22);
+            this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.RowTemplate.Height = 23;
             this.dataGridView1.Size = new System.Drawing.Size(552, 152);

@@ -1,7 +1,8 @@
 // Stand-in for the vendor's account, billing and cloud server, which cannot be had. It listens on 127.0.0.1 only.
 // Encrypted API (what Request_Api sends): GET <any path>?type=N&data=<UrlEncodeUnicode(DES(json))>, POST ?type=18|19 with the
 // form-encoded DES text as body; replies are DES-encrypted JSON. Plain cloud paths: /lot/AcceptLot|GetLot|DeleteLot,
-// /Di/SaveUDIAPI, /di/GetFirm, and /chat/completions for the AI chat.
+// /Di/SaveUDIAPI, /di/GetFirm, and /chat/completions for the AI chat. It also stands in for the UDI database's
+// upload interface (/udi/connection|token|query|save|submit, body "params=<json>"): records saved are kept and found again.
 // Sign-in, registration, SMS codes and payments are refused; consumption is charged only against credit that a test gave
 // with GrantCredit. Data requests keep what they are sent in memory.
 using System;
@@ -46,6 +47,10 @@ namespace VendorServer
         private readonly Dictionary<string, JObject> pics = new Dictionary<string, JObject>();
         private readonly Dictionary<string, JObject> printers = new Dictionary<string, JObject>();
         private readonly List<JObject> printRecords = new List<JObject>();
+        private readonly Dictionary<string, JObject> udiRecords = new Dictionary<string, JObject>();
+
+        // What the UDI upload interface has kept.
+        public List<JObject> UdiRecords { get { lock (locker) return udiRecords.Values.ToList(); } }
         private long lastLotId;
 
         public int Port { get; private set; }
@@ -123,6 +128,7 @@ namespace VendorServer
                     else if (path == "/di/saveudiapi") reply = SaveUdi(JObject.Parse(Decrypt(q["data"])));
                     else if (path == "/di/getfirm") reply = GetFirm(q["AccessKeyId"]);
                     else if (path == "/chat/completions") reply = Chat(JObject.Parse(body));
+                    else if (path.StartsWith("/udi/")) reply = UdiUpload(path.Substring(5), body.StartsWith("params=") ? JObject.Parse(body.Substring(7)) : new JObject());
                     else if (q["type"] != null)
                     {
                         string data = ctx.Request.HttpMethod == "POST" ? HttpUtility.UrlDecode(body) : q["data"];
@@ -260,6 +266,36 @@ namespace VendorServer
                 p["ProductPackagngForm"] = lot["LotPackagngForm"];
             }
             return Json(new { success = true, id = id.ToString() });
+        }
+
+        // The UDI database's upload interface: a token for any caller, records saved by their key and found by ZXXSDYCPBS.
+        private string UdiUpload(string call, JObject p)
+        {
+            switch (call)
+            {
+                case "token":
+                    return Json(new { accessToken = Guid.NewGuid().ToString("N"), currentTime = DateTime.Now.ToString("yyyyMMdd") });
+                case "query":
+                    return new JObject(new JProperty("dataSet", new JArray(udiRecords.Values.Where(r => (string)r["ZXXSDYCPBS"] == (string)p["ZXXSDYCPBS"])
+                        .Select(r => new JObject(new JProperty("deviceInfo", new JArray(new JObject(new JProperty("deviceRecordKey", r["deviceRecordKey"]), new JProperty("ZXXSDYCPBS", r["ZXXSDYCPBS"]))))))))).ToString(Formatting.None);
+                case "save":
+                    JArray saved = new JArray();
+                    foreach (JObject r in p["dataSet"] ?? new JArray())
+                    {
+                        if (string.IsNullOrEmpty((string)r["deviceRecordKey"]))
+                            r["deviceRecordKey"] = Guid.NewGuid().ToString("N");
+                        udiRecords[(string)r["deviceRecordKey"]] = r;
+                        saved.Add(new JObject(new JProperty("deviceRecordKey", r["deviceRecordKey"]), new JProperty("ZXXSDYCPBS", r["ZXXSDYCPBS"])));
+                    }
+                    return new JObject(new JProperty("successList", saved)).ToString(Formatting.None);
+                case "submit":
+                    foreach (JObject r in p["dataSet"] ?? new JArray())
+                        if (udiRecords.TryGetValue((string)r["deviceRecordKey"] ?? "", out JObject record))
+                            record["submitted"] = true;
+                    return "{}";
+                default:
+                    return "{}";
+            }
         }
 
         private string DeleteLot(NameValueCollection q)

@@ -163,6 +163,33 @@ namespace BarCode.Tests
         }
 
         [Fact]
+        public void UdiPublishedTwiceIsChangedNotAdded()
+        {
+            using (StandInServer server = Serve())
+            using (Form1 form = new Form1())
+            {
+                foreach (string call in new[] { "connection", "token", "get", "save", "submit" })
+                    typeof(UDIBarSetting).GetField(call == "connection" || call == "token" ? call + "_url" : "di_" + call + "_url", BindingFlags.Static | BindingFlags.NonPublic)
+                        .SetValue(null, Account.cloud_url + "/udi/" + (call == "get" ? "query" : call));
+                form.create1DBarcode("(01)06901234567892(17)261231(10)A1", 7, 200, 80);
+                using (UDIBarSetting udi = new UDIBarSetting(Global.panel1.Controls.OfType<BarCodeLayer>().Single()))
+                {
+                    LastMessage(() =>
+                    {
+                        udi.Show();
+                        Field<TextBox>(udi, "crownTextBox28").Text = "06901234567892";
+                        Field<TextBox>(udi, "crownTextBox33").Text = "06901234567892";
+                        Click(udi, "crownButton11_Click");
+                        Click(udi, "crownButton11_Click");
+                    });
+                }
+                JObject record = Assert.Single(server.UdiRecords);
+                Assert.Equal("change", (string)record["uploadType"]);
+                Assert.True((bool)record["submitted"]);
+            }
+        }
+
+        [Fact]
         public void SpeechWritesAWaveFileWithEspeakNg()
         {
             if (!File.Exists("/usr/bin/espeak-ng"))
