@@ -136,6 +136,9 @@ namespace BarCode.Tests
         [InlineData("FD18061414112345187830A1AD62C99CBCBE30EDE1B32AEC7BF680", "https://example.com/01/80614141123451/21/ABC-123")]
         [InlineData("EF01061414123456789089797C61DBC36655D8F7ED", "https://example.com/00/106141412345678908")]
         [InlineData("EE00614141E87830A1AD62C99CBCBE30EDE1B32AEC7BF680", "https://example.com/8004/0614141ABC-123")]
+        [InlineData("F000614141123456F91D6F3454", "https://id.gs1.org/8010/0614141123456/8011/123456789")]
+        [InlineData("FA8690123456001F", "https://id.gs1.org/8004/690123456001")]
+        [InlineData("FA00614141EA4069419010", "https://id.gs1.org/8004/0614141ABCD")]
         public void PlusSchemesDecodeToDigitalLink(string hex, string link)
         {
             Decodes(hex, link, link);
@@ -146,6 +149,8 @@ namespace BarCode.Tests
         {
             Assert.Equal("F718061414112345187830A1AD62C998", RensaRelCommon.BitArray2HexString(
                 enc.SGTINPlusToBinary(false, "0614141", "12345", "1", "8", EncodingIndicator.VariableLength7bitASCII, "ABC-123", SGTINFilterValue.PointSale)));
+            Assert.Equal("EF02690123451234567891471FA5DB162D657820", RensaRelCommon.BitArray2HexString(
+                enc.SSCCPlusPlusToBinary(false, "269012345123456789", SSCCFilterValue.AllOthers, "id.gs1.org", HostNameEncodingIndicator.URNCODE40)));
         }
 
         [Fact]

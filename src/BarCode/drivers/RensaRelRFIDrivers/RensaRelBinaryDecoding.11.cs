@@ -519,15 +519,15 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             EncodingIndices = 0;
             SerialLength = 0;
             pad = 0;
-            // The GTIN has variable length. The nibbles are scanned for a 1111 or 1110 terminator,
-            // and pad becomes the digit count before it. If no terminator is found within 13
-            // nibbles, pad stays 0 and the GTIN is empty.
-            for (int i = 0; i < 13; i++)
+            // The GTIN has variable length. The nibbles are scanned for a 1110 terminator, and pad
+            // becomes the digit count before it. If no terminator is found within 35 nibbles, pad
+            // stays 0 and the GTIN is empty. 1111 ends an all-digit GIAI, which has no indicator,
+            // length or characters; DeCodingGIAIPlus reads that form.
+            for (int i = 0; i < 35; i++)
             {
                 if ((NewEpcData[12 + i * 4]) && (NewEpcData[12 + i * 4 + 1]) && (NewEpcData[12 + i * 4 + 2]) && (NewEpcData[12 + i * 4 + 3]))
                 {
-                    pad = i;
-                    break;
+                    return DeCodingGIAIPlus(EpcData);
                 }
                 else if ((NewEpcData[12 + i * 4]) && (NewEpcData[12 + i * 4 + 1]) && (NewEpcData[12 + i * 4 + 2]) && (!NewEpcData[12 + i * 4 + 3]))
                 {
@@ -571,9 +571,10 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     individualAssetReference = new BitArray(SerialLength * 4);
                     break;
                 case EncodingIndicator.VariableLengthURNCode:
-                    individualAssetReference = new BitArray((int)(SerialLength / 3) * 16);
+                    individualAssetReference = new BitArray((int)Math.Ceiling(SerialLength / (decimal)3) * 16);
                     break;
                 case EncodingIndicator.VariableLengthInteger:
+                    individualAssetReference = new BitArray((int)Math.Ceiling(SerialLength * Math.Log(10) / Math.Log(2)));
                     break;
                 case EncodingIndicator.ReservedForFutureUse:
                     break;

@@ -1134,14 +1134,14 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             int ConvertTypeRefValue = 0x0;
 
 
-            //計算 ConvertTypeRef 由幾組組成 : 每4個bit 為一組，最多13組
+            //計算 ConvertTypeRef 由幾組組成 : 每4個bit 為一組，最多30組
             ConvertTypeRefValue = 0;
 
 
-            // Up to 13 nibbles starting at bit 12 are scanned. The index of the first nibble
-            // reading 1111 or 1110 becomes the digit count. If no terminator is found, the count
-            // stays 0.
-            for (int i = 0; i < 13; i++)
+            // Up to 30 nibbles starting at bit 12 are scanned. The index of the first nibble
+            // reading 1110 becomes the digit count. 1111 ends an all-digit CPID, which has no
+            // indicator, count or characters; DeCodingCPIPlus reads that form.
+            for (int i = 0; i < 30; i++)
             {
                 // The bitwise & on bools means all four bit reads happen each time. The outcome is
                 // the same as with &&.
@@ -1150,8 +1150,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     tag[(i * 4 + 12 + 2)] &
                     tag[(i * 4 + 12 + 3)]))
                 {
-                    ConvertTypeRefValue = i;
-                    break;
+                    return DeCodingCPIPlus(EpcData);
                 }
                 else if ((tag[(i * 4 + 12)] &
                     tag[(i * 4 + 12 + 1)] &
@@ -1210,7 +1209,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
                     break;
                 case EncodingIndicator.VariableLengthInteger:
-                    VariableLengthEncodingInfoTag = new BitArray(VariableLengthEncodingInfo * 7);
+                    VariableLengthEncodingInfoTag = new BitArray((int)Math.Ceiling(VariableLengthEncodingInfo * Math.Log(10) / Math.Log(2)));
 
                     break;
                 case EncodingIndicator.VariableLengthLowerHexadecimal:
@@ -1222,9 +1221,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     break;
                 case EncodingIndicator.VariableLengthURNCode:
 
-                    // Integer division again drops characters that do not fill a complete group of
-                    // three.
-                    VariableLengthEncodingInfoTag = new BitArray(VariableLengthEncodingInfo / 3 * 16);
+                    // 16 bits per started group of three characters.
+                    VariableLengthEncodingInfoTag = new BitArray((int)Math.Ceiling(VariableLengthEncodingInfo / (decimal)3) * 16);
                     break;
                 // Only the reserved indicator keeps the one-bit array set up at the start.
                 case EncodingIndicator.ReservedForFutureUse:

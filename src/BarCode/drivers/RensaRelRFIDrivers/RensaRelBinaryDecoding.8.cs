@@ -230,11 +230,11 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             int EK = 0; // the value of the encoding partition depends on the CPI Filter  Value
 
             bool NumericalMode = false;
-            // The loop scans up to 13 nibbles starting at bit 12. A 1111 nibble ends the digits in
-            // numeric mode, and 1110 ends them in alphanumeric mode. EK counts the digit nibbles
-            // before that terminator. If no terminator is found, EK stays 0 and the alphanumeric
+            // The loop scans up to 30 nibbles (AI 8010 holds 30 characters) starting at bit 12. A
+            // 1111 nibble ends the digits in numeric mode, and 1110 ends them in alphanumeric mode.
+            // EK counts the digit nibbles before that terminator. If no terminator is found, EK stays 0 and the alphanumeric
             // path is taken.
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < 30; i++)
             {
                 if (allBitArray.Get(i * 4 + 12) && allBitArray.Get(i * 4 + 12 + 1) && allBitArray.Get(i * 4 + 12 + 2) && allBitArray.Get(i * 4 + 12 + 3))
                 {
@@ -478,7 +478,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             int EK = 0; // the value of the encoding partition depends on the CPI Filter  Value
 
             bool NumericalMode = false;
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < 30; i++)
             {
                 if (allBitArray.Get(i * 4 + 12) && allBitArray.Get(i * 4 + 12 + 1) && allBitArray.Get(i * 4 + 12 + 2) && allBitArray.Get(i * 4 + 12 + 3))
                 {
@@ -716,7 +716,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // so the trailing URN part can be located.
             int TotalDecodingBitLength = 0;// the total length of the Identification Key partition
             bool NumericalMode = false;
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < 30; i++)
             {
                 if (allBitArray.Get(i * 4 + 12) && allBitArray.Get(i * 4 + 12 + 1) && allBitArray.Get(i * 4 + 12 + 2) && allBitArray.Get(i * 4 + 12 + 3))
                 {

@@ -84,11 +84,11 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             int lastPointPointer = 0;
             bool gtin128isnotano = false;
 
-            // The prefix is read as 4-bit digits starting at bit 12, for at most 13 nibbles. A
+            // The prefix is read as 4-bit digits starting at bit 12, for at most 30 nibbles. A
             // 1111 nibble ends a purely numeric prefix. A 1110 nibble means an encoding indicator
             // and a length follow. In both cases lastPointPointer counts the digit nibbles in
             // front of the marker.
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i < 30; i++)
             {
                 // The all-ones test must come before the 1110 test. A 1111 nibble also has its
                 // first three bits set, so testing 1110 first would only stay correct because the
@@ -101,7 +101,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 }
                 else if (myBitArray.Get(i * 4 + 12) && myBitArray.Get(i * 4 + 12 + 1) && myBitArray.Get(i * 4 + 12 + 2) && !myBitArray.Get(i * 4 + 12 + 3))
                 {
-                    // If neither marker turns up in 13 nibbles, lastPointPointer stays 0 and
+                    // If neither marker turns up in 30 nibbles, lastPointPointer stays 0 and
                     // gtin128isnotano stays false. The else branch then decodes with an empty
                     // digit prefix starting right at bit 12.
                     lastPointPointer = i;

@@ -2072,7 +2072,9 @@ namespace BarCode.drivers.RensaRelRFIDrivers
         /// <returns></returns>
         public static byte[] URNCode402Bytes(string data)
         {
-            char[] c = data.ToCharArray();
+            // The table has capitals only; host names are case-insensitive, so lower case is
+            // written as its capital.
+            char[] c = data.ToUpper().ToCharArray();
             byte[] b = new byte[c.Length];
             for (int i = 0; i < c.Length; i++)
             {
