@@ -163,9 +163,14 @@ namespace BarCode.Tests
         [Theory]
         [InlineData("https://id.gs1.org/01/09780345418913/10/ABC123/21/12345", CompressionType.Fully, "(01)09780345418913(10)ABC123(21)12345")]
         [InlineData("https://id.gs1.org/01/09780345418913?30=0123", CompressionType.Partially, "(01)09780345418913(30)0123")]
-        public void DigitalLinkDecompressionGivesTheElementString(string url, CompressionType type, string elements)
+        [InlineData("https://id.gs1.org/01/09780345418913/10/ABC123/21/12345", CompressionType.Partially, "(01)09780345418913(10)ABC123(21)12345")]
+        [InlineData("https://id.gs1.org/01/09780345418913/10/ABC123/21/12345", CompressionType.Fully, "(01)09780345418913(10)ABC123(21)12345", GS1DigitalLinkEncodingIndicator.VariableLengthLowerHexadecimal)]
+        [InlineData("https://id.gs1.org/8003/00614141123451ABC", CompressionType.Fully, "(8003)00614141123451ABC")]
+        [InlineData("https://id.gs1.org/255/0614141123451123", CompressionType.Fully, "(255)0614141123451123")]
+        public void DigitalLinkDecompressionGivesTheElementString(string url, CompressionType type, string elements,
+            GS1DigitalLinkEncodingIndicator indicator = GS1DigitalLinkEncodingIndicator.VariableLength7bitASCII)
         {
-            string compressed = new RensaRelGS1DigitalLinkCompression().Compression(url, GS1DigitalLinkEncodingIndicator.VariableLength7bitASCII, type);
+            string compressed = new RensaRelGS1DigitalLinkCompression().Compression(url, indicator, type);
             Assert.Equal(elements, new RensaRelGS1DigitalLinkDeCompression().DeCompression(compressed));
         }
     }

@@ -2,6 +2,7 @@ using BarCode.drivers.RensaRelRFIDrivers;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -374,6 +375,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
         public BitArray VariableLengthAlphanumericEncode(string ai, string data,
             RensaRelGS1DigitalLinkHeader.GS1DigitalLinkEncodingIndicator gS1DigitalLinkEncodingIndicator)
         {
+            gS1DigitalLinkEncodingIndicator = Fitting(data, gS1DigitalLinkEncodingIndicator);
             BitArray finalBits = null;
             // Ai使用hex编码
             BitArray aiBits = RensaRelCommon.HexString2BitArray(ai.ToCharArray(), 4);
@@ -396,8 +398,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                     dataContentBits = RensaRelCommon.CharArray2BitArray(data.ToCharArray());
                     break;
                 case RensaRelGS1DigitalLinkHeader.GS1DigitalLinkEncodingIndicator.VariableLengthInteger:
-                    // If the value is not all digits, the content is empty and contentLength is 0.
-                    // The field then carries only its AI, indicator and length.
+                    // Fitting has already sent a value that is not all digits to 7-bit ASCII.
                     if (RensaRelGS1DigitalLinkComm.IsAllDigits(data))
                     {
                         ulong longData = Convert.ToUInt64(data);
@@ -467,6 +468,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
         {
             // Like the variable form but with no length field, because a reader gets the length
             // from the fixed-length AI.
+            gS1DigitalLinkEncodingIndicator = Fitting(data, gS1DigitalLinkEncodingIndicator);
             BitArray finalBits = null;
             // Ai使用hex编码
             BitArray aiBits = RensaRelCommon.HexString2BitArray(ai.ToCharArray(), 4);
@@ -479,8 +481,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                     contentLength = data.Length * 7;
                     dataContentBits = RensaRelCommon.CharArray2BitArray(data.ToCharArray());
                     break;
-                // A value that is not all digits gives no content bits. Only the AI and indicator
-                // are written.
+                // Fitting has already sent a value that is not all digits to 7-bit ASCII.
                 case RensaRelGS1DigitalLinkHeader.GS1DigitalLinkEncodingIndicator.VariableLengthInteger:
                     if (RensaRelGS1DigitalLinkComm.IsAllDigits(data))
                     {
@@ -591,6 +592,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
         //可变长字母和数字编码
         public BitArray VariableLengthAlphanumericEncode(int Dmax, string data, RensaRelGS1DigitalLinkHeader.GS1DigitalLinkEncodingIndicator gS1DigitalLinkEncodingIndicator)
         {
+            gS1DigitalLinkEncodingIndicator = Fitting(data, gS1DigitalLinkEncodingIndicator);
             BitArray finalBits = null;
             BitArray numIdentifierBits = RensaRelCommon.Inter2BitArray((byte)gS1DigitalLinkEncodingIndicator, 3);
             // 数据长度占用bit位数量
@@ -605,8 +607,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                     contentLength = data.Length * 7;
                     dataContentBits = RensaRelCommon.CharArray2BitArray(data.ToCharArray());
                     break;
-                // A value that is not all digits leaves content empty, so only the indicator and
-                // length are written.
+                // Fitting has already sent a value that is not all digits to 7-bit ASCII.
                 case RensaRelGS1DigitalLinkHeader.GS1DigitalLinkEncodingIndicator.VariableLengthInteger:
                     if (RensaRelGS1DigitalLinkComm.IsAllDigits(data))
                     {
@@ -661,6 +662,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
         //固定长度字母和数字编码
         public BitArray FixedLengthAlphanumericEncode(string data, RensaRelGS1DigitalLinkHeader.GS1DigitalLinkEncodingIndicator gS1DigitalLinkEncodingIndicator)
         {
+            gS1DigitalLinkEncodingIndicator = Fitting(data, gS1DigitalLinkEncodingIndicator);
             BitArray finalBits = null;
             BitArray numIdentifierBits = RensaRelCommon.Inter2BitArray((byte)gS1DigitalLinkEncodingIndicator, 3);
             BitArray dataContentBits = null;
@@ -671,7 +673,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                     contentLength = data.Length * 7;
                     dataContentBits = RensaRelCommon.CharArray2BitArray(data.ToCharArray());
                     break;
-                // A value that is not all digits gives an empty content.
+                // Fitting has already sent a value that is not all digits to 7-bit ASCII.
                 case RensaRelGS1DigitalLinkHeader.GS1DigitalLinkEncodingIndicator.VariableLengthInteger:
                     if (RensaRelGS1DigitalLinkComm.IsAllDigits(data))
                     {
@@ -712,6 +714,47 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 finalBits.Set(index++, dataContentBits.Get(i));
             }
             return finalBits;
+        }
+
+        /// <summary>
+        /// The second component of 8003, 253 or 255 (GetSecondComponentDmax) follows their fixed
+        /// digits with its own length field (and, for X, an encoding indicator). Other AIs have
+        /// none and give null.
+        /// </summary>
+        private BitArray SecondComponentEncode(string ai, string data, RensaRelGS1DigitalLinkHeader.GS1DigitalLinkEncodingIndicator indicator)
+        {
+            int max = RensaRelGS1DigitalLinkComm.GetSecondComponentDmax(ai);
+            if (max == 0)
+            {
+                return null;
+            }
+            string second = data.Substring(FirstComponent(ai, data).Length);
+            if (ai != "255")
+            {
+                return VariableLengthAlphanumericEncode(max, second, indicator);
+            }
+            return second == "" ? new BitArray(4) : VariableLengthNumbericEncode(max, second);
+        }
+
+        /// <summary>
+        /// The fixed digits of an AI with a second component, else the whole value.
+        /// </summary>
+        private static string FirstComponent(string ai, string data)
+        {
+            int length = RensaRelGS1DigitalLinkComm.GetDmaxMOrFixLengthL(ai);
+            return RensaRelGS1DigitalLinkComm.GetSecondComponentDmax(ai) > 0 && data.Length > length ? data.Substring(0, length) : data;
+        }
+
+        /// <summary>
+        /// The indicator the caller chose, or 7-bit ASCII when it cannot hold the value: integer
+        /// takes up to 19 digits, hex only its own digits and case, URI-safe base64 only A-Z a-z
+        /// 0-9 - _. Any other character would be dropped or changed.
+        /// </summary>
+        private static RensaRelGS1DigitalLinkHeader.GS1DigitalLinkEncodingIndicator Fitting(string data, RensaRelGS1DigitalLinkHeader.GS1DigitalLinkEncodingIndicator indicator)
+        {
+            string[] patterns = { "^[0-9]{1,19}$", "^[0-9a-f]*$", "^[0-9A-F]*$", "^[0-9A-Za-z_-]*$" };
+            return (int)indicator < patterns.Length && !Regex.IsMatch(data, patterns[(int)indicator])
+                ? RensaRelGS1DigitalLinkHeader.GS1DigitalLinkEncodingIndicator.VariableLength7bitASCII : indicator;
         }
 
         // 编码不在GS1规则里的数据
@@ -810,11 +853,17 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                     }
                     else
                     {
-                        resultBit = FixedLengthNumbericEncode(hashtable[key].ToString());
+                        BitArray secondBit = SecondComponentEncode(key, hashtable[key].ToString(), gS1DigitalLinkEncodingIndicator);
+                        resultBit = FixedLengthNumbericEncode(FirstComponent(key, hashtable[key].ToString()));
                         if (resultBit != null)
                         {
                             resultData.Add(resultBit);
                             tmpCount += resultBit.Count;
+                            if (secondBit != null)
+                            {
+                                resultData.Add(secondBit);
+                                tmpCount += secondBit.Count;
+                            }
                         }
                     }
                 }
@@ -1935,8 +1984,9 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
 
         /// <summary>
         /// Encodes every key still in the table one by one, with its AI written explicitly, then
-        /// clears the table. It never returns null: with no keys it returns an empty array. Field
-        /// order follows Hashtable enumeration, not the order of the link.
+        /// clears the table. It never returns null: with no keys it returns an empty array. The
+        /// primary key comes first, then the qualifiers in Digital Link path order (22, 10, 21),
+        /// then the other keys.
         /// </summary>
         public BitArray GetAllAIBinary(Hashtable gs1Hashtable,
             RensaRelGS1DigitalLinkHeader.GS1DigitalLinkEncodingIndicator gS1DigitalLinkEncodingIndicator)
@@ -1945,7 +1995,9 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
             BitArray resultBit = null;
 
             int onBitArrayCount = 0;
-            foreach (DictionaryEntry de in gs1Hashtable)
+            string[] pathOrder = { "22", "10", "21" };
+            foreach (DictionaryEntry de in gs1Hashtable.Cast<DictionaryEntry>().OrderBy(e => RensaRelGS1DigitalLinkComm.IsPrimaryIDcomponent(e.Key.ToString()) ? -1
+                : Array.IndexOf(pathOrder, e.Key) < 0 ? pathOrder.Length : Array.IndexOf(pathOrder, e.Key)))
             {
                 // Keys that IsGS1 rejects go to the non-GS1 path, which adds the four-bit marker
                 // and the key text.
@@ -1963,11 +2015,17 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                         {
                             // Returns null for a value that is not all digits. That field is then
                             // left out of the output without any error.
-                            resultBit = FixedLengthNumbericEncode(de.Key.ToString(), de.Value.ToString());
+                            BitArray secondBit = SecondComponentEncode(de.Key.ToString(), de.Value.ToString(), gS1DigitalLinkEncodingIndicator);
+                            resultBit = FixedLengthNumbericEncode(de.Key.ToString(), FirstComponent(de.Key.ToString(), de.Value.ToString()));
                             if (resultBit != null)
                             {
                                 resultData.Add(resultBit);
                                 onBitArrayCount += resultBit.Count;
+                                if (secondBit != null)
+                                {
+                                    resultData.Add(secondBit);
+                                    onBitArrayCount += secondBit.Count;
+                                }
                             }
                         }
                     }

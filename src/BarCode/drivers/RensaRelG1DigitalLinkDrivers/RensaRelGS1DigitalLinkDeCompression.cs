@@ -193,12 +193,12 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 case GS1DigitalLinkEncodingIndicator.VariableLengthUpperHexadecimal:
                     subBitArray = CopyBitarray(0, 4 * dataLength, bitArray);
                     bitArray = RemoveBitarray(0, 4 * dataLength, bitArray);
-                    result += BitArray2HexString(subBitArray);
+                    result += BitArray2HexString(subBitArray).Substring(0, dataLength);
                     break;
                 case GS1DigitalLinkEncodingIndicator.VariableLengthLowerHexadecimal:
                     subBitArray = CopyBitarray(0, 4 * dataLength, bitArray);
                     bitArray = RemoveBitarray(0, 4 * dataLength, bitArray);
-                    result += BitArray2HexString(subBitArray);
+                    result += BitArray2HexString(subBitArray).Substring(0, dataLength).ToLower();
                     break;
                 case GS1DigitalLinkEncodingIndicator.VariableLengthFileSafeURISafe:
                     subBitArray = CopyBitarray(0, 6 * dataLength, bitArray);
@@ -208,11 +208,10 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 case GS1DigitalLinkEncodingIndicator.VariableLengthInteger:
                     // Numeric values are packed as one binary integer. Reading n digits needs
                     // ceil(n * log2 10) bits, for example 13 digits gives ceil(43.19) = 44 bits.
-                    // Leading zeros are not restored here.
                     int length1 = (int)Math.Ceiling(dataLength * Math.Log(10) / Math.Log(2));
                     subBitArray = CopyBitarray(0, length1, bitArray);
                     bitArray = RemoveBitarray(0, length1, bitArray);
-                    result += BitArray2UInt64(subBitArray).ToString();
+                    result += BitArray2UInt64(subBitArray).ToString().PadLeft(dataLength, '0');
                     break;
 
             }
@@ -347,6 +346,14 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                     subBitArray = CopyBitarray(0, dataLength, bitArray);
                     bitArray = RemoveBitarray(0, dataLength, bitArray);
                     result += "(" + ai + ")" + (BitArray2UInt64(subBitArray).ToString().PadLeft(dMaxorFixLength, '0'));
+                    // 8003, 253 and 255 go on with a second component (X..16, X..17, N..12). AI 21
+                    // (X..20) and 8011 (N..12) have the same length fields, so they read it.
+                    if (GetSecondComponentDmax(ai) > 0)
+                    {
+                        String second = "";
+                        bitArray = GetData(ai == "255" ? "8011" : "21", bitArray, ref second);
+                        result += second.Substring(second.IndexOf(')') + 1);
+                    }
                 }
             }
             else
@@ -374,12 +381,12 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                         case GS1DigitalLinkEncodingIndicator.VariableLengthUpperHexadecimal:
                             subBitArray = CopyBitarray(0, 4 * dataLength, bitArray);
                             bitArray = RemoveBitarray(0, 4 * dataLength, bitArray);
-                            result += "(" + ai + ")" + BitArray2HexString(subBitArray);
+                            result += "(" + ai + ")" + BitArray2HexString(subBitArray).Substring(0, dataLength);
                             break;
                         case GS1DigitalLinkEncodingIndicator.VariableLengthLowerHexadecimal:
                             subBitArray = CopyBitarray(0, 4 * dataLength, bitArray);
                             bitArray = RemoveBitarray(0, 4 * dataLength, bitArray);
-                            result += "(" + ai + ")" + BitArray2HexString(subBitArray).ToLower();
+                            result += "(" + ai + ")" + BitArray2HexString(subBitArray).Substring(0, dataLength).ToLower();
                             break;
                         case GS1DigitalLinkEncodingIndicator.VariableLengthFileSafeURISafe:
                             subBitArray = CopyBitarray(0, 6 * dataLength, bitArray);
@@ -408,7 +415,8 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                     dataLength = (int)Math.Ceiling(digits * Math.Log(10) / Math.Log(2));
                     subBitArray = CopyBitarray(0, dataLength, bitArray);
                     bitArray = RemoveBitarray(0, dataLength, bitArray);
-                    result += "(" + ai + ")" + BitArray2UInt64(subBitArray).ToString().PadLeft(digits, '0');
+                    // A length of 0 (an absent second component of 255) is an empty value.
+                    result += "(" + ai + ")" + (digits == 0 ? "" : BitArray2UInt64(subBitArray).ToString().PadLeft(digits, '0'));
                 }
 
             }

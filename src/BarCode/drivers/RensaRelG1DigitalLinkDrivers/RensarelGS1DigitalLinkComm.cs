@@ -350,6 +350,15 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
 
 
         /// <summary>
+        /// 组合 ai 第二段的最大长度：8003 (N14 X..16)、253 (N13 X..17)、255 (N13 N..12) 在定长数字后
+        /// 接一段变长内容；GetDmaxMOrFixLengthL 给出定长部分。其他 ai 为 0
+        /// </summary>
+        public static int GetSecondComponentDmax(string ai)
+        {
+            return ai == "8003" ? 16 : ai == "253" ? 17 : ai == "255" ? 12 : 0;
+        }
+
+        /// <summary>
         /// 获取ai长度（变长）/获取ai长度（定长）
         /// </summary>
         /// <param name="ai"></param>
@@ -883,9 +892,10 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 string primary_AIkey = path_and_query.Split('/')[1];
                 string primary_AI = path_and_query.Split('/')[2];
                 string AI_Value = path_and_query.Split('/')[3];
-                // The primary value must match the table length exactly, so a GTIN under "01"
-                // needs all 14 digits; a 13-digit one fails.
-                if (IsUriSafeBase64(AI_Value) && IsPrimaryIDcomponent(primary_AIkey) && GetDmaxMOrFixLengthL(primary_AIkey) == primary_AI.Length)
+                // The primary value must match the table length exactly (plus up to the maximum of
+                // a second component), so a GTIN under "01" needs all 14 digits; a 13-digit one fails.
+                if (IsUriSafeBase64(AI_Value) && IsPrimaryIDcomponent(primary_AIkey) && primary_AI.Length >= GetDmaxMOrFixLengthL(primary_AIkey)
+                    && primary_AI.Length <= GetDmaxMOrFixLengthL(primary_AIkey) + GetSecondComponentDmax(primary_AIkey))
                 {
                     // The assignment has no effect outside the method, because the string is a
                     // local copy.
@@ -956,9 +966,10 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 // keeps i+1 in range.
                 for(int i=1;i< path_and_query.Split('/').Length; i=i+2)
                 {
-                    // A fixed-length value must equal the table length; a variable-length one
-                    // may be shorter than its maximum, e.g. a "10" lot of 4 characters against 20.
-                    if (IsFixdLength(pat[i]) ? GetDmaxMOrFixLengthL(pat[i]) != pat[i+1].Length : GetDmaxMOrFixLengthL(pat[i]) < pat[i+1].Length)
+                    // A fixed-length value must equal the table length (plus up to the maximum of
+                    // a second component); a variable-length one may be shorter than its maximum,
+                    // e.g. a "10" lot of 4 characters against 20.
+                    if (IsFixdLength(pat[i]) ? pat[i+1].Length < GetDmaxMOrFixLengthL(pat[i]) || pat[i+1].Length > GetDmaxMOrFixLengthL(pat[i]) + GetSecondComponentDmax(pat[i]) : GetDmaxMOrFixLengthL(pat[i]) < pat[i+1].Length)
                     {
                         return false;
                     }
