@@ -110,16 +110,16 @@ namespace BarCode
                         createNewRfidTag( RfidT.EPCClass1G2, EPCT.SGTIN198, "36120E85BC800058B266D1AC1850C000000000000000000000") ;
                         break;
                     case "SGTIN+":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTINPlus, "0F78069012345000118862C99B46B06143");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTINPlus, "F78069012345000118862C99B46B061430");
                         break;
                     case "DSGTIN+":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.DSGTINPlus, "07DC217178348091A280008C2B164CDA35");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.DSGTINPlus, "FB842E2F069012345000118562C99B46A0");
                         break;
                     case "SSCC-96":
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.SSCC96, "31120E85BC875BCD15000000");
                         break;
                     case "SSCC+":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.SSCCPlus, "0F98069012345123456789");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.SSCCPlus, "F980690123451234567890");
                         break;
                     case "SGLN-96":
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGLN96, "32120E85BC80020000003039");
@@ -137,20 +137,20 @@ namespace BarCode
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAI170, "37120E85BC800058B266D1A800000000000000000000");
                         break;
                     case "GRAI+":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAIPlus, "78C0348091A28000842B164CDA35");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAIPlus, "F18069012345000108562C99B46A");
                         break;
                     case "GIAI-96":
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.GIAI96, "34120E85BC80000000000001");
                         break;
                     case "GIAI-202":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GIAI202, "00E13A489CB01830620000000000000000000000000000000000");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GIAI202, "384E92272C060C18800000000000000000000000000000000000");
                         break;
                     case "GIAI+":
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.GIAIPlus, "FA8690123456001F");
                         break;
 
                     case "GSRN+":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNPlus, "0F48690123450001000000");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNPlus, "F486901234500010000000");
                         break;
                     case "GSRN-96":
                         // GSRN-96 and GSRNP-96 samples differ only in the header (2D, 2E); likewise
@@ -162,20 +162,20 @@ namespace BarCode
                         break;
 
                     case "GSRNP+":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNPPlus, "0F58690123450001000000");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNPPlus, "F586901234500010000000");
                         break;
 
                     case "GDTI-96":
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTI96, "2C120E85BC80020000003039");
                         break;
                     case "GDTI-113":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTI113, "0074241D0B79000400000000003039");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTI113, "3A120E85BC80020000000000181C80");
                         break;
                     case "GDTI-174":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTI174, "0F8483A16F2000B164CDA35000000000000000000000");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTI174, "3E120E85BC8002C593368D4000000000000000000000");
                         break;
                     case "GDTI+":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTIPlus, "07B4348091A28000842B164CDA35");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTIPlus, "F6869012345000108562C99B46A0");
                         break;
                     case "CPI-96":
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.CPI96, "3C120E85BC80000080003039");
@@ -190,16 +190,16 @@ namespace BarCode
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGCN96, "3F120E85BC80020000003039");
                         break;
                     case "SGCN+":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGCNPlus, "1F10D202468A00020A3039");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGCNPlus, "F8869012345000105181C8");
                         break;
                     case "ITIP-110":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIP110, "100483A16F200011E68000003039");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIP110, "40120E85BC8000479A000000C0E4");
                         break;
                     case "ITIP-212":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIP212, "041120E85BC8000479A62C99B46A00000000000000000000000000");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIP212, "41120E85BC8000479A62C99B46A000000000000000000000000000");
                         break;
                     case "ITIP+":
-                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIPPlus, "79C0348091A2800080A9342B164CDA35");
+                        createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIPPlus, "F380690123450001015268562C99B46A");
                         break;
                     case "GID-96":
                         createNewRfidTag(RfidT.EPCClass1G2, EPCT.GID96, "3541D0B79000001000003039");
@@ -299,16 +299,16 @@ namespace BarCode
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTIN198, "36120E85BC800058B266D1AC1850C000000000000000000000");
                     break;
                 case "SGTIN+":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTINPlus, "0F78069012345000118862C99B46B06143");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTINPlus, "F78069012345000118862C99B46B061430");
                     break;
                 case "DSGTIN+":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.DSGTINPlus, "07DC217178348091A280008C2B164CDA35");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.DSGTINPlus, "FB842E2F069012345000118562C99B46A0");
                     break;
                 case "SSCC-96":
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SSCC96, "31120E85BC875BCD15000000");
                     break;
                 case "SSCC+":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SSCCPlus, "0F98069012345123456789");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SSCCPlus, "F980690123451234567890");
                     break;
                 case "SGLN-96":
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGLN96, "32120E85BC80020000003039");
@@ -326,20 +326,20 @@ namespace BarCode
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAI170, "37120E85BC800058B266D1A800000000000000000000");
                     break;
                 case "GRAI+":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAIPlus, "78C0348091A28000842B164CDA35");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAIPlus, "F18069012345000108562C99B46A");
                     break;
                 case "GIAI-96":
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GIAI96, "34120E85BC80000000000001");
                     break;
                 case "GIAI-202":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GIAI202, "00E13A489CB01830620000000000000000000000000000000000");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GIAI202, "384E92272C060C18800000000000000000000000000000000000");
                     break;
                 case "GIAI+":
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GIAIPlus, "FA8690123456001F");
                     break;
 
                 case "GSRN+":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNPlus, "0F48690123450001000000");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNPlus, "F486901234500010000000");
                     break;
                 case "GSRN-96":
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRN96, "2D120E85BC80000001000000");
@@ -349,20 +349,20 @@ namespace BarCode
                     break;
 
                 case "GSRNP+":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNPPlus, "0F58690123450001000000");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNPPlus, "F586901234500010000000");
                     break;
 
                 case "GDTI-96":
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTI96, "2C120E85BC80020000003039");
                     break;
                 case "GDTI-113":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTI113, "0074241D0B79000400000000003039");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTI113, "3A120E85BC80020000000000181C80");
                     break;
                 case "GDTI-174":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTI174, "0F8483A16F2000B164CDA35000000000000000000000");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTI174, "3E120E85BC8002C593368D4000000000000000000000");
                     break;
                 case "GDTI+":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTIPlus, "07B4348091A28000842B164CDA35");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTIPlus, "F6869012345000108562C99B46A0");
                     break;
                 case "CPI-96":
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.CPI96, "3C120E85BC80000080003039");
@@ -377,16 +377,16 @@ namespace BarCode
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGCN96, "3F120E85BC80020000003039");
                     break;
                 case "SGCN+":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGCNPlus, "1F10D202468A00020A3039");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGCNPlus, "F8869012345000105181C8");
                     break;
                 case "ITIP-110":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIP110, "100483A16F200011E68000003039");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIP110, "40120E85BC8000479A000000C0E4");
                     break;
                 case "ITIP-212":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIP212, "041120E85BC8000479A62C99B46A00000000000000000000000000");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIP212, "41120E85BC8000479A62C99B46A000000000000000000000000000");
                     break;
                 case "ITIP+":
-                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIPPlus, "79C0348091A2800080A9342B164CDA35");
+                    Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIPPlus, "F380690123450001015268562C99B46A");
                     break;
                 case "GID-96":
                     Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GID96, "3541D0B79000001000003039");
@@ -485,16 +485,16 @@ namespace BarCode
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTIN198, "36120E85BC800058B266D1AC1850C000000000000000000000");
                         break;
                     case "SGTIN+":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTINPlus, "0F78069012345000118862C99B46B06143");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTINPlus, "F78069012345000118862C99B46B061430");
                         break;
                     case "DSGTIN+":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.DSGTINPlus, "07DC217178348091A280008C2B164CDA35");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.DSGTINPlus, "FB842E2F069012345000118562C99B46A0");
                         break;
                     case "SSCC-96":
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SSCC96, "31120E85BC875BCD15000000");
                         break;
                     case "SSCC+":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SSCCPlus, "0F98069012345123456789");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SSCCPlus, "F980690123451234567890");
                         break;
                     case "SGLN-96":
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGLN96, "32120E85BC80020000003039");
@@ -512,20 +512,20 @@ namespace BarCode
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAI170, "37120E85BC800058B266D1A800000000000000000000");
                         break;
                     case "GRAI+":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAIPlus, "78C0348091A28000842B164CDA35");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GRAIPlus, "F18069012345000108562C99B46A");
                         break;
                     case "GIAI-96":
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GIAI96, "34120E85BC80000000000001");
                         break;
                     case "GIAI-202":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GIAI202, "00E13A489CB01830620000000000000000000000000000000000");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GIAI202, "384E92272C060C18800000000000000000000000000000000000");
                         break;
                     case "GIAI+":
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GIAIPlus, "FA8690123456001F");
                         break;
 
                     case "GSRN+":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNPlus, "0F48690123450001000000");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNPlus, "F486901234500010000000");
                         break;
                     case "GSRN-96":
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRN96, "2D120E85BC80000001000000");
@@ -535,20 +535,20 @@ namespace BarCode
                         break;
 
                     case "GSRNP+":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNPPlus, "0F58690123450001000000");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GSRNPPlus, "F586901234500010000000");
                         break;
 
                     case "GDTI-96":
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTI96, "2C120E85BC80020000003039");
                         break;
                     case "GDTI-113":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTI113, "0074241D0B79000400000000003039");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTI113, "3A120E85BC80020000000000181C80");
                         break;
                     case "GDTI-174":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTI174, "0F8483A16F2000B164CDA35000000000000000000000");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTI174, "3E120E85BC8002C593368D4000000000000000000000");
                         break;
                     case "GDTI+":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTIPlus, "07B4348091A28000842B164CDA35");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTIPlus, "F6869012345000108562C99B46A0");
                         break;
                     case "CPI-96":
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.CPI96, "3C120E85BC80000080003039");
@@ -563,16 +563,16 @@ namespace BarCode
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGCN96, "3F120E85BC80020000003039");
                         break;
                     case "SGCN+":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGCNPlus, "1F10D202468A00020A3039");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGCNPlus, "F8869012345000105181C8");
                         break;
                     case "ITIP-110":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIP110, "100483A16F200011E68000003039");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIP110, "40120E85BC8000479A000000C0E4");
                         break;
                     case "ITIP-212":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIP212, "041120E85BC8000479A62C99B46A00000000000000000000000000");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIP212, "41120E85BC8000479A62C99B46A000000000000000000000000000");
                         break;
                     case "ITIP+":
-                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIPPlus, "79C0348091A2800080A9342B164CDA35");
+                        Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.ITIPPlus, "F380690123450001015268562C99B46A");
                         break;
                     case "GID-96":
                         Global.g_fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GID96, "3541D0B79000001000003039");
