@@ -116,7 +116,10 @@ namespace BarCode.Tests
                     Call(c, "treeView1_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(n, MouseButtons.Left, 1, 0, 0));
                     RfidLayer l = F<Panel>(c, "panel1").Controls.OfType<RfidLayer>().Single();
                     if (l.EPCType != EPCT.NONE)
+                    {
                         Assert.True(new RensaRelBinaryDecoding().DeCoding(RensaRelCommon.HexString2Bytes(l.RfidContent), l.EPCType) != "", n.Text);
+                        Assert.Equal(l.EPCType, new RensaRelBinaryDecoding().Detect(RensaRelCommon.HexString2Bytes(l.RfidContent)));
+                    }
                 }
             }
         }

@@ -174,14 +174,10 @@ namespace BarCode.Tests
                 form.create1DBarcode("(01)06901234567892(17)261231(10)A1", 7, 200, 80);
                 using (UDIBarSetting udi = new UDIBarSetting(Global.panel1.Controls.OfType<BarCodeLayer>().Single()))
                 {
-                    LastMessage(() =>
-                    {
-                        udi.Show();
-                        Field<TextBox>(udi, "crownTextBox28").Text = "06901234567892";
-                        Field<TextBox>(udi, "crownTextBox33").Text = "06901234567892";
-                        Click(udi, "crownButton11_Click");
-                        Click(udi, "crownButton11_Click");
-                    });
+                    Field<TextBox>(udi, "crownTextBox28").Text = "06901234567892";
+                    Field<TextBox>(udi, "crownTextBox33").Text = "06901234567892";
+                    Click(udi, "crownButton11_Click");
+                    Click(udi, "crownButton11_Click");
                 }
                 JObject record = Assert.Single(server.UdiRecords);
                 Assert.Equal("change", (string)record["uploadType"]);
