@@ -75,15 +75,31 @@ namespace BarCode.Tests
                 Global.PrinterInterface = 5;
                 Global.PrinterIP = "127.0.0.1";
                 Global.PrinterPORT = printer.Port.ToString();
+                form.createText("HELLO 123", "Text");
+                // 条码打印机指令打印，语言 1 = TSPL
+                Global.IsBarcodePrinterDriver = true;
+                Global.PrintProtocol = 1;
+                try
+                {
+                    form.PrintBar(1);
+                }
+                finally
+                {
+                    Global.IsBarcodePrinterDriver = false;
+                    Global.PrintProtocol = 0;
+                }
                 string script;
-                new RensaRelPrinterDriver { programmingLanguage = ProgrammingLanguage.TSPL }.RensaRelPrint(Label(), out script);
-                form.m_printConfig = Label();
-                RensaRelPrinterDriver driver = new RensaRelPrinterDriver { programmingLanguage = ProgrammingLanguage.TSPL };
-                driver.RensaRelCreator();
-                driver.RensaRelPrint();
+                new RensaRelPrinterDriver { programmingLanguage = ProgrammingLanguage.TSPL }.RensaRelPrint(form.m_printConfig, out script);
                 byte[] job;
                 Assert.True(printer.Jobs.TryTake(out job, 5000));
                 Assert.Equal(script, RensaRelPrintHelper.TransferFormat.GetString(job));
+                Assert.Contains("HELLO 123", script);
+
+                RensaRelPrinterDriver driver = new RensaRelPrinterDriver { programmingLanguage = ProgrammingLanguage.TSPL };
+                driver.RensaRelCreator();
+                driver.RensaRelPrintSelfTest();
+                Assert.True(printer.Jobs.TryTake(out job, 5000));
+                Assert.StartsWith("SELFTEST", RensaRelPrintHelper.TransferFormat.GetString(job));
             }
         }
 

@@ -1229,6 +1229,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.cpcl
         public void RensaRelPrintSelfTest()
         {
             //打印机自检
+            RensaRelPrintHelper.PrintCommand("! U1 do \"device.printconfig\" \"\"" + Environment.NewLine);
         }
 
         public void RensaRelWriteData()

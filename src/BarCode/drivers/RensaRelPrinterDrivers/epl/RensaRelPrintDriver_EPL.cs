@@ -1441,7 +1441,11 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
             cmd_script = cmds;
             Console.WriteLine(cmds);
         }
-        public void RensaRelPrintSelfTest() { }
+        public void RensaRelPrintSelfTest()
+        {
+            // U 打印配置
+            RensaRelPrintHelper.PrintCommand(Environment.NewLine + "U" + Environment.NewLine);
+        }
 
         /// <summary>
         /// Converts a position from one resolution to another by going through millimeters, and

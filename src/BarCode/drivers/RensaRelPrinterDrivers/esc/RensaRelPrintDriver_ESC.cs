@@ -1434,6 +1434,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
 
         public void RensaRelPrintSelfTest()
         {
+            // GS ( A 自检打印
+            RensaRelPrintHelper.PrintCommand(new byte[] { 0x1D, 0x28, 0x41, 0x02, 0x00, 0x00, 0x02 });
         }
         public void RensaRelWriteData()
         {

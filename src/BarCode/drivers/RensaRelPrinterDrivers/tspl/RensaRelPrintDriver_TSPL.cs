@@ -1801,6 +1801,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 
 		public void RensaRelPrintSelfTest()
 		{
+			RensaRelPrintHelper.PrintCommand("SELFTEST" + Environment.NewLine);
 		}
 
 		public void RensaRelWriteData()

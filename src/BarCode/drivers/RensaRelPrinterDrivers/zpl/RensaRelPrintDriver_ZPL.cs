@@ -3307,7 +3307,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
 
         public void RensaRelPrintSelfTest()
         {
-
+            // ~WC 打印配置标签
+            RensaRelPrintHelper.PrintCommand("~WC");
         }
         /// <summary>
         /// 写数据
