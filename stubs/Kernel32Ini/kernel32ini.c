@@ -1,5 +1,5 @@
 /* Stand-in for the Win32 profile call that BarCodePrint.API makes through kernel32, for Mono on
-   Linux (App.config maps kernel32 here with a dllmap): GetPrivateProfileString reads one value
+   Linux (built as libkernel32.so beside the program, where Mono finds [DllImport("kernel32")]): GetPrivateProfileString reads one value
    from an ini file; sections and keys match without regard to case, as on Windows. */
 #include <ctype.h>
 #include <stdio.h>
