@@ -315,7 +315,7 @@ namespace BarCodePrint
             }
             string filename = Path.GetFileName(filepath);
             string dir = Application.StartupPath + "\\images\\" + BraraTra.melteRia.Account.syn.UserId + "\\";
-            return Download(dir, filename, "http://203.0.113.10:806/images/" + BraraTra.melteRia.Account.syn.UserId + "/" + filename);
+            return Download(dir, filename, System.Configuration.ConfigurationManager.AppSettings["PicUrl"] + "images/" + BraraTra.melteRia.Account.syn.UserId + "/" + filename);
         }
 
         /// <summary>
@@ -324,7 +324,7 @@ namespace BarCodePrint
         public static string GetPubImg(string filepath)
         {
             string filename = Path.GetFileName(filepath);
-            return Download(Application.StartupPath + "\\", filename, "http://images.example/flag/" + filename);
+            return Download(Application.StartupPath + "\\", filename, System.Configuration.ConfigurationManager.AppSettings["FlagUrl"] + filename);
         }
 
         private static string Download(string dir, string filename, string url)
