@@ -23,18 +23,18 @@ namespace BarCode.Tests
             return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
         }
 
-        static void Click(object o, string name)
+        internal static void Click(object o, string name)
         {
             Call(o, name, null, EventArgs.Empty);
         }
 
-        static T Get<T>(object o, string name)
+        internal static T Get<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
         // 运行 act，期间弹出的消息框由计时器关掉，返回它们的文字
-        static List<string> Run(Action act)
+        internal static List<string> Run(Action act)
         {
             List<string> shown = new List<string>();
             Timer timer = new Timer { Interval = 50 };

@@ -91,34 +91,6 @@ namespace BarCode.Tests
             }
         }
 
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-        }
-
-        private static void Click(object o, string name)
-        {
-            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
-        }
-
-        // 运行 act，期间弹出的消息框由计时器关掉，返回最后一个的文字
-        private static string LastMessage(Action act)
-        {
-            string shown = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    shown = (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-                    f.Close();
-                }
-            };
-            timer.Start();
-            try { act(); } finally { timer.Stop(); }
-            return shown;
-        }
-
         [Fact]
         public void SignInDialogSaysItIsRefused()
         {
@@ -126,9 +98,9 @@ namespace BarCode.Tests
             using (Login login = new Login())
             {
                 login.Show();
-                Field<TextBox>(login, "crownTextBox1").Text = "13800000000";
-                Field<TextBox>(login, "crownTextBox2").Text = "secret";
-                Assert.Equal("登录失败，用户名或密码错误", LastMessage(() => Click(login, "crownButton1_Click")));
+                DataTests.Get<TextBox>(login, "crownTextBox1").Text = "13800000000";
+                DataTests.Get<TextBox>(login, "crownTextBox2").Text = "secret";
+                Assert.Equal("登录失败，用户名或密码错误", DataTests.Run(() => DataTests.Click(login, "crownButton1_Click")).Last());
                 Assert.Null(Account.info);
             }
         }
@@ -143,11 +115,11 @@ namespace BarCode.Tests
                 Account.syn = new synResponseEntity { UserId = a.UserId, AccessKeyId = a.AccessKeyId, AccessSecret = a.AccessSecret };
                 CreateLot create = new CreateLot(form, "0");
                 create.Show();
-                Field<TextBox>(create, "crownTextBox1").Text = "测试工厂";
-                Field<TextBox>(create, "crownTextBox2").Text = "6901234567892";
-                Field<TextBox>(create, "crownTextBox10").Text = "365";
-                Field<TextBox>(create, "crownTextBox3").Text = "3";
-                Click(create, "crownButton2_Click");
+                DataTests.Get<TextBox>(create, "crownTextBox1").Text = "测试工厂";
+                DataTests.Get<TextBox>(create, "crownTextBox2").Text = "6901234567892";
+                DataTests.Get<TextBox>(create, "crownTextBox10").Text = "365";
+                DataTests.Get<TextBox>(create, "crownTextBox3").Text = "3";
+                DataTests.Click(create, "crownButton2_Click");
                 DataSource lot = form.datalist.Last();
                 Assert.StartsWith("批次", lot.dataSourceName);
                 Assert.Equal(3, lot.dataRows);
@@ -156,8 +128,8 @@ namespace BarCode.Tests
                 using (CreateLot open = new CreateLot(form, lot.dataSourceName.Substring(2)))
                 {
                     open.Show();
-                    Assert.Equal("测试工厂", Field<TextBox>(open, "crownTextBox1").Text);
-                    Assert.Equal("3", Field<TextBox>(open, "crownTextBox3").Text);
+                    Assert.Equal("测试工厂", DataTests.Get<TextBox>(open, "crownTextBox1").Text);
+                    Assert.Equal("3", DataTests.Get<TextBox>(open, "crownTextBox3").Text);
                 }
             }
         }
@@ -174,10 +146,10 @@ namespace BarCode.Tests
                 form.create1DBarcode("(01)06901234567892(17)261231(10)A1", 7, 200, 80);
                 using (UDIBarSetting udi = new UDIBarSetting(Global.panel1.Controls.OfType<BarCodeLayer>().Single()))
                 {
-                    Field<TextBox>(udi, "crownTextBox28").Text = "06901234567892";
-                    Field<TextBox>(udi, "crownTextBox33").Text = "06901234567892";
-                    Click(udi, "crownButton11_Click");
-                    Click(udi, "crownButton11_Click");
+                    DataTests.Get<TextBox>(udi, "crownTextBox28").Text = "06901234567892";
+                    DataTests.Get<TextBox>(udi, "crownTextBox33").Text = "06901234567892";
+                    DataTests.Click(udi, "crownButton11_Click");
+                    DataTests.Click(udi, "crownButton11_Click");
                 }
                 JObject record = Assert.Single(server.UdiRecords);
                 Assert.Equal("change", (string)record["uploadType"]);
