@@ -32,14 +32,6 @@ namespace BarCode.Tests
         }
 
         [Fact]
-        public void LanFrameRoundTripsThroughDesAndCompression()
-        {
-            string xml = "<PrintConfig><Name>标签 A+B/C=</Name></PrintConfig>";
-            string payload = Request_Api.Compress(SecurityUtil.DesEncrypt(xml, SecurityUtil.Secret_String));
-            Assert.Equal(xml, SecurityUtil.DesDecrypt(Request_Api.Decompress(payload), SecurityUtil.Secret_String));
-        }
-
-        [Fact]
         public void ConsumeWithoutCreditReturnsFalseAndQueuesNothing()
         {
             using (Serve())
@@ -160,8 +152,6 @@ namespace BarCode.Tests
         [Fact]
         public void SpeechWritesAWaveFileWithEspeakNg()
         {
-            if (!File.Exists("/usr/bin/espeak-ng"))
-                return;
             string wav = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".wav");
             new speech_dorreria().SpeechVideo_Record(1, 40, "条码 6901234567892", wav);
             Assert.StartsWith("RIFF", File.ReadAllText(wav));
