@@ -192,7 +192,8 @@ namespace BarCode
 			// Only the first 13 characters are used. Shorter input throws here, and
 			// crownLabel16_Click catches it and shows its own message.
 			string barcode = crownTextBox2.Text.Trim().Substring(0, 13);
-			if ((barcode.Length != 13) || (!cfunc.IsNumeric(barcode)))
+			barcode = BarCodeHelper.EAN13_CRC_TEST(barcode);
+			if ((barcode.Length != 13) || (cfunc.IsNumeric(barcode)))
 			{
 				MessageBox.Show("输入的条码号长度不满足12~13位，或者不是纯数字，请检查后再查询");
 				return;

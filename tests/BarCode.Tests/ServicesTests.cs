@@ -26,6 +26,7 @@ namespace BarCode.Tests
             server.Start();
             Account.server_url = Account.server_url2 = "http://127.0.0.1:" + server.Port + "/api";
             Account.cloud_url = "http://127.0.0.1:" + server.Port;
+            Account.server_host = "127.0.0.1";
             Account.info = null;
             Account.consumequeue.Clear();
             return server;
@@ -105,6 +106,7 @@ namespace BarCode.Tests
             {
                 VendorAccount a = server.GrantCredit("10001", 1);
                 Account.syn = new synResponseEntity { UserId = a.UserId, AccessKeyId = a.AccessKeyId, AccessSecret = a.AccessSecret };
+                Account.info = new loginResponseEntity { UserId = a.UserId, AccessKeyId = a.AccessKeyId, AccessSecret = a.AccessSecret };
                 CreateLot create = new CreateLot(form, "0");
                 create.Show();
                 DataTests.Get<TextBox>(create, "crownTextBox1").Text = "测试工厂";
@@ -122,6 +124,14 @@ namespace BarCode.Tests
                     open.Show();
                     Assert.Equal("测试工厂", DataTests.Get<TextBox>(open, "crownTextBox1").Text);
                     Assert.Equal("3", DataTests.Get<TextBox>(open, "crownTextBox3").Text);
+                }
+                // 产品查询：服务器上已有这个条码的产品(随批次保存)
+                using (CreateLot look = new CreateLot(form, "0"))
+                {
+                    look.Show();
+                    DataTests.Get<TextBox>(look, "crownTextBox2").Text = "6901234567892";
+                    Assert.Empty(DataTests.Run(() => DataTests.Click(look, "crownLabel16_Click")));
+                    Assert.Equal("测试工厂", DataTests.Get<TextBox>(look, "crownTextBox1").Text);
                 }
             }
         }
