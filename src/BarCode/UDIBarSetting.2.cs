@@ -722,6 +722,10 @@ namespace BarCode
         public UdiC_save_ack Save_Udi(UdiC_Token_ack token_ack, UdiCM003_Ack sharingAck)
         {
             UdiC_save save = UdiC_GetLocalData();
+            if (save == null)
+            {
+                return null;
+            }
             if (sharingAck != null && sharingAck.dataSet != null && sharingAck.dataSet.Count > 0)
             {
                 save.dataSet[0].uploadType = "change";
@@ -763,7 +767,7 @@ namespace BarCode
         /// <returns></returns>
         public UdiC_submit_ack Submit_Udi(UdiC_Token_ack token_ack, UdiC_save_ack saveAck)
         {
-            if (saveAck.successList == null)
+            if (saveAck == null || saveAck.successList == null)
             {
                 MessageBox.Show("数据填报异常，请检查后再发布");
                 return null;

@@ -148,6 +148,9 @@ namespace BarCode.Tests
                 form.create1DBarcode("(01)06901234567892(17)261231(10)A1", 7, 200, 80);
                 using (UDIBarSetting udi = new UDIBarSetting(Global.panel1.Controls.OfType<BarCodeLayer>().Single()))
                 {
+                    // 产品标识为空：只提示，不保存
+                    Assert.Equal(new[] { "请填写完整的信息后，再提交", "数据填报异常，请检查后再发布" }, DataTests.Run(() => DataTests.Click(udi, "crownButton11_Click")));
+                    Assert.Empty(server.UdiRecords);
                     DataTests.Get<TextBox>(udi, "crownTextBox28").Text = "06901234567892";
                     DataTests.Get<TextBox>(udi, "crownTextBox33").Text = "06901234567892";
                     DataTests.Click(udi, "crownButton11_Click");
