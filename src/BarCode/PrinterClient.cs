@@ -459,6 +459,16 @@ namespace BarCode
                 return false;
             }
 
+            try
+            {
+                Account.printer = Request_Api.queryPrinter(GetSN(), Account.syn.AccessKeyId, Account.syn.AccessSecret, Account.syn.UserId);
+            }
+            catch
+            {
+                MessageBox.Show(@"服务器连接失败，请稍后再试");
+                return false;
+            }
+
             if (Account.printer.TerminalEnable == 0)
             {
 

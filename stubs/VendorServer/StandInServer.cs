@@ -3,8 +3,10 @@
 // form-encoded DES text as body; replies are DES-encrypted JSON. Plain cloud paths: /lot/AcceptLot|GetLot|DeleteLot,
 // /Di/SaveUDIAPI, /di/GetFirm, and /chat/completions for the AI chat. It also stands in for the UDI database's
 // upload interface (/udi/connection|token|query|save|submit, body "params=<json>"): records saved are kept and found again.
-// Sign-in, registration, SMS codes and payments are refused; consumption is charged only against credit that a test gave
-// with GrantCredit. Data requests keep what they are sent in memory.
+// Sign-in (type 0) accepts a user name with its password: the first sign-in of a name creates its account with no credit,
+// a later one with another password is refused. Phone sign-in, registration, SMS codes and payments are refused;
+// consumption is charged only against credit that a test gave with GrantCredit. Data requests keep what they are sent in
+// memory; a terminal never uploaded is answered as enabled.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -24,6 +26,8 @@ namespace VendorServer
     public class VendorAccount
     {
         public string UserId;
+        public string UserName;
+        public string Password;
         public string AccessKeyId;
         public string AccessSecret;
         public int AccessTotalCount;
@@ -154,6 +158,7 @@ namespace VendorServer
             switch (type)
             {
                 case 0: // sign-in
+                    return SignIn((string)req["username"] ?? "", (string)req["password"]);
                 case 2: // phone sign-in
                 case 6: // registration
                     return Json(new { UserId = "-1", LoginState = 0, IsEabled = 0 });
@@ -197,13 +202,33 @@ namespace VendorServer
                 case 21:
                     printRecords.Add(req);
                     return Json(new { printRecordUploadResult = "OK" });
-                case 22:
-                    return printers.TryGetValue((string)req["KeyWords"] ?? "", out JObject t22) ? t22.ToString(Formatting.None) : "{}";
+                case 22: // a terminal never uploaded is enabled
+                    return printers.TryGetValue((string)req["KeyWords"] ?? "", out JObject t22) ? t22.ToString(Formatting.None) : Json(new { TerminalId = (string)req["KeyWords"], TerminalEnable = 1 });
                 case 30:
                     return Json(new { AIResult = Answer((string)req["KeyWords"]) });
                 default:
                     throw new ArgumentException("unknown type " + type);
             }
+        }
+
+        // The first sign-in of a name creates its account (no credit); a later one must bring the same password.
+        private string SignIn(string userName, string password)
+        {
+            VendorAccount a = accounts.Values.FirstOrDefault(x => x.UserName == userName);
+            if (a == null)
+            {
+                int n = 10001 + accounts.Count;
+                while (accounts.ContainsKey(n.ToString())) n++;
+                a = new VendorAccount { UserId = n.ToString(), UserName = userName, Password = password, AccessKeyId = (100000 + accounts.Count).ToString(), AccessSecret = Guid.NewGuid().ToString("N") };
+                accounts[a.UserId] = a;
+            }
+            else if (a.Password != password)
+                return Json(new { UserId = "-1", LoginState = 0, IsEabled = 0 });
+            return Json(new
+            {
+                a.UserId, a.UserName, LoginState = 1, IsEabled = 1, a.AccessKeyId, a.AccessSecret, a.AccessInquiriesNumber,
+                a.AccessTotalCount, a.AccessUsedCount, a.ValidityPeriod
+            });
         }
 
         private VendorAccount Find(string userId, string accessKeyId)
@@ -218,7 +243,7 @@ namespace VendorServer
                 return Json(new { UserId = "-1" });
             return Json(new
             {
-                a.UserId, UserName = a.UserId, Tel = "", Remark = "", a.AccessKeyId, a.AccessSecret, a.AccessInquiriesNumber,
+                a.UserId, UserName = a.UserName ?? a.UserId, Tel = "", Remark = "", a.AccessKeyId, a.AccessSecret, a.AccessInquiriesNumber,
                 a.AccessTotalCount, a.AccessUsedCount, a.ValidityPeriod, SpaceTotal = 0, a.UsedSpace
             });
         }

@@ -112,18 +112,29 @@ namespace BarCode.Tests
         [Fact]
         public void ClientLabelsReachTheServerWindowAndComeBack()
         {
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
+            using (ServicesTests.Serve())
             using (Form1 form = new Form1())
+            using (PrinterClient dialog = new PrinterClient(form))
             try
             {
-                Account.syn = new BraraTra.melteRia.ResponseEntity.synResponseEntity { AccessKeyId = "1001" };
-                manager server = new manager("127.0.0.1", port, form);
+                // 登录后打开打印客户端，连到 127.0.0.1 上的打印服务器(客户端的端口 65525)
+                var info = Request_Api.login("打印员", "secret");
+                Account.syn = Request_Api.syn(info.UserId, info.AccessKeyId);
+                manager server = new manager("127.0.0.1", 65525, form);
                 Assert.True(server.Start_threads());
-                ClientPrint client = new ClientPrint();
-                Assert.True(client.Start("127.0.0.1", port));
+                dialog.Show();
+                Assert.Empty(DataTests.Run(() => DataTests.Get<ReaLTaiizor.Controls.DungeonToggleButton>(dialog, "dungeonToggleButton2").Toggled = true));
+                Assert.Equal("就绪", DataTests.Get<Label>(dialog, "crownLabel3").Text);
+                ClientPrint client = form.cp;
+                // 连接时发出的登录帧由服务器回送，先取走
+                for (int i = 0; i < 50 && client.m_render_queue.IsEmpty(); i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
+                while (!client.m_render_queue.IsEmpty())
+                {
+                    client.m_render_queue.Dequeue();
+                }
                 PrintConfig second = Label();
                 ((TextLayerConfig)second.Layers[0]).Content = "SECOND";
                 // 两个标签在一次发送里到达

@@ -20,7 +20,7 @@ namespace BarCode.Tests
     [Collection("Account")]
     public class ServicesTests
     {
-        private static StandInServer Serve()
+        internal static StandInServer Serve()
         {
             StandInServer server = new StandInServer(0, SecurityUtil.Secret_String);
             server.Start();
@@ -85,16 +85,23 @@ namespace BarCode.Tests
         }
 
         [Fact]
-        public void SignInDialogSaysItIsRefused()
+        public void SignInCreatesAnAccountWithoutCreditAndKeepsItsPassword()
         {
-            using (Serve())
-            using (Login login = new Login())
+            string SignIn(Login login, string password)
             {
                 login.Show();
                 DataTests.Get<TextBox>(login, "crownTextBox1").Text = "13800000000";
-                DataTests.Get<TextBox>(login, "crownTextBox2").Text = "secret";
-                Assert.Equal("登录失败，用户名或密码错误", DataTests.Run(() => DataTests.Click(login, "crownButton1_Click")).Last());
-                Assert.Null(Account.info);
+                DataTests.Get<TextBox>(login, "crownTextBox2").Text = password;
+                return DataTests.Run(() => DataTests.Click(login, "crownButton1_Click")).Last();
+            }
+            using (Serve())
+            using (Login first = new Login())
+            using (Login again = new Login())
+            {
+                Assert.Equal("登录成功", SignIn(first, "secret"));
+                Assert.Equal(Account.info.UserId, Account.syn.UserId);
+                Assert.False(Account.consume("6901234567892", 1)); // no credit
+                Assert.Equal("登录失败，用户名或密码错误", SignIn(again, "other"));
             }
         }
 
