@@ -261,7 +261,7 @@ namespace BarCodePrint
         /// </summary>
         public void CreateImage(string file)
         {
-            string dir = Application.StartupPath + "\\images\\" + BraraTra.melteRia.Account.syn.UserId + "\\";
+            string dir = Path.Combine(Application.StartupPath, "images", BraraTra.melteRia.Account.syn.UserId);
             string name = CopyToFile(file, dir);
             Size size;
             using (Image img = Image.FromFile(file))

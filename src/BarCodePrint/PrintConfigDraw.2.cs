@@ -314,7 +314,7 @@ namespace BarCodePrint
                 return filepath;
             }
             string filename = Path.GetFileName(filepath);
-            string dir = Application.StartupPath + "\\images\\" + BraraTra.melteRia.Account.syn.UserId + "\\";
+            string dir = Path.Combine(Application.StartupPath, "images", BraraTra.melteRia.Account.syn.UserId) + Path.DirectorySeparatorChar;
             return Download(dir, filename, System.Configuration.ConfigurationManager.AppSettings["PicUrl"] + "images/" + BraraTra.melteRia.Account.syn.UserId + "/" + filename);
         }
 

@@ -429,7 +429,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.cpcl
         {
             // The snowflake id gives each decoded image its own file under the user's image
             // folder, so earlier files are not overwritten.
-            string filename = Application.StartupPath + "\\images\\" + BraraTra.melteRia.Account.syn.UserId + "\\" +  BraraTra.melteRia.comm.PubId.SnowflakeId.ToString()+ ".bmp";
+            string filename = Application.StartupPath + "/images/" + BraraTra.melteRia.Account.syn.UserId + "/" +  BraraTra.melteRia.comm.PubId.SnowflakeId.ToString()+ ".bmp";
             FastBitmap bitmap = new FastBitmap(pwidth, pheight, PixelFormat.Format32bppArgb);
             
             System.Collections.BitArray b = new System.Collections.BitArray(bytes);

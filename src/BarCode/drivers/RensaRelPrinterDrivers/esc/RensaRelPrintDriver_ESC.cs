@@ -704,7 +704,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                                 int y_dpi = RensaRelDPIChange(current_y, (int)pcf.DpiY, Convert.ToInt32(current_moveHeight));
                                 // The bitmap is saved to disk, because ImageLayer takes a file
                                 // path. The file name is unique per call through SnowflakeId.
-                                string strFileName = System.Windows.Forms.Application.StartupPath + "\\images\\" + BraraTra.melteRia.Account.syn.UserId + "\\" + BraraTra.melteRia.comm.PubId.SnowflakeId + ".bmp";
+                                string strFileName = System.Windows.Forms.Application.StartupPath + "/images/" + BraraTra.melteRia.Account.syn.UserId + "/" + BraraTra.melteRia.comm.PubId.SnowflakeId + ".bmp";
                                 ((Bitmap)image).Save(strFileName);
 
                                 int graph_width = RensaRelDPIChange(current_x, (int)pcf.DpiX, Convert.ToInt32(dotsPerLine));
