@@ -274,6 +274,8 @@ namespace BarCodePrint
                 default:
                     return copyObj_static(this);
             }
+            Global.ilb.attr.left = this.attr.left;
+            Global.ilb.attr.top = this.attr.top;
             // Marks the copy as a snapshot rather than a newly created layer, and keeps the
             // source's name.
             Global.ilb.isCreate = false;
@@ -415,6 +417,8 @@ namespace BarCodePrint
                     };
                     break;
             }
+            Global.ilb.attr.left = temp_ilb.attr.left;
+            Global.ilb.attr.top = temp_ilb.attr.top;
             Global.ilb.isCreate = false;
             Global.ilb.layerName = temp_ilb.layerName;
             return Global.ilb;
@@ -1049,9 +1053,8 @@ namespace BarCodePrint
             int i = 0;
             foreach (KeyValuePair<ImageLayerBase, ImageLayerBase> item in Global.chooseLay)
             {
-                // Only Top and OriTop are updated, while attr.top keeps its old value until
-                // something else recalculates it.
                 item.Value.Top = i * value + min;
+                item.Value.attr.top = item.Value.Top - Global.panel1.Top - (int)Global.labletop;
                 i++;
                 item.Value.OriTop = (int)(item.Value.Top / PagerSetting.Scaling);
             }
