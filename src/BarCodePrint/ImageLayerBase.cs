@@ -552,6 +552,8 @@ namespace BarCodePrint
                 return;
             }
             CalImageLayerBasePos();
+            //按键事件只到有焦点的控件，Ctrl 以点击时的状态为准
+            Global.CTRL = (ModifierKeys & Keys.Control) == Keys.Control;
             if (!Global.CTRL)
             {
                 // Without Ctrl, a click on an element in a multi-selection keeps the group as it
@@ -1186,8 +1188,8 @@ namespace BarCodePrint
                 Global.g_fm.refreshListBox();
             }
 
-            // Ctrl state is global and is set from key events on whichever element has focus, and
-            // cleared in OnKeyUp.
+            // Ctrl state is global and is set from key events on whichever element has focus (and
+            // at each mouse-down), and cleared in OnKeyUp.
             if (e.KeyCode == Keys.ControlKey)
             {
                 Global.CTRL = true;
