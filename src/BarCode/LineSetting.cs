@@ -229,8 +229,8 @@ namespace BarCode
             if (!CheckValue(crownTextBox2.Text)) return;
             int height = 0;
 
-            // This has no clamp like the width's, so a length under one pixel is stored as 0.
-            height =  (int)PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric2.Value,2);
+            // This has no clamp like the width's, so a length under half a pixel is stored as 0.
+            height =  (int)Math.Round(PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric2.Value,2));
 
             gbcl.lineLength = height;
             gbcl.Refresh();
