@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using BarCode;
 using BarCode.melteRia;
 using BarCodePrint;
@@ -53,41 +52,57 @@ namespace BarCode.Tests
         [Fact]
         public void SavedLabelOpensWithTheSameElements()
         {
+            string png = Path.Combine(TempDir(), "logo.png");
+            using (Bitmap logo = new Bitmap(30, 20))
+            {
+                logo.SetPixel(3, 4, Color.Red);
+                logo.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            BraraTra.melteRia.Account.syn = new BraraTra.melteRia.ResponseEntity.synResponseEntity { UserId = "10001" };
             using (Form1 form = new Form1())
+            try
             {
                 form.create2DBarcode("HELLO", 16, 120, 120);
                 form.createText("文本", "Text");
+                Global.ilb.attr.foreColor = Color.FromArgb(200, 10, 20, 30);
                 form.CreateShape(LayerType.Rectangle);
                 form.CreateShape(LayerType.Polygon);
                 form.CreateShape(LayerType.Line);
+                // 插入→图片选好文件之后
+                form.CreateImage(png);
                 Layers()[0].Left += 40;
                 Layers()[1].Top += 25;
-                var before = Layers().Select(l => new { l.layerName, t = l.GetType(), l.Left, l.Top, l.Width, l.Height }).ToList();
+                var before = Layers().Select(l => new { l.layerName, t = l.GetType(), l.Left, l.Top, l.Width, l.Height, c = l.attr.foreColor.ToArgb() }).ToList();
                 string file = Path.Combine(TempDir(), "label.xml");
                 form.saveFile(null, file);
                 form.NewLabel();
                 Assert.Empty(Layers());
                 form.loadFromFile(file);
                 Assert.Equal(file, form.fileName);
-                Assert.Equal(before, Layers().Select(l => new { l.layerName, t = l.GetType(), l.Left, l.Top, l.Width, l.Height }).ToList());
+                Assert.Equal(before, Layers().Select(l => new { l.layerName, t = l.GetType(), l.Left, l.Top, l.Width, l.Height, c = l.attr.foreColor.ToArgb() }).ToList());
+                Assert.Equal(Color.Red.ToArgb(), ((Bitmap)Layers().OfType<ImageLayer>().Single().Image).GetPixel(3, 4).ToArgb());
+            }
+            finally
+            {
+                BraraTra.melteRia.Account.syn = null;
             }
         }
 
         [Fact]
-        public void PrintConfigSerializesAndReadsBack()
+        public void ChosenFlagLandsOnThePaperInItsFont()
         {
             using (Form1 form = new Form1())
+            using (ChooseFlag dialog = new ChooseFlag())
             {
-                form.createText("颜色", "Text");
-                ((TextLayer)Global.ilb).attr.foreColor = Color.FromArgb(200, 10, 20, 30);
-                form.PrintPreviewSave();
-                string xml = form.serialize(form.m_printConfig, typeof(PrintConfig));
-                PrintConfig back = (PrintConfig)new XmlSerializer(typeof(PrintConfig)).Deserialize(new StringReader(xml));
-                TextLayerConfig t = (TextLayerConfig)back.Layers.Single();
-                Assert.Equal(form.m_printConfig.PageWidth, back.PageWidth);
-                Assert.Equal("颜色", t.Content);
-                Assert.Equal(Color.FromArgb(200, 10, 20, 30), t.ContentColor);
-                Assert.Equal(Global.font.Size, t.ContentFont.Size);
+                // 插入→标识：不提示安装字体
+                Assert.Empty(DataTests.Run(() => dialog.Show()));
+                TreeView tree = Field<TreeView>(dialog, "treeView1");
+                Assert.Equal("认证标识", tree.Nodes[1].Text);
+                tree.SelectedNode = tree.Nodes[1].Nodes[2];
+                DataTests.Click(dialog, "crownButton2_Click");
+                TextLayer flag = Layers().OfType<TextLayer>().Single();
+                Assert.Equal(tree.Nodes[1].Nodes[2].Text, flag.Content);
+                Assert.Equal("SCertificationMarkv1.0", ((TextLayerAttr)flag.attr).font.Name);
             }
         }
 
@@ -141,14 +156,22 @@ namespace BarCode.Tests
         }
 
         [Fact]
-        public void LineFromAScriptCopiesForUndo()
+        public void LineFromAScriptComesBackOnUndo()
         {
             using (Form1 form = new Form1())
             {
                 // 指令解析得到的直线方向为 0，画成竖线
-                LineLayer line = new LineLayer(3, 90, 0, Color.Black);
-                ImageLayerBase copy = ImageLayerBase.copyObj_static(line);
-                Assert.Equal(line.Size, copy.Size);
+                LineLayer line = new LineLayer(3, 90, 0, Color.Black) { layerName = "Line1", Left = 60, Top = 50 };
+                line.attr.top = 50 - Global.panel1.Top - (int)Global.labletop;
+                Global.panel1.Controls.Add(line);
+                Global.chooseLay.Add(line, line);
+                ImageLayerBase.Align_top();
+                line.Top += 30;
+                form.Undo();
+                ImageLayerBase back = Layers().Single();
+                Assert.Equal(new Rectangle(60, 50, 3, 90), back.Bounds);
+                // 属性表里的位置
+                Assert.Equal(50 - Global.panel1.Top - (int)Global.labletop, back.attr.top);
             }
         }
 
@@ -322,7 +345,11 @@ namespace BarCode.Tests
                 using (PrintPreview preview = new PrintPreview())
                 {
                     preview.Show();
-                    Assert.NotNull(Field<Image>(preview, "printImg"));
+                    Bitmap shown = Field<Bitmap>(preview, "printImg");
+                    Assert.Equal(new Size(PagerSetting.PageWidth, PagerSetting.PageHeight), shown.Size);
+                    // 实心圆角矩形在标签左上角
+                    Assert.Equal(Color.Black.ToArgb(), shown.GetPixel(50, 30).ToArgb());
+                    Assert.Equal(Color.White.ToArgb(), shown.GetPixel(150, 30).ToArgb());
                 }
             }
         }
