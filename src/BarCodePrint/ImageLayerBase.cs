@@ -274,6 +274,8 @@ namespace BarCodePrint
                 default:
                     return copyObj_static(this);
             }
+            Global.ilb.attr.left = this.attr.left;
+            Global.ilb.attr.top = this.attr.top;
             // Marks the copy as a snapshot rather than a newly created layer, and keeps the
             // source's name.
             Global.ilb.isCreate = false;
@@ -415,6 +417,8 @@ namespace BarCodePrint
                     };
                     break;
             }
+            Global.ilb.attr.left = temp_ilb.attr.left;
+            Global.ilb.attr.top = temp_ilb.attr.top;
             Global.ilb.isCreate = false;
             Global.ilb.layerName = temp_ilb.layerName;
             return Global.ilb;
@@ -548,6 +552,8 @@ namespace BarCodePrint
                 return;
             }
             CalImageLayerBasePos();
+            //按键事件只到有焦点的控件，Ctrl 以点击时的状态为准
+            Global.CTRL = (ModifierKeys & Keys.Control) == Keys.Control;
             if (!Global.CTRL)
             {
                 // Without Ctrl, a click on an element in a multi-selection keeps the group as it
@@ -1049,9 +1055,8 @@ namespace BarCodePrint
             int i = 0;
             foreach (KeyValuePair<ImageLayerBase, ImageLayerBase> item in Global.chooseLay)
             {
-                // Only Top and OriTop are updated, while attr.top keeps its old value until
-                // something else recalculates it.
                 item.Value.Top = i * value + min;
+                item.Value.attr.top = item.Value.Top - Global.panel1.Top - (int)Global.labletop;
                 i++;
                 item.Value.OriTop = (int)(item.Value.Top / PagerSetting.Scaling);
             }
@@ -1183,8 +1188,8 @@ namespace BarCodePrint
                 Global.g_fm.refreshListBox();
             }
 
-            // Ctrl state is global and is set from key events on whichever element has focus, and
-            // cleared in OnKeyUp.
+            // Ctrl state is global and is set from key events on whichever element has focus (and
+            // at each mouse-down), and cleared in OnKeyUp.
             if (e.KeyCode == Keys.ControlKey)
             {
                 Global.CTRL = true;
