@@ -1095,8 +1095,8 @@ namespace BarCodePrint
             int i = 0;
             foreach (KeyValuePair<ImageLayerBase, ImageLayerBase> item in Global.chooseLay)
             {
-                // Only Left and OriLeft are updated, while attr.left keeps its old value.
                 item.Value.Left = i * value + min;
+                item.Value.attr.left = item.Value.Left - Global.panel1.Left - (int)Global.lableleft;
                 i++;
                 item.Value.OriLeft = (int)(item.Value.Left / PagerSetting.Scaling);
             }
