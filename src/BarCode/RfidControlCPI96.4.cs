@@ -8,7 +8,6 @@ using System.Collections;
 using System.Data.SqlTypes;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using ZXing.Common;
 
 namespace BarCode
 {

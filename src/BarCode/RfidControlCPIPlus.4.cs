@@ -67,9 +67,9 @@ namespace BarCode
                     eparade2 = tagstyle.Split(':')[4].Split('.')[2];
                     spieldat = tagstyle.Split(':')[4].Split('.')[3];
                     System.Collections.BitArray gdti174 = he.GDTI174ToBinary(eparade, eparade2, spieldat, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    getbinary = gdti174.BitArray2BinaryString();
-                    byte[] bytes1 = gdti174.BitArray2Bytes();
-                    gethex = gdti174.BitArray2HexString();
+                    getbinary = RensaRelCommon.BitArray2BinaryString(gdti174);
+                    byte[] bytes1 = RensaRelCommon.BitArray2Bytes(gdti174);
+                    gethex = RensaRelCommon.BitArray2HexString(gdti174);
 
                     // The scheme index is set a second time after encoding. This keeps the final
                     // selection at 20 even if a SelectedIndexChanged handler changed it while the
@@ -86,9 +86,9 @@ namespace BarCode
                     eparade2 = tagstyle.Split(':')[4].Split('.')[2];
                     spieldat = tagstyle.Split(':')[4].Split('.')[3];
                     System.Collections.BitArray gdti113 = he.GDTI113ToBinary(eparade, eparade2, spieldat, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    getbinary = gdti113.BitArray2BinaryString();
-                    byte[] bytes2 = gdti113.BitArray2Bytes();
-                    gethex = gdti113.BitArray2HexString();
+                    getbinary = RensaRelCommon.BitArray2BinaryString(gdti113);
+                    byte[] bytes2 = RensaRelCommon.BitArray2Bytes(gdti113);
+                    gethex = RensaRelCommon.BitArray2HexString(gdti113);
 
                     crownComboBox1.SelectedIndex = 19; crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
@@ -102,9 +102,9 @@ namespace BarCode
                     eparade2 = tagstyle.Split(':')[4].Split('.')[2];
                     spieldat = tagstyle.Split(':')[4].Split('.')[3];
                     System.Collections.BitArray gdti96 = he.GDTI96ToBinary(eparade, eparade2, spieldat, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    getbinary = gdti96.BitArray2BinaryString();
-                    byte[] bytes = gdti96.BitArray2Bytes();
-                    gethex = gdti96.BitArray2HexString();
+                    getbinary = RensaRelCommon.BitArray2BinaryString(gdti96);
+                    byte[] bytes = RensaRelCommon.BitArray2Bytes(gdti96);
+                    gethex = RensaRelCommon.BitArray2HexString(gdti96);
 
                     crownComboBox1.SelectedIndex = 18; crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
@@ -118,9 +118,9 @@ namespace BarCode
                     // Only the filter, company prefix and one further part are taken here. The
                     // serial argument is the value read from crownTextBox7 at entry.
                     System.Collections.BitArray gsrn96 = he.GSRNPToBinary(eparade, eparade2, spieldat, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                    getbinary = gsrn96.BitArray2BinaryString();
-                    byte[] bytes3 = gsrn96.BitArray2Bytes();
-                    gethex = gsrn96.BitArray2HexString();
+                    getbinary = RensaRelCommon.BitArray2BinaryString(gsrn96);
+                    byte[] bytes3 = RensaRelCommon.BitArray2Bytes(gsrn96);
+                    gethex = RensaRelCommon.BitArray2HexString(gsrn96);
 
                     crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
@@ -132,9 +132,9 @@ namespace BarCode
                     eparade = tagstyle.Split(':')[4].Split('.')[1];
                     eparade2 = tagstyle.Split(':')[4].Split('.')[2];
                     System.Collections.BitArray gsrnp96 = he.GSRNPToBinary(eparade, eparade2, spieldat, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                    getbinary = gsrnp96.BitArray2BinaryString();
-                    byte[] bytes4 = gsrnp96.BitArray2Bytes();
-                    gethex = gsrnp96.BitArray2HexString();
+                    getbinary = RensaRelCommon.BitArray2BinaryString(gsrnp96);
+                    byte[] bytes4 = RensaRelCommon.BitArray2Bytes(gsrnp96);
+                    gethex = RensaRelCommon.BitArray2HexString(gsrnp96);
 
                     crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
@@ -169,9 +169,9 @@ namespace BarCode
                     // since the split only touches eparade2.
                     spieldat = tagstyle.Split(':')[4].Split('.')[3];
                     System.Collections.BitArray sgtin96 = he.SGTIN96ToBinary(eparade, eparade2, Heder, spieldat, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                    getbinary = sgtin96.BitArray2BinaryString();
-                    byte[] bytes5 = sgtin96.BitArray2Bytes();
-                    gethex = sgtin96.BitArray2HexString();
+                    getbinary = RensaRelCommon.BitArray2BinaryString(sgtin96);
+                    byte[] bytes5 = RensaRelCommon.BitArray2Bytes(sgtin96);
+                    gethex = RensaRelCommon.BitArray2HexString(sgtin96);
                     // Heder goes back into crownComboBox6 as an index. A non-digit first character
                     // makes Convert.ToInt32 throw FormatException after the text boxes are already
                     // filled.
@@ -197,9 +197,9 @@ namespace BarCode
                     // No serial is parsed for this scheme, so spieldat still holds the form's
                     // earlier text when it reaches the encoder.
                     System.Collections.BitArray sggtin96 = he.SSCC96ToBinary(eparade, eparade2, Heder, spieldat, (SSCCFilterValue)crownComboBox7.SelectedIndex);
-                    getbinary = sggtin96.BitArray2BinaryString();
-                    byte[] bytes7 = sggtin96.BitArray2Bytes();
-                    gethex = sggtin96.BitArray2HexString();
+                    getbinary = RensaRelCommon.BitArray2BinaryString(sggtin96);
+                    byte[] bytes7 = RensaRelCommon.BitArray2Bytes(sggtin96);
+                    gethex = RensaRelCommon.BitArray2HexString(sggtin96);
                     crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = Convert.ToInt32(Heder); crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
@@ -212,9 +212,9 @@ namespace BarCode
                     eparade2 = tagstyle.Split(':')[4].Split('.')[2];
                     spieldat = tagstyle.Split(':')[4].Split('.')[3];
                     System.Collections.BitArray sgln195 = he.SGLN195ToBinary(eparade, eparade2, spieldat, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                    getbinary = sgln195.BitArray2BinaryString();
-                    byte[] bytes8 = sgln195.BitArray2Bytes();
-                    gethex = sgln195.BitArray2HexString();
+                    getbinary = RensaRelCommon.BitArray2BinaryString(sgln195);
+                    byte[] bytes8 = RensaRelCommon.BitArray2Bytes(sgln195);
+                    gethex = RensaRelCommon.BitArray2HexString(sgln195);
 
                     crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
@@ -227,9 +227,9 @@ namespace BarCode
                     eparade2 = tagstyle.Split(':')[4].Split('.')[2];
                     spieldat = tagstyle.Split(':')[4].Split('.')[3];
                     System.Collections.BitArray sgln96 = he.SGLN96ToBinary(eparade, eparade2, spieldat, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                    getbinary = sgln96.BitArray2BinaryString();
-                    byte[] bytes9 = sgln96.BitArray2Bytes();
-                    gethex = sgln96.BitArray2HexString();
+                    getbinary = RensaRelCommon.BitArray2BinaryString(sgln96);
+                    byte[] bytes9 = RensaRelCommon.BitArray2Bytes(sgln96);
+                    gethex = RensaRelCommon.BitArray2HexString(sgln96);
 
                     crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
@@ -242,9 +242,9 @@ namespace BarCode
                     eparade2 = tagstyle.Split(':')[4].Split('.')[2];
                     spieldat = tagstyle.Split(':')[4].Split('.')[3];
                     System.Collections.BitArray grai96 = he.GRAI96ToBinary(eparade, eparade2, spieldat, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                    getbinary = grai96.BitArray2BinaryString();
-                    byte[] bytesi = grai96.BitArray2Bytes();
-                    gethex = grai96.BitArray2HexString();
+                    getbinary = RensaRelCommon.BitArray2BinaryString(grai96);
+                    byte[] bytesi = RensaRelCommon.BitArray2Bytes(grai96);
+                    gethex = RensaRelCommon.BitArray2HexString(grai96);
 
                     crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
@@ -257,9 +257,9 @@ namespace BarCode
                     eparade2 = tagstyle.Split(':')[4].Split('.')[2];
                     spieldat = tagstyle.Split(':')[4].Split('.')[3];
                     System.Collections.BitArray grai170 = he.GRAI170ToBinary(eparade, eparade2, spieldat, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                    getbinary = grai170.BitArray2BinaryString();
-                    byte[] bytesj = grai170.BitArray2Bytes();
-                    gethex = grai170.BitArray2HexString();
+                    getbinary = RensaRelCommon.BitArray2BinaryString(grai170);
+                    byte[] bytesj = RensaRelCommon.BitArray2Bytes(grai170);
+                    gethex = RensaRelCommon.BitArray2HexString(grai170);
 
                     crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
@@ -271,9 +271,9 @@ namespace BarCode
                     eparade = tagstyle.Split(':')[4].Split('.')[1];
                     eparade2 = tagstyle.Split(':')[4].Split('.')[2];
                     System.Collections.BitArray giai202 = he.GIAI202ToBinary(eparade, eparade2, spieldat, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                    getbinary = giai202.BitArray2BinaryString();
-                    byte[] bytesz = giai202.BitArray2Bytes();
-                    gethex = giai202.BitArray2HexString();
+                    getbinary = RensaRelCommon.BitArray2BinaryString(giai202);
+                    byte[] bytesz = RensaRelCommon.BitArray2Bytes(giai202);
+                    gethex = RensaRelCommon.BitArray2HexString(giai202);
 
                     crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
@@ -285,9 +285,9 @@ namespace BarCode
                     eparade = tagstyle.Split(':')[4].Split('.')[1];
                     eparade2 = tagstyle.Split(':')[4].Split('.')[2];
                     System.Collections.BitArray giai96 = he.GIAI96ToBinary(eparade, eparade2, spieldat, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                    getbinary = giai96.BitArray2BinaryString();
-                    byte[] bytesX = giai96.BitArray2Bytes();
-                    gethex = giai96.BitArray2HexString();
+                    getbinary = RensaRelCommon.BitArray2BinaryString(giai96);
+                    byte[] bytesX = RensaRelCommon.BitArray2Bytes(giai96);
+                    gethex = RensaRelCommon.BitArray2HexString(giai96);
 
                     crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
@@ -300,9 +300,9 @@ namespace BarCode
                     eparade = tagstyle.Split(':')[4].Split('.')[0];
                     eparade2 = tagstyle.Split(':')[4].Split('.')[1];
                     System.Collections.BitArray gid96 = he.GID96ToBinary(eparade, eparade2, spieldat);
-                    getbinary = gid96.BitArray2BinaryString();
-                    byte[] bytesig = gid96.BitArray2Bytes();
-                    gethex = gid96.BitArray2HexString();
+                    getbinary = RensaRelCommon.BitArray2BinaryString(gid96);
+                    byte[] bytesig = RensaRelCommon.BitArray2Bytes(gid96);
+                    gethex = RensaRelCommon.BitArray2HexString(gid96);
 
                     // The filter and indicator boxes are forced to 0. This stops values left from
                     // a previous tag from appearing in the URIs built below.
@@ -328,9 +328,9 @@ namespace BarCode
 
                     spieldat = tagstyle.Split(':')[4].Split('.')[2];
                     System.Collections.BitArray sgtin198 = he.SGTIN96ToBinary(eparade, eparade2, Heder, spieldat, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                    getbinary = sgtin198.BitArray2BinaryString();
-                    byte[] bytesie = sgtin198.BitArray2Bytes();
-                    gethex = sgtin198.BitArray2HexString();
+                    getbinary = RensaRelCommon.BitArray2BinaryString(sgtin198);
+                    byte[] bytesie = RensaRelCommon.BitArray2Bytes(sgtin198);
+                    gethex = RensaRelCommon.BitArray2HexString(sgtin198);
                     crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = Convert.ToInt32(Heder); crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
@@ -355,9 +355,9 @@ namespace BarCode
                     // The split digit is shown in crownComboBox6 but is not passed to this
                     // encoder, unlike the cpi-96 call further down.
                     System.Collections.BitArray cpi_var = he.CPI_varToBinary(eparade, eparade2, spieldat, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                    getbinary = cpi_var.BitArray2BinaryString();
-                    byte[] bytescps = cpi_var.BitArray2Bytes();
-                    gethex = cpi_var.BitArray2HexString();
+                    getbinary = RensaRelCommon.BitArray2BinaryString(cpi_var);
+                    byte[] bytescps = RensaRelCommon.BitArray2Bytes(cpi_var);
+                    gethex = RensaRelCommon.BitArray2HexString(cpi_var);
                     crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = Convert.ToInt32(Heder); crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
@@ -379,9 +379,9 @@ namespace BarCode
                     }
                     spieldat = tagstyle.Split(':')[4].Split('.')[3];
                     System.Collections.BitArray cpi96 = he.CPI96ToBinary(eparade, eparade2, Heder, spieldat, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                    getbinary = cpi96.BitArray2BinaryString();
-                    byte[] bytescpi = cpi96.BitArray2Bytes();
-                    gethex = cpi96.BitArray2HexString();
+                    getbinary = RensaRelCommon.BitArray2BinaryString(cpi96);
+                    byte[] bytescpi = RensaRelCommon.BitArray2Bytes(cpi96);
+                    gethex = RensaRelCommon.BitArray2HexString(cpi96);
                     crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = Convert.ToInt32(Heder); crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
@@ -394,9 +394,9 @@ namespace BarCode
                     eparade2 = tagstyle.Split(':')[4].Split('.')[2];
                     spieldat = tagstyle.Split(':')[4].Split('.')[3];
                     System.Collections.BitArray sgcn96 = he.SGCN96ToBinary(eparade, eparade2, spieldat, (SGCNFilterValue)crownComboBox7.SelectedIndex);
-                    getbinary = sgcn96.BitArray2BinaryString();
-                    byte[] bytesSS = sgcn96.BitArray2Bytes();
-                    gethex = sgcn96.BitArray2HexString();
+                    getbinary = RensaRelCommon.BitArray2BinaryString(sgcn96);
+                    byte[] bytesSS = RensaRelCommon.BitArray2Bytes(sgcn96);
+                    gethex = RensaRelCommon.BitArray2HexString(sgcn96);
 
                     crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
@@ -410,9 +410,9 @@ namespace BarCode
                     eparade2 = tagstyle.Split(':')[4].Split('.')[2];
                     spieldat = tagstyle.Split(':')[4].Split('.')[3];
                     System.Collections.BitArray adi_var = he.ADI_varToBinary(eparade, eparade2, spieldat, (ADIFilterValue)crownComboBox7.SelectedIndex);
-                    getbinary = adi_var.BitArray2BinaryString();
-                    byte[] bytescq = adi_var.BitArray2Bytes();
-                    gethex = adi_var.BitArray2HexString();
+                    getbinary = RensaRelCommon.BitArray2BinaryString(adi_var);
+                    byte[] bytescq = RensaRelCommon.BitArray2Bytes(adi_var);
+                    gethex = RensaRelCommon.BitArray2HexString(adi_var);
 
                     crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
@@ -432,9 +432,9 @@ namespace BarCode
                     // appear as the literal "1025" in the URIs built for this scheme.
                     System.Collections.BitArray itip110 = he.ITIP110ToBinary(eparade, eparade2, "0", "10", "25", spieldat, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 
-                    getbinary = itip110.BitArray2BinaryString();
-                    byte[] bytescw = itip110.BitArray2Bytes();
-                    gethex = itip110.BitArray2HexString();
+                    getbinary = RensaRelCommon.BitArray2BinaryString(itip110);
+                    byte[] bytescw = RensaRelCommon.BitArray2Bytes(itip110);
+                    gethex = RensaRelCommon.BitArray2HexString(itip110);
                     crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
@@ -450,9 +450,9 @@ namespace BarCode
                     spieldat = tagstyle.Split(':')[4].Split('.')[4];
                     System.Collections.BitArray itip212 = he.ITIP212ToBinary(eparade, eparade2, "0", "10", "25", spieldat, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 
-                    getbinary = itip212.BitArray2BinaryString();
-                    byte[] bytessw = itip212.BitArray2Bytes();
-                    gethex = itip212.BitArray2HexString();
+                    getbinary = RensaRelCommon.BitArray2BinaryString(itip212);
+                    byte[] bytessw = RensaRelCommon.BitArray2Bytes(itip212);
+                    gethex = RensaRelCommon.BitArray2HexString(itip212);
                     crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;

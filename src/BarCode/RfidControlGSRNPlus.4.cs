@@ -58,12 +58,12 @@ namespace BarCode
 
 
             // Each case sets crownComboBox1 to the scheme's position in the list. The URI switches
-            // cast that index to TagFormat, so the list order and the enum values must stay in
+            // read that index as the EPCT value, so the list order and the enum values must stay in
             // step or the wrong URI is built.
             switch (tagHeader)
             {
                 #region GDTI-174
-                case (byte)Header.GDTI_174:
+                case 0x3E:
                     // The filter is parsed with Convert.ToInt16 and used as a list index. A
                     // non-numeric field throws FormatException, and a value past the end of
                     // crownComboBox7 throws ArgumentOutOfRangeException.
@@ -92,7 +92,7 @@ namespace BarCode
                     break;
                 #endregion
                 #region GDTI-113
-                case (byte)Header.GDTI_113:
+                case 0x3A:
                     crownComboBox1.SelectedIndex = 19;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
@@ -113,7 +113,7 @@ namespace BarCode
                     break;
                 #endregion
                 #region GDTI-96
-                case (byte)Header.GDTI_96:
+                case 0x2C:
                     crownComboBox1.SelectedIndex = 18;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
@@ -136,7 +136,7 @@ namespace BarCode
                 #region GSRN-96
                 // The GSRN branches parse only filter, prefix and item reference. The serial
                 // passed to the encoder and written back is the value crownTextBox7 held on entry.
-                case (byte)Header.GSRN_96:
+                case 0x2D:
                     crownComboBox1.SelectedIndex = 21;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
@@ -158,7 +158,7 @@ namespace BarCode
                     break;
                 #endregion
                 #region GSRNP-96
-                case (byte)Header.GSRNP_96:
+                case 0x2E:
                     crownComboBox1.SelectedIndex = 22;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
@@ -177,7 +177,7 @@ namespace BarCode
                     break;
                 #endregion
                 #region SGTIN-96
-                case (byte)Header.SGTIN_96:
+                case 0x30:
                     crownComboBox1.SelectedIndex = 3;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
@@ -217,7 +217,7 @@ namespace BarCode
                 #region SSCC-96
                 // SSCC parses no serial field. The encoder gets the value crownTextBox7 held on
                 // entry, and the SSCC URIs below leave the serial out.
-                case (byte)Header.SSCC_96:
+                case 0x31:
                     crownComboBox1.SelectedIndex = 5;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
@@ -247,7 +247,7 @@ namespace BarCode
                     break;
                 #endregion
                 #region SGLN-195
-                case (byte)Header.SGLN_195:
+                case 0x39:
                     crownComboBox1.SelectedIndex = 15;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
@@ -267,7 +267,7 @@ namespace BarCode
                     break;
                 #endregion
                 #region SGLN-96
-                case (byte)Header.SGLN_96:
+                case 0x32:
                     crownComboBox1.SelectedIndex = 7;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
@@ -287,7 +287,7 @@ namespace BarCode
                     break;
                 #endregion
                 #region GRAI-96
-                case (byte)Header.GRAI_96:
+                case 0x33:
                     crownComboBox1.SelectedIndex = 9;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
@@ -307,7 +307,7 @@ namespace BarCode
                     break;
                 #endregion
                 #region GRAI-170
-                case (byte)Header.GRAI_170:
+                case 0x37:
                     crownComboBox1.SelectedIndex = 16;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
@@ -327,7 +327,7 @@ namespace BarCode
                     break;
                 #endregion
                 #region GIAI-202
-                case (byte)Header.GIAI_202:
+                case 0x38:
                     crownComboBox1.SelectedIndex = 17;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
@@ -348,7 +348,7 @@ namespace BarCode
                     break;
                 #endregion
                 #region GIAI-96
-                case (byte)Header.GIAI_96:
+                case 0x34:
                     crownComboBox1.SelectedIndex = 11;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
@@ -370,7 +370,7 @@ namespace BarCode
                 // GID carries no filter, so the dotted fields start one position earlier: field 0
                 // is the manager number and field 1 the object class. The serial is not parsed and
                 // keeps the on-screen value.
-                case (byte)Header.GID_96:
+                case 0x35:
                     crownComboBox1.SelectedIndex = 1;
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0];
                     itemRef = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
@@ -391,7 +391,7 @@ namespace BarCode
                     break;
                 #endregion
                 #region SGTIN-198
-                case (byte)Header.SGTIN_198:
+                case 0x36:
                     crownComboBox1.SelectedIndex = 14;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
@@ -420,7 +420,7 @@ namespace BarCode
                     break;
                 #endregion
                 #region CPI-var
-                case (byte)Header.CPI_VAR:
+                case 0x3D:
                     crownComboBox1.SelectedIndex = 34;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
@@ -452,7 +452,7 @@ namespace BarCode
                     break;
                 #endregion
                 #region CPI-96
-                case (byte)Header.CPI_96:
+                case 0x3C:
                     crownComboBox1.SelectedIndex = 23;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
@@ -481,7 +481,7 @@ namespace BarCode
                     break;
                 #endregion
                 #region SGCN-96
-                case (byte)Header.SGCN_96:
+                case 0x3F:
                     crownComboBox1.SelectedIndex = 24;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
@@ -501,7 +501,7 @@ namespace BarCode
                     break;
                 #endregion
                 #region ADI-var
-                case (byte)Header.ADI_VAR:
+                case 0x3B:
                     crownComboBox1.SelectedIndex = 40;
                     // The filter field is read for ADI and placed in crownComboBox7. The encoder
                     // is then given the combo's index, not the parsed integer.
@@ -525,7 +525,7 @@ namespace BarCode
                     break;
                 #endregion
                 #region ITIP-110
-                case (byte)Header.ITIP_110:
+                case 0x40:
                     crownComboBox1.SelectedIndex = 37;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
@@ -549,7 +549,7 @@ namespace BarCode
                     break;
                 #endregion
                 #region ITIP-212
-                case (byte)Header.ITIP_212:
+                case 0x41:
                     crownComboBox1.SelectedIndex = 38;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
@@ -585,157 +585,157 @@ namespace BarCode
             idx = crownComboBox1.SelectedIndex;
             switch (idx)
             {
-                case (int)TagFormat.GID:
+                case 1:
                     targetURI = "urn:epc:id:gid:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.SGTIN:
+                case 2:
                     // The indicator digit is put back in front of the item reference. Indicator 8
                     // and "12345" give "...0614141.812345.6789", the same dotted form the decoder
                     // split apart.
                     targetURI = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.SGTINBASIC:
+                case 3:
                     targetURI = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.SGTIN_198:
+                case 14:
                     targetURI = "urn:epc:id:sgtin-198:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.SSCC:
+                case 4:
                     // The SSCC identity URI has no serial part. It ends with the indicator plus
                     // serial reference.
                     targetURI = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
                     break;
-                case (int)TagFormat.SSCCBASIC:
+                case 5:
                     targetURI = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
                     break;
-                case (int)TagFormat.SGLN:
+                case 6:
                     targetURI = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.SGLNBASIC:
+                case 7:
                     targetURI = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.SGLN195:
+                case 15:
                     targetURI = "urn:epc:id:sgln-195:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.GRAI:
+                case 8:
                     targetURI = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.GRAIBASIC:
+                case 9:
                     targetURI = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.GRAI170:
+                case 16:
                     targetURI = "urn:epc:id:grai-170:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.GIAI:
+                case 10:
                     targetURI = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
-                case (int)TagFormat.GIAIBASIC:
+                case 11:
                     targetURI = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
-                case (int)TagFormat.GIAI202:
+                case 17:
                     targetURI = "urn:epc:id:giai-202:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
-                case (int)TagFormat.USDOD:
+                case 12:
                     // USDOD uses crownTextBox4 and crownTextBox7 only. The item reference box is
                     // not part of this URI.
                     targetURI = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.USDODBASIC:
+                case 13:
                     targetURI = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.GDTI:
+                case 18:
                     targetURI = "urn:epc:id:gdti-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.GDTI113:
+                case 19:
                     targetURI = "urn:epc:id:gdti-113:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.GDTI174:
+                case 20:
                     targetURI = "urn:epc:id:gdti-174:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.GSRN:
+                case 21:
                     targetURI = "urn:epc:id:gsrn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
-                case (int)TagFormat.GSRNP:
+                case 22:
                     targetURI = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
-                case (int)TagFormat.CPINGEI:
+                case 23:
                     targetURI = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.SGCN:
+                case 24:
                     targetURI = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.ISBN10:
+                case 25:
                     // Prefix and item reference are joined and run through EAN13_CRC_TEST. A "0"
                     // is put in front to give the 14 digits AI 01 takes, so prefix plus item
                     // reference must make the digits EAN13_CRC_TEST expects.
                     string barCode13s = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     targetURI = @"https://id.gs1.org/01/0" + barCode13s + @"/21/" + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.ISBN13:
+                case 26:
                     string barCode13 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     targetURI = @"https://id.gs1.org/01/0" + barCode13 + @"/21/" + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.SSCC_NEW:
+                case 27:
                     // The SSCC Digital Link is "0" plus prefix and item reference as entered. No
                     // check digit is computed here, unlike the AI 01 branches.
                     targetURI = @"https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
                     break;
-                case (int)TagFormat.LWPN:
+                case 28:
                     string lwpnCode = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     targetURI = @"https://id.gs1.org/414/" + lwpnCode + @"/254/" + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.LAN_13:
+                case 29:
                     string l13 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     targetURI = @"https://id.gs1.org/8003/0" + l13 + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.G_SIN:
+                case 30:
                     targetURI = @"https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
                     break;
-                case (int)TagFormat.AI_8018:
+                case 31:
                     targetURI = @"https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
                     break;
-                case (int)TagFormat.AI_8017:
+                case 32:
                     targetURI = @"https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
                     break;
-                case (int)TagFormat.GCN_13:
+                case 33:
                     string gcn13 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     targetURI = @"https://id.gs1.org/253/" + gcn13 + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.CPI_VAR:
+                case 34:
                     targetURI = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.AI_8010_8011:
+                case 35:
                     // The 8011 serial goes in its own path segment after the 8010 value.
                     targetURI = @"https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.AI_8010:
+                case 36:
                     string cpid = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     // Here the serial is appended straight after the computed code in the same
                     // 8010 segment. There is no "/8011/" separator.
                     targetURI = @"https://id.gs1.org/8010/" + cpid + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.ITIP:
+                case 37:
                     // The ITIP URI puts the filter first, then the prefix, then item reference,
                     // "1025" and serial with no separator between them. Filter 1, "0614141", "123"
                     // and serial "01" give "urn:epc:id:itip-110:1.0614141.1231025 01" without the
                     // space.
                     targetURI = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.ITIP212:
+                case 38:
                     targetURI = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.AI_8006:
+                case 39:
                     // The AI 8006 value is built from filter digit, prefix, item reference and
                     // "1025". The same concatenation order as the ITIP URI keeps the two in step.
                     string imparr = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
                     targetURI = "https://id.gs1.org/8006/" + imparr + "/21/" + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.ADI:
+                case 40:
                     // ADI is the only id URI here that starts with the filter index before the
                     // prefix.
                     targetURI = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.NONE:
+                case 0:
                     break;
             }
 
@@ -744,140 +744,140 @@ namespace BarCode
             // schemes produce the same string in both, and the text box then shows it twice.
             switch (idx)
             {
-                case (int)TagFormat.GID:
+                case 1:
                     endURI = "urn:epc:tag:gid-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.SGTIN:
+                case 2:
                     // Tag URIs add the filter index as the first dotted field. It comes from
                     // crownComboBox7's position, so that list order must equal the numeric filter
                     // values.
                     endURI = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.SGTINBASIC:
+                case 3:
                     endURI = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.SGTIN_198:
+                case 14:
                     endURI = "urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.SSCC:
+                case 4:
                     endURI = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
                     break;
-                case (int)TagFormat.SSCCBASIC:
+                case 5:
                     endURI = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
                     break;
-                case (int)TagFormat.SGLN:
+                case 6:
                     endURI = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.SGLNBASIC:
+                case 7:
                     endURI = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.SGLN195:
+                case 15:
                     endURI = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.GRAI:
+                case 8:
                     endURI = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.GRAIBASIC:
+                case 9:
                     endURI = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.GRAI170:
+                case 16:
                     endURI = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.GIAI:
+                case 10:
                     endURI = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
-                case (int)TagFormat.GIAIBASIC:
+                case 11:
                     endURI = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
-                case (int)TagFormat.GIAI202:
+                case 17:
                     endURI = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
-                case (int)TagFormat.USDOD:
+                case 12:
                     endURI = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.USDODBASIC:
+                case 13:
                     endURI = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.GDTI:
+                case 18:
                     endURI = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.GDTI113:
+                case 19:
                     endURI = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.GDTI174:
+                case 20:
                     endURI = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.GSRN:
+                case 21:
                     endURI = "urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
-                case (int)TagFormat.GSRNP:
+                case 22:
                     endURI = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
-                case (int)TagFormat.CPINGEI:
+                case 23:
                     endURI = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.SGCN:
+                case 24:
                     endURI = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.ISBN10:
+                case 25:
                     string barCode132 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     endURI = @"https://id.gs1.org/01/0" + barCode132 + @"/21/" + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.ISBN13:
+                case 26:
                     string barCode131 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     endURI = @"https://id.gs1.org/01/0" + barCode131 + @"/21/" + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.SSCC_NEW:
+                case 27:
                     endURI = @"https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
                     break;
-                case (int)TagFormat.LWPN:
+                case 28:
                     string lwpnCode1 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     endURI = @"https://id.gs1.org/414/" + lwpnCode1 + @"/254/" + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.LAN_13:
+                case 29:
                     string l132 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     endURI = @"https://id.gs1.org/8003/0" + l132 + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.G_SIN:
+                case 30:
                     endURI = @"https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
                     break;
-                case (int)TagFormat.AI_8018:
+                case 31:
                     endURI = @"https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
                     break;
-                case (int)TagFormat.AI_8017:
+                case 32:
                     endURI = @"https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
                     break;
-                case (int)TagFormat.GCN_13:
+                case 33:
                     string gcn131 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     endURI = @"https://id.gs1.org/253/" + gcn131 + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.CPI_VAR:
+                case 34:
                     endURI = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.AI_8010_8011:
+                case 35:
                     endURI = @"https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.AI_8010:
+                case 36:
                     string cpid1 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     endURI = @"https://id.gs1.org/8010/" + cpid1 + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.ITIP:
+                case 37:
 
                     // The ITIP tag URI repeats the filter index twice before the prefix. Both
                     // copies come from crownComboBox7.
                     endURI = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.ITIP212:
+                case 38:
                     endURI = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.AI_8006:
+                case 39:
                     string impa2arr = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
                     endURI = "https://id.gs1.org/8006/" + impa2arr + "/21/" + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.ADI:
+                case 40:
                     endURI = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)TagFormat.NONE:
+                case 0:
                     break;
             }
 

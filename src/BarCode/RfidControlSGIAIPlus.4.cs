@@ -65,11 +65,11 @@ namespace BarCode
                     serialNumber = decodeFullInf.Split(':')[4].Split('.')[2];
                     SscrNumber = decodeFullInf.Split(':')[4].Split('.')[3];
                     BitArray sGLN174ToBinary = rensaRelBinaryEncoding.GDTI174ToBinary(companyNumber, serialNumber, SscrNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryString = sGLN174ToBinary.BitArray2BinaryString();
+                    BinaryString = RensaRelCommon.BitArray2BinaryString(sGLN174ToBinary);
                     // The byte array returned here is thrown away. Only the binary string and the
                     // hex string are kept.
-                    sGLN174ToBinary.BitArray2Bytes();
-                    Tid = sGLN174ToBinary.BitArray2HexString();
+                    RensaRelCommon.BitArray2Bytes(sGLN174ToBinary);
+                    Tid = RensaRelCommon.BitArray2HexString(sGLN174ToBinary);
                     // This repeats the assignment at the top of the branch. It is harmless,
                     // because the encode call does not change the combo.
                     crownComboBox1.SelectedIndex = 20;
@@ -89,9 +89,9 @@ namespace BarCode
                     serialNumber = decodeFullInf.Split(':')[4].Split('.')[2];
                     SscrNumber = decodeFullInf.Split(':')[4].Split('.')[3];
                     BitArray sGLN113ToBinary = rensaRelBinaryEncoding.GDTI113ToBinary(companyNumber, serialNumber, SscrNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryString = sGLN113ToBinary.BitArray2BinaryString();
-                    sGLN113ToBinary.BitArray2Bytes();
-                    Tid = sGLN113ToBinary.BitArray2HexString();
+                    BinaryString = RensaRelCommon.BitArray2BinaryString(sGLN113ToBinary);
+                    RensaRelCommon.BitArray2Bytes(sGLN113ToBinary);
+                    Tid = RensaRelCommon.BitArray2HexString(sGLN113ToBinary);
                     crownComboBox1.SelectedIndex = 19;
                     crownTextBox4.Text = companyNumber;
                     crownTextBox5.Text = serialNumber;
@@ -107,9 +107,9 @@ namespace BarCode
                     serialNumber = decodeFullInf.Split(':')[4].Split('.')[2];
                     SscrNumber = decodeFullInf.Split(':')[4].Split('.')[3];
                     BitArray sGLN96ToBinary = rensaRelBinaryEncoding.GDTI96ToBinary(companyNumber, serialNumber, SscrNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryString = sGLN96ToBinary.BitArray2BinaryString();
-                    sGLN96ToBinary.BitArray2Bytes();
-                    Tid = sGLN96ToBinary.BitArray2HexString();
+                    BinaryString = RensaRelCommon.BitArray2BinaryString(sGLN96ToBinary);
+                    RensaRelCommon.BitArray2Bytes(sGLN96ToBinary);
+                    Tid = RensaRelCommon.BitArray2HexString(sGLN96ToBinary);
                     crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = companyNumber;
                     crownTextBox5.Text = serialNumber;
@@ -126,9 +126,9 @@ namespace BarCode
                     // SscrNumber is not read from the decoded string in this branch, so the
                     // encoder gets the text from crownTextBox7.
                     BitArray sGLN96ToBinary1 = rensaRelBinaryEncoding.GSRNPToBinary(companyNumber, serialNumber, SscrNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryString = sGLN96ToBinary1.BitArray2BinaryString();
-                    sGLN96ToBinary1.BitArray2Bytes();
-                    Tid = sGLN96ToBinary1.BitArray2HexString();
+                    BinaryString = RensaRelCommon.BitArray2BinaryString(sGLN96ToBinary1);
+                    RensaRelCommon.BitArray2Bytes(sGLN96ToBinary1);
+                    Tid = RensaRelCommon.BitArray2HexString(sGLN96ToBinary1);
                     crownTextBox4.Text = companyNumber;
                     crownTextBox5.Text = serialNumber;
                     crownTextBox7.Text = SscrNumber;
@@ -144,9 +144,9 @@ namespace BarCode
                     companyNumber = decodeFullInf.Split(':')[4].Split('.')[1];
                     serialNumber = decodeFullInf.Split(':')[4].Split('.')[2];
                     BitArray sGLN96ToBinary11 = rensaRelBinaryEncoding.GSRNPToBinary(companyNumber, serialNumber, SscrNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryString = sGLN96ToBinary11.BitArray2BinaryString();
-                    sGLN96ToBinary11.BitArray2Bytes();
-                    Tid = sGLN96ToBinary11.BitArray2HexString();
+                    BinaryString = RensaRelCommon.BitArray2BinaryString(sGLN96ToBinary11);
+                    RensaRelCommon.BitArray2Bytes(sGLN96ToBinary11);
+                    Tid = RensaRelCommon.BitArray2HexString(sGLN96ToBinary11);
                     crownTextBox4.Text = companyNumber;
                     crownTextBox5.Text = serialNumber;
                     crownTextBox7.Text = SscrNumber;
@@ -177,9 +177,9 @@ namespace BarCode
                     BitArray sGLN96ToBinary2 = rensaRelBinaryEncoding.SGTIN96ToBinary(
                         companyNumber, serialNumber, indicatorString, SscrNumber,
                         (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryString = sGLN96ToBinary2.BitArray2BinaryString();
-                    sGLN96ToBinary2.BitArray2Bytes();
-                    Tid = sGLN96ToBinary2.BitArray2HexString();
+                    BinaryString = RensaRelCommon.BitArray2BinaryString(sGLN96ToBinary2);
+                    RensaRelCommon.BitArray2Bytes(sGLN96ToBinary2);
+                    Tid = RensaRelCommon.BitArray2HexString(sGLN96ToBinary2);
                     crownTextBox4.Text = companyNumber;
                     crownTextBox5.Text = serialNumber;
                     crownTextBox7.Text = SscrNumber;
@@ -210,9 +210,9 @@ namespace BarCode
                     BitArray sLN96ToBinary = rensaRelBinaryEncoding.SSCC96ToBinary(
                         companyNumber, serialNumber, indicatorString, SscrNumber,
                         (SSCCFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryString = sLN96ToBinary.BitArray2BinaryString();
-                    sLN96ToBinary.BitArray2Bytes();
-                    Tid = sLN96ToBinary.BitArray2HexString();
+                    BinaryString = RensaRelCommon.BitArray2BinaryString(sLN96ToBinary);
+                    RensaRelCommon.BitArray2Bytes(sLN96ToBinary);
+                    Tid = RensaRelCommon.BitArray2HexString(sLN96ToBinary);
 
                     crownTextBox4.Text = companyNumber;
                     crownTextBox5.Text = serialNumber;
@@ -237,9 +237,9 @@ namespace BarCode
                     BitArray sGLN195ToBinary = rensaRelBinaryEncoding.SGLN195ToBinary(
                         companyNumber, serialNumber, SscrNumber,
                         (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryString = sGLN195ToBinary.BitArray2BinaryString();
-                    sGLN195ToBinary.BitArray2Bytes();
-                    Tid = sGLN195ToBinary.BitArray2HexString();
+                    BinaryString = RensaRelCommon.BitArray2BinaryString(sGLN195ToBinary);
+                    RensaRelCommon.BitArray2Bytes(sGLN195ToBinary);
+                    Tid = RensaRelCommon.BitArray2HexString(sGLN195ToBinary);
                     crownTextBox4.Text = companyNumber;
                     crownTextBox5.Text = serialNumber;
                     crownTextBox7.Text = SscrNumber;
@@ -256,9 +256,9 @@ namespace BarCode
                     BitArray sGLN96ToBinary3 = rensaRelBinaryEncoding.SGLN96ToBinary(
                         companyNumber, serialNumber, SscrNumber,
                         (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryString = sGLN96ToBinary3.BitArray2BinaryString();
-                    sGLN96ToBinary3.BitArray2Bytes();
-                    Tid = sGLN96ToBinary3.BitArray2HexString();
+                    BinaryString = RensaRelCommon.BitArray2BinaryString(sGLN96ToBinary3);
+                    RensaRelCommon.BitArray2Bytes(sGLN96ToBinary3);
+                    Tid = RensaRelCommon.BitArray2HexString(sGLN96ToBinary3);
                     crownTextBox4.Text = companyNumber;
                     crownTextBox5.Text = serialNumber;
                     crownTextBox7.Text = SscrNumber;
@@ -279,9 +279,9 @@ namespace BarCode
                         serialNumber,
                         SscrNumber,
                         (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryString = sGLN96ToBinary4.BitArray2BinaryString();
-                    sGLN96ToBinary4.BitArray2Bytes();
-                    Tid = sGLN96ToBinary4.BitArray2HexString();
+                    BinaryString = RensaRelCommon.BitArray2BinaryString(sGLN96ToBinary4);
+                    RensaRelCommon.BitArray2Bytes(sGLN96ToBinary4);
+                    Tid = RensaRelCommon.BitArray2HexString(sGLN96ToBinary4);
                     crownTextBox4.Text = companyNumber;
                     crownTextBox5.Text = serialNumber;
                     crownTextBox7.Text = SscrNumber;
@@ -301,9 +301,9 @@ namespace BarCode
                         serialNumber,
                         SscrNumber,
                         (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryString = sGLN96ToBinary5.BitArray2BinaryString();
-                    sGLN96ToBinary5.BitArray2Bytes();
-                    Tid = sGLN96ToBinary5.BitArray2HexString();
+                    BinaryString = RensaRelCommon.BitArray2BinaryString(sGLN96ToBinary5);
+                    RensaRelCommon.BitArray2Bytes(sGLN96ToBinary5);
+                    Tid = RensaRelCommon.BitArray2HexString(sGLN96ToBinary5);
                     crownTextBox4.Text = companyNumber;
                     crownTextBox5.Text = serialNumber;
                     crownTextBox7.Text = SscrNumber;
@@ -323,9 +323,9 @@ namespace BarCode
                         serialNumber,
                         SscrNumber,
                         (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryString = sGLN96ToBinary6.BitArray2BinaryString();
-                    sGLN96ToBinary6.BitArray2Bytes();
-                    Tid = sGLN96ToBinary6.BitArray2HexString();
+                    BinaryString = RensaRelCommon.BitArray2BinaryString(sGLN96ToBinary6);
+                    RensaRelCommon.BitArray2Bytes(sGLN96ToBinary6);
+                    Tid = RensaRelCommon.BitArray2HexString(sGLN96ToBinary6);
                     crownTextBox4.Text = companyNumber;
                     crownTextBox5.Text = serialNumber;
                     crownTextBox7.Text = SscrNumber;
@@ -343,9 +343,9 @@ namespace BarCode
                         serialNumber,
                         SscrNumber,
                         (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryString = sGLN96ToBinary7.BitArray2BinaryString();
-                    sGLN96ToBinary7.BitArray2Bytes();
-                    Tid = sGLN96ToBinary7.BitArray2HexString();
+                    BinaryString = RensaRelCommon.BitArray2BinaryString(sGLN96ToBinary7);
+                    RensaRelCommon.BitArray2Bytes(sGLN96ToBinary7);
+                    Tid = RensaRelCommon.BitArray2HexString(sGLN96ToBinary7);
                     crownTextBox4.Text = companyNumber;
                     crownTextBox5.Text = serialNumber;
                     crownTextBox7.Text = SscrNumber;
@@ -363,9 +363,9 @@ namespace BarCode
                         companyNumber,
                         serialNumber,
                         SscrNumber);
-                    BinaryString = sGLN96ToBinary8.BitArray2BinaryString();
-                    sGLN96ToBinary8.BitArray2Bytes();
-                    Tid = sGLN96ToBinary8.BitArray2HexString();
+                    BinaryString = RensaRelCommon.BitArray2BinaryString(sGLN96ToBinary8);
+                    RensaRelCommon.BitArray2Bytes(sGLN96ToBinary8);
+                    Tid = RensaRelCommon.BitArray2HexString(sGLN96ToBinary8);
                     crownTextBox4.Text = companyNumber;
                     crownTextBox5.Text = serialNumber;
                     crownTextBox7.Text = SscrNumber;
@@ -397,9 +397,9 @@ namespace BarCode
                     BitArray sGLN96ToBinary88 = rensaRelBinaryEncoding.SGTIN96ToBinary(
                         companyNumber, serialNumber, indicatorString, SscrNumber,
                         (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryString = sGLN96ToBinary88.BitArray2BinaryString();
-                    sGLN96ToBinary88.BitArray2Bytes();
-                    Tid = sGLN96ToBinary88.BitArray2HexString();
+                    BinaryString = RensaRelCommon.BitArray2BinaryString(sGLN96ToBinary88);
+                    RensaRelCommon.BitArray2Bytes(sGLN96ToBinary88);
+                    Tid = RensaRelCommon.BitArray2HexString(sGLN96ToBinary88);
                     crownTextBox4.Text = companyNumber;
                     crownTextBox5.Text = serialNumber;
                     crownTextBox7.Text = SscrNumber;
@@ -429,9 +429,9 @@ namespace BarCode
                         serialNumber,
                         SscrNumber,
                         (CPIFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryString = cPI_varToBinary.BitArray2BinaryString();
-                    cPI_varToBinary.BitArray2Bytes();
-                    Tid = cPI_varToBinary.BitArray2HexString();
+                    BinaryString = RensaRelCommon.BitArray2BinaryString(cPI_varToBinary);
+                    RensaRelCommon.BitArray2Bytes(cPI_varToBinary);
+                    Tid = RensaRelCommon.BitArray2HexString(cPI_varToBinary);
                     crownTextBox4.Text = companyNumber;
                     crownTextBox5.Text = serialNumber;
                     crownTextBox7.Text = SscrNumber;
@@ -460,9 +460,9 @@ namespace BarCode
                     BitArray cPI96ToBinary = rensaRelBinaryEncoding.CPI96ToBinary(
                         companyNumber, serialNumber, indicatorString, SscrNumber,
                         (CPIFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryString = cPI96ToBinary.BitArray2BinaryString();
-                    cPI96ToBinary.BitArray2Bytes();
-                    Tid = cPI96ToBinary.BitArray2HexString();
+                    BinaryString = RensaRelCommon.BitArray2BinaryString(cPI96ToBinary);
+                    RensaRelCommon.BitArray2Bytes(cPI96ToBinary);
+                    Tid = RensaRelCommon.BitArray2HexString(cPI96ToBinary);
                     crownTextBox4.Text = companyNumber;
                     crownTextBox5.Text = serialNumber;
                     crownTextBox7.Text = SscrNumber;
@@ -479,9 +479,9 @@ namespace BarCode
                     BitArray sGCN96ToBinary = rensaRelBinaryEncoding.SGCN96ToBinary(
                         companyNumber, serialNumber, SscrNumber,
                         (SGCNFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryString = sGCN96ToBinary.BitArray2BinaryString();
-                    sGCN96ToBinary.BitArray2Bytes();
-                    Tid = sGCN96ToBinary.BitArray2HexString();
+                    BinaryString = RensaRelCommon.BitArray2BinaryString(sGCN96ToBinary);
+                    RensaRelCommon.BitArray2Bytes(sGCN96ToBinary);
+                    Tid = RensaRelCommon.BitArray2HexString(sGCN96ToBinary);
                     crownTextBox4.Text = companyNumber;
                     crownTextBox5.Text = serialNumber;
                     crownTextBox7.Text = SscrNumber;
@@ -503,9 +503,9 @@ namespace BarCode
                     BitArray sGCN96ToBinary111 = rensaRelBinaryEncoding.ADI_varToBinary(
                         companyNumber, serialNumber, SscrNumber,
                         (ADIFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryString = sGCN96ToBinary111.BitArray2BinaryString();
-                    sGCN96ToBinary111.BitArray2Bytes();
-                    Tid = sGCN96ToBinary111.BitArray2HexString();
+                    BinaryString = RensaRelCommon.BitArray2BinaryString(sGCN96ToBinary111);
+                    RensaRelCommon.BitArray2Bytes(sGCN96ToBinary111);
+                    Tid = RensaRelCommon.BitArray2HexString(sGCN96ToBinary111);
                     crownTextBox4.Text = companyNumber;
                     crownTextBox5.Text = serialNumber;
                     crownTextBox7.Text = SscrNumber;
@@ -531,9 +531,9 @@ namespace BarCode
                         "25",
                         SscrNumber,
                         (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryString = iTIPToBinary.BitArray2BinaryString();
-                    iTIPToBinary.BitArray2Bytes();
-                    Tid = iTIPToBinary.BitArray2HexString();
+                    BinaryString = RensaRelCommon.BitArray2BinaryString(iTIPToBinary);
+                    RensaRelCommon.BitArray2Bytes(iTIPToBinary);
+                    Tid = RensaRelCommon.BitArray2HexString(iTIPToBinary);
                     crownTextBox4.Text = companyNumber;
                     crownTextBox5.Text = serialNumber;
                     crownTextBox7.Text = SscrNumber;
@@ -557,9 +557,9 @@ namespace BarCode
                         "25",
                         SscrNumber,
                         (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryString = iTIPToBinary1.BitArray2BinaryString();
-                    iTIPToBinary1.BitArray2Bytes();
-                    Tid = iTIPToBinary1.BitArray2HexString();
+                    BinaryString = RensaRelCommon.BitArray2BinaryString(iTIPToBinary1);
+                    RensaRelCommon.BitArray2Bytes(iTIPToBinary1);
+                    Tid = RensaRelCommon.BitArray2HexString(iTIPToBinary1);
                     crownTextBox4.Text = companyNumber;
                     crownTextBox5.Text = serialNumber;
                     crownTextBox7.Text = SscrNumber;

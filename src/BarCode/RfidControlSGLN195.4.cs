@@ -43,12 +43,12 @@ namespace BarCode
             // This holds the old filter index only until a branch overwrites it. Later it is
             // reused for crownComboBox1's index in the URN switches.
             filterValVaiStr = crownComboBox6 .SelectedIndex.ToString();
-            // Only the first byte is checked, and it is compared with the EPCTagEncodingScheme
-            // values cast to byte. A first byte with no matching case changes no field.
+            // Only the first byte is checked, and it is compared with the EPC header
+            // values. A first byte with no matching case changes no field.
             byte chakan = sglnsss[0];
             switch (chakan)
             {
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_62:
+                case 0x3E:
                     // This index is overwritten further down in this branch, so the value set here
                     // does not last.
                     this.crownComboBox1.SelectedIndex = 20;
@@ -86,7 +86,7 @@ namespace BarCode
                     this.crownTextBox9.Text = hexStr;
                     this.crownTextBox10.Text = DecodingCodeRealStr;
                     break;
-            case (byte)EPCTagEncodingScheme.Hex_sgtin_58:
+            case 0x3A:
 
                     this.crownComboBox1.SelectedIndex = 19;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(dcdeSREliststr.Split(':')[4].Split('.')[0]);
@@ -109,7 +109,7 @@ namespace BarCode
                     this.crownTextBox10.Text = DecodingCodeRealStr;
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_44:
+                case 0x2C:
 
                     this.crownComboBox1.SelectedIndex = 18;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(dcdeSREliststr.Split(':')[4].Split('.')[0]);
@@ -132,7 +132,7 @@ namespace BarCode
 
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_45:
+                case 0x2D:
 
                     this.crownComboBox1.SelectedIndex = 21;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(dcdeSREliststr.Split(':')[4].Split('.')[0]);
@@ -155,7 +155,7 @@ namespace BarCode
                     this.crownTextBox10.Text = DecodingCodeRealStr;            
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_46:
+                case 0x2E:
                     // This branch and the previous one call the same GSRNPToBinary encoder. The
                     // two differ only in the crownComboBox1 index, which selects gsrn-96 or
                     // gsrnp-96 in the URNs.
@@ -177,7 +177,7 @@ namespace BarCode
                     this.crownTextBox10.Text = DecodingCodeRealStr;
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_48:
+                case 0x30:
 
                     this.crownComboBox1.SelectedIndex = 3;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(dcdeSREliststr.Split(':')[4].Split('.')[0]);
@@ -218,7 +218,7 @@ namespace BarCode
                     this.crownTextBox10.Text = DecodingCodeRealStr;
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_49:
+                case 0x31:
 
                     this.crownComboBox1.SelectedIndex = 5;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(dcdeSREliststr.Split(':')[4].Split('.')[0]);
@@ -253,7 +253,7 @@ namespace BarCode
                     this.crownTextBox10.Text = DecodingCodeRealStr;
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_57:
+                case 0x39:
 
                     this.crownComboBox1.SelectedIndex = 15;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(dcdeSREliststr.Split(':')[4].Split('.')[0]);
@@ -274,7 +274,7 @@ namespace BarCode
                     this.crownTextBox10.Text = DecodingCodeRealStr;
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_50:
+                case 0x32:
 
                     this.crownComboBox1.SelectedIndex = 7;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(dcdeSREliststr.Split(':')[4].Split('.')[0]);
@@ -294,7 +294,7 @@ namespace BarCode
                     this.crownTextBox9.Text = hexStr;
                     this.crownTextBox10.Text = DecodingCodeRealStr;
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_51:
+                case 0x33:
 
                     this.crownComboBox1.SelectedIndex = 9;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(dcdeSREliststr.Split(':')[4].Split('.')[0]);
@@ -314,7 +314,7 @@ namespace BarCode
                     this.crownTextBox9.Text = hexStr;
                     this.crownTextBox10.Text = DecodingCodeRealStr;
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_55:
+                case 0x37:
                     this.crownComboBox1.SelectedIndex = 16;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(dcdeSREliststr.Split(':')[4].Split('.')[0]);
                     gs1001 = dcdeSREliststr.Split(':')[4].Split('.')[1];
@@ -335,7 +335,7 @@ namespace BarCode
                     this.crownTextBox10.Text = DecodingCodeRealStr;
                     break;
 
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_56:
+                case 0x38:
                     this.crownComboBox1.SelectedIndex = 17;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(dcdeSREliststr.Split(':')[4].Split('.')[0]);
                     gs1001 = dcdeSREliststr.Split(':')[4].Split('.')[1];
@@ -355,7 +355,7 @@ namespace BarCode
                     this.crownTextBox10.Text = DecodingCodeRealStr;
                     break;
 
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_52:
+                case 0x34:
                     this.crownComboBox1.SelectedIndex = 11;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(dcdeSREliststr.Split(':')[4].Split('.')[0]);
                     gs1001 = dcdeSREliststr.Split(':')[4].Split('.')[1];
@@ -373,7 +373,7 @@ namespace BarCode
                     this.crownTextBox10.Text = DecodingCodeRealStr;
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_53:
+                case 0x35:
                     this.crownComboBox1.SelectedIndex = 1;
                     // This scheme's decoded text has no leading filter field. Fields start at
                     // index 0, and the filter selector is reset to 0 below.
@@ -396,7 +396,7 @@ namespace BarCode
                     this.crownTextBox9.Text = hexStr;
                     this.crownTextBox10.Text = DecodingCodeRealStr;
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_54:
+                case 0x36:
                     this.crownComboBox1.SelectedIndex = 14;
 
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(dcdeSREliststr.Split(':')[4].Split('.')[0]);
@@ -429,7 +429,7 @@ namespace BarCode
                     this.crownTextBox9.Text = hexStr;
                     this.crownTextBox10.Text = DecodingCodeRealStr;
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_61:
+                case 0x3D:
                     this.crownComboBox1.SelectedIndex = 34;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(dcdeSREliststr.Split(':')[4].Split('.')[0]);
                     gs1001 = dcdeSREliststr.Split(':')[4].Split('.')[1];
@@ -462,7 +462,7 @@ namespace BarCode
                     this.crownTextBox10.Text = DecodingCodeRealStr;
                     break;
 
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_60:
+                case 0x3C:
 
                     this.crownComboBox1.SelectedIndex = 23;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(dcdeSREliststr.Split(':')[4].Split('.')[0]);
@@ -494,7 +494,7 @@ namespace BarCode
                     this.crownTextBox10.Text = DecodingCodeRealStr;
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_63:
+                case 0x3F:
 
                     this.crownComboBox1.SelectedIndex = 24;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(dcdeSREliststr.Split(':')[4].Split('.')[0]);
@@ -516,7 +516,7 @@ namespace BarCode
                     this.crownTextBox10.Text = DecodingCodeRealStr;
                     break;
 
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_59:
+                case 0x3B:
 
 
                     this.crownComboBox1.SelectedIndex = 40;
@@ -544,7 +544,7 @@ namespace BarCode
 
                     break;
 
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_64:
+                case 0x40:
 
                     this.crownComboBox1.SelectedIndex = 37;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(dcdeSREliststr.Split(':')[4].Split('.')[0]);
@@ -567,7 +567,7 @@ namespace BarCode
                     this.crownTextBox9.Text = hexStr;
                     this.crownTextBox10.Text = DecodingCodeRealStr;
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_65:
+                case 0x41:
 
                     this.crownComboBox1.SelectedIndex = 38;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(dcdeSREliststr.Split(':')[4].Split('.')[0]);
@@ -591,51 +591,51 @@ namespace BarCode
 
                 // These schemes have no handling. The form and crownComboBox1 stay as they were,
                 // and the URN step below rebuilds from those earlier values.
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_47:
+                case 0x2F:
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_240:
+                case 0xF0:
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_241:
+                case 0xF1:
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_242:
+                case 0xF2:
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_243:
+                case 0xF3:
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_244:
+                case 0xF4:
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_245:
+                case 0xF5:
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_246:
+                case 0xF6:
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_247:
+                case 0xF7:
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_248:
+                case 0xF8:
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_249:
+                case 0xF9:
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_250:
+                case 0xFA:
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_251:
+                case 0xFB:
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_252:
+                case 0xFC:
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_253:
+                case 0xFD:
 
                     break;
-                case (byte)EPCTagEncodingScheme.Hex_sgtin_254:
+                case 0xFE:
                     break;
 
 

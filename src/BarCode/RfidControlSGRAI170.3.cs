@@ -689,11 +689,11 @@ namespace BarCode
                     // "01" key is followed by a literal "0" and then the helper's result for the
                     // two concatenated fields. For example, with fields "0614141" and "81234", the
                     // helper receives "061414181234".
-                    var checkcode1 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text+ crownTextBox5.Text);
+                    var checkcode1 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text+ crownTextBox5.Text);
                     EPC_TDS =  "https://id.gs1.org/01/0"+ checkcode1 + "/21/" + crownTextBox7.Text;
                     break;
                 case 26:
-                    var checkcode = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    var checkcode = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     EPC_TDS = "https://id.gs1.org/01/0" + checkcode + "/21/" + crownTextBox7.Text;
                     break;
 
@@ -703,13 +703,13 @@ namespace BarCode
                     EPC_TDS = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;//SSCC-18
                     break;
                 case 28:
-                    var checkcode2 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    var checkcode2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     // Unlike the "01" and "8003" links, no "0" is inserted before the helper
                     // result.
                     EPC_TDS = "https://id.gs1.org/414/" + checkcode2 + "/254/" + crownTextBox7.Text;
                     break;
                 case 29:
-                    var checkcode3 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    var checkcode3 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     // Helper result and serial are joined with no separator or "/21/" segment.
                     EPC_TDS = "https://id.gs1.org/8003/0" + checkcode3 + crownTextBox7.Text;
                     break;
@@ -723,7 +723,7 @@ namespace BarCode
                     EPC_TDS = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;//GSRNP-96
                     break;
                 case 33:
-                    var checkcode4 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    var checkcode4 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     EPC_TDS = "https://id.gs1.org/253/" + checkcode4 + crownTextBox7.Text;
                     break;
                 case 34:
@@ -735,7 +735,7 @@ namespace BarCode
                     EPC_TDS = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
                     break;
                 case 36:
-                    var checkcode5 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    var checkcode5 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     EPC_TDS = "https://id.gs1.org/8010/" + checkcode5 + crownTextBox7.Text;
                     break;
                 case 37:
@@ -846,11 +846,11 @@ namespace BarCode
                 // Indexes 25 to 33, 35, 36 and 39 produce the same web link in both lines, so the
                 // output shows it twice.
                 case 25:
-                    var checkcode10 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    var checkcode10 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     Pure_URI = "https://id.gs1.org/01/0" + checkcode10 + "/21/" + crownTextBox7.Text;
                     break;
                 case 26:
-                    var checkcode11 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    var checkcode11 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     Pure_URI = "https://id.gs1.org/01/0" + checkcode11 + "/21/" + crownTextBox7.Text;
                     break;
 
@@ -858,11 +858,11 @@ namespace BarCode
                     Pure_URI = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;//SSCC-18
                     break;
                 case 28:
-                    var checkcode20 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    var checkcode20 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     Pure_URI = "https://id.gs1.org/414/" + checkcode20 + "/254/" + crownTextBox7.Text;
                     break;
                 case 29:
-                    var checkcode30 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    var checkcode30 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     Pure_URI = "https://id.gs1.org/8003/0" + checkcode30 + crownTextBox7.Text;
                     break;
                 case 30:
@@ -875,7 +875,7 @@ namespace BarCode
                     Pure_URI = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;//GSRNP-96
                     break;
                 case 33:
-                    var checkcode40 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    var checkcode40 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     Pure_URI = "https://id.gs1.org/253/" + checkcode40 + crownTextBox7.Text;
                     break;
                 case 34:
@@ -885,7 +885,7 @@ namespace BarCode
                     Pure_URI = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
                     break;
                 case 36:
-                    var checkcode50 = BarCode.BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                    var checkcode50 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     Pure_URI = "https://id.gs1.org/8010/" + checkcode50 + crownTextBox7.Text;
                     break;
                 case 37:

@@ -673,139 +673,138 @@ namespace BarCode
             }
             //---------------------------------
             string strLabel = "";
-            // Builds the tag URI from the same crownComboBox1 index. It compares against ePCScheme
-            // values cast to int, so those enum values must equal the combo positions used in the
-            // first switch. Unlike the id URIs, most tag URIs lead with the filter index.
+            // Builds the tag URI from the same crownComboBox1 index. It compares against the EPCT
+            // values, the same combo positions used in the first switch. Unlike the id URIs, most tag URIs lead with the filter index.
             switch (crownComboBox1.SelectedIndex)
             {
-                case (int)ePCScheme.GID:
+                case 1:
                     strLabel = "urn:epc:tag:gid-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.SGTIN1:
+                case 2:
                     strLabel = $"urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.SGTIN2:
+                case 3:
                     strLabel = $"urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
 
-                case (int)ePCScheme.SGTIN3:
+                case 14:
                     strLabel = $"urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.SSCC1:
+                case 4:
                     strLabel = $"urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
                     break;
-                case (int)ePCScheme.SSCC2:
+                case 5:
                     strLabel = $"urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
                     break;
-                case (int)ePCScheme.SGLN1:
+                case 6:
                     strLabel = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.SGLN2:
+                case 7:
                     strLabel = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.SGLN3:
+                case 15:
                     strLabel = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.GRAI1:
+                case 8:
                     strLabel = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.GRAI2:
+                case 9:
                     strLabel = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.GRAI3:
+                case 16:
                     strLabel = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.GIAI1:
+                case 10:
                     strLabel = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
-                case (int)ePCScheme.GIAI2:
+                case 11:
                     strLabel = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
-                case (int)ePCScheme.GIAI3:
+                case 17:
                     strLabel = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
-                case (int)ePCScheme.DOD1:
+                case 12:
                     strLabel = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.DOD2:
+                case 13:
                     strLabel = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.GDTI1:
+                case 18:
                     strLabel = $"urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.GDTI2:
+                case 19:
                     strLabel = $"urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.GDTI3:
+                case 20:
                     strLabel = $"urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.GSRN:
+                case 21:
                     strLabel = $"urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
-                case (int)ePCScheme.GSRNP:
+                case 22:
                     strLabel = $"urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
-                case (int)ePCScheme.CPI:
+                case 23:
                     strLabel = $"urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.SGCN96:
+                case 24:
                     strLabel = $"urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.GIAI:
+                case 25:
                     strCPC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     strLabel = "https://id.gs1.org/01/0" + strCPC + "/21/" + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.SGTIN:
+                case 26:
                     strCPC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     strLabel = "https://id.gs1.org/01/0" + strCPC + "/21/" + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.SSCC:
+                case 27:
                     strLabel = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
                     break;
-                case (int)ePCScheme.GLN:
+                case 28:
                     strCPC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     strLabel = "https://id.gs1.org/414/" + strCPC + "/254/" + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.GRAI:
+                case 29:
                     strCPC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     strLabel = "https://id.gs1.org/8003/0" + strCPC + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.GSRN2:
+                case 30:
                     strLabel = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
                     break;
-                case (int)ePCScheme.GSRNP2:
+                case 31:
                     strLabel = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
                     break;
-                case (int)ePCScheme.GCN:
+                case 32:
                     strLabel = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
                     break;
-                case (int)ePCScheme.GDTI4:
+                case 33:
                     strCPC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     strLabel = "https://id.gs1.org/253/" + strCPC + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.CPI3:
+                case 34:
                     strLabel = $"urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.CPI4:
+                case 35:
                     strLabel = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.CPI4_1:
+                case 36:
                     strCPC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     strLabel = "https://id.gs1.org/8010/" + strCPC + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.ITIP:
+                case 37:
                     // The filter index is written twice, once as filter and again in the next
                     // position.
                     strLabel = $"urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.ITIP1:
+                case 38:
                     strLabel = $"urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.ITIP2:
+                case 39:
                     string strITIp2 = crownComboBox7.SelectedIndex.ToString()+ crownTextBox4.Text + crownTextBox5.Text + "1025";
                     strLabel = "https://id.gs1.org/8006/" + strITIp2 + "/21/" + crownTextBox7.Text;
                     break;
-                case (int)ePCScheme.ADI:
+                case 40:
                     strLabel = $"urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 0:

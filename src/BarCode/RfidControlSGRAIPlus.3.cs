@@ -1,5 +1,4 @@
 using BarCode.drivers.RensaRelRFIDrivers;
-using ZXing.Common;
 using ReaLTaiizor.Forms;
 using System;
 using System.Collections;

@@ -38,7 +38,7 @@ namespace BarCode
 
             switch (head)
             {
-                case (byte)RensaRelCommon.HeaderVALUE.GDTI174:
+                case 0x3E:
 
                     crownComboBox1.SelectedIndex = 20;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(purerFID.Split(':')[4].Split('.')[0]);
@@ -60,7 +60,7 @@ namespace BarCode
                     crownTextBox9.Text = arr;
                     crownTextBox10.Text = bin;
                     break;
-                case (byte)RensaRelCommon.HeaderVALUE.GDTI113:
+                case 0x3A:
 
                     crownComboBox1.SelectedIndex = 19;
 
@@ -83,7 +83,7 @@ namespace BarCode
                     crownTextBox9.Text = arr;
                     crownTextBox10.Text = bin;
                     break;
-                case (byte)RensaRelCommon.HeaderVALUE.GDTI96:
+                case 0x2C:
                     crownComboBox1.SelectedIndex = 18;
 
                     crownComboBox7.SelectedIndex = Convert.ToInt16(purerFID.Split(':')[4].Split('.')[0]);
@@ -145,7 +145,7 @@ namespace BarCode
                     crownTextBox9.Text = arr;
                     crownTextBox10.Text = bin;
                     break;
-                case (byte)RensaRelCommon.HeaderVALUE.SGTIN96:
+                case 0x30:
                     crownComboBox1.SelectedIndex = 3;
 
                     crownComboBox7.SelectedIndex = Convert.ToInt16(purerFID.Split(':')[4].Split('.')[0]);
@@ -172,7 +172,7 @@ namespace BarCode
                     crownTextBox9.Text = arr;
                     crownTextBox10.Text = bin;
                     break;
-                case (byte)RensaRelCommon.HeaderVALUE.SSCC96:
+                case 0x31:
                     crownComboBox1.SelectedIndex = 5;
 
                     crownComboBox7.SelectedIndex = Convert.ToInt16(purerFID.Split(':')[4].Split('.')[0]);
@@ -197,7 +197,7 @@ namespace BarCode
                     crownTextBox9.Text = arr;
                     crownTextBox10.Text = bin;
                     break;
-                case (byte)RensaRelCommon.HeaderVALUE.SGLN195:
+                case 0x39:
                     crownComboBox1.SelectedIndex = 15;
 
                     crownComboBox7.SelectedIndex = Convert.ToInt16(purerFID.Split(':')[4].Split('.')[0]);
@@ -219,7 +219,7 @@ namespace BarCode
                     crownTextBox9.Text = arr;
                     crownTextBox10.Text = bin;
                     break;
-                case (byte)RensaRelCommon.HeaderVALUE.SGLN96:
+                case 0x32:
                     crownComboBox1.SelectedIndex = 7;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(purerFID.Split(':')[4].Split('.')[0]);
                     t1 = purerFID.Split(':')[4].Split('.')[1];
@@ -239,7 +239,7 @@ namespace BarCode
                     crownTextBox9.Text = arr;
                     crownTextBox10.Text = bin;
                     break;
-                case (byte)RensaRelCommon.HeaderVALUE.GRAI96:
+                case 0x33:
                     crownComboBox1.SelectedIndex = 9;
 
                     crownComboBox7.SelectedIndex = Convert.ToInt16(purerFID.Split(':')[4].Split('.')[0]);
@@ -261,7 +261,7 @@ namespace BarCode
                     crownTextBox9.Text = arr;
                     crownTextBox10.Text = bin;
                     break;
-                case (byte)RensaRelCommon.HeaderVALUE.GRAI170:
+                case 0x37:
                     crownComboBox1.SelectedIndex = 16;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(purerFID.Split(':')[4].Split('.')[0]);
                     t1 = purerFID.Split(':')[4].Split('.')[1];
@@ -281,7 +281,7 @@ namespace BarCode
                     crownTextBox9.Text = arr;
                     crownTextBox10.Text = bin;
                     break;
-                case (byte)RensaRelCommon.HeaderVALUE.GIAI202:
+                case 0x38:
                     crownComboBox1.SelectedIndex = 17;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(purerFID.Split(':')[4].Split('.')[0]);
                     t1 = purerFID.Split(':')[4].Split('.')[1];
@@ -300,7 +300,7 @@ namespace BarCode
                     crownTextBox9.Text = arr;
                     crownTextBox10.Text = bin;
                     break;
-                case (byte)RensaRelCommon.HeaderVALUE.GIAI96:
+                case 0x34:
                     crownComboBox1.SelectedIndex = 11;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(purerFID.Split(':')[4].Split('.')[0]);
                     t1 = purerFID.Split(':')[4].Split('.')[1];
@@ -319,7 +319,7 @@ namespace BarCode
                     crownTextBox9.Text = arr;
                     crownTextBox10.Text = bin;
                     break;
-                case (byte)RensaRelCommon.HeaderVALUE.GID96:
+                case 0x35:
                     crownComboBox1.SelectedIndex = 1;
                     t1 = purerFID.Split(':')[4].Split('.')[0];
                     t2 = purerFID.Split(':')[4].Split('.')[1];
@@ -363,7 +363,7 @@ namespace BarCode
                     crownTextBox9.Text = arr;
                     crownTextBox10.Text = bin;
                     break;
-                case (byte)RensaRelCommon.HeaderVALUE.CPI_var:
+                case 0x3D:
                     crownComboBox1.SelectedIndex = 34;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(purerFID.Split(':')[4].Split('.')[0]);
                     t1 = purerFID.Split(':')[4].Split('.')[1];
@@ -388,7 +388,7 @@ namespace BarCode
                     crownTextBox9.Text = arr;
                     crownTextBox10.Text = bin;
                     break;
-                case (byte)RensaRelCommon.HeaderVALUE.CPI96:
+                case 0x3C:
                     crownComboBox1.SelectedIndex = 23;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(purerFID.Split(':')[4].Split('.')[0]);
                     t1 = purerFID.Split(':')[4].Split('.')[1];
@@ -433,7 +433,7 @@ namespace BarCode
                     crownTextBox9.Text = arr;
                     crownTextBox10.Text = bin;
                     break;
-                case (byte)RensaRelCommon.HeaderVALUE.ADI_var:
+                case 0x3B:
                     crownComboBox1.SelectedIndex = 40;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(purerFID.Split(':')[4].Split('.')[0]);
                     int adiformate = Convert.ToInt32(purerFID.Split(':')[4].Split('.')[0]);
@@ -454,7 +454,7 @@ namespace BarCode
                     crownTextBox9.Text = arr;
                     crownTextBox10.Text = bin;
                     break;
-                case (byte)RensaRelCommon.HeaderVALUE.ITIP110:
+                case 0x40:
                     crownComboBox1.SelectedIndex = 37;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(purerFID.Split(':')[4].Split('.')[0]);
                     t1 = purerFID.Split(':')[4].Split('.')[1];
@@ -474,7 +474,7 @@ namespace BarCode
                     crownTextBox9.Text = arr;
                     crownTextBox10.Text = bin;
                     break;
-                case (byte)RensaRelCommon.HeaderVALUE.ITIP212:
+                case 0x41:
                     crownComboBox1.SelectedIndex = 38;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(purerFID.Split(':')[4].Split('.')[0]);
                     t1 = purerFID.Split(':')[4].Split('.')[1];
