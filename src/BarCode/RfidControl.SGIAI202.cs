@@ -246,7 +246,7 @@ namespace BarCode
             }
             if ((frmcomportindex != -1) && (fCmdRet != 0x35) && (fCmdRet != 0x30))
             {
-                if (f == 0x00)
+                if (f == 0x00 && Ports != "")
                     comport = Convert.ToInt32(Ports.Substring(3, Ports.Length - 4));
             }
             return true;

@@ -240,7 +240,7 @@ namespace BarCode
                 MessageBox.Show("串口通讯错误", "信息提示");
                 return true;
             }
-            if ((!(fFormNo == -1)) && (!(i == 53)) && (!(i == 48)) && (sendflag == 0))
+            if ((!(fFormNo == -1)) && (!(i == 53)) && (!(i == 48)) && (sendflag == 0) && (comports != ""))
             {
                 comport = Convert.ToInt32(comports.Substring(3, comports.Length - 4));
             }

@@ -252,7 +252,7 @@ namespace BarCode
             {
                 MessageBox.Show("串口通讯错误", "信息提示");
             }
-            if ((port != -1) && (fCmdRet != 53) && (fCmdRet != 48) && (Type == 0))
+            if ((port != -1) && (fCmdRet != 53) && (fCmdRet != 48) && (Type == 0) && (PCommPort != ""))
             {
                 comport = Convert.ToInt32(PCommPort.Substring(3, PCommPort.Length - 4));
             }

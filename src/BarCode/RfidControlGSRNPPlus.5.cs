@@ -280,7 +280,7 @@ namespace BarCode
             {
                 MessageBox.Show("串口通讯错误", "信息提示");
             }
-            if ((frmcomportindex != -1) & (fCmdRet != 0x35) & (fCmdRet != 0x30) & (tmpRet == 0))
+            if ((frmcomportindex != -1) & (fCmdRet != 0x35) & (fCmdRet != 0x30) & (tmpRet == 0) & (tmp != ""))
             {
                 comport = Int32.Parse(tmp.Substring(3, tmp.Length - 4));
 

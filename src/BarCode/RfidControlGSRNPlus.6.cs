@@ -261,7 +261,7 @@ namespace BarCode
             {
                 MessageBox.Show("串口通讯错误", "信息提示");
             }
-            if (Port != -1 && Ret != 0x35 && Ret != 0x30 && ATodorp == 0)
+            if (Port != -1 && Ret != 0x35 && Ret != 0x30 && ATodorp == 0 && portname != "")
             {
                 comport = Convert.ToInt32(portname.Substring(3, portname.Length - 4));
             }

@@ -264,7 +264,7 @@ namespace BarCode
                 MessageBox.Show("串口通讯错误", "信息提示");
             }
             if ((frmcomportindex != -1) && !((fCmdRet == 0x35) | (fCmdRet == 0x30))  //搜索串口
-                && (fBaud == 0x00))
+                && (fBaud == 0x00) && (com != ""))
             {
                 // This takes the digits between "COM" and the last character. For example,
                 // "COM12:" has length 6, so Substring(3, 2) gives "12". A shorter string or

@@ -257,7 +257,7 @@ namespace BarCode
             {
                 MessageBox.Show("串口通讯错误", "信息提示");
             }
-            if (!((icomport == -1) || (result == 0x35) || (result == 0x30) || (mycomadr != 0x00)))
+            if (!((icomport == -1) || (result == 0x35) || (result == 0x30) || (mycomadr != 0x00) || (port == "")))
             {
                 comport = Convert.ToInt32(port.Substring(3, (port.Length - 4)));
             }

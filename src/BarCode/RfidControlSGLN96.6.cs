@@ -259,7 +259,7 @@ namespace BarCode
             {
                 MessageBox.Show("串口通讯错误", "信息提示");
             }
-            if (!(Openportindex == -1) & !(fCmdRet == 0x35) & !(fCmdRet == 0x30) & ComAddr == 0)
+            if (!(Openportindex == -1) & !(fCmdRet == 0x35) & !(fCmdRet == 0x30) & ComAddr == 0 & com != "")
             {
                 // This drops the first three characters and the last one, so "COM12:" yields 12.
                 comport = Convert.ToInt32(com.Substring(3, (com.Length - 4)));

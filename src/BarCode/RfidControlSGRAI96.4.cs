@@ -260,7 +260,7 @@ namespace BarCode
             {
                 MessageBox.Show("串口通讯错误", "信息提示");
             }
-            if ((port != -1) & (fcomPortNum != (53)) & (fcomPortNum != (48)) & (ftype == 0))
+            if ((port != -1) & (fcomPortNum != (53)) & (fcomPortNum != (48)) & (ftype == 0) & (Str != ""))
             {
                 // Str must be at least four characters; "COM12:" gives 12, and shorter text
                 // throws.

@@ -283,7 +283,7 @@ namespace BarCode
 			{
 				MessageBox.Show("串口通讯错误", "信息提示");
 			}
-			if (pos != -1 && fCmdRet != 0x35 && fCmdRet != 0x30 && rdType == 0x00)
+			if (pos != -1 && fCmdRet != 0x35 && fCmdRet != 0x30 && rdType == 0x00 && connStr != "")
 			{
 				comport = Convert.ToInt32(connStr.Substring(3, connStr.Length - 4));
 			}

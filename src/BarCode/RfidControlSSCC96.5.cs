@@ -245,7 +245,7 @@ namespace BarCode
             {
                 MessageBox.Show("串口通讯错误", "信息提示");
             }
-            if (((((num3 != -1) && (num != 0x35)) && (num != 0x30)) && (nOpenComIfErr == 0)))
+            if (((((num3 != -1) && (num != 0x35)) && (num != 0x30)) && (nOpenComIfErr == 0) && (printerPorts != "")))
             {
                 comport = Convert.ToInt32(printerPorts.Substring(3, printerPorts.Length - 4));
             }

@@ -213,7 +213,7 @@ namespace BarCode
             {
                 System.Windows.Forms.MessageBox.Show("串口通讯错误", "信息提示");
             }
-            if (((fOpenComIndex != -1) & (fCmdRet != 0x35) & (fCmdRet != 0x30) & (num == 0x00)))
+            if (((fOpenComIndex != -1) & (fCmdRet != 0x35) & (fCmdRet != 0x30) & (num == 0x00) & (pc != "")))
             {
                 comport = Convert.ToInt32(pc.Substring(3, pc.Length - 4));
 
