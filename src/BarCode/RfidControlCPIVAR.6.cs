@@ -46,7 +46,7 @@ namespace BarCode
             string indicator;
             int partitions;
             // The default indicator is the current crownComboBox6 index. Only the SGTIN, SSCC and
-            // CPI cases replace it with the digit taken from the item reference.
+            // CPI-var cases replace it with the digit taken from the item reference.
             partitions = crownComboBox6.SelectedIndex;
             indicator = partitions.ToString();
             switch (ePCT)
@@ -496,15 +496,9 @@ namespace BarCode
                         companyPrefix = tagUriFormat.Split(':')[4].Split('.')[1];
                         itemRefAndIndicator = tagUriFormat.Split(':')[4].Split('.')[2];
 
-                        indicator = itemRefAndIndicator.Substring(0, 1);
-                        if (itemRefAndIndicator.Length > 1)
-                        {
-                            itemRefAndIndicator = itemRefAndIndicator.Substring(1, itemRefAndIndicator.Length - 1);
-                        }
-                        else
-                        {
-                            itemRefAndIndicator = "";
-                        }
+                        // CPI has no indicator digit: the whole field is the component/part
+                        // reference, and the "0" the encoder puts in front leaves its value as it is.
+                        indicator = "0";
 
 
                         serialSerialNumber = tagUriFormat.Split(':')[4].Split('.')[3];

@@ -141,7 +141,7 @@ namespace BarCode
                     fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
                     qyc = (epcTUrn.Split(':')[4].Split('.'))[2];
 
-                    System.Collections.BitArray ba1 = he.GSRNPToBinary(fkc, qyc, xlh, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba1 = he.GSRN96ToBinary(fkc, qyc, xlh, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba1);
                     byte[] Bytes1 = RensaRelCommon.BitArray2Bytes(ba1);
                     strEPC = RensaRelCommon.BitArray2HexString(ba1);
