@@ -453,20 +453,21 @@ namespace BarCode
             }
 
 
-            // The order of ProtectType does not match Lock_m: 1 maps to 2 and 2 maps to 1. Types 2
-            // and 3 are permanent on the tag, so the user must confirm them first, and Cancel
-            // aborts before any command is sent.
+            // ProtectType follows the combo's order, which is Lock_m's: 0 writable, 1 permanently
+            // writable, 2 writable with the password, 3 never writable. Types 1 and 3 are permanent
+            // on the tag, so the user must confirm them first, and Cancel aborts before any command
+            // is sent.
             if (MemeryType == 0)
             {
                 if (ProtectType == 0)
                 {
                     Lock_m = 0;
                 }
-                else if (ProtectType == 1)
+                else if (ProtectType == 2)
                 {
                     Lock_m = 2;
                 }
-                else if (ProtectType == 2)
+                else if (ProtectType == 1)
                 {
                     Lock_m = 1;
                     if (MessageBox.Show(this, "确定要设置为永远可读可写吗？", "信息提示", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
@@ -485,11 +486,11 @@ namespace BarCode
                 {
                     Lock_m = 0;
                 }
-                else if (ProtectType == 0x01)
+                else if (ProtectType == 0x02)
                 {
                     Lock_m = 2;
                 }
-                else if (ProtectType == 0x02)
+                else if (ProtectType == 0x01)
                 {
                     Lock_m = 1;
                     if (MessageBox.Show(this, "确定要设置为永远可写吗", "信息提示", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
