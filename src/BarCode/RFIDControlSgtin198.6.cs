@@ -369,6 +369,7 @@ namespace BarCode
 
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
 
             byte[] CardId = new byte[100];
             // The password is hex. Fewer than 8 digits is rejected, and longer input is converted

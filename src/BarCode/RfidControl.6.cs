@@ -660,6 +660,7 @@ namespace BarCode
 
         private bool WriteEpc(string epc,string  pwd)
         {
+            epc = drivers.RensaRelRFIDrivers.RensaRelCommon.HexStringFixWord(epc);
 
             Byte TmpLen = 0;
            

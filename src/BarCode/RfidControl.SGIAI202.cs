@@ -296,6 +296,7 @@ namespace BarCode
 
         private Boolean WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             byte epclen = 0; byte writedatalen = 0;
             byte[] pwdbuf = new byte[100];
             // The password is read as hex, so eight characters give four bytes.

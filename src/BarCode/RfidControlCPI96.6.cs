@@ -285,6 +285,7 @@ namespace BarCode
 
 		private bool WriteEpc(string epc, string pwd)
 		{
+			epc = drivers.RensaRelRFIDrivers.RensaRelCommon.HexStringFixWord(epc);
 			byte[] mCardData = new byte[100];
 			// The password must have at least 8 hex digits, which is 4 bytes.
 			if (pwd.Length < 8)

@@ -341,6 +341,7 @@ namespace BarCode
         /// </summary>
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             byte[] data = new byte[100];
 
             if (pwd.Length < 8)

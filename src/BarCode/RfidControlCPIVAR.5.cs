@@ -327,6 +327,7 @@ namespace BarCode
 
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = drivers.RensaRelRFIDrivers.RensaRelCommon.HexStringFixWord(epc);
             // Only shorter passwords are rejected here. A longer one is converted in full.
             if (pwd.Length < 8)
             {

@@ -324,6 +324,7 @@ namespace BarCode
 
         bool WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             int count = 0;
             byte[] DataArr = new byte[100];
             // Any password of 8 or more characters is accepted and converted in full to bytes.

@@ -309,6 +309,7 @@ namespace BarCode
 
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = drivers.RensaRelRFIDrivers.RensaRelCommon.HexStringFixWord(epc);
             byte[] data = new byte[100];
             if (pwd.Length < 8)
             {

@@ -323,6 +323,7 @@ namespace BarCode
         }
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             byte[] Data = new byte[100];
             // Only a minimum is enforced. Eight hex characters become a 4-byte password.
             if (pwd.Length < 8)

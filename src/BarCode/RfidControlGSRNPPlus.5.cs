@@ -343,6 +343,7 @@ namespace BarCode
         }
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             byte[] epc1 = new byte[100];
             // Only the minimum length is checked; every character is still converted to bytes.
             if (pwd.Length < 8)

@@ -334,6 +334,7 @@ namespace BarCode
 
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             byte[] Data = new byte[100];
             byte writelen;
             // Shorter passwords are refused; longer ones are converted in full.

@@ -328,6 +328,7 @@ namespace BarCode
 
         bool WriteEpc(string epc, string  pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             byte[] data = new byte[100];
             if (pwd.Length < 8)
             {

@@ -317,6 +317,7 @@ namespace BarCode
         //写标签EPC
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             // The access password must have at least 8 hex characters. Longer input is passed on
             // as it is.
             if (pwd.Length < 8)

@@ -307,6 +307,7 @@ namespace BarCode
 
 		private bool WriteEpc(string epc, string pwd)
 		{
+			epc = drivers.RensaRelRFIDrivers.RensaRelCommon.HexStringFixWord(epc);
 			byte[] array = new byte[100];
 			// Passwords must be at least 8 hex characters; longer strings are converted in full.
 			if (pwd.Length < 8)

@@ -289,6 +289,7 @@ namespace BarCode
 
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             byte[] fidlist = new byte[100];
             if (pwd.Length < 8)
             {

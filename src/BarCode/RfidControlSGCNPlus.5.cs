@@ -336,6 +336,7 @@ namespace BarCode
         //写EPC标签
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             Byte[] id = new Byte[100];
             if (pwd.Length < 8 | pwd == "")
             {

@@ -335,6 +335,7 @@ namespace BarCode
         }
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
 
 
             byte[] WriteData = new byte[100];

@@ -352,6 +352,7 @@ namespace BarCode
         //写标签EPC
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             byte[] Data = new byte[100];
             // The password must be at least 8 hex characters, and every pair of characters becomes
             // one byte.

@@ -356,6 +356,7 @@ namespace BarCode
         //写EPC号
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             Byte EPCLen, MaskFlag;
             Byte[] EPC = new Byte[100];
             // The access password needs at least 8 hex digits (4 bytes). Longer input is passed

@@ -312,6 +312,7 @@ namespace BarCode
         }
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             byte[] EPC = new byte[100];
             // The access password must be at least 8 hex characters.
             if (pwd.Length < 8)

@@ -329,6 +329,7 @@ namespace BarCode
 
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = drivers.RensaRelRFIDrivers.RensaRelCommon.HexStringFixWord(epc);
             // Only the length is checked. The password must be at least 8 hex digits, and longer
             // input is converted whole.
             if (pwd.Length < 8)

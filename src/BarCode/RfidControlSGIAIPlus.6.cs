@@ -340,6 +340,7 @@ public partial class RfidControlSGIAIPlus : LostForm
 
 	private bool WriteEpc(string epc, string pwd)
 	{
+		epc = drivers.RensaRelRFIDrivers.RensaRelCommon.HexStringFixWord(epc);
 		byte WEPC_Length;
 		byte[] WEPC = new byte[100];
 

@@ -307,6 +307,7 @@ namespace BarCode
 
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             // The access password needs at least 8 hex digits (4 bytes). Longer input passes this
             // check.
             if (pwd.Length < 8)

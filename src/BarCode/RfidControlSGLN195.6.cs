@@ -311,6 +311,7 @@ namespace BarCode
         }
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             byte[] ReadData = new byte[100];
             // The access password is eight or more hex characters. HexStringToByteArray turns
             // eight of them into four bytes.

@@ -323,6 +323,7 @@ namespace BarCode
 
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             byte[] data = new byte[100];
             // The access password needs at least 8 hex digits, which is 4 bytes.
             if (pwd.Length < 8)

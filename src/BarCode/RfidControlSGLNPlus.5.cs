@@ -336,6 +336,7 @@ namespace BarCode
         //写EPC标签
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = drivers.RensaRelRFIDrivers.RensaRelCommon.HexStringFixWord(epc);
 
             byte[] id = new byte[100];
 

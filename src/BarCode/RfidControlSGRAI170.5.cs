@@ -323,6 +323,7 @@ namespace BarCode
 
         bool WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             byte fWordPtr;
             Byte[] data = new Byte[100];
             // These length checks count spaces, but HexStringToByteArray drops them later. A

@@ -328,6 +328,7 @@ namespace BarCode
 
         bool WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             byte[] data1 = new byte[100];
             // Longer passwords are accepted, and all of their hex characters are converted.
             if (pwd.Length < 8)

@@ -349,6 +349,7 @@ namespace BarCode
 
 		private bool WriteEpc(string epc, string pwd)
 		{
+			epc = RensaRelCommon.HexStringFixWord(epc);
 			// Only a shorter password is rejected. A longer one yields more than 4 bytes.
 			if (pwd.Length < 8)
 			{

@@ -316,6 +316,7 @@ namespace BarCode
 
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             // Passwords longer than 8 characters pass this check. Only shorter ones are rejected.
             if (pwd.Length < 8)
             {

@@ -271,6 +271,7 @@ namespace BarCode
         }
         private bool WriteEpc(String epc, String pwd)
         {
+            epc = drivers.RensaRelRFIDrivers.RensaRelCommon.HexStringFixWord(epc);
             byte[] WriteData = new byte[100];
 
             if (pwd.Length < 8)

@@ -316,6 +316,7 @@ namespace BarCode
         #region 写标签EPC
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = drivers.RensaRelRFIDrivers.RensaRelCommon.HexStringFixWord(epc);
             byte[] Data = new byte[100];
             // The password needs at least 8 characters, and it is converted with
             // HexStringToByteArray.

@@ -302,6 +302,7 @@ namespace BarCode
 
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             byte[] WriteData = new byte[100];
             // The password only has to be at least 8 hex digits long. Every digit given is
             // converted and sent.

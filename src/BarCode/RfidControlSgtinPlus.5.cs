@@ -323,6 +323,7 @@ namespace BarCode
         /// </summary>
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             if (pwd.Length < 8)
             {
                 MessageBox.Show("访问密码小于8位！请重新输入！!", "信息提示");

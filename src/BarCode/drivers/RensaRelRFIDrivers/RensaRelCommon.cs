@@ -1966,6 +1966,16 @@ namespace BarCode.drivers.RensaRelRFIDrivers
         }
 
         /// <summary>
+        /// EPC区按字(16位)写入: 16进制字符串在右侧补0到整字, 例如 SGTIN-198 的50位补成52位
+        /// </summary>
+        /// <param name="HexString"></param>
+        /// <returns></returns>
+        public static string HexStringFixWord(string HexString)
+        {
+            return HexString.PadRight((HexString.Length + 3) / 4 * 4, '0');
+        }
+
+        /// <summary>
         /// 16进制字符串转成byte[]格式
         /// </summary>
         /// <param name="HexString"></param>
