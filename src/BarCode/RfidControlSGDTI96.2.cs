@@ -12,8 +12,8 @@ namespace BarCode
             // All three fields are joined and must be digits only. Company prefix plus reference
             // must be exactly 12 digits, for example prefix "6901234" (7) plus reference "56789"
             // (5). The serial may be up to 13 digits. When this check fails, nothing is charged
-            // and no output changes.
-            if (!drivers.RensaRelG1DigitalLinkDrivers.RensaRelGS1DigitalLinkComm.IsAllDigits(crownTextBox4.Text + crownTextBox5.Text + crownTextBox7.Text) || (crownTextBox4.Text + crownTextBox5.Text).Length != 12 || crownTextBox7.Text.Length > 13)
+            // and no output changes. The DoD entries (12, 13) take a CAGE/DoDAAC, not a GS1 prefix.
+            if ((crownComboBox1.SelectedIndex < 12 || crownComboBox1.SelectedIndex > 13) && (!drivers.RensaRelG1DigitalLinkDrivers.RensaRelGS1DigitalLinkComm.IsAllDigits(crownTextBox4.Text + crownTextBox5.Text + crownTextBox7.Text) || (crownTextBox4.Text + crownTextBox5.Text).Length != 12 || crownTextBox7.Text.Length > 13))
             {
                 MessageBox.Show("输入的参数有误,请检查厂商识别码、Document Type、序列号是否符合GS1规范");
             }
@@ -491,6 +491,19 @@ namespace BarCode
                                 binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(hexArray7);
                                 drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(hexArray7);
                                 hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(hexArray7);
+                                crownTextBox9.Text = hexStr;
+                                crownTextBox10.Text = binaryStr;
+                                break;
+                            }
+                        case 12:
+                        case 13:
+                            {
+                                // For USDoD, the reference is passed to the encoder although
+                                // neither URI contains it.
+                                BitArray hexArray8 = rensaRelBinaryEncoding.USDoDTo96Binary(companyPrefix, reference, serial, (drivers.RensaRelRFIDrivers.USDoDFilterValue)crownComboBox7.SelectedIndex);
+                                binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(hexArray8);
+                                drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(hexArray8);
+                                hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(hexArray8);
                                 crownTextBox9.Text = hexStr;
                                 crownTextBox10.Text = binaryStr;
                                 break;

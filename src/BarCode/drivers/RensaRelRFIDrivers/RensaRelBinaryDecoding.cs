@@ -73,7 +73,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     (EpcBit.Get(3) == false) &&
                     (EpcBit.Get(4) == true) && 
                     (EpcBit.Get(5) == true) &&
-                    (EpcBit.Get(6) == false) &&
+                    (EpcBit.Get(6) == true) &&
                     (EpcBit.Get(7) == true))
                 {
                     return EPCT.DoD96;

@@ -261,5 +261,40 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             return Result;
         }
 
+        /// <summary>
+        /// Encoding the US DoD-96 Raw Epc valute into the Binary core: 8-bit header 0x2F, 4-bit filter,
+        /// the CAGE/DoDAAC as six 8-bit ASCII characters (a 5-character CAGE gets a leading space) and a
+        /// 36-bit serial. DoD-96 has no reference field, so Reference is not encoded.
+        /// </summary>
+        public System.Collections.BitArray USDoDTo96Binary(string CAGE, string Reference, string Serial, USDoDFilterValue uSDoDFilterValue)
+        {
+            System.Collections.BitArray tmp_Result = new System.Collections.BitArray(96);
+            System.Collections.BitArray tmp_Header = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0x2F));
+            System.Collections.BitArray tmp_Filter = RensaRelCommon.Inter2BitArray((byte)uSDoDFilterValue, 4);
+            System.Collections.BitArray tmp_CAGE = RensaRelCommon.BigEndingChange(new System.Collections.BitArray(System.Text.Encoding.ASCII.GetBytes(CAGE.PadLeft(6))));
+            System.Collections.BitArray tmp_Serial = RensaRelCommon.Long2BitArray(Convert.ToUInt64(Serial), 36);
+
+            for (int i = 0; i < 96; i++)
+            {
+                if (i < 8)
+                {
+                    tmp_Result.Set(i, tmp_Header.Get(i));
+                }
+                else if (i < 12)
+                {
+                    tmp_Result.Set(i, tmp_Filter.Get(i - 8));
+                }
+                else if (i < 60)
+                {
+                    tmp_Result.Set(i, tmp_CAGE.Get(i - 12));
+                }
+                else
+                {
+                    tmp_Result.Set(i, tmp_Serial.Get(i - 60));
+                }
+            }
+            return tmp_Result;
+        }
+
     }
 }

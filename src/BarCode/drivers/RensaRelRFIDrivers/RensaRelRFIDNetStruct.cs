@@ -78,6 +78,16 @@ namespace BarCode.drivers.RensaRelRFIDrivers
     }
 
     /// <summary>
+    /// US DoD: Pallet, Case, UIDItem
+    /// </summary>
+    public enum USDoDFilterValue
+    {
+        Pallet = 0,
+        Case = 1,
+        UIDItem = 2,
+    }
+
+    /// <summary>
     /// SGCN AllOthers
     /// </summary>
     public enum SGCNFilterValue
