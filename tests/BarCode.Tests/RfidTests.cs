@@ -143,32 +143,59 @@ namespace BarCode.Tests
             }
         }
 
-        [Fact]
-        public void DoubleClickEncodesThroughTheSchemeDialogIntoTheTag()
+        // DoD-96 from the SGDTI-96 dialog's DoD entry: header 2F, filter 0, CAGE " 2S194" in 8-bit ASCII, serial 12345678 in 36 bits
+        [Theory]
+        [InlineData(EPCT.SGTIN96, "30120E85BC80004000003039", 3, "0614141", "12345", "6789", "3014257BF7194E4000001A85")]
+        [InlineData(EPCT.GDTI96, "2C14257BF460720000000190", 13, "2S194", "", "12345678", "2F0203253313934000BC614E")]
+        public void DoubleClickEncodesThroughTheSchemeDialogIntoTheTag(EPCT type, string epc, int scheme, string prefix, string item, string serial, string hex)
         {
             using (Form1 fm = new Form1())
             using (Serve(5))
             {
-                fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTIN96, "30120E85BC80004000003039");
+                fm.createNewRfidTag(RfidT.EPCClass1G2, type, epc);
                 RfidLayer l = fm.rfidLayers[0];
-                InDialog<RfidControlSgtin96>(l, d =>
+                InDialog<ReaLTaiizor.Forms.LostForm>(l, d =>
                 {
-                    Sgtin(d, "0614141", "12345", "6789");
+                    F<ComboBox>(d, "crownComboBox1").SelectedIndex = scheme;
+                    Sgtin(d, prefix, item, serial);
                     Call(d, "crownButton3_Click", null, EventArgs.Empty);
                 });
-                Assert.Equal("3014257BF7194E4000001A85", l.RfidContent);
+                Assert.Equal(hex, l.RfidContent);
+                Assert.Equal((EPCT)scheme, new RensaRelBinaryDecoding().Detect(RensaRelCommon.HexString2Bytes(hex)));
             }
         }
 
-        [Fact]
-        public void DialogWritesTheEpcToTheReaderAndReadsItBack()
+        [Theory]
+        [InlineData(EPCT.GSRN96, "2D14257BF4499602D2000000", "1234567890")]
+        [InlineData(EPCT.CPI96, "3C14257BF400F120075BCD15", "123456")]
+        public void DoubleClickDecodesTheTagIntoTheSchemeDialog(EPCT type, string hex, string reference)
+        {
+            using (Form1 fm = new Form1())
+            {
+                fm.createNewRfidTag(RfidT.EPCClass1G2, type, hex);
+                RfidLayer l = fm.rfidLayers[0];
+                InDialog<ReaLTaiizor.Forms.LostForm>(l, d =>
+                {
+                    Assert.Equal("0614141", F<Control>(d, "crownTextBox4").Text);
+                    Assert.Equal(reference, F<Control>(d, "crownTextBox5").Text);
+                });
+                Assert.Equal(hex, l.RfidContent);
+            }
+        }
+
+        // EPC memory is written in words: an EPC of whole bytes only (SGTIN-198, SSCC+) is padded to the next word
+        [Theory]
+        [InlineData(EPCT.SGTIN96, "3014257BF7194E4000001A85", "3014257BF7194E4000001A85")]
+        [InlineData(EPCT.SGTIN198, "3614257BF7194E60C286B58B26600000000000000000000000", "3614257BF7194E60C286B58B2660000000000000000000000000")]
+        [InlineData(EPCT.SSCCPlus, "F980061414123456789010", "F98006141412345678901000")]
+        public void DialogWritesTheEpcToTheReaderAndReadsItBack(EPCT type, string hex, string read)
         {
             using (Form1 fm = new Form1())
             {
                 fm.reader18.PlaceTag("000000000000000000000000", "E2003412012345678900ABCD");
-                fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.SGTIN96, "3014257BF7194E4000001A85");
+                fm.createNewRfidTag(RfidT.EPCClass1G2, type, hex);
                 RfidLayer l = fm.rfidLayers[0];
-                List<string> shown = InDialog<RfidControlSgtin96>(l, d =>
+                List<string> shown = InDialog<ReaLTaiizor.Forms.LostForm>(l, d =>
                 {
                     F<Control>(d, "crownTextBox6").Text = "00000000";
                     Call(d, "crownButton6_Click", null, EventArgs.Empty);
@@ -176,7 +203,7 @@ namespace BarCode.Tests
                     Call(d, "crownButton7_Click", null, EventArgs.Empty);
                 });
                 Assert.Contains("写EPC成功", shown);
-                Assert.Equal("3014257BF7194E4000001A85", l.RfidContent);
+                Assert.Equal(read, l.RfidContent);
             }
         }
 
@@ -195,15 +222,18 @@ namespace BarCode.Tests
                     F<Control>(d, "crownTextBox6").Text = "00000000";
                     Call(d, "crownButton17_Click", null, EventArgs.Empty);
                     Call(d, "crownButton15_Click", null, EventArgs.Empty);
-                    for (int i = 0; i < 100 && fm.EpcWriteList.Count > 0; i++)
+                    for (int i = 0; i < 100 && F<Timer>(d, "timer1").Enabled; i++)
                     {
                         System.Threading.Thread.Sleep(20);
                         Application.DoEvents();
                     }
+                    Call(d, "crownButton7_Click", null, EventArgs.Empty);
                 });
+                // 写成功的标签才从画板上移走，读写器上留下最后写入的EPC
+                Assert.Empty(fm.EpcWriteList);
                 Assert.Same(l, Assert.Single(fm.rfidLayers));
-                // 写成功的标签才从画板上移走
                 Assert.Same(l, Assert.Single(Global.panel1.Controls.OfType<RfidLayer>()));
+                Assert.Equal("3014257BF7194E4000001A86", l.RfidContent);
             }
         }
 
