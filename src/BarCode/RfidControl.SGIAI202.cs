@@ -246,7 +246,7 @@ namespace BarCode
             }
             if ((frmcomportindex != -1) && (fCmdRet != 0x35) && (fCmdRet != 0x30))
             {
-                if (f == 0x00)
+                if (f == 0x00 && Ports != "")
                     comport = Convert.ToInt32(Ports.Substring(3, Ports.Length - 4));
             }
             return true;
@@ -296,6 +296,7 @@ namespace BarCode
 
         private Boolean WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             byte epclen = 0; byte writedatalen = 0;
             byte[] pwdbuf = new byte[100];
             // The password is read as hex, so eight characters give four bytes.

@@ -252,7 +252,7 @@ namespace BarCode
             {
                 MessageBox.Show("串口通讯错误", "信息提示");
             }
-            if ((port != -1) && (fCmdRet != 53) && (fCmdRet != 48) && (Type == 0))
+            if ((port != -1) && (fCmdRet != 53) && (fCmdRet != 48) && (Type == 0) && (PCommPort != ""))
             {
                 comport = Convert.ToInt32(PCommPort.Substring(3, PCommPort.Length - 4));
             }
@@ -323,6 +323,7 @@ namespace BarCode
         }
         private bool WriteEpc(string epc, string pwd)
         {
+            epc = RensaRelCommon.HexStringFixWord(epc);
             byte[] Data = new byte[100];
             // Only a minimum is enforced. Eight hex characters become a 4-byte password.
             if (pwd.Length < 8)
