@@ -380,6 +380,8 @@ namespace BarCodePrint
                     for (int i = 0; i < PrintNumber; i++)
                     {
                         RensaRelPrinterDriver driver = PrinterDriver();
+                        //POSTSCRIPT(非网口)和 HCP 写到文件
+                        driver.outfile = Application.StartupPath + "\\print." + (driver.programmingLanguage == ProgrammingLanguage.HCP ? "tag" : "eps");
                         driver.RensaRelCreator();
                         driver.RensaRelPrint();
                         if (!isList) CurrentPage++;

@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -66,8 +68,12 @@ namespace BarCode.Tests
             }
         }
 
-        [Fact]
-        public void PrintSendsTheLabelScriptToTheNetworkPrinter()
+        [Theory]
+        [InlineData(1, ProgrammingLanguage.TSPL)]
+        // POSTSCRIPT 到网口打印机，HCP 把标签存成 print.tag
+        [InlineData(5, ProgrammingLanguage.POSTSCRIPT)]
+        [InlineData(6, ProgrammingLanguage.HCP)]
+        public void PrintSendsTheLabelScriptToTheNetworkPrinter(int protocol, ProgrammingLanguage language)
         {
             using (Form1 form = new Form1())
             using (LoopbackPrinter printer = new LoopbackPrinter())
@@ -76,12 +82,14 @@ namespace BarCode.Tests
                 Global.PrinterIP = "127.0.0.1";
                 Global.PrinterPORT = printer.Port.ToString();
                 form.createText("HELLO 123", "Text");
-                // 条码打印机指令打印，语言 1 = TSPL
+                // 条码打印机指令打印
                 Global.IsBarcodePrinterDriver = true;
-                Global.PrintProtocol = 1;
+                Global.PrintProtocol = protocol;
+                string tag = Application.StartupPath + "\\print.tag";
+                File.Delete(tag);
                 try
                 {
-                    form.PrintBar(1);
+                    Assert.Empty(DataTests.Run(() => form.PrintBar(1)));
                 }
                 finally
                 {
@@ -89,11 +97,20 @@ namespace BarCode.Tests
                     Global.PrintProtocol = 0;
                 }
                 string script;
-                new RensaRelPrinterDriver { programmingLanguage = ProgrammingLanguage.TSPL }.RensaRelPrint(form.m_printConfig, out script);
+                new RensaRelPrinterDriver { programmingLanguage = language }.RensaRelPrint(form.m_printConfig, out script);
+                Assert.Contains("HELLO 123", script);
+                if (language == ProgrammingLanguage.HCP)
+                {
+                    Assert.Equal(script, File.ReadAllText(tag));
+                    return;
+                }
                 byte[] job;
                 Assert.True(printer.Jobs.TryTake(out job, 5000));
                 Assert.Equal(script, RensaRelPrintHelper.TransferFormat.GetString(job));
-                Assert.Contains("HELLO 123", script);
+                if (language != ProgrammingLanguage.TSPL)
+                {
+                    return;
+                }
 
                 RensaRelPrinterDriver driver = new RensaRelPrinterDriver { programmingLanguage = ProgrammingLanguage.TSPL };
                 driver.RensaRelCreator();

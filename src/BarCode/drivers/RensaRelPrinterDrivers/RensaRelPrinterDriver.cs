@@ -219,8 +219,11 @@ namespace BarCode.drivers.RensaRelPrinterDrivers
                     else
                         (printDriver as zpl.RensaRelPrintDriver_ZPL).RensaRelPrint();
                     break;
-                // POSTSCRIPT and HCP always take outfile, whatever isOutTxt says.
+                // POSTSCRIPT and HCP take outfile, whatever isOutTxt says; POSTSCRIPT to a network
+                // printer goes the EPS way.
                 case ProgrammingLanguage.POSTSCRIPT:
+                    if (Global.PrinterInterface == 5)
+                        goto case ProgrammingLanguage.EPS;
                     (printDriver as postscript.RensaRelPrintDriver_POSTSCRIPT).RensaRelPrint(outfile);
                     break;
                 case ProgrammingLanguage.ESC:
