@@ -54,6 +54,12 @@ namespace BarCode.Tests
                 PrintConfig back;
                 driver.RensaRelPrint(Label(), out script);
                 Assert.Contains("HELLO 123", script);
+                if (language == ProgrammingLanguage.FPL)
+                {
+                    // 条码的 y 在标签长度之内
+                    string prbar = script.Split(new[] { "PRPOS " }, StringSplitOptions.None).Single(c => c.Contains("PRBAR"));
+                    Assert.InRange(int.Parse(prbar.Split(',', '\r', '\n')[1]), 0, int.Parse(script.Split(new[] { "LENGTH," }, StringSplitOptions.None)[1].Split('"')[0]));
+                }
                 if (layers == null)
                 {
                     return;

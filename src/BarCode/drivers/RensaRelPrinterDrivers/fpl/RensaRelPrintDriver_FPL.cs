@@ -286,10 +286,10 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.fpl
                         int Height = 0;
                         int Width = 0;
                         // Width and height are passed as 0, and the layer's rotation goes in the
-                        // ratio slot, which the barcode writer uses as the DIR value. The y
-                        // argument is 0 - Y, which makes it negative for any positive Y.
+                        // ratio slot, which the barcode writer uses as the DIR value. The y is
+                        // flipped against the printer page height, as for lines.
                         RensaRelBarcode(barCodeLayerConfig.CodeType, barCodeLayerConfig.ContentFont, Width, barCodeLayerConfig.Rotat,
-                            Height, X, Height - Y, barCodeLayerConfig.Content);
+                            Height, X, (int)printerPageHeight - Y, barCodeLayerConfig.Content);
                         break;
                     case "ImageLayerConfig":
                         ImageLayerConfig imageLayerConfig = (ImageLayerConfig)cfg.Layers[i];
@@ -365,7 +365,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.fpl
                         }
                         else
                         {
-                            RensaRelText(textLayerConfig.Content, textLayerConfig.ContentFont, textLayerConfig.ContentColor, x, y, textLayerConfig.Angle);
+                            RensaRelText(textLayerConfig.Content, textLayerConfig.ContentFont, textLayerConfig.ContentColor, x, (int)printerPageHeight - y, textLayerConfig.Angle);
                         }
                         break;
                     case "LineLayerConfig":
