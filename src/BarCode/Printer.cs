@@ -52,15 +52,16 @@ namespace BarCode
             {
                 crownLabel1.Text = "当前正在打印 第" + (p_fm.CurrentPage).ToString() + "张，总计" + p_fm.TotalPage + "张";
             }
-            // Maximum is set before Value so the assigned value falls inside the new range.
-            crownNumeric5.Maximum = p_fm.TotalPage;
+            // Maximum is set before Value so the assigned value falls inside the new range; a
+            // finished job starts from the page after its last.
+            crownNumeric5.Maximum = p_fm.TotalPage + 1;
             iCnt = p_fm.TotalPage;
             crownNumeric5.Value = p_fm.CurrentPage + 1;
             startNum = p_fm.CurrentPage + 1;
             crownNumeric1.Maximum = p_fm.TotalPage;
             // Setting Value here raises crownNumeric1_ValueChanged, which recomputes TotalPage
-            // from both numerics.
-            crownNumeric1.Value = p_fm.TotalPage;
+            // from both numerics: the pages that remain keep it as it is.
+            crownNumeric1.Value = p_fm.TotalPage - p_fm.CurrentPage;
         }
 
         private bool CheckValue(String value)
@@ -155,7 +156,7 @@ namespace BarCode
                     crownLabel1.Text = "当前打印第" + (p_fm.CurrentPage * p_fm.PrintNumber).ToString() + "张，总计" + p_fm.TotalPage + "张";
                     // Completion needs exact equality with TotalPage. After it, the list is
                     // cleared and the timer stops, so the display freezes on the final count.
-                    if (p_fm.CurrentPage * p_fm.PrintNumber == p_fm.TotalPage)
+                    if (p_fm.CurrentPage * p_fm.PrintNumber == p_fm.TotalPage && p_fm.TotalPage > 0)
                     {
                         p_fm.m_printConfig_list.Clear();
                         crownButton2.Hide();
@@ -166,7 +167,7 @@ namespace BarCode
                 {
                     circleProgressBar1.Value = p_fm.CurrentPage;
                     crownLabel1.Text = "当前打印第" + (p_fm.CurrentPage).ToString() + "张，总计" + p_fm.TotalPage + "张";
-                    if (p_fm.CurrentPage == p_fm.TotalPage)
+                    if (p_fm.CurrentPage == p_fm.TotalPage && p_fm.TotalPage > 0)
                     {
                         crownButton2.Hide();
                         timer1.Stop();
@@ -333,7 +334,7 @@ namespace BarCode
             this.crownNumeric1.Location = new Point(186, 151);
             this.crownNumeric1.Margin = new Padding(2);
             this.crownNumeric1.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
-            this.crownNumeric1.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.crownNumeric1.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
             this.crownNumeric1.Name = "crownNumeric1";
             this.crownNumeric1.Size = new Size(55, 23);
             this.crownNumeric1.TabIndex = 25;

@@ -425,6 +425,8 @@ namespace BarCodePrint
             {
                 printCopy = 0;
                 CurrentPage = Math.Min(m_printConfig_list.Count, CurrentPage + perPage);
+                //数据用完即结束
+                if (CurrentPage == m_printConfig_list.Count) TotalPage = CurrentPage * PrintNumber;
             }
             // 让进度窗口刷新、可暂停
             Application.DoEvents();

@@ -90,7 +90,7 @@ namespace BarCodePrint
 
             ToolStripItemCollection printer = TopMenu("打印");
             Item(printer, "打印机设置...", () => new PrinterSetting(this).ShowDialog());
-            Item(printer, "打印进度...", () => { if (TotalPage > 0) new Printer(this).Show(); });
+            Item(printer, "打印进度...", () => new Printer(this).Show());
             Item(printer, "扫描打印...", () => new ScanPrint(this).ShowDialog());
             Item(printer, "打印服务器...", () => { if (pserver == null) { pserver = new PrinterServer(this); pserver.Show(); } else pserver.Activate(); });
             Item(printer, "打印客户端...", () => { if (pclient == null) { pclient = new PrinterClient(this); pclient.Show(); } else pclient.Activate(); });

@@ -126,6 +126,24 @@ namespace BarCode.Tests
             }
         }
 
+        [Fact]
+        public void ProgressWindowOpenedAfterAPrintShowsTheJobDone()
+        {
+            using (Form1 form = new Form1())
+            {
+                form.createText("HELLO 123", "Text");
+                form.printDocument.PrintController = new PreviewPrintController();
+                form.PrintBar(3);
+                using (Printer progress = new Printer(form))
+                {
+                    progress.Show();
+                    DataTests.Click(progress, "timer1_Tick");
+                    Assert.Equal("当前打印第3张，总计3张", DataTests.Get<Control>(progress, "crownLabel1").Text);
+                    Assert.False(DataTests.Get<Control>(progress, "crownButton2").Visible);
+                }
+            }
+        }
+
         private static string Frame(PrintConfig cfg)
         {
             string xml = new ClientPrint().serialize(cfg, typeof(PrintConfig));
