@@ -22,13 +22,13 @@ namespace BarCode
             crownComboBox1.SelectedIndex = 13;
         }
 
-        private void setDatabase(string sn, string head, string tail, int snlength, int sncount, int numberType, int addOrDec, int a)
+        private bool setDatabase(string sn, string head, string tail, int snlength, int sncount, int numberType, int addOrDec, int a)
         {
             // snlength is the trimmed start text's length, so an empty start value ends here.
             if (snlength <= 0 || sncount <= 0)
             {
                 MessageBox.Show("流水号长度或者序列号数量设置错误！！");
-                return;
+                return false;
             }
             //删除一个且仅一个临时数据源
             if (head == null)
@@ -102,6 +102,7 @@ namespace BarCode
             ds.sp = BarCodePrint.Global.g_fm.sp;
             BarCodePrint.Global.g_fm.datalist.Add(ds);
             BarCodePrint.Global.g_fm.loadDataTree();
+            return true;
         }
 
         private void crownButton2_Click(object sender, EventArgs e)
@@ -113,8 +114,9 @@ namespace BarCode
                 ay = 0;
             if (crownCheckBox2.Checked == true)
                 ay = 1;
-            setDatabase(crownTextBox2.Text.Trim(), crownTextBox3.Text.Trim(), crownTextBox1.Text.Trim(), (crownTextBox2.Text.Trim().Length),
-                            (int)crownNumeric2.Value, (crownComboBox2.SelectedIndex), ay, (int)crownNumeric10.Value);
+            if (!setDatabase(crownTextBox2.Text.Trim(), crownTextBox3.Text.Trim(), crownTextBox1.Text.Trim(), (crownTextBox2.Text.Trim().Length),
+                            (int)crownNumeric2.Value, (crownComboBox2.SelectedIndex), ay, (int)crownNumeric10.Value))
+                return;
             // Layers show the start text as typed, not the parsed value.
             string datavar = crownTextBox3.Text.Trim() + crownTextBox2.Text.Trim() + crownTextBox1.Text.Trim();
             //判断是否生成条码,是则添加条码到画布中
