@@ -380,6 +380,8 @@ namespace BarCodePrint
                     for (int i = 0; i < PrintNumber; i++)
                     {
                         RensaRelPrinterDriver driver = PrinterDriver();
+                        //POSTSCRIPT(非网口)和 HCP 写到文件
+                        driver.outfile = Application.StartupPath + "\\print." + (driver.programmingLanguage == ProgrammingLanguage.HCP ? "tag" : "eps");
                         driver.RensaRelCreator();
                         driver.RensaRelPrint();
                         if (!isList) CurrentPage++;
@@ -423,6 +425,8 @@ namespace BarCodePrint
             {
                 printCopy = 0;
                 CurrentPage = Math.Min(m_printConfig_list.Count, CurrentPage + perPage);
+                //数据用完即结束
+                if (CurrentPage == m_printConfig_list.Count) TotalPage = CurrentPage * PrintNumber;
             }
             // 让进度窗口刷新、可暂停
             Application.DoEvents();
