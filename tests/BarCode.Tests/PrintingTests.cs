@@ -87,6 +87,11 @@ namespace BarCode.Tests
                 Global.PrinterInterface = 5;
                 Global.PrinterIP = "127.0.0.1";
                 Global.PrinterPORT = printer.Port.ToString();
+                if (language == ProgrammingLanguage.POSTSCRIPT)
+                {
+                    // 字体名里有空格
+                    Global.font = new Font("DejaVu Sans", 12f);
+                }
                 form.createText("HELLO 123", "Text");
                 // 条码打印机指令打印
                 Global.IsBarcodePrinterDriver = true;
@@ -113,6 +118,13 @@ namespace BarCode.Tests
                 byte[] job;
                 Assert.True(printer.Jobs.TryTake(out job, 5000));
                 Assert.Equal(script, RensaRelPrintHelper.TransferFormat.GetString(job));
+                if (language == ProgrammingLanguage.POSTSCRIPT)
+                {
+                    // 每个 findfont 前是一个 PostScript 名字
+                    string[] fonts = script.Split('\r', '\n').Where(l => l.EndsWith(" findfont")).ToArray();
+                    Assert.NotEmpty(fonts);
+                    Assert.All(fonts, l => Assert.Matches(@"^/\S+ findfont$", l));
+                }
                 if (language != ProgrammingLanguage.TSPL)
                 {
                     return;

@@ -55,7 +55,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
 
         public void RensaRelText(BarCodePrint.TextLayerConfig tlc)
         {
-            cmds += "/" + tlc.ContentFont.Name + " findfont" + "\r\n";
+            cmds += "/" + tlc.ContentFont.Name.Replace(" ", "") + " findfont" + "\r\n";
             cmds += tlc.ContentFont.Size.ToString() + "scalefont" + "\r\n";
             cmds += "setfont" + "\r\n";
             cmds += tlc.X.ToString() + " " + tlc.Y.ToString() + " moveto" + "\r\n";
@@ -337,7 +337,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
         public void RensaRelText(string content, Font font, Color color, float x, float y)
         {
 
-            cmds += "/" + font.Name + " findfont" + "\r\n";
+            cmds += "/" + font.Name.Replace(" ", "") + " findfont" + "\r\n";
             cmds += font.Size.ToString() + " scalefont" + "\r\n";
             cmds += "setfont" + "\r\n";
 
@@ -363,7 +363,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
         /// </summary>
         public void RensaRelText(string content, Font font, Color color, float x, float y ,float angle)
         {
-            cmds += "/" + font.Name + " findfont" + "\r\n";
+            cmds += "/" + font.Name.Replace(" ", "") + " findfont" + "\r\n";
             cmds += font.Size.ToString() + " scalefont" + "\r\n";
             cmds += "setfont" + "\r\n";
 
