@@ -495,9 +495,7 @@ namespace BarCode
                         break;
                     case 21:
                         {
-                            // Indices 21 and 22 both call GSRNPToBinary and differ only in the hex
-                            // formatter used.
-                            BitArray ba = rensaRelBinaryEncoding.GSRNPToBinary(gs1CompanyPrefix, text3, text4, (GSRNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.GSRN96ToBinary(gs1CompanyPrefix, text3, text4, (GSRNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);

@@ -35,7 +35,7 @@ namespace BarCode
             string item = crownTextBox5.Text;
             string serial = crownTextBox7.Text;
             string partitionValue;
-            // Used only if a case does not overwrite it. The SGTIN, SSCC and CPI cases take the
+            // Used only if a case does not overwrite it. The SGTIN and SSCC cases take the
             // partition from the item field, and the ITIP cases reuse this variable for a
             // different field.
             partitionValue = crownComboBox6.SelectedIndex.ToString();
@@ -123,9 +123,7 @@ namespace BarCode
                     manage = bin.Split(':')[4].Split('.')[1];
                     item = bin.Split(':')[4].Split('.')[2];
 
-                    // This case calls the same encoder as GSRNP-96, and the GSRNFilterValue cast
-                    // is shared by both.
-                    BitArray ba6 = b.GSRNPToBinary(manage, item, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba6 = b.GSRN96ToBinary(manage, item, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 
                     bString = RensaRelCommon.BitArray2BinaryString(ba6);
                     byte[] aa6 = RensaRelCommon.BitArray2Bytes(ba6);
@@ -394,17 +392,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(bin.Split(':')[4].Split('.')[0]);
                     manage = bin.Split(':')[4].Split('.')[1];
                     item = bin.Split(':')[4].Split('.')[2];
-                    // The leading digit is split off here as well. The encoder call below takes no
-                    // partition argument, but the digit is still shown in crownComboBox6.
-                    partitionValue = item.Substring(0, 1);
-                    if (item.Length > 1)
-                    {
-                        item = item.Substring(1, item.Length - 1);
-                    }
-                    else
-                    {
-                        item = "";
-                    }
+                    partitionValue = "0";
                     serial = bin.Split(':')[4].Split('.')[3];
 
                     BitArray ba18 = b.CPI_varToBinary(manage, item, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
@@ -425,15 +413,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(bin.Split(':')[4].Split('.')[0]);
                     manage = bin.Split(':')[4].Split('.')[1];
                     item = bin.Split(':')[4].Split('.')[2];
-                    partitionValue = item.Substring(0, 1);
-                    if (item.Length > 1)
-                    {
-                        item = item.Substring(1, item.Length - 1);
-                    }
-                    else
-                    {
-                        item = "";
-                    }
+                    partitionValue = "0";
                     serial = bin.Split(':')[4].Split('.')[3];
 
                     BitArray ba19 = b.CPI96ToBinary(manage, item, partitionValue, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);

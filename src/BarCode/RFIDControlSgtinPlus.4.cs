@@ -135,8 +135,7 @@ namespace BarCode
                     txtbox4 = LableEPC2tagformat.Split(':')[4].Split('.')[1];
                     txtbox5 = LableEPC2tagformat.Split(':')[4].Split('.')[2];
 
-                    // GSRN96 is encoded with the GSRNP encoder, the same one GSRNP96 uses.
-                    BitArray BitArrayGSRN96 = encoding.GSRNPToBinary(txtbox4, txtbox5, txtbox7,
+                    BitArray BitArrayGSRN96 = encoding.GSRN96ToBinary(txtbox4, txtbox5, txtbox7,
                         (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
                     str = RensaRelCommon.BitArray2BinaryString(BitArrayGSRN96);
                     byte[] aa5 = RensaRelCommon.BitArray2Bytes(BitArrayGSRN96);
@@ -150,7 +149,6 @@ namespace BarCode
                     this.crownTextBox9.Text = hex;
                     this.crownTextBox10.Text = str;
                     break;
-                // Apart from the selected index, this case runs the same steps as GSRN96.
                 case BarCodePrint.EPCT.GSRNP96:
                     this.crownComboBox1.SelectedIndex = 22;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(LableEPC2tagformat.Split(':')[4].Split('.')[0]);
@@ -427,23 +425,12 @@ namespace BarCode
                     this.crownTextBox9.Text = hex;
                     this.crownTextBox10.Text = str;
                     break;
-                // For CPIVar the first digit is stripped from txtbox5 into filterstr2, but it is
-                // not passed to CPI_varToBinary. The encoded value therefore lacks that digit
-                // while the combo still shows it.
                 case BarCodePrint.EPCT.CPIVar:
                     this.crownComboBox1.SelectedIndex = 34;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(LableEPC2tagformat.Split(':')[4].Split('.')[0]);
                     txtbox4 = LableEPC2tagformat.Split(':')[4].Split('.')[1];
                     txtbox5 = LableEPC2tagformat.Split(':')[4].Split('.')[2];
-                    filterstr2 = txtbox5.Substring(0, 1);
-                    if (txtbox5.Length > 1)
-                    {
-                        txtbox5 = txtbox5.Substring(1, txtbox5.Length - 1);
-                    }
-                    else
-                    {
-                        txtbox5 = "";
-                    }
+                    filterstr2 = "0";
                     txtbox7 = LableEPC2tagformat.Split(':')[4].Split('.')[3];
 
                     BitArray BitArrayCPIVar = encoding.CPI_varToBinary(txtbox4, txtbox5, txtbox7,
@@ -465,18 +452,9 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(LableEPC2tagformat.Split(':')[4].Split('.')[0]);
                     txtbox4 = LableEPC2tagformat.Split(':')[4].Split('.')[1];
                     txtbox5 = LableEPC2tagformat.Split(':')[4].Split('.')[2];
-                    filterstr2 = txtbox5.Substring(0, 1);
-                    if (txtbox5.Length > 1)
-                    {
-                        txtbox5 = txtbox5.Substring(1, txtbox5.Length - 1);
-                    }
-                    else
-                    {
-                        txtbox5 = "";
-                    }
+                    filterstr2 = "0";
                     txtbox7 = LableEPC2tagformat.Split(':')[4].Split('.')[3];
 
-                    // CPI96 passes the split-off digit to its encoder, unlike CPIVar.
                     BitArray BitArrayCPI96 = encoding.CPI96ToBinary(txtbox4, txtbox5, filterstr2, txtbox7,
                         (CPIFilterValue)this.crownComboBox7.SelectedIndex);
                     str = RensaRelCommon.BitArray2BinaryString(BitArrayCPI96);

@@ -41,7 +41,7 @@ namespace BarCode
             var serNo = crownTextBox7.Text;
             var fv = "";
             var myIndex = crownComboBox6.SelectedIndex;
-            // Default for the leading digit; only the SGTIN, SSCC and CPI cases overwrite it with
+            // Default for the leading digit; only the SGTIN and SSCC cases overwrite it with
             // the first digit of the item field.
             fv = myIndex.ToString();
             // Each case sets crownComboBox1 to that scheme's position in the list, and the two
@@ -126,8 +126,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
                     company = tagFormat.Split(':')[4].Split('.')[1];
                     item = tagFormat.Split(':')[4].Split('.')[2];
-                    // Both GSRN-96 and GSRNP-96 re-encode through GSRNPToBinary here.
-                    var BitArray22 = hb.GSRNPToBinary(company, item, serNo,
+                    var BitArray22 = hb.GSRN96ToBinary(company, item, serNo,
                         (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(BitArray22);
                     var bytearray22 = RensaRelCommon.BitArray2Bytes(BitArray22);
@@ -405,17 +404,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
                     company = tagFormat.Split(':')[4].Split('.')[1];
                     item = tagFormat.Split(':')[4].Split('.')[2];
-                    // The leading digit is taken off the item here as in SGTIN, but
-                    // CPI_varToBinary is not passed fv, while the CPI-96 case below does pass it.
-                    fv = item.Substring(0, 1);
-                    if (item.Length > 1)
-                    {
-                        item = item.Substring(1, item.Length - 1);
-                    }
-                    else
-                    {
-                        item = "";
-                    }
+                    fv = "0";
                     serNo = tagFormat.Split(':')[4].Split('.')[3];
                     var Barc8 = hb.CPI_varToBinary(company, item,
                         serNo, (CPIFilterValue)crownComboBox7.SelectedIndex);
@@ -435,15 +424,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
                     company = tagFormat.Split(':')[4].Split('.')[1];
                     item = tagFormat.Split(':')[4].Split('.')[2];
-                    fv = item.Substring(0, 1);
-                    if (item.Length > 1)
-                    {
-                        item = item.Substring(1, item.Length - 1);
-                    }
-                    else
-                    {
-                        item = "";
-                    }
+                    fv = "0";
                     serNo = tagFormat.Split(':')[4].Split('.')[3];
                     var Barc9 = hb.CPI96ToBinary(company, item, fv,
                         serNo, (CPIFilterValue)crownComboBox7.SelectedIndex);
@@ -605,6 +586,10 @@ namespace BarCode
 
                 case EPCT.DSGTINPlusPlus:
                     crownComboBox1.SelectedIndex = 42;
+                    crownTextBox9.Text = epc;
+                    break;
+                case EPCT.DoD96:
+                    crownComboBox1.SelectedIndex = 13;
                     crownTextBox9.Text = epc;
                     break;
                 // An EPC type not listed leaves crownComboBox1 as it was, so the switches below

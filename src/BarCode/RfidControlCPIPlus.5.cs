@@ -41,8 +41,8 @@ namespace BarCode {
             string serial = crownTextBox7.Text;
             string indicator, idUri, tagUri;
             int index = crownComboBox6.SelectedIndex;
-            // Default indicator is the indicator combo's index as text. Only the SGTIN, SSCC,
-            // CPI-var and CPI-96 cases replace it with a digit taken from the decoded reference.
+            // Default indicator is the indicator combo's index as text. Only the SGTIN and SSCC
+            // cases replace it with a digit taken from the decoded reference.
             indicator = index.ToString();
             // Each case sets crownComboBox1 to the list position for its scheme. The second stage
             // switches on that position, so these numbers must stay in step with the case labels
@@ -118,7 +118,7 @@ namespace BarCode {
                 reference = UriField(tagFormat, 2);
                 // The serial here is the box's existing text, because no serial field is read from
                 // tagFormat in this case.
-                System.Collections.BitArray gsrnBits = encoder.GSRNPToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                System.Collections.BitArray gsrnBits = encoder.GSRN96ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gsrnBits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gsrnBits);
                 hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsrnBits);
@@ -347,16 +347,8 @@ namespace BarCode {
                 crownComboBox7.SelectedIndex = System.Convert.ToInt16(UriField(tagFormat, 0));
                 prefix = UriField(tagFormat, 1);
                 reference = UriField(tagFormat, 2);
-                indicator = reference.Substring(0, 1);
-                if (reference.Length > 1) {
-                    reference = reference.Substring(1, reference.Length - 1);
-                } else {
-                    reference = "";
-                }
+                indicator = "0";
                 serial = UriField(tagFormat, 3);
-                // Unlike CPI-96, this encoder takes no indicator. The digit split off above is
-                // still shown in the indicator combo and glued back in front of the reference
-                // nowhere in the CPI-var URIs.
                 System.Collections.BitArray cpiVarBits = encoder.CPI_varToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(cpiVarBits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(cpiVarBits);
@@ -373,12 +365,7 @@ namespace BarCode {
                 crownComboBox7.SelectedIndex = System.Convert.ToInt16(UriField(tagFormat, 0));
                 prefix = UriField(tagFormat, 1);
                 reference = UriField(tagFormat, 2);
-                indicator = reference.Substring(0, 1);
-                if (reference.Length > 1) {
-                    reference = reference.Substring(1, reference.Length - 1);
-                } else {
-                    reference = "";
-                }
+                indicator = "0";
                 serial = UriField(tagFormat, 3);
                 System.Collections.BitArray cpi96Bits = encoder.CPI96ToBinary(prefix, reference, indicator, serial, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(cpi96Bits);

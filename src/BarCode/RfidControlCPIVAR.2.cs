@@ -364,8 +364,8 @@ namespace BarCode
                 string Bself = "";
                 string HEXself = "";
 
-                // cp, or and sr are working copies, so the defaults below and the later change to
-                // or in case 34 never alter the text boxes.
+                // cp, or and sr are working copies, so the defaults below never alter the text
+                // boxes.
                 string cp = crownTextBox4.Text;
                 string or = crownTextBox5.Text;
                 string sr = crownTextBox7.Text;
@@ -691,11 +691,6 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 34:
-                        // For CPI-var, the crownComboBox6 index is added to the front of the
-                        // reference before encoding. The tag URI for this case does not include
-                        // that digit.
-                        or = fi + or;
-
                         BitArray CodeCPI_var = hcbc.CPI_varToBinary(cp, or, sr, (CPIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeCPI_var);
                         RensaRelCommon.BitArray2Bytes(CodeCPI_var);

@@ -45,8 +45,8 @@ namespace BarCode
 
             string indicator;
             int partitions;
-            // The default indicator is the current crownComboBox6 index. Only the SGTIN, SSCC and
-            // CPI-var cases replace it with the digit taken from the item reference.
+            // The default indicator is the current crownComboBox6 index. Only the SGTIN and SSCC
+            // cases replace it with the digit taken from the item reference.
             partitions = crownComboBox6.SelectedIndex;
             indicator = partitions.ToString();
             switch (ePCT)
@@ -138,7 +138,7 @@ namespace BarCode
                         companyPrefix = tagUriFormat.Split(':')[4].Split('.')[1];
                         itemRefAndIndicator = tagUriFormat.Split(':')[4].Split('.')[2];
 
-                        var afterBa = hcbe.GSRNPToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        var afterBa = hcbe.GSRN96ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
                         newEpcs = RensaRelCommon.BitArray2HexString(afterBa);
@@ -456,18 +456,7 @@ namespace BarCode
                         companyPrefix = tagUriFormat.Split(':')[4].Split('.')[1];
                         itemRefAndIndicator = tagUriFormat.Split(':')[4].Split('.')[2];
 
-                        // CPI-var takes off a leading character as the indicator just like SGTIN.
-                        // The encoder call below does not receive it, but the indicator combo
-                        // still shows it.
-                        indicator = itemRefAndIndicator.Substring(0, 1);
-                        if (itemRefAndIndicator.Length > 1)
-                        {
-                            itemRefAndIndicator = itemRefAndIndicator.Substring(1, itemRefAndIndicator.Length - 1);
-                        }
-                        else
-                        {
-                            itemRefAndIndicator = "";
-                        }
+                        indicator = "0";
 
 
 

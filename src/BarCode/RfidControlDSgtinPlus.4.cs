@@ -120,7 +120,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
                     GCP = stdInfo.Split(':')[4].Split('.')[1];
                     PCML = stdInfo.Split(':')[4].Split('.')[2];
-                    BitArray bitArray6 = rensaRelBinaryEncoding.GSRNPToBinary(GCP, PCML, GS1Sn, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitArray6 = rensaRelBinaryEncoding.GSRN96ToBinary(GCP, PCML, GS1Sn, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStrEx = RensaRelCommon.BitArray2BinaryString(bitArray6);
                     byte[] byteArray24 = RensaRelCommon.BitArray2Bytes(bitArray6);
                     HexStr = RensaRelCommon.BitArray2HexString(bitArray6);
@@ -375,18 +375,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
                     GCP = stdInfo.Split(':')[4].Split('.')[1];
                     PCML = stdInfo.Split(':')[4].Split('.')[2];
-                    // As with SGTIN, the first digit is split off the reference and used for
-                    // crownComboBox6. CPI_varToBinary takes no indicator argument, so the encoding
-                    // only sees the shortened reference.
-                    Item_At_GS1Sn = PCML.Substring(0, 1);
-                    if (PCML.Length > 1)
-                    {
-                        PCML = PCML.Substring(1, PCML.Length - 1);
-                    }
-                    else
-                    {
-                        PCML = "";
-                    }
+                    Item_At_GS1Sn = "0";
                     GS1Sn = stdInfo.Split(':')[4].Split('.')[3];
                     BitArray bitArray18 = rensaRelBinaryEncoding.CPI_varToBinary(GCP, PCML, GS1Sn, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStrEx = RensaRelCommon.BitArray2BinaryString(bitArray18);
@@ -405,15 +394,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
                     GCP = stdInfo.Split(':')[4].Split('.')[1];
                     PCML = stdInfo.Split(':')[4].Split('.')[2];
-                    Item_At_GS1Sn = PCML.Substring(0, 1);
-                    if (PCML.Length > 1)
-                    {
-                        PCML = PCML.Substring(1, PCML.Length - 1);
-                    }
-                    else
-                    {
-                        PCML = "";
-                    }
+                    Item_At_GS1Sn = "0";
                     GS1Sn = stdInfo.Split(':')[4].Split('.')[3];
                     BitArray bitArray19 = rensaRelBinaryEncoding.CPI96ToBinary(GCP, PCML, Item_At_GS1Sn, GS1Sn, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStrEx = RensaRelCommon.BitArray2BinaryString(bitArray19);

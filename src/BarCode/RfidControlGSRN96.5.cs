@@ -175,7 +175,7 @@ namespace BarCode
                     crownTextBox10.Text = strBinary;
                     break;
 
-                // In the SGTIN, SSCC and CPI forms the second URN field begins with one extra
+                // In the SGTIN and SSCC forms the second URN field begins with one extra
                 // digit, which this code treats as the partition. It is moved into Partition and
                 // the rest stays as the item field.
                 case BarCodePrint.EPCT.SGTIN96:
@@ -438,8 +438,6 @@ namespace BarCode
                     break;
 
 
-                // CPI-var strips the partition digit like CPI-96, but its encoder takes no
-                // partition argument. The digit is only shown on the partition selector.
                 case BarCodePrint.EPCT.CPIVar:
                     crownComboBox1.SelectedIndex = 34;
              
@@ -447,15 +445,7 @@ namespace BarCode
                     fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
                     qyc = (epcTUrn.Split(':')[4].Split('.'))[2];
 
-                    Partition = qyc.Substring(0, 1);
-                    if (qyc.Length > 1)
-                    {
-                        qyc = qyc.Substring(1, qyc.Length - 1);
-                    }
-                    else
-                    {
-                        qyc = "";
-                    }
+                    Partition = "0";
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
                     System.Collections.BitArray ba17 = he.CPI_varToBinary(fkc, qyc, xlh, (CPIFilterValue)crownComboBox7.SelectedIndex);
 
@@ -466,8 +456,6 @@ namespace BarCode
                     crownTextBox4.Text = fkc;
                     crownTextBox5.Text = qyc;
                     crownTextBox7.Text = xlh;
-                    // The selector still shows the stripped digit, and the pure identity URN below
-                    // puts it back in front of the item field.
                     crownComboBox6.SelectedIndex = Convert.ToInt32(Partition);
                     crownTextBox9.Text = strEPC;
                     crownTextBox10.Text = strBinary;
@@ -481,15 +469,7 @@ namespace BarCode
                     fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
                     qyc = (epcTUrn.Split(':')[4].Split('.'))[2];
 
-                    Partition = qyc.Substring(0, 1);
-                    if (qyc.Length > 1)
-                    {
-                        qyc = qyc.Substring(1, qyc.Length - 1);
-                    }
-                    else
-                    {
-                        qyc = "";
-                    }
+                    Partition = "0";
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
                     System.Collections.BitArray ba18 = he.CPI96ToBinary(fkc, qyc, Partition, xlh, (CPIFilterValue)crownComboBox7.SelectedIndex);
 

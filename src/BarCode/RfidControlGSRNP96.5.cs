@@ -63,7 +63,7 @@ namespace BarCode
             string a3strV = this.crownTextBox4.Text;
             string serial_PingV = this.crownTextBox5.Text;
             string serialV = this.crownTextBox7.Text;
-            // The default is the combo's current index as text. The SGTIN, SSCC and CPI cases
+            // The default is the combo's current index as text. The SGTIN and SSCC cases
             // overwrite it with the first digit of the decoded company part.
             string gs1company_prefix = ((ComboBox)this.crownComboBox6).SelectedIndex.ToString();
             // Each case selects the scheme in crownComboBox1 before it sets the other boxes. The
@@ -142,7 +142,7 @@ namespace BarCode
                     serial_PingV = str.Split(':')[4].Split('.')[2];
                     // Only parts 1 and 2 are read here. serialV keeps the value from crownTextBox7
                     // and is passed on unchanged.
-                    BitArray gsrnba = rensaRelEncoding.GSRNPToBinary(a3strV, serial_PingV, serialV, (GSRNFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
+                    BitArray gsrnba = rensaRelEncoding.GSRN96ToBinary(a3strV, serial_PingV, serialV, (GSRNFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
                     binstr = RensaRelCommon.BitArray2BinaryString(gsrnba);
                     byte[] bytegsrn = RensaRelCommon.BitArray2Bytes(gsrnba);
                     epcstr = RensaRelCommon.BitArray2HexString(gsrnba);
@@ -390,17 +390,7 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(':')[4].Split('.')[0]);
                     a3strV = str.Split(':')[4].Split('.')[1];
                     serial_PingV = str.Split(':')[4].Split('.')[2];
-                    // The first digit is split off and restored to crownComboBox6 as in SGTIN.
-                    // CPI_varToBinary receives only the shortened reference, not the digit.
-                    gs1company_prefix = serial_PingV.Substring(0, 1);//截取第一个字符
-                    if (serial_PingV.Length > 1)
-                    {
-                        serial_PingV = serial_PingV.Substring(1, serial_PingV.Length - 1);
-                    }
-                    else
-                    {
-                        serial_PingV = "";
-                    }
+                    gs1company_prefix = "0";
                     serialV = str.Split(':')[4].Split('.')[3];
                     BitArray cpivarba = rensaRelEncoding.CPI_varToBinary(a3strV, serial_PingV, serialV, (CPIFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
                     binstr = RensaRelCommon.BitArray2BinaryString(cpivarba);
@@ -418,18 +408,8 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(':')[4].Split('.')[0]);
                     a3strV = str.Split(':')[4].Split('.')[1];
                     serial_PingV = str.Split(':')[4].Split('.')[2];
-                    gs1company_prefix = serial_PingV.Substring(0, 1);//截取第一个字符
-                    if (serial_PingV.Length > 1)
-                    {
-                        serial_PingV = serial_PingV.Substring(1, serial_PingV.Length - 1);
-                    }
-                    else
-                    {
-                        serial_PingV = "";
-                    }
+                    gs1company_prefix = "0";
                     serialV = str.Split(':')[4].Split('.')[3];
-                    // CPI96ToBinary, unlike CPI_varToBinary, receives the split digit as its own
-                    // argument.
                     BitArray cpi96ba = rensaRelEncoding.CPI96ToBinary(a3strV, serial_PingV, gs1company_prefix, serialV, (CPIFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
                     binstr = RensaRelCommon.BitArray2BinaryString(cpi96ba);
                     byte[] bytecpi96ba = RensaRelCommon.BitArray2Bytes(cpi96ba);

@@ -107,7 +107,7 @@ namespace BarCode
                     company = barcode1.Split(':')[4].Split('.')[1];
                     pduct = barcode1.Split(':')[4].Split('.')[2];
 
-                    BitArray ashhs = hcbe.GSRNPToBinary(company, pduct,
+                    BitArray ashhs = hcbe.GSRN96ToBinary(company, pduct,
                         sn, (drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(ashhs);
                     RensaRelCommon.BitArray2Bytes(ashhs);
@@ -375,15 +375,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(barcode1.Split(':')[4].Split('.')[0]);
                     company = barcode1.Split(':')[4].Split('.')[1];
                     pduct = barcode1.Split(':')[4].Split('.')[2];
-                    ptsm = pduct.Substring(0, 1);
-                    if (pduct.Length > 1)
-                    {
-                        pduct = pduct.Substring(1, pduct.Length - 1);
-                    }
-                    else
-                    {
-                        pduct = "";
-                    }
+                    ptsm = "0";
                     sn = barcode1.Split(':')[4].Split('.')[3];
 
                     BitArray ashCPI = hcbe.CPI_varToBinary(company, pduct, sn,
@@ -406,15 +398,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(barcode1.Split(':')[4].Split('.')[0]);
                     company = barcode1.Split(':')[4].Split('.')[1];
                     pduct = barcode1.Split(':')[4].Split('.')[2];
-                    ptsm = pduct.Substring(0, 1);
-                    if (pduct.Length > 1)
-                    {
-                        pduct = pduct.Substring(1, pduct.Length - 1);
-                    }
-                    else
-                    {
-                        pduct = "";
-                    }
+                    ptsm = "0";
                     sn = barcode1.Split(':')[4].Split('.')[3];
 
                     BitArray ashCPI96 = hcbe.CPI96ToBinary(company, pduct, ptsm,

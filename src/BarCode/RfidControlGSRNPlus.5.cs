@@ -115,7 +115,7 @@ namespace BarCode
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     // Filter field 3 is not read for GSRN-96, so filterValue stays as
                     // crownTextBox7 held it before decoding.
-                    BitArray bitArray3 = be.GSRNPToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray bitArray3 = be.GSRN96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (GSRNFilterValue)crownComboBox7
                             .SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray3);
@@ -385,17 +385,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
-                    // The leading digit is split off and shown in the partition combo, but
-                    // CPI_varToBinary is not given partitionValue.
-                    partitionValue = GSRNIdentityValue.Substring(0, 1);
-                    if (GSRNIdentityValue.Length > 1)
-                    {
-                        GSRNIdentityValue = GSRNIdentityValue.Substring(1,GSRNIdentityValue.Length - 1);
-                    }
-                    else
-                    {
-                        GSRNIdentityValue = "";
-                    }
+                    partitionValue = "0";
 
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
                     BitArray bitArray16 = be.CPI_varToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
@@ -415,15 +405,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
-                    partitionValue = GSRNIdentityValue.Substring(0, 1);
-                    if (GSRNIdentityValue.Length > 1)
-                    {
-                        GSRNIdentityValue = GSRNIdentityValue.Substring(1,GSRNIdentityValue.Length - 1);
-                    }
-                    else
-                    {
-                        GSRNIdentityValue = "";
-                    }
+                    partitionValue = "0";
 
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
                     BitArray bitArray17 = be.CPI96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,

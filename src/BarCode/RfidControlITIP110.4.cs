@@ -38,7 +38,7 @@ namespace BarCode
             string SGTINVal;
             string ITIP110_decoding_company_prefix_index_Str;
             int index = crownComboBox6.SelectedIndex;
-            // This is only a default; the SGTIN, SSCC, CPI and ITIP-110 cases replace it with the
+            // This is only a default; the SGTIN, SSCC and ITIP-110 cases replace it with the
             // indicator digit taken from the decoded URI.
             SGTINVal = index.ToString();//需要编码的值
 
@@ -142,8 +142,7 @@ namespace BarCode
                     crownTextBox4_value = r.Split(':')[4].Split('.')[1];
                     crownTextBox5_value = r.Split(':')[4].Split('.')[2];
 
-                    // This case calls the same encoder, GSRNPToBinary, as the GSRN-P case below.
-                    BitArray bit_win6 = RensaRelBinaryEncoding.GSRNPToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bit_win6 = RensaRelBinaryEncoding.GSRN96ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win6);
 
                     byte[] epc9995 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win6);
@@ -463,17 +462,8 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(r.Split(':')[4].Split('.')[0]);
                     crownTextBox4_value = r.Split(':')[4].Split('.')[1];
 
-                    // SGTINVal and the split item reference are read here, but CPI_varToBinary is
-                    // called without SGTINVal. The value is only used for crownComboBox6.
-                    SGTINVal = r.Split(':')[4].Split('.')[2].Substring(0, 1);
-                    if (r.Split(':')[4].Split('.')[2].Length > 1)
-                    {
-                        crownTextBox5_value = r.Split(':')[4].Split('.')[2].Substring(1, r.Split(':')[4].Split('.')[2].Length - 1);
-                    }
-                    else
-                    {
-                        crownTextBox5_value = "";
-                    }
+                    SGTINVal = "0";
+                    crownTextBox5_value = r.Split(':')[4].Split('.')[2];
                     crownTextBox7_value = r.Split(':')[4].Split('.')[3];
 
                     BitArray bit_win16 = RensaRelBinaryEncoding.CPI_varToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
@@ -497,15 +487,8 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(r.Split(':')[4].Split('.')[0]);
                     crownTextBox4_value = r.Split(':')[4].Split('.')[1];
 
-                    SGTINVal = r.Split(':')[4].Split('.')[2].Substring(0, 1);
-                    if (r.Split(':')[4].Split('.')[2].Length > 1)
-                    {
-                        crownTextBox5_value = r.Split(':')[4].Split('.')[2].Substring(1, r.Split(':')[4].Split('.')[2].Length - 1);
-                    }
-                    else
-                    {
-                        crownTextBox5_value = "";
-                    }
+                    SGTINVal = "0";
+                    crownTextBox5_value = r.Split(':')[4].Split('.')[2];
                     crownTextBox7_value = r.Split(':')[4].Split('.')[3];
 
                     BitArray bit_win17 = RensaRelBinaryEncoding.CPI96ToBinary(crownTextBox4_value, crownTextBox5_value, SGTINVal, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);

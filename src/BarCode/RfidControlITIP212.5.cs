@@ -143,7 +143,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(decodeInformation.Split(':')[4].Split('.')[0]);
                     indicatorPrefix = decodeInformation.Split(':')[4].Split('.')[1];
                     productCode = decodeInformation.Split(':')[4].Split('.')[2];
-                    BitArray gsrnAsProduce4 = rensaRelBinaryEncoding.GSRNPToBinary(indicatorPrefix, productCode, sequence, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gsrnAsProduce4 = rensaRelBinaryEncoding.GSRN96ToBinary(indicatorPrefix, productCode, sequence, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gsrnAsProduce4);
 
@@ -490,18 +490,7 @@ namespace BarCode
 
                     productCode = decodeInformation.Split(':')[4].Split('.')[2];
 
-                    // Field 2 is split into a leading digit and the rest, which drives the digit
-                    // list and the code box.
-                    indicatorDigit = productCode.Substring(0, 1);
-
-                    if (productCode.Length > 1)
-                    {
-                        productCode = productCode.Substring(1, productCode.Length - 1);
-                    }
-                    else
-                    {
-                        productCode = "";
-                    }
+                    indicatorDigit = "0";
 
 
 
@@ -523,7 +512,6 @@ namespace BarCode
                     crownTextBox10.Text = binaryStr;
                     break;
                 case BarCodePrint.EPCT.CPI96:
-                    // CPI-96 splits its field 2 the same way as CPI-var.
                     crownComboBox1.SelectedIndex = 23;
 
                     crownComboBox7.SelectedIndex = Convert.ToInt16(decodeInformation.Split(':')[4].Split('.')[0]);
@@ -532,22 +520,12 @@ namespace BarCode
 
                     productCode = decodeInformation.Split(':')[4].Split('.')[2];
 
-                    indicatorDigit = productCode.Substring(0, 1);
-
-                    if (productCode.Length > 1)
-                    {
-                        productCode = productCode.Substring(1, productCode.Length - 1);
-                    }
-                    else
-                    {
-                        productCode = "";
-                    }
+                    indicatorDigit = "0";
 
 
 
                     sequence = decodeInformation.Split(':')[4].Split('.')[3];
 
-                    // Unlike CPI-var, this encoder also takes the split-off digit.
                     BitArray cpiAsProduce = rensaRelBinaryEncoding.CPI96ToBinary(indicatorPrefix, productCode, indicatorDigit, sequence, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(cpiAsProduce);

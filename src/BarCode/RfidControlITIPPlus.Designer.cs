@@ -86,7 +86,7 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
-                    BitArray b4 = Encoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray b4 = Encoding.GSRN96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b4);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b4);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b4);
@@ -327,15 +327,7 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
-                    companyPrefixDigit = itemReference.Substring(0, 1);
-                    if (itemReference.Length > 1)
-                    {
-                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
-                    }
-                    else
-                    {
-                        itemReference = "";
-                    }
+                    companyPrefixDigit = "0";
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
                     BitArray b16 = Encoding.CPI_varToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b16);
@@ -354,15 +346,7 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
-                    companyPrefixDigit = itemReference.Substring(0, 1);
-                    if (itemReference.Length > 1)
-                    {
-                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
-                    }
-                    else
-                    {
-                        itemReference = "";
-                    }
+                    companyPrefixDigit = "0";
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
                     BitArray b17 = Encoding.CPI96ToBinary(companyPrefix, itemReference, companyPrefixDigit, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b17);

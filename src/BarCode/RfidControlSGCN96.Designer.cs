@@ -77,7 +77,7 @@ namespace BarCode {
 					((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex = Convert.ToInt16(parameters.Split(':')[4].Split('.')[0]);
 					text2 = parameters.Split(':')[4].Split('.')[1];
 					text3 = parameters.Split(':')[4].Split('.')[2];
-					BitArray bitArray4 = rensaRelBinaryEncoding.GSRNPToBinary(text2, text3, text4, (drivers.RensaRelRFIDrivers.GSRNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+					BitArray bitArray4 = rensaRelBinaryEncoding.GSRN96ToBinary(text2, text3, text4, (drivers.RensaRelRFIDrivers.GSRNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
 					str = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitArray4);
 					drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitArray4);
 					str2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitArray4);
@@ -293,12 +293,7 @@ namespace BarCode {
 					((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex = Convert.ToInt16(parameters.Split(':')[4].Split('.')[0]);
 					text2 = parameters.Split(':')[4].Split('.')[1];
 					text3 = parameters.Split(':')[4].Split('.')[2];
-					str3 = text3.Substring(0, 1);
-					if (text3.Length > 1) {
-						text3 = text3.Substring(1, text3.Length - 1);
-					} else {
-						text3 = "";
-					}
+					str3 = "0";
 					text4 = parameters.Split(':')[4].Split('.')[3];
 					BitArray bitArray16 = rensaRelBinaryEncoding.CPI_varToBinary(text2, text3, text4, (drivers.RensaRelRFIDrivers.CPIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
 					str = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitArray16);
@@ -316,12 +311,7 @@ namespace BarCode {
 					((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex = Convert.ToInt16(parameters.Split(':')[4].Split('.')[0]);
 					text2 = parameters.Split(':')[4].Split('.')[1];
 					text3 = parameters.Split(':')[4].Split('.')[2];
-					str3 = text3.Substring(0, 1);
-					if (text3.Length > 1) {
-						text3 = text3.Substring(1, text3.Length - 1);
-					} else {
-						text3 = "";
-					}
+					str3 = "0";
 					text4 = parameters.Split(':')[4].Split('.')[3];
 					BitArray bitArray17 = rensaRelBinaryEncoding.CPI96ToBinary(text2, text3, str3, text4, (drivers.RensaRelRFIDrivers.CPIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
 					str = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitArray17);

@@ -128,9 +128,7 @@ namespace BarCode
                         // crownTextBox7.
                         text5 = text.Split(':')[4].Split('.')[1];
                         text6 = text.Split(':')[4].Split('.')[2];
-                        // This calls the same encoder as the GSRNP-96 case; the two differ only in
-                        // the crownComboBox1 position.
-                        BitArray binary5 = encoding.GSRNPToBinary(text5, text6, text7, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray binary5 = encoding.GSRN96ToBinary(text5, text6, text7, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         text3 = RensaRelCommon.BitArray2BinaryString(binary5);
                         RensaRelCommon.BitArray2Bytes(binary5);
                         text4 = RensaRelCommon.BitArray2HexString(binary5);
@@ -402,18 +400,7 @@ namespace BarCode
                         crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
                         text5 = text.Split(':')[4].Split('.')[1];
                         text6 = text.Split(':')[4].Split('.')[2];
-                        // The leading indicator digit is split off as in SGTIN, but
-                        // CPI_varToBinary takes no indicator argument. The digit only reaches the
-                        // indicator combo.
-                        text10 = text6.Substring(0, 1);
-                        if (text6.Length > 1)
-                        {
-                            text6 = text6.Substring(1, text6.Length - 1);
-                        }
-                        else
-                        {
-                            text6 = "";
-                        }
+                        text10 = "0";
                         text7 = text.Split(':')[4].Split('.')[3];
                         BitArray binary9 = encoding.CPI_varToBinary(text5, text6, text7, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         text3 = RensaRelCommon.BitArray2BinaryString(binary9);
@@ -433,15 +420,7 @@ namespace BarCode
                         crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
                         text5 = text.Split(':')[4].Split('.')[1];
                         text6 = text.Split(':')[4].Split('.')[2];
-                        text10 = text6.Substring(0, 1);
-                        if (text6.Length > 1)
-                        {
-                            text6 = text6.Substring(1, text6.Length - 1);
-                        }
-                        else
-                        {
-                            text6 = "";
-                        }
+                        text10 = "0";
                         text7 = text.Split(':')[4].Split('.')[3];
                         BitArray binary10 = encoding.CPI96ToBinary(text5, text6, text10, text7, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         text3 = RensaRelCommon.BitArray2BinaryString(binary10);

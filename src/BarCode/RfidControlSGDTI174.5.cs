@@ -63,7 +63,7 @@ namespace BarCode
                     this.crownTextBox4.Text = gs1CompanyPrefix;
                     this.crownTextBox5.Text = Indicator;
                     this.crownTextBox7.Text = idStr;
-                    // Only the SGTIN, SSCC and CPI cases use the indicator combo, so it is reset
+                    // Only the SGTIN and SSCC cases use the indicator combo, so it is reset
                     // to 0 here.
                     this.crownComboBox6.SelectedIndex = 0;
                     // The hex and binary boxes show the re-encoding of the parsed fields, not the
@@ -110,7 +110,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     gs1CompanyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     Indicator = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
-                    BitArray GSRNBa = hBE.GSRNPToBinary(gs1CompanyPrefix, Indicator, idStr, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray GSRNBa = hBE.GSRN96ToBinary(gs1CompanyPrefix, Indicator, idStr, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(GSRNBa);
                     byte[] GSRNHexValue = RensaRelCommon.BitArray2Bytes(GSRNBa);
                     codingHexStr14 = RensaRelCommon.BitArray2HexString(GSRNBa);
@@ -348,17 +348,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     gs1CompanyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     Indicator = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
-                    // The leading digit is split off here as well. However, CPI_varToBinary takes
-                    // no serialNumber argument, so the digit reaches only the combo.
-                    serialNumber = Indicator.Substring(0, 1);
-                    if (Indicator.Length > 1)
-                    {
-                        Indicator = Indicator.Substring(1, Indicator.Length - 1);
-                    }
-                    else
-                    {
-                        Indicator = "";
-                    }
+                    serialNumber = "0";
                     idStr = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
                     BitArray CPIVarBa = hBE.CPI_varToBinary(gs1CompanyPrefix, Indicator, idStr, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(CPIVarBa);
@@ -376,15 +366,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     gs1CompanyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     Indicator = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
-                    serialNumber = Indicator.Substring(0, 1);
-                    if (Indicator.Length > 1)
-                    {
-                        Indicator = Indicator.Substring(1, Indicator.Length - 1);
-                    }
-                    else
-                    {
-                        Indicator = "";
-                    }
+                    serialNumber = "0";
                     idStr = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
                     BitArray CPI96Ba = hBE.CPI96ToBinary(gs1CompanyPrefix, Indicator, serialNumber, idStr, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(CPI96Ba);

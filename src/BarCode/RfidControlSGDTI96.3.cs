@@ -131,7 +131,7 @@ namespace BarCode
 					tbxCompanyPrefix = tagUri.Split(':')[4].Split('.')[1];
 					tbxProduct = tagUri.Split(':')[4].Split('.')[2];
 
-					BitArray ba_GSRNP = m_RensaRelBinaryEncoding.GSRNPToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+					BitArray ba_GSRNP = m_RensaRelBinaryEncoding.GSRN96ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_GSRNP);
 					byte[] bytes_GSRNP = RensaRelCommon.BitArray2Bytes(ba_GSRNP);
 					//文本加载值
@@ -412,19 +412,9 @@ namespace BarCode
 					crownComboBox7.SelectedIndex = Convert.ToInt16(tagUri.Split(':')[4].Split('.')[0]);
 					tbxCompanyPrefix = tagUri.Split(':')[4].Split('.')[1];
 					tbxProduct = tagUri.Split(':')[4].Split('.')[2];
-					tbxDigit = tbxProduct.Substring(0, 1);
-					if (tbxProduct.Length > 1)
-					{
-						tbxProduct = tbxProduct.Substring(1, tbxProduct.Length - 1);
-					}
-					else
-					{
-						tbxProduct = "";
-					}
+					tbxDigit = "0";
 					tbxSerial = tagUri.Split(':')[4].Split('.')[3];
 
-					// The indicator digit is split off as for CPI-96, but it is not passed to this
-					// encoder. It is only used to set the selector.
 					BitArray ba_CPIVar = m_RensaRelBinaryEncoding.CPI_varToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (CPIFilterValue)crownComboBox7.SelectedIndex);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_CPIVar);
 					byte[] bytes_CPIVar = RensaRelCommon.BitArray2Bytes(ba_CPIVar);
@@ -443,15 +433,7 @@ namespace BarCode
 					crownComboBox7.SelectedIndex = Convert.ToInt16(tagUri.Split(':')[4].Split('.')[0]);
 					tbxCompanyPrefix = tagUri.Split(':')[4].Split('.')[1];
 					tbxProduct = tagUri.Split(':')[4].Split('.')[2];
-					tbxDigit = tbxProduct.Substring(0, 1);
-					if (tbxProduct.Length > 1)
-					{
-						tbxProduct = tbxProduct.Substring(1, tbxProduct.Length - 1);
-					}
-					else
-					{
-						tbxProduct = "";
-					}
+					tbxDigit = "0";
 					tbxSerial = tagUri.Split(':')[4].Split('.')[3];
 
 					BitArray ba_CPI96 = m_RensaRelBinaryEncoding.CPI96ToBinary(tbxCompanyPrefix, tbxProduct, tbxDigit, tbxSerial, (CPIFilterValue)crownComboBox7.SelectedIndex);

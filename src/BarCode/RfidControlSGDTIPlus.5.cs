@@ -126,7 +126,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
                     companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
-                    BitArray gSRN = be.GSRNPToBinary(companyPrefix, itemRef, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gSRN = be.GSRN96ToBinary(companyPrefix, itemRef, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(gSRN);
                     RensaRelCommon.BitArray2Bytes(gSRN);
                     hex = RensaRelCommon.BitArray2HexString(gSRN);
@@ -388,13 +388,8 @@ namespace BarCode
 
                     companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
                     tmp = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
-                    // The indicator is split off here as for SGTIN, but the encoder below is not
-                    // given it; it only sets the indicator combo.
-                    indicatorDigit = tmp.Substring(0, 1);
-                    if (tmp.Length > 1)
-                        itemRef = tmp.Substring(1, tmp.Length - 1);
-                    else
-                        itemRef = "";
+                    indicatorDigit = "0";
+                    itemRef = tmp;
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     BitArray tmpC3 = be.CPI_varToBinary(companyPrefix, itemRef, serial,
                             (CPIFilterValue)crownComboBox7.SelectedIndex);
@@ -415,11 +410,8 @@ namespace BarCode
 
                     companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
                     tmp = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
-                    indicatorDigit = tmp.Substring(0, 1);
-                    if (tmp.Length > 1)
-                        itemRef = tmp.Substring(1, tmp.Length - 1);
-                    else
-                        itemRef = "";
+                    indicatorDigit = "0";
+                    itemRef = tmp;
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     BitArray tmpC4 = be.CPI96ToBinary(companyPrefix, itemRef, indicatorDigit, serial,
                             (CPIFilterValue)crownComboBox7.SelectedIndex);

@@ -38,7 +38,7 @@ namespace BarCode
             string filterStr;
 
 
-            // filterStr defaults to the index of crownComboBox6. Only the SGTIN, SSCC and CPI
+            // filterStr defaults to the index of crownComboBox6. Only the SGTIN and SSCC
             // cases replace it with the first digit of the second URI field.
             int intfilter = crownComboBox6.SelectedIndex;
             filterStr = intfilter.ToString();
@@ -119,9 +119,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(departString.Split(':')[4].Split('.')[0]);
                     ManagerNumber = departString.Split(':')[4].Split('.')[1];
                     CItemRef = departString.Split(':')[4].Split('.')[2];
-                    // Both GSRN and GSRNP are encoded with GSRNPToBinary. Only the crownComboBox1
-                    // index (21 or 22) tells the URI switches apart.
-                    System.Collections.BitArray gsrn96 = rensaRelBinaryCreation.GSRNPToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.GSRNFilterValue)(crownComboBox7.SelectedIndex));
+                    System.Collections.BitArray gsrn96 = rensaRelBinaryCreation.GSRN96ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.GSRNFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gsrn96);
                     Byte[] tag96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gsrn96);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsrn96);
@@ -363,17 +361,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(departString.Split(':')[4].Split('.')[0]);
                     ManagerNumber = departString.Split(':')[4].Split('.')[1];
                     CItemRef = departString.Split(':')[4].Split('.')[2];
-                    // The leading digit is split off here, but CPI_varToBinary is not passed
-                    // filterStr. The digit is only shown through crownComboBox6.
-                    filterStr = CItemRef.Substring(0, 1);
-                    if (CItemRef.Length > 1)
-                    {
-                        CItemRef = CItemRef.Substring(1, CItemRef.Length - 1);
-                    }
-                    else
-                    {
-                        CItemRef = "";
-                    }
+                    filterStr = "0";
                     serial = departString.Split(':')[4].Split('.')[3];
                     System.Collections.BitArray cpivar = rensaRelBinaryCreation.CPI_varToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.CPIFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(cpivar);
@@ -391,15 +379,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(departString.Split(':')[4].Split('.')[0]);
                     ManagerNumber = departString.Split(':')[4].Split('.')[1];
                     CItemRef = departString.Split(':')[4].Split('.')[2];
-                    filterStr = CItemRef.Substring(0, 1);
-                    if (CItemRef.Length > 1)
-                    {
-                        CItemRef = CItemRef.Substring(1, CItemRef.Length - 1);
-                    }
-                    else
-                    {
-                        CItemRef = "";
-                    }
+                    filterStr = "0";
                     serial = departString.Split(':')[4].Split('.')[3];
                     System.Collections.BitArray cpi96 = rensaRelBinaryCreation.CPI96ToBinary(ManagerNumber, CItemRef, filterStr, serial, (drivers.RensaRelRFIDrivers.CPIFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(cpi96);

@@ -144,7 +144,7 @@ namespace BarCode
                     // crownTextBox7 value and is passed on and written back as is.
                     _temp1 = TDT.Split(':')[4].Split('.')[1];
                     _temp2 = TDT.Split(':')[4].Split('.')[2];
-                    System.Collections.BitArray binaryGSRN96 = rensarelBinaryEncoding.GSRNPToBinary(_temp1, _temp2, _temp3,
+                    System.Collections.BitArray binaryGSRN96 = rensarelBinaryEncoding.GSRN96ToBinary(_temp1, _temp2, _temp3,
                         (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binaryGSRN96);
                     byte[] bytesGSRN96 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binaryGSRN96);
@@ -435,17 +435,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(TDT.Split(':')[4].Split('.')[0]);
                     _temp1 = TDT.Split(':')[4].Split('.')[1];
                     _temp2 = TDT.Split(':')[4].Split('.')[2];
-                    // The leading digit is split off and shown in crownComboBox6. Unlike CPI-96,
-                    // the encoder call below does not receive it.
-                    _tempCompany = _temp2.Substring(0, 1);
-                    if (_temp2.Length > 1)
-                    {
-                        _temp2 = _temp2.Substring(1, _temp2.Length - 1);
-                    }
-                    else
-                    {
-                        _temp2 = "";
-                    }
+                    _tempCompany = "0";
 
                     _temp3 = TDT.Split(':')[4].Split('.')[3];
                     // Only the first two text fields, the serial and the filter go to this
@@ -464,23 +454,12 @@ namespace BarCode
                     crownTextBox10.Text = binaryStr;
                     break;
                 case BarCodePrint.EPCT.CPI96:
-                    // Index 23 is the entry the string switches treat as cpi-96. The URN text for
-                    // it does not include the split digit.
+                    // Index 23 is the entry the string switches treat as cpi-96.
                     crownComboBox1.SelectedIndex = 23;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(TDT.Split(':')[4].Split('.')[0]);
                     _temp1 = TDT.Split(':')[4].Split('.')[1];
                     _temp2 = TDT.Split(':')[4].Split('.')[2];
-                    // Leading-digit split as for SGTIN. The split digit is passed to the encoder
-                    // separately.
-                    _tempCompany = _temp2.Substring(0, 1);
-                    if (_temp2.Length > 1)
-                    {
-                        _temp2 = _temp2.Substring(1, _temp2.Length - 1);
-                    }
-                    else
-                    {
-                        _temp2 = "";
-                    }
+                    _tempCompany = "0";
 
                     _temp3 = TDT.Split(':')[4].Split('.')[3];
                     System.Collections.BitArray binaryCPI96 = rensarelBinaryEncoding.CPI96ToBinary(_temp1, _temp2, _tempCompany, _temp3,

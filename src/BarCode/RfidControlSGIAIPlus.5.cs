@@ -51,8 +51,8 @@ namespace BarCode
             string str4 = crownTextBox5.Text.ToString();
             string str5 = crownTextBox7.Text.ToString();
             string str91 = (crownComboBox6.SelectedIndex).ToString();
-            // str33 holds the single leading digit split off the second field in the SGTIN, SSCC
-            // and CPI schemes. It stays empty for all other schemes.
+            // str33 holds the single leading digit split off the second field in the SGTIN and
+            // SSCC schemes, and "0" in the CPI schemes. It stays empty for all other schemes.
             string str33 = "";
             // Each parsing case has the same order. It picks the scheme entry in crownComboBox1,
             // sets the filter in crownComboBox7 from field 0, re-encodes the parsed fields, then
@@ -133,9 +133,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
                     str3 = strTag1.Split(':')[4].Split('.')[1];
                     str4 = strTag1.Split(':')[4].Split('.')[2];
-                    // The GSRN case passes the same encoder as the GSRNP case below, with the GSRN
-                    // filter enum.
-                    BitArray hFFFFBitArrayGsrnp96 = rensaRelBinaryEncoding.GSRNPToBinary(str3, str4, str5, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray hFFFFBitArrayGsrnp96 = rensaRelBinaryEncoding.GSRN96ToBinary(str3, str4, str5, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGsrnp96);
                     byte[] abGsrnp96 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGsrnp96);
                     str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGsrnp96);
@@ -383,18 +381,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
                     str3 = strTag1.Split(':')[4].Split('.')[1];
                     str4 = strTag1.Split(':')[4].Split('.')[2];
-                    // The CPI variable form also splits off a leading digit for crownComboBox6.
-                    // Unlike CPI-96, it does not pass that digit to its encoder; only str4 without
-                    // the digit is passed.
-                    str33 = str4.Substring(0, 1);
-                    if (str4.Length > 1)
-                    {
-                        str4 = str4.Substring(1, str4.Length - 1);
-                    }
-                    else
-                    {
-                        str4 = "";
-                    }
+                    str33 = "0";
                     str5 = strTag1.Split(':')[4].Split('.')[3];
                     BitArray hFFFFBitArrayGiaicpivar = rensaRelBinaryEncoding.CPI_varToBinary(str3, str4, str5, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGiaicpivar);
@@ -412,15 +399,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
                     str3 = strTag1.Split(':')[4].Split('.')[1];
                     str4 = strTag1.Split(':')[4].Split('.')[2];
-                    str33 = str4.Substring(0, 1);
-                    if (str4.Length > 1)
-                    {
-                        str4 = str4.Substring(1, str4.Length - 1);
-                    }
-                    else
-                    {
-                        str4 = "";
-                    }
+                    str33 = "0";
                     str5 = strTag1.Split(':')[4].Split('.')[3];
                     BitArray hFFFFBitArrayGiaicpi = rensaRelBinaryEncoding.CPI96ToBinary(str3, str4, str33, str5, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGiaicpi);

@@ -134,9 +134,7 @@ namespace BarCode
                     id2 = str1.Split(':')[4].Split('.')[1];
                     id3 = str1.Split(':')[4].Split('.')[2];
 
-                    // The GSRN branch calls the same encoder and filter enum as GSRNP. The only
-                    // thing that separates the two here is the row chosen in crownComboBox1.
-                    BitArray gsrn = hcb.GSRNPToBinary(id2, id3, id4, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray gsrn = hcb.GSRN96ToBinary(id2, id3, id4, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
                     str0 = RensaRelCommon.BitArray2BinaryString(gsrn);
                     byte[] gsrn2 = RensaRelCommon.BitArray2Bytes(gsrn);
                     str1_ = RensaRelCommon.BitArray2HexString(gsrn);
@@ -393,17 +391,7 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(str1.Split(':')[4].Split('.')[0]);
                     id2 = str1.Split(':')[4].Split('.')[1];
                     id3 = str1.Split(':')[4].Split('.')[2];
-                    // The indicator digit is split off here, but CPI_varToBinary is not given id1.
-                    // The digit only returns on screen through the crownComboBox6 row index.
-                    id1 = id3.Substring(0, 1);
-                    if (id3.Length > 1)
-                    {
-                        id3 = id3.Substring(1, id3.Length - 1);
-                    }
-                    else
-                    {
-                        id3 = "";
-                    }
+                    id1 = "0";
                     id4 = str1.Split(':')[4].Split('.')[3];
 
                     BitArray Civar = hcb.CPI_varToBinary(id2, id3, id4, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
@@ -422,19 +410,9 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(str1.Split(':')[4].Split('.')[0]);
                     id2 = str1.Split(':')[4].Split('.')[1];
                     id3 = str1.Split(':')[4].Split('.')[2];
-                    id1 = id3.Substring(0, 1);
-                    if (id3.Length > 1)
-                    {
-                        id3 = id3.Substring(1, id3.Length - 1);
-                    }
-                    else
-                    {
-                        id3 = "";
-                    }
+                    id1 = "0";
                     id4 = str1.Split(':')[4].Split('.')[3];
 
-                    // CPI-96 passes the split-off digit to the encoder as a separate argument,
-                    // unlike the CPI-var branch above.
                     BitArray Cpi = hcb.CPI96ToBinary(id2, id3, id1, id4, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
                     str0 = RensaRelCommon.BitArray2BinaryString(Cpi);
                     byte[] Cpi_2 = RensaRelCommon.BitArray2Bytes(Cpi);

@@ -38,7 +38,7 @@ namespace BarCode
             string gs1cp = crownTextBox4.Text;
             string epciar = crownTextBox5.Text;
             string issue = crownTextBox7.Text;
-            // This is the default indicator digit. Only the SGTIN, SSCC and CPI cases replace it
+            // This is the default indicator digit. Only the SGTIN and SSCC cases replace it
             // with the first digit of the reference.
             string countfilter = crownComboBox6.SelectedIndex.ToString();
             BarCodePrint.EPCT epctype = ePCT;
@@ -138,7 +138,7 @@ namespace BarCode
                         string serial_reference = tagStr.Split(':')[4].Split('.')[2];
                         // The filter combo index is cast to GSRNFilterValue, so the combo order
                         // must match that enum.
-                        BitArray bitArrayGSRN96 = rensaRelBinaryEncoding.GSRNPToBinary(gs1cp1, serial_reference, issue, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArrayGSRN96 = rensaRelBinaryEncoding.GSRN96ToBinary(gs1cp1, serial_reference, issue, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         re_epc = RensaRelCommon.BitArray2BinaryString(bitArrayGSRN96);//转换编码后的EPC为binary string字符
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(bitArrayGSRN96);
                         re_hexEpc = RensaRelCommon.BitArray2HexString(bitArrayGSRN96);
@@ -429,20 +429,8 @@ namespace BarCode
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagStr.Split(':')[4].Split('.')[0]);//截取filter值
                         gs1cp = tagStr.Split(':')[4].Split('.')[1];
                         epciar = tagStr.Split(':')[4].Split('.')[2];
-                        // The first character of the component part goes to the indicator combo
-                        // the same way as in SGTIN.
-                        countfilter = epciar.Substring(0, 1);
-                        if (epciar.Length > 1)
-                        {
-                            epciar = epciar.Substring(1, epciar.Length - 1);
-                        }
-                        else
-                        {
-                            epciar = "";
-                        }
+                        countfilter = "0";
                         issue = tagStr.Split(':')[4].Split('.')[3];
-                        // countfilter is not passed to this encoder. The indicator only reaches
-                        // the form through the combo below.
                         BitArray bitArrayGRAI96 = rensaRelBinaryEncoding.CPI_varToBinary(gs1cp, epciar, issue, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         re_epc = RensaRelCommon.BitArray2BinaryString(bitArrayGRAI96);//转换编码后的EPC为binary string字符
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(bitArrayGRAI96);
@@ -464,15 +452,7 @@ namespace BarCode
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagStr.Split(':')[4].Split('.')[0]);//截取filter值
                         gs1cp = tagStr.Split(':')[4].Split('.')[1];
                         epciar = tagStr.Split(':')[4].Split('.')[2];
-                        countfilter = epciar.Substring(0, 1);
-                        if (epciar.Length > 1)
-                        {
-                            epciar = epciar.Substring(1, epciar.Length - 1);
-                        }
-                        else
-                        {
-                            epciar = "";
-                        }
+                        countfilter = "0";
                         issue = tagStr.Split(':')[4].Split('.')[3];
                         BitArray bitArrayCPI96 = rensaRelBinaryEncoding.CPI96ToBinary(gs1cp, epciar, countfilter, issue, (CPIFilterValue)crownComboBox7.SelectedIndex);
 

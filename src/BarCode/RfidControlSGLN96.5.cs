@@ -178,7 +178,7 @@ namespace BarCode
                     // CD位  无
 
                     // 序列号
-                    bitArray = rensaRelBinaryEncoding.GSRNPToBinary(str3, str4, str5,
+                    bitArray = rensaRelBinaryEncoding.GSRN96ToBinary(str3, str4, str5,
                         (drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
 
                     // 写到 二进制字符串中
@@ -199,8 +199,6 @@ namespace BarCode
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;
                     break;
-                // This case uses the same encoder call and field layout as GSRN96, only under
-                // header index 22.
                 case BarCodePrint.EPCT.GSRNP96:
                     // 前导码 22
                     crownComboBox1.SelectedIndex = 22;
@@ -554,9 +552,6 @@ namespace BarCode
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;
                     break;
-                // The first character of the part field is split off into str6 and shown in
-                // crownComboBox6. It is not passed to CPI_varToBinary, so the encoder gets the
-                // part number without that character.
                 case BarCodePrint.EPCT.CPIVar:
                     // 前导码 34
                     crownComboBox1.SelectedIndex = 34;
@@ -567,13 +562,7 @@ namespace BarCode
                     // 零件编号
                     str4 = decode.Split(':')[4].Split('.')[2];
                     // 无零件序列号位置代码标志物 有
-                    str6 = str4.Substring(0, 1);
-                    // For example, "A12" gives str6 = "A" and str4 = "12". Convert.ToInt32 below
-                    // then throws on "A", because only digit characters are accepted.
-                    if (str4.Length > 1)
-                        str4 = str4.Substring(1, str4.Length - 1);
-                    else
-                        str4 = "";
+                    str6 = "0";
 
                     // 序列号
                     str5 = decode.Split(':')[4].Split('.')[3];
@@ -590,14 +579,10 @@ namespace BarCode
                     crownTextBox4.Text = str3;
                     crownTextBox5.Text = str4;
                     crownTextBox7.Text = str5;
-                    // The leading character of the part field must be a digit that is a valid
-                    // combo index.
                     crownComboBox6.SelectedIndex = Convert.ToInt32(str6);
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;
                     break;
-                // The leading character of the part field is split off and passed to the encoder
-                // as its own argument.
                 case BarCodePrint.EPCT.CPI96:
                     // 前导码 23
                     crownComboBox1.SelectedIndex = 23;
@@ -607,17 +592,10 @@ namespace BarCode
                     str3 = decode.Split(':')[4].Split('.')[1];
                     // 零件编号 包括零件代码,CPV数据字段，和CPV序列化标志
                     str4 = decode.Split(':')[4].Split('.')[2];
-                    // An empty part field throws here.
-                    str6 = str4.Substring(0, 1);
-                    // For example, "5678" gives "5" and "678".
-                    if (str4.Length > 1)
-                        str4 = str4.Substring(1, str4.Length - 1);
-                    else
-                        str4 = "";
+                    str6 = "0";
                     // 序列号
                     str5 = decode.Split(':')[4].Split('.')[3];
-                    // The argument order is prefix, remaining part number, leading digit, serial,
-                    // filter.
+                    // The argument order is prefix, part number, indicator "0", serial, filter.
                     bitArray = rensaRelBinaryEncoding.CPI96ToBinary(str3, str4, str6, str5,
                         (drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                     // Both string forms come from the one encoded BitArray.
@@ -630,7 +608,6 @@ namespace BarCode
                     crownTextBox4.Text = str3;
                     crownTextBox5.Text = str4;
                     crownTextBox7.Text = str5;
-                    // The leading digit must be a valid crownComboBox6 index.
                     crownComboBox6.SelectedIndex = Convert.ToInt32(str6);
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;

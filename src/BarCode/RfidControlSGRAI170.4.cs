@@ -41,7 +41,7 @@ namespace BarCode
             string tmpType = crownTextBox5.Text;
             string tmpSerial = crownTextBox7.Text;
 
-            // This is the starting flag value. Only the SGTIN, SSCC and CPI cases replace it with
+            // This is the starting flag value. Only the SGTIN and SSCC cases replace it with
             // a digit from the tag, and the other cases never pass it to an encoder.
             string tmpFlag = crownComboBox6.SelectedIndex.ToString();
 
@@ -146,7 +146,7 @@ namespace BarCode
                         // Only two '.' fields after the filter are read here. The value placed
                         // into the serial box is whatever tmpSerial already held from the form,
                         // not a field from the tag.
-                        BitArray resultBit = rensaRelBinaryEncoding.GSRNPToBinary(tmpManager, tmpType, tmpSerial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray resultBit = rensaRelBinaryEncoding.GSRN96ToBinary(tmpManager, tmpType, tmpSerial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         encodingBinaryString = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(resultBit);
                         var encodingBytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(resultBit);
                         encodingHexString = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(resultBit);
@@ -394,11 +394,9 @@ namespace BarCode
                         crownComboBox1.SelectedIndex = 34;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(epc_type.Split(':')[4].Split('.')[0]);
                         tmpManager = epc_type.Split(':')[4].Split('.')[1];
-                        tmpFlag = tmpType = epc_type.Split(':')[4].Split('.')[2].Substring(0, 1);
-                        tmpType = epc_type.Split(':')[4].Split('.')[2].Substring(1, epc_type.Split(':')[4].Split('.')[2].Length - 1);
+                        tmpFlag = "0";
+                        tmpType = epc_type.Split(':')[4].Split('.')[2];
                         tmpSerial = epc_type.Split(':')[4].Split('.')[3];
-                        // The flag digit is split off the same way as for CPI-96, but this encoder
-                        // does not take it. It is only shown in the flag combo.
                         BitArray resultBit = rensaRelBinaryEncoding.CPI_varToBinary(tmpManager, tmpType, tmpSerial, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         encodingBinaryString = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(resultBit);
                         var encodingBytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(resultBit);
@@ -417,8 +415,8 @@ namespace BarCode
                         crownComboBox1.SelectedIndex = 23;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(epc_type.Split(':')[4].Split('.')[0]);
                         tmpManager = epc_type.Split(':')[4].Split('.')[1];
-                        tmpFlag = tmpType = epc_type.Split(':')[4].Split('.')[2].Substring(0, 1);
-                        tmpType = epc_type.Split(':')[4].Split('.')[2].Substring(1, epc_type.Split(':')[4].Split('.')[2].Length - 1);
+                        tmpFlag = "0";
+                        tmpType = epc_type.Split(':')[4].Split('.')[2];
                         tmpSerial = epc_type.Split(':')[4].Split('.')[3];
                         BitArray resultBit = rensaRelBinaryEncoding.CPI96ToBinary(tmpManager, tmpType, tmpFlag, tmpSerial, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         encodingBinaryString = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(resultBit);

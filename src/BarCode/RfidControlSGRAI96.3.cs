@@ -121,7 +121,7 @@ namespace BarCode
                     reference = tagUri.Split(':')[4].Split('.')[2];
                     // The encode call takes the serial argument, but the value is the old box
                     // content and not anything decoded from this tag.
-                    BitArray gsrn96Bits = encoder.GSRNPToBinary(companyPrefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gsrn96Bits = encoder.GSRN96ToBinary(companyPrefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gsrn96Bits);
                     byte[] gsrn96Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gsrn96Bits);
                     hexString = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsrn96Bits);
@@ -374,22 +374,12 @@ namespace BarCode
                     crownTextBox10.Text = binaryString;
                     break;
 
-                // The indicator is split off here as in SGTIN, but CPI_varToBinary does not take
-                // it. The indicator only drives the indicator combo.
                 case BarCodePrint.EPCT.CPIVar:
                     crownComboBox1.SelectedIndex = 34;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagUri.Split(':')[4].Split('.')[0]);
                     companyPrefix = tagUri.Split(':')[4].Split('.')[1];
                     reference = tagUri.Split(':')[4].Split('.')[2];
-                    indicator = reference.Substring(0, 1);
-                    if (reference.Length > 1)
-                    {
-                        reference = reference.Substring(1, reference.Length - 1);
-                    }
-                    else
-                    {
-                        reference = "";
-                    }
+                    indicator = "0";
                     serial = tagUri.Split(':')[4].Split('.')[3];
                     BitArray cpiVarBits = encoder.CPI_varToBinary(companyPrefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(cpiVarBits);
@@ -402,22 +392,12 @@ namespace BarCode
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;
                     break;
-                // CPI96 splits the first character off the reference and passes it as a separate
-                // encoder argument, like SGTIN.
                 case BarCodePrint.EPCT.CPI96:
                     crownComboBox1.SelectedIndex = 23;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagUri.Split(':')[4].Split('.')[0]);
                     companyPrefix = tagUri.Split(':')[4].Split('.')[1];
                     reference = tagUri.Split(':')[4].Split('.')[2];
-                    indicator = reference.Substring(0, 1);
-                    if (reference.Length > 1)
-                    {
-                        reference = reference.Substring(1, reference.Length - 1);
-                    }
-                    else
-                    {
-                        reference = "";
-                    }
+                    indicator = "0";
                     serial = tagUri.Split(':')[4].Split('.')[3];
                     BitArray cpi96Bits = encoder.CPI96ToBinary(companyPrefix, reference, indicator, serial, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(cpi96Bits);

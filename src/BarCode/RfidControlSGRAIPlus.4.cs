@@ -127,8 +127,7 @@ namespace BarCode
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
                         string_0 = tagFormat.Split(':')[4].Split('.')[1];
                         string_ = tagFormat.Split(':')[4].Split('.')[2];
-                        // GSRN-96 is encoded with the GSRNP encoder here.
-                        BitArray bitArray4 = rensaRelBinaryEncoding.GSRNPToBinary(string_0, string_, string_2, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray4 = rensaRelBinaryEncoding.GSRN96ToBinary(string_0, string_, string_2, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(bitArray4);
                         RensaRelCommon.BitArray2Bytes(bitArray4);
                         hexString = RensaRelCommon.BitArray2HexString(bitArray4);
@@ -409,18 +408,7 @@ namespace BarCode
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
                         string_0 = tagFormat.Split(':')[4].Split('.')[1];
                         string_ = tagFormat.Split(':')[4].Split('.')[2];
-                        // The indicator split runs here too, but filetype is not passed to
-                        // CPI_varToBinary. It only sets crownComboBox6, while string_ loses its
-                        // first character.
-                        filetype = string_.Substring(0, 1);
-                        if (string_.Length > 1)
-                        {
-                            string_ = string_.Substring(1, string_.Length - 1);
-                        }
-                        else
-                        {
-                            string_ = "";
-                        }
+                        filetype = "0";
 
                         string_2 = tagFormat.Split(':')[4].Split('.')[3];
                         BitArray bitArray16 = rensaRelBinaryEncoding.CPI_varToBinary(string_0, string_, string_2, (CPIFilterValue)crownComboBox7.SelectedIndex);
@@ -445,15 +433,7 @@ namespace BarCode
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
                         string_0 = tagFormat.Split(':')[4].Split('.')[1];
                         string_ = tagFormat.Split(':')[4].Split('.')[2];
-                        filetype = string_.Substring(0, 1);
-                        if (string_.Length > 1)
-                        {
-                            string_ = string_.Substring(1, string_.Length - 1);
-                        }
-                        else
-                        {
-                            string_ = "";
-                        }
+                        filetype = "0";
 
                         string_2 = tagFormat.Split(':')[4].Split('.')[3];
                         BitArray bitArray17 = rensaRelBinaryEncoding.CPI96ToBinary(string_0, string_, filetype, string_2, (CPIFilterValue)crownComboBox7.SelectedIndex);

@@ -35,7 +35,7 @@ namespace BarCode
             string oneEPC = crownTextBox4.Text;
             string str6 = crownTextBox5.Text;
             string str7 = crownTextBox7.Text;
-            // str8 only matters for the SGTIN, SSCC and CPI cases, which replace it with the
+            // str8 only matters for the SGTIN and SSCC cases, which replace it with the
             // leading digit of the reference field.
             string str8 = crownComboBox6.SelectedIndex.ToString();
             string str16 = "";
@@ -125,8 +125,7 @@ namespace BarCode
                         crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
                         oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
                         str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
-                        // This case uses the GSRNP encoder with GSRNFilterValue.
-                        BitArray bits = binaryEncoding.GSRNPToBinary(oneEPC, str6, str7, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bits = binaryEncoding.GSRN96ToBinary(oneEPC, str6, str7, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         str3 = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
                         str4 = RensaRelCommon.BitArray2HexString(bits);
@@ -395,19 +394,8 @@ namespace BarCode
                         crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
                         oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
                         str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
-                        // CPI-var splits off the leading digit for the selector, but
-                        // CPI_varToBinary receives only the remainder and no indicator.
-                        str8 = str6.Substring(0, 1);
-                        if (str6.Length > 1)
-                        {
-                            str6 = str6.Substring(1, str6.Length - 1);
-                        }
-                        else
-                        {
-                            str6 = "";
-                        }
+                        str8 = "0";
                         str7 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[3];
-                        // Unlike CPI96, the split-off digit is not passed to this encoder.
                         BitArray bits = binaryEncoding.CPI_varToBinary(oneEPC, str6, str7, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         str3 = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
@@ -426,15 +414,7 @@ namespace BarCode
                         crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
                         oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
                         str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
-                        str8 = str6.Substring(0, 1);
-                        if (str6.Length > 1)
-                        {
-                            str6 = str6.Substring(1, str6.Length - 1);
-                        }
-                        else
-                        {
-                            str6 = "";
-                        }
+                        str8 = "0";
                         str7 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[3];
                         BitArray bits = binaryEncoding.CPI96ToBinary(oneEPC, str6, str8, str7, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         str3 = RensaRelCommon.BitArray2BinaryString(bits);

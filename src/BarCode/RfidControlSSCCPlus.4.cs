@@ -113,7 +113,7 @@ namespace BarCode
                     crownTextBox5Text = strbarcode.Split(':')[4].Split('.')[2];//4.設定編碼位2
                     // Only two fields are read for this scheme. The serial argument is whatever
                     // crownTextBox7 held before this call.
-                    BitArray binarybarcodegsrn96 = hz.GSRNPToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (GSRNFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
+                    BitArray binarybarcodegsrn96 = hz.GSRN96ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (GSRNFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodegsrn96);
                     byte[] hexbarcodegsrn96 = RensaRelCommon.BitArray2Bytes(binarybarcodegsrn96);
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodegsrn96);
@@ -363,18 +363,8 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(strbarcode.Split(':')[4].Split('.')[0]);
                     crownTextBox4Text = strbarcode.Split(':')[4].Split('.')[1];//3.設定編碼位1
                     crownTextBox5Text = strbarcode.Split(':')[4].Split('.')[2];//4.設定編碼位2
-                    fangshiString = crownTextBox5Text.Substring(0, 1);
-                    if (crownTextBox5Text.Length > 1)
-                    {
-                        crownTextBox5Text = crownTextBox5Text.Substring(1, crownTextBox5Text.Length - 1);
-                    }
-                    else
-                    {
-                        crownTextBox5Text = "";
-                    }
+                    fangshiString = "0";
                     crownTextBox7Text = strbarcode.Split(':')[4].Split('.')[3];//5.設定序列號
-                    // CPI-var splits the first digit off the second field, but the encoder is not
-                    // given that digit. The digit is only shown through the indicator combo.
                     BitArray binarybarcodecpivar = hz.CPI_varToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (CPIFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodecpivar);
                     byte[] hexbarcodesscccpivar = RensaRelCommon.BitArray2Bytes(binarybarcodecpivar);
@@ -391,17 +381,8 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(strbarcode.Split(':')[4].Split('.')[0]);
                     crownTextBox4Text = strbarcode.Split(':')[4].Split('.')[1];//3.設定編碼位1
                     crownTextBox5Text = strbarcode.Split(':')[4].Split('.')[2];//4.設定編碼位2
-                    fangshiString = crownTextBox5Text.Substring(0, 1);
-                    if (crownTextBox5Text.Length > 1)
-                    {
-                        crownTextBox5Text = crownTextBox5Text.Substring(1, crownTextBox5Text.Length - 1);
-                    }
-                    else
-                    {
-                        crownTextBox5Text = "";
-                    }
+                    fangshiString = "0";
                     crownTextBox7Text = strbarcode.Split(':')[4].Split('.')[3];//5.設定序列號
-                    // CPI-96 passes the split digit to the encoder, as SGTIN and SSCC do.
                     BitArray binarybarcodecpi96 = hz.CPI96ToBinary(crownTextBox4Text, crownTextBox5Text, fangshiString, crownTextBox7Text, (CPIFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodecpi96);
                     byte[] hexbarcodesscccpi96 = RensaRelCommon.BitArray2Bytes(binarybarcodecpi96);

@@ -97,7 +97,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
                     subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
                     str4 = epc2.Split(':')[4].Split('.')[2];
-                    BitArray zsf = rensarel.GSRNPToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray zsf = rensarel.GSRN96ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(zsf);
                     byte[] bigbytesf = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(zsf);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(zsf);
@@ -323,15 +323,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
                     subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
                     str4 = epc2.Split(':')[4].Split('.')[2];
-                    indicatorDigit = str4.Substring(0, 1);
-                    if (str4.Length > 1)
-                    {
-                        str4 = str4.Substring(1, str4.Length - 1);
-                    }
-                    else
-                    {
-                        str4 = "";
-                    }
+                    indicatorDigit = "0";
                     serial = epc2.Split(':')[4].Split('.')[3];
                     BitArray zsx = rensarel.CPI_varToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(zsx);
@@ -349,15 +341,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
                     subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
                     str4 = epc2.Split(':')[4].Split('.')[2];
-                    indicatorDigit = str4.Substring(0, 1);
-                    if (str4.Length > 1)
-                    {
-                        str4 = str4.Substring(1, str4.Length - 1);
-                    }
-                    else
-                    {
-                        str4 = "";
-                    }
+                    indicatorDigit = "0";
                     serial = epc2.Split(':')[4].Split('.')[3];
                     BitArray zsc = rensarel.CPI96ToBinary(subCompanyPrefix, str4, indicatorDigit, serial, (drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(zsc);

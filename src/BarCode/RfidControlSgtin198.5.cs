@@ -112,7 +112,7 @@ namespace BarCode
 				// The serial is not parsed from the decoded URI here. The value passed is whatever
 				// crownTextBox7 held when the method started, and that value is written back
 				// unchanged.
-				bits = rensaRelBinaryEncoding.GSRNPToBinary(cOMPANY_PF, iTEM_RF, sERIAL_NUMBER, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+				bits = rensaRelBinaryEncoding.GSRN96ToBinary(cOMPANY_PF, iTEM_RF, sERIAL_NUMBER, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 				bitStr = RensaRelCommon.BitArray2BinaryString(bits);
 				RensaRelCommon.BitArray2Bytes(bits);
 				hexStr = RensaRelCommon.BitArray2HexString(bits);
@@ -353,18 +353,8 @@ namespace BarCode
 				crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
 				cOMPANY_PF = text.Split(':')[4].Split('.')[1];
 				iTEM_RF = text.Split(':')[4].Split('.')[2];
-				tOTALEN_SSCC = iTEM_RF.Substring(0, 1);
-				if (iTEM_RF.Length > 1)
-				{
-					iTEM_RF = iTEM_RF.Substring(1, iTEM_RF.Length - 1);
-				}
-				else
-				{
-					iTEM_RF = "";
-				}
+				tOTALEN_SSCC = "0";
 				sERIAL_NUMBER = text.Split(':')[4].Split('.')[3];
-				// The indicator digit is split off as for SGTIN, but this encoder takes no
-				// indicator argument. Only crownComboBox6 receives it.
 				bits = rensaRelBinaryEncoding.CPI_varToBinary(cOMPANY_PF, iTEM_RF, sERIAL_NUMBER, (CPIFilterValue)crownComboBox7.SelectedIndex);
 				bitStr = RensaRelCommon.BitArray2BinaryString(bits);
 				RensaRelCommon.BitArray2Bytes(bits);
@@ -381,15 +371,7 @@ namespace BarCode
 				crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
 				cOMPANY_PF = text.Split(':')[4].Split('.')[1];
 				iTEM_RF = text.Split(':')[4].Split('.')[2];
-				tOTALEN_SSCC = iTEM_RF.Substring(0, 1);
-				if (iTEM_RF.Length > 1)
-				{
-					iTEM_RF = iTEM_RF.Substring(1, iTEM_RF.Length - 1);
-				}
-				else
-				{
-					iTEM_RF = "";
-				}
+				tOTALEN_SSCC = "0";
 				sERIAL_NUMBER = text.Split(':')[4].Split('.')[3];
 				bits = rensaRelBinaryEncoding.CPI96ToBinary(cOMPANY_PF, iTEM_RF, tOTALEN_SSCC, sERIAL_NUMBER, (CPIFilterValue)crownComboBox7.SelectedIndex);
 				bitStr = RensaRelCommon.BitArray2BinaryString(bits);

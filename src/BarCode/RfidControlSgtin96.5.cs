@@ -128,7 +128,7 @@ namespace BarCode
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tag_format.Split(':')[4].Split('.')[0]);
                         comp = tag_format.Split(':')[4].Split('.')[1];
                         itemCode = tag_format.Split(':')[4].Split('.')[2];
-                        BitArray bitArray = rensaRelBinaryEncoding.GSRNPToBinary(comp, itemCode, serialOrEntityNum, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray = rensaRelBinaryEncoding.GSRN96ToBinary(comp, itemCode, serialOrEntityNum, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         bin_str = RensaRelCommon.BitArray2BinaryString(bitArray);
                         byte[] outbytes = RensaRelCommon.BitArray2Bytes(bitArray);
                         hex_str = RensaRelCommon.BitArray2HexString(bitArray);
@@ -402,13 +402,7 @@ namespace BarCode
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tag_format.Split(':')[4].Split('.')[0]);
                         comp = tag_format.Split(':')[4].Split('.')[1];
                         itemCode = tag_format.Split(':')[4].Split('.')[2];
-                        // The indicator is split off here as in SGTIN. CPI_varToBinary does not
-                        // take it, but it still sets crownComboBox6 below.
-                        new1 = itemCode.Substring(0, 1);
-                        if (itemCode.Length > 1)
-                            itemCode = itemCode.Substring(1, itemCode.Length - 1);     //产品代码
-                        else
-                            itemCode = "";
+                        new1 = "0";
                         serialOrEntityNum = tag_format.Split(':')[4].Split('.')[3];
                         // The variable-length CPI encoder takes company, item and serial only.
                         BitArray bitArray = rensaRelBinaryEncoding.CPI_varToBinary(comp, itemCode, serialOrEntityNum, (CPIFilterValue)crownComboBox7.SelectedIndex);
@@ -430,11 +424,7 @@ namespace BarCode
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tag_format.Split(':')[4].Split('.')[0]);
                         comp = tag_format.Split(':')[4].Split('.')[1];
                         itemCode = tag_format.Split(':')[4].Split('.')[2];
-                        new1 = itemCode.Substring(0, 1);     //固定大小的指示位
-                        if (itemCode.Length > 1)
-                            itemCode = itemCode.Substring(1, itemCode.Length - 1);     //产品代码
-                        else
-                            itemCode = "";
+                        new1 = "0";
                         serialOrEntityNum = tag_format.Split(':')[4].Split('.')[3];
                         BitArray bitArray = rensaRelBinaryEncoding.CPI96ToBinary(comp, itemCode, new1, serialOrEntityNum, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         bin_str = RensaRelCommon.BitArray2BinaryString(bitArray);

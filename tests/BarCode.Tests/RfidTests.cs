@@ -147,6 +147,7 @@ namespace BarCode.Tests
         [Theory]
         [InlineData(EPCT.SGTIN96, "30120E85BC80004000003039", 3, "0614141", "12345", "6789", "3014257BF7194E4000001A85")]
         [InlineData(EPCT.GDTI96, "2C14257BF460720000000190", 13, "2S194", "", "12345678", "2F0203253313934000BC614E")]
+        [InlineData(EPCT.CPIVar, "3D120E85BCE20000000181C8", 34, "0614141", "123456", "12345", "3D14257BF71CB3D35D800000003039")]
         public void DoubleClickEncodesThroughTheSchemeDialogIntoTheTag(EPCT type, string epc, int scheme, string prefix, string item, string serial, string hex)
         {
             using (Form1 fm = new Form1())
@@ -168,7 +169,11 @@ namespace BarCode.Tests
         [Theory]
         [InlineData(EPCT.GSRN96, "2D14257BF4499602D2000000", "1234567890")]
         [InlineData(EPCT.CPI96, "3C14257BF400F120075BCD15", "123456")]
-        public void DoubleClickDecodesTheTagIntoTheSchemeDialog(EPCT type, string hex, string reference)
+        [InlineData(EPCT.CPIVar, "3D14257BF71CB3D35D800000003039", "123456")]
+        [InlineData(EPCT.NONE, "2D14257BF4499602D2000000", "1234567890", true)]
+        [InlineData(EPCT.NONE, "3C14257BF400F120075BCD15", "123456", true)]
+        [InlineData(EPCT.DoD96, "2F0203253313934000BC614E", null)]
+        public void DoubleClickDecodesTheTagIntoTheSchemeDialog(EPCT type, string hex, string reference, bool decode = false)
         {
             using (Form1 fm = new Form1())
             {
@@ -176,6 +181,12 @@ namespace BarCode.Tests
                 RfidLayer l = fm.rfidLayers[0];
                 InDialog<ReaLTaiizor.Forms.LostForm>(l, d =>
                 {
+                    // NONE and DoD-96 open the generic dialog; its 解码 decodes the hex box
+                    if (decode)
+                        Call(d, "crownButton5_Click", null, EventArgs.Empty);
+                    Assert.Equal(hex, F<Control>(d, "crownTextBox9").Text);
+                    if (reference == null)
+                        return;
                     Assert.Equal("0614141", F<Control>(d, "crownTextBox4").Text);
                     Assert.Equal(reference, F<Control>(d, "crownTextBox5").Text);
                 });
