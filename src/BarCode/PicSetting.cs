@@ -99,7 +99,7 @@ namespace BarCode
             }
             else
             {
-                pictureBox1.Image = Image.FromFile(Application.StartupPath + "\\" + gbcl.ImagePath);
+                pictureBox1.Image = Image.FromFile(Application.StartupPath + "/" + gbcl.ImagePath);
             }
 
 
@@ -136,13 +136,13 @@ namespace BarCode
             this.openFileDialog.Filter = "图片|*.jpg;*.png;*.bmp;*.jpeg;";
             if (this.openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                string dir = Application.StartupPath + "\\images\\" + BraraTra.melteRia.Account.syn.UserId + "\\";
+                string dir = Application.StartupPath + "/images/" + BraraTra.melteRia.Account.syn.UserId + "/";
 
                 string filename = CopyToFile2(openFileDialog.FileName, dir);
 
-                // The returned path is relative and begins with a backslash, so callers prepend
+                // The returned path is relative and begins with a slash, so callers prepend
                 // Application.StartupPath directly.
-                string filepath = "\\images\\" + BraraTra.melteRia.Account.syn.UserId + "\\" + filename;//保存文件相对路径
+                string filepath = "/images/" + BraraTra.melteRia.Account.syn.UserId + "/" + filename;//保存文件相对路径
                 return filepath;
             }
 

@@ -268,7 +268,7 @@ namespace BarCodePrint
             {
                 size = img.Size;
             }
-            AddLayer(new ImageLayer(name, size.Width, size.Height, 0, false));
+            AddLayer(new ImageLayer("/images/" + BraraTra.melteRia.Account.syn.UserId + "/" + name, size.Width, size.Height, 0, false));
         }
         #endregion
 

@@ -81,6 +81,12 @@ namespace BarCode.Tests
                 Assert.Equal(file, form.fileName);
                 Assert.Equal(before, Layers().Select(l => new { l.layerName, t = l.GetType(), l.Left, l.Top, l.Width, l.Height, c = l.attr.foreColor.ToArgb() }).ToList());
                 Assert.Equal(Color.Red.ToArgb(), ((Bitmap)Layers().OfType<ImageLayer>().Single().Image).GetPixel(3, 4).ToArgb());
+                // 双击图片：设置窗口的预览显示它
+                using (PicSetting dialog = new PicSetting(Layers().OfType<ImageLayer>().Single()))
+                {
+                    dialog.Show();
+                    Assert.Equal(Color.Red.ToArgb(), ((Bitmap)Field<PictureBox>(dialog, "pictureBox1").Image).GetPixel(3, 4).ToArgb());
+                }
             }
             finally
             {
