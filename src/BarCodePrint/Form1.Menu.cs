@@ -28,6 +28,11 @@ namespace BarCodePrint
             return menu.DropDownItems;
         }
 
+        private static void ShowModal(Form form)
+        {
+            using (form) form.ShowDialog();
+        }
+
         private void InitMenu()
         {
             ToolStripItemCollection file = TopMenu("文件");
@@ -35,11 +40,11 @@ namespace BarCodePrint
             Item(file, "打开...", OpenLabel, Keys.Control | Keys.O);
             Item(file, "保存", () => SaveLabel(false), Keys.Control | Keys.S);
             Item(file, "另存为...", () => SaveLabel(true));
-            Item(file, "页面设置...", () => { OriginalPageScale(1.0f); new PageSetting(Global.paper).ShowDialog(); });
+            Item(file, "页面设置...", () => { OriginalPageScale(1.0f); ShowModal(new PageSetting(Global.paper)); });
             file.Add(new ToolStripSeparator());
-            Item(file, "打印预览...", () => new PrintPreview().ShowDialog());
+            Item(file, "打印预览...", () => ShowModal(new PrintPreview()));
             Item(file, "打印...", print, Keys.Control | Keys.P);
-            Item(file, "导出图片...", () => new OutImage().ShowDialog());
+            Item(file, "导出图片...", () => ShowModal(new OutImage()));
             file.Add(new ToolStripSeparator());
             Item(file, "退出", Close);
 
@@ -59,9 +64,9 @@ namespace BarCodePrint
             jpMode.CheckOnClick = true;
 
             ToolStripItemCollection insert = TopMenu("插入");
-            Item(insert, "条码...", () => new ChooseBarcode().ShowDialog());
-            Item(insert, "RFID标签...", () => new ChooseRfie().ShowDialog());
-            Item(insert, "标识...", () => new ChooseFlag().ShowDialog());
+            Item(insert, "条码...", () => ShowModal(new ChooseBarcode()));
+            Item(insert, "RFID标签...", () => ShowModal(new ChooseRfie()));
+            Item(insert, "标识...", () => ShowModal(new ChooseFlag()));
             Item(insert, "文本", () => createText("文本", "Text"));
             Item(insert, "图片...", InsertImage);
             insert.Add(new ToolStripSeparator());
@@ -77,30 +82,30 @@ namespace BarCodePrint
             Item(insert, "折线", () => CreateShape(LayerType.Polyline));
 
             ToolStripItemCollection data = TopMenu("数据");
-            Item(data, "数据源...", () => new DataSourceSetting(this).ShowDialog());
-            Item(data, "自动变量...", () => new AutoVar(this).ShowDialog());
-            Item(data, "可变条码打印...", () => new VarBarSetting(this).ShowDialog());
-            Item(data, "生产批次...", () => new CreateLot(this, "0").ShowDialog());
-            Item(data, "条码转RFID设置...", () => new Bar2RfidConvert().ShowDialog());
+            Item(data, "数据源...", () => ShowModal(new DataSourceSetting(this)));
+            Item(data, "自动变量...", () => ShowModal(new AutoVar(this)));
+            Item(data, "可变条码打印...", () => ShowModal(new VarBarSetting(this)));
+            Item(data, "生产批次...", () => ShowModal(new CreateLot(this, "0")));
+            Item(data, "条码转RFID设置...", () => ShowModal(new Bar2RfidConvert()));
             data.Add(new ToolStripSeparator());
-            Item(data, "Excel导入...", () => new ExcelToLabel(this).ShowDialog());
-            Item(data, "XML导入...", () => new XMLToLabel(this).ShowDialog());
-            Item(data, "JSON导入...", () => new JSONToLabel(this).ShowDialog());
-            Item(data, "EDI导入...", () => new EDIToLabel(this).ShowDialog());
+            Item(data, "Excel导入...", () => ShowModal(new ExcelToLabel(this)));
+            Item(data, "XML导入...", () => ShowModal(new XMLToLabel(this)));
+            Item(data, "JSON导入...", () => ShowModal(new JSONToLabel(this)));
+            Item(data, "EDI导入...", () => ShowModal(new EDIToLabel(this)));
 
             ToolStripItemCollection printer = TopMenu("打印");
-            Item(printer, "打印机设置...", () => new PrinterSetting(this).ShowDialog());
+            Item(printer, "打印机设置...", () => ShowModal(new PrinterSetting(this)));
             Item(printer, "打印进度...", () => new Printer(this).Show());
-            Item(printer, "扫描打印...", () => new ScanPrint(this).ShowDialog());
+            Item(printer, "扫描打印...", () => ShowModal(new ScanPrint(this)));
             Item(printer, "打印服务器...", () => { if (pserver == null) { pserver = new PrinterServer(this); pserver.Show(); } else pserver.Activate(); });
             Item(printer, "打印客户端...", () => { if (pclient == null) { pclient = new PrinterClient(this); pclient.Show(); } else pclient.Activate(); });
-            Item(printer, "打印机字体...", () => new PrintFontSetting().ShowDialog());
+            Item(printer, "打印机字体...", () => ShowModal(new PrintFontSetting()));
             Item(printer, "指令助手...", ShowAssister);
-            Item(printer, "激光雕刻...", () => { PrintPreviewSave(); new GrblControl(this, PrintConfigDraw.Draw(m_printConfig)).ShowDialog(); });
+            Item(printer, "激光雕刻...", () => { PrintPreviewSave(); ShowModal(new GrblControl(this, PrintConfigDraw.Draw(m_printConfig))); });
 
             ToolStripItemCollection help = TopMenu("帮助");
-            Item(help, "登录...", () => new Login().ShowDialog());
-            Item(help, "注册...", () => new Register(this).ShowDialog());
+            Item(help, "登录...", () => ShowModal(new Login()));
+            Item(help, "注册...", () => ShowModal(new Register(this)));
 
             Item(layerMenu.Items, "复制", CopyLayers);
             Item(layerMenu.Items, "粘贴", PasteLayers);
@@ -114,7 +119,7 @@ namespace BarCodePrint
                 ImageLayerBase l = Global.ilb;
                 if (l != null && l.Parent == panel1)
                 {
-                    new ControlSetting(this, l, l.layerType, l.layerName).ShowDialog();
+                    ShowModal(new ControlSetting(this, l, l.layerType, l.layerName));
                     refreshListBox();
                 }
             });
@@ -147,13 +152,13 @@ namespace BarCodePrint
             switch (Global.ilb)
             {
                 case TextLayer t:
-                    new TextDataSetting(t).ShowDialog();
+                    ShowModal(new TextDataSetting(t));
                     break;
                 case BarCodeLayer b:
-                    new DataSetting(b).ShowDialog();
+                    ShowModal(new DataSetting(b));
                     break;
                 case RfidLayer r:
-                    new RfidDataSetting(r).ShowDialog();
+                    ShowModal(new RfidDataSetting(r));
                     break;
             }
         }
@@ -169,12 +174,12 @@ namespace BarCodePrint
             driver.RensaRelPrint(m_printConfig, out script);
             ProgrammingLanguage language = driver.programmingLanguage == ProgrammingLanguage.EPS ? ProgrammingLanguage.POSTSCRIPT : driver.programmingLanguage;
             CmdParser cmd = new CmdParser() { AllInstrion = script, cmdt = (CmdParser.t_cmdType)Enum.Parse(typeof(CmdParser.t_cmdType), language.ToString()) };
-            new Assister(cmd).ShowDialog();
+            ShowModal(new Assister(cmd));
         }
 
         private void OpenLabel()
         {
-            OpenFileDialog dialog = new OpenFileDialog() { Filter = "标签文件|*.xml|所有文件|*.*" };
+            using OpenFileDialog dialog = new OpenFileDialog() { Filter = "标签文件|*.xml|所有文件|*.*" };
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 loadFromFile(dialog.FileName);
@@ -189,7 +194,7 @@ namespace BarCodePrint
             string name = fileName;
             if (saveAs || string.IsNullOrEmpty(name) || name == "temp" || name == "hcp")
             {
-                SaveFileDialog dialog = new SaveFileDialog() { Filter = "标签文件|*.xml", DefaultExt = "xml" };
+                using SaveFileDialog dialog = new SaveFileDialog() { Filter = "标签文件|*.xml", DefaultExt = "xml" };
                 if (dialog.ShowDialog() != DialogResult.OK)
                 {
                     return;
@@ -201,7 +206,7 @@ namespace BarCodePrint
 
         private void InsertImage()
         {
-            OpenFileDialog dialog = new OpenFileDialog() { Filter = "图片|*.jpg;*.png;*.bmp;*.jpeg;" };
+            using OpenFileDialog dialog = new OpenFileDialog() { Filter = "图片|*.jpg;*.png;*.bmp;*.jpeg;" };
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 CreateImage(dialog.FileName);

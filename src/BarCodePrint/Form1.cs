@@ -431,7 +431,7 @@ namespace BarCodePrint
             ImageLayerBase layer = ListLayer();
             if (layer != null)
             {
-                new ControlSetting(this, layer, layer.layerType, layer.layerName).ShowDialog();
+                ShowModal(new ControlSetting(this, layer, layer.layerType, layer.layerName));
                 refreshListBox();
             }
         }

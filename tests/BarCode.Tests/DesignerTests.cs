@@ -353,5 +353,20 @@ namespace BarCode.Tests
                 }
             }
         }
+
+        [Fact]
+        public void MenuDialogIsDisposedOnceClosed()
+        {
+            using (Form1 form = new Form1())
+            {
+                Login login = null;
+                Timer close = new Timer { Interval = 100 };
+                close.Tick += (s, e) => { foreach (Login l in Application.OpenForms.OfType<Login>().ToList()) { login = l; l.Close(); } };
+                close.Start();
+                Field<MenuStrip>(form, "menuStrip1").Items.OfType<ToolStripMenuItem>().Single(m => m.Text == "帮助").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "登录...").PerformClick();
+                close.Stop();
+                Assert.True(login.IsDisposed);
+            }
+        }
     }
 }
