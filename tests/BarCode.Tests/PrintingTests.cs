@@ -59,6 +59,8 @@ namespace BarCode.Tests
                     // 条码的 y 在标签长度之内
                     string prbar = script.Split(new[] { "PRPOS " }, StringSplitOptions.None).Single(c => c.Contains("PRBAR"));
                     Assert.InRange(int.Parse(prbar.Split(',', '\r', '\n')[1]), 0, int.Parse(script.Split(new[] { "LENGTH," }, StringSplitOptions.None)[1].Split('"')[0]));
+                    // 文本的 FONT 行宽度是 100
+                    Assert.Matches(@"(?m)^FONT [^,]+,[^,]+,0,100\r?\nPRTXT HELLO 123", script);
                 }
                 if (layers == null)
                 {
@@ -75,6 +77,8 @@ namespace BarCode.Tests
         }
 
         [Theory]
+        // ZPL 的标签上另有一个 Code 128
+        [InlineData(0, ProgrammingLanguage.ZPL)]
         [InlineData(1, ProgrammingLanguage.TSPL)]
         // POSTSCRIPT 到网口打印机，HCP 把标签存成 print.tag
         [InlineData(5, ProgrammingLanguage.POSTSCRIPT)]
@@ -93,6 +97,11 @@ namespace BarCode.Tests
                     Global.font = new Font("DejaVu Sans", 12f);
                 }
                 form.createText("HELLO 123", "Text");
+                if (language == ProgrammingLanguage.ZPL)
+                {
+                    // CodeType 13 为 CODE128B
+                    form.create1DBarcode("012345678905", 13, 360, 80);
+                }
                 // 条码打印机指令打印
                 Global.IsBarcodePrinterDriver = true;
                 Global.PrintProtocol = protocol;
@@ -124,6 +133,11 @@ namespace BarCode.Tests
                     string[] fonts = script.Split('\r', '\n').Where(l => l.EndsWith(" findfont")).ToArray();
                     Assert.NotEmpty(fonts);
                     Assert.All(fonts, l => Assert.Matches(@"^/\S+ findfont$", l));
+                }
+                if (language == ProgrammingLanguage.ZPL)
+                {
+                    // ^BC 的字段数据是 ^FD>: 加条码内容
+                    Assert.Contains("^FD>:012345678905^FS", script);
                 }
                 if (language != ProgrammingLanguage.TSPL)
                 {

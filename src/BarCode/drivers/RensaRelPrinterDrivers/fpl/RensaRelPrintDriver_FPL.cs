@@ -816,9 +816,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.fpl
             cmds += "DIR " + angle.ToString() + Environment.NewLine;
             cmds += "ALIGN 7" + Environment.NewLine;
             cmds += "PRPOS " + x.ToString() + "," + y.ToString() + Environment.NewLine;
-            // The font line appends y directly after the 100 with no separator. For example, y 50
-            // gives "100" followed by "50".
-            cmds += "FONT Univers," + font.Size.ToString() + ",0,100" + y.ToString() + Environment.NewLine;
+            cmds += "FONT Univers," + font.Size.ToString() + ",0,100" + Environment.NewLine;
             cmds += "PRTXT " + content + Environment.NewLine;
         }
          /// <summary>

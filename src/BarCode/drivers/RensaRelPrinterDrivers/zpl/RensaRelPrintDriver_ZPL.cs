@@ -4227,7 +4227,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
                             n = "Y";
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^BC" + cAngle + "," + height.ToString() + "," + c + "," + s + "," + n + "," + q5 + "^ FD>:" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^BC" + cAngle + "," + height.ToString() + "," + c + "," + s + "," + n + "," + q5 + "^FD>:" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 14:
