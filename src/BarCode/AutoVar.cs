@@ -35,8 +35,9 @@ namespace BarCode
                 head = "";
             if (tail == null)
                 tail = "";
+            BarCodePrint.Global.g_fm.contentList.Clear();
             // Only the first serial source is removed and the loop stops, since RemoveAt shifts
-            // later indices; contentList is cleared alongside it.
+            // later indices; contentList was cleared above, so contentList[i] is the row just added.
             for (int i = 0; i < BarCodePrint.Global.g_fm.datalist.Count; i++)
             {
                 if (BarCodePrint.Global.g_fm.datalist[i].dataSourceName == "流水号数据源")

@@ -184,11 +184,17 @@ namespace BarCode.Tests
             using (AutoVar dlg = new AutoVar(form))
             {
                 form.datalist.Add(new DataSource { dataSourceName = "其他", dataRows = 1, dataCols = 1, dataConent = new List<string> { "x" } });
+                // 文本数据源对话框留下的行
+                form.contentList.AddRange(new[] { "x1", "x2", "x3" });
                 Click(dlg, "AutoVar_Load");
                 Get<CheckBox>(dlg, "crownCheckBox4").Checked = false;
+                Get<TextBox>(dlg, "crownTextBox3").Text = "A";
+                Get<TextBox>(dlg, "crownTextBox2").Text = "001";
+                Get<NumericUpDown>(dlg, "crownNumeric2").Value = 3;
                 Click(dlg, "crownButton2_Click");
                 TextLayer t = Global.panel1.Controls.OfType<TextLayer>().Single();
                 Assert.Equal("流水号数据源", form.datalist[t.DataSource].dataSourceName);
+                Assert.Equal(new[] { "A001", "A002", "A003" }, form.datalist[t.DataSource].dataConent.Select(r => r.Split(',')[0]));
             }
         }
 
