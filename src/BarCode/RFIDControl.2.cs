@@ -345,9 +345,9 @@ namespace BarCode
                             // The byte array returned here is not kept, so only the binary string
                             // and hex string reach the form.
                             RensaRelCommon.BitArray2Bytes(ba);
-                            // Schemes in the 96-bit family use BitArray2HexString. The longer and
-                            // variable-length ones use BitArray2HexStringFixZeroLeft. Case 5 uses
-                            // FixZeroLeft even though it calls the same SSCC96 encoder as case 4.
+                            // Every scheme uses BitArray2HexString, as each scheme's own dialog does. A
+                            // partial last byte is padded on the right, so the header stays in the
+                            // first byte.
                             text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
@@ -373,7 +373,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.SGTIN198ToBinary(gs1CompanyPrefix, text3, text5, text4, (SGTINFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -393,7 +393,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.SSCC96ToBinary(gs1CompanyPrefix, text3, text5, text4, (SSCCFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -416,7 +416,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.SGLN195ToBinary(gs1CompanyPrefix, text3, text4, (SGLNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -437,7 +437,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.GRAI170ToBinary(gs1CompanyPrefix, text3, text4, (GRAIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -458,7 +458,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.GIAI202ToBinary(gs1CompanyPrefix, text3, text4, (GIAIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -478,7 +478,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.GDTI113ToBinary(gs1CompanyPrefix, text3, text4, (GDTIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -488,7 +488,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.GDTI174ToBinary(gs1CompanyPrefix, text3, text4, (GDTIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -508,7 +508,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.GSRNPToBinary(gs1CompanyPrefix, text3, text4, (GSRNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -547,7 +547,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.SGTINPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text5, EncodingIndicator.VariableLength7bitASCII, text4, (SGTINFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -561,7 +561,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text5, EncodingIndicator.VariableLength7bitASCII, text4, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -575,7 +575,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.SSCCPlusToBinary(true, gs1CompanyPrefix2, (SSCCFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -588,7 +588,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.SGLNPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text4, (SGLNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -601,7 +601,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.GRAIPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text4, (GRAIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -613,7 +613,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.GIAIPlusToBinary(true, gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text3, text4, (GIAIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -624,7 +624,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.GSRNPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text4, (GSRNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -635,7 +635,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text4, (GSRNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -647,7 +647,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.GDTIPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text4, (GDTIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -657,7 +657,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.CPI_varToBinary(gs1CompanyPrefix, text3, text4, (CPIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -667,7 +667,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.CPIPlusToBinary(true, gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text3, text4, (CPIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -680,7 +680,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.SGCNPlusToBinary(true, ((System.Windows.Forms.ListControl)crownComboBox6).SelectedIndex, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text4, (SGCNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -692,7 +692,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.ITIP110ToBinary(gs1CompanyPrefix, text3, "0", "15", "26", text4, (ITIPFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -702,7 +702,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.ITIP212ToBinary(gs1CompanyPrefix, text3, "0", "15", "26", text4, (ITIPFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -715,7 +715,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.ITIPPlusToBinary(true, gs1CompanyPrefix, text3, indicatorDigit, "0", "15", "26", text4, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }
@@ -727,7 +727,7 @@ namespace BarCode
                             BitArray ba = rensaRelBinaryEncoding.ADI_varToBinary(gs1CompanyPrefix, text3, text4, (ADIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
-                            text2 = RensaRelCommon.BitArray2HexStringFixZeroLeft(ba);
+                            text2 = RensaRelCommon.BitArray2HexString(ba);
                             ((Control)(object)crownTextBox9).Text = text2;
                             ((Control)(object)crownTextBox10).Text = text;
                         }

@@ -172,6 +172,7 @@ namespace BarCode.Tests
         [InlineData(EPCT.CPIVar, "3D14257BF71CB3D35D800000003039", "123456")]
         [InlineData(EPCT.NONE, "2D14257BF4499602D2000000", "1234567890", true)]
         [InlineData(EPCT.NONE, "3C14257BF400F120075BCD15", "123456", true)]
+        [InlineData(EPCT.NONE, "3D14257BF71CB3D3500000000C0E40", "12345", true)]
         [InlineData(EPCT.DoD96, "2F0203253313934000BC614E", null)]
         public void DoubleClickDecodesTheTagIntoTheSchemeDialog(EPCT type, string hex, string reference, bool decode = false)
         {
