@@ -608,6 +608,7 @@ namespace BarCodePrint
             g2.DrawString("CNT:" + RfidCnt.ToString(), f30, orangeBrush, 0f, Image.Height / 6);
             g2.DrawString(RfidProtol.ToString(), f10, greenBrush, 0f, Image.Height / 8);
             g2.DrawString("__|---|___|--|", f9, greenBrush, 0f, Image.Height / 2.8f);
+            greenBrush.Dispose();
             // From here on the "green" brush is red, so the EPC type line is drawn in red.
             greenBrush = new SolidBrush(Color.Red);
             g2.DrawString("RFID", f10, orangeBrush, Image.Width / 2 + 120, Image.Height / 2.6f);
@@ -627,7 +628,12 @@ namespace BarCodePrint
             }
             g2.Dispose();
             img.Dispose();
-            GC.Collect();
+            greenBrush.Dispose();
+            orangeBrush.Dispose();
+            f9.Dispose();
+            f10.Dispose();
+            f16.Dispose();
+            f30.Dispose();
         }
     }
 }
