@@ -43,7 +43,6 @@ namespace BarCode
                 if (BarCodePrint.Global.g_fm.datalist[i].dataSourceName == "流水号数据源")
                 {
                     BarCodePrint.Global.g_fm.datalist.RemoveAt(i);
-                    BarCodePrint.Global.g_fm.contentList.Clear();
                     break;
                 }
             }
