@@ -198,6 +198,60 @@ namespace BarCode.Tests
             }
         }
 
+        // 生成数据源：文本数据源对话框留下的行不进新数据源，新数据源只有对话框自己的行
+        [Theory]
+        [InlineData(nameof(GenerateInUDIBarSetting))]
+        [InlineData(nameof(GenerateInUDIIccbbaBarSetting))]
+        [InlineData(nameof(GenerateInUdiHibcBarSetting))]
+        [InlineData(nameof(GenerateInTwoDBarSetting))]
+        [InlineData(nameof(GenerateInDigitalLinkQRBarSetting))]
+        [InlineData(nameof(GenerateInDigitalLinkDMBarSetting))]
+        [InlineData(nameof(GenerateInRfidControl))]
+        public void GeneratedSourceHoldsTheDialogsOwnRows(string dialog)
+        {
+            using (Form1 form = new Form1())
+            {
+                form.datalist.Add(new DataSource { dataSourceName = "文本数据源", dataRows = 3, dataCols = 1, dataConent = new List<string> { "x1", "x2", "x3" } });
+                form.contentList.AddRange(new[] { "x1", "x2", "x3" });
+                typeof(DataTests).GetMethod(dialog, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { form });
+            }
+        }
+
+        static void GenerateInUDIBarSetting(Form1 form)
+        {
+            throw new NotImplementedException();
+        }
+
+        static void GenerateInUDIIccbbaBarSetting(Form1 form)
+        {
+            throw new NotImplementedException();
+        }
+
+        static void GenerateInUdiHibcBarSetting(Form1 form)
+        {
+            throw new NotImplementedException();
+        }
+
+        static void GenerateInTwoDBarSetting(Form1 form)
+        {
+            throw new NotImplementedException();
+        }
+
+        static void GenerateInDigitalLinkQRBarSetting(Form1 form)
+        {
+            throw new NotImplementedException();
+        }
+
+        static void GenerateInDigitalLinkDMBarSetting(Form1 form)
+        {
+            throw new NotImplementedException();
+        }
+
+        static void GenerateInRfidControl(Form1 form)
+        {
+            throw new NotImplementedException();
+        }
+
         [Theory]
         [InlineData("UNA:+.? '\nUNB+UNOC:3+5412345000013:14+4012345000009:14+240115:1030+R1'\nUNH+1+ORDERS:D:96A:UN'\nBGM+220+PO?+12&3+9'\n"
             + "NAD+BY+5412345000013::9'\nLIN+1++4000862141404:EN'\nQTY+21:48'\nUNS+S'\nUNT+7+1'\nUNZ+1+R1'", EdiLanguage.EDIFACT, "BGM", 1, "PO+12&3", "LIN>QTY")]
