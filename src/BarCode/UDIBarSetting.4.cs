@@ -986,12 +986,12 @@ namespace BarCode
                 return;
             }
             
+            g_fm.contentList.Clear();
             for (int i = 0; i < g_fm.datalist.Count; i++)
             {
                 if (g_fm.datalist[i].dataSourceName == "UDI数据源")
                 {
                     g_fm.datalist.RemoveAt(i);
-                    g_fm.contentList.Clear();
                     break;
                 }
             }

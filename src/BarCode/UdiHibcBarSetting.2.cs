@@ -254,12 +254,12 @@ namespace BarCode
                 MessageBox.Show("序列号流水号长度或者序列号数量设置错误！！");
                 return;
             }
+            Global.g_fm.contentList.Clear();
             for (int i = 0;i< Global.g_fm.datalist.Count; i++)
             {
                 if (Global.g_fm.datalist[i].dataSourceName== "HBICC数据源")
                 {
                     Global.g_fm.datalist.RemoveAt(i);
-                    Global.g_fm.contentList.Clear();
                     break;
                 }
             }

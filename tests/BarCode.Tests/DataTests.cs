@@ -219,17 +219,77 @@ namespace BarCode.Tests
 
         static void GenerateInUDIBarSetting(Form1 form)
         {
-            throw new NotImplementedException();
+            form.UDICreateGS11DBarcode(7);
+            using (UDIBarSetting dlg = new UDIBarSetting(Global.panel1.Controls.OfType<BarCodeLayer>().Single()))
+            {
+                Run(() =>
+                {
+                    dlg.Show();
+                    Get<TextBox>(dlg, "crownTextBox6").Text = "789";
+                    Get<TextBox>(dlg, "crownTextBox7").Text = "2";
+                    Get<TextBox>(dlg, "crownTextBox10").Text = "250115";
+                    Get<TextBox>(dlg, "crownTextBox11").Text = "270630";
+                    Get<TextBox>(dlg, "crownTextBox8").Text = "LOT2401";
+                    Get<TextBox>(dlg, "crownTextBox9").Text = "S";
+                    Get<RadioButton>(dlg, "crownRadioButton2").Checked = true;
+                    Get<TextBox>(dlg, "crownTextBox15").Text = "001";
+                    Get<NumericUpDown>(dlg, "crownNumeric2").Value = 3;
+                    Get<NumericUpDown>(dlg, "crownNumeric10").Value = 1;
+                    Get<ComboBox>(dlg, "crownComboBox7").SelectedIndex = 0;
+                    Click(dlg, "crownButton7_Click");
+                });
+                Assert.Equal(new[] { "S001", "S002", "S003" }.Select(sn => "(01)06901234567892(11)250115(17)270630(10)LOT2401(21)" + sn),
+                    form.datalist.Single(d => d.dataSourceName == "UDI数据源").dataConent.Select(r => r.Split(',')[0]));
+            }
         }
 
         static void GenerateInUDIIccbbaBarSetting(Form1 form)
         {
-            throw new NotImplementedException();
+            form.create1DBarcode("=A99971712345600", 94, 120, 80);
+            using (UDIIccbbaBarSetting dlg = new UDIIccbbaBarSetting(Global.panel1.Controls.OfType<BarCodeLayer>().Single()))
+            {
+                Run(() =>
+                {
+                    dlg.Show();
+                    Get<ComboBox>(dlg, "crownComboBox6").SelectedIndex = 0;
+                    Get<TextBox>(dlg, "crownTextBox5").Text = "690123456";
+                    Get<TextBox>(dlg, "crownTextBox6").Text = "789";
+                    Get<TextBox>(dlg, "crownTextBox7").Text = "2";
+                    Get<TextBox>(dlg, "crownTextBox8").Text = "LOT2401";
+                    Get<RadioButton>(dlg, "crownRadioButton2").Checked = true;
+                    Get<TextBox>(dlg, "crownTextBox15").Text = "001";
+                    Get<NumericUpDown>(dlg, "crownNumeric2").Value = 3;
+                    Get<NumericUpDown>(dlg, "crownNumeric10").Value = 1;
+                    Get<ComboBox>(dlg, "crownComboBox7").SelectedIndex = 0;
+                    Click(dlg, "crownButton7_Click");
+                });
+                Assert.Equal(new[] { "001", "002", "003" }.Select(sn => "(01)06901234567892(10)LOT2401(21)" + sn),
+                    form.datalist.Single(d => d.dataSourceName == "UDI数据源").dataConent.Select(r => r.Split(',')[0]));
+            }
         }
 
         static void GenerateInUdiHibcBarSetting(Form1 form)
         {
-            throw new NotImplementedException();
+            form.create2DBarcode("+M766SCE1000NANB0/$$+7CBB4925390231/16D20250922", 78, 120, 120);
+            using (UDIHibcBarSetting dlg = new UDIHibcBarSetting(Global.panel1.Controls.OfType<BarCodeLayer>().Single()))
+            {
+                Run(() =>
+                {
+                    dlg.Show();
+                    Get<TextBox>(dlg, "crownTextBox5").Text = "A123";
+                    Get<TextBox>(dlg, "crownTextBox6").Text = "BJC5D6E7";
+                    Get<ComboBox>(dlg, "crownComboBox6").SelectedIndex = 1;
+                    Get<TextBox>(dlg, "crownTextBox8").Text = "3C001";
+                    Get<RadioButton>(dlg, "crownRadioButton2").Checked = true;
+                    Get<TextBox>(dlg, "crownTextBox15").Text = "001";
+                    Get<NumericUpDown>(dlg, "crownNumeric2").Value = 3;
+                    Get<NumericUpDown>(dlg, "crownNumeric10").Value = 1;
+                    Get<ComboBox>(dlg, "crownComboBox7").SelectedIndex = 0;
+                    Click(dlg, "crownButton7_Click");
+                });
+                Assert.Equal(new[] { "001", "002", "003" }.Select(sn => "+A123BJC5D6E71/$3C001/S" + sn),
+                    form.datalist.Single(d => d.dataSourceName == "HBICC数据源").dataConent.Select(r => r.Split(',')[0]));
+            }
         }
 
         static void GenerateInTwoDBarSetting(Form1 form)
