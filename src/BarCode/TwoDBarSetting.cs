@@ -2038,14 +2038,14 @@ namespace BarCode
                 MessageBox.Show("序列号流水号长度或者序列号数量设置错误！！");
                 return;
             }
-            // Only the first source with this name is removed, and contentList is emptied only
-            // when one is found.
+            BarCodePrint.Global.g_fm.contentList.Clear();
+            // Only the first source with this name is removed; contentList was cleared above, so
+            // contentList[i] is the row just added.
             for (int i = 0; i < BarCodePrint.Global.g_fm.datalist.Count; i++)
             {
                 if (BarCodePrint.Global.g_fm.datalist[i].dataSourceName == "商品二维码数据源")
                 {
                     BarCodePrint.Global.g_fm.datalist.RemoveAt(i);
-                    BarCodePrint.Global.g_fm.contentList.Clear();
                     break;
                 }
             }

@@ -234,7 +234,44 @@ namespace BarCode.Tests
 
         static void GenerateInTwoDBarSetting(Form1 form)
         {
-            throw new NotImplementedException();
+            using (VendorServer.StandInServer server = new VendorServer.StandInServer(0, BraraTra.melteRia.SecurityUtil.Secret_String))
+            {
+                server.Start();
+                BraraTra.melteRia.Account.server_url = BraraTra.melteRia.Account.server_url2 = "http://127.0.0.1:" + server.Port + "/api";
+                VendorServer.VendorAccount a = server.GrantCredit("10001", 100);
+                BraraTra.melteRia.Account.info = new BraraTra.melteRia.ResponseEntity.loginResponseEntity { UserId = a.UserId, AccessKeyId = a.AccessKeyId, AccessSecret = a.AccessSecret };
+                form.create1DBarcode("6901234567892", 83, 120, 80);
+                Exception error = null;
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    TwoDBarSetting dlg = Application.OpenForms.OfType<TwoDBarSetting>().FirstOrDefault();
+                    if (dlg == null)
+                        return;
+                    timer.Stop();
+                    // 在对话框的消息循环里操作，生成完毕的提示框由 Run 关掉
+                    dlg.BeginInvoke((Action)(() =>
+                    {
+                        try
+                        {
+                            Get<RadioButton>(dlg, "crownRadioButton2").Checked = true;
+                            Get<TextBox>(dlg, "crownTextBox15").Text = "001";
+                            Get<NumericUpDown>(dlg, "crownNumeric1").Value = 3;
+                            Get<NumericUpDown>(dlg, "crownNumeric10").Value = 1;
+                            Get<ComboBox>(dlg, "crownComboBox14").SelectedIndex = 0;
+                            Click(dlg, "crownButton6_Click");
+                        }
+                        catch (Exception x) { error = x; }
+                        dlg.Close();
+                    }));
+                };
+                timer.Start();
+                Run(() => Call(Global.panel1.Controls.OfType<BarCodeLayer>().Single(), "OnDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)));
+                if (error != null)
+                    throw error;
+                DataSource ds = form.datalist.Single(d => d.dataSourceName == "商品二维码数据源");
+                Assert.Equal(new[] { "(21)001", "(21)002", "(21)003" }, ds.dataConent.Select(r => r.Split(',').ElementAtOrDefault(5)));
+            }
         }
 
         static void GenerateInDigitalLinkQRBarSetting(Form1 form)
