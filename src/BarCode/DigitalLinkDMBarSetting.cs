@@ -1057,14 +1057,14 @@ namespace BarCode
                 MessageBox.Show("序列号流水号长度或者序列号数量设置错误！！");
                 return;
             }
+            // contentList is emptied so that index i below points at the row just added.
+            Global.g_fm.contentList.Clear();
             for (int i = 0; i < Global.g_fm.datalist.Count; i++)
             {
                 if (Global.g_fm.datalist[i].dataSourceName == "商品二维码数据源")
                 {
-                    // Only the first source with this fixed name is replaced. contentList is
-                    // emptied so that index i below points at the row just added.
+                    // Only the first source with this fixed name is replaced.
                     Global.g_fm.datalist.RemoveAt(i);
-                    Global.g_fm.contentList.Clear();
                     break;
                 }
             }

@@ -1120,14 +1120,14 @@ namespace BarCode
                 MessageBox.Show("序列号流水号长度或者序列号数量设置错误！！");
                 return;
             }
+            Global.g_fm.contentList.Clear();
             // Drops the first earlier source with this name, so regeneration replaces it rather
-            // than adding a second. contentList is cleared only in that case.
+            // than adding a second. With contentList cleared above, contentList[i] is the new row.
             for (int i = 0; i < Global.g_fm.datalist.Count; i++)
             {
                 if (Global.g_fm.datalist[i].dataSourceName == "商品二维码数据源")
                 {
                     Global.g_fm.datalist.RemoveAt(i);
-                    Global.g_fm.contentList.Clear();
                     break;
                 }
             }

@@ -239,12 +239,78 @@ namespace BarCode.Tests
 
         static void GenerateInDigitalLinkQRBarSetting(Form1 form)
         {
-            throw new NotImplementedException();
+            using (VendorServer.StandInServer server = new VendorServer.StandInServer(0, BraraTra.melteRia.SecurityUtil.Secret_String))
+            {
+                server.Start();
+                BraraTra.melteRia.Account.server_url = BraraTra.melteRia.Account.server_url2 = "http://127.0.0.1:" + server.Port + "/api";
+                VendorServer.VendorAccount a = server.GrantCredit("10001", 100);
+                BraraTra.melteRia.Account.info = new BraraTra.melteRia.ResponseEntity.loginResponseEntity { UserId = a.UserId, AccessKeyId = a.AccessKeyId, AccessSecret = a.AccessSecret };
+                form.create2DBarcode("6901234560015", 84, 120, 120);
+                Exception error = null;
+                Timer timer = new Timer { Interval = 50 };
+                // 双击图层打开的对话框里：可变数据，起始值001、数量3、增减量1、十进制，生成数据源
+                timer.Tick += (s, e) =>
+                {
+                    DigitalLinkQRBarSetting dlg = Application.OpenForms.OfType<DigitalLinkQRBarSetting>().SingleOrDefault();
+                    if (dlg == null)
+                        return;
+                    timer.Stop();
+                    try
+                    {
+                        Get<RadioButton>(dlg, "crownRadioButton2").Checked = true;
+                        Get<TextBox>(dlg, "crownTextBox15").Text = "001";
+                        Get<NumericUpDown>(dlg, "crownNumeric1").Value = 3;
+                        Get<NumericUpDown>(dlg, "crownNumeric10").Value = 1;
+                        Get<ComboBox>(dlg, "crownComboBox14").SelectedIndex = 0;
+                        Click(dlg, "crownButton6_Click");
+                    }
+                    catch (Exception x) { error = x; }
+                    dlg.Close();
+                };
+                timer.Start();
+                List<string> shown = Run(() => typeof(BarCodeLayer).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Global.ilb, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) }));
+                Assert.Null(error);
+                Assert.Contains("商品二维码数据源已生成完毕，请到可变数据设置对应字段", shown);
+                Assert.Equal(new[] { "(21)001", "(21)002", "(21)003" }, form.datalist.Single(d => d.dataSourceName == "商品二维码数据源").dataConent.Select(r => r.Split(',').ElementAtOrDefault(5)));
+            }
         }
 
         static void GenerateInDigitalLinkDMBarSetting(Form1 form)
         {
-            throw new NotImplementedException();
+            using (VendorServer.StandInServer server = new VendorServer.StandInServer(0, BraraTra.melteRia.SecurityUtil.Secret_String))
+            {
+                server.Start();
+                BraraTra.melteRia.Account.server_url = BraraTra.melteRia.Account.server_url2 = "http://127.0.0.1:" + server.Port + "/api";
+                VendorServer.VendorAccount a = server.GrantCredit("10001", 100);
+                BraraTra.melteRia.Account.info = new BraraTra.melteRia.ResponseEntity.loginResponseEntity { UserId = a.UserId, AccessKeyId = a.AccessKeyId, AccessSecret = a.AccessSecret };
+                form.create2DBarcode("6901234560015", 85, 120, 120);
+                Exception error = null;
+                Timer timer = new Timer { Interval = 50 };
+                // 双击图层打开的对话框里：可变数据，起始值001、数量3、增减量1、十进制，生成数据源
+                timer.Tick += (s, e) =>
+                {
+                    DigitalLinkDMBarSetting dlg = Application.OpenForms.OfType<DigitalLinkDMBarSetting>().SingleOrDefault();
+                    if (dlg == null)
+                        return;
+                    timer.Stop();
+                    try
+                    {
+                        Get<RadioButton>(dlg, "crownRadioButton2").Checked = true;
+                        Get<TextBox>(dlg, "crownTextBox15").Text = "001";
+                        Get<NumericUpDown>(dlg, "crownNumeric1").Value = 3;
+                        Get<NumericUpDown>(dlg, "crownNumeric10").Value = 1;
+                        Get<ComboBox>(dlg, "crownComboBox14").SelectedIndex = 0;
+                        Click(dlg, "crownButton6_Click");
+                    }
+                    catch (Exception x) { error = x; }
+                    dlg.Close();
+                };
+                timer.Start();
+                List<string> shown = Run(() => typeof(BarCodeLayer).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Global.ilb, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) }));
+                Assert.Null(error);
+                Assert.Contains("商品二维码数据源已生成完毕，请到可变数据设置对应字段", shown);
+                Assert.Equal(new[] { "(21)001", "(21)002", "(21)003" }, form.datalist.Single(d => d.dataSourceName == "商品二维码数据源").dataConent.Select(r => r.Split(',').ElementAtOrDefault(5)));
+            }
         }
 
         static void GenerateInRfidControl(Form1 form)
