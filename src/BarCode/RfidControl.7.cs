@@ -23,15 +23,14 @@ namespace BarCode
             }
 
 
+            // contentList must start empty, because the loop below reads it back by row index.
+            BarCodePrint.Global.g_fm.contentList.Clear();
             //如果集合里面有单品数据源则删除
             for (int i = 0; i < BarCodePrint.Global.g_fm.datalist.Count; i++)
             {
                 if (BarCodePrint.Global.g_fm.datalist[i].dataSourceName == "单品数据源")
                 {
                     BarCodePrint.Global.g_fm.datalist.RemoveAt(i);
-                    // contentList is cleared only when an earlier 单品数据源 is found. The loop below
-                    // reads it back by row index.
-                    BarCodePrint.Global.g_fm.contentList.Clear();
                     break;
                 }
             }

@@ -249,7 +249,27 @@ namespace BarCode.Tests
 
         static void GenerateInRfidControl(Form1 form)
         {
-            throw new NotImplementedException();
+            // 双击无格式标签打开 RfidControl（RfidTests.InDialog）；可变数据要 100 次额度（RfidTests.Serve）
+            Func<string, MethodInfo> rfid = name => typeof(RfidTests).GetMethod(name, BindingFlags.Static | BindingFlags.NonPublic);
+            form.createNewRfidTag(RfidT.EPCClass1G2, EPCT.NONE, "000000000000000000000000");
+            using ((IDisposable)rfid("Serve").Invoke(null, new object[] { 100 }))
+                rfid("InDialog").MakeGenericMethod(typeof(RfidControl)).Invoke(null, new object[] { form.rfidLayers[0], (Action<RfidControl>)(d =>
+                {
+                    Get<ComboBox>(d, "crownComboBox1").SelectedIndex = (int)EPCT.SGTIN96;
+                    Get<Control>(d, "crownTextBox4").Text = "6901234";
+                    Get<Control>(d, "crownTextBox5").Text = "56789";
+                    Get<ComboBox>(d, "crownComboBox7").SelectedIndex = 1;
+                    Get<RadioButton>(d, "crownRadioButton2").Checked = true;
+                    Get<Control>(d, "crownTextBox15").Text = "001";
+                    Get<NumericUpDown>(d, "crownNumeric1").Value = 3;
+                    Get<NumericUpDown>(d, "crownNumeric10").Value = 1;
+                    Get<ComboBox>(d, "crownComboBox14").SelectedIndex = 0;
+                    Click(d, "crownButton13_Click_1");
+                }) });
+            DataSource ds = form.datalist.Single(d => d.dataSourceName == "单品数据源");
+            Assert.Equal(3, ds.dataRows);
+            Assert.Equal(new[] { "3035A537C837754000000001", "3035A537C837754000000002", "3035A537C837754000000003" }, ds.dataConent.Select(r => r.Split(',')[0]));
+            Assert.StartsWith("3035A537C837754000000001,(01)06901234567892,", ds.dataConent[0]);
         }
 
         [Theory]
