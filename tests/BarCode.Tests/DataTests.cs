@@ -294,22 +294,145 @@ namespace BarCode.Tests
 
         static void GenerateInTwoDBarSetting(Form1 form)
         {
-            throw new NotImplementedException();
+            using (VendorServer.StandInServer server = new VendorServer.StandInServer(0, BraraTra.melteRia.SecurityUtil.Secret_String))
+            {
+                server.Start();
+                BraraTra.melteRia.Account.server_url = BraraTra.melteRia.Account.server_url2 = "http://127.0.0.1:" + server.Port + "/api";
+                VendorServer.VendorAccount a = server.GrantCredit("10001", 100);
+                BraraTra.melteRia.Account.info = new BraraTra.melteRia.ResponseEntity.loginResponseEntity { UserId = a.UserId, AccessKeyId = a.AccessKeyId, AccessSecret = a.AccessSecret };
+                form.create1DBarcode("6901234567892", 83, 120, 80);
+                Exception error = null;
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    TwoDBarSetting dlg = Application.OpenForms.OfType<TwoDBarSetting>().FirstOrDefault();
+                    if (dlg == null)
+                        return;
+                    timer.Stop();
+                    // 在对话框的消息循环里操作，生成完毕的提示框由 Run 关掉
+                    dlg.BeginInvoke((Action)(() =>
+                    {
+                        try
+                        {
+                            Get<RadioButton>(dlg, "crownRadioButton2").Checked = true;
+                            Get<TextBox>(dlg, "crownTextBox15").Text = "001";
+                            Get<NumericUpDown>(dlg, "crownNumeric1").Value = 3;
+                            Get<NumericUpDown>(dlg, "crownNumeric10").Value = 1;
+                            Get<ComboBox>(dlg, "crownComboBox14").SelectedIndex = 0;
+                            Click(dlg, "crownButton6_Click");
+                        }
+                        catch (Exception x) { error = x; }
+                        dlg.Close();
+                    }));
+                };
+                timer.Start();
+                Run(() => Call(Global.panel1.Controls.OfType<BarCodeLayer>().Single(), "OnDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)));
+                if (error != null)
+                    throw error;
+                DataSource ds = form.datalist.Single(d => d.dataSourceName == "商品二维码数据源");
+                Assert.Equal(new[] { "(21)001", "(21)002", "(21)003" }, ds.dataConent.Select(r => r.Split(',').ElementAtOrDefault(5)));
+            }
         }
 
         static void GenerateInDigitalLinkQRBarSetting(Form1 form)
         {
-            throw new NotImplementedException();
+            using (VendorServer.StandInServer server = new VendorServer.StandInServer(0, BraraTra.melteRia.SecurityUtil.Secret_String))
+            {
+                server.Start();
+                BraraTra.melteRia.Account.server_url = BraraTra.melteRia.Account.server_url2 = "http://127.0.0.1:" + server.Port + "/api";
+                VendorServer.VendorAccount a = server.GrantCredit("10001", 100);
+                BraraTra.melteRia.Account.info = new BraraTra.melteRia.ResponseEntity.loginResponseEntity { UserId = a.UserId, AccessKeyId = a.AccessKeyId, AccessSecret = a.AccessSecret };
+                form.create2DBarcode("6901234560015", 84, 120, 120);
+                Exception error = null;
+                Timer timer = new Timer { Interval = 50 };
+                // 双击图层打开的对话框里：可变数据，起始值001、数量3、增减量1、十进制，生成数据源
+                timer.Tick += (s, e) =>
+                {
+                    DigitalLinkQRBarSetting dlg = Application.OpenForms.OfType<DigitalLinkQRBarSetting>().SingleOrDefault();
+                    if (dlg == null)
+                        return;
+                    timer.Stop();
+                    try
+                    {
+                        Get<RadioButton>(dlg, "crownRadioButton2").Checked = true;
+                        Get<TextBox>(dlg, "crownTextBox15").Text = "001";
+                        Get<NumericUpDown>(dlg, "crownNumeric1").Value = 3;
+                        Get<NumericUpDown>(dlg, "crownNumeric10").Value = 1;
+                        Get<ComboBox>(dlg, "crownComboBox14").SelectedIndex = 0;
+                        Click(dlg, "crownButton6_Click");
+                    }
+                    catch (Exception x) { error = x; }
+                    dlg.Close();
+                };
+                timer.Start();
+                List<string> shown = Run(() => typeof(BarCodeLayer).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Global.ilb, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) }));
+                Assert.Null(error);
+                Assert.Contains("商品二维码数据源已生成完毕，请到可变数据设置对应字段", shown);
+                Assert.Equal(new[] { "(21)001", "(21)002", "(21)003" }, form.datalist.Single(d => d.dataSourceName == "商品二维码数据源").dataConent.Select(r => r.Split(',').ElementAtOrDefault(5)));
+            }
         }
 
         static void GenerateInDigitalLinkDMBarSetting(Form1 form)
         {
-            throw new NotImplementedException();
+            using (VendorServer.StandInServer server = new VendorServer.StandInServer(0, BraraTra.melteRia.SecurityUtil.Secret_String))
+            {
+                server.Start();
+                BraraTra.melteRia.Account.server_url = BraraTra.melteRia.Account.server_url2 = "http://127.0.0.1:" + server.Port + "/api";
+                VendorServer.VendorAccount a = server.GrantCredit("10001", 100);
+                BraraTra.melteRia.Account.info = new BraraTra.melteRia.ResponseEntity.loginResponseEntity { UserId = a.UserId, AccessKeyId = a.AccessKeyId, AccessSecret = a.AccessSecret };
+                form.create2DBarcode("6901234560015", 85, 120, 120);
+                Exception error = null;
+                Timer timer = new Timer { Interval = 50 };
+                // 双击图层打开的对话框里：可变数据，起始值001、数量3、增减量1、十进制，生成数据源
+                timer.Tick += (s, e) =>
+                {
+                    DigitalLinkDMBarSetting dlg = Application.OpenForms.OfType<DigitalLinkDMBarSetting>().SingleOrDefault();
+                    if (dlg == null)
+                        return;
+                    timer.Stop();
+                    try
+                    {
+                        Get<RadioButton>(dlg, "crownRadioButton2").Checked = true;
+                        Get<TextBox>(dlg, "crownTextBox15").Text = "001";
+                        Get<NumericUpDown>(dlg, "crownNumeric1").Value = 3;
+                        Get<NumericUpDown>(dlg, "crownNumeric10").Value = 1;
+                        Get<ComboBox>(dlg, "crownComboBox14").SelectedIndex = 0;
+                        Click(dlg, "crownButton6_Click");
+                    }
+                    catch (Exception x) { error = x; }
+                    dlg.Close();
+                };
+                timer.Start();
+                List<string> shown = Run(() => typeof(BarCodeLayer).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Global.ilb, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) }));
+                Assert.Null(error);
+                Assert.Contains("商品二维码数据源已生成完毕，请到可变数据设置对应字段", shown);
+                Assert.Equal(new[] { "(21)001", "(21)002", "(21)003" }, form.datalist.Single(d => d.dataSourceName == "商品二维码数据源").dataConent.Select(r => r.Split(',').ElementAtOrDefault(5)));
+            }
         }
 
         static void GenerateInRfidControl(Form1 form)
         {
-            throw new NotImplementedException();
+            // 双击无格式标签打开 RfidControl（RfidTests.InDialog）；可变数据要 100 次额度（RfidTests.Serve）
+            Func<string, MethodInfo> rfid = name => typeof(RfidTests).GetMethod(name, BindingFlags.Static | BindingFlags.NonPublic);
+            form.createNewRfidTag(RfidT.EPCClass1G2, EPCT.NONE, "000000000000000000000000");
+            using ((IDisposable)rfid("Serve").Invoke(null, new object[] { 100 }))
+                rfid("InDialog").MakeGenericMethod(typeof(RfidControl)).Invoke(null, new object[] { form.rfidLayers[0], (Action<RfidControl>)(d =>
+                {
+                    Get<ComboBox>(d, "crownComboBox1").SelectedIndex = (int)EPCT.SGTIN96;
+                    Get<Control>(d, "crownTextBox4").Text = "6901234";
+                    Get<Control>(d, "crownTextBox5").Text = "56789";
+                    Get<ComboBox>(d, "crownComboBox7").SelectedIndex = 1;
+                    Get<RadioButton>(d, "crownRadioButton2").Checked = true;
+                    Get<Control>(d, "crownTextBox15").Text = "001";
+                    Get<NumericUpDown>(d, "crownNumeric1").Value = 3;
+                    Get<NumericUpDown>(d, "crownNumeric10").Value = 1;
+                    Get<ComboBox>(d, "crownComboBox14").SelectedIndex = 0;
+                    Click(d, "crownButton13_Click_1");
+                }) });
+            DataSource ds = form.datalist.Single(d => d.dataSourceName == "单品数据源");
+            Assert.Equal(3, ds.dataRows);
+            Assert.Equal(new[] { "3035A537C837754000000001", "3035A537C837754000000002", "3035A537C837754000000003" }, ds.dataConent.Select(r => r.Split(',')[0]));
+            Assert.StartsWith("3035A537C837754000000001,(01)06901234567892,", ds.dataConent[0]);
         }
 
         [Theory]
