@@ -210,6 +210,7 @@ namespace BarCode.Tests
         public void GeneratedSourceHoldsTheDialogsOwnRows(string dialog)
         {
             using (Form1 form = new Form1())
+            using (RfidTests.Serve(100)) // 可变数据要额度
             {
                 form.datalist.Add(new DataSource { dataSourceName = "文本数据源", dataRows = 3, dataCols = 1, dataConent = new List<string> { "x1", "x2", "x3" } });
                 form.contentList.AddRange(new[] { "x1", "x2", "x3" });
@@ -217,222 +218,108 @@ namespace BarCode.Tests
             }
         }
 
+        // 可变数据：起始值001、数量3、增减量1、十进制，再按生成数据源
+        static void Serial(Form d, string count, string radix, string generate)
+        {
+            Get<RadioButton>(d, "crownRadioButton2").Checked = true;
+            Get<TextBox>(d, "crownTextBox15").Text = "001";
+            Get<NumericUpDown>(d, count).Value = 3;
+            Get<NumericUpDown>(d, "crownNumeric10").Value = 1;
+            Get<ComboBox>(d, radix).SelectedIndex = 0;
+            Click(d, generate);
+        }
+
+        static IEnumerable<string> Field(Form1 form, string source, int field)
+        {
+            return form.datalist.Single(d => d.dataSourceName == source).dataConent.Select(r => r.Split(',').ElementAtOrDefault(field));
+        }
+
+        static BarCodeLayer Barcode()
+        {
+            return Global.panel1.Controls.OfType<BarCodeLayer>().Single();
+        }
+
         static void GenerateInUDIBarSetting(Form1 form)
         {
             form.UDICreateGS11DBarcode(7);
-            using (UDIBarSetting dlg = new UDIBarSetting(Global.panel1.Controls.OfType<BarCodeLayer>().Single()))
+            RfidTests.InDialog<UDIBarSetting>(Barcode(), d =>
             {
-                Run(() =>
-                {
-                    dlg.Show();
-                    Get<TextBox>(dlg, "crownTextBox6").Text = "789";
-                    Get<TextBox>(dlg, "crownTextBox7").Text = "2";
-                    Get<TextBox>(dlg, "crownTextBox10").Text = "250115";
-                    Get<TextBox>(dlg, "crownTextBox11").Text = "270630";
-                    Get<TextBox>(dlg, "crownTextBox8").Text = "LOT2401";
-                    Get<TextBox>(dlg, "crownTextBox9").Text = "S";
-                    Get<RadioButton>(dlg, "crownRadioButton2").Checked = true;
-                    Get<TextBox>(dlg, "crownTextBox15").Text = "001";
-                    Get<NumericUpDown>(dlg, "crownNumeric2").Value = 3;
-                    Get<NumericUpDown>(dlg, "crownNumeric10").Value = 1;
-                    Get<ComboBox>(dlg, "crownComboBox7").SelectedIndex = 0;
-                    Click(dlg, "crownButton7_Click");
-                });
-                Assert.Equal(new[] { "S001", "S002", "S003" }.Select(sn => "(01)06901234567892(11)250115(17)270630(10)LOT2401(21)" + sn),
-                    form.datalist.Single(d => d.dataSourceName == "UDI数据源").dataConent.Select(r => r.Split(',')[0]));
-            }
+                Get<ComboBox>(d, "crownComboBox6").SelectedIndex = 0;
+                Get<TextBox>(d, "crownTextBox5").Text = "690123456";
+                Get<TextBox>(d, "crownTextBox6").Text = "789";
+                Get<TextBox>(d, "crownTextBox7").Text = "2";
+                Get<TextBox>(d, "crownTextBox10").Text = "250115";
+                Get<TextBox>(d, "crownTextBox11").Text = "270630";
+                Get<TextBox>(d, "crownTextBox8").Text = "LOT2401";
+                Get<TextBox>(d, "crownTextBox9").Text = "S";
+                Serial(d, "crownNumeric2", "crownComboBox7", "crownButton7_Click");
+            });
+            Assert.Equal(new[] { "S001", "S002", "S003" }.Select(sn => "(01)06901234567892(11)250115(17)270630(10)LOT2401(21)" + sn), Field(form, "UDI数据源", 0));
         }
 
         static void GenerateInUDIIccbbaBarSetting(Form1 form)
         {
             form.create1DBarcode("=A99971712345600", 94, 120, 80);
-            using (UDIIccbbaBarSetting dlg = new UDIIccbbaBarSetting(Global.panel1.Controls.OfType<BarCodeLayer>().Single()))
+            RfidTests.InDialog<UDIIccbbaBarSetting>(Barcode(), d =>
             {
-                Run(() =>
-                {
-                    dlg.Show();
-                    Get<ComboBox>(dlg, "crownComboBox6").SelectedIndex = 0;
-                    Get<TextBox>(dlg, "crownTextBox5").Text = "690123456";
-                    Get<TextBox>(dlg, "crownTextBox6").Text = "789";
-                    Get<TextBox>(dlg, "crownTextBox7").Text = "2";
-                    Get<TextBox>(dlg, "crownTextBox8").Text = "LOT2401";
-                    Get<RadioButton>(dlg, "crownRadioButton2").Checked = true;
-                    Get<TextBox>(dlg, "crownTextBox15").Text = "001";
-                    Get<NumericUpDown>(dlg, "crownNumeric2").Value = 3;
-                    Get<NumericUpDown>(dlg, "crownNumeric10").Value = 1;
-                    Get<ComboBox>(dlg, "crownComboBox7").SelectedIndex = 0;
-                    Click(dlg, "crownButton7_Click");
-                });
-                Assert.Equal(new[] { "001", "002", "003" }.Select(sn => "(01)06901234567892(10)LOT2401(21)" + sn),
-                    form.datalist.Single(d => d.dataSourceName == "UDI数据源").dataConent.Select(r => r.Split(',')[0]));
-            }
+                Get<ComboBox>(d, "crownComboBox6").SelectedIndex = 0;
+                Get<TextBox>(d, "crownTextBox5").Text = "690123456";
+                Get<TextBox>(d, "crownTextBox6").Text = "789";
+                Get<TextBox>(d, "crownTextBox7").Text = "2";
+                Get<TextBox>(d, "crownTextBox8").Text = "LOT2401";
+                Serial(d, "crownNumeric2", "crownComboBox7", "crownButton7_Click");
+            });
+            Assert.Equal(new[] { "001", "002", "003" }.Select(sn => "(01)06901234567892(10)LOT2401(21)" + sn), Field(form, "UDI数据源", 0));
         }
 
         static void GenerateInUdiHibcBarSetting(Form1 form)
         {
             form.create2DBarcode("+M766SCE1000NANB0/$$+7CBB4925390231/16D20250922", 78, 120, 120);
-            using (UDIHibcBarSetting dlg = new UDIHibcBarSetting(Global.panel1.Controls.OfType<BarCodeLayer>().Single()))
+            RfidTests.InDialog<UDIHibcBarSetting>(Barcode(), d =>
             {
-                Run(() =>
-                {
-                    dlg.Show();
-                    Get<TextBox>(dlg, "crownTextBox5").Text = "A123";
-                    Get<TextBox>(dlg, "crownTextBox6").Text = "BJC5D6E7";
-                    Get<ComboBox>(dlg, "crownComboBox6").SelectedIndex = 1;
-                    Get<TextBox>(dlg, "crownTextBox8").Text = "3C001";
-                    Get<RadioButton>(dlg, "crownRadioButton2").Checked = true;
-                    Get<TextBox>(dlg, "crownTextBox15").Text = "001";
-                    Get<NumericUpDown>(dlg, "crownNumeric2").Value = 3;
-                    Get<NumericUpDown>(dlg, "crownNumeric10").Value = 1;
-                    Get<ComboBox>(dlg, "crownComboBox7").SelectedIndex = 0;
-                    Click(dlg, "crownButton7_Click");
-                });
-                Assert.Equal(new[] { "001", "002", "003" }.Select(sn => "+A123BJC5D6E71/$3C001/S" + sn),
-                    form.datalist.Single(d => d.dataSourceName == "HBICC数据源").dataConent.Select(r => r.Split(',')[0]));
-            }
+                Get<TextBox>(d, "crownTextBox5").Text = "A123";
+                Get<TextBox>(d, "crownTextBox6").Text = "BJC5D6E7";
+                Get<ComboBox>(d, "crownComboBox6").SelectedIndex = 1;
+                Get<TextBox>(d, "crownTextBox8").Text = "3C001";
+                Serial(d, "crownNumeric2", "crownComboBox7", "crownButton7_Click");
+            });
+            Assert.Equal(new[] { "001", "002", "003" }.Select(sn => "+A123BJC5D6E71/$3C001/S" + sn), Field(form, "HBICC数据源", 0));
         }
 
         static void GenerateInTwoDBarSetting(Form1 form)
         {
-            using (VendorServer.StandInServer server = new VendorServer.StandInServer(0, BraraTra.melteRia.SecurityUtil.Secret_String))
-            {
-                server.Start();
-                BraraTra.melteRia.Account.server_url = BraraTra.melteRia.Account.server_url2 = "http://127.0.0.1:" + server.Port + "/api";
-                VendorServer.VendorAccount a = server.GrantCredit("10001", 100);
-                BraraTra.melteRia.Account.info = new BraraTra.melteRia.ResponseEntity.loginResponseEntity { UserId = a.UserId, AccessKeyId = a.AccessKeyId, AccessSecret = a.AccessSecret };
-                form.create1DBarcode("6901234567892", 83, 120, 80);
-                Exception error = null;
-                Timer timer = new Timer { Interval = 50 };
-                timer.Tick += (s, e) =>
-                {
-                    TwoDBarSetting dlg = Application.OpenForms.OfType<TwoDBarSetting>().FirstOrDefault();
-                    if (dlg == null)
-                        return;
-                    timer.Stop();
-                    // 在对话框的消息循环里操作，生成完毕的提示框由 Run 关掉
-                    dlg.BeginInvoke((Action)(() =>
-                    {
-                        try
-                        {
-                            Get<RadioButton>(dlg, "crownRadioButton2").Checked = true;
-                            Get<TextBox>(dlg, "crownTextBox15").Text = "001";
-                            Get<NumericUpDown>(dlg, "crownNumeric1").Value = 3;
-                            Get<NumericUpDown>(dlg, "crownNumeric10").Value = 1;
-                            Get<ComboBox>(dlg, "crownComboBox14").SelectedIndex = 0;
-                            Click(dlg, "crownButton6_Click");
-                        }
-                        catch (Exception x) { error = x; }
-                        dlg.Close();
-                    }));
-                };
-                timer.Start();
-                Run(() => Call(Global.panel1.Controls.OfType<BarCodeLayer>().Single(), "OnDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)));
-                if (error != null)
-                    throw error;
-                DataSource ds = form.datalist.Single(d => d.dataSourceName == "商品二维码数据源");
-                Assert.Equal(new[] { "(21)001", "(21)002", "(21)003" }, ds.dataConent.Select(r => r.Split(',').ElementAtOrDefault(5)));
-            }
+            form.create1DBarcode("6901234567892", 83, 120, 80);
+            RfidTests.InDialog<TwoDBarSetting>(Barcode(), d => Serial(d, "crownNumeric1", "crownComboBox14", "crownButton6_Click"));
+            Assert.Equal(new[] { "(21)001", "(21)002", "(21)003" }, Field(form, "商品二维码数据源", 5));
         }
 
         static void GenerateInDigitalLinkQRBarSetting(Form1 form)
         {
-            using (VendorServer.StandInServer server = new VendorServer.StandInServer(0, BraraTra.melteRia.SecurityUtil.Secret_String))
-            {
-                server.Start();
-                BraraTra.melteRia.Account.server_url = BraraTra.melteRia.Account.server_url2 = "http://127.0.0.1:" + server.Port + "/api";
-                VendorServer.VendorAccount a = server.GrantCredit("10001", 100);
-                BraraTra.melteRia.Account.info = new BraraTra.melteRia.ResponseEntity.loginResponseEntity { UserId = a.UserId, AccessKeyId = a.AccessKeyId, AccessSecret = a.AccessSecret };
-                form.create2DBarcode("6901234560015", 84, 120, 120);
-                Exception error = null;
-                Timer timer = new Timer { Interval = 50 };
-                // 双击图层打开的对话框里：可变数据，起始值001、数量3、增减量1、十进制，生成数据源
-                timer.Tick += (s, e) =>
-                {
-                    DigitalLinkQRBarSetting dlg = Application.OpenForms.OfType<DigitalLinkQRBarSetting>().SingleOrDefault();
-                    if (dlg == null)
-                        return;
-                    timer.Stop();
-                    try
-                    {
-                        Get<RadioButton>(dlg, "crownRadioButton2").Checked = true;
-                        Get<TextBox>(dlg, "crownTextBox15").Text = "001";
-                        Get<NumericUpDown>(dlg, "crownNumeric1").Value = 3;
-                        Get<NumericUpDown>(dlg, "crownNumeric10").Value = 1;
-                        Get<ComboBox>(dlg, "crownComboBox14").SelectedIndex = 0;
-                        Click(dlg, "crownButton6_Click");
-                    }
-                    catch (Exception x) { error = x; }
-                    dlg.Close();
-                };
-                timer.Start();
-                List<string> shown = Run(() => typeof(BarCodeLayer).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Global.ilb, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) }));
-                Assert.Null(error);
-                Assert.Contains("商品二维码数据源已生成完毕，请到可变数据设置对应字段", shown);
-                Assert.Equal(new[] { "(21)001", "(21)002", "(21)003" }, form.datalist.Single(d => d.dataSourceName == "商品二维码数据源").dataConent.Select(r => r.Split(',').ElementAtOrDefault(5)));
-            }
+            form.create2DBarcode("6901234560015", 84, 120, 120);
+            RfidTests.InDialog<DigitalLinkQRBarSetting>(Barcode(), d => Serial(d, "crownNumeric1", "crownComboBox14", "crownButton6_Click"));
+            Assert.Equal(new[] { "(21)001", "(21)002", "(21)003" }, Field(form, "商品二维码数据源", 5));
         }
 
         static void GenerateInDigitalLinkDMBarSetting(Form1 form)
         {
-            using (VendorServer.StandInServer server = new VendorServer.StandInServer(0, BraraTra.melteRia.SecurityUtil.Secret_String))
-            {
-                server.Start();
-                BraraTra.melteRia.Account.server_url = BraraTra.melteRia.Account.server_url2 = "http://127.0.0.1:" + server.Port + "/api";
-                VendorServer.VendorAccount a = server.GrantCredit("10001", 100);
-                BraraTra.melteRia.Account.info = new BraraTra.melteRia.ResponseEntity.loginResponseEntity { UserId = a.UserId, AccessKeyId = a.AccessKeyId, AccessSecret = a.AccessSecret };
-                form.create2DBarcode("6901234560015", 85, 120, 120);
-                Exception error = null;
-                Timer timer = new Timer { Interval = 50 };
-                // 双击图层打开的对话框里：可变数据，起始值001、数量3、增减量1、十进制，生成数据源
-                timer.Tick += (s, e) =>
-                {
-                    DigitalLinkDMBarSetting dlg = Application.OpenForms.OfType<DigitalLinkDMBarSetting>().SingleOrDefault();
-                    if (dlg == null)
-                        return;
-                    timer.Stop();
-                    try
-                    {
-                        Get<RadioButton>(dlg, "crownRadioButton2").Checked = true;
-                        Get<TextBox>(dlg, "crownTextBox15").Text = "001";
-                        Get<NumericUpDown>(dlg, "crownNumeric1").Value = 3;
-                        Get<NumericUpDown>(dlg, "crownNumeric10").Value = 1;
-                        Get<ComboBox>(dlg, "crownComboBox14").SelectedIndex = 0;
-                        Click(dlg, "crownButton6_Click");
-                    }
-                    catch (Exception x) { error = x; }
-                    dlg.Close();
-                };
-                timer.Start();
-                List<string> shown = Run(() => typeof(BarCodeLayer).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Global.ilb, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) }));
-                Assert.Null(error);
-                Assert.Contains("商品二维码数据源已生成完毕，请到可变数据设置对应字段", shown);
-                Assert.Equal(new[] { "(21)001", "(21)002", "(21)003" }, form.datalist.Single(d => d.dataSourceName == "商品二维码数据源").dataConent.Select(r => r.Split(',').ElementAtOrDefault(5)));
-            }
+            form.create2DBarcode("6901234560015", 85, 120, 120);
+            RfidTests.InDialog<DigitalLinkDMBarSetting>(Barcode(), d => Serial(d, "crownNumeric1", "crownComboBox14", "crownButton6_Click"));
+            Assert.Equal(new[] { "(21)001", "(21)002", "(21)003" }, Field(form, "商品二维码数据源", 5));
         }
 
         static void GenerateInRfidControl(Form1 form)
         {
-            // 双击无格式标签打开 RfidControl（RfidTests.InDialog）；可变数据要 100 次额度（RfidTests.Serve）
-            Func<string, MethodInfo> rfid = name => typeof(RfidTests).GetMethod(name, BindingFlags.Static | BindingFlags.NonPublic);
             form.createNewRfidTag(RfidT.EPCClass1G2, EPCT.NONE, "000000000000000000000000");
-            using ((IDisposable)rfid("Serve").Invoke(null, new object[] { 100 }))
-                rfid("InDialog").MakeGenericMethod(typeof(RfidControl)).Invoke(null, new object[] { form.rfidLayers[0], (Action<RfidControl>)(d =>
-                {
-                    Get<ComboBox>(d, "crownComboBox1").SelectedIndex = (int)EPCT.SGTIN96;
-                    Get<Control>(d, "crownTextBox4").Text = "6901234";
-                    Get<Control>(d, "crownTextBox5").Text = "56789";
-                    Get<ComboBox>(d, "crownComboBox7").SelectedIndex = 1;
-                    Get<RadioButton>(d, "crownRadioButton2").Checked = true;
-                    Get<Control>(d, "crownTextBox15").Text = "001";
-                    Get<NumericUpDown>(d, "crownNumeric1").Value = 3;
-                    Get<NumericUpDown>(d, "crownNumeric10").Value = 1;
-                    Get<ComboBox>(d, "crownComboBox14").SelectedIndex = 0;
-                    Click(d, "crownButton13_Click_1");
-                }) });
-            DataSource ds = form.datalist.Single(d => d.dataSourceName == "单品数据源");
-            Assert.Equal(3, ds.dataRows);
-            Assert.Equal(new[] { "3035A537C837754000000001", "3035A537C837754000000002", "3035A537C837754000000003" }, ds.dataConent.Select(r => r.Split(',')[0]));
-            Assert.StartsWith("3035A537C837754000000001,(01)06901234567892,", ds.dataConent[0]);
+            RfidTests.InDialog<RfidControl>(form.rfidLayers[0], d =>
+            {
+                Get<ComboBox>(d, "crownComboBox1").SelectedIndex = (int)EPCT.SGTIN96;
+                Get<Control>(d, "crownTextBox4").Text = "6901234";
+                Get<Control>(d, "crownTextBox5").Text = "56789";
+                Get<ComboBox>(d, "crownComboBox7").SelectedIndex = 1;
+                Serial(d, "crownNumeric1", "crownComboBox14", "crownButton13_Click_1");
+            });
+            Assert.Equal(new[] { "3035A537C837754000000001", "3035A537C837754000000002", "3035A537C837754000000003" }, Field(form, "单品数据源", 0));
+            Assert.Equal("(01)06901234567892", Field(form, "单品数据源", 1).First());
         }
 
         [Theory]

@@ -37,7 +37,7 @@ namespace BarCode.Tests
         /// <summary>
         /// 双击标签打开它的编码窗口，在窗口里执行 act 后关闭；返回期间弹出的提示
         /// </summary>
-        private static List<string> InDialog<T>(RfidLayer layer, Action<T> act) where T : Form
+        internal static List<string> InDialog<T>(Control layer, Action<T> act) where T : Form
         {
             List<string> shown = new List<string>();
             bool done = false;
@@ -70,7 +70,7 @@ namespace BarCode.Tests
         /// <summary>
         /// 计费服务替身，账号 10001 由测试自己充值 credit 次
         /// </summary>
-        private static StandInServer Serve(int credit)
+        internal static StandInServer Serve(int credit)
         {
             StandInServer server = new StandInServer(0, SecurityUtil.Secret_String);
             server.Start();
