@@ -77,6 +77,22 @@ namespace BarCode.Tests
         }
 
         [Theory]
+        // FPL 的 TAGFIELD 名字加引号；ZPL 写 Gen2 标签的 User 区带长度和区号
+        [InlineData(ProgrammingLanguage.FPL, EPCT.SGTIN96, TagSegment.EPC, "3035A537C837754000000001", 0, "TAGFIELD \"@EPC\"")]
+        [InlineData(ProgrammingLanguage.ZPL, EPCT.NONE, TagSegment.User, "0123456789ABCDEF0123", 2, "^RFW,H,2,10,3")]
+        public void RfidTagWriteNamesItsSegment(ProgrammingLanguage language, EPCT scheme, TagSegment segment, string content, int start, string expected)
+        {
+            using (new Form1())
+            {
+                PrintConfig cfg = Label();
+                cfg.Layers.Add(new RfidLayerConfig { LayerName = "Rfid4", RfidContent = content, RfidType = RfidT.EPCClass1G2, EPCType = scheme, TagSeg = segment, DataT = DataType.HEX, StartAddress = start });
+                string script;
+                new RensaRelPrinterDriver { programmingLanguage = language }.RensaRelPrint(cfg, out script);
+                Assert.Contains(expected + Environment.NewLine, script);
+            }
+        }
+
+        [Theory]
         // ZPL 的标签上另有一个 Code 128
         [InlineData(0, ProgrammingLanguage.ZPL)]
         [InlineData(1, ProgrammingLanguage.TSPL)]

@@ -1875,13 +1875,13 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.fpl
             switch (tagSegment)
             {
                 case TagSegment.EPC:
-                    cmds += "TAGFIELD @EPC" + Environment.NewLine;
+                    cmds += "TAGFIELD \"@EPC\"" + Environment.NewLine;
                     break;
                 case TagSegment.ID:
-                    cmds += "TAGFIELD @ID" + Environment.NewLine;
+                    cmds += "TAGFIELD \"@ID\"" + Environment.NewLine;
                     break;
                 case TagSegment.Data:
-                    cmds += "TAGFIELD @DATA" + Environment.NewLine;
+                    cmds += "TAGFIELD \"@DATA\"" + Environment.NewLine;
                     break;
             }
             // Only 16 or 24 characters choose a 64-bit or 96-bit hex tag format. Any other length

@@ -5178,16 +5178,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
                     cmds = cmds + "^RS8" + System.Environment.NewLine;
                     break;
             }
-            // Gen2 writes give only the mode, type and start address. Other tag types also add the
-            // length and the segment.
-            if (rfidT == RfidT.EPCClass1G2)
-            {
-                cmds = cmds + "^RF" + cMode + "," + cDType + "," + sAddress.ToString() + System.Environment.NewLine;
-            }
-            else
-            {
-                cmds = cmds + "^RF" + cMode + "," + cDType + "," + sAddress.ToString() + "," + sLen.ToString() + "," + cTSegment + System.Environment.NewLine;
-            }
+            // Every write gives the mode, type, start address, length and segment.
+            cmds = cmds + "^RF" + cMode + "," + cDType + "," + sAddress.ToString() + "," + sLen.ToString() + "," + cTSegment + System.Environment.NewLine;
             cmds = cmds + "^FD" + data + "^FS" + System.Environment.NewLine;
         }
         /// <summary>
