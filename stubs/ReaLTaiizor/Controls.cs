@@ -1,5 +1,6 @@
 // Stand-in for the ReaLTaiizor.Controls used by the designer (the ReaLTaiizor library is not served by NuGet).
-// The Crown* controls are their WinForms twins; the Dungeon*/Thunder/Circle controls keep their state,
+// The Crown* controls are their WinForms twins, save CrownButton, which paints its own face and caption;
+// the Dungeon*/Thunder/Circle controls keep their state,
 // raise their events and paint that state plainly.
 using System;
 using System.Drawing;
@@ -21,6 +22,15 @@ namespace ReaLTaiizor.Controls
 
         // The Crown button draws its text centred whatever the padding; kept out of the layout.
         public new Padding Padding { get; set; }
+
+        // Paints itself as the Crown button does: its face, a thin border and its text on one centred line.
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            e.Graphics.Clear(BackColor);
+            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, Color.FromArgb(81, 81, 81), ButtonBorderStyle.Solid);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : Color.Gray,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+        }
     }
     public class CrownCheckBox : CheckBox { }
     public class CrownRadioButton : RadioButton { }
