@@ -135,7 +135,8 @@ namespace BarCode
                 var connectionString = new OleDbConnectionStringBuilder
                 {
                     Provider = "Microsoft.ACE.OLEDB.12.0",
-                    DataSource = filepath
+                    DataSource = filepath,
+                    ["Jet OLEDB:Database Password"] = crownTextBox2.Text
                 }.ConnectionString;
                 using (var oleDbConnection = new OleDbConnection(connectionString))
                 {
@@ -160,7 +161,8 @@ namespace BarCode
                 var connectionString = new OleDbConnectionStringBuilder
                 {
                     Provider = "Microsoft.ACE.OLEDB.12.0",
-                    DataSource = filepath
+                    DataSource = filepath,
+                    ["Jet OLEDB:Database Password"] = crownTextBox2.Text
                 }.ConnectionString;
                 // The default query needs tablelist filled and tableIndex inside it, otherwise the
                 // indexer throws. Brackets let table names contain spaces.
@@ -312,10 +314,11 @@ namespace BarCode
                 GetTableName(crownTextBox1.Text);
                 readAccess(crownTextBox1.Text);
                 readTableListView();
-                readTListView();
                 // Assigning Value raises crownNumeric2_ValueChanged when the number actually
-                // changes, which reloads the selected table and redraws the preview a second time.
+                // changes, which reloads the selected table. The preview is drawn after it, so a
+                // range end left from a larger file never indexes past the new rows.
                 crownNumeric2.Value = g_fm.contentList.Count;
+                readTListView();
                 crownLabel4.Text = "共 " + g_fm.contentList.Count + " 条记录";
             }
             catch
@@ -449,10 +452,10 @@ namespace BarCode
                     if (tablelist[i] == listView2.Items[selectedIndices[0]].Text.Trim())
                         tableIndex = i;
                 readAccess(crownTextBox1.Text);
-                readTListView();
                 // The end of the range follows the new table's row count; the start is left as it
                 // was.
                 crownNumeric2.Value = g_fm.contentList.Count;
+                readTListView();
                 crownLabel4.Text = "共 " + g_fm.contentList.Count + " 条记录";
             }
         }
@@ -479,8 +482,10 @@ namespace BarCode
                 // Whatever text the user typed is run as the query, and its rows replace the
                 // preview; the table chosen in listView2 is still the name used on registration.
                 readAccess(crownTextBox1.Text, crownTextBox3.Text.Trim());
-                readTListView();
+                crownNumeric2.ValueChanged -= crownNumeric2_ValueChanged;
                 crownNumeric2.Value = g_fm.contentList.Count;
+                crownNumeric2.ValueChanged += crownNumeric2_ValueChanged;
+                readTListView();
                 crownLabel4.Text = "共 " + g_fm.contentList.Count + " 条记录";
             }
             catch
