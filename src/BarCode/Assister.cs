@@ -60,9 +60,11 @@ namespace BarCode
 
         private void crownTextBox1_TextChanged(object sender, EventArgs e)
         {
-            // Moving the caret to the end keeps newly typed or pasted text visible in the
+            // Moving the caret to the end when text is set while the box is not being edited,
+            // and scrolling to the caret, keeps newly typed or pasted text visible in the
             // multiline box.
-            crownTextBox1.SelectionStart = crownTextBox1.Text.Length;
+            if (!crownTextBox1.Focused)
+                crownTextBox1.SelectionStart = crownTextBox1.Text.Length;
             crownTextBox1.ScrollToCaret();
         }
 
