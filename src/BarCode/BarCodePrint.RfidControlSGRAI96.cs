@@ -141,10 +141,9 @@ namespace BarCode
             crownCheckBox1.Checked = gbcl.EAS;
 
 
-            // Indicator and filter always start at their first entry rather than the layer's
-            // stored Filter and Indicator.
-            crownComboBox6.SelectedIndex = 0;
-            crownComboBox7.SelectedIndex = 0;
+            // Indicator and filter start at the layer's stored Indicator and Filter.
+            crownComboBox6.SelectedIndex = gbcl.Indicator;
+            crownComboBox7.SelectedIndex = gbcl.Filter;
 
 
             // The group is hidden on every load, whatever the EPC type.
