@@ -22,6 +22,11 @@ namespace BarCode
                 MessageBox.Show("序列号流水号长度或者序列号数量设置错误！！");
                 return;
             }
+            if (numberType == 1 && !long.TryParse(sn_start, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out _))
+            {
+                MessageBox.Show("序列号起始值不是十六进制数！！");
+                return;
+            }
             
             g_fm.contentList.Clear();
             for (int i = 0; i < g_fm.datalist.Count; i++)
@@ -46,7 +51,7 @@ namespace BarCode
                         long.TryParse(sn_start, out sn_xs);
                         break;
                     case 1:
-                        sn_xs = long.Parse(sn_start, System.Globalization.NumberStyles.HexNumber);
+                        long.TryParse(sn_start, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out sn_xs);
                         break;
                 }
                 for (int i = 0; i < dt.dataRows; i++)
@@ -153,7 +158,7 @@ namespace BarCode
                     }
 
                     g_fm.contentList.Add(tempContent);
-                    dt.dataConent.Add(g_fm.contentList[i]);
+                    dt.dataConent.Add(tempContent);
                 }
                 dt.sp = g_fm.sp;
 
