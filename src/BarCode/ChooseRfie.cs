@@ -278,12 +278,11 @@ namespace BarCode
         }
 
         /// <summary>
-        /// Static, so the choice outlives this dialog. A later ChooseRfie that is closed with OK
-        /// before any click adds the type picked in an earlier one, even if that one was cancelled.
-        /// Meanwhile crownLabel1 starts again at its designer text "SGTIN-96". The initial value
-        /// matches that label, so the very first OK adds SGTIN-96.
+        /// Per instance, so each ChooseRfie starts with the same choice as its crownLabel1, which
+        /// shows its designer text "SGTIN-96". The initial value matches that label, so an OK
+        /// before any click adds SGTIN-96.
         /// </summary>
-        static string CodeName= "SGTIN-96";
+        string CodeName= "SGTIN-96";
 
         private void crownButton2_Click(object sender, EventArgs e)
         {
@@ -455,7 +454,7 @@ namespace BarCode
         private void crownButton3_Click(object sender, EventArgs e)
         {
        // Cancel only closes. The preview layers lived in this dialog's panel1, so the main design
-       // is untouched, but CodeName keeps the last clicked type.
+       // is untouched.
        this.Close();
         }
 
