@@ -156,10 +156,9 @@ namespace BarCode
                 if(Global.datalist.Count == 0)
                 {
                     MessageBox.Show("请先导入数据源");
-                    // Returning here skips the rest of Load, including the module width, the
-                    // extended-mode selections and setting updateFlag, which then stays false.
-                    return ;
                 }
+                else
+                {
                 // Read before the radio button below is checked, because its change handler
                 // selects the first source and field and writes both indexes back to the layer.
                 int dataSource = gbcl.DataSource;
@@ -190,6 +189,7 @@ namespace BarCode
                 crownComboBox4.SelectedIndex = dataSource;
                 crownComboBox5.SelectedIndex = Var;
 
+                }
             }
             // The design panel's DPI is used so the pixel count matches what that panel draws.
             Graphics graphics = Graphics.FromHwnd(Global.panel1.Handle);
@@ -273,7 +273,8 @@ namespace BarCode
             }
             finally
             {
-                MessageBox.Show("矢量图已成功导出" + path);
+                if (path != "")
+                    MessageBox.Show("矢量图已成功导出" + path);
                 Close();
             }
             
@@ -1070,11 +1071,13 @@ RoyalMailFourStateCodeEncoder.Encode(crownTextBox3.Text);
         }
 
         /// <summary>
-        /// CheckedChanged fires on both checking and unchecking, so this body runs either way. Only
-        /// the import prompt tests Checked.
+        /// CheckedChanged fires on both checking and unchecking, so unchecking returns at once and
+        /// the rest runs only when the button becomes checked.
         /// </summary>
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             // Failing the account check closes the whole dialog after the support dialog.
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
