@@ -155,10 +155,11 @@ namespace BarCode
                 if (BarCodePrint.Global.datalist.Count == 0)
                 {
                     MessageBox.Show("请先导入数据源");
-                    // Returns before the extended-attribute boxes are filled and before updateFlag
-                    // is set.
-                    return;
+                    // Skips the data-source lists; the extended-attribute boxes are still filled
+                    // and updateFlag is still set.
                 }
+                else
+                {
 
                 int ds_index;
                 int ds_feild;
@@ -191,6 +192,7 @@ namespace BarCode
                 // so this order matters.
                 this.crownComboBox4.SelectedIndex = ds_index;
                 this.crownComboBox5.SelectedIndex = ds_feild;
+                }
             }
 
             // Each ExtAttr slot holds a combo box index as a byte: 0 shape, 1 ECC mode, 2 encoding
@@ -220,6 +222,13 @@ namespace BarCode
         /// Returns an empty string when the dialog is cancelled. Both callers check for that before
         /// writing anything.
         /// </summary>
+        private static string SafeFileName(string name)
+        {
+            foreach (char c in Path.GetInvalidFileNameChars())
+                name = name.Replace(c, '_');
+            return name;
+        }
+
         private String choosefolder()
         {
             FolderBrowserDialog select_dir = new FolderBrowserDialog();
@@ -282,13 +291,14 @@ namespace BarCode
             try
             {
                 path = create_svg();
+                if (path != "")
+                    MessageBox.Show("矢量图已成功导出" + path);
                 }
             catch
             {
                 MessageBox.Show("矢量图导出失败");
             } finally
             {
-                MessageBox.Show("矢量图已成功导出" + path);
                 this.Close();
             }
         }
@@ -381,7 +391,7 @@ namespace BarCode
                             // the same content and type get different names. Without a new name,
                             // File.AppendText would append a second SVG document to the existing
                             // file.
-                            string strdir = "\\" + qrCode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(qrCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
                             sw.Write(svg);
@@ -405,7 +415,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + codeCode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(codeCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
                             sw.Write(svg);
@@ -429,7 +439,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + ean13Code.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(ean13Code.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
                             sw.Write(svg);
@@ -454,7 +464,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + ean8Code.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(ean8Code.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
                             sw.Write(svg);
@@ -479,7 +489,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + upcaCode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(upcaCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
                             sw.Write(svg);
@@ -503,7 +513,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + upceCode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(upceCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -529,7 +539,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + itf14Code.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(itf14Code.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -557,7 +567,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + isbnCode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(isbnCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
                             sw.Write(svg);
@@ -581,7 +591,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + issnCode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(issnCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
                             sw.Write(svg);
@@ -606,7 +616,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + gs128Code.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(gs128Code.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -632,7 +642,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + gs1dmCode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(gs1dmCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -658,7 +668,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + code93Code.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(code93Code.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -684,7 +694,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + twofiveCode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(twofiveCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -709,7 +719,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + code39Code.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(code39Code.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -735,7 +745,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + code128aCode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(code128aCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -760,7 +770,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + code128bCode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(code128bCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -786,7 +796,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + code128cCode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(code128cCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -812,7 +822,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + kixCode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(kixCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -837,7 +847,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + qrCode1.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(qrCode1.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
                             sw.Write(svg);
@@ -861,7 +871,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + aztecCode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(aztecCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
                             sw.Write(svg);
@@ -885,7 +895,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + codabarCode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(codabarCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -910,7 +920,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + royalmailCode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(royalmailCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -935,7 +945,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + dmCode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(dmCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
                             sw.Write(svg);
@@ -958,7 +968,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + pdfCode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + SafeFileName(pdfCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -1119,7 +1129,7 @@ namespace BarCode
             // type on the panel throws InvalidCastException here.
             foreach (BarCodePrint.ImageLayerBase bitmap in BarCodePrint.Global.panel1.Controls)
             {
-                if (bitmap.layerName == this.crownTextBox4.Text)
+                if (!ReferenceEquals(bitmap, gbcl) && bitmap.layerName == this.crownTextBox4.Text)
                 {
                     MessageBox.Show("图层重命名重复，请重新命名");
                     return;
@@ -1146,6 +1156,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!this.crownRadioButton2.Checked)
+                return;
 
             // Variable data requires CheckUserToken(100). Without it the whole settings form
             // closes.
