@@ -238,14 +238,14 @@ namespace BarCode
             //绑定父数据源
             if (gbcl.IsVar)
             {
-                // Returning here skips the rest of Load. The extended-attribute combos stay unset
-                // and updateFlag stays false, so update() does nothing for the rest of the
-                // dialog's life.
+                // With no data source only the binding lists are skipped; the rest of Load
+                // still runs.
                 if (Global.datalist.Count == 0)
                 {
                     MessageBox.Show("请先导入数据源");
-                    return;
                 }
+                else
+                {
                 
                 // Both values are captured before any control is touched. Checking
                 // crownRadioButton2 below runs its handler, which refills both combos and sets
@@ -272,6 +272,7 @@ namespace BarCode
                 // after it, not before.
                 crownComboBox4.SelectedIndex = i1;
                 crownComboBox5.SelectedIndex = i2;
+                }
             }
             // ExtAttr layout used by this dialog: [0] shape, [1] ECC, [2] encoding, [3] symbol
             // size, [4] style. The size is read first because assigning crownComboBox9.DataSource
@@ -606,8 +607,9 @@ namespace BarCode
 
         private  void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
-            // This runs on both checking and unchecking. Failing the account check closes the
-            // dialog even when the button is being cleared.
+            if (!crownRadioButton2.Checked)
+                return;
+            // Unchecking returns above. Failing the account check closes the dialog.
             if (!Account.CheckUserToken(100))
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:400-000-0000 ！！");
@@ -715,7 +717,7 @@ namespace BarCode
                     digitalLink = "http://www.demo-platform.example";
                     break;
                 case 1:
-                    digitalLink = "http://www.example.com";
+                    digitalLink = crownTextBox6.Text;
                     break;
                 case 2:
                     digitalLink = "https://id.gs1cn.org";
@@ -777,11 +779,11 @@ namespace BarCode
                     {
                         digitalLink = digitalLink.Substring(0, digitalLink.Length - 1);
                     }
-                    if (crownTextBox9.Text != "" && crownComboBox17.SelectedIndex != 0)
+                    if (digitalLink.Contains("?") && crownComboBox17.SelectedIndex != 0)
                     {
                         digitalLink = digitalLink + "&linkType=" + crownComboBox17.Text;
                     }
-                    if (crownTextBox9.Text == "" && crownComboBox17.SelectedIndex != 0)
+                    if (!digitalLink.Contains("?") && crownComboBox17.SelectedIndex != 0)
                     {
                         digitalLink = digitalLink + "?linkType=" + crownComboBox17.Text;
                     }
@@ -1006,7 +1008,7 @@ namespace BarCode
                     url = "http://www.demo-platform.example:65525";
                     break;
                 case 1:
-                    url = "http://www.example.com";
+                    url = crownTextBox6.Text;
                     break;
                 case 2:
                     url = "https://id.gs1cn.org";
@@ -1057,6 +1059,11 @@ namespace BarCode
                 MessageBox.Show("序列号流水号长度或者序列号数量设置错误！！");
                 return;
             }
+            if (numberType == 1 && !long.TryParse(sn_start, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out _))
+            {
+                MessageBox.Show("序列号起始值不是十六进制数！！");
+                return;
+            }
             // contentList is emptied so that index i below points at the row just added.
             Global.g_fm.contentList.Clear();
             for (int i = 0; i < Global.g_fm.datalist.Count; i++)
@@ -1078,12 +1085,11 @@ namespace BarCode
             switch (numberType)
             {
                 case 0://十进制
-                    // In decimal mode a bad start value leaves n at 0. In hex mode long.Parse
-                    // throws FormatException, which nothing on this path catches.
+                    // In decimal mode a bad start value leaves n at 0; a bad hex start was refused above.
                     long.TryParse(sn_start, out n);
                     break;
                 case 1://十六进制
-                    n = long.Parse(sn_start, NumberStyles.HexNumber);
+                    long.TryParse(sn_start, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out n);
                     break;
             }
             for (int i = 0; i < ds.dataRows; i++)
