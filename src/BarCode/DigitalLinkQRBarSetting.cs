@@ -249,10 +249,9 @@ namespace BarCode
                 if (Global.datalist.Count == 0)
                 {
                     MessageBox.Show("请先导入数据源");
-                    // Returning here skips the rest of Load, including updateFlag = true, so
-                    // update() does nothing for the rest of this dialog's life.
-                    return;
                 }
+                else
+                {
                 int tempdata = this.gbcl.DataSource;
                 int tempvar = this.gbcl.Var;
                 crownRadioButton2.Checked = true;
@@ -276,6 +275,7 @@ namespace BarCode
                 crownComboBox4.SelectedIndex = tempdata;
                 crownComboBox5.SelectedIndex = tempvar;
 
+                }
             }
 
             this.crownComboBox12.SelectedIndex = this.gbcl.ErrorLevel;
@@ -560,7 +560,7 @@ namespace BarCode
             {
                 // Every control on Global.panel1 must be an ImageLayerBase; the cast throws
                 // otherwise.
-                if (((ImageLayerBase)item).layerName == crownTextBox4.Text)
+                if (item != gbcl && ((ImageLayerBase)item).layerName == crownTextBox4.Text)
                 {
                     MessageBox.Show("图层重命名重复，请重新命名");
                     return;
@@ -626,6 +626,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!this.crownRadioButton2.Checked)
+                return;
             if(BraraTra.melteRia.Account.CheckUserToken(100) == false)
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:400-000-0000 ！！");
@@ -730,15 +732,15 @@ namespace BarCode
         private String createDigitalLink()
         {
             string ret = "";
-            // The base URL follows crownComboBox6 only. Unselected (-1) and unknown indices use
-            // the gs1cn base.
+            // The base URL follows crownComboBox6; the custom-URL entry takes crownTextBox6.
+            // Unselected (-1) and unknown indices use the gs1cn base.
             switch (this.crownComboBox6.SelectedIndex)
             {
                 case 0:
                     ret = "http://www.demo-link.example";
                     break;
                 case 1:
-                    ret = "http://www.example.com";
+                    ret = this.crownTextBox6.Text;
                     break;
                 case 2:
                     ret = "https://id.gs1cn.org";
@@ -807,11 +809,11 @@ namespace BarCode
                     {
                         ret = ret.Substring(0, ret.Length - 1);
                     }
-                    if (this.crownTextBox9.Text != "" && this.crownComboBox19.SelectedIndex != 0)
+                    if (ret.Contains("?") && this.crownComboBox19.SelectedIndex != 0)
                     {
                         ret += "&linkType=" + this.crownComboBox19.Text;
                     }
-                    if (this.crownTextBox9.Text == "" && this.crownComboBox19.SelectedIndex != 0)
+                    if (!ret.Contains("?") && this.crownComboBox19.SelectedIndex != 0)
                     {
                         ret += "?linkType=" + this.crownComboBox19.Text;
                     }
@@ -1081,7 +1083,7 @@ namespace BarCode
                     ret = "http://www.demo-link.example:65525";
                     break;
                 case 1:
-                    ret = "http://www.example.com";
+                    ret = this.crownTextBox6.Text;
                     break;
                 case 2:
                     ret = "https://id.gs1cn.org";
@@ -1120,6 +1122,11 @@ namespace BarCode
                 MessageBox.Show("序列号流水号长度或者序列号数量设置错误！！");
                 return;
             }
+            if (numberType == 1 && !long.TryParse(sn_start, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out _))
+            {
+                MessageBox.Show("序列号起始值不是十六进制数！！");
+                return;
+            }
             Global.g_fm.contentList.Clear();
             // Drops the first earlier source with this name, so regeneration replaces it rather
             // than adding a second. With contentList cleared above, contentList[i] is the new row.
@@ -1144,13 +1151,12 @@ namespace BarCode
             switch (numberType)
             {
                 case 0:
-                    // Unparsable decimal start text leaves the start at 0. For hex, empty or
-                    // non-hex text throws FormatException from long.Parse.
+                    // Unparsable decimal start text leaves the start at 0; bad hex was refused above.
                     long.TryParse(sn_start, out SNstartvalue);
 
                     break;
                 case 1:
-                    SNstartvalue = long.Parse(sn_start, System.Globalization.NumberStyles.HexNumber);
+                    long.TryParse(sn_start, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out SNstartvalue);
                     break;
             }
 
