@@ -131,6 +131,7 @@ namespace BarCode
                 if (Global.datalist.Count == 0)
                 {
                     MessageBox.Show("请先导入数据源");
+                    updateFlag = true;
                     return;
                 }
 
@@ -1042,6 +1043,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             // Data binding requires CheckUserToken(100). Failing it closes the dialog, which also
             // ends a BarSetting_Load that set this button.
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
@@ -1055,8 +1058,7 @@ namespace BarCode
             crownTextBox3.ReadOnly = true;
             crownTextBox3.Hide();
             crownGroupBox1.Show();
-            // CheckedChanged also fires when the button is unchecked; the Checked test limits the
-            // import prompt to the moment it is selected.
+            // Unchecking returns at the top, so the import prompt comes only when it is selected.
             if (Global.datalist.Count == 0 && crownRadioButton2.Checked == true)
             {
                 MessageBox.Show("请先导入数据源");
