@@ -209,11 +209,17 @@ namespace BarCode
             };
             panel1.Controls.Add(objText);
             objText.BringToFront();
-            // Columns wrap on the panel height, and each wrap moves the column only 10 px left.
+            // Columns wrap on the panel height, and each wrap moves the column left by the widest
+            // element so far plus 10 px.
             // Example with panel1 566 px high and a 20 px line: element 28 gives 10 + 28*20 = 570,
-            // so Top = 570 % 566 = 4 and Left moves 10 * (570 / 566) = 10 px left of the first
+            // so Top = 570 % 566 = 4 and Left moves one column width left of the first
             // column.
-            objText.Left = panel1.Width - objText.Width - 10 - 10 * ((10 + fileObj.Count * objText.Height) / panel1.Height);
+            int colWidth = objText.Width;
+            foreach (ImageLayerBase f in fileObj)
+            {
+                colWidth = Math.Max(colWidth, f.Width);
+            }
+            objText.Left = panel1.Width - objText.Width - 10 - (colWidth + 10) * ((10 + fileObj.Count * objText.Height) / panel1.Height);
             objText.Top = (10 + fileObj.Count * objText.Height) % panel1.Height;
             //调整字体属性
             objText.attr.top = objText.Top;
@@ -695,17 +701,17 @@ namespace BarCode
         }
         private void loadMapFile()
         {
-            Global.layerTable.Clear();
             string filepath = choosefile();
             if (filepath == "")
             {
                 return;
             }
+            Global.layerTable.Clear();
             string jsonText = File.ReadAllText(filepath);
             try
             {
                 // On a parse error the table stays cleared and the message is shown.
-                Global.layerTable = JsonConvert.DeserializeObject<List<NetLayer>>(jsonText);
+                Global.layerTable = JsonConvert.DeserializeObject<List<NetLayer>>(jsonText) ?? new List<NetLayer>();
                 loadFile(); 
             }
             catch
