@@ -42,6 +42,7 @@ namespace BarCode
         private string tipsMsg = "AI正在分析中";
         private string delayMSG = "";
         private int icnt = 0;
+        private HashSet<EDINode<string>> expandedNodes = new HashSet<EDINode<string>>();
         public EdiElementsChoose(EDINode<string> EdiTree,EDIToLabel eDIToLabel)
         {
             InitializeComponent();
@@ -269,12 +270,15 @@ namespace BarCode
                 // Each raw element becomes a child node before the recursion below, so the
                 // elements are laid out as the next level too.
                 int i = 0;
-                foreach (var item in g_tree.Elements)
+                if (expandedNodes.Add(g_tree))
                 {
-                    EDINode<string> element = new EDINode<string>();
-                    element.Data = item;
-                    g_tree.Childs.Add(element);
-                    i++;
+                    foreach (var item in g_tree.Elements)
+                    {
+                        EDINode<string> element = new EDINode<string>();
+                        element.Data = item;
+                        g_tree.Childs.Add(element);
+                        i++;
+                    }
                 }
             }
 
@@ -791,7 +795,18 @@ namespace BarCode
                     timer1.Start();
                     // The request runs on a worker thread and leaves its result in the static
                     // ResponseMsg, which is read only after the await.
-                    await Task.Run(() => CallApiAsync());
+                    try
+                    {
+                        await Task.Run(() => CallApiAsync());
+                    }
+                    catch (Exception)
+                    {
+                        timer1.Stop();
+                        timer1.Enabled = false;
+                        crownLabel14.Text = "点击这里，获取AI帮助";
+                        MessageBox.Show("服务器连接失败...");
+                        return;
+                    }
                     timer1.Stop();
                     timer1.Enabled = false;
                     MessageBox.Show(ResponseMsg);
