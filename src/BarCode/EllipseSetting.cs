@@ -101,8 +101,8 @@ namespace BarCode
             crownNumeric1.Value = (decimal)PagerSetting.PixelToMillimeter(Global.panel1.Handle, attr1.EllipseHeight, 2);
 
             // ValueChanged fires only when the value actually differs. The handler then converts
-            // millimetres back to pixels with an int cast that truncates, so the round trip may
-            // not return the same pixel count.
+            // millimetres back to pixels and rounds, so the round trip returns the same pixel
+            // count.
             crownNumeric2.Value = (decimal)PagerSetting.PixelToMillimeter(Global.panel1.Handle, attr1.LineWidth, 1);
 
             crownTextBox4.Text = gbcl.layerName;
@@ -326,7 +326,7 @@ namespace BarCode
         {
             int k = 0;
 
-            k = (int)PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric1.Value, 2);
+            k = (int)Math.Round(PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric1.Value, 2));
 
 
             ((EllipseAttr)gbcl.attr).EllipseHeight = k;
@@ -343,7 +343,7 @@ namespace BarCode
         {
             int k = 0;
 
-            k = (int)PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric3.Value, 1);
+            k = (int)Math.Round(PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric3.Value, 1));
 
 
             ((EllipseAttr)gbcl.attr).EllipseWidth = k;
@@ -359,7 +359,7 @@ namespace BarCode
         {
             int k = 0;
 
-            k = (int)PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric2.Value, 1);
+            k = (int)Math.Round(PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric2.Value, 1));
 
             ((EllipseAttr)gbcl.attr).LineWidth = k;
             gbcl.LineWidth = k;
