@@ -368,9 +368,11 @@ namespace BarCode
         GetTableName(this.crownTextBox1.Text, false);
         readExcel(this.crownTextBox1.Text);
         readTableListView();
-        readTListView();
         // When this changes the value, crownNumeric2_ValueChanged runs and rereads the sheet.
+        // The preview is drawn after it, so a range end left from a larger file never indexes
+        // past the new rows.
         this.crownNumeric2.Value = this.g_fm.contentList.Count;
+        readTListView();
         this.crownLabel4.Text = "共 " + this.g_fm.contentList.Count.ToString() + " 条记录";
       } catch
       {
@@ -515,8 +517,8 @@ namespace BarCode
           }
         }
         this.readExcel(this.crownTextBox1.Text);
-        this.readTListView();
         this.crownNumeric2.Value = this.g_fm.contentList.Count;
+        this.readTListView();
         this.crownLabel4.Text = "共 " + this.g_fm.contentList.Count.ToString() + " 条记录";
       }
     }
@@ -557,7 +559,9 @@ namespace BarCode
         // anything from the query.
         this.readExcel(this.crownTextBox1.Text, this.crownTextBox3.Text.Trim());
         this.readTListView();
+        this.crownNumeric2.ValueChanged -= this.crownNumeric2_ValueChanged;
         this.crownNumeric2.Value = this.g_fm.contentList.Count;
+        this.crownNumeric2.ValueChanged += this.crownNumeric2_ValueChanged;
         this.crownLabel4.Text = "共 " + this.g_fm.contentList.Count.ToString() + " 条记录";
       } catch
       {
