@@ -269,7 +269,7 @@ namespace BarCode
             tmd = new aistruct();
             tmd.AI = "(325n)";
             tmd.Descript = "宽度、直径或第二个尺寸（英尺）n为小数点位置";
-            tmd.data = "";
+            tmd.data = "123.456";
             list.Add(tmd);
 
             tmd = new aistruct();
