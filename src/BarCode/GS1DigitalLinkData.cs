@@ -296,7 +296,7 @@ namespace BarCode
             model = new aistruct();
             model.AI = "(325n)";
             model.Descript = "宽度、直径或第二个尺寸（英尺）n为小数点位置";
-            model.data = "";
+            model.data = "123.456";
             list.Add(model);
 
             model = new aistruct();
@@ -1419,7 +1419,7 @@ namespace BarCode
                     // For placeholder AIs the preview is written once more, straight from the
                     // sample: the digits with the dot removed, and n set to the number of
                     // decimals. "123.456" gives "(3103)123456". No six-digit cut or padding is
-                    // done at this point.
+                    // done at this point, so the four-digit (394n) sample stays "(3940)0100".
                     if (ai.Contains("n"))
                     {
                         var point = 0;
