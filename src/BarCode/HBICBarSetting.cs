@@ -165,7 +165,9 @@ namespace BarCode {
         private void BarSetting_Load(object sender, EventArgs e) {
             BarCodeAttr barCodeAttr = (BarCodeAttr)gbcl.attr;
             crownTextBox1.Text = barCodeAttr.width.ToString();
+            crownTextBox2.TextChanged -= crownTextBox2_TextChanged;
             crownTextBox2.Text = barCodeAttr.height.ToString();
+            crownTextBox2.TextChanged += crownTextBox2_TextChanged;
             crownTextBox3.Text = gbcl.Content.ToString();
             crownTextBox4.Text = gbcl.layerName;
             // NumericUpDown throws ArgumentOutOfRangeException when the value lies outside its
@@ -202,6 +204,8 @@ namespace BarCode {
                 MessageBox.Show("请先导入数据源");
                 FileDataSetting fileDataSetting = new FileDataSetting(Global.g_fm);
                 fileDataSetting.ShowDialog();
+                if (Global.datalist.Count == 0)
+                    return;
             }
             // Read these before crownRadioButton2 is checked. Its CheckedChanged handler clears
             // both combos and selects the first source and field, and the combo handlers then
@@ -285,7 +289,8 @@ namespace BarCode {
                 MessageBox.Show("矢量图导出失败");
             }
             finally {
-                MessageBox.Show("矢量图已成功导出" + tip);
+                if (tip != "")
+                    MessageBox.Show("矢量图已成功导出" + tip);
                 base.Close();
             }
 
@@ -989,7 +994,7 @@ namespace BarCode {
         private void crownTextBox4_Leave(object sender, EventArgs e) {
 
             foreach (System.Windows.Forms.Control control in BarCodePrint.Global.panel1.Controls) {
-                if (((ImageLayerBase)control).layerName == crownTextBox4.Text) {
+                if (control != gbcl && ((ImageLayerBase)control).layerName == crownTextBox4.Text) {
                     MessageBox.Show("图层重命名重复，请重新命名");
                 
                     return;
@@ -1020,11 +1025,12 @@ namespace BarCode {
         }
 
         /// <summary>
-        /// Runs on both check and uncheck. Only the import prompt reads Checked, so the account
-        /// check runs in both cases. When that check fails, the dialog closes and IsVar is not set
-        /// here.
+        /// Unchecking returns at once. When the account check fails, the dialog closes and IsVar
+        /// is not set here.
         /// </summary>
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e) {
+            if (!crownRadioButton2.Checked)
+                return;
             if (!BraraTra.melteRia.Account.CheckUserToken(100)) {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:12345678900 ！！");
                 WX wX = new WX();
@@ -1035,8 +1041,6 @@ namespace BarCode {
             crownTextBox3.ReadOnly = true;
             crownTextBox3.Hide();
             crownGroupBox1.Show();
-            // This handler also runs when the button becomes unchecked. Testing Checked keeps the
-            // import prompt from appearing when the user switches back to fixed data.
             if (BarCodePrint.Global.datalist.Count == 0 && crownRadioButton2.Checked) {
                 MessageBox.Show("请先导入数据源");
                 DataSourceSetting dataSourceSetting = new DataSourceSetting(BarCodePrint.Global.g_fm);
