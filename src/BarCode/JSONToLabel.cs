@@ -203,9 +203,15 @@ namespace BarCode
             panel1.Controls.Add(textLayer);
             textLayer.BringToFront();
             // Fields stack downward and wrap to the top when they pass the panel height, shifting
-            // 10 px left per wrap. With height 566 and a 20 px row, item 28 sits at 10+28*20=570.
-            // That gives a shift of 570/566=1 (10 px left) and Top = 570%566 = 4.
-            textLayer.Left = panel1.Width - textLayer.Width - 10 - 10 * ((10 + fileObj.Count * textLayer.Height) / panel1.Height);
+            // left per wrap by the widest field so far plus 10 px. With height 566 and a 20 px
+            // row, item 28 sits at 10+28*20=570. That gives a shift of 570/566=1 column and
+            // Top = 570%566 = 4.
+            int colWidth = textLayer.Width;
+            foreach (ImageLayerBase f in fileObj)
+            {
+                colWidth = Math.Max(colWidth, f.Width);
+            }
+            textLayer.Left = panel1.Width - textLayer.Width - 10 - (colWidth + 10) * ((10 + fileObj.Count * textLayer.Height) / panel1.Height);
             textLayer.Top = (10 + fileObj.Count * textLayer.Height) % panel1.Height;
             textLayer.attr.top = textLayer.Top;
             textLayer.attr.left = textLayer.Left;
@@ -717,19 +723,18 @@ namespace BarCode
 
         private void loadMapFile()
         {
-            // The table is cleared before the dialog. Cancelling, or a file that fails to parse,
-            // leaves no links.
-            Global.layerTable.Clear();
+            // Cancelling keeps the current links. A file that fails to parse leaves no links.
             string text = choosefile();
             bool flag = text == "";
             if (!flag)
             {
+                Global.layerTable.Clear();
                 string value = File.ReadAllText(text);
                 try
                 {
                     // Replaces the list object itself, so any code holding the old list reference
                     // no longer sees the table.
-                    Global.layerTable = JsonConvert.DeserializeObject<List<NetLayer>>(value);
+                    Global.layerTable = JsonConvert.DeserializeObject<List<NetLayer>>(value) ?? new List<NetLayer>();
                     loadFile();
                 }
                 catch
