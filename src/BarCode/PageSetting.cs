@@ -30,11 +30,11 @@ namespace BarCode
         /// <returns></returns>
         private bool CheckValue(string value)
         {
-            // Only whole numbers from 0 to 999 pass. A fractional value such as "2.5" fails
-            // Convert.ToInt32 and returns false, the same as an out-of-range one.
+            // Values from 0 up to but not including 1000 pass, fractional ones included. A value
+            // that cannot be parsed returns false, the same as an out-of-range one.
             try
             {
-                int value_int = Convert.ToInt32(value);
+                double value_int = Convert.ToDouble(value);
                 if (value_int >= 0 && value_int < 1000)
                 {
                     return true;
