@@ -355,6 +355,11 @@ namespace BarCode
         {
             this.crownTextBox5.Text = choosefolder();
 
+            if (crownTextBox5.Text == "")
+            {
+                return;
+            }
+
             gbcl.ImageFolder = this.crownTextBox5.Text + "\\";
 
         }
@@ -458,14 +463,14 @@ namespace BarCode
 
         private void dungeonTrackBar3_ValueChanged()
         {
-            // The loop steps 3 bytes per pixel as B, G, R, so the bitmap must be 24 bits per
-            // pixel. The weights are the standard luma coefficients.
-            Bitmap bmp = (Bitmap)pictureBox1.Image;
+            // The image is copied into a 32 bits per pixel bitmap and the loop steps 4 bytes per
+            // pixel as B, G, R, A. The weights are the standard luma coefficients.
+            Bitmap bmp = new Bitmap(pictureBox1.Image);
 
             Rectangle rect = new Rectangle(0, 0, bmp.Width, bmp.Height);
 
             System.Drawing.Imaging.BitmapData bmpData =
-            bmp.LockBits(rect, System.Drawing.Imaging.ImageLockMode.ReadWrite, bmp.PixelFormat);
+            bmp.LockBits(rect, System.Drawing.Imaging.ImageLockMode.ReadWrite, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 
             byte tmpValue = 0;
             unsafe
@@ -479,10 +484,10 @@ namespace BarCode
                         tmpValue = (byte)(0.299 * ptr[2] + 0.587 * ptr[1] + 0.114 * ptr[0]);
                         ptr[0] = ptr[1] = ptr[2] = tmpValue;
                         // 处理指针位置
-                        ptr += 3;
+                        ptr += 4;
                     }
                     // 每行结束位置，可能会有一些填充位，这些位未用来存储图像信息。所以要略过。
-                    ptr += bmpData.Stride - bmpData.Width * 3;
+                    ptr += bmpData.Stride - bmpData.Width * 4;
                 }
             }
 
