@@ -179,7 +179,7 @@ namespace BarCode
                         str = "https://id.gs1.org/8010/" + ((Control)(object)crownTextBox4).Text + ((Control)(object)crownTextBox5).Text + "/8011/" + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 36:
-                        { var EAN13_gs1CompanyPrefix2 = BarCodeHelper.EAN13_CRC_TEST(((Control)(object)crownTextBox4).Text + ((Control)(object)crownTextBox5).Text); str = "https://id.gs1.org/8010/" + EAN13_gs1CompanyPrefix2 + ((Control)(object)crownTextBox7).Text; }
+                        { var EAN13_gs1CompanyPrefix2 = BarCodeHelper.EAN13_CRC_TEST(((Control)(object)crownTextBox4).Text + ((Control)(object)crownTextBox5).Text); str = "https://id.gs1.org/255/" + EAN13_gs1CompanyPrefix2 + ((Control)(object)crownTextBox7).Text; }
                         break;
                     case 37:
                         // The crownComboBox7 index opens the URI. The literal "1025" is placed
@@ -187,7 +187,7 @@ namespace BarCode
                         str = "urn:epc:id:itip-110:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "1025" + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 38:
-                        str = "urn:epc:id:itip-110:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "1025" + ((Control)(object)crownTextBox7).Text;
+                        str = "urn:epc:id:itip-212:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "1025" + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 39:
                         { var itemReferenceAndCheckDigit = ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + ((Control)(object)crownTextBox4).Text + ((Control)(object)crownTextBox5).Text + "1025"; str = "https://id.gs1.org/8006/" + itemReferenceAndCheckDigit + "/21/" + ((Control)(object)crownTextBox7).Text; }
@@ -311,15 +311,14 @@ namespace BarCode
                         EPC = "https://id.gs1.org/8010/" + ((Control)(object)crownTextBox4).Text + ((Control)(object)crownTextBox5).Text + "/8011/" + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 36:
-                        { var EAN13_gs1CompanyPrefix2 = BarCodeHelper.EAN13_CRC_TEST(((Control)(object)crownTextBox4).Text + ((Control)(object)crownTextBox5).Text); EPC = "https://id.gs1.org/8010/" + EAN13_gs1CompanyPrefix2 + ((Control)(object)crownTextBox7).Text; }
+                        { var EAN13_gs1CompanyPrefix2 = BarCodeHelper.EAN13_CRC_TEST(((Control)(object)crownTextBox4).Text + ((Control)(object)crownTextBox5).Text); EPC = "https://id.gs1.org/255/" + EAN13_gs1CompanyPrefix2 + ((Control)(object)crownTextBox7).Text; }
                         break;
                     case 37:
-                        // The crownComboBox7 index appears twice, as the first two dot-separated
-                        // segments.
-                        EPC = "urn:epc:tag:itip-110:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "1025" + ((Control)(object)crownTextBox7).Text;
+                        // The crownComboBox7 index is written once, as the filter field.
+                        EPC = "urn:epc:tag:itip-110:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "1025" + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 38:
-                        EPC = "urn:epc:tag:itip-110:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "1025" + ((Control)(object)crownTextBox7).Text;
+                        EPC = "urn:epc:tag:itip-212:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "1025" + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 39:
                         { var AIreferenceAndCheckDigit = ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + ((Control)(object)crownTextBox4).Text + ((Control)(object)crownTextBox5).Text + "1025"; EPC = "https://id.gs1.org/8006/" + AIreferenceAndCheckDigit + "/21/" + ((Control)(object)crownTextBox7).Text; }
