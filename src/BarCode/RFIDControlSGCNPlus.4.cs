@@ -42,8 +42,7 @@ namespace BarCode
             switch (ePCT)
             {
                 case BarCodePrint.EPCT.GDTI174:
-                    // This value is overwritten by 19 before the URI switches run, so a GDTI-174
-                    // tag builds its URIs under the gdti-113 branch (index 19).
+                    // This value is set again after encoding, before the URI switches run.
                     crownComboBox1.SelectedIndex = 20;
                     // Part 4 field 0 is the filter value. It becomes the combo index directly and
                     // is then cast back to the scheme's filter enum, so the combo items must keep
@@ -61,7 +60,7 @@ namespace BarCode
                     hexString = RensaRelCommon.BitArray2HexString(ba3);
                     // Runs after encoding, so it changes only which URI branch is taken below and
                     // not the bits already produced.
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 20;
                     crownTextBox4.Text = manage;
                     crownTextBox5.Text = item;
                     crownTextBox7.Text = serial;
@@ -93,8 +92,7 @@ namespace BarCode
                     crownTextBox10.Text = bString;
                     break;
                 case BarCodePrint.EPCT.GDTI96:
-                    // As with GDTI-174, this index is replaced by 19 further down, so gdti-96 tags
-                    // are shown with gdti-113 URIs.
+                    // As with GDTI-174, this index is set again further down, after encoding.
                     crownComboBox1.SelectedIndex = 18;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(bin.Split(':')[4].Split('.')[0]);
                     manage = bin.Split(':')[4].Split('.')[1];
@@ -106,7 +104,7 @@ namespace BarCode
                     bString = RensaRelCommon.BitArray2BinaryString(ba5);
                     byte[] aa5 = RensaRelCommon.BitArray2Bytes(ba5);
                     hexString = RensaRelCommon.BitArray2HexString(ba5);
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = manage;
                     crownTextBox5.Text = item;
                     crownTextBox7.Text = serial;
@@ -580,7 +578,7 @@ namespace BarCode
             string binary1 = "";
             string binary2 = "";
             // These keys are crownComboBox1 indices, not EPCT values. Indices that have no case
-            // (for example 37 here, or 33 and 51) leave the URI empty.
+            // (for example 51 here) leave the URI empty.
             switch (crownComboBox1.SelectedIndex)
             {
                 case 1:
@@ -707,18 +705,20 @@ namespace BarCode
                     binary1 = epcpp;
                     binary2 = bin;
                     break;
+                case 37:
+                    // "1025" joins the fixed ITIP constants 10 and 25 into the item field. Index
+                    // 37 uses the itip-110 prefix and index 38 the itip-212 prefix.
+                    binary1 = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    break;
                 case 38:
-                    // "1025" joins the fixed ITIP constants 10 and 25 into the item field. This
-                    // branch runs for index 38 only, so the 110 and 212 variants both use the
-                    // itip-110 prefix in the tag URI, and index 37 gets no identity URI.
-                    binary1 = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    binary1 = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     binary1 = epcpp;
                     binary2 = bin;
                     break;
                 case 40:
-                    binary1 = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    binary1 = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 default:
                     break;
@@ -845,11 +845,11 @@ namespace BarCode
                     binary2 = bin;
                     break;
                 case 37:
-                    // The filter index appears twice, both before the company number.
-                    binary2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    // The filter index comes before the company number.
+                    binary2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38:
-                    binary2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    binary2 = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     binary1 = epcpp;
