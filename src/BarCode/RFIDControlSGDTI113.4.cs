@@ -61,8 +61,8 @@ namespace BarCode
 
                     // This re-assigns the scheme index after encoding. The value left in
                     // crownComboBox1 at the end of the switch is what both string builders below
-                    // read, so here they build the gdti-113 strings.
-                    crownComboBox1.SelectedIndex = 19;
+                    // read, so here they build the gdti-174 strings.
+                    crownComboBox1.SelectedIndex = 20;
                     crownTextBox4.Text = f;
                     crownTextBox5.Text = g;
                     crownTextBox7.Text = h;
@@ -105,10 +105,10 @@ namespace BarCode
                     HexStr = RensaRelCommon.BitArray2HexString(resgdti96);
 
 
-                    // As in the other GDTI branches, the scheme index ends at 19 rather than the
-                    // 18 set at the top of this case. The string builders below therefore follow
-                    // 19.
-                    crownComboBox1.SelectedIndex = 19;
+                    // As in the other GDTI branches, the scheme index is re-assigned after
+                    // encoding, here to the 18 set at the top of this case. The string builders
+                    // below therefore follow 18.
+                    crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = f;
                     crownTextBox5.Text = g;
                     crownTextBox7.Text = h;
@@ -354,8 +354,9 @@ namespace BarCode
                     //GID96数字签名渲染标签35领域为GID96底层参数字节匹配回显
                     crownComboBox1.SelectedIndex = 1;
                     // GID carries no filter field, so fields 0 and 1 are read directly and the
-                    // encoder takes no filter argument. h keeps crownTextBox7's previous text.
+                    // encoder takes no filter argument. h is read from field 2.
                     f = b.Split(':')[4].Split('.')[0];
+                    h = b.Split(':')[4].Split('.')[2];
                     g = b.Split(':')[4].Split('.')[1];
                     BitArray resssgid96 = HBEchoUnity1.GID96ToBinary(f, g, h);
                     ByteString = RensaRelCommon.BitArray2BinaryString(resssgid96);
@@ -410,8 +411,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
                     f = b.Split(':')[4].Split('.')[1];
                     g = b.Split(':')[4].Split('.')[2];
-                    // ib is split off here and shown in crownComboBox6, but the encoder call below
-                    // receives only f, g and h.
+                    // ib is split off here, but the encoder call below receives only f, g and h.
                     ib = g.Substring(0, 1);
                     if (g.Length > 1)
                     {
@@ -423,8 +423,8 @@ namespace BarCode
                     }
 
                     h = b.Split(':')[4].Split('.')[3];
-                    // g is passed without its leading digit, because the split above has already
-                    // removed it.
+                    // g is read again so that the encoder receives the whole field.
+                    g = b.Split(':')[4].Split('.')[2];
                     BitArray resssgtin_varv = HBEchoUnity1.CPI_varToBinary(f, g, h, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(resssgtin_varv);
                     RensaRelCommon.BitArray2Bytes(resssgtin_varv);
@@ -432,7 +432,7 @@ namespace BarCode
                     crownTextBox4.Text = f;
                     crownTextBox5.Text = g;
                     crownTextBox7.Text = h;
-                    crownComboBox6.SelectedIndex = Convert.ToInt32(ib);
+                    crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexStr;
                     crownTextBox10.Text = ByteString;
                     break;
@@ -685,7 +685,7 @@ namespace BarCode
 
                     break;
                 case 23:
-                    dgstr1 = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    dgstr1 = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text + "";
                     break;
                 case 24:
                     dgstr1 = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
@@ -742,12 +742,11 @@ namespace BarCode
                     dgstr1 = "https://id.gs1.org/8010/" + cd5 + crownTextBox7.Text;
                     break;
                 case 37:
-                    // Unlike the other identity strings, this one starts with the filter index.
                     // The fixed "1025" sits between crownTextBox5 and crownTextBox7 with no dot.
-                    dgstr1 = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    dgstr1 = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38:
-                    dgstr1 = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    dgstr1 = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     // This joins the filter index, both fields and the fixed "1025" into one path
@@ -757,8 +756,8 @@ namespace BarCode
                     dgstr1 = "https://id.gs1.org/8006/" + cc + "/21/" + crownTextBox7.Text;
                     break;
                 case 40:
-                    // The filter index is included here as the first field of the identity string.
-                    dgstr1 = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    // The identity string carries no filter index.
+                    dgstr1 = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
                     break;
 
                 default:
@@ -848,7 +847,7 @@ namespace BarCode
 
                     break;
                 case 23:
-                    ss2 = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
+                    ss2 = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text + "";
                     break;
                 case 24:
                     ss2 = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text + "";
