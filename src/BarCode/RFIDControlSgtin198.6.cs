@@ -392,8 +392,19 @@ namespace BarCode
             byte CardLen = Convert.ToByte(epc.Length / 2);
             byte length = Convert.ToByte(epc.Length / 4);//一个字为16位
             byte[] CardData = new byte[length];
-            CardData = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                CardData = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, CardData, CardLen, ref ferrorcode);
             if (fCmdRet == 0)
             {
@@ -440,10 +451,19 @@ namespace BarCode
             byte nEPClen = Convert.ToByte(epc.Length / 4);
             byte nEPCbitlen = Convert.ToByte(epc.Length / 2);
             byte[] nEPC = new byte[nEPClen];
-            nEPC = HexStringToByteArray(epc);
-
-
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                nEPC = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = Global.g_fm.reader18.KillTag_G2(ref fComAdr, nEPC, nEPClen, fPassWord, Maskadr, MaskLen, ref ferrorcode);
 
 
@@ -459,16 +479,21 @@ namespace BarCode
             // Each action opens the port, runs, and then closes it, so no connection is kept
             // between clicks.
             Open();
-
-            if (WriteEpc(crownTextBox9.Text, crownTextBox6.Text))
+            try
             {
-                MessageBox.Show("写EPC成功");
+                if (WriteEpc(crownTextBox9.Text, crownTextBox6.Text))
+                {
+                    MessageBox.Show("写EPC成功");
+                }
+                else
+                {
+                    MessageBox.Show("写EPC失败");
+                }
             }
-            else
+            finally
             {
-                MessageBox.Show("写EPC失败");
+                fClose();
             }
-            fClose();
         }
 
         private void crownButton12_Click(object sender, EventArgs e)//读写器信息
@@ -548,8 +573,8 @@ namespace BarCode
             switch (numberType)
             {
                 case 0: //十进制
-                    // A decimal start that fails to parse counts from 0. A bad hex start makes
-                    // Int64.Parse throw instead.
+                    // A decimal start that fails to parse counts from 0. A bad hex start is
+                    // rejected before any data is cleared.
                     Int64.TryParse(sn_start, out serInt);
                     break;
                 case 1://十六进制
@@ -656,6 +681,12 @@ namespace BarCode
                 MessageBox.Show("输入的参数有误,请检查厂商识别码、产代码、序列号是否符合GS1规范");
                 return;
             }
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && !Int64.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、产代码、序列号是否符合GS1规范");
+                return;
+            }
             clearData();
 
             bool Toggle = false;
@@ -725,6 +756,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
 
 
             //定义序列号的号段信息来自在数据源的路径
