@@ -148,10 +148,11 @@ namespace BarCode
                 if (BarCodePrint.Global.datalist.Count == 0)
                 {
                     MessageBox.Show("请先导入数据源");
-                    // Returning here also skips the DPI conversion, the extension attributes and
-                    // updateFlag. update() then stays a no-op for the whole life of this dialog.
-                    return;
+                    // The binding below is then skipped; the DPI conversion, the extension
+                    // attributes and updateFlag still run.
                 }
+                else
+                {
 
                 // Both indexes are read before any list is touched. Checking crownRadioButton2
                 // below runs its handler, which selects source 0 and field 0, and selecting a
@@ -188,6 +189,7 @@ namespace BarCode
                 // lists or the assignment throws.
                 crownComboBox4.SelectedIndex = curDsrc;
                 crownComboBox5.SelectedIndex = curVar;
+                }
             }
 
             // x侧边长度单位转换
@@ -274,7 +276,7 @@ namespace BarCode
                 MessageBox.Show("矢量图导出失败");
                 return;
             }
-            finally
+            if (file_message != "")
             {
                 MessageBox.Show("矢量图已成功导出" + file_message);
                 this.Close();
@@ -1094,7 +1096,7 @@ namespace BarCode
             // match the message is shown and layerName keeps its old value.
             foreach (var childControl in BarCodePrint.Global.panel1.Controls)
             {
-                if (((BarCodePrint.ImageLayerBase)(Control)childControl).layerName == ((ReaLTaiizor.Controls.CrownTextBox)crownTextBox4).Text.ToString())
+                if (!ReferenceEquals(childControl, gbcl) && ((BarCodePrint.ImageLayerBase)(Control)childControl).layerName == ((ReaLTaiizor.Controls.CrownTextBox)crownTextBox4).Text.ToString())
                 {
                     MessageBox.Show("图层重命名重复，请重新命名");
                     return;
@@ -1124,9 +1126,10 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             // When CheckUserToken(100) fails, the dialog closes and the mode does not switch. This
-            // handler also runs when the radio becomes unchecked; only the data-source prompt
-            // below is limited to the checked state.
+            // handler also runs when the radio becomes unchecked, and then returns above.
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
 
