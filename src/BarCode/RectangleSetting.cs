@@ -39,11 +39,17 @@ namespace BarCode
             crownTextBox3.Text = attr1.LineWidth.ToString();
             // Height converts with mode 2, while width and line width use mode 1. The ValueChanged
             // handlers must use the same modes, or values drift on each round trip.
+            crownNumeric3.ValueChanged -= crownNumeric3_ValueChanged;
+            crownNumeric1.ValueChanged -= crownNumeric1_ValueChanged;
+            crownNumeric2.ValueChanged -= crownNumeric2_ValueChanged;
             crownNumeric3.Value = (decimal)PagerSetting.PixelToMillimeter(Global.panel1.Handle, attr1.RectangWidth, 1);
-            // Setting Value fires ValueChanged, which converts back to pixels and truncates. For
-            // example, 37.8 mm that maps to 142.9 px is stored as 142.
+            // ValueChanged is detached here, because it converts back to pixels and truncates. For
+            // example, 37.8 mm that maps to 142.9 px would be stored as 142.
             crownNumeric1.Value = (decimal)PagerSetting.PixelToMillimeter(Global.panel1.Handle, attr1.RectangHeight, 2);
             crownNumeric2.Value = (decimal)PagerSetting.PixelToMillimeter(Global.panel1.Handle, attr1.LineWidth, 1);
+            crownNumeric3.ValueChanged += crownNumeric3_ValueChanged;
+            crownNumeric1.ValueChanged += crownNumeric1_ValueChanged;
+            crownNumeric2.ValueChanged += crownNumeric2_ValueChanged;
             crownTextBox4.Text = gbcl.layerName;
             crownLabel6.ForeColor = attr1.foreColor;
         }
