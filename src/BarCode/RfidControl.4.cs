@@ -70,7 +70,7 @@ namespace BarCode
 
                         hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(temp);
 
-                        crownComboBox1.SelectedIndex = 19;
+                        crownComboBox1.SelectedIndex = 20;
                         // The text boxes are written only after encoding. The URI switch further
                         // down reads these boxes, so it sees the decoded values.
                         crownTextBox4.Text = ID1_Value;
@@ -131,7 +131,7 @@ namespace BarCode
 
                         hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(temp);
 
-                        crownComboBox1.SelectedIndex = 19;
+                        crownComboBox1.SelectedIndex = 18;
                         crownTextBox4.Text = ID1_Value;
                         crownTextBox5.Text = ID2_Value;
                         crownTextBox7.Text = ID3_Value;
@@ -452,9 +452,10 @@ namespace BarCode
 
                         ID1_Value = tagFormatContent.Split(':')[4].Split('.')[0];
                         ID2_Value = tagFormatContent.Split(':')[4].Split('.')[1];
+                        ID3_Value = tagFormatContent.Split(':')[4].Split('.')[2];
 
-                        // No filter argument is passed. A third field is not parsed here, so the
-                        // form's existing crownTextBox7 value is encoded.
+                        // No filter argument is passed. The third field is the serial and is
+                        // encoded with the other two.
                         System.Collections.BitArray temp = mCoder2.GID96ToBinary(ID1_Value, ID2_Value, ID3_Value);
 
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(temp);
@@ -523,9 +524,9 @@ namespace BarCode
                         ID1_Value = tagFormatContent.Split(':')[4].Split('.')[1];
                         ID2_Value = tagFormatContent.Split(':')[4].Split('.')[2];
 
-                        // The first character of the second field becomes tempNumber and is only
-                        // used to set crownComboBox6. It is not passed to CPI_varToBinary, which
-                        // gets the shortened ID2_Value.
+                        // The first character of the second field becomes tempNumber and is used
+                        // to set crownComboBox6. It is put back in front of ID2_Value before
+                        // CPI_varToBinary is called, so the whole field is encoded.
                         tempNumber = ID2_Value.Substring(0, 1);
                         if (ID2_Value.Length > 1)
                         {
@@ -536,6 +537,7 @@ namespace BarCode
                             ID2_Value = "";
                         }
 
+                        ID2_Value = tempNumber + ID2_Value;
                         ID3_Value = tagFormatContent.Split(':')[4].Split('.')[3];
 
                         BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue mCPIFilterValue = (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)(crownComboBox7.SelectedIndex);
@@ -917,13 +919,12 @@ namespace BarCode
                     barcodeEPCRESTURI = "https://id.gs1.org/8010/" + BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST((crownTextBox4.Text + crownTextBox5.Text)) + crownTextBox7.Text;
                     break;
                 case 37: //ITIP-110
-                    // The filter index comes first. "1025" is put between crownTextBox5 and
-                    // crownTextBox7 with no separator, so the serial follows those four digits
-                    // directly.
-                    barcodeEPCRESTURI = "urn:epc:id:itip-110:" +crownComboBox7.SelectedIndex.ToString()+ "." + crownTextBox4.Text  + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    // "1025" is put between crownTextBox5 and crownTextBox7 with no separator, so
+                    // the serial follows those four digits directly.
+                    barcodeEPCRESTURI = "urn:epc:id:itip-110:" + crownTextBox4.Text  + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38: //ITIP-212
-                    barcodeEPCRESTURI = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025"  + crownTextBox7.Text;
+                    barcodeEPCRESTURI = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025"  + crownTextBox7.Text;
                     break;
                 case 39: //ITIP GS1 Digital Link
                     // This is the same joined value as the ITIP URIs, but with no dots, so the GS1
@@ -932,7 +933,7 @@ namespace BarCode
                     barcodeEPCRESTURI = "https://id.gs1.org/8006/" + ITIPValue + "/21/" + crownTextBox7.Text;
                     break;
                 case 40: //Custom for ADI-VAR
-                    barcodeEPCRESTURI = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "."  + crownTextBox7.Text;
+                    barcodeEPCRESTURI = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "."  + crownTextBox7.Text;
                     break;
                 default:
                     break;
@@ -1059,11 +1060,11 @@ namespace BarCode
                     barcodeEPCURI = "https://id.gs1.org/8010/" + BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST((crownTextBox4.Text + crownTextBox5.Text)) + crownTextBox7.Text;
                     break;
                 case 37: //ITIP-110
-                    // The filter index is written twice, before the company prefix.
-                    barcodeEPCURI = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    // The filter index is written once, before the company prefix.
+                    barcodeEPCURI = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38: //ITIP-212
-                    barcodeEPCURI = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    barcodeEPCURI = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39: //ITIP GS1 Digital Link URI
                     string ITIPValue = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
