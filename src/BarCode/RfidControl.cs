@@ -159,10 +159,9 @@ namespace BarCode
             this.crownTextBox1.Text = this.gbcl.KillPassword;
             this.crownNumeric2.Value =(decimal) this.gbcl.StartAddress;
             this.crownCheckBox1.Checked = this.gbcl.EAS;
-            // Indicator and filter start at the first item on every open rather than at the
-            // layer's saved Filter and Indicator values.
-            this.crownComboBox6.SelectedIndex = 0;
-            this.crownComboBox7.SelectedIndex = 0;
+            // Indicator and filter start at the layer's saved Filter and Indicator values.
+            this.crownComboBox6.SelectedIndex = this.gbcl.Indicator;
+            this.crownComboBox7.SelectedIndex = this.gbcl.Filter;
             string strBauds = ConfigurationManager.AppSettings["RfidComBauds"];
             
             //通过标签类型来解析写入内容
