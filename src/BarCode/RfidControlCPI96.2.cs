@@ -205,7 +205,7 @@ namespace BarCode
                         break;
                     case 36:
                         GTIN01 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        DigitalUri = "https://id.gs1.org/8010/" + GTIN01 + crownTextBox7.Text;
+                        DigitalUri = "https://id.gs1.org/255/" + GTIN01 + crownTextBox7.Text;
                         break;
                     case 37:
                         // The fixed "1025" is inserted between the reference and the serial inside
@@ -215,7 +215,7 @@ namespace BarCode
                             + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        DigitalUri = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "."
+                        DigitalUri = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "."
                     + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
@@ -357,13 +357,13 @@ namespace BarCode
                         break;
                     case 36:
                         GTIN01 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        PureIdentityUri = "https://id.gs1.org/8010/" + GTIN01 + crownTextBox7.Text;
+                        PureIdentityUri = "https://id.gs1.org/255/" + GTIN01 + crownTextBox7.Text;
                         break;
                     case 37:
-                        PureIdentityUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "."  + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        PureIdentityUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:            
-                        PureIdentityUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "."  + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        PureIdentityUri = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
                         string itip01 = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
@@ -552,9 +552,8 @@ namespace BarCode
                         crownTextBox10.Text = rawBinaryStr;
                         break;
                     case 21:
-                        // 21 and 22 both call the GSRNP encoder, so they produce the same bits
-                        // even though their URIs use different scheme names.
-                        BitArray GSRNP = BinaryEncoding.GSRNPToBinary(gs1CompanyPrefix, productNo,
+                        // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
+                        BitArray GSRNP = BinaryEncoding.GSRN96ToBinary(gs1CompanyPrefix, productNo,
                             serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(GSRNP);
                         RensaRelCommon.BitArray2Bytes(GSRNP);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -741,9 +740,8 @@ namespace BarCode
                         crownTextBox10.Text = rawBinaryStr;
                         break;
                     case 38:
-                        // Case 38 calls a different encoder from 37 while the URI switches treat
-                        // 37 and 38 alike, so the tag bits differ even though the URIs shown
-                        // match.
+                        // Case 38 calls a different encoder from 37, and its URIs name that
+                        // scheme, so both the tag bits and the URIs shown differ from 37.
                         BitArray itip21 = BinaryEncoding.ITIP212ToBinary(gs1CompanyPrefix, productNo, "0", "15"
                             , "26", serialNo, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(itip21);
