@@ -74,7 +74,7 @@ namespace BarCode
                     //去掉编码的类型转换，主要是为了 换成编码类型的时候不要重复去计算当前的编码，浪费时间
                     //先转换类型，因为转换类型后会触发计算编码，算完编码后才开始设置公司前缀等等的值，但
                     //编码的时候已经在换编码类型计算编码的时候算好编码了，所以要去掉编码计算的事件或取消类型转换对编码的触发
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 20;
 
                     crownTextBox4.Text = strTemp1;
                     crownTextBox5.Text = strTemp2;
@@ -127,7 +127,7 @@ namespace BarCode
                     //去掉编码的类型转换，主要是为了 换成编码类型的时候不要重复去计算当前的编码，浪费时间
                     //先转换类型，因为转换类型后会触发计算编码，算完编码后才开始设置公司前缀等等的值，但
                     //编码的时候已经在换编码类型计算编码的时候算好编码了，所以要去掉编码计算的事件或取消类型转换对编码的触发
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 18;
 
                     crownTextBox4.Text = strTemp1;
                     crownTextBox5.Text = strTemp2;
@@ -396,7 +396,7 @@ namespace BarCode
                         strTemp2 = strTemp2.Substring(1, strTemp2.Length - 1);
                     else
                         strTemp2 = "";
-                    strTemp3 = TagFormat.Split(':')[4].Split('.')[2];
+                    strTemp3 = TagFormat.Split(':')[4].Split('.')[3];
 
                     BitArray X1X2_S_ = Encoding.SGTIN96ToBinary(strTemp1, strTemp2, strTemp, strTemp3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(X1X2_S_);
@@ -424,9 +424,9 @@ namespace BarCode
                         strTemp2 = "";
                     strTemp3 = TagFormat.Split(':')[4].Split('.')[3];//sn 串号
 
-                    // Unlike CPI-96 below, the split digit is not passed to this encoder; it only
-                    // drives crownComboBox6.
-                    BitArray QSSR = Encoding.CPI_varToBinary(strTemp1, strTemp2, strTemp3, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    // Unlike CPI-96 below, the split digit is joined back onto the part reference
+                    // for this encoder rather than passed as its own argument.
+                    BitArray QSSR = Encoding.CPI_varToBinary(strTemp1, strTemp + strTemp2, strTemp3, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(QSSR);
                     byte[] bytesQSSR = RensaRelCommon.BitArray2Bytes(QSSR);
                     strTempEPCHex = RensaRelCommon.BitArray2HexString(QSSR);
@@ -734,7 +734,7 @@ namespace BarCode
                     break;
 
                 case 23://cpi-96
-                    strTempEntityURI1 = "urn:epc:id:cpi-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    strTempEntityURI1 = "urn:epc:id:cpi-96:" + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
 
                 case 24://sgcn-96
@@ -789,7 +789,7 @@ namespace BarCode
                     break;
 
                 case 34://cpi-var
-                    strTempEntityURI1 = "urn:epc:id:cpi-var:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    strTempEntityURI1 = "urn:epc:id:cpi-var:" + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
 
                 case 35://GMN                   
@@ -802,13 +802,13 @@ namespace BarCode
                     break;
 
                 case 37://itip110                  
-                    // The filter index comes first, and "1025" sits between the item part and the
-                    // serial, matching the fixed "10" and "25" passed to the ITIP encoders.
-                    strTempEntityURI1 = "urn:epc:id:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    // "1025" sits between the item part and the serial, matching the fixed "10"
+                    // and "25" passed to the ITIP encoders.
+                    strTempEntityURI1 = "urn:epc:id:itip-110:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                     break;
 
                 case 38://itip212                  
-                    strTempEntityURI1 = "urn:epc:id:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    strTempEntityURI1 = "urn:epc:id:itip-212:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                     break;
 
                 case 39:////CAGTIN                   
@@ -818,8 +818,7 @@ namespace BarCode
                     strTempEntityURI1 = "https://id.gs1.org/8006/" + str + "/21/" + this.crownTextBox7.Text;
                     break;
                 case 40://adi-var                
-                    // ADI-var puts the filter index in the identity URI as well.
-                    strTempEntityURI1 = "urn:epc:id:adi-var:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    strTempEntityURI1 = "urn:epc:id:adi-var:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
 
                 // Any other index leaves the identity text empty.
@@ -864,7 +863,7 @@ namespace BarCode
                     break;
 
                 case 7://00sgln-96
-                    strTempTagURI = "urn:epc:tag:sgln-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    strTempTagURI = "urn:epc:tag:sgln-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
 
                 case 15://sgln-195
@@ -923,7 +922,7 @@ namespace BarCode
                     break;
 
                 case 23://cpi-96
-                    strTempTagURI = "urn:epc:tag:cpi-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    strTempTagURI = "urn:epc:tag:cpi-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
 
                 case 24://sgcn-96
@@ -973,7 +972,7 @@ namespace BarCode
                     break;
 
                 case 34://cpi-var
-                    strTempTagURI = "urn:epc:tag:cpi-var:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    strTempTagURI = "urn:epc:tag:cpi-var:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
 
                 case 35://GMN                  
@@ -986,13 +985,13 @@ namespace BarCode
                     break;
 
                 case 37://itip110                  
-                    // The filter index is written twice before the company part in the ITIP tag
+                    // The filter index is written once before the company part in the ITIP tag
                     // URIs.
-                    strTempTagURI = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    strTempTagURI = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                     break;
 
                 case 38://itip212                  
-                    strTempTagURI = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    strTempTagURI = "urn:epc:tag:itip-212:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                     break;
 
                 case 39:////CAGTIN                    
