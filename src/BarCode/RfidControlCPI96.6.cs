@@ -231,7 +231,7 @@ namespace BarCode
 			}
 			if (!(port == -1) && fCmdRet != 53 && fCmdRet != 48 && btFreBand == 0 && portstr.Length > 4)
 			{
-				_ = Convert.ToInt32(portstr.Substring(3, portstr.Length - 4));
+				int.TryParse(portstr.Length > 4 ? portstr.Substring(3, portstr.Length - 4) : "", out _);
 			}
 			return true;
 		}
@@ -304,8 +304,19 @@ namespace BarCode
 			byte Wlen = Convert.ToByte(epc.Length / 2);
 			byte ENum = Convert.ToByte(epc.Length / 4);
 			byte[] WEpc = new byte[Wlen];
-			WEpc = HexStringToByteArray(epc);
-			fPassWord = HexStringToByteArray(pwd);
+			try
+			{
+				WEpc = HexStringToByteArray(epc);
+				fPassWord = HexStringToByteArray(pwd);
+			}
+			catch (FormatException)
+			{
+				return false;
+			}
+			catch (ArgumentOutOfRangeException)
+			{
+				return false;
+			}
 			fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, WEpc, Wlen, ref ferrorcode);
 			if (fCmdRet == 0)
 			{
@@ -344,8 +355,15 @@ namespace BarCode
 			byte ENum = Convert.ToByte(epc.Length / 4);
 			byte Wlen = Convert.ToByte(epc.Length / 2);
 			byte[] WEpc = new byte[ENum];
-			WEpc = HexStringToByteArray(epc);
-			fPassWord = HexStringToByteArray(pwd);
+			try
+			{
+				WEpc = HexStringToByteArray(epc);
+				fPassWord = HexStringToByteArray(pwd);
+			}
+			catch (Exception)
+			{
+				return false;
+			}
 			fCmdRet = Global.g_fm.reader18.KillTag_G2(ref fComAdr, WEpc, ENum, fPassWord, Maskadr, MaskLen, ref ferrorcode);
 			if (fCmdRet == 0)
 			{
@@ -439,9 +457,8 @@ namespace BarCode
 				long.TryParse(sn_start, out ls);
 				break;
 			case 1:
-				// This throws FormatException on a non-hex start. The decimal branches leave the
-				// counter at 0 instead.
-				ls = long.Parse(sn_start, NumberStyles.HexNumber);
+				// A non-hex start leaves the counter at 0, as the decimal branches do.
+				long.TryParse(sn_start, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out ls);
 				break;
 			default:
 				long.TryParse(sn_start, out ls);
@@ -535,6 +552,13 @@ namespace BarCode
 				MessageBox.Show("输入的参数有误,请检查厂商识别码、Component/Part Reference、Serial是否符合GS1规范");
 				return;
 			}
+			long hexStart;
+			if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+				&& !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+			{
+				MessageBox.Show("输入的参数有误,请检查厂商识别码、Component/Part Reference、Serial是否符合GS1规范");
+				return;
+			}
 			clearData();
 			bool Toggle = false;
 			string Prefix = crownTextBox4.Text;
@@ -590,7 +614,9 @@ namespace BarCode
 
 		private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
 		{
-			// This runs on both check and uncheck. Without the token the whole form closes.
+			if (!crownRadioButton2.Checked)
+				return;
+			// Without the token the whole form closes.
 			if (!Account.CheckUserToken(100))
 			{
 				MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:000-0000-0000 ！！");
