@@ -146,10 +146,9 @@ namespace BarCode
             this.crownNumeric1.Value = gbcl.StartAddress;
             crownCheckBox1.Checked = gbcl.EAS;
 
-            // Filter and Indicator always open at index 0. They are not read back from the
-            // element, so saving without touching them stores 0 for both.
-            this.crownComboBox6.SelectedIndex = 0;
-            this.crownComboBox7.SelectedIndex = 0;
+            // Filter and Indicator are read back from the element.
+            this.crownComboBox6.SelectedIndex = gbcl.Indicator;
+            this.crownComboBox7.SelectedIndex = gbcl.Filter;
 
             // The read/write group stays hidden in this dialog.
             crownGroupBox8.Hide();
