@@ -145,10 +145,10 @@ namespace BarCode
 
                         string crc = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
 
-                        // A leading "0" is added to the helper result. The helper output is read
-                        // as 13 characters with the check digit last (see the binary SGTIN+
-                        // branch), so "0" plus 13 makes a 14-digit key.
-                        con = "https://id.gs1.org/01/0"+crc+"/21/"+crownTextBox7.Text;
+                        // The indicator digit from crownComboBox6 leads the key, and the check
+                        // digit is computed over the indicator, prefix and reference, so the
+                        // key has 14 digits.
+                        con = "https://id.gs1.org/01/" + crownComboBox6.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text + Gs1CheckDigit(crownComboBox6.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text) + "/21/"+crownTextBox7.Text;
                         break;
                     
 
@@ -156,15 +156,15 @@ namespace BarCode
 
                         crc = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
 
-                        con = "https://id.gs1.org/01/0" + crc + "/21/" + crownTextBox7.Text;
+                        con = "https://id.gs1.org/01/" + crownComboBox6.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text + Gs1CheckDigit(crownComboBox6.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text) + "/21/" + crownTextBox7.Text;
                         break;
                     
 
                     case 27:
 
-                        // No check digit is computed here; the text fields are joined as typed
-                        // behind a leading "0".
-                        con = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
+                        // The extension digit from crownComboBox6 comes first, then the text
+                        // fields as typed, followed by the check digit.
+                        con = "https://id.gs1.org/00/" + crownComboBox6.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text + Gs1CheckDigit(crownComboBox6.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text);
                         break;
                     
 
@@ -223,7 +223,7 @@ namespace BarCode
                     case 36:
 
                         crc = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        con = "https://id.gs1.org/8010/" + crc + crownTextBox7.Text;
+                        con = "https://id.gs1.org/255/" + crc + crownTextBox7.Text;
                         break;
 
                     case 37:
@@ -232,13 +232,13 @@ namespace BarCode
                         con = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text+"1025"+ crownTextBox7.Text;
                         break;
                     case 38:
-                        con = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        con = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
 
-                        // Here crc does not hold a check digit. It is the filter index, prefix,
-                        // reference and "1025" joined together.
-                        crc = crownComboBox7.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text+ "1025";
+                        // Here crc is the indicator "0", prefix, reference, check digit and
+                        // "1025" joined together.
+                        crc = "0" + crownTextBox4.Text + crownTextBox5.Text + Gs1CheckDigit("0" + crownTextBox4.Text + crownTextBox5.Text) + "1025";
 
                         con = "https://id.gs1.org/8006/" + crc + "/21/" + crownTextBox7.Text;
                         break;
@@ -346,7 +346,7 @@ namespace BarCode
                         // out identical for indexes 25 to 33 and 35 to 36.
                         string crc = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
 
-                        tag = "https://id.gs1.org/01/0" + crc + "/21/" + crownTextBox7.Text;
+                        tag = "https://id.gs1.org/01/" + crownComboBox6.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text + Gs1CheckDigit(crownComboBox6.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text) + "/21/" + crownTextBox7.Text;
                         break;
 
 
@@ -354,13 +354,13 @@ namespace BarCode
 
                         crc = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
 
-                        tag = "https://id.gs1.org/01/0" + crc + "/21/" + crownTextBox7.Text;
+                        tag = "https://id.gs1.org/01/" + crownComboBox6.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text + Gs1CheckDigit(crownComboBox6.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text) + "/21/" + crownTextBox7.Text;
                         break;
 
 
                     case 27:
 
-                        tag = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
+                        tag = "https://id.gs1.org/00/" + crownComboBox6.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text + Gs1CheckDigit(crownComboBox6.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text);
                         break;
 
 
@@ -414,19 +414,19 @@ namespace BarCode
 
                     case 36:
                         crc = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        tag =   "https://id.gs1.org/8010/" + crc + crownTextBox7.Text;
+                        tag =   "https://id.gs1.org/255/" + crc + crownTextBox7.Text;
                         break;
 
                     case 37:
-                        // The crownComboBox7 index appears twice, as the first two dotted fields.
-                        tag =  "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        // The crownComboBox7 index appears once, as the first dotted field.
+                        tag =  "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        tag =  "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        tag =  "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
 
-                        crc = crownComboBox7.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text + "1025";
+                        crc = "0" + crownTextBox4.Text + crownTextBox5.Text + Gs1CheckDigit("0" + crownTextBox4.Text + crownTextBox5.Text) + "1025";
 
                         tag =  "https://id.gs1.org/8006/" + crc + "/21/" + crownTextBox7.Text;
                         break;
@@ -604,7 +604,7 @@ namespace BarCode
                         break;
 
                     case 21:
-                        BitArray GSRNBin = rensaRelBinaryEncoding.GSRNPToBinary(tagtext, tagtext1, tagtxt, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray GSRNBin = rensaRelBinaryEncoding.GSRN96ToBinary(tagtext, tagtext1, tagtxt, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binResult = RensaRelCommon.BitArray2BinaryString(GSRNBin);
                         byte[] GSRNBytesBin = RensaRelCommon.BitArray2Bytes(GSRNBin);
                         hexResult = RensaRelCommon.BitArray2HexString(GSRNBin);
@@ -641,10 +641,9 @@ namespace BarCode
 
                     case 25:
                         string s = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tagtext + tagtext1);
-                        // Only the character at position 12 is kept as the check digit. A helper
-                        // result shorter than 13 characters throws here and ends in the final
-                        // catch.
-                        s= s.Substring(12,1);
+                        // The check digit is computed over the indicator digit, the prefix and
+                        // the reference.
+                        s = Gs1CheckDigit(serial + tagtext + tagtext1);
                         BitArray SGTINPlusBin = rensaRelBinaryEncoding.SGTINPlusToBinary(
 
                            Convert.ToBoolean(crownComboBox11.SelectedIndex),
@@ -665,7 +664,7 @@ namespace BarCode
 
                     case 26:
                          s = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tagtext + tagtext1);
-                        s = s.Substring(12, 1);
+                        s = Gs1CheckDigit(serial + tagtext + tagtext1);
                         BitArray DSGTINPlusBin = rensaRelBinaryEncoding.DSGTINPlusToBinary(
 
                               true,
@@ -687,9 +686,9 @@ namespace BarCode
                         break;
 
                     case 27:
-                        // The combo digit comes first, then the prefix and the reference, joined
-                        // into one string.
-                        BitArray SSCCPlusBin = rensaRelBinaryEncoding.SSCCPlusToBinary(true, serial + tagtext + tagtext1, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        // The combo digit comes first, then the prefix, the reference and the
+                        // check digit, joined into one string.
+                        BitArray SSCCPlusBin = rensaRelBinaryEncoding.SSCCPlusToBinary(true, serial + tagtext + tagtext1 + Gs1CheckDigit(serial + tagtext + tagtext1), (SSCCFilterValue)crownComboBox7.SelectedIndex);
                         binResult = RensaRelCommon.BitArray2BinaryString(SSCCPlusBin);
                         byte[] SSCCPlusBytesBin = RensaRelCommon.BitArray2Bytes(SSCCPlusBin);
                         hexResult = RensaRelCommon.BitArray2HexString(SSCCPlusBin);
@@ -854,7 +853,7 @@ namespace BarCode
                         break;
 
                     case 36:
-                        serial = "0";
+                        serial = Gs1CheckDigit(tagtext + tagtext1);
                         BitArray SGRNPlusBin = rensaRelBinaryEncoding.SGCNPlusToBinary(
                             true,
                             crownComboBox6.SelectedIndex,
@@ -903,7 +902,7 @@ namespace BarCode
                         break;
 
                     case 39:
-                        serial = "0";
+                        serial = Gs1CheckDigit("0" + tagtext + tagtext1);
                         BitArray ITIPPlusBin = rensaRelBinaryEncoding.ITIPPlusToBinary(
                             true,
                             tagtext,
@@ -940,6 +939,17 @@ namespace BarCode
                 // throw. The credit stays used up.
                 MessageBox.Show("请检查输入参数是否正确");
             }
+        }
+
+        private static string Gs1CheckDigit(string digits)
+        {
+            int sum = 0;
+            for (int i = 0; i < digits.Length; i++)
+            {
+                int d = digits[digits.Length - 1 - i] - '0';
+                sum += (i % 2 == 0) ? d * 3 : d;
+            }
+            return ((10 - sum % 10) % 10).ToString();
         }
         
     }
