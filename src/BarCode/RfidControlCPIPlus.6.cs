@@ -273,7 +273,7 @@ namespace BarCode
             }
             if ((hOpenCom != -1) & (fCmdRet != 0x35) & (fCmdRet != 0x30) & (ComAdr == 0x00) && PrintPorts.Length > 4)
             {
-                comport = System.Convert.ToInt32(PrintPorts.Substring(3, PrintPorts.Length - 4));
+                int.TryParse(PrintPorts.Substring(3, PrintPorts.Length - 4), out comport);
 
             }
             return true;
@@ -408,8 +408,19 @@ namespace BarCode
             NEWEPCLen = Convert.ToByte(epc.Length / 4);
             Elen = Convert.ToByte(epc.Length / 2);
             byte[] WriteEPC = new byte[NEWEPCLen];
-            WriteEPC = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                WriteEPC = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = BarCodePrint.Global.g_fm.reader18.KillTag_G2(ref fComAdr, WriteEPC, NEWEPCLen, fPassWord, Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0x00)
             {
@@ -430,15 +441,29 @@ namespace BarCode
         private void crownButton6_Click(object sender, EventArgs e)
         {
             Open();
-            if (WriteEpc(crownTextBox9.Text, crownTextBox6.Text))
+            try
             {
-                MessageBox.Show("写EPC成功");
+                if (WriteEpc(crownTextBox9.Text, crownTextBox6.Text))
+                {
+                    MessageBox.Show("写EPC成功");
+                }
+                else
+                {
+                    MessageBox.Show("写EPC失败");
+                }
             }
-            else
+            catch (FormatException)
             {
                 MessageBox.Show("写EPC失败");
             }
-            fClose();
+            catch (ArgumentException)
+            {
+                MessageBox.Show("写EPC失败");
+            }
+            finally
+            {
+                fClose();
+            }
         }
 
         private void crownButton7_Click(object sender, EventArgs e)
@@ -547,12 +572,16 @@ namespace BarCode
             switch (numberType)
             {
                 case 0:
-                    // A decimal start that fails to parse leaves nn at 0. The hex case below uses
-                    // Parse instead, so invalid hex input throws.
+                    // A decimal start that fails to parse leaves nn at 0. The hex case below
+                    // rejects invalid hex input with a message.
                     Int64.TryParse(sn_start, out nn);
                     break;
                 case 1:
-                    nn = Int64.Parse(sn_start, System.Globalization.NumberStyles.HexNumber);
+                    if (!Int64.TryParse(sn_start, System.Globalization.NumberStyles.HexNumber, null, out nn))
+                    {
+                        MessageBox.Show("序列号起始值设置错误！！");
+                        return;
+                    }
                     break;
                 default:
                     Int64.TryParse(sn_start, out nn);
@@ -727,6 +756,8 @@ namespace BarCode
         /// </summary>
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             if (BraraTra.melteRia.Account.CheckUserToken(100) == false)
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:10000000000 ！！");
