@@ -197,7 +197,7 @@ namespace BarCode
                         break;
                     case 36:
                         part = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        url11 = "https://id.gs1.org/8010/" + part + crownTextBox7.Text;
+                        url11 = "https://id.gs1.org/255/" + part + crownTextBox7.Text;
                         break;
                     case 37:
                         // The ITIP identity inserts the fixed text "1025" between the reference
@@ -206,7 +206,7 @@ namespace BarCode
                         url11 = "urn:epc:id:itip-110:" + ((ListControl)crownComboBox7).SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        url11 = "urn:epc:id:itip-110:" + ((ListControl)crownComboBox7).SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        url11 = "urn:epc:id:itip-212:" + ((ListControl)crownComboBox7).SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
                         // The AI 8006 value joins the crownComboBox7 index, prefix, reference and
@@ -338,13 +338,13 @@ namespace BarCode
                         break;
                     case 36:
                         part = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        symbol = "https://id.gs1.org/8010/" + part + crownTextBox7.Text;
+                        symbol = "https://id.gs1.org/255/" + part + crownTextBox7.Text;
                         break;
                     case 37:
-                        symbol = "urn:epc:tag:itip-110:" + ((ListControl)crownComboBox7).SelectedIndex.ToString() + "." + ((ListControl)crownComboBox7).SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        symbol = "urn:epc:tag:itip-110:" + ((ListControl)crownComboBox7).SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        symbol = "urn:epc:tag:itip-110:" + ((ListControl)crownComboBox7).SelectedIndex.ToString() + "." + ((ListControl)crownComboBox7).SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        symbol = "urn:epc:tag:itip-212:" + ((ListControl)crownComboBox7).SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
                         part = ((ListControl)crownComboBox7).SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
@@ -547,7 +547,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 21:
-                        BitArray CodeGSRNP = hcbc.GSRNPToBinary(cp, or, sr, (GSRNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeGSRNP = hcbc.GSRN96ToBinary(cp, or, sr, (GSRNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeGSRNP);
                         RensaRelCommon.BitArray2Bytes(CodeGSRNP);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeGSRNP);
