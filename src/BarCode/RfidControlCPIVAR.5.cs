@@ -264,9 +264,9 @@ namespace BarCode
             }
             if ((fOpenComIndex !=-1) && (openRet != 0x35) && (openRet != 0x30) && (fBaud == 0) && (comPort.Length > 4))
             {
-                comport = Convert.ToInt32(comPort.Substring(3, comPort.Length - 4));
+                int.TryParse(comPort.Length > 4 ? comPort.Substring(3, comPort.Length - 4) : "", out comport);
             }
-            return true;
+            return (openRet == 0) || (openRet == 0x35);
         }
 
         private bool fClose()
@@ -344,8 +344,19 @@ namespace BarCode
             // Convert.ToByte throws an OverflowException when the text exceeds 510 hex characters.
             byte epcLen = Convert.ToByte(epc.Length / 2);
             byte[] data = new byte[epcLen];
-            data = this.HexStringToByteArray(epc);
-            fPassWord = this.HexStringToByteArray(pwd);
+            try
+            {
+                data = this.HexStringToByteArray(epc);
+                fPassWord = this.HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
 
             fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, data, epcLen, ref this.ferrorcode);
             if (fCmdRet == 0)
@@ -388,8 +399,19 @@ namespace BarCode
             byte wordLen = Convert.ToByte(epc.Length / 4);
             byte epcLen = Convert.ToByte(epc.Length / 2);
             byte[] data = new byte[wordLen];
-            data = this.HexStringToByteArray(epc);
-            fPassWord = this.HexStringToByteArray(pwd);
+            try
+            {
+                data = this.HexStringToByteArray(epc);
+                fPassWord = this.HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
 
             fCmdRet = Global.g_fm.reader18.KillTag_G2(ref fComAdr, data, wordLen, fPassWord, Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0)
@@ -489,9 +511,9 @@ namespace BarCode
                     Int64.TryParse(sn_start, out startSn);
                     break;
                 case 1:
-                    // Hex parsing throws on text that is not hex. The decimal branches use
-                    // TryParse, which leaves startSn at 0 on bad input.
-                    startSn = System.Int64.Parse(sn_start, System.Globalization.NumberStyles.HexNumber);
+                    // Like the decimal branches, hex parsing uses TryParse, which leaves startSn
+                    // at 0 on bad input.
+                    System.Int64.TryParse(sn_start, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out startSn);
                     break;
                 default:
                     Int64.TryParse(sn_start, out startSn);
@@ -569,6 +591,13 @@ namespace BarCode
         private void crownButton4_Click_1(object sender, EventArgs e)
         {
             // All existing data sources are cleared before the CPI source is generated.
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("序列号起始值设置错误！！");
+                return;
+            }
             clearData();
             bool Toggle = false;
             string Prefix = this.crownTextBox4.Text;
@@ -591,7 +620,7 @@ namespace BarCode
             {
                 numberType = 0;
             }
-            // This check runs after the decimal one, so hex wins when both boxes are ticked.
+            // This check runs after the increment one, so decrementing wins when both boxes are ticked.
             if (this.crownCheckBox4.Checked)
             {
                 numberType = 1;
@@ -611,6 +640,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             // Without the required account level, a dialog is shown and this form closes before
             // any of its controls are changed.
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
@@ -627,8 +658,6 @@ namespace BarCode
             this.crownGroupBox1.Show();
             this.crownGroupBox8.Show();
             this.crownComboBox12.SelectedIndex = 0;
-            // This handler runs on both checking and unchecking. Everything above this point runs
-            // either way.
             if (this.crownRadioButton2.Checked)
             {
                 this.crownRadioButton1.Checked = false;
