@@ -140,8 +140,8 @@ namespace BarCode
             this.crownNumeric1.Value = gbcl.StartAddress;
             this.crownCheckBox1.Checked = gbcl.EAS;
 
-            this.crownComboBox6.SelectedIndex = 0 ;
-            this.crownComboBox7.SelectedIndex = 0;
+            this.crownComboBox6.SelectedIndex = gbcl.Indicator;
+            this.crownComboBox7.SelectedIndex = gbcl.Filter;
 
             this.crownGroupBox8.Hide();
 
@@ -233,8 +233,7 @@ namespace BarCode
             }
                
             // Filter and Indicator are stored only on gbcl, never on attr1. They take the raw
-            // combo indexes, which Load resets to 0 on every open, so earlier values are not shown
-            // when the dialog is reopened.
+            // combo indexes, which Load fills from the stored values on every open.
             this.gbcl.Filter = this.crownComboBox7.SelectedIndex;
             this.gbcl.Indicator = this.crownComboBox6.SelectedIndex;
 
