@@ -124,9 +124,9 @@ namespace BarCode
                     hexString = RensaRelCommon.BitArray2HexString(bitArray5);
                     crownTextBox3.Text = "二进制：" + binaryString + Environment.NewLine + "十六进制：" + hexString;
                     break;
-                // Index 21 and index 22 both call the GSRNP encoder.
+                // Index 21 calls the GSRN-96 encoder and index 22 calls the GSRNP encoder.
                 case 21://'urn:epc:tag:gsrn-96:
-                    BitArray bitArray6 = binaryEncoding.GSRNPToBinary(GS1Prefix, ItemCode, serial, GSRNFilterValue.AllOthers);
+                    BitArray bitArray6 = binaryEncoding.GSRN96ToBinary(GS1Prefix, ItemCode, serial, GSRNFilterValue.AllOthers);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray6);
                     RensaRelCommon.BitArray2Bytes(bitArray6);
                     hexString = RensaRelCommon.BitArray2HexString(bitArray6);
