@@ -444,8 +444,8 @@ namespace BarCode
                     //54
                     crownComboBox1.SelectedIndex = 14;
 
-                    // Header 0x36 is decoded exactly like 0x30, with the same encoder and the same
-                    // check digit split, but it selects form index 14, so the URIs below use the
+                    // Header 0x36 is decoded like 0x30, with the same check digit split, but it
+                    // uses the SGTIN-198 encoder and selects form index 14, so the URIs below use the
                     // sgtin-198 prefix.
                     crownComboBox7.SelectedIndex = Convert.ToInt16(rawData.Split(':')[4].Split('.')[0]);
                     code1 = rawData.Split(':')[4].Split('.')[1];
@@ -464,7 +464,7 @@ namespace BarCode
 
                     code3 = rawData.Split(':')[4].Split('.')[3];
 
-                    BitArray binaryData36 = Encoding.SGTIN96ToBinary(code1, code2, checkdigit, code3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryData36 = Encoding.SGTIN198ToBinary(code1, code2, checkdigit, code3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryData36);
                     byte[] byteData36 = RensaRelCommon.BitArray2Bytes(binaryData36);
@@ -488,7 +488,7 @@ namespace BarCode
 
                     // The leading digit of part 2 goes to the check digit combo here too. Unlike
                     // the CPI-96 call, CPI_varToBinary takes no check digit argument, so that
-                    // digit is not passed to it.
+                    // digit is passed to it joined back in front of part 2.
                     checkdigit = code2.Substring(0, 1);
 
                     if (code2.Length > 1)
@@ -505,7 +505,7 @@ namespace BarCode
                     // reassigned.
                     code3 = rawData.Split(':')[4].Split('.')[3];
 
-                    BitArray binaryData3D = Encoding.CPI_varToBinary(code1, code2, code3, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryData3D = Encoding.CPI_varToBinary(code1, checkdigit + code2, code3, (CPIFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryData3D);
                     byte[] byteData3D = RensaRelCommon.BitArray2Bytes(binaryData3D);
@@ -757,7 +757,7 @@ namespace BarCode
                     ucc = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 23://CPI
-                    ucc = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    ucc = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
 
                 case 24://SGCN-96
@@ -810,7 +810,7 @@ namespace BarCode
                     break;
 
                 case 34://cpi-var
-                    ucc = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    ucc = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
 
                 case 35://Type_A_SupplementaryInfo
@@ -823,15 +823,13 @@ namespace BarCode
                     break;
 
                 case 37://ITIP-110
-                    // The filter index goes first, then the prefix, then the reference, the fixed
-                    // "1025" and the serial, with no dot between the last three.
-                    ucc = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() +"." +
-                           crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    // The prefix comes first, then the reference, the fixed "1025" and the serial,
+                    // with no dot between the last three.
+                    ucc = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
 
                 case 38://ITIP-212
-                    ucc = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." +
-                           crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    ucc = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
 
                 case 39://Type_A_SupplementaryInfo
@@ -842,8 +840,7 @@ namespace BarCode
                     break;
 
                 case 40://ADI-var
-                    ucc = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + 
-                           crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    ucc = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
 
                 // Index 0 is the empty choice and leaves ucc empty.
@@ -944,7 +941,7 @@ namespace BarCode
                     break;
 
                 case 23://CPI
-                    epcStr = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    epcStr = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
 
                 case 24://SGCN-96
@@ -996,7 +993,7 @@ namespace BarCode
 
                 case 34://cpi-var
                     epcStr = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + 
-                        crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
 
                 case 35://Type_A_SupplementaryInfo
@@ -1009,15 +1006,14 @@ namespace BarCode
                     break;
 
                 case 37://ITIP-110
-                    // The filter index is written twice in the ITIP tag URIs, once for each of the
-                    // two leading fields.
+                    // The filter index is written once in the ITIP tag URIs, before the prefix.
                     epcStr = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." +
-                        crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
 
                 case 38://ITIP-212
                     epcStr = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." +
-                        crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
 
                 case 39://Type_A_SupplementaryInfo
