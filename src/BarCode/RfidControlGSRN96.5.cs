@@ -37,7 +37,7 @@ namespace BarCode
             // unchanged.
             string fkc = crownTextBox4.Text;
             string qyc = crownTextBox5.Text;
-            // xlh is the serial field. The GSRN, GSRNP, GIAI, SSCC and GID cases never parse it,
+            // xlh is the serial field. The GSRN, GSRNP, GIAI and SSCC cases never parse it,
             // so for them it keeps whatever crownTextBox7 held before the decode.
             string xlh = crownTextBox7.Text;
             string SerialNNumber;
@@ -75,7 +75,7 @@ namespace BarCode
                     byte[] Bytes6 = RensaRelCommon.BitArray2Bytes(ba6);
                     strEPC = RensaRelCommon.BitArray2HexString(ba6);
 
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 20;
                     crownTextBox4.Text = fkc;
                     crownTextBox5.Text = qyc;
                     crownTextBox7.Text = xlh;
@@ -122,7 +122,7 @@ namespace BarCode
                     byte[] Bytes4 = RensaRelCommon.BitArray2Bytes(ba4);
                     strEPC = RensaRelCommon.BitArray2HexString(ba4);
 
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = fkc;
                     crownTextBox5.Text = qyc;
                     crownTextBox7.Text = xlh;
@@ -382,6 +382,7 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 1;
                     fkc = (epcTUrn.Split(':')[4].Split('.'))[0];
                     qyc = (epcTUrn.Split(':')[4].Split('.'))[1];
+                    xlh = (epcTUrn.Split(':')[4].Split('.'))[2];
                   
                     // No filter argument is passed for GID; the filter combo is reset to its first
                     // entry further down.
@@ -882,7 +883,12 @@ namespace BarCode
                 // The ITIP URN appends the literal "1025" between the second field and the serial,
                 // with no separators. Example: fields "A" and "S" give "A1025S".
                 case 38://ITIP  
-                    IDValue = crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    IDValue = crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    strEPC = "urn:epc:id:itip-212:" + IDValue;
+                    break;
+
+                case 37://ITIP
+                    IDValue = crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     strEPC = "urn:epc:id:itip-110:" + IDValue;
                     break;
 
@@ -891,10 +897,8 @@ namespace BarCode
                     SerialNNumber = epcTUrn;
                     break;
 
-                // ADI-var puts the filter value first even in the pure identity form, unlike the
-                // other structured schemes here.
                 case 40://adi-var  
-                    IDValue = crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    IDValue = crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     strEPC = "urn:epc:id:adi-var:" + IDValue;
                     break;
                 // Index 0 means no scheme row is selected; both outputs stay empty.
@@ -1069,15 +1073,15 @@ namespace BarCode
                     SerialNNumber = epcTUrn;
                     break;
 
-                // Rows 37 and 38 build the same string. The filter index is written twice, then
+                // Rows 37 and 38 differ only in the scheme label. The filter index comes first, then
                 // the fields are joined with the literal "1025" as in the pure identity form.
                 case 37:
-                    SerialNNumber = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    SerialNNumber = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
 
                 case 38:
 
-                    SerialNNumber = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    SerialNNumber = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
 
                 case 39:
