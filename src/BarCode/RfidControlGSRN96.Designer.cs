@@ -242,7 +242,7 @@ namespace BarCode
             }
             if ((!(fFormNo == -1)) && (!(i == 53)) && (!(i == 48)) && (sendflag == 0) && (comports != ""))
             {
-                comport = Convert.ToInt32(comports.Substring(3, comports.Length - 4));
+                int.TryParse(comports.Length > 4 ? comports.Substring(3, comports.Length - 4) : "", out comport);
             }
             return true;
         }
@@ -324,9 +324,20 @@ namespace BarCode
             byte WNum = Convert.ToByte(epc.Length / 2);
             byte ENum = Convert.ToByte(epc.Length / 4);
             byte[] Writedata = new byte[WNum];
-            Writedata = HexStringToByteArray(epc);
+            try
+            {
+                Writedata = HexStringToByteArray(epc);
 
-            fPassWord = HexStringToByteArray(pwd);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, Writedata, WNum, ref ferrorcode);
             if (fCmdRet == 0)
             {
@@ -364,9 +375,20 @@ namespace BarCode
             byte ENum = Convert.ToByte(epc.Length / 4);
             byte WNum = Convert.ToByte(epc.Length / 2);
             byte[] Writedata = new byte[ENum];
-            Writedata = HexStringToByteArray(epc);
+            try
+            {
+                Writedata = HexStringToByteArray(epc);
 
-            fPassWord = HexStringToByteArray(pwd);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = Global.g_fm.reader18.KillTag_G2(ref fComAdr, Writedata, ENum, fPassWord, Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0)
             {
@@ -570,6 +592,13 @@ namespace BarCode
                 MessageBox.Show("输入的参数有误,请检查厂商识别码、Service Reference是否符合GS1规范");
                 return;
             }
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、Service Reference是否符合GS1规范");
+                return;
+            }
             this.clearData();
             bool Toggle = false;
             string Prefix = this.crownTextBox4.Text;
@@ -614,6 +643,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             if(!BraraTra.melteRia.Account.CheckUserToken(100))
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:400-000-0000 ！！");
