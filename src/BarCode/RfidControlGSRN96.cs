@@ -132,10 +132,9 @@ namespace BarCode
             this.crownTextBox1.Text = gbcl.KillPassword;
             this.crownNumeric1.Value = gbcl.StartAddress;
             this.crownCheckBox1.Checked = gbcl.EAS;
-            // Indicator and filter always open at index 0. The Load handler does not read the
-            // element's current Filter or Indicator.
-            crownComboBox6.SelectedIndex = 0;
-            crownComboBox7.SelectedIndex = 0;
+            // Indicator and filter open at the element's current Indicator and Filter.
+            crownComboBox6.SelectedIndex = Convert.ToInt32(gbcl.Indicator);
+            crownComboBox7.SelectedIndex = Convert.ToInt32(gbcl.Filter);
             this.crownGroupBox8.Hide();
             // Index 0 of the encoding combo shows the raw content as it is. Every other encoding
             // passes the content through HexString2Bytes and DeCoding using the element's EPCType.
