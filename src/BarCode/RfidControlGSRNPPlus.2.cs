@@ -205,7 +205,7 @@ namespace BarCode
                         break;
                     case 36:   /// SGCNPlus URI
                         string sgcnean13crc = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);//获取当前ean13的crcN
-                        dllinkstr = "https://id.gs1.org/8010/" + sgcnean13crc + crownTextBox7.Text;
+                        dllinkstr = "https://id.gs1.org/255/" + sgcnean13crc + crownTextBox7.Text;
                         break;
                     case 37:   /// ITIP-110 URI
                         // "1025" is appended after the reference exactly as written, and
@@ -351,14 +351,14 @@ namespace BarCode
                         break;
                     case 36:   /// SGCNPlus URI
                         string sgcnean13crc = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);//获取当前ean13的crcN
-                        uristr = "https://id.gs1.org/8010/" + sgcnean13crc + crownTextBox7.Text;
+                        uristr = "https://id.gs1.org/255/" + sgcnean13crc + crownTextBox7.Text;
                         break;
                     case 37:   /// ITIP-110 URI
-                        // crownComboBox7's index appears twice at the start of this tag URI.
-                        uristr = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        // crownComboBox7's index appears once at the start of this tag URI.
+                        uristr = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:   /// ITIP-212 URI
-                        uristr = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        uristr = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:   /// ITIPPlus URI
                         string itipstr = crownComboBox7.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text + "1025";
@@ -562,7 +562,7 @@ namespace BarCode
                         crownTextBox10.Text = gs1binaryString;
                         break;
                     case 21:   ///gsrn96
-                        BitArray gsrn96 = rensaRelBinaryEncoding.GSRNPToBinary(barcode, companyCode, itemNumber, ((GSRNFilterValue)crownComboBox7.SelectedIndex));
+                        BitArray gsrn96 = rensaRelBinaryEncoding.GSRN96ToBinary(barcode, companyCode, itemNumber, ((GSRNFilterValue)crownComboBox7.SelectedIndex));
                         gs1binaryString = RensaRelCommon.BitArray2BinaryString(gsrn96);
                         RensaRelCommon.BitArray2Bytes(gsrn96);
                         gs1hexBinaryString = RensaRelCommon.BitArray2HexString(gsrn96);
