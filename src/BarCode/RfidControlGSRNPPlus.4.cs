@@ -60,7 +60,7 @@ namespace BarCode
                     // shown.
                     RensaRelCommon.BitArray2Bytes(epc174);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(epc174);
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 20;
                     // The text boxes are written before the URN switches run, because those
                     // switches read crownTextBox4, 5 and 7 rather than the local variables. Moving
                     // these assignments after the switches would build the URNs from stale text.
@@ -104,7 +104,7 @@ namespace BarCode
                     thevalue = RensaRelCommon.BitArray2BinaryString(epc96);
                     RensaRelCommon.BitArray2Bytes(epc96);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(epc96);
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = EPCcompany;
                     crownTextBox5.Text = EPCitem;
                     crownTextBox7.Text = epcserial;
@@ -322,6 +322,7 @@ namespace BarCode
                     // 0 and 1 instead of 1 and 2.
                     EPCcompany = (s.Split(':')[4]).Split('.')[0];
                     EPCitem = (s.Split(':')[4]).Split('.')[1];
+                    epcserial = (s.Split(':')[4]).Split('.')[2];
                     BitArray GID96 = encoding.GID96ToBinary(EPCcompany, EPCitem, epcserial);
                     thevalue = RensaRelCommon.BitArray2BinaryString(GID96);
                     RensaRelCommon.BitArray2Bytes(GID96);
@@ -350,9 +351,9 @@ namespace BarCode
                     {
                         EPCitem = "";
                     }
-                    // The serial here comes from dot index 2, the same field the item was read
-                    // from. The filter index is still taken from dot index 0.
-                    epcserial = (s.Split(':')[4]).Split('.')[2];
+                    // The serial here comes from dot index 3. The filter index is still taken
+                    // from dot index 0.
+                    epcserial = (s.Split(':')[4]).Split('.')[3];
                     BitArray GIAI174 = encoding.SGTIN96ToBinary(EPCcompany, EPCitem, epcfilter, epcserial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     thevalue = RensaRelCommon.BitArray2BinaryString(GIAI174);
                     RensaRelCommon.BitArray2Bytes(GIAI174);
@@ -370,7 +371,7 @@ namespace BarCode
                     EPCcompany = (s.Split(':')[4]).Split('.')[1];
                     EPCitem = (s.Split(':')[4]).Split('.')[2];
                     // The leading digit of the item field is removed and shown in crownComboBox6.
-                    // The CPI-VAR encoder call below does not receive that digit.
+                    // The CPI-VAR encoder call below receives that digit joined back before the item.
                     epcfilter = EPCitem.Substring(0, 1);
                     if (EPCitem.Length > 1)
                     {
@@ -381,7 +382,7 @@ namespace BarCode
                         EPCitem = "";
                     }
                     epcserial = (s.Split(':')[4]).Split('.')[3];
-                    BitArray CPIVAR = encoding.CPI_varToBinary(EPCcompany, EPCitem, epcserial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray CPIVAR = encoding.CPI_varToBinary(EPCcompany, epcfilter + EPCitem, epcserial, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     thevalue = RensaRelCommon.BitArray2BinaryString(CPIVAR);
                     RensaRelCommon.BitArray2Bytes(CPIVAR);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(CPIVAR);
@@ -620,7 +621,7 @@ namespace BarCode
                     urn1 = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 23:
-                    urn1 = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    urn1 = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 24:
                     urn1 = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
@@ -663,7 +664,7 @@ namespace BarCode
                     urn1 = "https://id.gs1.org/253/" + EPCcompany1 + crownTextBox7.Text;
                     break;
                 case 34://CPI-VAR
-                    urn1 = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    urn1 = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 35://BatchNo
                     // The company and item text form the first link segment, and crownTextBox7
@@ -677,10 +678,10 @@ namespace BarCode
                 case 37://tid
                     // The fixed "1025" is inserted between the item and the serial text, with no
                     // dot on either side.
-                    urn1 = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    urn1 = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38://tid
-                    urn1 = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    urn1 = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39://tid
                     // The filter index, company, item and the fixed "1025" are joined into one
@@ -690,9 +691,7 @@ namespace BarCode
                     urn1 = "https://id.gs1.org/8006/" + EPCccompany2 + "/21/" + crownTextBox7.Text;
                     break;
                 case 40://tid
-                    // Here the filter index leads the identity URN, unlike the other identity
-                    // forms built in this switch.
-                    urn1 = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    urn1 = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 0:
                     break;
@@ -773,7 +772,7 @@ namespace BarCode
                     urn2 = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 23:
-                    urn2 = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    urn2 = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 24:
                     urn2 = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
@@ -813,7 +812,7 @@ namespace BarCode
                     urn2 = "https://id.gs1.org/253/" + EPCcompany1 + crownTextBox7.Text;
                     break;
                 case 34://CPI-VAR
-                    urn2 = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    urn2 = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 35://BatchNo
                     urn2 = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
@@ -823,12 +822,12 @@ namespace BarCode
                     urn2 = "https://id.gs1.org/8010/" + EPCcompany1 + crownTextBox7.Text;
                     break;
                 case 37://tid
-                    // The filter index appears twice, before the company text. The fixed "1025"
+                    // The filter index appears once, before the company text. The fixed "1025"
                     // again sits between the item and the serial.
-                    urn2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    urn2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38://tid
-                    urn2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    urn2 = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39://tid
                     string EPCccompany2 = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
