@@ -325,6 +325,7 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 1;
                     company = barcode1.Split(':')[4].Split('.')[0];
                     pduct = barcode1.Split(':')[4].Split('.')[1];
+                    sn = barcode1.Split(':')[4].Split('.')[2];
                     BitArray ashgid = hcbe.GID96ToBinary(company, pduct, sn);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(ashgid);
                     RensaRelCommon.BitArray2Bytes(ashgid);
@@ -678,16 +679,17 @@ namespace BarCode
                     coding1 = barcode2;
                     coding2 = barcode1;
                     break;
+                case 37:
                 case 38:
-                    coding1 = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." +
-                        crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    coding1 = "urn:epc:id:itip:" +
+                        crownTextBox4.Text + "." + crownTextBox5.Text + ".10.25." + crownTextBox7.Text;
                     break;
                 case 39:
                     coding1 = barcode2;
                     coding2 = barcode1;
                     break;
                 case 40:
-                    coding1 = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    coding1 = "urn:epc:id:adi-var:" +
                         crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 0:
@@ -838,11 +840,11 @@ namespace BarCode
                     break;
                 case 37:
                     coding2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() +
-                    "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    "." + crownTextBox4.Text + "." + crownTextBox5.Text + ".10.25." + crownTextBox7.Text;
                     break;
                 case 38:
-                    coding2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() +
-                    "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    coding2 = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() +
+                    "." + crownTextBox4.Text + "." + crownTextBox5.Text + ".10.25." + crownTextBox7.Text;
                     break;
                 case 39:
                     coding1 = barcode2;
