@@ -38,7 +38,7 @@ namespace BarCode
             string SGTINVal;
             string ITIP110_decoding_company_prefix_index_Str;
             int index = crownComboBox6.SelectedIndex;
-            // This is only a default; the SGTIN, SSCC and ITIP-110 cases replace it with the
+            // This is only a default; the SGTIN, SSCC, ITIP-110 and ITIP-212 cases replace it with the
             // indicator digit taken from the decoded URI.
             SGTINVal = index.ToString();//需要编码的值
 
@@ -68,9 +68,9 @@ namespace BarCode
                     byte[] epc9999 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win3);
                     test1 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bit_win3);
 
-                    // From here on crownComboBox1 holds 19, so the URI switches below build
-                    // gdti-113 text for this scheme.
-                    crownComboBox1.SelectedIndex = 19;
+                    // From here on crownComboBox1 holds 20, so the URI switches below build
+                    // gdti-174 text for this scheme.
+                    crownComboBox1.SelectedIndex = 20;
                     crownTextBox4.Text = crownTextBox4_value;
                     crownTextBox5.Text = crownTextBox5_value;
                     crownTextBox7.Text = crownTextBox7_value;
@@ -105,8 +105,8 @@ namespace BarCode
                     break;
                 case BarCodePrint.EPCT.GDTI96:
 
-                    // The later assignment to 19 overrides this 18, so the URI switches build
-                    // gdti-113 text here as well.
+                    // The later assignment sets 18 again, so the URI switches build gdti-96 text
+                    // here.
                     crownComboBox1.SelectedIndex = 18;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(r.Split(':')[4].Split('.')[0]);
                     
@@ -121,9 +121,8 @@ namespace BarCode
                     byte[] epc77777 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win5);
                     test1 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bit_win5);
 
-                    // This is the value that drives the URI switches below, not the 18 set at the
-                    // top of the case.
-                    crownComboBox1.SelectedIndex = 19;
+                    // This is the value that drives the URI switches below.
+                    crownComboBox1.SelectedIndex = 18;
                         crownTextBox4.Text = crownTextBox4_value;
                     crownTextBox5.Text = crownTextBox5_value;
                     crownTextBox7.Text = crownTextBox7_value;
@@ -407,8 +406,8 @@ namespace BarCode
 
                     crownTextBox4_value = r.Split(':')[4].Split('.')[0];
                     crownTextBox5_value = r.Split(':')[4].Split('.')[1];
-                    // crownTextBox7_value here is still the box's text, because only two fields
-                    // are read from r.
+                    // The serial is the third field read from r.
+                    crownTextBox7_value = r.Split(':')[4].Split('.')[2];
                     BitArray bit_win14 = RensaRelBinaryEncoding.GID96ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win14);
 
@@ -623,13 +622,21 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(r.Split(':')[4].Split('.')[0]);
                     crownTextBox4_value = r.Split(':')[4].Split('.')[1];
 
-                    crownTextBox5_value = r.Split(':')[4].Split('.')[2];
+                    SGTINVal = r.Split(':')[4].Split('.')[2].Substring(0, 1);
+                    ITIP110_decoding_company_prefix_index_Str = r.Split(':')[4].Split('.')[3];
+                    if (r.Split(':')[4].Split('.')[2].Length > 1)
+                    {
+                        crownTextBox5_value = r.Split(':')[4].Split('.')[2].Substring(1, r.Split(':')[4].Split('.')[2].Length - 1);
+                    }
+                    else
+                    {
+                        crownTextBox5_value = "";
+                    }
 
                     crownTextBox7_value = r.Split(':')[4].Split('.')[4];
-                    // Piece and total are not read from r here. The fixed "0", "10" and "25" are
-                    // always passed, and the decoded third field goes in whole as the item
-                    // reference.
-                    BitArray bit_win21 = RensaRelBinaryEncoding.ITIP212ToBinary(crownTextBox4_value, crownTextBox5_value, "0", "10", "25", crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    // As in the ITIP-110 case, the third field is split into the indicator digit
+                    // and the item reference, and the fourth holds the piece and total.
+                    BitArray bit_win21 = RensaRelBinaryEncoding.ITIP212ToBinary(crownTextBox4_value, crownTextBox5_value, SGTINVal, ITIP110_decoding_company_prefix_index_Str.Substring(0, 2), ITIP110_decoding_company_prefix_index_Str.Substring(2, 2), crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win21);
 
                     byte[] epc7023 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win21);
@@ -638,7 +645,9 @@ namespace BarCode
                     crownTextBox4.Text = crownTextBox4_value;
                     crownTextBox5.Text = crownTextBox5_value;
                     crownTextBox7.Text = crownTextBox7_value;
-                    crownComboBox6.SelectedIndex = 0;
+                    crownTextBox11.Text = ITIP110_decoding_company_prefix_index_Str.Substring(0, 2);
+                    crownTextBox12.Text = ITIP110_decoding_company_prefix_index_Str.Substring(2, 2);
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(SGTINVal);
                     crownTextBox9.Text = test1;
                     crownTextBox10.Text = test;
                     break;
@@ -843,13 +852,12 @@ namespace BarCode
 
                     // The piece and total boxes are concatenated into one four-character field,
                     // mirroring the split done during decoding.
-                    CodingTagtype = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox11.Text + crownTextBox12.Text + "." + crownTextBox7.Text;
+                    CodingTagtype = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox11.Text + crownTextBox12.Text + "." + crownTextBox7.Text;
                     break;
                 case 38:
 
-                    // Index 38 writes the literal "1025" straight after crownTextBox5 with no dot,
-                    // so the piece, total and serial run together in that field.
-                    CodingTagtype = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    // Index 38 builds the same fields as index 37 under the itip-212 scheme.
+                    CodingTagtype = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox11.Text + crownTextBox12.Text + "." + crownTextBox7.Text;
                     break;
                 case 39:
 
@@ -857,7 +865,7 @@ namespace BarCode
                     DeCodingTagtype = r;
                     break;
                 case 40:
-                    CodingTagtype = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    CodingTagtype = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 0:
                     break;
@@ -992,9 +1000,8 @@ namespace BarCode
                     break;
                 case 38:
                     // Index 38 builds its tag URI from crownComboBox6 and the piece and total
-                    // boxes. The ITIP-212 case left those boxes untouched and set crownComboBox6
-                    // to 0.
-                    DeCodingTagtype = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox11.Text + crownTextBox12.Text + "." + crownTextBox7.Text;
+                    // boxes, which the ITIP-212 case fills from the decoded tag.
+                    DeCodingTagtype = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox11.Text + crownTextBox12.Text + "." + crownTextBox7.Text;
                     break;
                 case 39:
                     CodingTagtype = uri;
