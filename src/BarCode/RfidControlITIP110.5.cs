@@ -261,7 +261,7 @@ namespace BarCode
             if (((fComPortNumber != -1) && (f != 0x35)) && ((f != 0x30) && (uartUsed[0] == 0)) && (PrinterPort.Length > 4))
             {
                 // A port name such as "COM12:" gives Substring(3, 6 - 4) = "12".
-                comport = Convert.ToInt32(PrinterPort.Substring(3, PrinterPort.Length - 4));
+                int.TryParse(PrinterPort.Length > 4 ? PrinterPort.Substring(3, PrinterPort.Length - 4) : "", out comport);
             }
             return true;
         }
@@ -408,15 +408,29 @@ namespace BarCode
         private void crownButton6_Click(object sender, EventArgs e)
         {
             this.Open();
-            if (this.WriteEpc(this.crownTextBox9.Text, this.crownTextBox6.Text))
+            try
             {
-                MessageBox.Show("写EPC成功");
+                if (this.WriteEpc(this.crownTextBox9.Text, this.crownTextBox6.Text))
+                {
+                    MessageBox.Show("写EPC成功");
+                }
+                else
+                {
+                    MessageBox.Show("写EPC失败");
+                }
             }
-            else
+            catch (FormatException)
             {
                 MessageBox.Show("写EPC失败");
             }
-            this.fClose();
+            catch (ArgumentOutOfRangeException)
+            {
+                MessageBox.Show("写EPC失败");
+            }
+            finally
+            {
+                this.fClose();
+            }
         }
 
         private void crownButton12_Click(object sender, EventArgs e)
@@ -443,15 +457,29 @@ namespace BarCode
         private void crownButton8_Click(object sender, EventArgs e)
         {
             this.Open();
-            if (this.DestroyTag(this.crownTextBox9.Text, this.crownTextBox1.Text))
+            try
             {
-                MessageBox.Show("标签已销毁");
+                if (this.DestroyTag(this.crownTextBox9.Text, this.crownTextBox1.Text))
+                {
+                    MessageBox.Show("标签已销毁");
+                }
+                else
+                {
+                    MessageBox.Show("销毁失败");
+                }
             }
-            else
+            catch (FormatException)
             {
                 MessageBox.Show("销毁失败");
             }
-            this.fClose();
+            catch (ArgumentOutOfRangeException)
+            {
+                MessageBox.Show("销毁失败");
+            }
+            finally
+            {
+                this.fClose();
+            }
         }
 
         private void setDatabase(int filter,int indicat, string Prefix, string Item, string checkNum, string serial, string Piece, string Total, bool Toggle, EncodingIndicator encodingIndicator, bool isPlusPlus, string hostname, HostNameEncodingIndicator hostNameEncodingIndicator,string sn_start,int snlength,int sncount,int numberType, int addOrDec,int a)
@@ -491,8 +519,8 @@ namespace BarCode
             switch (numberType)
             {
                 case 0:
-                    // A decimal start that fails to parse becomes 0. A hex start goes through
-                    // long.Parse and throws FormatException on bad or empty input.
+                    // A decimal start that fails to parse becomes 0. For a hex start,
+                    // crownButton4_Click_1 refuses a start that is not hex.
                     long.TryParse(sn_start, out Cnumber);
                     break;
                 case 1:
@@ -623,6 +651,13 @@ namespace BarCode
                 return;
             }
             //清空原有数据
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、项目代码、Piece、Total、序列号是否符合GS1规范");
+                return;
+            }
             this.clearData();
             //初始化参数
             bool Toggle = false;
@@ -650,7 +685,7 @@ namespace BarCode
             {
                 numberType = 0;
             }
-            // When both boxes are checked, hex wins because it is tested last.
+            // When both boxes are checked, decrementing wins because it is tested last.
             if (this.crownCheckBox4.Checked)
             {
                 numberType = 1;
@@ -678,6 +713,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             // When the account check fails, the dialog is shown and the whole form closes, so
             // nothing below runs.
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
