@@ -143,10 +143,10 @@ namespace BarCode
             this.crownTextBox1.Text = gbcl.KillPassword;
             this.crownNumeric1.Value = gbcl.StartAddress;
             this.crownCheckBox1.Checked = gbcl.EAS;
-            // Indicator and Filter always open at index 0 and ignore the values stored on the
-            // element; applying then writes these indexes back.
-            this.crownComboBox6.SelectedIndex = 0;
-            this.crownComboBox7.SelectedIndex = 0;
+            // Indicator and Filter open at the indexes stored on the element; applying then
+            // writes these indexes back.
+            this.crownComboBox6.SelectedIndex = Convert.ToInt32(gbcl.Indicator);
+            this.crownComboBox7.SelectedIndex = Convert.ToInt32(gbcl.Filter);
             
             this.crownGroupBox8.Hide();
 
