@@ -226,25 +226,27 @@ namespace BarCode
 						break;
 					case 36:
 						string cpcgtin = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-						urnuri = "https://id.gs1.org/8010/" + cpcgtin + crownTextBox7.Text;
+						urnuri = "https://id.gs1.org/255/" + cpcgtin + crownTextBox7.Text;
 						break;
 					case 37:
-						// The literal "1025" stands in for the Piece and Total digits in this URI.
-						// crownTextBox11 and crownTextBox12 are not used here.
-						urnuri = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex +
-							"." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" +
-							crownTextBox7.Text;
-						break;
-					case 38:
+						// The Piece and Total digits in this URI come from crownTextBox11 and
+						// crownTextBox12.
 						urnuri = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex +
 							"." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex +
 							crownTextBox5.Text + "." + crownTextBox11.Text + crownTextBox12.Text +
 							"." + crownTextBox7.Text;
 						break;
+					case 38:
+						urnuri = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex +
+							"." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex +
+							crownTextBox5.Text + "." + crownTextBox11.Text + crownTextBox12.Text +
+							"." + crownTextBox7.Text;
+						break;
 					case 39:
-						// crownComboBox7.SelectedIndex is turned into a string and put first. An
+						// crownComboBox6.SelectedIndex is turned into a string and put first. An
 						// index of 10 or more adds two characters and moves every field after it.
-						string itiptotal = crownComboBox7.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text + "1025";
+						string itiptotal = crownComboBox6.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text;
+						itiptotal = itiptotal + Gtin14CheckDigit(itiptotal) + crownTextBox11.Text + crownTextBox12.Text;
 						urnuri = "https://id.gs1.org/8006/" + itiptotal +
 							"/21/" + crownTextBox7.Text;
 						break;
@@ -410,23 +412,25 @@ namespace BarCode
 						break;
 					case 36:
 						string cpcgtin = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-						completeurnuri = "https://id.gs1.org/8010/" + cpcgtin + crownTextBox7.Text;
+						completeurnuri = "https://id.gs1.org/255/" + cpcgtin + crownTextBox7.Text;
 						break;
 					case 37:
-						// The filter index is written twice in this itip-110 tag URI, which the
-						// case 37 identity form above does not do.
+						// This itip-110 tag URI follows the same field order as the case 37
+						// identity form above.
 						completeurnuri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex +
-							"." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" +
-							crownTextBox7.Text;
+							"." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex +
+							crownTextBox5.Text + "." + crownTextBox11.Text + crownTextBox12.Text +
+							"." + crownTextBox7.Text;
 						break;
 					case 38:
-						completeurnuri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex +
+						completeurnuri = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex +
 							"." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex +
 							crownTextBox5.Text + "." + crownTextBox11.Text + crownTextBox12.Text +
 							 "." + crownTextBox7.Text;
 						break;
 					case 39:
-						string itiptotal = crownComboBox7.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text + "1025";
+						string itiptotal = crownComboBox6.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text;
+						itiptotal = itiptotal + Gtin14CheckDigit(itiptotal) + crownTextBox11.Text + crownTextBox12.Text;
 						completeurnuri = "https://id.gs1.org/8006/" + itiptotal + "/21/" + crownTextBox7.Text;
 						break;
 					case 40:
@@ -468,6 +472,12 @@ namespace BarCode
 				{
 					case -1:
 
+						break;
+
+					case 12:
+					case 13:
+						crownTextBox9.Text = "";
+						crownTextBox10.Text = "";
 						break;
 
 					case 1:
@@ -639,7 +649,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 21:
-						BitArray msgbinary19 = encoding.GSRNPToBinary(gtin, companyprefix,
+						BitArray msgbinary19 = encoding.GSRN96ToBinary(gtin, companyprefix,
 							serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary19);
 						RensaRelCommon.BitArray2Bytes(msgbinary19);
@@ -730,9 +740,9 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 29:
-						// The check-digit argument is fixed at "0" in this case and in the others
-						// that set it to "0", so it is not computed from the input.
-						string g1gtin29 = "0";
+						// The check-digit argument is computed here; in the others that set it
+						// to "0", it is not computed from the input.
+						string g1gtin29 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gtin + companyprefix).Substring(12, 1);
 						BitArray msgbinary27 = encoding.GRAIPlusToBinary(true, gtin,
 							companyprefix, g1gtin29,
 							EncodingIndicator.VariableLength7bitASCII, serial,
@@ -776,7 +786,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 33:
-						string g1gtin33 = "0";
+						string g1gtin33 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gtin + companyprefix).Substring(12, 1);
 						BitArray msgbinary31 = encoding.GDTIPlusToBinary(true, gtin,
 							companyprefix, g1gtin33,
 							EncodingIndicator.VariableLength7bitASCII, serial,
@@ -807,7 +817,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 36:
-						string g1gtin36 = "0";
+						string g1gtin36 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gtin + companyprefix).Substring(12, 1);
 						BitArray msgbinary34 = encoding.SGCNPlusToBinary(true,
 							crownComboBox6.SelectedIndex, gtin, companyprefix,
 							g1gtin36,  serial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
@@ -846,9 +856,9 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 39:
-						string g1gtin39 = "0";
+						string g1gtin39 = Gtin14CheckDigit(crownComboBox6.SelectedIndex + gtin + companyprefix);
 						BitArray msgbidnary37 = encoding.ITIPPlusToBinary(true, gtin,
-							companyprefix, g1gtin39, "0", "15", "26",
+							companyprefix, g1gtin39, crownComboBox6.SelectedIndex.ToString(), crownTextBox11.Text, crownTextBox12.Text,
 							serial,
 							EncodingIndicator.VariableLength7bitASCII,
 							(ITIPFilterValue)crownComboBox7.SelectedIndex);
@@ -877,6 +887,17 @@ namespace BarCode
 				// whatever they held before.
 				MessageBox.Show("请检查输入参数是否正确");
 			}
+		}
+
+		private static string Gtin14CheckDigit(string digits)
+		{
+			int sum = 0;
+			for (int i = 0; i < digits.Length; i++)
+			{
+				int d = digits[digits.Length - 1 - i] - '0';
+				sum += (i % 2 == 0) ? d * 3 : d;
+			}
+			return ((10 - sum % 10) % 10).ToString();
 		}
 	}
 }
