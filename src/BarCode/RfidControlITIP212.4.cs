@@ -52,8 +52,8 @@ namespace BarCode
             // from the first dot field.
             switch (header)
             {
-                // The branch sets crownComboBox1 to 20 and later to 19. The second assignment
-                // wins, so the URN switches see 19.
+                // The branch sets crownComboBox1 to 20 and later sets it to 20 again, so the URN
+                // switches see 20.
                 case 0x3E:
                     crownComboBox1.SelectedIndex = 20;
                     // The first dot field is parsed as Int16 and cast to UInt16. A non-numeric
@@ -69,8 +69,8 @@ namespace BarCode
                     byte[] bs174 = RensaRelCommon.BitArray2Bytes(barray10);
                     hex_string = RensaRelCommon.BitArray2HexString(barray10);
 
-                    // This overwrites the 20 set at the top of the branch.
-                    crownComboBox1.SelectedIndex = 19;
+                    // This repeats the 20 set at the top of the branch.
+                    crownComboBox1.SelectedIndex = 20;
                     crownTextBox4.Text = value1;
                     crownTextBox5.Text = value2;
                     crownTextBox7.Text = value3;
@@ -101,8 +101,8 @@ namespace BarCode
                 break;
 
                 case 0x2C:
-                    // The branch sets crownComboBox1 to 18 and later to 19, so the URNs are built
-                    // with the 19 prefix.
+                    // The branch sets crownComboBox1 to 18 and later to 18 again, so the URNs are
+                    // built with the 18 prefix.
                     crownComboBox1.SelectedIndex = 18;
                     crownComboBox7.SelectedIndex = (UInt16)Convert.ToInt16(tag_format.Split(':')[4].Split('.')[0]);
                     value1 = tag_format.Split(':')[4].Split('.')[1];
@@ -114,8 +114,8 @@ namespace BarCode
                     byte[] bs96 = RensaRelCommon.BitArray2Bytes(barray49);
                     hex_string = RensaRelCommon.BitArray2HexString(barray49);
 
-                    // This overwrites the 18 set at the top of the branch.
-                    crownComboBox1.SelectedIndex = 19;
+                    // This repeats the 18 set at the top of the branch.
+                    crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = value1;
                     crownTextBox5.Text = value2;
                     crownTextBox7.Text = value3;
@@ -355,6 +355,7 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 1;
                     value1 = tag_format.Split(':')[4].Split('.')[0];
                     value2 = tag_format.Split(':')[4].Split('.')[1];
+                    value3 = tag_format.Split(':')[4].Split('.')[2];
 
                     BitArray barray6 = HBinEncoding.GID96ToBinary(value1, value2, value3);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray6);
@@ -402,8 +403,8 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = (UInt16)Convert.ToInt16(tag_format.Split(':')[4].Split('.')[0]);
                     value1 = tag_format.Split(':')[4].Split('.')[1];
                     value2 = tag_format.Split(':')[4].Split('.')[2];
-                    // The leading digit is split off as in the SGTIN branches, but CPI_varToBinary
-                    // does not receive ftmp. The digit is only shown in crownComboBox6.
+                    // The leading digit is split off as in the SGTIN branches, and CPI_varToBinary
+                    // receives it rejoined in front of value2. The digit is also shown in crownComboBox6.
                     ftmp = value2.Substring(0, 1);
                     if (value2.Length > 1)
                     {
@@ -413,7 +414,7 @@ namespace BarCode
 
                     value3 = tag_format.Split(':')[4].Split('.')[3];
 
-                    BitArray barray8 = HBinEncoding.CPI_varToBinary(value1, value2, value3, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray barray8 = HBinEncoding.CPI_varToBinary(value1, ftmp + value2, value3, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray8);
                     byte[] bs8 = RensaRelCommon.BitArray2Bytes(barray8);
                     hex_string = RensaRelCommon.BitArray2HexString(barray8);
@@ -504,7 +505,7 @@ namespace BarCode
                     value2 = tag_format.Split(':')[4].Split('.')[2];
                     // Dot field 3 is skipped and field 4 becomes value3, so tag_format needs at
                     // least five dot fields here. The literals "0", "10" and "25" passed to the
-                    // encoder match the "1025" text appended in the ITIP URNs below.
+                    // encoder match the "10" and "25" fields written in the ITIP URNs below.
                     value3 = tag_format.Split(':')[4].Split('.')[4];
 
                     BitArray barray25 = HBinEncoding.ITIP110ToBinary(value1, value2, "0", "10", "25", value3, (ITIPFilterValue)crownComboBox7.SelectedIndex);
@@ -693,7 +694,7 @@ namespace BarCode
                 break;
 
                 case 23:       // AI 8010 CPI
-                    epc_urn = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    epc_urn = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                 break;
 
                 case 24:       // AI 8013 SGCN
@@ -744,7 +745,7 @@ namespace BarCode
                 break;
 
                 case 34:       // EPC CPI-var
-                    epc_urn = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    epc_urn = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                 break;
 
                 case 35:       // EPC CPI-var
@@ -757,16 +758,15 @@ namespace BarCode
                 break;
 
                 case 37:       // EPC ITIP
-                    // "1025" is the fixed text that stands in for the "10" and "25" passed to the
-                    // ITIP encoders. It is glued directly between the item and serial fields, with
-                    // no dots.
-                    epc_urn = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    // "10" and "25" are the fixed texts passed to the ITIP encoders. They are
+                    // written as dot-separated fields between the item and serial fields.
+                    epc_urn = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + ".10.25." + crownTextBox7.Text;
                 break;
 
                 case 38:       // EPC ITIP
-                    // Index 38 comes from header 0x41, whose encoder is ITIP212ToBinary, but this
-                    // URN uses the itip-110 prefix.
-                    epc_urn = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    // Index 38 comes from header 0x41, whose encoder is ITIP212ToBinary, and this
+                    // URN uses the itip-212 prefix.
+                    epc_urn = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + ".10.25." + crownTextBox7.Text;
                 break;
 
                 case 39:       // AI [8006], filtered GTIN AIs found in the AI structure...
@@ -936,12 +936,12 @@ namespace BarCode
                 break;
 
                 case 37:       // EPC ITIP
-                    // The filter value appears twice here, once before each of the first two dots.
-                    dpkg_urn = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    // The filter value appears once here, before the first dot.
+                    dpkg_urn = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + ".10.25." + crownTextBox7.Text;
                 break;
 
                 case 38:       // EPC ITIP
-                    dpkg_urn = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    dpkg_urn = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + ".10.25." + crownTextBox7.Text;
                 break;
 
                 case 39:       // AI [8006] ITIP is converted to URI. URI is converted to ITIP
