@@ -254,7 +254,7 @@ namespace BarCode
                 MessageBox.Show("串口通讯错误", "信息提示");
             }
             if (!(fIpComPort == -1) & !(fCmdRet == 0x35) & !(fCmdRet == 0x30) & (Updata == 0) & fPorts.Length > 4)
-                comport=Convert.ToInt32(fPorts.Substring(3, fPorts.Length - 4));
+                int.TryParse(fPorts.Length > 4 ? fPorts.Substring(3, fPorts.Length - 4) : "", out comport);
             return true;
         }
 
@@ -318,9 +318,8 @@ namespace BarCode
         private bool WriteEpc(string epc, string pwd)
         {
             epc = RensaRelCommon.HexStringFixWord(epc);
-            // The access password must have at least 8 hex characters. Longer input is passed on
-            // as it is.
-            if (pwd.Length < 8)
+            // The access password must be exactly 8 hex characters.
+            if (pwd.Length != 8 || !System.Text.RegularExpressions.Regex.IsMatch(pwd, "^[0-9A-Fa-f]{8}$"))
             {
                 MessageBox.Show("访问密码小于8位！请重新输入！!", "信息提示");
                 return false;
@@ -339,8 +338,19 @@ namespace BarCode
             byte WordTimes = System.Convert.ToByte(epc.Length / 4);
             byte[] fEPC = new byte[wLenword];
 
-            fEPC = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                fEPC = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, fEPC, wLenword, ref ferrorcode);
             if (fCmdRet == 0)
             {
@@ -378,8 +388,19 @@ namespace BarCode
             byte wLenword = System.Convert.ToByte(epc.Length / 4);
             byte WordTimes = System.Convert.ToByte(epc.Length / 2);
             byte[] fEPC = new byte[wLenword];
-            fEPC = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                fEPC = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
 
             fCmdRet = Global.g_fm.reader18.KillTag_G2(ref fComAdr, fEPC, wLenword, fPassWord, Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0)
@@ -485,12 +506,12 @@ namespace BarCode
             switch (numberType)
             {
                 case 0:
-                    // In decimal mode, bad start text leaves the counter at 0. Hex mode uses Parse
-                    // and throws on bad input.
+                    // In decimal mode, bad start text leaves the counter at 0. Hex mode does the
+                    // same.
                     long.TryParse(sn_start, out jsak);
                     break;
                 case 1:
-                    jsak = long.Parse(sn_start, System.Globalization.NumberStyles.HexNumber);
+                    long.TryParse(sn_start, System.Globalization.NumberStyles.HexNumber, null, out jsak);
                     break;
                 default:
                     long.TryParse(sn_start, out jsak);
@@ -612,6 +633,13 @@ namespace BarCode
                 MessageBox.Show("输入的参数有误,请检查厂商识别码、项目代码、Piece、Total、序列号是否符合GS1规范");
                 return;
             }
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、项目代码、Piece、Total、序列号是否符合GS1规范");
+                return;
+            }
             clearData();
             bool toggle= false;
             string Prefix = crownTextBox4.Text;//厂商前缀码
@@ -664,6 +692,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             // Without the required token the form closes, and none of the setup below runs.
             if (!Account.CheckUserToken(100))
             {
