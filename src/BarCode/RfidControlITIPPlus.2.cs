@@ -185,22 +185,22 @@ namespace BarCode
                         break;
                     case 36:
                         string hh = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); ;
-                        DigitalLinkStr = "https://id.gs1.org/8010/" + hh + crownTextBox7.Text;
+                        DigitalLinkStr = "https://id.gs1.org/255/" + hh + crownTextBox7.Text;
                         break;
                     case 37:
-                        // "1025" is a fixed literal inserted between the item reference and the
+                        // Piece and Total are inserted between the item reference and the
                         // serial. The filter index leads the URN.
-                        DigitalLinkStr = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        DigitalLinkStr = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + crownTextBox11.Text + crownTextBox12.Text + crownTextBox7.Text;
                         break;
                     case 38:
-                        DigitalLinkStr = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        DigitalLinkStr = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + crownTextBox11.Text + crownTextBox12.Text + crownTextBox7.Text;
                         break;
                     case 39:
-                        // The Mod10 digit covers filter index + prefix + item reference: 1 + 12 =
+                        // The Mod10 digit covers partition index + prefix + item reference: 1 + 12 =
                         // 13 digits. Appending it, then the 2-digit Piece and 2-digit Total, makes
                         // an 18-digit AI 8006 value, e.g. "3" + 12 digits + check + "01" + "02".
-                        string ht = CheckSum.Mod10CheckDigit((crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text).ToCharArray()).ToString();
-                        string ih = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + ht + crownTextBox11.Text + crownTextBox12.Text;
+                        string ht = CheckSum.Mod10CheckDigit((crownComboBox6.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text).ToCharArray()).ToString();
+                        string ih = crownComboBox6.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + ht + crownTextBox11.Text + crownTextBox12.Text;
                         DigitalLinkStr = "https://id.gs1.org/8006/" + ih + "/21/" + crownTextBox7.Text;
                         break;
                     case 40:
@@ -326,18 +326,18 @@ namespace BarCode
                         break;
                     case 36:
                         string tagCheck36 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        RFIDDataStr = "https://id.gs1.org/8010/" + tagCheck36 + crownTextBox7.Text;
+                        RFIDDataStr = "https://id.gs1.org/255/" + tagCheck36 + crownTextBox7.Text;
                         break;
                     case 37:
-                        // The filter index is written twice here, as the first two fields.
-                        RFIDDataStr = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        // The filter index is written once here, as the first field.
+                        RFIDDataStr = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + crownTextBox11.Text + crownTextBox12.Text + crownTextBox7.Text;
                         break;
                     case 38:
-                        RFIDDataStr = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        RFIDDataStr = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + crownTextBox11.Text + crownTextBox12.Text + crownTextBox7.Text;
                         break;
                     case 39:
-                        string tagDigit39 = CheckSum.Mod10CheckDigit((crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text).ToCharArray()).ToString();
-                        string tagItip39 = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + tagDigit39 + crownTextBox11.Text + crownTextBox12.Text;
+                        string tagDigit39 = CheckSum.Mod10CheckDigit((crownComboBox6.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text).ToCharArray()).ToString();
+                        string tagItip39 = crownComboBox6.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + tagDigit39 + crownTextBox11.Text + crownTextBox12.Text;
                         RFIDDataStr = "https://id.gs1.org/8006/" + tagItip39 + "/21/" + crownTextBox7.Text;
                         break;
                     case 40:
@@ -495,7 +495,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                         break;
                     case 21:
-                        BitArray bitArray_GSRN96 = encoding.GSRNPToBinary(Value0_12, Value13_15, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_GSRN96 = encoding.GSRN96ToBinary(Value0_12, Value13_15, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_GSRN96);
                         byte[] byteArr_GSRN96 = RensaRelCommon.BitArray2Bytes(bitArray_GSRN96);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_GSRN96);
@@ -564,6 +564,7 @@ namespace BarCode
                         break;
                     case 28:
                         string ckdeight03 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(Value0_12 + Value13_15);
+                        ckdeight03 = ckdeight03.Substring(12, 1);
                         BitArray bitArray_SGLNPlus = encoding.SGLNPlusToBinary(true, Value0_12, Value13_15, ckdeight03, EncodingIndicator.VariableLength7bitASCII, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_SGLNPlus);
                         byte[] byteArr_SGLNPlus = RensaRelCommon.BitArray2Bytes(bitArray_SGLNPlus);
