@@ -254,7 +254,7 @@ namespace BarCode
 			}
 			if (num2 != -1 && num != 53 && num != 48 && b == 0 && text.Length > 4)
 			{
-				comport = Convert.ToInt32(text.Substring(3, text.Length - 4));
+				int.TryParse(text.Length > 4 ? text.Substring(3, text.Length - 4) : "", out comport);
 			}
 			// Every path that reaches here returns true, whatever num holds.
 			return true;
@@ -327,8 +327,19 @@ namespace BarCode
 			byte b = Convert.ToByte(epc.Length / 2);
 			Convert.ToByte(epc.Length / 4);
 			byte[] array2 = new byte[b];
-			array2 = this.HexStringToByteArray(epc);
-			this.fPassWord = this.HexStringToByteArray(pwd);
+			try
+			{
+				array2 = this.HexStringToByteArray(epc);
+				this.fPassWord = this.HexStringToByteArray(pwd);
+			}
+			catch (FormatException)
+			{
+				return false;
+			}
+			catch (ArgumentOutOfRangeException)
+			{
+				return false;
+			}
 			this.fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref this.fComAdr, this.fPassWord, array2, b, ref this.ferrorcode);
 			if (this.fCmdRet == 0)
 			{
@@ -367,8 +378,19 @@ namespace BarCode
 			byte b = Convert.ToByte(epc.Length / 4);
 			Convert.ToByte(epc.Length / 2);
 			byte[] array = new byte[b];
-			array = this.HexStringToByteArray(epc);
-			this.fPassWord = this.HexStringToByteArray(pwd);
+			try
+			{
+				array = this.HexStringToByteArray(epc);
+				this.fPassWord = this.HexStringToByteArray(pwd);
+			}
+			catch (FormatException)
+			{
+				return false;
+			}
+			catch (ArgumentOutOfRangeException)
+			{
+				return false;
+			}
 			this.fCmdRet = Global.g_fm.reader18.KillTag_G2(ref this.fComAdr, array, b, this.fPassWord, this.Maskadr, this.MaskLen, ref this.ferrorcode);
 			if (this.fCmdRet == 0)
 			{
@@ -487,9 +509,8 @@ namespace BarCode
 				}
 				else
 				{
-					// Hex start values are parsed with long.Parse, which throws on invalid text.
-					// Decimal modes use TryParse, which falls back to 0.
-					num = long.Parse(sn_start, System.Globalization.NumberStyles.HexNumber);
+					// Hex start values and decimal modes both use TryParse, which falls back to 0.
+					long.TryParse(sn_start, System.Globalization.NumberStyles.HexNumber, null, out num);
 				}
 			}
 			else
@@ -588,6 +609,13 @@ namespace BarCode
 				MessageBox.Show("输入的参数有误,请检查厂商识别码、项目代码、Piece、Total、序列号是否符合GS1规范");
 				return;
 			}
+			long hexStart;
+			if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+				&& !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+			{
+				MessageBox.Show("输入的参数有误,请检查厂商识别码、项目代码、Piece、Total、序列号是否符合GS1规范");
+				return;
+			}
 			this.clearData();
 			bool toggle = false;
 			// Index 0 means no toggle; any other selection sets it.
@@ -644,8 +672,9 @@ namespace BarCode
 
 		private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
 		{
-			// The token check runs on every change, including unchecking. On failure the window
-			// closes after the dialog.
+			if (!crownRadioButton2.Checked)
+				return;
+			// If the token check fails, the window closes after the dialog.
 			if (!Account.CheckUserToken(100))
 			{
 				MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:12345678900 ！！");
