@@ -225,7 +225,11 @@ namespace BarCode
             }
             if (((fOpenComIndex != -1) && (fCmdRet != 53)) && ((fCmdRet != 48) && (port == 0)) & (PrinterPorts != ""))
             {
-                comport = Convert.ToInt32(PrinterPorts.Substring(3, PrinterPorts.Length - 4));
+                int parsedPort;
+                if (PrinterPorts.Length > 3 && int.TryParse(PrinterPorts.Substring(3).TrimEnd(':'), out parsedPort))
+                {
+                    comport = parsedPort;
+                }
             }
             return true;
 
@@ -304,8 +308,19 @@ namespace BarCode
             byte Wnum = Convert.ToByte(epc.Length / 2);
             byte Enum = Convert.ToByte(epc.Length / 4); //get length 
             byte[] data = new byte[Wnum];
-            data = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                data = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = BarCodePrint.Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, data, Wnum, ref ferrorcode);
             if (fCmdRet == 0)
                 return true;
@@ -341,8 +356,19 @@ namespace BarCode
             byte length = Convert.ToByte(epc.Length / 4);
             byte cmd = Convert.ToByte(epc.Length / 2);
             byte[] EPC = new byte[length];
-            EPC = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                EPC = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
 
             fCmdRet = BarCodePrint.Global.g_fm.reader18.KillTag_G2(ref fComAdr, EPC, length, fPassWord, Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0)
@@ -554,6 +580,13 @@ namespace BarCode
                 MessageBox.Show("输入的参数有误,请检查厂商识别码、Coupon Reference、序列号是否符合GS1规范");
                 return;
             }
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、Coupon Reference、序列号是否符合GS1规范");
+                return;
+            }
             clearData();
             bool use_toggle = false;
             string prefix = this.crownTextBox4.Text;
@@ -587,6 +620,8 @@ namespace BarCode
         }
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             //是否授权该功能
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
