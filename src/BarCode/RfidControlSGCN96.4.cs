@@ -32,6 +32,10 @@ public partial class RfidControlSGCN96 : LostForm
 		// The default indicator is the combo's current index as text. Cases that split the
 		// reference replace it with the reference's first digit.
 		string indicator = crownComboBox6.SelectedIndex.ToString();
+		// Piece and total start as "10" and "25" and are replaced by the tag's values in the
+		// individual trade item piece branches.
+		string piece = "10";
+		string total = "25";
 		// Each header value maps to a fixed entry in crownComboBox1. That index then picks the URI
 		// format in both switches below, so changing a list position in crownComboBox1 means
 		// changing the matching case numbers here and below.
@@ -91,9 +95,8 @@ public partial class RfidControlSGCN96 : LostForm
             {
                 reference = "";
             }
-            // Serial is taken from dot field 2, the same field read as the reference above, not
-            // field 3.
-            serial = tagUri.Split(':')[4].Split('.')[2];
+            // Serial is taken from dot field 3, after the reference.
+            serial = tagUri.Split(':')[4].Split('.')[3];
 			BitArray bits30 = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, reference, indicator, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 			binaryString = RensaRelCommon.BitArray2BinaryString(bits30);
 			RensaRelCommon.BitArray2Bytes(bits30);
@@ -241,6 +244,7 @@ public partial class RfidControlSGCN96 : LostForm
 			crownComboBox1.SelectedIndex = 1;
 			companyPrefix = tagUri.Split(':')[4].Split('.')[0];
 			reference = tagUri.Split(':')[4].Split('.')[1];
+			serial = tagUri.Split(':')[4].Split('.')[2];
 			BitArray bits14 = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, reference, serial);
 			binaryString = RensaRelCommon.BitArray2BinaryString(bits14);
 			RensaRelCommon.BitArray2Bytes(bits14);
@@ -279,8 +283,8 @@ public partial class RfidControlSGCN96 : LostForm
 			crownTextBox9.Text = hexString;
 			crownTextBox10.Text = binaryString;
 			break;
-		// The indicator is split off and shown, but CPI_varToBinary gets only the shortened
-		// reference, so the encoded value leaves out that first digit.
+		// The indicator is split off and shown, and CPI_varToBinary gets it joined back in front
+		// of the shortened reference, so the encoded value keeps that first digit.
 		case 61:
 			crownComboBox1.SelectedIndex = 34;
 			crownComboBox7.SelectedIndex = Convert.ToInt16(tagUri.Split(':')[4].Split('.')[0]);
@@ -296,12 +300,12 @@ public partial class RfidControlSGCN96 : LostForm
                 reference = "";
             }
             serial = tagUri.Split(':')[4].Split('.')[3];
-			BitArray bits12 = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, reference, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+			BitArray bits12 = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, indicator + reference, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
 			binaryString = RensaRelCommon.BitArray2BinaryString(bits12);
 			RensaRelCommon.BitArray2Bytes(bits12);
 			hexString = RensaRelCommon.BitArray2HexString(bits12);
 			crownTextBox4.Text = companyPrefix;
-			crownTextBox5.Text = reference;
+			crownTextBox5.Text = indicator + reference;
 			crownTextBox7.Text = serial;
 			crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
 			crownTextBox9.Text = hexString;
@@ -345,16 +349,18 @@ public partial class RfidControlSGCN96 : LostForm
 			crownTextBox9.Text = hexString;
 			crownTextBox10.Text = binaryString;
 			break;
-		// Serial comes from dot field 4, so the URI must have at least five dot fields. The
-		// literals "0", "10" and "25" are always passed as the middle arguments, whatever the tag
-		// held.
+		// Piece and total are the two halves of dot field 3 (e.g. "1025") and the serial is dot
+		// field 4, so the URI must have at least five dot fields. The literal "0" is always passed
+		// as the third argument, whatever the tag held.
 		case 64:
 			crownComboBox1.SelectedIndex = 37;
 			crownComboBox7.SelectedIndex = Convert.ToInt16(tagUri.Split(':')[4].Split('.')[0]);
 			companyPrefix = tagUri.Split(':')[4].Split('.')[1];
 			reference = tagUri.Split(':')[4].Split('.')[2];
+			piece = tagUri.Split(':')[4].Split('.')[3].Substring(0, 2);
+			total = tagUri.Split(':')[4].Split('.')[3].Substring(2, 2);
 			serial = tagUri.Split(':')[4].Split('.')[4];
-			BitArray bits9 = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, reference, "0", "10", "25", serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+			BitArray bits9 = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, reference, "0", piece, total, serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 			binaryString = RensaRelCommon.BitArray2BinaryString(bits9);
 			RensaRelCommon.BitArray2Bytes(bits9);
 			hexString = RensaRelCommon.BitArray2HexString(bits9);
@@ -458,8 +464,10 @@ public partial class RfidControlSGCN96 : LostForm
 			crownComboBox7.SelectedIndex = Convert.ToInt16(tagUri.Split(':')[4].Split('.')[0]);
 			companyPrefix = tagUri.Split(':')[4].Split('.')[1];
 			reference = tagUri.Split(':')[4].Split('.')[2];
+			piece = tagUri.Split(':')[4].Split('.')[3].Substring(0, 2);
+			total = tagUri.Split(':')[4].Split('.')[3].Substring(2, 2);
 			serial = tagUri.Split(':')[4].Split('.')[4];
-			BitArray bits3 = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, reference, "0", "10", "25", serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+			BitArray bits3 = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, reference, "0", piece, total, serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 			binaryString = RensaRelCommon.BitArray2BinaryString(bits3);
 			RensaRelCommon.BitArray2Bytes(bits3);
 			hexString = RensaRelCommon.BitArray2HexString(bits3);
@@ -568,7 +576,7 @@ public partial class RfidControlSGCN96 : LostForm
 			pureIdentity = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
 			break;
 		case 23:
-			pureIdentity = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+			pureIdentity = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
 			break;
 		case 24:
 			pureIdentity = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
@@ -633,14 +641,14 @@ public partial class RfidControlSGCN96 : LostForm
 			break;
 		}
 		case 37:
-			// The filter index appears in this pure-identity string, and "1025" is always inserted
-			// between reference and serial, matching the fixed "10" and "25" given to the encoder.
-			pureIdentity = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+			// The filter index appears in this pure-identity string, and piece and total are
+			// inserted between reference and serial, matching the values given to the encoder.
+			pureIdentity = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + piece + total + crownTextBox7.Text;
 			break;
 		case 38:
-			// This index also builds the itip-110 form, even though its branch above encoded with
+			// This index builds the itip-212 form, matching its branch above that encoded with
 			// ITIP212ToBinary.
-			pureIdentity = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+			pureIdentity = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + piece + total + crownTextBox7.Text;
 			break;
 		case 39:
 		{
@@ -726,7 +734,7 @@ public partial class RfidControlSGCN96 : LostForm
 			tagIdentity = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
 			break;
 		case 23:
-			tagIdentity = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+			tagIdentity = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
 			break;
 		case 24:
 			tagIdentity = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
@@ -786,12 +794,12 @@ public partial class RfidControlSGCN96 : LostForm
 			break;
 		}
 		case 37:
-			// The filter index is written twice at the start of this URI, giving, for example,
-			// "3.3." for filter 3.
-			tagIdentity = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+			// The filter index is written once at the start of this URI, giving, for example,
+			// "3." for filter 3.
+			tagIdentity = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + piece + "." + total + "." + crownTextBox7.Text;
 			break;
 		case 38:
-			tagIdentity = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+			tagIdentity = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + piece + "." + total + "." + crownTextBox7.Text;
 			break;
 		case 39:
 		{
