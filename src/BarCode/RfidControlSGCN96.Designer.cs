@@ -253,6 +253,7 @@ namespace BarCode {
 					((System.Windows.Forms.ListControl)crownComboBox1).SelectedIndex = 1;
 					text2 = parameters.Split(':')[4].Split('.')[0];
 					text3 = parameters.Split(':')[4].Split('.')[1];
+					text4 = parameters.Split(':')[4].Split('.')[2];
 					BitArray bitArray14 = rensaRelBinaryEncoding.GID96ToBinary(text2, text3, text4);
 					str = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitArray14);
 					drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitArray14);
@@ -565,14 +566,17 @@ namespace BarCode {
 					text6 = parameters;
 					break;
 				case 38:
-					text5 = "urn:epc:id:itip-110:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex.ToString() + "." + ((System.Windows.Forms.Control)crownTextBox4).Text + "." + ((System.Windows.Forms.Control)crownTextBox5).Text + "1025" + ((System.Windows.Forms.Control)crownTextBox7).Text;
+					text5 = "urn:epc:id:itip-212:" + ((System.Windows.Forms.Control)crownTextBox4).Text + "." + ((System.Windows.Forms.Control)crownTextBox5).Text + "1025" + ((System.Windows.Forms.Control)crownTextBox7).Text;
+					break;
+				case 37:
+					text5 = "urn:epc:id:itip-110:" + ((System.Windows.Forms.Control)crownTextBox4).Text + "." + ((System.Windows.Forms.Control)crownTextBox5).Text + "1025" + ((System.Windows.Forms.Control)crownTextBox7).Text;
 					break;
 				case 39:
 					text5 = text;
 					text6 = parameters;
 					break;
 				case 40:
-					text5 = "urn:epc:id:adi-var:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex.ToString() + "." + ((System.Windows.Forms.Control)crownTextBox4).Text + "." + ((System.Windows.Forms.Control)crownTextBox5).Text+ "." + ((System.Windows.Forms.Control)crownTextBox7).Text;
+					text5 = "urn:epc:id:adi-var:" + ((System.Windows.Forms.Control)crownTextBox4).Text + "." + ((System.Windows.Forms.Control)crownTextBox5).Text+ "." + ((System.Windows.Forms.Control)crownTextBox7).Text;
 					break;
 				case 0:
 					break;
@@ -695,10 +699,10 @@ namespace BarCode {
 					text6 = parameters;
 					break;
 				case 37:
-					text6 = "urn:epc:tag:itip-110:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex.ToString() + "." + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex.ToString() + "." + ((System.Windows.Forms.Control)crownTextBox4).Text + "." + ((System.Windows.Forms.Control)crownTextBox5).Text + "1025" + ((System.Windows.Forms.Control)crownTextBox7).Text;
+					text6 = "urn:epc:tag:itip-110:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex.ToString() + "." + ((System.Windows.Forms.Control)crownTextBox4).Text + "." + ((System.Windows.Forms.Control)crownTextBox5).Text + "1025" + ((System.Windows.Forms.Control)crownTextBox7).Text;
 					break;
 				case 38:
-					text6 = "urn:epc:tag:itip-110:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex.ToString() + "." + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex.ToString() + "." + ((System.Windows.Forms.Control)crownTextBox4).Text + "." + ((System.Windows.Forms.Control)crownTextBox5).Text + "1025" + ((System.Windows.Forms.Control)crownTextBox7).Text;
+					text6 = "urn:epc:tag:itip-212:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex.ToString() + "." + ((System.Windows.Forms.Control)crownTextBox4).Text + "." + ((System.Windows.Forms.Control)crownTextBox5).Text + "1025" + ((System.Windows.Forms.Control)crownTextBox7).Text;
 					break;
 				case 39:
 					text5 = text;
