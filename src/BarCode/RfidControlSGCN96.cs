@@ -36,8 +36,8 @@ namespace BarCode
             this.crownTextBox1.Text = this.gbcl.KillPassword;
             this.crownNumeric1.Value = this.gbcl.StartAddress;
             this.crownCheckBox1.Checked = this.gbcl.EAS;
-            this.crownComboBox6.SelectedIndex = 0;
-            this.crownComboBox7.SelectedIndex = 0;
+            this.crownComboBox6.SelectedIndex = this.gbcl.Indicator;
+            this.crownComboBox7.SelectedIndex = this.gbcl.Filter;
             this.crownGroupBox8.Hide();
             // At EPCT index 0 the stored content goes straight into the text box. Every other
             // encoding is decoded from the stored hex content instead.
