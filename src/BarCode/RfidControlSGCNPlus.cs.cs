@@ -236,7 +236,7 @@ namespace BarCode
                             // characters before the serial is appended directly.
                             char reqd = ZintNet.CheckSum.Mod10CheckDigit((crownTextBox4.Text + crownTextBox5.Text).ToCharArray());
                             string str2 = image + upc_number + reqd;
-                            strEPCIdentifier = "https://id.gs1.org/8010/" + str2 + crownTextBox7.Text;
+                            strEPCIdentifier = "https://id.gs1.org/255/" + str2 + crownTextBox7.Text;
                             break;
                         }
                     case 37:
@@ -245,7 +245,7 @@ namespace BarCode
                         strEPCIdentifier = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        strEPCIdentifier = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        strEPCIdentifier = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
                         {
@@ -394,16 +394,15 @@ namespace BarCode
                             string upc_number = crownTextBox5.Text;
                             char reqd = ZintNet.CheckSum.Mod10CheckDigit((crownTextBox4.Text + crownTextBox5.Text).ToCharArray());
                             string str2 = image + upc_number + reqd;
-                            binascii = "https://id.gs1.org/8010/" + str2 + crownTextBox7.Text;
+                            binascii = "https://id.gs1.org/255/" + str2 + crownTextBox7.Text;
                             break;
                         }
                     case 37:
-                        // The filter index is written twice here, separated by dots, before the
-                        // prefix.
-                        binascii = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        // The filter index is written once here, followed by a dot, before the prefix.
+                        binascii = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        binascii = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        binascii = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
                         {
@@ -599,10 +598,10 @@ namespace BarCode
                             crownTextBox10.Text = writeDataBin;
                             break;
                         }
-                    // Indices 21 and 22 call the same encoder with the same arguments.
+                    // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
                     case 21:
                         {
-                            var bits10 = tag.GSRNPToBinary(prefilter, compPartRef, serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            var bits10 = tag.GSRN96ToBinary(prefilter, compPartRef, serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits10);
                             RensaRelCommon.BitArray2Bytes(bits10);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits10);
@@ -691,8 +690,9 @@ namespace BarCode
                     case 28:
                         {
                             string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(prefilter + compPartRef);
-                            // The full helper result is passed as the check digit here, without
-                            // the Substring(12, 1) step used in the other check-digit branches.
+                            // Only character index 12 of the helper result is kept as the check
+                            // digit, as in the other check-digit branches.
+                            checkDigit = checkDigit.Substring(12, 1);
                             var bits17 = tag.SGLNPlusToBinary(true, prefilter, compPartRef, checkDigit, EncodingIndicator.VariableLength7bitASCII, serialNo, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits17);
                             RensaRelCommon.BitArray2Bytes(bits17);
