@@ -203,7 +203,7 @@ namespace BarCode
                         break;
                     case 36:
                         string check06 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        EPCUri = "https://id.gs1.org/8010/" + check06 + crownTextBox7.Text;
+                        EPCUri = "https://id.gs1.org/255/" + check06 + crownTextBox7.Text;
                         break;
                     case 37:
                         // The filter index from crownComboBox7 comes first. The fixed text "1025"
@@ -211,7 +211,7 @@ namespace BarCode
                         EPCUri = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text +"1025"+ crownTextBox7.Text;
                         break;
                     case 38:
-                        EPCUri = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        EPCUri = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
                         // No check digit is computed here. The filter index, the prefix, the
@@ -342,15 +342,14 @@ namespace BarCode
                         break;
                     case 36:
                         string check13 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        TAGUri = "https://id.gs1.org/8010/" + check13 + crownTextBox7.Text;
+                        TAGUri = "https://id.gs1.org/255/" + check13 + crownTextBox7.Text;
                         break;
                     case 37:
-                        // The crownComboBox7 index is written twice, as the first two
-                        // dot-separated fields.
-                        TAGUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        // The crownComboBox7 index is written once, as the filter field.
+                        TAGUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        TAGUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        TAGUri = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
                         string check14 = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
@@ -542,7 +541,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 21:
-                        var gsrn96ba = gs1Url.GSRNPToBinary(tmp_val1, tmp_val2, tmp_val3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        var gsrn96ba = gs1Url.GSRN96ToBinary(tmp_val1, tmp_val2, tmp_val3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(gsrn96ba);
                         RensaRelCommon.BitArray2Bytes(gsrn96ba);
                         hexOut = RensaRelCommon.BitArray2HexString(gsrn96ba);
