@@ -138,10 +138,9 @@ namespace BarCode
             this.crownTextBox1.Text = this.gbcl.KillPassword;
             this.crownNumeric1.Value = Convert.ToDecimal(this.gbcl.StartAddress);
             this.crownCheckBox1.Checked = this.gbcl.EAS;
-            // Filter and Indicator always open at index 0. Values stored on the element are not
-            // read back into them.
-            this.crownComboBox6.SelectedIndex = 0;
-            this.crownComboBox7.SelectedIndex = 0;
+            // Filter and Indicator open at the values stored on the element.
+            this.crownComboBox6.SelectedIndex = this.gbcl.Indicator;
+            this.crownComboBox7.SelectedIndex = this.gbcl.Filter;
             this.crownGroupBox8.Hide();
             // EPC index 0 shows the stored content as it is. Every other encoding passes it
             // through the hex and decoding helpers, which fill the split fields instead of
