@@ -199,9 +199,9 @@ namespace BarCode
                     case 35://8010+8011
                         g1 = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
                         break;
-                    case 36://8010
+                    case 36://255
                         itemCode1 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        g1 = "https://id.gs1.org/8010/" + itemCode1 + crownTextBox7.Text;
+                        g1 = "https://id.gs1.org/255/" + itemCode1 + crownTextBox7.Text;
                         break;
                     case 37://itip-110
                         // The selected index of crownComboBox7 is used as the first field. The
@@ -210,8 +210,8 @@ namespace BarCode
                         g1 = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38://itip-212
-                        // This case produces the same text as case 37.
-                        g1 = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        // This case produces the text of case 37 under the itip-212 name.
+                        g1 = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39://210+21
                         // The value after 8006 is built from the crownComboBox7 index, the 12
@@ -341,17 +341,17 @@ namespace BarCode
                     case 35://8010+8011
                         ilp = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
                         break;
-                    case 36://8010
+                    case 36://255
                         itemCode1 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        ilp = "https://id.gs1.org/8010/" + itemCode1 + crownTextBox7.Text;
+                        ilp = "https://id.gs1.org/255/" + itemCode1 + crownTextBox7.Text;
                         break;
                     case 37://itip-110
-                        // The crownComboBox7 index appears twice here: once as the filter and once
-                        // as the first identity field, matching the id form above.
-                        ilp = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        // The crownComboBox7 index appears once here, as the filter, matching the id
+                        // form above.
+                        ilp = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38://itip-212
-                        ilp = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        ilp = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39://210+21
                         string pp1 = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
@@ -522,9 +522,8 @@ namespace BarCode
                         crownTextBox10.Text = rfid_bitString;
                         break;
                     case 21://GSRN
-                        // Both case 21 and case 22 call GSRNPToBinary, so they encode through the
-                        // same method.
-                        System.Collections.BitArray gsrn96 = bit1.GSRNPToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GSRNFilterValue)(crownComboBox7.SelectedIndex));
+                        // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
+                        System.Collections.BitArray gsrn96 = bit1.GSRN96ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GSRNFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gsrn96);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gsrn96);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsrn96);
@@ -666,7 +665,7 @@ namespace BarCode
                         crownTextBox9.Text = rfid_hexString;
                         crownTextBox10.Text = rfid_bitString;
                         break;
-                    case 36://CPI 8010
+                    case 36://SGCN+
                         string sgcnplusitemCode = "0";
                         // The raw crownComboBox6 index is passed here as an int, not as the digit
                         // string held in rfid_type.
