@@ -266,10 +266,8 @@ namespace BarCode
             if ((frmcomportindex != -1) && !((fCmdRet == 0x35) | (fCmdRet == 0x30))  //搜索串口
                 && (fBaud == 0x00) && (com != ""))
             {
-                // This takes the digits between "COM" and the last character. For example,
-                // "COM12:" has length 6, so Substring(3, 2) gives "12". A shorter string or
-                // non-digits throw.
-                comport = Convert.ToInt32(com.Substring(3, com.Length - 4));
+                // The port found is the RFID port that was just opened.
+                comport = frmcomportindex;
             }
 
 
@@ -375,8 +373,19 @@ namespace BarCode
             WNum = Convert.ToByte((epc.Length / 4));
             ENum = Convert.ToByte((epc.Length / 2));
             byte[] Epc = new byte[ENum];
-            Epc = this.HexStringToByteArray(epc);
-            fPassWord = this.HexStringToByteArray(pwd);
+            try
+            {
+                Epc = this.HexStringToByteArray(epc);
+                fPassWord = this.HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
 
             fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, Epc, ENum, ref ferrorcode);
             if (fCmdRet == 0)
@@ -421,8 +430,19 @@ namespace BarCode
             WordPtr = Convert.ToByte((epc.Length / 4));
             ENum = Convert.ToByte((epc.Length / 2));
             byte[] Data = new byte[WordPtr];
-            Data = this.HexStringToByteArray(epc);
-            fPassWord = this.HexStringToByteArray(pwd);
+            try
+            {
+                Data = this.HexStringToByteArray(epc);
+                fPassWord = this.HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
 
             fCmdRet = Global.g_fm.reader18.KillTag_G2(ref this.fComAdr, Data, WordPtr, fPassWord, Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0)
@@ -515,8 +535,8 @@ namespace BarCode
             switch (numberType)
             {
                 case 0://十进制
-                    // If TryParse fails, sn is set to 0. The hex branch uses Parse instead, which
-                    // throws FormatException on bad input.
+                    // If TryParse fails, sn is set to 0. For the hex branch,
+                    // crownButton4_Click_1 refuses a start that is not hex.
                     Int64.TryParse(sn_start, out sn);
                     break;
                 case 1://十六进制(00)
@@ -624,6 +644,13 @@ namespace BarCode
                 MessageBox.Show("输入的参数有误,请检查厂商识别码、Document Type、序列号是否符合GS1规范");
                 return;
             }
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、Document Type、序列号是否符合GS1规范");
+                return;
+            }
             clearData();
             bool Toggle = false;
             string serial = crownTextBox4.Text;
@@ -653,7 +680,7 @@ namespace BarCode
 
             // serial (crownTextBox4) goes in as the company prefix, and serialPrefix
             // (crownTextBox7) goes in as the text placed in front of every serial number.
-            setDatabase(filter, indicat, serial, item, checkNum, serialPrefix, Toggle, encodingIndicator, isPlusPlus, hostname, hostNameEncodingIndicator, sn_string, sn, sncount, _numberType, addOrDec, step);
+            setDatabase(filter, indicat, serial, item, checkNum, serialPrefix, Toggle, encodingIndicator, isPlusPlus, hostname, hostNameEncodingIndicator, sn_string, sn, sncount, addOrDec, _numberType, step);
 
             // Setting the radio button false and then true makes CheckedChanged run even when it
             // was already checked. That refills the source and field combo boxes with the new data
@@ -671,6 +698,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             // Without the required token the dialog closes, and nothing below runs.
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
@@ -688,8 +717,7 @@ namespace BarCode
             crownGroupBox8.Show();
             crownComboBox12.SelectedIndex = 0;
 
-            // This handler runs on both checking and unchecking. The rest always rebuilds the
-            // combo boxes.
+            // The rest always rebuilds the combo boxes.
             if (crownRadioButton2.Checked == true)
             {
                 crownRadioButton1.Checked = false;
