@@ -281,7 +281,7 @@ namespace BarCode
 
             if (((selectedPort != -1) && (frmcomportindex != 0x35)) && ((frmcomportindex != 0x30) && (fPort == 0)) && GetComPorts.Length > 4)
             {
-                comport = Convert.ToInt32(GetComPorts.Substring(3, GetComPorts.Length - 4));
+                int.TryParse(GetComPorts.Length > 4 ? GetComPorts.Substring(3, GetComPorts.Length - 4) : "", out comport);
             }
             return true;
         }
@@ -376,8 +376,19 @@ namespace BarCode
             MaskFlag = (Convert.ToByte(epc.Length / 2));
             EPCLen = (Convert.ToByte(epc.Length / 4));
             EPC = new byte[MaskFlag];
-            EPC = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                EPC = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
 
             fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, EPC, MaskFlag, ref ferrorcode);
             if (fCmdRet == 0)
@@ -430,8 +441,19 @@ namespace BarCode
             EPCLen = Convert.ToByte(epc.Length / 4);
             var MaskFlag = Convert.ToByte(epc.Length / 2);
             byte[] EPC = new byte[EPCLen];
-            EPC = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                EPC = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
 
             fCmdRet = Global.g_fm.reader18.KillTag_G2(ref fComAdr, EPC, EPCLen, fPassWord , Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0)
@@ -549,8 +571,8 @@ namespace BarCode
             switch(numberType)
             {
                 case 0:
-                    // A decimal start that fails to parse leaves the counter at 0. A hex start
-                    // that is invalid or empty throws FormatException.
+                    // A decimal start that fails to parse leaves the counter at 0. For a hex start,
+                    // crownButton4_Click_1 refuses a start that is not hex.
                     Int64.TryParse(sn_start,out serialNumber);
                     break;
                 case 1:
@@ -659,6 +681,13 @@ namespace BarCode
                 MessageBox.Show("输入的参数有误,请检查厂商识别码、Document Type、序列号是否符合GS1规范");
                 return;
             }
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                 && !Int64.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、Document Type、序列号是否符合GS1规范");
+                return;
+            }
             clearData();
             bool isPlusPlus = false;
             string Prefix = crownTextBox4.Text;
@@ -705,6 +734,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             // When the account check fails, the dialog closes before any control is changed.
             if(!BraraTra.melteRia.Account.CheckUserToken(100))
             {
@@ -718,7 +749,7 @@ namespace BarCode
             crownTextBox3.Show();
             crownGroupBox1.Show();
             crownGroupBox8.Show();
-            // This runs on both check and uncheck, so the number type resets to decimal each time.
+            // The number type resets to decimal each time.
             crownComboBox12.SelectedIndex = 0;
             if (crownRadioButton2.Checked)
             {
@@ -759,8 +790,6 @@ namespace BarCode
         {
             if (crownRadioButton1.Checked)
             {
-                // Unchecking crownRadioButton2 runs its handler, which shows crownGroupBox8. The
-                // Hide below runs after that handler, so the group ends up hidden.
                 crownRadioButton2.Checked = false;
                 crownTextBox3.ReadOnly = false;
                 crownGroupBox1.Show();
