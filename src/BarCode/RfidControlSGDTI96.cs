@@ -240,8 +240,8 @@ namespace BarCode
             crownTextBox1.Text = gbcl.KillPassword;
             crownNumeric1.Value = gbcl.StartAddress;
             crownCheckBox1.Checked = gbcl.EAS;
-            crownComboBox6.SelectedIndex = 0;
-            crownComboBox7.SelectedIndex = 0;
+            crownComboBox6.SelectedIndex = Convert.ToInt32(gbcl.Indicator);
+            crownComboBox7.SelectedIndex = Convert.ToInt32(gbcl.Filter);
             crownGroupBox8.Hide();
             // EPC scheme index 0 means the content is shown as it is in the raw text box. Every
             // other scheme goes through hex conversion and decoding into separate fields.
@@ -323,7 +323,8 @@ namespace BarCode
                 gbcl.StartAddress = 0;
             }
             // Filter and Indicator are stored only on the element, not on the attribute object.
-            // They are taken as plain indices into their combo boxes, which load selects at 0.
+            // They are taken as plain indices into their combo boxes, which load selects from the
+            // stored values.
             gbcl.Filter = crownComboBox7.SelectedIndex;
             gbcl.Indicator = crownComboBox6.SelectedIndex;
             // PropertyChange receives the updated attributes, and Invalidate then queues a repaint
