@@ -90,8 +90,8 @@ namespace BarCode
             try
             {
                 // The first switch builds the pure identity URI (urn:epc:id or a GS1 Digital Link
-                // address). Several index pairs, such as 2/3, 4/5, 6/7, 8/9, 10/11, 12/13 and
-                // 37/38, produce the same identity text, and only the encoding switch tells them
+                // address). Several index pairs, such as 2/3, 4/5, 6/7, 8/9, 10/11 and 12/13,
+                // produce the same identity text, and only the encoding switch tells them
                 // apart. Any new index must be added to all three switches.
                 switch (crownComboBox1.SelectedIndex)
                 {
@@ -259,7 +259,7 @@ namespace BarCode
                         break;
                     case 36:
                         str2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        _new = @"https://id.gs1.org/8010/" + str2 + crownTextBox7.Text;
+                        _new = @"https://id.gs1.org/255/" + str2 + crownTextBox7.Text;
                         break;
                     case 37:
                         // The filter value from crownComboBox7 leads the identity. The literal
@@ -269,7 +269,7 @@ namespace BarCode
                                + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        _new = @"urn:epc:id:itip-110:"
+                        _new = @"urn:epc:id:itip-212:"
                                + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
@@ -324,10 +324,10 @@ namespace BarCode
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 7:
-                        // This case emits the company box twice. Its output differs from case 6
-                        // even though their identity URIs match.
+                        // This case emits the same fields as case 6, and their identity URIs
+                        // match as well.
                         _old2 = @"urn:epc:tag:sgln-96:"
-                                + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                                + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 15:
                         _old2 = @"urn:epc:tag:sgln-195:"
@@ -435,15 +435,15 @@ namespace BarCode
                         break;
                     case 36:
                         str2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        _old2 = @"https://id.gs1.org/8010/" + str2 + crownTextBox7.Text;
+                        _old2 = @"https://id.gs1.org/255/" + str2 + crownTextBox7.Text;
                         break;
                     case 37:
                         _old2 = @"urn:epc:tag:itip-110:"
-                                + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                                + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        _old2 = @"urn:epc:tag:itip-110:"
-                               + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        _old2 = @"urn:epc:tag:itip-212:"
+                               + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
 
@@ -645,9 +645,8 @@ namespace BarCode
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 21:
-                        // Indexes 21 and 22 both call GSRNPToBinary. The gsrn and gsrnp URIs
-                        // differ, but the binary does not.
-                        var _a21 = _a1.GSRNPToBinary(V_company, V_product_Item, V_ns, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
+                        var _a21 = _a1.GSRN96ToBinary(V_company, V_product_Item, V_ns, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                         MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a21);
                         RensaRelCommon.BitArray2Bytes(_a21);
                         MyHexValue = RensaRelCommon.BitArray2HexString(_a21);
