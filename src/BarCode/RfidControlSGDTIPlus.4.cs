@@ -57,7 +57,7 @@ namespace BarCode
                     RensaRelCommon.BitArray2Bytes(gdti174bitArray);
                     strHex = RensaRelCommon.BitArray2HexString(gdti174bitArray);
 
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 20;
                     crownTextBox4.Text = tempCompanyPrefix;
                     crownTextBox5.Text = tempItemReference;
                     crownTextBox7.Text = tempSerial;
@@ -97,7 +97,7 @@ namespace BarCode
                     RensaRelCommon.BitArray2Bytes(gdti96bitArray);
                     strHex = RensaRelCommon.BitArray2HexString(gdti96bitArray);
 
-                    crownComboBox1.SelectedIndex = 19;//switch to choose GDTI113 to show
+                    crownComboBox1.SelectedIndex = 18;//choose GDTI96 to show
                     crownTextBox4.Text = tempCompanyPrefix;
                     crownTextBox5.Text = tempItemReference;
                     crownTextBox7.Text = tempSerial;
@@ -322,6 +322,7 @@ namespace BarCode
                     // the filter box is reset to 0 further down.
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[0];
                     tempItemReference = decoding.Split(':')[4].Split('.')[1];
+                    tempSerial = decoding.Split(':')[4].Split('.')[2];
 
                     BitArray gid96bitArray = binaryEncoding.GID96ToBinary(tempCompanyPrefix, tempItemReference, tempSerial);
                     strBinary = RensaRelCommon.BitArray2BinaryString(gid96bitArray);
@@ -352,7 +353,7 @@ namespace BarCode
                     }
                     tempSerial = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray bytes14 = binaryEncoding.SGTIN96ToBinary(tempCompanyPrefix, tempItemReference, tempIndicatorDigit, tempSerial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bytes14 = binaryEncoding.SGTIN198ToBinary(tempCompanyPrefix, tempItemReference, tempIndicatorDigit, tempSerial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(bytes14);
                     RensaRelCommon.BitArray2Bytes(bytes14);
                     strHex = RensaRelCommon.BitArray2HexString(bytes14);
@@ -369,8 +370,8 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
-                    // Same indicator split as SGTIN: the first digit goes to the indicator box and
-                    // the remainder to the item reference.
+                    // The first digit goes to the indicator box, and the full part reference is
+                    // kept as the item reference.
                     tempIndicatorDigit = tempItemReference.Substring(0, 1);
                     if (tempItemReference.Length > 1)
                     {
@@ -380,6 +381,7 @@ namespace BarCode
                     {
                         tempItemReference = "";
                     }
+                    tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     tempSerial = decoding.Split(':')[4].Split('.')[3];
 
                     BitArray cpiVarBitArray = binaryEncoding.CPI_varToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (CPIFilterValue)crownComboBox7.SelectedIndex);
@@ -674,7 +676,7 @@ namespace BarCode
                     identityCode = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38: //ITIP-212
-                    identityCode = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    identityCode = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39: //GS1 Web URI ITIP
                     // This string is assembled by plain concatenation. The int filter index is
@@ -835,7 +837,7 @@ namespace BarCode
                         + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38://ITIP-212
-                    keyCode = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "."
+                    keyCode = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "."
                         + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39: //GS1 Web URI ITIP
