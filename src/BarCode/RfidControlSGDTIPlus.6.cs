@@ -254,7 +254,7 @@ namespace BarCode
                 & (ComAddr == 0)
                 && printerPorts.Length >= 4)
             {
-                comport = Convert.ToInt32(printerPorts.Substring(3, printerPorts.Length - 4));
+                int.TryParse(printerPorts.Length > 4 ? printerPorts.Substring(3, printerPorts.Length - 4) : "", out comport);
             }
             return true;
         }
@@ -332,8 +332,15 @@ namespace BarCode
             byte WriteWordPtr = Convert.ToByte(epc.Length / 4);
             byte[] WriteData = new byte[Writebyte];
 
-            WriteData = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                WriteData = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (Exception ex) when (ex is FormatException || ex is ArgumentException || ex is OverflowException)
+            {
+                return false;
+            }
 
             fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, WriteData,
                                      Writebyte, ref ferrorcode);
@@ -375,8 +382,19 @@ namespace BarCode
             byte WriteWordPtr = Convert.ToByte(epc.Length / 2);
             byte[] EPC = new byte[ENum];
 
-            EPC = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                EPC = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
 
 
             fCmdRet = Global.g_fm.reader18.KillTag_G2(ref fComAdr, EPC, ENum, fPassWord, Maskadr, MaskLen, ref ferrorcode);
@@ -506,8 +524,8 @@ namespace BarCode
             switch (numberType)//序列号增长方式
             {
                 case 0://十进制
-                    // In decimal mode an unparsable start silently becomes 0. In hex mode an
-                    // unparsable start throws FormatException.
+                    // In decimal mode an unparsable start silently becomes 0. In hex mode
+                    // crownButton4_Click_1 refuses a start that is not hex.
                     long.TryParse(sn_start, out sn_startStartValue);
                     break;
 
@@ -631,6 +649,13 @@ drivers.RensaRelGS1DigitalLinkHeader.CompressionType.Fully);
                 MessageBox.Show("输入的参数有误,请检查厂商识别码、Document Type、序列号是否符合GS1规范");
                 return;
             }
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、Document Type、序列号是否符合GS1规范");
+                return;
+            }
             clearData();
             bool Toggle = false;
 
@@ -669,8 +694,8 @@ drivers.RensaRelGS1DigitalLinkHeader.CompressionType.Fully);
                 numberType = 0;
             }
 
-            // When both boxes are checked, hexadecimal wins. When neither is checked, decimal is
-            // used.
+            // When both boxes are checked, decrementing wins. When neither is checked, the counter
+            // counts up.
             if (crownCheckBox4.Checked)
             {
                 numberType = 1;
@@ -679,7 +704,7 @@ drivers.RensaRelGS1DigitalLinkHeader.CompressionType.Fully);
             int increaseValue = (int)crownNumeric10.Value;
             setDatabase(indicat, filter, Prefix, Item, checkNum, serial, Toggle,
                 encodingIndicator, isplusplus, host_Name, host_NameEncodingIndicator,
-                sn_Start, sn_Length, count, numberType, addOrDec, increaseValue);
+                sn_Start, sn_Length, count, addOrDec, numberType, increaseValue);
 
 
 
@@ -699,9 +724,10 @@ drivers.RensaRelGS1DigitalLinkHeader.CompressionType.Fully);
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
 
-            // This handler also runs when the button is unchecked. Without the required token, the
-            // form is closed before any list is touched.
+            // Without the required token, the form is closed before any list is touched.
             if (BraraTra.melteRia.Account.CheckUserToken(100) == false)
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:10000000000 ！！");
