@@ -37,7 +37,7 @@ namespace BarCode
             String hexStr = "";
             // Each field starts from what is already on screen. A case that does not read a given
             // field from TDT passes the old box value to the encoder and writes it back unchanged.
-            // GSRN, GSRNP, SSCC, GIAI, GID and CPIVar do this with _temp3.
+            // GSRN, GSRNP, SSCC, GIAI and CPIVar do this with _temp3.
             string _temp1 = crownTextBox4.Text, _temp2 = crownTextBox5.Text, _temp3 = crownTextBox7.Text;
 
             string _tempCompany;
@@ -381,6 +381,7 @@ namespace BarCode
                     // start their data at index 1.
                     _temp1 = TDT.Split(':')[4].Split('.')[0];
                     _temp2 = TDT.Split(':')[4].Split('.')[1];
+                    _temp3 = TDT.Split(':')[4].Split('.')[2];
                     // No filter enum is passed, so the filter combo is not read for this encoding.
                     System.Collections.BitArray binaryGID96 = rensarelBinaryEncoding.GID96ToBinary(_temp1, _temp2, _temp3);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binaryGID96);
@@ -521,8 +522,7 @@ namespace BarCode
                     crownTextBox10.Text = binaryStr;
                     break;
                 case BarCodePrint.EPCT.ITIP110:
-                    // Index 37 is the entry the second switch treats as itip-110. The first switch
-                    // has no case for 37, so the identity line stays empty.
+                    // Index 37 is the entry both string switches treat as itip-110.
                     crownComboBox1.SelectedIndex = 37;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(TDT.Split(':')[4].Split('.')[0]);
                     _temp1 = TDT.Split(':')[4].Split('.')[1];
@@ -546,8 +546,7 @@ namespace BarCode
                     crownTextBox10.Text = binaryStr;
                     break;
                 case BarCodePrint.EPCT.ITIP212:
-                    // Index 38 is the entry both string switches handle. They build itip-110 text
-                    // for it.
+                    // Index 38 is the entry both string switches build itip-212 text for.
                     crownComboBox1.SelectedIndex = 38;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(TDT.Split(':')[4].Split('.')[0]);
                     _temp1 = TDT.Split(':')[4].Split('.')[1];
@@ -768,7 +767,10 @@ namespace BarCode
                 case 38:
                     // The literal "1025" sits between crownTextBox5 and crownTextBox7 with no dot
                     // separators around it.
-                    TestView = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    TestView = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    break;
+                case 37:
+                    TestView = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     TestView = DecodeResultView;
@@ -910,12 +912,12 @@ namespace BarCode
                     PurView = TDT;
                     break;
                 case 37:
-                    // The filter index is written twice, in two dotted fields, before the text-box
-                    // values. The literal "1025" follows crownTextBox5 as in the identity form.
-                    PurView = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    // The filter index comes before the text-box values. The literal "1025" follows
+                    // crownTextBox5 as in the identity form.
+                    PurView = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38:
-                    PurView = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    PurView = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     TestView = DecodeResultView;
