@@ -145,10 +145,9 @@ namespace BarCode
             crownTextBox1.Text = gbcl.KillPassword;
             crownNumeric1.Value = gbcl.StartAddress;
             crownCheckBox1.Checked = gbcl.EAS;
-            // Indicator and Filter always start at index 0. The values saved on gbcl are not read
-            // back when the dialog opens.
-            crownComboBox6.SelectedIndex = 0;
-            crownComboBox7.SelectedIndex = 0;
+            // Indicator and Filter start at the values saved on gbcl.
+            crownComboBox6.SelectedIndex = gbcl.Indicator;
+            crownComboBox7.SelectedIndex = gbcl.Filter;
             crownGroupBox8.Hide();
             // EPC index 0 shows the stored content as typed. Every other EPC type is turned into
             // bytes and decoded according to the saved EPCType.
