@@ -220,7 +220,7 @@ namespace BarCode
 
                     case 36:
 
-                        epcuri = "https://id.gs1.org/8010/" + BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text) + crownTextBox7.Text;
+                        epcuri = "https://id.gs1.org/255/" + BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text) + crownTextBox7.Text;
 
                         break;
 
@@ -232,7 +232,7 @@ namespace BarCode
                         break;
                     case 38:
 
-                        epcuri = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        epcuri = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
 
                     case 39:
@@ -380,17 +380,17 @@ namespace BarCode
 
                     case 36:
 
-                        taguri = "https://id.gs1.org/8010/" + BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text) + crownTextBox7.Text;
+                        taguri = "https://id.gs1.org/255/" + BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text) + crownTextBox7.Text;
 
                         break;
 
                     case 37:
 
-                        taguri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        taguri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
 
-                        taguri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        taguri = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
 
@@ -614,8 +614,8 @@ namespace BarCode
                         crownTextBox10.Text = binstr;
                         break;
                     case 21: //GSRN-96
-                        // Both GSRN cases call GSRNPToBinary with the same arguments.
-                        BitArray GSRN = _encoding.GSRNPToBinary(uuu, iii, ggg, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
+                        BitArray GSRN = _encoding.GSRN96ToBinary(uuu, iii, ggg, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binstr = RensaRelCommon.BitArray2BinaryString(GSRN);
                         dd = RensaRelCommon.BitArray2Bytes(GSRN);
 
