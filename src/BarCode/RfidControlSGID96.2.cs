@@ -291,7 +291,7 @@ namespace BarCode
                     case 36:
                         #region URI生成
                         gs1Code = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        URI = "https://id.gs1.org/8010/" + gs1Code + crownTextBox7.Text;
+                        URI = "https://id.gs1.org/255/" + gs1Code + crownTextBox7.Text;
                         #endregion
                         break;
                     case 37:
@@ -305,7 +305,7 @@ namespace BarCode
                         break;
                     case 38:
                         #region URI生成
-                        URI = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        URI = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         #endregion
                         break;
                     case 39:
@@ -516,19 +516,19 @@ namespace BarCode
                     case 36:
                         #region EPC生成
                         gs1Code = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        EPC = "https://id.gs1.org/8010/" + gs1Code + crownTextBox7.Text;
+                        EPC = "https://id.gs1.org/255/" + gs1Code + crownTextBox7.Text;
                         #endregion
                         break;
                     case 37:
                         #region EPC生成
-                        // crownComboBox7's index is written twice in a row here, giving two
-                        // leading fields with the same value.
-                        EPC = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        // crownComboBox7's index is written once here, as the single
+                        // leading field.
+                        EPC = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         #endregion
                         break;
                     case 38:
                         #region EPC生成
-                        EPC = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        EPC = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         #endregion
                         break;
                     case 39:
@@ -778,9 +778,8 @@ namespace BarCode
                     case 21:
                         #region GSRN
                         {
-                            // This case calls GSRNPToBinary with the GSRN filter cast, so cases 21
-                            // and 22 produce their bits through the same encoder.
-                            RensaRelBinaryEncodingBitArray = RensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, objectClass, serialNumber, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
+                            RensaRelBinaryEncodingBitArray = RensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, objectClass, serialNumber, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                             BinaryString = RensaRelCommon.BitArray2BinaryString(RensaRelBinaryEncodingBitArray);//二进制字符串
                             byte[] Bytes = RensaRelCommon.BitArray2Bytes(RensaRelBinaryEncodingBitArray);//Bytes
                             Hex = RensaRelCommon.BitArray2HexString(RensaRelBinaryEncodingBitArray);//十六进制字符串
