@@ -271,11 +271,17 @@ namespace BarCode
             textLayer.BackColor = Color.Transparent;
             panel1.Controls.Add(textLayer);
             textLayer.BringToFront();
-            // Fields stack downward from 10 px and wrap into a new column 10 px further left each
-            // time the stack passes the panel height, using integer division and remainder. With
-            // the panel 566 px high and a field 20 px high, the field at count 28 gets 10 + 28 *
-            // 20 = 570, so it moves one step left and its Top is 570 % 566 = 4.
-            textLayer.Left = panel1.Width - textLayer.Width - 10 - 10 * ((10 + xmlObj.Count * textLayer.Height) / panel1.Height);
+            // Fields stack downward from 10 px and wrap into a new column, further left by the
+            // widest field so far plus 10 px, each time the stack passes the panel height, using
+            // integer division and remainder. With the panel 566 px high and a field 20 px high,
+            // the field at count 28 gets 10 + 28 * 20 = 570, so it moves one column left and its
+            // Top is 570 % 566 = 4.
+            int colWidth = textLayer.Width;
+            foreach (ImageLayerBase f in xmlObj)
+            {
+                colWidth = Math.Max(colWidth, f.Width);
+            }
+            textLayer.Left = panel1.Width - textLayer.Width - 10 - (colWidth + 10) * ((10 + xmlObj.Count * textLayer.Height) / panel1.Height);
             textLayer.Top = (10 + xmlObj.Count * textLayer.Height) % panel1.Height;
             textLayer.attr.top = textLayer.Top;
             textLayer.attr.left = textLayer.Left;
@@ -766,14 +772,14 @@ namespace BarCode
 
         private void loadMapFile()
         {
-            // The table is cleared before the dialog, so cancelling leaves no links at all.
-            Global.layerTable.Clear();
+            // Cancelling keeps the current links; the table is cleared only once a file is chosen.
             string strLoadFile = choosefile();
             if (strLoadFile == "") { return; }
+            Global.layerTable.Clear();
             string allTtext = System.IO.File.ReadAllText(strLoadFile);
             try
             {
-                Global.layerTable = JsonConvert.DeserializeObject<List<NetLayer>>(allTtext);
+                Global.layerTable = JsonConvert.DeserializeObject<List<NetLayer>>(allTtext) ?? new List<NetLayer>();
                 loadFile();
             }
             catch
