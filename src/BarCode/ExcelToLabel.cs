@@ -238,10 +238,16 @@ namespace BarCode
             this.panel1.Controls.Add(textLayer);
             textLayer.BringToFront();
 
-            // Cells stack downward and wrap at the panel height, moving 10 pixels left per wrap.
-            // Take a panel height of 566, a layer height of 20 and 30 cells already placed: 10 +
-            // 600 = 610, so Left shifts by 10 and Top = 610 % 566 = 44.
-            textLayer.Left = this.panel1.Width - textLayer.Width - 10 - 10 * ((10 + this.fileObj.Count * textLayer.Height) / this.panel1.Height);
+            // Cells stack downward and wrap at the panel height, moving left per wrap by the widest
+            // cell so far plus 10 pixels. Take a panel height of 566, a layer height of 20 and 30
+            // cells already placed: 10 + 600 = 610, so Left shifts by one column and
+            // Top = 610 % 566 = 44.
+            int colWidth = textLayer.Width;
+            foreach (ImageLayerBase f in this.fileObj)
+            {
+                colWidth = Math.Max(colWidth, f.Width);
+            }
+            textLayer.Left = this.panel1.Width - textLayer.Width - 10 - (colWidth + 10) * ((10 + this.fileObj.Count * textLayer.Height) / this.panel1.Height);
             textLayer.Top = (10 + this.fileObj.Count * textLayer.Height) % this.panel1.Height;
 
             textLayer.attr.top = textLayer.Top;
@@ -726,18 +732,18 @@ namespace BarCode
         }
         private void loadMapFile()
         {
-            // The current links are dropped before the dialog opens. Cancelling, or a file that
-            // fails to parse, leaves the table empty.
-            Global.layerTable.Clear();
+            // Cancelling keeps the current links. A file that fails to parse leaves the table
+            // empty.
             String path = choosefile();
             if (path == "")
             {
                 return;
             }
+            Global.layerTable.Clear();
             String jsonstr = File.ReadAllText(path);
             try
             {
-                Global.layerTable = JsonConvert.DeserializeObject<List<NetLayer>>(jsonstr);
+                Global.layerTable = JsonConvert.DeserializeObject<List<NetLayer>>(jsonstr) ?? new List<NetLayer>();
                 loadFile();
             }
             catch
