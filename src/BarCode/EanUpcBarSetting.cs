@@ -151,8 +151,9 @@ namespace BarCode
                 if (Global.datalist.Count == 0)
                 {
                     MessageBox.Show("请先导入数据源");
-                    return;
                 }
+                else
+                {
                 // Capture both indexes before the lists are cleared and refilled. Clearing and
                 // selecting raise SelectedIndexChanged, which rewrites gbcl.DataSource and resets
                 // gbcl.Var, so the saved values are what restore the binding.
@@ -176,6 +177,7 @@ namespace BarCode
                 crownComboBox4.SelectedIndex = a;
                 crownComboBox5.SelectedIndex = b;
 
+                }
             }
 
 
@@ -413,7 +415,7 @@ namespace BarCode
             foreach (Control controlname in Global.panel1.Controls)
             {
                 ImageLayerBase groupbox = (ImageLayerBase)controlname;
-                if (groupbox.layerName == crownTextBox4.Text)
+                if (groupbox != gbcl && groupbox.layerName == crownTextBox4.Text)
                 {
                     MessageBox.Show("图层重命名重复，请重新命名");
                     return;
@@ -505,11 +507,13 @@ namespace BarCode
         }
 
         /// <summary>
-        /// CheckedChanged fires on unchecking as well as checking, so the token check also runs
-        /// when switching back to fixed content.
+        /// CheckedChanged fires on unchecking as well as checking; unchecking returns at once, so
+        /// switching back to fixed content runs no token check.
         /// </summary>
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
 
 
 
