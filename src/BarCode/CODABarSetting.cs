@@ -186,16 +186,16 @@ namespace BarCode
             this.crownTextBox3.ReadOnly = false;
             this.crownGroupBox1.Hide();
             this.crownTextBox3.Show();
-            // For a bound layer the dialog needs the imported sources. If none exist, returning
-            // here skips the ExtAttr controls below and leaves updateFlag false, so later edits in
-            // this dialog do not reach PropertyChange.
+            // For a bound layer the dialog needs the imported sources. If none exist, only the
+            // binding lists are skipped.
             if (this.gbcl.IsVar)
             {
                 if (Global.datalist.Count == 0)
                 {
                     System.Windows.Forms.MessageBox.Show("请先导入数据源");
-                    return;
                 }
+                else
+                {
                 int dataSource = this.gbcl.DataSource;
                 int var = this.gbcl.Var;
                 // Checking this raises crownRadioButton2_CheckedChanged. That handler reruns the
@@ -221,6 +221,7 @@ namespace BarCode
                 // on the next line.
                 this.crownComboBox4.SelectedIndex = dataSource;
                 this.crownComboBox5.SelectedIndex = var;
+                }
             }
             // ExtAttr holds the layer's extra options by slot: 0 is the wide-to-narrow ratio
             // index, 1 is the check algorithm index, 2 is the check flag, and 3 and 4 are the
@@ -294,8 +295,8 @@ namespace BarCode
             string filename = "";
             try
             {
-                // The finally block also runs after the catch, so the success message and Close
-                // follow a failed export as well.
+                // The finally block also runs after the catch, so Close follows a failed export
+                // as well; the success message needs a written file.
                 filename = create_svg();
             }
             catch
@@ -304,7 +305,8 @@ namespace BarCode
             }
             finally
             {
-                System.Windows.Forms.MessageBox.Show("矢量图已成功导出" + filename);
+                if (filename != "")
+                    System.Windows.Forms.MessageBox.Show("矢量图已成功导出" + filename);
                 this.Close();
             }
         }
@@ -1024,12 +1026,11 @@ namespace BarCode
         private void crownTextBox4_Leave(object sender, System.EventArgs e)
         {
             // Every control in Global.panel1 is cast to ImageLayerBase, so any other control type
-            // there throws InvalidCastException. This layer is also in panel1, so leaving the box
-            // with its current name shows the duplicate message and keeps the name unchanged.
+            // there throws InvalidCastException. This layer itself is skipped.
             foreach (object item in Global.panel1.Controls)
             {
                 ImageLayerBase layer = (ImageLayerBase)item;
-                if (layer.layerName == this.crownTextBox4.Text)
+                if (layer != this.gbcl && layer.layerName == this.crownTextBox4.Text)
                 {
                     System.Windows.Forms.MessageBox.Show("图层重命名重复，请重新命名");
                     return;
@@ -1050,9 +1051,10 @@ namespace BarCode
         }
         private void crownRadioButton2_CheckedChanged(object sender, System.EventArgs e)
         {
-            // CheckedChanged fires when the button is checked and when it is unchecked, so this
-            // check runs on both. If the account check fails, the dialog closes before any binding
-            // changes.
+            if (!this.crownRadioButton2.Checked)
+                return;
+            // CheckedChanged also fires when the button is unchecked; that returns above. If the
+            // account check fails, the dialog closes before any binding changes.
             if (!Account.CheckUserToken(100))
             {
                 System.Windows.Forms.MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:10000000000 ！！");
