@@ -76,8 +76,9 @@ namespace BarCode
                 if (BarCodePrint.Global.datalist.Count == 0)
                 {
                     MessageBox.Show("请先导入数据源");
-                    return;
                 }
+                else
+                {
                 // Saved before the radio button is checked below. Its CheckedChanged handler
                 // selects index 0 in both combo boxes, and their handlers then overwrite
                 // gbcl.DataSource and gbcl.Var.
@@ -106,13 +107,13 @@ namespace BarCode
                 // This must follow the source selection. That selection's handler refills the
                 // column list and resets it to column 0.
                 this.crownComboBox5.SelectedIndex = var;
+                }
             }
 
 
 
             // Set last so that the TextChanged raised by filling the text box above stores the
-            // value without redrawing. The early return on an empty data list skips this, so
-            // update() does nothing for the rest of this dialog.
+            // value without redrawing.
             updateFlag = true;
         }
         #region 选择文件目录夹
