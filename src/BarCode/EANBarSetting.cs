@@ -292,8 +292,9 @@ namespace BarCode
                 if (BarCodePrint.Global.datalist.Count == 0)
                 {
                     MessageBox.Show("请先导入数据源");
-                    return;
                 }
+                else
+                {
                 int dataSource = gbcl.DataSource;
                 int var = gbcl.Var;
                 crownRadioButton2.Checked = true;
@@ -312,6 +313,7 @@ namespace BarCode
                 }
                 crownComboBox4.SelectedIndex = dataSource;
                 crownComboBox5.SelectedIndex = var;
+                }
             }
             updateFlag = true;
         }
@@ -360,7 +362,8 @@ namespace BarCode
             try
             {
                 path = create_svg();
-                MessageBox.Show("矢量图已成功导出" + path);
+                if (path != "")
+                    MessageBox.Show("矢量图已成功导出" + path);
             }
             catch
             {
@@ -1085,6 +1088,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             if (!Account.CheckUserToken(100))
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:13800000000 ！！");
