@@ -1600,7 +1600,6 @@ namespace BarCode
                 if (Global.datalist.Count == 0)
                 {
                     MessageBox.Show("请先导入数据源");
-                    return;
                 }
                 else
                 {
@@ -1872,7 +1871,7 @@ namespace BarCode
         {
             foreach (var item in Global.panel1.Controls)
             {
-                if (((ImageLayerBase)item).layerName == this.crownTextBox4.Text)
+                if (item != gbcl && ((ImageLayerBase)item).layerName == this.crownTextBox4.Text)
                 {
                     MessageBox.Show("图层重命名重复，请重新命名");
                     return;
@@ -1907,6 +1906,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!this.crownRadioButton2.Checked)
+                return;
 
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
@@ -3012,6 +3013,11 @@ namespace BarCode
             if ((snlength <= 0) || (sncount <= 0))
             {
                 MessageBox.Show("序列号流水号长度或者序列号数量设置错误！！");
+                return;
+            }
+            if (numberType == 1 && !long.TryParse(sn_start, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out _))
+            {
+                MessageBox.Show("序列号起始值不是十六进制数！！");
                 return;
             }
             BarCodePrint.Global.g_fm.contentList.Clear();
