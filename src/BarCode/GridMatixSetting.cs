@@ -220,11 +220,9 @@ namespace BarCode
                 if (Global.datalist.Count == 0)
                 {
                     MessageBox.Show("请先导入数据源");
-                    // Returning here leaves updateFlag false. For the rest of this dialog's life,
-                    // handlers that go through update() still change the layer's fields but do not
-                    // redraw it.
-                    return ;
                 }
+                else
+                {
                 // Read before the radio button is checked. Its handler, and the combo-box handlers
                 // it triggers, overwrite gbcl.DataSource and gbcl.Var with 0, so these locals are
                 // the only copy of the saved binding.
@@ -258,6 +256,7 @@ namespace BarCode
                 // into gbcl.Var. The index must be below the column count of the chosen source, or
                 // the assignment throws.
                 crownComboBox5.SelectedIndex = value;
+                }
             }
               // 25.4 / DpiX is the number of millimetres per screen pixel. At 96 DPI that is about
               // 0.2646 mm, so an XDimension of 0.529 mm shows as 2 pixels.
@@ -343,7 +342,8 @@ namespace BarCode
             }
             finally
             {
-                MessageBox.Show("矢量图已成功导出" + fullPath);
+                if (fullPath != "")
+                    MessageBox.Show("矢量图已成功导出" + fullPath);
                 this.Close();
             }
         }
@@ -1135,9 +1135,11 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
-            // CheckedChanged also fires when this button is unchecked. So the token check also
-            // runs when the user switches back to fixed content, and a failed check closes the
-            // dialog in either case.
+            if (!crownRadioButton2.Checked)
+                return;
+            // CheckedChanged also fires when this button is unchecked; that returns above, so
+            // the token check runs only when variable data is chosen. A failed check closes the
+            // dialog.
             if (BraraTra.melteRia.Account.CheckUserToken(100) == false)
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:000-0000-0000 ！！");
