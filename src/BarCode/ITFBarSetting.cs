@@ -172,8 +172,9 @@ namespace BarCode
                 if (Global.datalist.Count == 0)
                 {
                     MessageBox.Show("请先导入数据源");
-                    return;
                 }
+                else
+                {
                 int t1 = this.gbcl.DataSource;
                 int t2 = this.gbcl.Var;
                 this.crownRadioButton2.Checked = true;
@@ -193,6 +194,7 @@ namespace BarCode
                 }
                 this.crownComboBox4.SelectedIndex = t1;
                 this.crownComboBox5.SelectedIndex = t2;
+                }
             }
             updateFlag = true;
         }
@@ -246,7 +248,8 @@ namespace BarCode
             }
             finally
             {
-                MessageBox.Show("矢量图已成功导出" + waymsg);
+                if (waymsg != "")
+                    MessageBox.Show("矢量图已成功导出" + waymsg);
                 this.Close();
             }
         }
@@ -969,7 +972,7 @@ namespace BarCode
         {
             foreach (BarCodePrint.ImageLayerBase item in Global.panel1.Controls)
             {
-                if (item.layerName == this.crownTextBox4.Text)
+                if (item != this.gbcl && item.layerName == this.crownTextBox4.Text)
                 {
                     MessageBox.Show("图层重命名重复，请重新命名");
                     return;
@@ -996,6 +999,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!this.crownRadioButton2.Checked)
+                return;
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
                 System.Windows.Forms.MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:12300000000 ！！");
