@@ -125,11 +125,9 @@ namespace BarCode
                 if (Global.datalist.Count == 0)
                 {
                     MessageBox.Show("请先导入数据源");
-                    // Returning here skips the MaxiCode combos, the pixel width and the flag at
-                    // the end of this method. Those controls keep their designer defaults, and
-                    // update() stays off for the rest of this dialog.
-                    return;
                 }
+                else
+                {
                 // The stored source and field are read before the radio button is checked. Its
                 // CheckedChanged handler selects index 0 in both lists, and their handlers then
                 // overwrite gbcl.DataSource and gbcl.Var with 0. The two SelectedIndex assignments
@@ -154,6 +152,7 @@ namespace BarCode
                 }
                 this.crownComboBox4.SelectedIndex = ds;
                 this.crownComboBox5.SelectedIndex = val;
+                }
             }
             // Each MaxiCode combo stores its selected index, not its text, in one slot of
             // gbcl.ExtAttr: [0] mode, [1] service class, [2] country code, [3] postal code. A
@@ -882,9 +881,11 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!this.crownRadioButton2.Checked)
+                return;
             // Variable data requires CheckUserToken(100); if that fails, the notice and the WX
-            // dialog are shown and the whole settings form closes. CheckedChanged fires on both
-            // checking and unchecking, so the check runs in both cases.
+            // dialog are shown and the whole settings form closes. Unchecking returns above, so
+            // the check runs only when the button becomes checked.
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:10000000000 ！！");
