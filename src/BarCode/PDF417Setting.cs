@@ -1114,11 +1114,9 @@ namespace BarCode
 				if (Global.datalist.Count == 0)
 				{
 					MessageBox.Show("请先导入数据源");
-					// Returning here leaves updateFlag false, so update() stays a no-op while this
-					// dialog is open. The error level, ExtAttr and pixel X-dimension controls
-					// below are also never loaded.
-					return;
 				}
+				else
+				{
 				// Captured before the radio button is checked. Checking it runs
 				// crownRadioButton2_CheckedChanged, which selects index 0 in both combos. Those
 				// combo handlers then overwrite gbcl.DataSource and gbcl.Var with 0.
@@ -1149,6 +1147,7 @@ namespace BarCode
 				// only after this line.
 				this.crownComboBox4.SelectedIndex = temp1;
 				this.crownComboBox5.SelectedIndex = temp2;
+				}
 			}
 			// ErrorLevel -1 means no level is stored. Index 0 is then selected, and its handler
 			// writes level 0 back to the layer and its attr.
@@ -1242,7 +1241,8 @@ namespace BarCode
 			}
 			finally
 			{
-				MessageBox.Show("矢量图已成功导出" + strfilename);
+				if (strfilename != "")
+					MessageBox.Show("矢量图已成功导出" + strfilename);
 				this.Close();
 			}
 		}
@@ -1946,10 +1946,12 @@ namespace BarCode
 
 		/// <summary>
 		/// CheckedChanged fires both when this button becomes checked and when it becomes
-		/// unchecked. Failing the account check closes the whole dialog.
+		/// unchecked; unchecking returns at once. Failing the account check closes the whole dialog.
 		/// </summary>
 		private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
 		{
+			if (!this.crownRadioButton2.Checked)
+				return;
 			if (!Account.CheckUserToken(100))
 			{
 				MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:10000000000 ！！");
