@@ -197,8 +197,9 @@ namespace BarCode
                 if (Global.datalist.Count == 0)
                 {
                     MessageBox.Show("请先导入数据源");
-                    return;
                 }
+                else
+                {
 
                 int dataSource = gbcl.DataSource;
                 int var = gbcl.Var;
@@ -227,6 +228,7 @@ namespace BarCode
                 crownComboBox4.SelectedIndex = dataSource;
                 crownComboBox5.SelectedIndex = var;
 
+                }
             }
 
 
@@ -483,7 +485,7 @@ namespace BarCode
 
             foreach (Control layer in Global.panel1.Controls)
             {
-                if (((ImageLayerBase)layer).layerName == crownTextBox4.Text)
+                if (layer != gbcl && ((ImageLayerBase)layer).layerName == crownTextBox4.Text)
                 {
                     MessageBox.Show("图层重命名重复，请重新命名");
                     return;
@@ -529,6 +531,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
 
 
             if (!Account.CheckUserToken(100))
@@ -989,6 +993,11 @@ namespace BarCode
             if (snlength <= 0 || sncount <= 0)
             {
                 MessageBox.Show("序列号流水号长度或者序列号数量设置错误！！");
+                return;
+            }
+            if (numberType == 1 && !long.TryParse(sn_start, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out _))
+            {
+                MessageBox.Show("序列号起始值不是十六进制数！！");
                 return;
             }
 
