@@ -208,7 +208,7 @@ namespace BarCode
 			// on panel1 is read as an ImageLayerBase.
 			foreach (object obj in Global.panel1.Controls)
 			{
-				if (((ImageLayerBase)obj).layerName == this.crownTextBox4.Text)
+				if (obj != this.gbcl && ((ImageLayerBase)obj).layerName == this.crownTextBox4.Text)
 				{
 					MessageBox.Show("图层重命名重复，请重新命名");
 					return;
@@ -242,6 +242,8 @@ namespace BarCode
 
 		private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
 		{
+			if (!this.crownRadioButton2.Checked)
+				return;
 			// Variable data needs CheckUserToken(100). Without it, the dialog closes.
 			if (!BraraTra.melteRia.Account.CheckUserToken(100))
 			{
