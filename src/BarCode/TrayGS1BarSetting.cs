@@ -940,7 +940,8 @@ namespace BarCode
             }
             finally
             {
-                MessageBox.Show("矢量图已成功导出" + exportfilename);
+                if (exportfilename != "")
+                    MessageBox.Show("矢量图已成功导出" + exportfilename);
                 this.Close();
             }
         }
@@ -1073,12 +1074,11 @@ namespace BarCode
         //图层重命名
         private void crownTextBox4_Leave(object sender, EventArgs e)
         {
-            // Every control on Global.panel1 must be an ImageLayerBase or the cast throws. gbcl is
-            // in the same collection, so leaving the box with its current name also shows the
-            // duplicate message.
+            // Every control on Global.panel1 must be an ImageLayerBase or the cast throws. gbcl
+            // itself is skipped.
             foreach (Control o in Global.panel1.Controls)
             {
-                if (((ImageLayerBase)o).layerName == crownTextBox4.Text)
+                if (o != gbcl && ((ImageLayerBase)o).layerName == crownTextBox4.Text)
                 {
 
                     MessageBox.Show("图层重命名重复，请重新命名");
@@ -1117,9 +1117,10 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             // A failed check closes the whole dialog, including when Load checks this radio for a
-            // variable layer. CheckedChanged also fires on uncheck, and the lines up to the radio1
-            // sync run without testing Checked.
+            // variable layer. CheckedChanged also fires on uncheck, which returns above.
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:13800000000 ！！");
@@ -1726,6 +1727,11 @@ namespace BarCode
                 MessageBox.Show("序列号流水号长度或者序列号数量设置错误！！");
                 return;
             }
+            if (numberType == 1 && !long.TryParse(sn_start, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out _))
+            {
+                MessageBox.Show("序列号起始值不是十六进制数！！");
+                return;
+            }
             for (int i = 0; i < Global.g_fm.datalist.Count; i++)
             {
                 if (Global.g_fm.datalist[i].dataSourceName == "单品数据源")
@@ -1754,8 +1760,7 @@ namespace BarCode
                     Int64.TryParse(sn_start, out startSn);
                     break;
                 case 1:
-                    // Non-hex text throws FormatException here, and crownButton4_Click_1 has no
-                    // try block around this call.
+                    // Non-hex text was refused with a message above.
                     startSn = long.Parse(sn_start, NumberStyles.HexNumber);
                     break;
             }
