@@ -259,11 +259,9 @@ namespace BarCode
                 if (BarCodePrint.Global.datalist.Count == 0)
                 {
                     MessageBox.Show("请先导入数据源");
-                    // This return skips the rest of Load, including updateFlag = true. update()
-                    // then does nothing for the rest of this dialog, and the QR option controls
-                    // keep their designer state.
-                    return;
                 }
+                else
+                {
                 // Captured before the radio button and combo assignments below, because their
                 // handlers overwrite these values. crownRadioButton2 selects source 0 in
                 // crownComboBox4, whose handler sets gbcl.DataSource, and selecting field 0 sets
@@ -294,6 +292,7 @@ namespace BarCode
                 // only be reapplied after this line.
                 crownComboBox4.SelectedIndex = varDataSource;
                 crownComboBox5.SelectedIndex = var;
+                }
             }
             #endregion
             // ExtAttr slots, matched to the labels beside each control: [0] mask, [1] encoding
@@ -398,7 +397,8 @@ namespace BarCode
             }
             finally
             {
-                MessageBox.Show("矢量图已成功导出" + filename);
+                if (filename != "")
+                    MessageBox.Show("矢量图已成功导出" + filename);
                 this.Close();
             }
         }
@@ -1263,8 +1263,8 @@ namespace BarCode
         {
             if (this.crownRadioButton1.Checked)
             {
-                // Clearing crownRadioButton2 runs its handler, which shows the variable panels and
-                // can set IsVar. The lines below undo that, so they must stay after this one.
+                // The two radio buttons are not exclusive on their own, so this one clears the
+                // other; its handler returns at once on unchecking.
                 this.crownRadioButton2.Checked = false;
                 this.crownTextBox3.ReadOnly = false;
                 this.crownGroupBox1.Hide();
@@ -1277,9 +1277,10 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
-            // CheckedChanged fires on unchecking too. This test therefore also runs when
-            // crownRadioButton1 or crownButton6 clears the button, and failing it closes the
-            // dialog.
+            if (!this.crownRadioButton2.Checked)
+                return;
+            // CheckedChanged fires on unchecking too, which returns above, so clearing the button
+            // from crownRadioButton1 or crownButton6 runs no test. Failing it closes the dialog.
             if (!Account.CheckUserToken(100))
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:000-0000-0000 ！！");
@@ -2038,6 +2039,11 @@ namespace BarCode
                 MessageBox.Show("序列号流水号长度或者序列号数量设置错误！！");
                 return;
             }
+            if (numberType == 1 && !long.TryParse(sn_start, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out _))
+            {
+                MessageBox.Show("序列号起始值不是十六进制数！！");
+                return;
+            }
             BarCodePrint.Global.g_fm.contentList.Clear();
             // Only the first source with this name is removed; contentList was cleared above, so
             // contentList[i] is the row just added.
@@ -2063,7 +2069,7 @@ namespace BarCode
                 case 0: // 十进制
                     {
                         // Invalid decimal text leaves the start at 0 without notice. Invalid hex
-                        // text makes Int64.Parse throw out of this method. Any other numberType
+                        // text was refused with a message above. Any other numberType
                         // leaves the start at 0 and appends no number to the serial.
                         long.TryParse(sn_start, out sn_value);
                         break;
