@@ -243,8 +243,9 @@ namespace BarCode
                 if (Global.datalist.Count == 0)
                 {
                     MessageBox.Show("请先导入数据源");
-                    return;
                 }
+                else
+                {
                 // These are cached before crownRadioButton2 is checked. Its CheckedChanged handler
                 // selects the first source and first field, and those selections write 0 into
                 // gbcl.DataSource and gbcl.Var. The cached values are put back at the end of this
@@ -272,6 +273,7 @@ namespace BarCode
                 // wins.
                 crownComboBox4.SelectedIndex = index;
                 crownComboBox5.SelectedIndex = index2;
+                }
             }
 
             // consAttr is read before crownComboBox9 gets its DataSource. Binding the list can
@@ -295,8 +297,7 @@ namespace BarCode
             crownGroupBox8.Hide();
             this.crownComboBox14.SelectedIndex = 0;
             // This is set last so that the handlers raised while filling the controls above do not
-            // redraw the layer. A return earlier in this method leaves it false, and update() then
-            // does nothing for the rest of the dialog.
+            // redraw the layer.
             updateFlag = true;
         }
 
@@ -365,7 +366,8 @@ namespace BarCode
             }
             finally
             {
-                MessageBox.Show("矢量图已成功导出" + epsPath);
+                if (epsPath != "")
+                    MessageBox.Show("矢量图已成功导出" + epsPath);
                 this.Close();
             }
         }
@@ -1045,7 +1047,7 @@ namespace BarCode
             {
                 // Every control on the panel is cast to ImageLayerBase, and names must be unique
                 // among them. A clash keeps the old layerName.
-                if (((ImageLayerBase)T).layerName == crownTextBox4.Text)
+                if (T != gbcl && ((ImageLayerBase)T).layerName == crownTextBox4.Text)
                 {
                     MessageBox.Show("图层重命名重复，请重新命名");
                     return;
@@ -1086,11 +1088,13 @@ namespace BarCode
         }
 
         /// <summary>
-        /// This runs on both checking and unchecking, and the account check runs each time. If the
-        /// check fails, the dialog closes.
+        /// Unchecking returns at once; the account check runs each time the button is checked. If
+        /// the check fails, the dialog closes.
         /// </summary>
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             if(BraraTra.melteRia.Account.CheckUserToken(100) == false)
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:12345678900 ！！");
@@ -1847,6 +1851,11 @@ namespace BarCode
                 MessageBox.Show("序列号流水号长度或者序列号数量设置错误！！");
                 return;
             }
+            if (numberType == 1 && !long.TryParse(sn_start, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out _))
+            {
+                MessageBox.Show("序列号起始值不是十六进制数！！");
+                return;
+            }
             for (int i=0;i<Global.g_fm.datalist.Count;i++)
             {
                 if (Global.g_fm.datalist[i].dataSourceName =="商品二维码数据源")
@@ -1873,8 +1882,8 @@ namespace BarCode
             switch (numberType)
             {
                 case 0:
-                    // In decimal mode, text that fails to parse starts from 0. In hex mode, Parse
-                    // throws on non-hex text; "00FF" gives 255.
+                    // In decimal mode, text that fails to parse starts from 0. Non-hex text was
+                    // refused above; in hex mode "00FF" gives 255.
                     Int64.TryParse(sn_start, out start);
                     break;
                 case 1:
