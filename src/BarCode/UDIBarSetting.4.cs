@@ -220,9 +220,9 @@ namespace BarCode
                 if (BarCodePrint.Global.datalist.Count == 0)
                 {
                     MessageBox.Show("请先导入数据源");
-
-                    return;
                 }
+                else
+                {
                 int datatype = gbcl.DataSource;
                 int varid = gbcl.Var;
                 crownRadioButton2.Checked = true;
@@ -237,6 +237,7 @@ namespace BarCode
 
                 crownComboBox4.SelectedIndex = datatype;
                 crownComboBox5.SelectedIndex = varid;
+                }
             }
 
             crownGroupBox8.Hide();
@@ -983,6 +984,11 @@ namespace BarCode
             if (snlength <= 0 || sncount <= 0)
             {
                 MessageBox.Show("序列号流水号长度或者序列号数量设置错误！！");
+                return;
+            }
+            if (numberType == 1 && !long.TryParse(sn_start, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out _))
+            {
+                MessageBox.Show("序列号起始值不是十六进制数！！");
                 return;
             }
             
