@@ -721,7 +721,7 @@ namespace BarCode
             // only layers, since any other control type would throw InvalidCastException here.
             foreach (Control crm in Global.panel1.Controls)
             {
-                if (((ImageLayerBase)crm).layerName == crownTextBox4.Text)
+                if (crm != gbcl && ((ImageLayerBase)crm).layerName == crownTextBox4.Text)
                 {
                     // On a duplicate the old name is kept and the message is shown. The text box
                     // still shows the rejected name.
