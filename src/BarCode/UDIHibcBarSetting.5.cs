@@ -446,7 +446,7 @@ namespace BarCode
         {
             foreach (Control ctl in Global.panel1.Controls)
             {
-                if (((ImageLayerBase)ctl).layerName == crownTextBox4.Text)
+                if (ctl != gbcl && ((ImageLayerBase)ctl).layerName == crownTextBox4.Text)
                 {
                     MessageBox.Show("图层重命名重复，请重新命名");
                     return;
