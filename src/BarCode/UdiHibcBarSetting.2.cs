@@ -254,6 +254,11 @@ namespace BarCode
                 MessageBox.Show("序列号流水号长度或者序列号数量设置错误！！");
                 return;
             }
+            if (numberType == 1 && !long.TryParse(sn_start, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out _))
+            {
+                MessageBox.Show("序列号起始值不是十六进制数！！");
+                return;
+            }
             Global.g_fm.contentList.Clear();
             for (int i = 0;i< Global.g_fm.datalist.Count; i++)
             {
