@@ -975,9 +975,8 @@ namespace BarCode
             // type makes the cast throw.
             foreach (Control ctl in Global.panel1.Controls)
             {
-                // gbcl itself is also checked, so leaving its current name unchanged counts as a
-                // duplicate and shows the warning.
-                if (((ImageLayerBase)ctl).layerName == crownTextBox4.Text)
+                // gbcl itself is skipped, so leaving its current name unchanged is no duplicate.
+                if (ctl != gbcl && ((ImageLayerBase)ctl).layerName == crownTextBox4.Text)
                 {
                     MessageBox.Show("图层重命名重复，请重新命名");
                     return;
