@@ -464,7 +464,8 @@ namespace BarCode
             try
             {
                 _filename = create_svg();
-                MessageBox.Show("矢量图已成功导出" + _filename);
+                if (_filename != "")
+                    MessageBox.Show("矢量图已成功导出" + _filename);
             }
             catch
             {
