@@ -56,14 +56,14 @@ namespace BarCode
 
         private void crownNumeric3_ValueChanged(object sender, EventArgs e)
         {
-            attr1.DiamondWidth = (int)PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric3.Value, 1);
+            attr1.DiamondWidth = (int)Math.Round(PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric3.Value, 1));
             gbcl.PropertyChange(attr1);
             gbcl.Invalidate();
         }
 
         private void crownNumeric1_ValueChanged(object sender, EventArgs e)
         {
-            attr1.DiamondHeight = (int)PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric1.Value, 2);
+            attr1.DiamondHeight = (int)Math.Round(PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric1.Value, 2));
             gbcl.PropertyChange(attr1);
             gbcl.Invalidate();
         }
@@ -73,7 +73,7 @@ namespace BarCode
         /// </summary>
         private void crownNumeric2_ValueChanged(object sender, EventArgs e)
         {
-            attr1.LineWidth = (int)PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric2.Value, 1);
+            attr1.LineWidth = (int)Math.Round(PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric2.Value, 1));
             crownCheckBox1.Checked = attr1.LineWidth == 0;
             gbcl.PropertyChange(attr1);
             gbcl.Invalidate();
