@@ -61,7 +61,7 @@ namespace BarCode
             crownTextBox2.Text = attr1.RoundRectangWidth.ToString();
             crownTextBox3.Text = attr1.LineWidth.ToString();
             // Assigning Value raises the ValueChanged handlers, which convert back to pixels and
-            // truncate. Keep the last argument (1 for width and line width, 2 for height) matched
+            // round. Keep the last argument (1 for width and line width, 2 for height) matched
             // with those handlers.
             crownNumeric3.Value = (decimal)PagerSetting.PixelToMillimeter(Global.panel1.Handle, attr1.RoundRectangWidth, 1);
             crownNumeric1.Value = (decimal)PagerSetting.PixelToMillimeter(Global.panel1.Handle, attr1.RoundRectangHeight, 2);
@@ -218,10 +218,10 @@ namespace BarCode
         private void crownNumeric1_ValueChanged(object sender, EventArgs e)
         {
             int setValue = 0;
-            // The value runs from 0 to 10000 mm in 0.01 steps, and the pixel result is truncated,
-            // so 2.9 px becomes 2. The attribute, the layer field and the control height are all
+            // The value runs from 0 to 10000 mm in 0.01 steps, and the pixel result is rounded,
+            // so 2.9 px becomes 3. The attribute, the layer field and the control height are all
             // set so they stay equal.
-            setValue = (int)PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric1.Value, 2);
+            setValue = (int)Math.Round(PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric1.Value, 2));
             ((RoundRectangleAttr)gbcl.attr).RoundRectangHeight = setValue;
             gbcl.RoundRectangHeight = setValue;
             gbcl.Height = setValue;
@@ -234,7 +234,7 @@ namespace BarCode
         private void crownNumeric3_ValueChanged(object sender, EventArgs e)
         {
             int setValue = 0;
-            setValue = (int)PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric3.Value, 1);
+            setValue = (int)Math.Round(PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric3.Value, 1));
             ((RoundRectangleAttr)gbcl.attr).RoundRectangWidth = setValue;
             gbcl.RoundRectangWidth = setValue;
             gbcl.Width = setValue;
@@ -245,7 +245,7 @@ namespace BarCode
         private void crownNumeric2_ValueChanged(object sender, EventArgs e)
         {
             int setValue = 0;
-            setValue = (int)PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric2.Value, 1);
+            setValue = (int)Math.Round(PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric2.Value, 1));
             ((RoundRectangleAttr)gbcl.attr).LineWidth = setValue;
             gbcl.LineWidth = setValue;
             // Line width does not change the control size, so only the layer's drawing is
