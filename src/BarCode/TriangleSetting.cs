@@ -200,7 +200,7 @@ namespace BarCode
             int b = 0;
             // The cast to int drops the fraction. These handlers resize the control but do not
             // call PropertyChange.
-            b = (int)PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric1.Value,2);
+            b = (int)Math.Round(PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric1.Value,2));
             ((TriangleAttr)this.gbcl.attr).TriangleHeight = b;
             this.gbcl.TriangleHeight = b;
             this.gbcl.Height = b;
@@ -211,7 +211,7 @@ namespace BarCode
         private void crownNumeric3_ValueChanged(object sender, EventArgs e)
         {
             int b = 0;
-            b = (int)PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric3.Value, 1);
+            b = (int)Math.Round(PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric3.Value, 1));
             ((TriangleAttr)this.gbcl.attr).TriangleWidth = b;
             this.gbcl.TriangleWidth = b;
             this.gbcl.Width = b;
@@ -222,7 +222,7 @@ namespace BarCode
         private void crownNumeric2_ValueChanged(object sender, EventArgs e)
         {
             int b = 0;
-            b = (int)PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric2.Value, 1);
+            b = (int)Math.Round(PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric2.Value, 1));
             ((TriangleAttr)this.gbcl.attr).LineWidth = b;
             this.gbcl.LineWidth = b;
             this.gbcl.Update();
