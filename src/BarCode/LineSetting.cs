@@ -202,9 +202,8 @@ namespace BarCode
             if (!CheckValue(crownTextBox1.Text)) return;
             int width = 0;
 
-            // The (int) cast truncates, so a width under one pixel becomes 0 before the clamp
-            // below.
-            width =  (int)PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric1.Value,2);
+            // Rounding makes a width under half a pixel 0 before the clamp below.
+            width =  (int)Math.Round(PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)crownNumeric1.Value,2));
 
             //有可能宽度为零，导致绘制错误
             if (width > 0)
