@@ -32,7 +32,7 @@ namespace BarCode
             string hex = "";
             // These locals start from the current text boxes, so a case that never reassigns one
             // keeps what the user last typed. The GSRN, GSRNP and GIAI cases rely on this for
-            // txtbox7, and the GID96 and SSCC96 cases do too.
+            // txtbox7, and the SSCC96 case does too.
             string txtbox4 = crownTextBox4.Text;
             string txtbox5 = crownTextBox5.Text;
             string txtbox7 = crownTextBox7.Text;
@@ -50,8 +50,7 @@ namespace BarCode
                 // copied into crownTextBox9 in these cases. It is rebuilt from the parsed fields,
                 // so a field the encoder rounds or pads shows up in the new hex.
                 case BarCodePrint.EPCT.GDTI174:
-                    // Index 20 is set first and then overwritten with 19 further down, so GDTI174
-                    // ends on the gdti-113 URI branch. Both URI switches read crownComboBox1 only
+                    // Index 20 is set here and again further down. Both URI switches read crownComboBox1 only
                     // after this switch finishes.
                     this.crownComboBox1.SelectedIndex = 20;
                     // Convert.ToInt16 throws FormatException if the segment is not numeric. If the
@@ -70,7 +69,7 @@ namespace BarCode
                     hex = RensaRelCommon.BitArray2HexString(BitArrayGDTI174);
 
                     // This is the final scheme selection, and it is the one the URI switches see.
-                    this.crownComboBox1.SelectedIndex = 19;
+                    this.crownComboBox1.SelectedIndex = 20;
                     this.crownTextBox4.Text = txtbox4;
                     this.crownTextBox5.Text = txtbox5;
                     this.crownTextBox7.Text = txtbox7;
@@ -104,8 +103,6 @@ namespace BarCode
                     this.crownTextBox10.Text = str;
                     break;
                 case BarCodePrint.EPCT.GDTI96:
-                    // Index 18 is also replaced by 19 below, so a GDTI96 tag is labelled and
-                    // URI-formatted as gdti-113.
                     this.crownComboBox1.SelectedIndex = 18;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(LableEPC2tagformat.Split(':')[4].Split('.')[0]);
                     txtbox4 = LableEPC2tagformat.Split(':')[4].Split('.')[1];
@@ -118,7 +115,7 @@ namespace BarCode
                     byte[] aa3 = RensaRelCommon.BitArray2Bytes(BitArrayGDTI96);
                     hex = RensaRelCommon.BitArray2HexString(BitArrayGDTI96);
 
-                    this.crownComboBox1.SelectedIndex = 19;
+                    this.crownComboBox1.SelectedIndex = 18;
                     this.crownTextBox4.Text = txtbox4;
                     this.crownTextBox5.Text = txtbox5;
                     this.crownTextBox7.Text = txtbox7;
@@ -379,6 +376,7 @@ namespace BarCode
 
                     txtbox4 = LableEPC2tagformat.Split(':')[4].Split('.')[0];
                     txtbox5 = LableEPC2tagformat.Split(':')[4].Split('.')[1];
+                    txtbox7 = LableEPC2tagformat.Split(':')[4].Split('.')[2];
 
                     BitArray BitArrayGID96 = encoding.GID96ToBinary(txtbox4, txtbox5, txtbox7);
                     str = RensaRelCommon.BitArray2BinaryString(BitArrayGID96);
@@ -542,7 +540,7 @@ namespace BarCode
                     break;
                 case BarCodePrint.EPCT.ITIP212:
                     // Index 38 is ITIP212's selection, and the URI switches format it with the
-                    // itip-110 prefix.
+                    // itip-212 prefix.
                     this.crownComboBox1.SelectedIndex = 38;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(LableEPC2tagformat.Split(':')[4].Split('.')[0]);
                     txtbox4 = LableEPC2tagformat.Split(':')[4].Split('.')[1];
@@ -804,10 +802,12 @@ namespace BarCode
                 case 38:
                     // In the identity URI, 1025 is appended as a literal between crownTextBox5 and
                     // crownTextBox7, in place of the fixed piece and total values used when
-                    // encoding. Index 37 has no identity-URI case, so str1 stays empty for
-                    // ITIP110.
-                    str1 = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + '.' +
-                           crownTextBox4.Text + '.' +
+                    // encoding. Index 38 is labelled itip-212 and index 37 itip-110.
+                    str1 = "urn:epc:id:itip-212:" + crownTextBox4.Text + '.' +
+                           crownTextBox5.Text + 1025 + crownTextBox7.Text;
+                    break;
+                case 37:
+                    str1 = "urn:epc:id:itip-110:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + 1025 + crownTextBox7.Text;
                     break;
                 case 39:
@@ -815,7 +815,7 @@ namespace BarCode
                     str2 = LableEPC2tagformat;
                     break;
                 case 40:
-                    str1 = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    str1 = "urn:epc:id:adi-var:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' + crownTextBox7.Text;
                     break;
                 default:
@@ -986,15 +986,13 @@ namespace BarCode
                     str2 = LableEPC2tagformat;
                     break;
                 case 37:
-                    // The filter index is written twice, and index 37 and index 38 produce
-                    // identical itip-110 tag URIs.
-                    str2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + '.' + crownComboBox7.SelectedIndex +
-                           '.' + crownTextBox4.Text + '.' +
+                    // The filter index is written once. Index 37 gives an itip-110 and index 38
+                    // an itip-212 tag URI.
+                    str2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + 1025 + crownTextBox7.Text;
                     break;
                 case 38:
-                    str2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + '.' + crownComboBox7.SelectedIndex +
-                           '.' + crownTextBox4.Text + '.' +
+                    str2 = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + 1025 + crownTextBox7.Text;
                     break;
                 case 39:
