@@ -71,7 +71,7 @@ namespace BarCode
 
                         // This assignment replaces the one at the top of the case. The URI
                         // switches below read the value left here.
-                        crownComboBox1.SelectedIndex = 19;
+                        crownComboBox1.SelectedIndex = 20;
 
                         crownTextBox4.Text = companyPrefix;
                         crownTextBox5.Text = itemRefAndIndicator;
@@ -119,7 +119,7 @@ namespace BarCode
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
                         newEpcs = RensaRelCommon.BitArray2HexString(afterBa);
 
-                        crownComboBox1.SelectedIndex = 19;
+                        crownComboBox1.SelectedIndex = 18;
 
                         crownTextBox4.Text = companyPrefix;
                         crownTextBox5.Text = itemRefAndIndicator;
@@ -395,6 +395,7 @@ namespace BarCode
                         // indices 0 and 1, one position earlier than in the other schemes.
                         companyPrefix = tagUriFormat.Split(':')[4].Split('.')[0];
                         itemRefAndIndicator = tagUriFormat.Split(':')[4].Split('.')[1];
+                        serialSerialNumber = tagUriFormat.Split(':')[4].Split('.')[2];
                         var afterBa = hcbe.GID96ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber);
 
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
@@ -884,7 +885,10 @@ namespace BarCode
                 case 38:
                     // The literal "1025" is placed between the item reference and the packaging
                     // text with no separator.
-                    epcUri = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    epcUri = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    break;
+                case 37:
+                    epcUri = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     {
@@ -893,7 +897,7 @@ namespace BarCode
                     }
                     break;
                 case 40:
-                    epcUri = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    epcUri = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 default:
                     break;
@@ -1069,12 +1073,11 @@ namespace BarCode
                     }
                     break;
                 case 37:
-                    // The filter index is written twice, separated by a dot, before the company
-                    // prefix.
-                    tagUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    // The filter index is written once, before the company prefix.
+                    tagUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38:
-                    tagUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     {
