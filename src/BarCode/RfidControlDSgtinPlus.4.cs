@@ -36,7 +36,7 @@ namespace BarCode
             string BinaryStrEx = "";
             string HexStr = "";
             // These defaults come from the current form text. The branches that never parse a
-            // serial (GSRN, GSRNP, GIAI, GID, SSCC) pass the serial already in crownTextBox7 to
+            // serial (GSRN, GSRNP, GIAI, SSCC) pass the serial already in crownTextBox7 to
             // the encoder and write it back unchanged.
             string GCP = crownTextBox4.Text;
             string PCML = crownTextBox5.Text;
@@ -67,7 +67,7 @@ namespace BarCode
                     HexStr = RensaRelCommon.BitArray2HexString(bitArray5);
                     // This assignment runs after the one at the top of the branch, so this value
                     // is the index the URI switches see.
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 20;
                     crownTextBox4.Text = GCP;
                     crownTextBox5.Text = PCML;
                     crownTextBox7.Text = GS1Sn;
@@ -106,7 +106,7 @@ namespace BarCode
                     BinaryStrEx = RensaRelCommon.BitArray2BinaryString(bitArray3);
                     byte[] byteArray3 = RensaRelCommon.BitArray2Bytes(bitArray3);
                     HexStr = RensaRelCommon.BitArray2HexString(bitArray3);
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = GCP;
                     crownTextBox5.Text = PCML;
                     crownTextBox7.Text = GS1Sn;
@@ -326,10 +326,10 @@ namespace BarCode
                 case BarCodePrint.EPCT.GID96:
                     crownComboBox1.SelectedIndex = 1;
                     // GID has no filter value, so its dotted values start at index 0 and
-                    // crownComboBox7 is reset to item 0 further down. The third GID value is not
-                    // read here, so the serial stays as the form already had it.
+                    // crownComboBox7 is reset to item 0 further down. The third GID value is the serial.
                     GCP = stdInfo.Split(':')[4].Split('.')[0];
                     PCML = stdInfo.Split(':')[4].Split('.')[1];
+                    GS1Sn = stdInfo.Split(':')[4].Split('.')[2];
                     BitArray bitArray16 = rensaRelBinaryEncoding.GID96ToBinary(GCP, PCML, GS1Sn);
                     BinaryStrEx = RensaRelCommon.BitArray2BinaryString(bitArray16);
                     byte[] byteArray33 = RensaRelCommon.BitArray2Bytes(bitArray16);
@@ -738,9 +738,13 @@ namespace BarCode
                     break;
 
                 case 38:
-                    // The itip-110 layout puts the filter first and inserts the literal "1025"
-                    // between the reference and the serial.
-                    IDUri = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    // The ITIP layout inserts the literal "1025" between the reference and the
+                    // serial.
+                    IDUri = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    break;
+
+                case 37:
+                    IDUri = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
 
                 case 39:
@@ -749,7 +753,7 @@ namespace BarCode
                     break;
 
                 case 40:
-                    IDUri = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    IDUri = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
 
                 case 0:
@@ -917,13 +921,13 @@ namespace BarCode
                     break;
 
                 case 37:
-                    // The filter value is written twice before the company prefix, and "1025" is
+                    // The filter value is written once before the company prefix, and "1025" is
                     // again inserted between the reference and the serial.
-                    UriStr = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    UriStr = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
 
                 case 38:
-                    UriStr = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    UriStr = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
 
                 case 39:
