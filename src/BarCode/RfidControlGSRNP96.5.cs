@@ -58,7 +58,7 @@ namespace BarCode
             string epcstr = "";
             // These three start from what is already in the boxes. A case that does not read a
             // given '.' part re-encodes with the box's current value instead. For example, GSRN,
-            // GIAI, GID and SSCC never assign serialV, so the old text in crownTextBox7 is encoded
+            // GIAI and SSCC never assign serialV, so the old text in crownTextBox7 is encoded
             // and written back.
             string a3strV = this.crownTextBox4.Text;
             string serial_PingV = this.crownTextBox5.Text;
@@ -88,7 +88,7 @@ namespace BarCode
                     binstr = RensaRelCommon.BitArray2BinaryString(gdtiba174);
                     byte[] byteepc = RensaRelCommon.BitArray2Bytes(gdtiba174);
                     epcstr = RensaRelCommon.BitArray2HexString(gdtiba174);
-                    this.crownComboBox1.SelectedIndex = 19;
+                    this.crownComboBox1.SelectedIndex = 20;
                     this.crownTextBox4.Text = a3strV;
                     this.crownTextBox5.Text = serial_PingV;
                     this.crownTextBox7.Text = serialV;
@@ -127,7 +127,7 @@ namespace BarCode
                     binstr = RensaRelCommon.BitArray2BinaryString(gdtiba96);
                     byte[] byteepc96 = RensaRelCommon.BitArray2Bytes(gdtiba96);
                     epcstr = RensaRelCommon.BitArray2HexString(gdtiba96);
-                    this.crownComboBox1.SelectedIndex = 19;
+                    this.crownComboBox1.SelectedIndex = 18;
                     this.crownTextBox4.Text = a3strV;
                     this.crownTextBox5.Text = serial_PingV;
                     this.crownTextBox7.Text = serialV;
@@ -345,8 +345,7 @@ namespace BarCode
                     // filter combo is cleared to 0 further down instead of being parsed.
                     a3strV = str.Split(':')[4].Split('.')[0];
                     serial_PingV = str.Split(':')[4].Split('.')[1];
-                    // serialV is not read from the decoded string here. The GID encoding uses
-                    // whatever crownTextBox7 already holds.
+                    serialV = str.Split(':')[4].Split('.')[2];
                     BitArray gid96ba = rensaRelEncoding.GID96ToBinary(a3strV, serial_PingV, serialV);
                     binstr = RensaRelCommon.BitArray2BinaryString(gid96ba);
                     byte[] bytegid96ba = RensaRelCommon.BitArray2Bytes(gid96ba);
@@ -686,14 +685,17 @@ namespace BarCode
                     str7 = str;
                     break;
                 case 38:
-                    str5 = "urn:epc:id:itip-110:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    str5 = "urn:epc:id:itip-212:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    break;
+                case 37:
+                    str5 = "urn:epc:id:itip-110:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                     break;
                 case 39:
                     str5 = str2;
                     str7 = str;
                     break;
                 case 40:
-                    str5 = "urn:epc:id:adi-var:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    str5 = "urn:epc:id:adi-var:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 case 0:
                     break;
@@ -826,10 +828,10 @@ namespace BarCode
                     str7 = str;
                     break;
                 case 37:
-                    str7 = "urn:epc:tag:itip-110:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    str7 = "urn:epc:tag:itip-110:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                     break;
                 case 38:
-                    str7 = "urn:epc:tag:itip-110:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    str7 = "urn:epc:tag:itip-212:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                     break;
                 case 39:
                     str5 = str2;
