@@ -37,7 +37,7 @@ namespace BarCode
             string strEpc = "";
             // These start from the current box contents. A type that doesn't overwrite one of them
             // from the decoded string sends that box's existing text to its encoder and writes it
-            // back unchanged. This holds for sequence in GSRN, GSRNP, SSCC, GIAI and GID.
+            // back unchanged. This holds for sequence in GSRN, GSRNP, SSCC and GIAI.
             string indicatorPrefix = crownTextBox4.Text;
             string productCode = crownTextBox5.Text;
             string sequence = crownTextBox7.Text;
@@ -73,7 +73,7 @@ namespace BarCode
                     strEpc = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsAsProduce0);
 
                     //重新赋值
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 20;
                     // The boxes are written only after encoding succeeds. An exception in any
                     // earlier step leaves the previous contents in place.
                     crownTextBox4.Text = indicatorPrefix;
@@ -127,7 +127,7 @@ namespace BarCode
 
                     strEpc = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsAsProduce3);
                     //重新赋值
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = indicatorPrefix;
                     crownTextBox5.Text = productCode;
                     crownTextBox7.Text = sequence;
@@ -422,6 +422,7 @@ namespace BarCode
                     // part.
                     indicatorPrefix = decodeInformation.Split(':')[4].Split('.')[0];
                     productCode = decodeInformation.Split(':')[4].Split('.')[1];
+                    sequence = decodeInformation.Split(':')[4].Split('.')[2];
                     BitArray gidAsProduce = rensaRelBinaryEncoding.GID96ToBinary(indicatorPrefix, productCode, sequence);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gidAsProduce);
 
@@ -884,9 +885,14 @@ namespace BarCode
 
                 case 38:
                     {
-                        // Built from the filter, the digit-prefixed item reference, the two piece
+                        // Built from the prefix, the digit-prefixed item reference, the two piece
                         // boxes joined without a separator, and the serial.
-                        uri_raw = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox11.Text + crownTextBox12.Text + "." + crownTextBox7.Text;
+                        uri_raw = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox11.Text + crownTextBox12.Text + "." + crownTextBox7.Text;
+                        break;
+                    }
+                case 37:
+                    {
+                        uri_raw = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     }
                 case 39:
@@ -894,8 +900,7 @@ namespace BarCode
                     uri_tag = decodeInformation;
                     break;
                 case 40:
-                    // The ADI identity URI keeps the filter value as its first part.
-                    uri_raw = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    uri_raw = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
 
             }
@@ -1026,10 +1031,10 @@ namespace BarCode
                     break;
                 case 37:
                     // Fixed text joins the code box and the sequence box.
-                    uri_tag = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    uri_tag = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38:
-                    uri_tag = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox11.Text + crownTextBox12.Text + "." + crownTextBox7.Text;
+                    uri_tag = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox11.Text + crownTextBox12.Text + "." + crownTextBox7.Text;
                     break;
                 case 39:
                     uri_raw = decoding;
