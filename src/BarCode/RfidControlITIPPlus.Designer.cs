@@ -34,7 +34,7 @@ namespace BarCode
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b1);
                     byte[] bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b1);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b1);
-                    this.crownComboBox1.SelectedIndex = 19;
+                    this.crownComboBox1.SelectedIndex = 20;
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = serialNumber;
@@ -72,7 +72,7 @@ namespace BarCode
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b3);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b3);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b3);
-                    this.crownComboBox1.SelectedIndex = 19;
+                    this.crownComboBox1.SelectedIndex = 18;
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = serialNumber;
@@ -282,6 +282,7 @@ namespace BarCode
                     this.crownComboBox1.SelectedIndex = 1;
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[0];
                     itemReference = tagFormat.Split(':')[4].Split('.')[1];
+                    serialNumber = tagFormat.Split(':')[4].Split('.')[2];
                     BitArray b14 = Encoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b14);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b14);
@@ -628,14 +629,17 @@ namespace BarCode
                     tagUri = tagFormat;
                     break;
                 case 38:
-                    filterValue = "urn:epc:id:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    filterValue = "urn:epc:id:itip-212:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    break;
+                case 37:
+                    filterValue = "urn:epc:id:itip-110:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                     break;
                 case 39:
                     filterValue = decoded;
                     tagUri = tagFormat;
                     break;
                 case 40:
-                    filterValue = "urn:epc:id:adi-var:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    filterValue = "urn:epc:id:adi-var:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 case 0:
                     break;
@@ -759,10 +763,10 @@ namespace BarCode
                     tagUri = tagFormat;
                     break;
                 case 37:
-                    tagUri = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                     break;
                 case 38:
-                    tagUri = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:itip-212:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                     break;
                 case 39:
                     filterValue = decoded;
