@@ -46,8 +46,8 @@ namespace BarCode
 
             switch (ePCT)
             {
-                // crownComboBox1 is set to 20 here but reset to 19 further down. The URI switches
-                // therefore see 19 after a GDTI-174 decode.
+                // crownComboBox1 is set to 20 here and again further down, so the URI switches see 20
+                // after a GDTI-174 decode.
                 case BarCodePrint.EPCT.GDTI174:
                     crownComboBox1.SelectedIndex = 20;
                     // Setting the filter combo first matters, because the encoder call below reads
@@ -65,8 +65,8 @@ namespace BarCode
                     // The byte array is built but not read anywhere in this method.
                     Byte[] tag = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GdtiBitGDTI174);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GdtiBitGDTI174);
-                    // This index, not 20, decides which URI template the later switches use.
-                    crownComboBox1.SelectedIndex = 19;
+                    // This index decides which URI template the later switches use.
+                    crownComboBox1.SelectedIndex = 20;
                     crownTextBox4.Text = ManagerNumber;
                     crownTextBox5.Text = CItemRef;
                     crownTextBox7.Text = serial;
@@ -93,8 +93,8 @@ namespace BarCode
                     crownTextBox10.Text = bitString;
                     break;
                 case BarCodePrint.EPCT.GDTI96:
-                    // Set to 18, then changed to 19 further down. The URI switches use the 19
-                    // (gdti-113) templates for this decode.
+                    // Set to 18 here and again further down. The URI switches use the 18 (gdti-96)
+                    // templates for this decode.
                     crownComboBox1.SelectedIndex = 18;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(departString.Split(':')[4].Split('.')[0]);
                     ManagerNumber = departString.Split(':')[4].Split('.')[1];
@@ -104,7 +104,7 @@ namespace BarCode
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GdtiBitGDTI96);
                     Byte[] tagGDTI96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GdtiBitGDTI96);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GdtiBitGDTI96);
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = ManagerNumber;
                     crownTextBox5.Text = CItemRef;
                     crownTextBox7.Text = serial;
@@ -317,6 +317,7 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 1;
                     ManagerNumber = departString.Split(':')[4].Split('.')[0];
                     CItemRef = departString.Split(':')[4].Split('.')[1];
+                    serial = departString.Split(':')[4].Split('.')[2];
                     // GID96ToBinary takes no filter argument.
                     System.Collections.BitArray gid96 = rensaRelBinaryCreation.GID96ToBinary(ManagerNumber, CItemRef, serial);
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gid96);
@@ -660,17 +661,20 @@ namespace BarCode
                     str1 = departString;
                     break;
                 case 38:
-                    // Case 38 (ITIP-212) gets an itip-110 identity URI. Case 37 (ITIP-110) has no
-                    // case here and leaves str empty. "1025" is the fixed 10 and 25 components
+                    // Case 38 (ITIP-212) gets an itip-212 identity URI and case 37 (ITIP-110) an
+                    // itip-110 one. "1025" is the fixed 10 and 25 components
                     // joined to the reference.
-                    str = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text +"1025" + crownTextBox7.Text;
+                    str = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text +"1025" + crownTextBox7.Text;
+                    break;
+                case 37:
+                    str = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text +"1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     str = valueString;
                     str1 = departString;
                     break;
                 case 40:
-                    str = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString()+"." + crownTextBox4.Text + "." + crownTextBox5.Text+"." + crownTextBox7.Text;
+                    str = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text+"." + crownTextBox7.Text;
                     break;
                 default:
                     break;
@@ -799,12 +803,12 @@ namespace BarCode
                     str1 = departString;
                     break;
                 case 37:
-                    // The filter index is written twice, and "1025" is appended directly after the
+                    // The filter index is written once, and "1025" is appended directly after the
                     // reference text.
-                    str1 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    str1 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38:
-                    str1 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    str1 = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     str = valueString;
