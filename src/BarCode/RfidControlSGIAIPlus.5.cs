@@ -45,7 +45,7 @@ namespace BarCode
             string str11 = "", str2 = "";
             // str3, str4 and str5 start with the current text box values. A scheme that parses
             // fewer fields therefore re-encodes, and writes back, whatever the user last left in
-            // the remaining box. GSRN, GSRNP, GIAI and GID leave str5 this way, and SSCC does the
+            // the remaining box. GSRN, GSRNP and GIAI leave str5 this way, and SSCC does the
             // same.
             string str3 = crownTextBox4.Text.ToString();
             string str4 = crownTextBox5.Text.ToString();
@@ -80,7 +80,7 @@ namespace BarCode
                     // str11 and str2 are the binary and hex renderings of the same bit array. They
                     // are shown in crownTextBox10 and crownTextBox9 respectively.
                     str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGdti174);
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 20;
                     crownTextBox4.Text = str3;
                     crownTextBox5.Text = str4;
                     crownTextBox7.Text = str5;
@@ -118,7 +118,7 @@ namespace BarCode
                     str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGdti96);
                     byte[] abGdti96 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGdti96);
                     str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGdti96);
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = str3;
                     crownTextBox5.Text = str4;
                     crownTextBox7.Text = str5;
@@ -336,8 +336,8 @@ namespace BarCode
                     // forced to 0 further down instead of being parsed.
                     str3 = strTag1.Split(':')[4].Split('.')[0];
                     str4 = strTag1.Split(':')[4].Split('.')[1];
-                    // Only fields 0 and 1 come from the tag. The third argument is the text box
-                    // value read at the top.
+                    str5 = strTag1.Split(':')[4].Split('.')[2];
+                    // Fields 0, 1 and 2 are manager, class and serial.
                     BitArray hFFFFBitArray96 = rensaRelBinaryEncoding.GID96ToBinary(str3, str4, str5);
                     str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArray96);
                     byte[] abGid = RensaRelCommon.BitArray2Bytes(hFFFFBitArray96);
@@ -698,7 +698,10 @@ crownComboBox6.SelectedIndex.ToString()
                 case 38:
                     // The "1025" literal repeats the fixed values that the ITIP cases pass to
                     // their encoders.
-                    strPure ="urn:epc:id:itip-110:"+crownComboBox7.SelectedIndex.ToString()+ "." +crownTextBox4.Text + "." + crownTextBox5.Text + "1025"+ crownTextBox7.Text;
+                    strPure ="urn:epc:id:itip-212:"+crownTextBox4.Text + "." + crownTextBox5.Text + "1025"+ crownTextBox7.Text;
+                    break;
+                case 37:
+                    strPure ="urn:epc:id:itip-110:"+crownTextBox4.Text + "." + crownTextBox5.Text + "1025"+ crownTextBox7.Text;
                     break;
                 case 39:
                     strPure = str111111;
@@ -708,7 +711,7 @@ crownComboBox6.SelectedIndex.ToString()
                     strPure = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 40:
-                    strPure = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    strPure = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
             }
             // The second switch runs after the first. Wherever both switches assign strPure, the
@@ -845,10 +848,10 @@ crownComboBox6.SelectedIndex.ToString()
                     strReal = strTag1;
                     break;
                 case 37:
-                    strReal = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    strReal = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38:
-                    strReal = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    strReal = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     strPure = str111111;
