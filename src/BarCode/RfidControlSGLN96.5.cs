@@ -42,7 +42,7 @@ namespace BarCode
             string binaryString = ""; // 二进制字符串
             string hexString = ""; // 十六进制字符串
             // These start from the current box contents. Any case that does not overwrite one
-            // re-encodes and redisplays the value already in the box, as GSRN, GIAI and GID96 do
+            // re-encodes and redisplays the value already in the box, as GSRN and GIAI do
             // with str5.
             string str3 = crownTextBox4.Text;
             string str4 = crownTextBox5.Text;
@@ -81,9 +81,9 @@ namespace BarCode
                     hexString = BitArray2HexString(bitArray);
 
                     // 解码的
-                    crownComboBox1.SelectedIndex = 19;
-                    // This case resets crownComboBox1 to 19 before writing the boxes. The URI
-                    // switches below therefore build the gdti-113 forms, not gdti-174.
+                    crownComboBox1.SelectedIndex = 20;
+                    // This case sets crownComboBox1 to 20 again before writing the boxes, so the URI
+                    // switches below build the gdti-174 forms.
                     crownTextBox4.Text = str3;
                     crownTextBox5.Text = str4;
                     crownTextBox7.Text = str5;
@@ -129,8 +129,8 @@ namespace BarCode
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;
                     break;
-                // The header index is set to 18 first, but it is reset to 19 at the end of the
-                // case. The displayed URIs use the gdti-113 prefix.
+                // The header index is set to 18 first and again at the end of the case. The displayed
+                // URIs use the gdti-96 prefix.
                 case BarCodePrint.EPCT.GDTI96:
                     // 前导码 18
                     crownComboBox1.SelectedIndex = 18;
@@ -154,9 +154,9 @@ namespace BarCode
                     hexString = BitArray2HexString(bitArray);
 
                     // 解码的
-                    crownComboBox1.SelectedIndex = 19;
-                    // Writing the boxes after index 19 is set means the URI switch formats these
-                    // values under gdti-113.
+                    crownComboBox1.SelectedIndex = 18;
+                    // Writing the boxes after index 18 is set means the URI switch formats these
+                    // values under gdti-96.
                     crownTextBox4.Text = str3;
                     crownTextBox5.Text = str4;
                     crownTextBox7.Text = str5;
@@ -486,7 +486,7 @@ namespace BarCode
                     crownTextBox10.Text = binaryString;
                     break;
                 // GID has no filter field, so decode's fifth part starts directly with the manager
-                // number. The serial is not read and stays at the entry value of crownTextBox7.
+                // number, then the object class and the serial.
                 case BarCodePrint.EPCT.GID96:
                     // 前导码 1
                     crownComboBox1.SelectedIndex = 1;
@@ -494,6 +494,7 @@ namespace BarCode
                     str3 = decode.Split(':')[4].Split('.')[0];
                     // 对象分类代码
                     str4 = decode.Split(':')[4].Split('.')[1];
+                    str5 = decode.Split(':')[4].Split('.')[2];
                     // 序列号
                     bitArray = rensaRelBinaryEncoding.GID96ToBinary(str3, str4, str5);
                     // Both string forms come from the one encoded BitArray.
@@ -698,8 +699,6 @@ namespace BarCode
                     BitArray2Bytes(bitArray);
                     hexString = BitArray2HexString(bitArray);
 
-                    // Index 37 is handled only by the tag-URI switch. The identity-URI switch has
-                    // no case 37, so its line stays empty.
                     crownTextBox4.Text = str3;
                     crownTextBox5.Text = str4;
                     crownTextBox7.Text = str5;
@@ -729,7 +728,7 @@ namespace BarCode
                     BitArray2Bytes(bitArray);
                     hexString = BitArray2HexString(bitArray);
 
-                    // For index 38, both URI switches emit the itip-110 prefix.
+                    // For index 38, both URI switches emit the itip-212 prefix.
                     crownTextBox4.Text = str3;
                     crownTextBox5.Text = str4;
                     crownTextBox7.Text = str5;
@@ -910,20 +909,14 @@ namespace BarCode
                     str6 = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
                 case 18:
-                    // Index 18 is never left in place by the first switch, because GDTI96 resets
-                    // it to 19.
                     str6 = "urn:epc:id:gdti-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
                            crownTextBox7.Text;
                     break;
                 case 19:
-                    // GDTI96, GDTI113 and GDTI174 all end at index 19, so this prefix is used for
-                    // all three.
                     str6 = "urn:epc:id:gdti-113:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
                            crownTextBox7.Text;
                     break;
                 case 20:
-                    // Index 20 is never left in place by the first switch, because GDTI174 resets
-                    // it to 19.
                     str6 = "urn:epc:id:gdti-174:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
                            crownTextBox7.Text;
                     break;
@@ -996,9 +989,12 @@ namespace BarCode
                     str7 = decode;
                     break;
                 case 38:
-                    // The identity URI starts with the filter index. "1025" is appended to match
-                    // the fixed arguments given to the ITIP encoders.
-                    str6 = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text +
+                    // "1025" is appended to match the fixed arguments given to the ITIP encoders.
+                    str6 = "urn:epc:id:itip-212:" + crownTextBox4.Text +
+                           "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    break;
+                case 37:
+                    str6 = "urn:epc:id:itip-110:" + crownTextBox4.Text +
                            "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
@@ -1006,8 +1002,7 @@ namespace BarCode
                     str7 = decode;
                     break;
                 case 40:
-                    // This identity URI includes the filter value, unlike most others here.
-                    str6 = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text +
+                    str6 = "urn:epc:id:adi-var:" + crownTextBox4.Text +
                            "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
             }
@@ -1104,20 +1099,14 @@ namespace BarCode
                     str7 = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
                 case 18:
-                    // Index 18 is never left in place by the first switch, because GDTI96 resets
-                    // it to 19.
                     str7 = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 19:
-                    // This is the tag URI used for all three GDTI cases, since they all end at
-                    // index 19.
                     str7 = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 20:
-                    // Index 20 is never left in place by the first switch, because GDTI174 resets
-                    // it to 19.
                     str7 = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
@@ -1193,15 +1182,14 @@ namespace BarCode
                     str7 = decode;
                     break;
                 case 37:
-                    // Index 37 has no identity-URI case, so only this line is filled. The filter
-                    // value is written twice.
+                    // The filter value is written once.
                     str7 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." +
-                           crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                           crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38:
-                    // This case has the same layout as index 37, including the itip-110 prefix.
-                    str7 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." +
-                           crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    // This case has the same layout as index 37, with the itip-212 prefix.
+                    str7 = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                           crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     str6 = decode2;
