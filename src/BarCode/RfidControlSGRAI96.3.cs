@@ -36,7 +36,7 @@ namespace BarCode
             string hexString = "";
             // These start as the current control values and act as fallbacks. A case that does not
             // parse a field from the tag URI writes the old box value back unchanged. The serial
-            // does this in the GSRN, GSRNP, SSCC, GIAI and GID cases.
+            // does this in the GSRN, GSRNP, SSCC and GIAI cases.
             string companyPrefix = crownTextBox4.Text.ToString();
             string reference = crownTextBox5.Text.ToString();
             string serial = crownTextBox7.Text.ToString();
@@ -64,7 +64,7 @@ namespace BarCode
                     binaryString = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gdti174Bits);
                     byte[] gdti174Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gdti174Bits);
                     hexString = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gdti174Bits);
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 20;
                     // These lines write back the parsed values; the binary and hex results come
                     // from the re-encode above. The indicator combo is reset to 0 because GDTI has
                     // no indicator digit.
@@ -103,7 +103,7 @@ namespace BarCode
                     binaryString = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gdti96Bits);
                     byte[] gdti96Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gdti96Bits);
                     hexString = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gdti96Bits);
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = reference;
                     crownTextBox7.Text = serial;
@@ -330,10 +330,10 @@ namespace BarCode
                 case BarCodePrint.EPCT.GID96:
                     crownComboBox1.SelectedIndex = 1;
                     // The GID tag URI has no filter value, so its fields start at [0]. The filter
-                    // combo is set to 0 further down instead of being parsed. The serial shown and
-                    // passed on is the previous box content.
+                    // combo is set to 0 further down instead of being parsed.
                     companyPrefix = tagUri.Split(':')[4].Split('.')[0];
                     reference = tagUri.Split(':')[4].Split('.')[1];
+                    serial = tagUri.Split(':')[4].Split('.')[2];
                     BitArray gid96Bits = encoder.GID96ToBinary(companyPrefix, reference, serial);
                     binaryString = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gid96Bits);
                     byte[] gid96Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gid96Bits);
@@ -681,17 +681,18 @@ namespace BarCode
                     tagText = tagUri;
                     break;
                 case 38:
-                    // Here the filter index is the first dot field, and "1025" is inserted as
-                    // fixed text between the reference and the serial.
-                    idText = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    // "1025" is inserted as fixed text between the reference and the serial.
+                    idText = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    break;
+                case 37:
+                    idText = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     idText = pureUri;
                     tagText = tagUri;
                     break;
                 case 40:
-                    // The ADI-var pure URI is built with the filter value as its first field.
-                    idText = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    idText = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 0:
                     break;
@@ -825,13 +826,12 @@ namespace BarCode
                     tagText = tagUri;
                     break;
                 case 37:
-                    // The filter index is written twice, followed by the fixed "1025" text, so
-                    // this string holds two copies of the filter. Rows 37 and 38 both produce the
-                    // same itip-110 text.
-                    tagText = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    // The filter index is written once, followed by the fixed "1025" text. Row 37
+                    // gives the itip-110 and row 38 the itip-212 text.
+                    tagText = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38:
-                    tagText = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    tagText = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     idText = pureUri;
