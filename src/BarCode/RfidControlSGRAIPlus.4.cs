@@ -52,8 +52,8 @@ namespace BarCode
             {
                 case BarCodePrint.EPCT.GDTI174:
                     {
-                        // This index is replaced by 19 before the switch ends, so GDTI-174 reaches
-                        // the URI switches as index 19 and is labelled gdti-113.
+                        // This index is set to 20 again before the switch ends, so GDTI-174 reaches
+                        // the URI switches as index 20 and is labelled gdti-174.
                         crownComboBox1.SelectedIndex = 20;
                         // The filter value from the tag is used directly as a combo index. This
                         // assumes the combo lists filter values in numeric order from 0, and a
@@ -67,7 +67,7 @@ namespace BarCode
                         RensaRelCommon.BitArray2Bytes(bitArray);
                         hexString = RensaRelCommon.BitArray2HexString(bitArray);
                         // This overwrite decides which URI prefix is used below.
-                        crownComboBox1.SelectedIndex = 19;
+                        crownComboBox1.SelectedIndex = 20;
 
                         crownTextBox4.Text = string_0;
                         crownTextBox5.Text = string_;
@@ -100,8 +100,8 @@ namespace BarCode
                     }
                 case BarCodePrint.EPCT.GDTI96:
                     {
-                        // As in the GDTI-174 case, this index is replaced by 19 at the end of the
-                        // case, so the URI switches see gdti-113 and not gdti-96.
+                        // As in the GDTI-174 case, this index is set again at the end of the case, so
+                        // the URI switches see gdti-96.
                         crownComboBox1.SelectedIndex = 18;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
                         string_0 = tagFormat.Split(':')[4].Split('.')[1];
@@ -111,7 +111,7 @@ namespace BarCode
                         binaryString = RensaRelCommon.BitArray2BinaryString(bitArray3);
                         RensaRelCommon.BitArray2Bytes(bitArray3);
                         hexString = RensaRelCommon.BitArray2HexString(bitArray3);
-                        crownComboBox1.SelectedIndex = 19;
+                        crownComboBox1.SelectedIndex = 18;
 
                         crownTextBox4.Text = string_0;
                         crownTextBox5.Text = string_;
@@ -647,8 +647,8 @@ namespace BarCode
 
             // Builds the identity (id) URI from the text boxes just filled. Index 0 and any index
             // without a case leave grai empty. Indices 2, 4, 6, 8, 10, 12 and 13 have cases here
-            // but are never set by the switch above. Index 37 (ITIP110) and index 45
-            // (GRAIPlusPlus) have no case here, so their identity line stays empty.
+            // but are never set by the switch above. Index 45 (GRAIPlusPlus) has no case here,
+            // so its identity line stays empty.
             grai = "";
             tagUri = "";
             int selectedIndex = crownComboBox1.SelectedIndex;
@@ -779,15 +779,17 @@ namespace BarCode
                     tagUri = tagFormat;
                     break;
                 case 38:
-                    // This case is reached for ITIP212 (index 38), yet it is labelled itip-110.
-                    grai = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    grai = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    break;
+                case 37:
+                    grai = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     grai = uriFormat;
                     tagUri = tagFormat;
                     break;
                 case 40:
-                    grai = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    grai = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 0:
                     break;
@@ -918,12 +920,12 @@ namespace BarCode
                     tagUri = tagFormat;
                     break;
                 case 37:
-                    // The filter index is written twice, and "1025" is inserted the same way as in
+                    // The filter index is written once, and "1025" is inserted the same way as in
                     // the identity URI.
-                    tagUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38:
-                    tagUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     grai = uriFormat;
