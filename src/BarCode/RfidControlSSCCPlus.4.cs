@@ -59,7 +59,7 @@ namespace BarCode
                     // The hex string is the re-encoded EPC, built from the parsed fields, not the
                     // hex passed in. For a well-formed tag the two match.
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodegdti174);
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 20;
                     crownTextBox4.Text = crownTextBox4Text;
                     crownTextBox5.Text = crownTextBox5Text;
                     crownTextBox7.Text = crownTextBox7Text;
@@ -98,7 +98,7 @@ namespace BarCode
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodegdti96);
                     byte[] hexbarcodegdti96 = RensaRelCommon.BitArray2Bytes(binarybarcodegdti96);
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodegdti96);
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = crownTextBox4Text;
                     crownTextBox5.Text = crownTextBox5Text;
                     crownTextBox7.Text = crownTextBox7Text;
@@ -314,8 +314,7 @@ namespace BarCode
                     // combo is reset to 0 below.
                     crownTextBox4Text = strbarcode.Split(':')[4].Split('.')[0];//3.設定編碼位1
                     crownTextBox5Text = strbarcode.Split(':')[4].Split('.')[1];//4.設定編碼位2
-                    // No serial is read from the URI for GID. crownTextBox7Text is the box's
-                    // earlier content.
+                    crownTextBox7Text = strbarcode.Split(':')[4].Split('.')[2];
                     BitArray binarybarcodegid96 = hz.GID96ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodegid96);
                     byte[] hexbarcodegid96 = RensaRelCommon.BitArray2Bytes(binarybarcodegid96);
@@ -676,15 +675,17 @@ namespace BarCode
                 case 38:
                     // The literal "1025" is placed between the second field and the serial, next
                     // to the literal arguments given to the ITIP encoder.
-                    tagFormatURN = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    tagFormatURN = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    break;
+                case 37:
+                    tagFormatURN = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     tagFormatURN = encodingString;
                     encodingStringURN = strbarcode;
                     break;
                 case 40:
-                    // For ADI the filter is part of the identity URN as well as the tag URN.
-                    tagFormatURN = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagFormatURN = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
             }
             // The second switch builds the tag URN, which is the identity form with the filter
@@ -814,12 +815,12 @@ namespace BarCode
                     encodingStringURN = strbarcode;
                     break;
                 case 37:
-                    // The filter index is written twice, followed by the fields with "1025"
+                    // The filter index is written once, followed by the fields with "1025"
                     // inserted before the serial.
-                    encodingStringURN = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    encodingStringURN = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38:
-                    encodingStringURN = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    encodingStringURN = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     tagFormatURN = encodingString;
