@@ -48,7 +48,7 @@ namespace BarCode
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(zs);
                     byte[] bigbytesa2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(zs);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(zs);
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 20;
                     crownTextBox4.Text = subCompanyPrefix;
                     crownTextBox5.Text = str4;
                     crownTextBox7.Text = serial;
@@ -84,7 +84,7 @@ namespace BarCode
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(zsd);
                     byte[] bigbytesd = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(zsd);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(zsd);
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = subCompanyPrefix;
                     crownTextBox5.Text = str4;
                     crownTextBox7.Text = serial;
@@ -280,6 +280,7 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 1;
                     subCompanyPrefix = epc2.Split(':')[4].Split('.')[0];
                     str4 = epc2.Split(':')[4].Split('.')[1];
+                    serial = epc2.Split(':')[4].Split('.')[2];
                     BitArray zslk = rensarel.GID96ToBinary(subCompanyPrefix, str4, serial);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(zslk);
                     byte[] bigbytess = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(zslk);
@@ -588,13 +589,16 @@ namespace BarCode
                     str14 = gs1EpcReadable; str15 = epc2;
                     break;
                 case 38:
-                    str14 = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    str14 = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    break;
+                case 37:
+                    str14 = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     str14 = gs1EpcReadable; str15 = epc2;
                     break;
                 case 40:
-                    str14 = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    str14 = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 default:
                     break;
@@ -707,10 +711,10 @@ namespace BarCode
                     str14 = gs1EpcReadable; str15 = epc2;
                     break;
                 case 37:
-                    str15 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    str15 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38:
-                    str15 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    str15 = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     str14 = gs1EpcReadable; str15 = epc2;
