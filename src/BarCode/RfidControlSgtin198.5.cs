@@ -59,7 +59,7 @@ namespace BarCode
 				bitStr = RensaRelCommon.BitArray2BinaryString(bits);
 				RensaRelCommon.BitArray2Bytes(bits);
 				hexStr = RensaRelCommon.BitArray2HexString(bits);
-				crownComboBox1.SelectedIndex = 19;
+				crownComboBox1.SelectedIndex = 20;
 				crownTextBox4.Text = cOMPANY_PF;
 				crownTextBox5.Text = iTEM_RF;
 				crownTextBox7.Text = sERIAL_NUMBER;
@@ -96,7 +96,7 @@ namespace BarCode
 				bitStr = RensaRelCommon.BitArray2BinaryString(bits);
 				RensaRelCommon.BitArray2Bytes(bits);
 				hexStr = RensaRelCommon.BitArray2HexString(bits);
-				crownComboBox1.SelectedIndex = 19;
+				crownComboBox1.SelectedIndex = 18;
 				crownTextBox4.Text = cOMPANY_PF;
 				crownTextBox5.Text = iTEM_RF;
 				crownTextBox7.Text = sERIAL_NUMBER;
@@ -309,6 +309,7 @@ namespace BarCode
 				// crownComboBox7 is forced to 0 further down.
 				cOMPANY_PF = text.Split(':')[4].Split('.')[0];
 				iTEM_RF = text.Split(':')[4].Split('.')[1];
+				sERIAL_NUMBER = text.Split(':')[4].Split('.')[2];
 				bits = rensaRelBinaryEncoding.GID96ToBinary(cOMPANY_PF, iTEM_RF, sERIAL_NUMBER);
 				bitStr = RensaRelCommon.BitArray2BinaryString(bits);
 				RensaRelCommon.BitArray2Bytes(bits);
@@ -649,14 +650,17 @@ namespace BarCode
 			case 38:
 				// The literal "1025" is placed between the item and the serial, with no separating
 				// dot.
-				text3 = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+				text3 = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+				break;
+			case 37:
+				text3 = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
 				break;
 			case 39:
 				text3 = text2;
 				text4 = text;
 				break;
 			case 40:
-				text3 = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+				text3 = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
 				break;
 			}
 			// Builds the tag URI. Unlike the identity URI, it starts with the filter value from
@@ -783,12 +787,12 @@ namespace BarCode
 				text4 = text;
 				break;
 			case 37:
-				// The filter index is written twice, then company, then item with "1025" and the
+				// The filter index is written once, then company, then item with "1025" and the
 				// serial appended.
-				text4 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+				text4 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
 				break;
 			case 38:
-				text4 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+				text4 = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
 				break;
 			case 39:
 				text3 = text2;
