@@ -68,7 +68,7 @@ namespace BarCode
 
                         // This later assignment replaces the one at the top of the case, and it is
                         // the value that the URI switches read.
-                        crownComboBox1.SelectedIndex = 19;       //二进制的类型是19
+                        crownComboBox1.SelectedIndex = 20;       //二进制的类型是20
                         crownTextBox4.Text = comp;
                         crownTextBox5.Text = itemCode;
                         crownTextBox7.Text = serialOrEntityNum;
@@ -111,7 +111,7 @@ namespace BarCode
                         byte[] outbytes = RensaRelCommon.BitArray2Bytes(bitArray);
                         hex_str = RensaRelCommon.BitArray2HexString(bitArray);
 
-                        crownComboBox1.SelectedIndex = 19;
+                        crownComboBox1.SelectedIndex = 18;
                         crownTextBox4.Text = comp;
                         crownTextBox5.Text = itemCode;
                         crownTextBox7.Text = serialOrEntityNum;
@@ -826,10 +826,14 @@ namespace BarCode
                     }
                 case 38:
                     {
-                        // The filter is placed first, and "1025" is joined directly after the item
-                        // text with no dot. For item "123" and serial "45" the tail reads
+                        // "1025" is joined directly after the item text with no dot. For item "123" and serial "45" the tail reads
                         // "1231025" + "45" = "123102545".
-                        uri_str = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        uri_str = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        break;
+                    }
+                case 37:
+                    {
+                        uri_str = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     }
                 case 39:
@@ -840,9 +844,7 @@ namespace BarCode
                     }
                 case 40:
                     {
-                        // Unlike the other identity URIs, the ADI form starts with the filter
-                        // index.
-                        uri_str = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        uri_str = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 // Index 0 is the unrecognized code. Both strings stay empty, so the result box
@@ -1058,14 +1060,14 @@ namespace BarCode
                     }
                 case 37:
                     {
-                        // The filter index is written twice before the company, and "1025" is
+                        // The filter index is written once before the company, and "1025" is
                         // joined after the item as in the identity form.
-                        new_uri_str = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        new_uri_str = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     }
                 case 38:
                     {
-                        new_uri_str = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        new_uri_str = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     }
                     
