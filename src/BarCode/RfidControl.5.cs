@@ -349,10 +349,10 @@ namespace BarCode
                 case EPCT.GID96:
                     crownComboBox1.SelectedIndex = 1;
                     // GID has no filter field, so the dotted fields start at index 0 with the
-                    // manager number, then the object class; the serial is not parsed and keeps
-                    // the form's value.
+                    // manager number, then the object class and the serial.
                     company = tagFormat.Split(':')[4].Split('.')[0];
                     item = tagFormat.Split(':')[4].Split('.')[1];
+                    serNo = tagFormat.Split(':')[4].Split('.')[2];
 
                     var BitArray18 = hb.GID96ToBinary(company, item, serNo);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(BitArray18);
@@ -793,9 +793,13 @@ namespace BarCode
                     break;
                 //第38种，ITIP-212
                 case "38":
-                    // Index 38 builds an identifier URI here, but 37 has no case in this switch,
-                    // so ITIP-110 leaves this string empty.
-                    TagFormatTextbox = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text +
+                    // Index 38 builds an itip-212 identifier URI here, and 37 below an itip-110 one.
+                    TagFormatTextbox = "urn:epc:id:itip-212:" + crownTextBox4.Text +
+                                       "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    break;
+                //第37种，ITIP-110
+                case "37":
+                    TagFormatTextbox = "urn:epc:id:itip-110:" + crownTextBox4.Text +
                                        "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 //第39种，ITIP-Plus（未确认）
@@ -806,8 +810,7 @@ namespace BarCode
                 //第40l种，ADI-var（未确认）
                 case "40":
 
-                    TagFormatTextbox = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex + "." +
-                                       crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    TagFormatTextbox = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
 
                 //其余的为空
@@ -988,14 +991,14 @@ namespace BarCode
                     StepTextbox2 = tagFormat;
                     break;
                 case "37":
-                    // The filter index is written twice, before the company.
+                    // The filter index is written once, before the company.
                     StepTextbox2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." +
-                                   crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." +
+                                   crownTextBox4.Text + "." +
                                    crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case "38":
-                    StepTextbox2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." +
-                                   crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." +
+                    StepTextbox2 = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." +
+                                   crownTextBox4.Text + "." +
                                    crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case "39":
