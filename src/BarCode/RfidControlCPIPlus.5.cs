@@ -35,7 +35,7 @@ namespace BarCode {
             string hexText = "";
             // These three start from what the boxes already hold. A case that does not overwrite
             // one of them passes the current box text to the encoder and writes it back unchanged.
-            // The GSRN, SSCC, GIAI and GID cases do this with serial.
+            // The GSRN, SSCC and GIAI cases do this with serial.
             string prefix = crownTextBox4.Text;
             string reference = crownTextBox5.Text;
             string serial = crownTextBox7.Text;
@@ -307,6 +307,7 @@ namespace BarCode {
                 // 1. The filter combo is set to 0 further down instead of from the URI.
                 prefix = UriField(tagFormat, 0);
                 reference = UriField(tagFormat, 1);
+                serial = UriField(tagFormat, 2);
                 System.Collections.BitArray gid96Bits = encoder.GID96ToBinary(prefix, reference, serial);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gid96Bits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gid96Bits);
@@ -650,16 +651,17 @@ namespace BarCode {
                 tagUri = tagFormat;
                 break;
             case 38:
-                // The filter value is placed first in the identity URI here, ahead of the prefix.
-                idUri = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                idUri = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                break;
+            case 37:
+                idUri = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                 break;
             case 39:
                 idUri = pureFormat;
                 tagUri = tagFormat;
                 break;
             case 40:
-                // ADI-var also leads with the filter value in its identity URI.
-                idUri = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                idUri = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                 break;
             // Position 0 leaves both URI lines empty.
             case 0:
@@ -788,12 +790,11 @@ namespace BarCode {
                 tagUri = tagFormat;
                 break;
             case 37:
-                // The filter index is written twice, as the first two dot fields, before the
-                // prefix.
-                tagUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                // The filter index is written once, as the first dot field, before the prefix.
+                tagUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                 break;
             case 38:
-                tagUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                tagUri = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                 break;
             case 39:
                 idUri = pureFormat;
