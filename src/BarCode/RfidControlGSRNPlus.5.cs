@@ -338,6 +338,7 @@ namespace BarCode
                     // the tag.
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[0];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[1];
+                    filterValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     BitArray bitArray13 = be.GID96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray13);
                     RensaRelCommon.BitArray2Bytes(bitArray13);
@@ -700,9 +701,13 @@ namespace BarCode
                     tagReference = tagFormat;
                     break;
                 case 38:
-                    // "1025" is appended as literal text between the identity and the filter text,
+                    // "1025" is appended as literal text between the reference and the serial,
                     // without separators.
-                    uriReference = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text
+                    uriReference = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text
+                                   + "1025" + crownTextBox7.Text;
+                    break;
+                case 37:
+                    uriReference = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text
                                    + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
@@ -710,8 +715,7 @@ namespace BarCode
                     tagReference = tagFormat;
                     break;
                 case 40:
-                    // Unlike the other identity URIs, this one includes the filter index.
-                    uriReference = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text
+                    uriReference = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text
                                    + "." + crownTextBox7.Text;
                     break;
             }
@@ -861,15 +865,13 @@ namespace BarCode
                     tagReference = tagFormat;
                     break;
                 case 37:
-                    // The filter combo index is written twice, followed by the fields and the
+                    // The filter combo index is written once, followed by the fields and the
                     // literal "1025".
-                    tagReference = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "."
-                                   + crownTextBox4.Text + "." + crownTextBox5.Text
+                    tagReference = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text
                                    + "1025" + crownTextBox7.Text;
                     break;
                 case 38:
-                    tagReference = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "."
-                        + crownTextBox4.Text + "." + crownTextBox5.Text
+                    tagReference = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text
                         + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
