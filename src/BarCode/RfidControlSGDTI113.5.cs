@@ -350,6 +350,7 @@ namespace BarCode
                         crownComboBox1.SelectedIndex = 1;
                         text5 = text.Split(':')[4].Split('.')[0];
                         text6 = text.Split(':')[4].Split('.')[1];
+                        text7 = text.Split(':')[4].Split('.')[2];
                         // No filter argument is passed for this scheme.
                         BitArray binary12 = encoding.GID96ToBinary(text5, text6, text7);
                         text3 = RensaRelCommon.BitArray2BinaryString(binary12);
@@ -706,16 +707,18 @@ namespace BarCode
                     text9 = text;
                     break;
                 case 38:
-                    // Filter first, then company prefix, then the item field with "1025" and the
-                    // serial appended.
-                    text8 = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    // Company prefix, then the item field with "1025" and the serial appended.
+                    text8 = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    break;
+                case 37:
+                    text8 = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     text8 = text2;
                     text9 = text;
                     break;
                 case 40:
-                    text8 = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    text8 = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
             }
             // Position is read again from the combo. The value is the same as in the previous
@@ -844,12 +847,12 @@ namespace BarCode
                     text9 = text;
                     break;
                 case 37:
-                    // The filter index is printed twice, then the company prefix, the item with
+                    // The filter index is printed once, then the company prefix, the item with
                     // "1025", and the serial.
-                    text9 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    text9 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38:
-                    text9 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    text9 = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     text8 = text2;
