@@ -305,6 +305,7 @@ namespace BarCode
                     // prefix. The filter combo is forced to 0 below.
                     gs1CompanyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0];
                     Indicator = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
+                    idStr = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     BitArray GID96Ba = hBE.GID96ToBinary(gs1CompanyPrefix, Indicator, idStr);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(GID96Ba);
                     RensaRelCommon.BitArray2Bytes(GID96Ba);
@@ -641,17 +642,19 @@ namespace BarCode
                     tagStr = tagFormat;
                     break;
                 case 37:
-                // Indices 37 and 38 share the itip-110 identity form. The identity URI starts with
-                // the filter value from crownComboBox7.
+                    urnStr = "urn:epc:id:itip-110:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    break;
+                // Index 38 builds the itip-212 identity form; the identity URI carries no filter
+                // value.
                 case 38:
-                    urnStr = "urn:epc:id:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    urnStr = "urn:epc:id:itip-212:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                     break;
                 case 39:
                     urnStr = hid;
                     tagStr = tagFormat;
                     break;
                 case 40:
-                    urnStr = "urn:epc:id:adi-var:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    urnStr = "urn:epc:id:adi-var:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
             }
             // This second pass builds the tag URI. Unlike the identity form, it places the filter
@@ -779,12 +782,12 @@ namespace BarCode
                     tagStr = tagFormat;
                     break;
                 case 37:
-                    // The filter value appears twice, followed by the prefix and the reference
+                    // The filter value appears once, followed by the prefix and the reference
                     // with "1025" and the last field appended without separators.
-                    tagStr = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    tagStr = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                     break;
                 case 38:
-                    tagStr = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    tagStr = "urn:epc:tag:itip-212:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                     break;
                 case 39:
                     urnStr = hid;
