@@ -363,6 +363,7 @@ namespace BarCode
 					// to 0 further down instead of being parsed.
 					tbxCompanyPrefix = tagUri.Split(':')[4].Split('.')[0];
 					tbxProduct = tagUri.Split(':')[4].Split('.')[1];
+					tbxSerial = tagUri.Split(':')[4].Split('.')[2];
 
 					BitArray ba_GID96 = m_RensaRelBinaryEncoding.GID96ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_GID96);
@@ -728,10 +729,15 @@ namespace BarCode
 					tbxPureUri = tagUri;
 					break;
 				case 38:
-					// The filter value leads the identity URI here. The fixed "1025" joins the
-					// product and the serial with no dot between them.
+					// The fixed "1025" joins the product and the serial with no dot between them.
+					tbxUri = "urn:epc:id:itip-212:"
+							+ crownTextBox4.Text + "."
+							+ crownTextBox5.Text
+							+ "1025"
+							+ crownTextBox7.Text + "";
+					break;
+				case 37:
 					tbxUri = "urn:epc:id:itip-110:"
-							+ crownComboBox7.SelectedIndex + "."
 							+ crownTextBox4.Text + "."
 							+ crownTextBox5.Text
 							+ "1025"
@@ -742,8 +748,7 @@ namespace BarCode
 					tbxPureUri = tagUri;
 					break;
 				case 40:
-					tbxUri = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex + "."
-							 + crownTextBox4.Text + "."
+					tbxUri = "urn:epc:id:adi-var:" + crownTextBox4.Text + "."
 							 + crownTextBox5.Text + "."
 							 + crownTextBox7.Text + "";
 					break;
@@ -929,18 +934,16 @@ namespace BarCode
 					tbxPureUri = tagUri;
 					break;
 				case 37:
-					// Indexes 37 and 38 emit the filter index twice, in two dotted fields, in
-					// front of the company prefix.
+					// Indexes 37 and 38 emit the filter index once, in front of the company
+					// prefix.
 					tbxPureUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "."
-							+ crownComboBox7.SelectedIndex + "."
 							+ crownTextBox4.Text + "."
 							+ crownTextBox5.Text
 							+ "1025"
 							+ crownTextBox7.Text + "";
 					break;
 				case 38:
-					tbxPureUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "."
-							+ crownComboBox7.SelectedIndex + "."
+					tbxPureUri = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "."
 							+ crownTextBox4.Text + "."
 							+ crownTextBox5.Text
 							+ "1025"
