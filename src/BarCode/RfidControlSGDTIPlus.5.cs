@@ -42,7 +42,7 @@ namespace BarCode
             string tag = "";
 
             // These start from the current text box values. A case that never reads a field from
-            // str (serial for GSRN, GIAI, SSCC, GID) therefore encodes and shows whatever the user
+            // str (serial for GSRN, GIAI, SSCC) therefore encodes and shows whatever the user
             // last typed.
             string companyPrefix = crownTextBox4.Text;
             string itemRef = crownTextBox5.Text;
@@ -340,6 +340,7 @@ namespace BarCode
                     // one position earlier than the other schemes.
                     companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0];
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
+                    serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
 
                     BitArray tmpC1 = be.GID96ToBinary(companyPrefix, itemRef, serial);
                     bString = RensaRelCommon.BitArray2BinaryString(tmpC1);
@@ -775,8 +776,13 @@ namespace BarCode
                     break;
                 case 38:
                     //ITIP212
-                    epc = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "."
-                            + crownTextBox4.Text + "."
+                    epc = "urn:epc:id:itip-212:" + crownTextBox4.Text + "."
+                            + crownTextBox5.Text + "1025"
+                            + crownTextBox7.Text;
+                    break;
+                case 37:
+                    //ITIP110
+                    epc = "urn:epc:id:itip-110:" + crownTextBox4.Text + "."
                             + crownTextBox5.Text + "1025"
                             + crownTextBox7.Text;
                     break;
@@ -787,8 +793,7 @@ namespace BarCode
                     break;
                 case 40:
                     //SylaVan
-                    epc = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex
-                            + "." + crownTextBox4.Text + "."
+                    epc = "urn:epc:id:adi-var:" + crownTextBox4.Text + "."
                             + crownTextBox5.Text + "."
                             + crownTextBox7.Text;
                     break;
@@ -1026,15 +1031,13 @@ namespace BarCode
                 case 37:
                     //ITIP110
                     tag = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "."
-                            + crownComboBox7.SelectedIndex + "."
                             + crownTextBox4.Text + "."
                             + crownTextBox5.Text + "1025"
                             + crownTextBox7.Text;
                     break;
                 case 38:
                     //ITIP212
-                    tag = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "."
-                            + crownComboBox7.SelectedIndex + "."
+                    tag = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "."
                             + crownTextBox4.Text + "."
                             + crownTextBox5.Text + "1025"
                             + crownTextBox7.Text;
