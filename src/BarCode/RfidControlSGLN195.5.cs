@@ -375,6 +375,7 @@ namespace BarCode
                         crownComboBox1.SelectedIndex = 1;
                         gs1cp = tagStr.Split(':')[4].Split('.')[0];
                         epciar = tagStr.Split(':')[4].Split('.')[1];
+                        issue = tagStr.Split(':')[4].Split('.')[2];
                         // No filter argument is passed. The filter combo is reset to its first
                         // entry after encoding instead of being read from the tag.
                         BitArray bitArrayGID96 = rensaRelBinaryEncoding.GID96ToBinary(gs1cp, epciar, issue);
@@ -517,8 +518,7 @@ namespace BarCode
                 //Binary字符
                 case BarCodePrint.EPCT.ITIP110:
                     {
-                        // ITIP-110 uses index 37. Only the tag URI switch has a case for 37, so
-                        // the EPC URI line stays empty for this scheme.
+                        // ITIP-110 uses index 37.
                         crownComboBox1.SelectedIndex = 37;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagStr.Split(':')[4].Split('.')[0]);//截取filter值
                         gs1cp = tagStr.Split(':')[4].Split('.')[1];
@@ -544,7 +544,7 @@ namespace BarCode
                 case BarCodePrint.EPCT.ITIP212:
                     {
                         // ITIP-212 uses index 38. Both URI switches have a case for 38, and both
-                        // build an itip-110 URI.
+                        // build an itip-212 URI.
                         crownComboBox1.SelectedIndex = 38;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagStr.Split(':')[4].Split('.')[0]);//截取filter值
                         gs1cp = tagStr.Split(':')[4].Split('.')[1];
@@ -764,17 +764,19 @@ namespace BarCode
                     epcluri = rensaRelBD;
                     tagluri = tagStr;
                     break;
-                case 38://ITIP URI of Electronic Product Code(EPC:urn:epc:id):itip-110格式
-                    // The filter is placed before the prefix, and the fixed text "1025" is placed
-                    // between the reference and the serial.
-                    epcluri = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                case 38://ITIP URI of Electronic Product Code(EPC:urn:epc:id):itip-212格式
+                    // The fixed text "1025" is placed between the reference and the serial.
+                    epcluri = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    break;
+                case 37://ITIP URI of Electronic Product Code(EPC:urn:epc:id):itip-110格式
+                    epcluri = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     epcluri = rensaRelBD;
                     tagluri = tagStr;
                     break;
                 case 40:
-                    epcluri = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    epcluri = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 0:
                     break;
@@ -906,12 +908,12 @@ namespace BarCode
                     epcluri = rensaRelBD;
                     break;
                 case 37://ITIP-110 URI of Tag Encodings
-                    // The filter combo value is written twice, as the first two dot parts, before
-                    // the prefix.
-                    tagluri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    // The filter combo value is written once, as the first dot part, before the
+                    // prefix.
+                    tagluri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38:
-                    tagluri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    tagluri = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39://ITIP-212/110+variable URI of Tag Encodings
                     tagluri = tagStr;
