@@ -352,8 +352,9 @@ namespace BarCode
                         // not show a leftover filter.
                         tmpManager = epc_type.Split(':')[4].Split('.')[0];
                         tmpType = epc_type.Split(':')[4].Split('.')[1];
-                        // This encoder takes no filter argument. Only the two '.' fields are read,
-                        // and the serial comes from the current form.
+                        tmpSerial = epc_type.Split(':')[4].Split('.')[2];
+                        // This encoder takes no filter argument. The three '.' fields are manager,
+                        // object class and serial.
                         BitArray resultBit = rensaRelBinaryEncoding.GID96ToBinary(tmpManager, tmpType, tmpSerial);
                         encodingBinaryString = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(resultBit);
                         var encodingBytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(resultBit);
@@ -772,9 +773,13 @@ namespace BarCode
                 case 38:
                     // The two fields are joined with the literal "1025", with no separators around
                     // it. This literal matches the fixed "10" and "25" passed to the encoder. For
-                    // manager "A", type "B" and serial "C" with filter 1, the result is
-                    // "urn:epc:id:itip-110:1.A.B1025C".
-                    gTIN_URN = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    // manager "A", type "B" and serial "C", the result is
+                    // "urn:epc:id:itip-212:A.B1025C".
+                    gTIN_URN = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    break;
+
+                case 37:
+                    gTIN_URN = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
 
                 case 39:
@@ -783,9 +788,7 @@ namespace BarCode
                     break;
 
                 case 40:
-                    // The ADI identity URI starts with the filter index, unlike most of the
-                    // identity URIs in this switch.
-                    gTIN_URN = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    gTIN_URN = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 default:
                     break;
@@ -934,14 +937,14 @@ namespace BarCode
                     break;
 
                 case 37:
-                    // The filter index appears twice at the start, followed by the same "1025"
+                    // The filter index appears once at the start, followed by the same "1025"
                     // join as the identity form. With filter 1, manager "A", type "B" and serial
-                    // "C", this gives "urn:epc:tag:itip-110:1.1.A.B1025C".
-                    tag_URI = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    // "C", this gives "urn:epc:tag:itip-110:1.A.B1025C".
+                    tag_URI = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
 
                 case 38:
-                    tag_URI = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    tag_URI = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
 
                 case 39:
