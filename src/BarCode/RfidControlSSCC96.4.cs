@@ -31,7 +31,7 @@ namespace BarCode
             string str4 = "";
             // These start out as the current form contents. A case that does not overwrite one
             // passes the on-screen value to the encoder and writes it back unchanged. The GSRN,
-            // GSRNP, GIAI and GID cases rely on this for str7.
+            // GSRNP and GIAI cases rely on this for str7.
             string oneEPC = crownTextBox4.Text;
             string str6 = crownTextBox5.Text;
             string str7 = crownTextBox7.Text;
@@ -345,8 +345,8 @@ namespace BarCode
                         // and crownComboBox7 is reset to 0 below.
                         oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[0];
                         str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
-                        // GID96ToBinary takes no filter argument. str7 here is still the on-screen
-                        // text, because the tag-format fields are not read past index 1.
+                        str7 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
+                        // GID96ToBinary takes no filter argument.
                         BitArray bits = binaryEncoding.GID96ToBinary(oneEPC, str6, str7);
                         str3 = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
@@ -804,7 +804,12 @@ namespace BarCode
                         // The "1025" literal matches the "10" and "25" constants passed to the
                         // ITIP encoder. It is placed directly between reference and serial text
                         // without a separator.
-                        str16 = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        str16 = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        break;
+                    }
+                case 37:
+                    {
+                        str16 = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     }
                 case 39:
@@ -815,9 +820,7 @@ namespace BarCode
                     }
                 case 40:
                     {
-                        // The filter goes into the pure-identity line for ADI-var, unlike the
-                        // other pure URIs, which omit it.
-                        str16 = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        str16 = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 // Index 0 leaves both lines empty, so crownTextBox3 ends up showing only a line
@@ -1027,14 +1030,14 @@ namespace BarCode
                     }
                 case 37:
                     {
-                        // The filter index is written twice, as both the first and second field,
-                        // before prefix, reference, "1025" and serial.
-                        urn2hex = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        // The filter index is written once, as the first field, before prefix,
+                        // reference, "1025" and serial.
+                        urn2hex = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     }
                 case 38:
                     {
-                        urn2hex = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        urn2hex = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     }
                 case 39:
