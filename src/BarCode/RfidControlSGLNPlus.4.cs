@@ -67,7 +67,7 @@ namespace BarCode
                     strHeader = RensaRelCommon.BitArray2BinaryString(bitArray174);
                     byte[] bytes174 = RensaRelCommon.BitArray2Bytes(bitArray174);
                     strHeaderValue = RensaRelCommon.BitArray2HexString(bitArray174);
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 20;
                     crownTextBox4.Text = TextBoxPrefix;
                     crownTextBox5.Text = TextBoxPrefixValue;
                     crownTextBox7.Text = TextBoxPrefixValue2;
@@ -105,7 +105,7 @@ namespace BarCode
                     strHeader = RensaRelCommon.BitArray2BinaryString(bitArray96);
                     byte[] bytes96 = RensaRelCommon.BitArray2Bytes(bitArray96);
                     strHeaderValue = RensaRelCommon.BitArray2HexString(bitArray96);
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = TextBoxPrefix;
                     crownTextBox5.Text = TextBoxPrefixValue;
                     crownTextBox7.Text = TextBoxPrefixValue2;
@@ -375,21 +375,11 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 34;//CPIVAR
                     crownComboBox7.SelectedIndex = Convert.ToInt16(barCodeTemp.Split(':')[4].Split('.')[0]);
                     TextBoxPrefix = barCodeTemp.Split(':')[4].Split('.')[1];//CONTENTPIECE
-                    // CPI bodies are treated like SGTIN: the first character of the second field
-                    // goes to Prefix and the rest stays as the field value.
-                    TextBoxPrefixValue = barCodeTemp.Split(':')[4].Split('.')[2];//first char is indicator, 2-14 bits is Item Ref
-                    Prefix = TextBoxPrefixValue.Substring(0, 1);
-                    if (TextBoxPrefixValue.Length > 1)
-                    {
-                        TextBoxPrefixValue = TextBoxPrefixValue.Substring(1, TextBoxPrefixValue.Length - 1);
-                    }
-                    else
-                    {
-                        TextBoxPrefixValue = "";
-                    }
+                    // The whole second field is the part reference; CPI has no indicator digit, so
+                    // Prefix is "0" and crownComboBox6 is reset.
+                    TextBoxPrefixValue = barCodeTemp.Split(':')[4].Split('.')[2];//Part Ref
+                    Prefix = "0";
                     TextBoxPrefixValue2 = barCodeTemp.Split(':')[4].Split('.')[3];//Serial number
-                    // The CPI-var encoder takes no Prefix argument, so the character stripped
-                    // above is used only to set crownComboBox6.
                     BitArray bitArrayCPIvar = rensaRelBinaryEncoding.CPI_varToBinary(TextBoxPrefix, TextBoxPrefixValue, TextBoxPrefixValue2, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)this.crownComboBox7.SelectedIndex);
                     strHeader = RensaRelCommon.BitArray2BinaryString(bitArrayCPIvar);
                     byte[] bytesCPIvar = RensaRelCommon.BitArray2Bytes(bitArrayCPIvar);
@@ -406,16 +396,8 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 23;//CPI-96
                     crownComboBox7.SelectedIndex = Convert.ToInt16(barCodeTemp.Split(':')[4].Split('.')[0]);
                     TextBoxPrefix = barCodeTemp.Split(':')[4].Split('.')[1];//CONTENTPIECE
-                    TextBoxPrefixValue = barCodeTemp.Split(':')[4].Split('.')[2];//first char is indicator, 2-14 bits is Item Ref
-                    Prefix = TextBoxPrefixValue.Substring(0, 1);
-                    if (TextBoxPrefixValue.Length > 1)
-                    {
-                        TextBoxPrefixValue = TextBoxPrefixValue.Substring(1, TextBoxPrefixValue.Length - 1);
-                    }
-                    else
-                    {
-                        TextBoxPrefixValue = "";
-                    }
+                    TextBoxPrefixValue = barCodeTemp.Split(':')[4].Split('.')[2];//Part Ref
+                    Prefix = "0";
                     TextBoxPrefixValue2 = barCodeTemp.Split(':')[4].Split('.')[3];//Serial number
                     BitArray bitArrayCPI = rensaRelBinaryEncoding.CPI96ToBinary(TextBoxPrefix, TextBoxPrefixValue, Prefix, TextBoxPrefixValue2, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)this.crownComboBox7.SelectedIndex);
                     strHeader = RensaRelCommon.BitArray2BinaryString(bitArrayCPI);
@@ -709,7 +691,7 @@ namespace BarCode
                 case 38:/*ITIP-212*/
                     // "1025" is joined straight onto the second field with no dots, so the serial
                     // follows with no separator. Fields "12345" and "67" give "12345102567".
-                    strTempSrc = "urn:epc:id:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    strTempSrc = "urn:epc:id:itip-212:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                     break;
                 case 39:/*ITIP Plus*/
                     strTempSrc = barCodeTemp1;
@@ -717,7 +699,7 @@ namespace BarCode
 
                     break;
                 case 40:/*SylaVan*/
-                    strTempSrc = "urn:epc:id:adi-var:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    strTempSrc = "urn:epc:id:adi-var:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 default:
                     break;
@@ -845,12 +827,12 @@ namespace BarCode
                     strTempDes = barCodeTemp;
                     break;
                 case 37:/*ITIP-110*/
-                    // The filter index is written twice, as two dotted parts, ahead of the
-                    // remaining fields.
-                    strTempDes = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    // The filter index is written once, as a dotted part, ahead of the remaining
+                    // fields.
+                    strTempDes = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                     break;
                 case 38:/*ITIP-212*/
-                    strTempDes = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    strTempDes = "urn:epc:tag:itip-212:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                     break;
                 case 39:/*ITIP Plus*/
                     strTempSrc = barCodeTemp1;
