@@ -66,9 +66,9 @@ namespace BarCode
                         binaryStr = RensaRelCommon.BitArray2BinaryString(binaryArr);
                         var dd = RensaRelCommon.BitArray2Bytes(binaryArr);
                         hexStr = RensaRelCommon.BitArray2HexString(binaryArr);
-                        // crownComboBox1 ends at index 19 in this case, and the URN switches below
+                        // crownComboBox1 ends at index 20 in this case, and the URN switches below
                         // read that final index.
-                        crownComboBox1.SelectedIndex = 19;
+                        crownComboBox1.SelectedIndex = 20;
                         crownTextBox4.Text = companyPrefix;
                         crownTextBox5.Text = itemReference;
                         crownTextBox7.Text = serialNumber;
@@ -109,7 +109,7 @@ namespace BarCode
                         binaryStr = RensaRelCommon.BitArray2BinaryString(binaryArr);
                         var dd = RensaRelCommon.BitArray2Bytes(binaryArr);
                         hexStr = RensaRelCommon.BitArray2HexString(binaryArr);
-                        crownComboBox1.SelectedIndex = 19;
+                        crownComboBox1.SelectedIndex = 18;
                         crownTextBox4.Text = companyPrefix;
                         crownTextBox5.Text = itemReference;
                         crownTextBox7.Text = serialNumber;
