@@ -57,7 +57,7 @@ namespace BarCode
                     bs = RensaRelCommon.BitArray2BinaryString(gdti174ba);
                     byte[] gdti174b = RensaRelCommon.BitArray2Bytes(gdti174ba);
                     hs = RensaRelCommon.BitArray2HexString(gdti174ba);
-                    this.crownComboBox1.SelectedIndex = 19;
+                    this.crownComboBox1.SelectedIndex = 20;
                     this.crownTextBox4.Text = thd;
                     this.crownTextBox5.Text = ititd;
                     this.crownTextBox7.Text = se;
@@ -98,7 +98,7 @@ namespace BarCode
                     bs = RensaRelCommon.BitArray2BinaryString(gdti96ba);
                     byte[] gdti96b = RensaRelCommon.BitArray2Bytes(gdti96ba);
                     hs = RensaRelCommon.BitArray2HexString(gdti96ba);
-                    this.crownComboBox1.SelectedIndex = 19;
+                    this.crownComboBox1.SelectedIndex = 18;
                     this.crownTextBox4.Text = thd;
                     this.crownTextBox5.Text = ititd;
                     this.crownTextBox7.Text = se;
