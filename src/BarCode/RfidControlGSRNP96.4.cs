@@ -38,7 +38,7 @@ namespace BarCode
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba);
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 20;
 
                     crownTextBox4.Text = (p2);
                     crownTextBox5.Text = (p3);
@@ -79,7 +79,7 @@ namespace BarCode
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba2);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba2);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba2);
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 18;
 
                     crownTextBox4.Text = (p2);
                     crownTextBox5.Text = (p3);
