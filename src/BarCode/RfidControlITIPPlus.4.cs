@@ -61,7 +61,7 @@ namespace BarCode
 					// The selection is set before the text boxes are filled. Keep that order if
 					// the combo's change handling touches these boxes, or the parsed values could
 					// be overwritten.
-					crownComboBox1.SelectedIndex = 19;/*切換GDTI-113*/
+					crownComboBox1.SelectedIndex = 20;/*切換GDTI-174*/
 					crownTextBox4.Text = text4;
 					crownTextBox5.Text = text5;
 					crownTextBox7.Text = text6;
@@ -105,7 +105,7 @@ namespace BarCode
 					byte[] value44 = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gdti96Array);
 					text3 = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gdti96Array);
 
-					crownComboBox1.SelectedIndex = 19;/*切換GDTI-113*/
+					crownComboBox1.SelectedIndex = 18;/*切換GDTI-96*/
 					crownTextBox4.Text = text4;
 					crownTextBox5.Text = text5;
 					crownTextBox7.Text = text6;
