@@ -61,7 +61,7 @@ namespace BarCode
                     byte[] bytes14 = RensaRelCommon.BitArray2Bytes(bit14);
                     hexstr = RensaRelCommon.BitArray2HexString(bit14);
 
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 20;
                     crownTextBox4.Text = CompanyPrefix;
                     crownTextBox5.Text = ItemReference;
                     crownTextBox7.Text = nomenclatureCodes1;
@@ -112,7 +112,7 @@ namespace BarCode
                     byte[] bytes12 = RensaRelCommon.BitArray2Bytes(bit12);
                     hexstr = RensaRelCommon.BitArray2HexString(bit12);
 
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = CompanyPrefix;
                     crownTextBox5.Text = ItemReference;
                     crownTextBox7.Text = nomenclatureCodes1;
