@@ -79,7 +79,7 @@ namespace BarCode
                     hexString =RensaRelCommon.BitArray2HexString(outVarBA);
                     // The scheme index is reset here after encoding. The address switches below
                     // read this later value, not the one set at the top of the case.
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 20;
 
                     crownTextBox4.Text=temp1;
                     crownTextBox5.Text = temp2;
@@ -101,8 +101,6 @@ namespace BarCode
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA3);
                     RensaRelCommon.BitArray2Bytes(outVarBA3);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA3);
-                    // Both 0x3a and 0x2c end on index 19, so the addresses for these tags are
-                    // built from that index.
                     crownComboBox1.SelectedIndex = 19;
                     crownTextBox4.Text = temp1;
                     crownTextBox5.Text = temp2;
@@ -123,7 +121,7 @@ namespace BarCode
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA2);
                     RensaRelCommon.BitArray2Bytes(outVarBA2);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA2);
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = temp1;
                     crownTextBox5.Text = temp2;
                     crownTextBox7.Text = temp3;
