@@ -34,7 +34,7 @@ public partial class RfidControlSGDTI96 : LostForm
                 text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
-                this.crownComboBox1.SelectedIndex = 19;
+                this.crownComboBox1.SelectedIndex = 20;
                 this.crownTextBox4.Text = text3;
                 this.crownTextBox5.Text = text4;
                 this.crownTextBox7.Text = text5;
@@ -70,7 +70,7 @@ public partial class RfidControlSGDTI96 : LostForm
                 text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
-                this.crownComboBox1.SelectedIndex = 19;
+                this.crownComboBox1.SelectedIndex = 18;
                 this.crownTextBox4.Text = text3;
                 this.crownTextBox5.Text = text4;
                 this.crownTextBox7.Text = text5;
