@@ -68,7 +68,7 @@ namespace BarCode
                     text5 = RensaRelCommon.BitArray2BinaryString(ff12_6);
                     RensaRelCommon.BitArray2Bytes(ff12_6);
                     text6 = RensaRelCommon.BitArray2HexString(ff12_6);
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 20;
                     // The form is written only after encoding succeeds. If an earlier parse or
                     // conversion throws, the text boxes keep their previous contents.
                     crownTextBox4.Text = hext;
@@ -106,7 +106,7 @@ namespace BarCode
                     text5 = RensaRelCommon.BitArray2BinaryString(ff12_4);
                     RensaRelCommon.BitArray2Bytes(ff12_4);
                     text6 = RensaRelCommon.BitArray2HexString(ff12_4);
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = hext;
                     crownTextBox5.Text = text10;
                     crownTextBox7.Text = text12;
