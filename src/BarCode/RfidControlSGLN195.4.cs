@@ -49,8 +49,6 @@ namespace BarCode
             switch (chakan)
             {
                 case 0x3E:
-                    // This index is overwritten further down in this branch, so the value set here
-                    // does not last.
                     this.crownComboBox1.SelectedIndex = 20;
                     // Element 4 is split on '.' into filter, company prefix, reference and serial.
                     // For "1.0614141.12345.6789", crownComboBox7 gets 1, gs1001 "0614141", gs1002
@@ -76,7 +74,7 @@ namespace BarCode
 
                     // crownComboBox1 picks the URN case in both switches at the end of the method,
                     // so this index decides which URN prefix is shown.
-                    this.crownComboBox1.SelectedIndex = 19;
+                    this.crownComboBox1.SelectedIndex = 20;
                     this.crownTextBox4.Text = gs1001;
                     this.crownTextBox5.Text = gs1002;
                     this.crownTextBox7.Text = serialVal;
@@ -122,7 +120,7 @@ namespace BarCode
                     byte[] gfsaafGDTI96Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysfsaGDTI96);
                     hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysfsaGDTI96);
 
-                    this.crownComboBox1.SelectedIndex = 19;
+                    this.crownComboBox1.SelectedIndex = 18;
                     this.crownTextBox4.Text = gs1001;
                     this.crownTextBox5.Text = gs1002;
                     this.crownTextBox7.Text = serialVal;
