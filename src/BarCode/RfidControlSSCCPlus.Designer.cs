@@ -52,7 +52,7 @@ namespace BarCode
                     byte[] GDTI174Encode2bytes = RensaRelCommon.BitArray2Bytes(GDTI174bits);
                     arr = RensaRelCommon.BitArray2HexString(GDTI174bits);
 
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 20;
                     crownTextBox4.Text = t1;
                     crownTextBox5.Text = t2;
                     crownTextBox7.Text = t3;
@@ -97,7 +97,7 @@ namespace BarCode
                     byte[] GDTI96Encode2bytes = RensaRelCommon.BitArray2Bytes(GDTI96bits);
                     arr = RensaRelCommon.BitArray2HexString(GDTI96bits);
 
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = t1;
                     crownTextBox5.Text = t2;
                     crownTextBox7.Text = t3;
