@@ -69,7 +69,7 @@ namespace BarCode
                     byte[] epcs174 = RensaRelCommon.BitArray2Bytes(binary174);
                     hexString = RensaRelCommon.BitArray2HexString(binary174);
 
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 20;
 
                     crownTextBox4.Text = TP;
                     crownTextBox5.Text = TID;
@@ -121,7 +121,7 @@ namespace BarCode
                     byte[] epcs96 = RensaRelCommon.BitArray2Bytes(binary96);
                     hexString = RensaRelCommon.BitArray2HexString(binary96);
 
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 18;
 
                     crownTextBox4.Text = TP;
                     crownTextBox5.Text = TID;
