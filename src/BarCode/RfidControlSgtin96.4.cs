@@ -78,7 +78,7 @@ namespace BarCode
                     // crownComboBox1 selects the scheme row that the URI switches further down
                     // use. Whatever index it holds after this block decides which URI format is
                     // written.
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 20;
                     crownTextBox4.Text = companyPrefix;
 
                     crownTextBox5.Text = itemReference;
@@ -118,7 +118,7 @@ namespace BarCode
                     dd = RensaRelCommon.BitArray2BinaryString(bb22);
                     RensaRelCommon.BitArray2Bytes(bb22);
                     dd1 = RensaRelCommon.BitArray2HexString(bb22);
-                    crownComboBox1.SelectedIndex = 19;
+                    crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = companyPrefix;
 
                     crownTextBox5.Text = itemReference;
