@@ -560,7 +560,7 @@ namespace BarCode
             }
             // This builds the identity URN from what the form now shows, not from the decoded
             // string, so any field a branch left unchanged is written into the URN. crownComboBox1
-            // rows that have no case here, such as 33 and 37, leave strId empty.
+            // rows that have no case here, such as 33, leave strId empty.
             switch (this.crownComboBox1.SelectedIndex)
             {
                 case 1:
@@ -689,16 +689,19 @@ namespace BarCode
                     strTag = str1;
                     break;
                 case 38:
-                    // The filter index is placed first, and "1025" is inserted between the item
-                    // reference and the serial with no dot on either side.
-                    strId = "urn:epc:id:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    // "1025" is inserted between the item reference and the serial with no dot on
+                    // either side.
+                    strId = "urn:epc:id:itip-212:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    break;
+                case 37:
+                    strId = "urn:epc:id:itip-110:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                     break;
                 case 39:
                     strId = str2;
                     strTag = str1;
                     break;
                 case 40:
-                    strId = "urn:epc:id:adi-var:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    strId = "urn:epc:id:adi-var:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 case 0:
                     break;
@@ -829,12 +832,12 @@ namespace BarCode
                     strTag = str1;
                     break;
                 case 37:
-                    // The filter index is written twice before the company prefix. Rows 37 and 38
-                    // both produce the itip-110 prefix.
-                    strTag = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    // The filter index is written once before the company prefix. Row 37 gives the
+                    // itip-110 prefix and row 38 the itip-212 prefix.
+                    strTag = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                     break;
                 case 38:
-                    strTag = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    strTag = "urn:epc:tag:itip-212:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                     break;
                 case 39:
                     strId = str2;
