@@ -138,7 +138,7 @@ namespace BarCode
 			}
 			case 21:
 			{
-				BitArray bits10 = rensaRelBinaryEncoding.GSRNPToBinary(text3, text4, text5, GSRNFilterValue.AllOthers);
+				BitArray bits10 = rensaRelBinaryEncoding.GSRN96ToBinary(text3, text4, text5, GSRNFilterValue.AllOthers);
 				text = RensaRelCommon.BitArray2BinaryString(bits10);
 				RensaRelCommon.BitArray2Bytes(bits10);
 				text2 = RensaRelCommon.BitArray2HexString(bits10);
