@@ -425,7 +425,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 21:
-                        System.Collections.BitArray gsrnp = RensaRelBinaryEncoding.GSRNPToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray gsrnp = RensaRelBinaryEncoding.GSRN96ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gsrnp);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gsrnp);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsrnp);
