@@ -144,8 +144,8 @@ namespace BarCode
                     crownTextBox3.Text = ("二进制：" + _BinaryString + System.Environment.NewLine + "十六进制：" + _HexString);
                     break;
                 case 21:
-                    // Index 21 uses the same GSRNP encoder as index 22.
-                    System.Collections.BitArray Binaryarray7 = rensaRelBinaryEncoding.GSRNPToBinary(GS1Company, IndicatedProduct, SerialNumber, GSRNFilterValue.AllOthers);
+                    // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
+                    System.Collections.BitArray Binaryarray7 = rensaRelBinaryEncoding.GSRN96ToBinary(GS1Company, IndicatedProduct, SerialNumber, GSRNFilterValue.AllOthers);
                     _BinaryString = RensaRelCommon.BitArray2BinaryString(Binaryarray7);
                     byte[] Bytes7 = RensaRelCommon.BitArray2Bytes(Binaryarray7);
 
