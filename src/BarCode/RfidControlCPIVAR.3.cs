@@ -133,15 +133,14 @@ namespace BarCode
                     }
                 case 21:
                     {
-                        BitArray bitArray17 = encoding.GSRNPToBinary(sfgroup, spro, sser, GSRNFilterValue.AllOthers);
+                        BitArray bitArray17 = encoding.GSRN96ToBinary(sfgroup, spro, sser, GSRNFilterValue.AllOthers);
                         sBinary = RensaRelCommon.BitArray2BinaryString(bitArray17);
                         RensaRelCommon.BitArray2Bytes(bitArray17);
                         hexstring = RensaRelCommon.BitArray2HexString(bitArray17);
                         crownTextBox3.Text = "二进制：" + sBinary + Environment.NewLine + "十六进制：" + hexstring;
                         break;
                     }
-                // This index uses the same GSRNP encoder as index 21, so both produce identical
-                // output.
+                // Index 22 calls the GSRNP encoder and index 21 the GSRN-96 encoder.
                 case 22:
                     {
                         BitArray bitArray19 = encoding.GSRNPToBinary(sfgroup, spro, sser, GSRNFilterValue.AllOthers);
