@@ -191,7 +191,7 @@ namespace BarCode
                             string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                             // Unlike the index 35 case, the serial here is appended straight after
                             // the check-digited 13 characters.
-                            data = "https://id.gs1.org/8010/" + text15 + crownTextBox7.Text;
+                            data = "https://id.gs1.org/255/" + text15 + crownTextBox7.Text;
                             break;
                         }
                     case 37:
@@ -200,7 +200,7 @@ namespace BarCode
                         data = "urn:epc:id:itip-110:" + $"{crownComboBox7.SelectedIndex}" + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        data = "urn:epc:id:itip-110:" + $"{crownComboBox7.SelectedIndex}" + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        data = "urn:epc:id:itip-212:" + $"{crownComboBox7.SelectedIndex}" + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
                         {
@@ -349,16 +349,15 @@ namespace BarCode
                     case 36:
                         {
                             string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                            data2 = "https://id.gs1.org/8010/" + text15 + crownTextBox7.Text;
+                            data2 = "https://id.gs1.org/255/" + text15 + crownTextBox7.Text;
                             break;
                         }
                     case 37:
-                        // The crownComboBox7 index is written twice, as the first two dotted
-                        // fields.
-                        data2 = "urn:epc:tag:itip-110:" + $"{crownComboBox7.SelectedIndex}" + "." + $"{crownComboBox7.SelectedIndex}" + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        // The crownComboBox7 index is written once, as the filter field.
+                        data2 = "urn:epc:tag:itip-110:" + $"{crownComboBox7.SelectedIndex}" + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        data2 = "urn:epc:tag:itip-110:" + $"{crownComboBox7.SelectedIndex}" + "." + $"{crownComboBox7.SelectedIndex}" + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        data2 = "urn:epc:tag:itip-212:" + $"{crownComboBox7.SelectedIndex}" + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
                         {
@@ -550,7 +549,7 @@ namespace BarCode
                         }
                     case 21:
                         {
-                            BitArray bitArray19 = rfidHandle.GSRNPToBinary(cmpPrefix, itemRef, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray19 = rfidHandle.GSRN96ToBinary(cmpPrefix, itemRef, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray19);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray19);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray19);
