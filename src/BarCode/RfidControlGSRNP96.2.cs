@@ -226,7 +226,7 @@ namespace BarCode
                         break;
                     case 36:
                         string cpigtin = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        resultURI = "https://id.gs1.org/8010/" + cpigtin + crownTextBox7.Text;
+                        resultURI = "https://id.gs1.org/255/" + cpigtin + crownTextBox7.Text;
                         break;
                     case 37:
                         // crownComboBox7.SelectedIndex is the first field of the ITIP URI, and the
@@ -378,15 +378,14 @@ namespace BarCode
                         break;
                     case 36:
                         string epcgtwi = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        resultMID = "https://id.gs1.org/8010/" + epcgtwi + crownTextBox7.Text;
+                        resultMID = "https://id.gs1.org/255/" + epcgtwi + crownTextBox7.Text;
                         break;
                     case 37:
-                        // The ITIP tag URIs write the crownComboBox7 index twice, as the first two
-                        // dot-separated fields.
-                        resultMID = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        // The ITIP tag URIs write the crownComboBox7 index once, as the filter field.
+                        resultMID = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        resultMID = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        resultMID = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
                         string itigtin = crownComboBox7.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text + "1025";
@@ -584,10 +583,9 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
 
-                    // GSRN-96 is encoded with the GSRNP encoder, the same call as the GSRNP case
-                    // below, so both schemes give identical bits for the same input.
+                    // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
                     case 21://gsrn96
-                        var gnsp96 = encoding.GSRNPToBinary(cpyString, itemNumber, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        var gnsp96 = encoding.GSRN96ToBinary(cpyString, itemNumber, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(gnsp96);
                         var gnsp96Btts = RensaRelCommon.BitArray2Bytes(gnsp96);
                         hexString = RensaRelCommon.BitArray2HexString(gnsp96);
