@@ -116,7 +116,7 @@ namespace BarCode
                     crownTextBox3.Text = "二进制：" + epc_bin_info + Environment.NewLine + "十六进制：" + epc_hex_info;
                     break;
                 case 21:
-                    BitArray GSRN96_2B = rensarelBinaryEncoding.GSRNPToBinary(CompanyPrefix, ItmRef, Item_Ref, GSRNFilterValue.AllOthers);
+                    BitArray GSRN96_2B = rensarelBinaryEncoding.GSRN96ToBinary(CompanyPrefix, ItmRef, Item_Ref, GSRNFilterValue.AllOthers);
                     epc_bin_info = RensaRelCommon.BitArray2BinaryString(GSRN96_2B);
                     byte[] GSRN96_2BYTE = RensaRelCommon.BitArray2Bytes(GSRN96_2B);
                     epc_hex_info = RensaRelCommon.BitArray2HexString(GSRN96_2B);
