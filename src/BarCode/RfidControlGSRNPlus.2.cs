@@ -111,9 +111,9 @@ namespace BarCode
 					33 => "https://id.gs1.org/253/" + BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text) + crownTextBox7.Text,
 					34 => "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text,
 					35 => "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text,
-					36 => "https://id.gs1.org/8010/" + BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text) + crownTextBox7.Text,
+					36 => "https://id.gs1.org/255/" + BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text) + crownTextBox7.Text,
 					37 => "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text,
-					38 => "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text,
+					38 => "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text,
 					39 => "https://id.gs1.org/8006/" + crownComboBox7.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text + "1025/21/" + crownTextBox7.Text,
 					40 => "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text,
 					_ => "",
@@ -159,9 +159,9 @@ namespace BarCode
 					33 => "https://id.gs1.org/253/" + BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text) + crownTextBox7.Text,
 					34 => "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text,
 					35 => "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text,
-					36 => "https://id.gs1.org/8010/" + BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text) + crownTextBox7.Text,
-					37 => "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text,
-					38 => "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text,
+					36 => "https://id.gs1.org/255/" + BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text) + crownTextBox7.Text,
+					37 => "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text,
+					38 => "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text,
 					39 => "https://id.gs1.org/8006/" + crownComboBox7.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text + "1025/21/" + crownTextBox7.Text,
 					40 => "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text,
 					_ => "",
@@ -348,11 +348,10 @@ namespace BarCode
 							crownTextBox10.Text = sourceString;
 							break;
 						}
-					// Index 21, listed as gsrn-96 in the URIs, calls the same GSRNP encoder as
-					// index 22, so both yield the same bits for the same input.
+					// Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
 					case 21:
 						{
-							BitArray bits16 = rensaRelBinaryEncoding.GSRNPToBinary(text3, text4, text5, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits16 = rensaRelBinaryEncoding.GSRN96ToBinary(text3, text4, text5, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits16);
 							RensaRelCommon.BitArray2Bytes(bits16);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits16);
