@@ -171,14 +171,14 @@ namespace BarCode
 						string cPI_8010_value2 = crownTextBox5.Text;
 						char c = ZintNet.CheckSum.Mod10CheckDigit((crownTextBox4.Text + crownTextBox5.Text).ToCharArray());
 						string arg = cPI_8010_value + cPI_8010_value2 + c;
-						text = "https://id.gs1.org/8010/" + arg + crownTextBox7.Text;
+						text = "https://id.gs1.org/255/" + arg + crownTextBox7.Text;
 						break;
 					}
 					case 37:
 						text = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox11.Text + crownTextBox12.Text + "." + crownTextBox7.Text;
 						break;
 					case 38:
-						text = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+						text = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
 						break;
 					case 39:
 						num = crownComboBox7.SelectedIndex;
@@ -313,14 +313,14 @@ namespace BarCode
 					case 36:
 					{
 						string arg = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-						text2 = "https://id.gs1.org/8010/" + arg + crownTextBox7.Text;
+						text2 = "https://id.gs1.org/255/" + arg + crownTextBox7.Text;
 						break;
 					}
 					case 37:
 						text2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox11.Text + crownTextBox12.Text + "." + crownTextBox7.Text;
 						break;
 					case 38:
-						text2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+						text2 = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
 						break;
 					case 39:
 						num = crownComboBox7.SelectedIndex;
@@ -500,7 +500,7 @@ namespace BarCode
 					}
 					case 21:
 					{
-						BitArray val22 = rensaRelG1DigitalLinkComm.GSRNPToBinary(text5, text6, text7, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val22 = rensaRelG1DigitalLinkComm.GSRN96ToBinary(text5, text6, text7, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val22);
 						RensaRelCommon.BitArray2Bytes(val22);
 						text4 = RensaRelCommon.BitArray2HexString(val22);
