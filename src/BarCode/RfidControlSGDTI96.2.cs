@@ -203,7 +203,7 @@ namespace BarCode
                                 // This case does compute a check digit and appends the serial
                                 // directly. The output differs from the preceding case for the
                                 // same input.
-                                idUri = "https://id.gs1.org/8010/" + fullCode + crownTextBox7.Text;
+                                idUri = "https://id.gs1.org/255/" + fullCode + crownTextBox7.Text;
                                 break;
                             }
                         case 37:
@@ -212,7 +212,7 @@ namespace BarCode
                             idUri = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                             break;
                         case 38:
-                            idUri = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                            idUri = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                             break;
                         case 39:
                             {
@@ -358,16 +358,15 @@ namespace BarCode
                         case 36:
                             {
                                 string fullCode = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                                tagUri = "https://id.gs1.org/8010/" + fullCode + crownTextBox7.Text;
+                                tagUri = "https://id.gs1.org/255/" + fullCode + crownTextBox7.Text;
                                 break;
                             }
                         case 37:
-                            // The filter index appears twice here, as two separate fields, before
-                            // the prefix.
-                            tagUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                            // The filter index appears once here, as its own field, before the prefix.
+                            tagUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                             break;
                         case 38:
-                            tagUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                            tagUri = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                             break;
                         case 39:
                             {
@@ -582,7 +581,7 @@ namespace BarCode
                             }
                         case 21:
                             {
-                                BitArray hexArray16 = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, reference, serial, (drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                                BitArray hexArray16 = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, reference, serial, (drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                                 binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(hexArray16);
                                 drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(hexArray16);
                                 hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(hexArray16);
