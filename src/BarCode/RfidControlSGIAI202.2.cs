@@ -102,13 +102,13 @@ namespace BarCode
                     case 33: string EAN13_5 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); EPC编码 = "https://id.gs1.org/253/" + EAN13_5 + crownTextBox7.Text; break;
                     case 34: EPC编码 = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text; break;
                     case 35: EPC编码 = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text; break;
-                    case 36: string EAN13_6 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); EPC编码 = "https://id.gs1.org/8010/" + EAN13_6 + crownTextBox7.Text; break;
+                    case 36: string EAN13_6 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); EPC编码 = "https://id.gs1.org/255/" + EAN13_6 + crownTextBox7.Text; break;
 
                     // The literal "1025" is placed directly between the item reference and the
                     // serial with no separator. The binary encoder for this index gets the fixed
                     // values "0", "15" and "26" instead.
                     case 37: EPC编码 = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text; break;
-                    case 38: EPC编码 = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text; break;
+                    case 38: EPC编码 = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text; break;
                     case 39: string EAN13_7 = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025"; EPC编码 = "https://id.gs1.org/8006/" + EAN13_7 + "/21/" + crownTextBox7.Text; break;
                     case 40: EPC编码 = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text; break;
                 }
@@ -154,12 +154,12 @@ namespace BarCode
                     case 33: string EAN13_5 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); TAG编码 = "https://id.gs1.org/253/" + EAN13_5 + crownTextBox7.Text; break;
                     case 34: TAG编码 = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text; break;
                     case 35: TAG编码 = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text; break;
-                    case 36: string EAN13_6 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); TAG编码 = "https://id.gs1.org/8010/" + EAN13_6 + crownTextBox7.Text; break;
+                    case 36: string EAN13_6 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text); TAG编码 = "https://id.gs1.org/255/" + EAN13_6 + crownTextBox7.Text; break;
 
-                    // The crownComboBox7 index appears twice here, which differs from case 37 of
-                    // the identifier switch.
-                    case 37: TAG编码 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text; break;
-                    case 38: TAG编码 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text; break;
+                    // The crownComboBox7 index appears once here, as in case 37 of the identifier
+                    // switch.
+                    case 37: TAG编码 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text; break;
+                    case 38: TAG编码 = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text; break;
                     case 39: string EAN13_7 = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025"; TAG编码 = "https://id.gs1.org/8006/" + EAN13_7 + "/21/" + crownTextBox7.Text; break;
                     case 40: TAG编码 = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text; break;
                 }
@@ -326,10 +326,9 @@ namespace BarCode
                         crownTextBox9.Text = Hex;
                         crownTextBox10.Text = Binary;
                         break;
-                    // The GSRN-96 index calls the GSRNP encoder with the same arguments as index
-                    // 22, so indices 21 and 22 give the same hex and binary.
+                    // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
                     case 21://GSRN-96
-                        BitArray barr11= bEnc.GSRNPToBinary(CompanyPrefix, IndividualAssetReference, SerialNumber, (drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray barr11= bEnc.GSRN96ToBinary(CompanyPrefix, IndividualAssetReference, SerialNumber, (drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                         Binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(barr11);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(barr11);
                         Hex = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(barr11);
