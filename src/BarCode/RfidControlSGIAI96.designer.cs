@@ -174,14 +174,14 @@ public partial class RfidControlSGIAI96 : LostForm
                     case 36:
                         {
                             string text4 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                            text = "https://id.gs1.org/8010/" + text4 + crownTextBox7.Text;
+                            text = "https://id.gs1.org/255/" + text4 + crownTextBox7.Text;
                             break;
                         }
                     case 37:
                         text = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        text = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        text = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
                         {
@@ -320,14 +320,14 @@ public partial class RfidControlSGIAI96 : LostForm
                     case 36:
                         {
                             string text4 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                            text_cs = "https://id.gs1.org/8010/" + text4 + crownTextBox7.Text;
+                            text_cs = "https://id.gs1.org/255/" + text4 + crownTextBox7.Text;
                             break;
                         }
                     case 37:
-                        text_cs = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        text_cs = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        text_cs = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        text_cs = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
                         {
@@ -472,9 +472,9 @@ public partial class RfidControlSGIAI96 : LostForm
                         crownTextBox10.Text = eas;
                         break;
                     case 21:
-                        eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.GSRNPToBinary(indicator, cpcmanager, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex));
-                        RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.GSRNPToBinary(indicator, cpcmanager, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex));
-                        binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.GSRNPToBinary(indicator, cpcmanager, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex));
+                        eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.GSRN96ToBinary(indicator, cpcmanager, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex));
+                        RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.GSRN96ToBinary(indicator, cpcmanager, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex));
+                        binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.GSRN96ToBinary(indicator, cpcmanager, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex));
                         crownTextBox9.Text = binStr;
                         crownTextBox10.Text = eas;
                         break;
