@@ -134,8 +134,8 @@ namespace BarCode
                     HexString = RensaRelCommon.BitArray2HexString(epc_c10);
                     this.crownTextBox3.Text = "二进制：" + Binary + System.Environment.NewLine + "十六进制：" + HexString;
                     break;
-                case 21://GSRNP96
-                    BitArray epc_c12 = encoding.GSRNPToBinary(GS1CompanyPrefix, ItemReference, SerialNumber, GSRNFilterValue.AllOthers);
+                case 21://GSRN96
+                    BitArray epc_c12 = encoding.GSRN96ToBinary(GS1CompanyPrefix, ItemReference, SerialNumber, GSRNFilterValue.AllOthers);
                     Binary = RensaRelCommon.BitArray2BinaryString(epc_c12);
                     RensaRelCommon.BitArray2Bytes(epc_c12);
                     HexString = RensaRelCommon.BitArray2HexString(epc_c12);
