@@ -116,12 +116,12 @@ namespace BarCode
                     case 33: var cc5 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text); uri = "https://id.gs1.org/253/" + cc5 + this.crownTextBox7.Text; break;
                     case 34: uri = "urn:epc:id:cpi-var:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text; break;
                     case 35: uri = "https://id.gs1.org/8010/" + this.crownTextBox4.Text + this.crownTextBox5.Text + "/8011/" + this.crownTextBox7.Text; break;
-                    case 36: var cc6 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text); uri = "https://id.gs1.org/8010/" + cc6 + this.crownTextBox7.Text; break;
+                    case 36: var cc6 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text); uri = "https://id.gs1.org/255/" + cc6 + this.crownTextBox7.Text; break;
                     // The literal "1025" is appended to the reference, and the extension follows
                     // with no separator. The same literal appears in the web link and the tag URI
                     // for the same schemes, so a change to it must be made in every place.
                     case 37: uri = "urn:epc:id:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text; break;
-                    case 38: uri = "urn:epc:id:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text; break;
+                    case 38: uri = "urn:epc:id:itip-212:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text; break;
                     // The index of crownComboBox7 becomes the leading digit of the key-8006 value,
                     // followed by the 12 digits and the fixed "1025".
                     case 39: var cc7 = this.crownComboBox7.SelectedIndex.ToString() + this.crownTextBox4.Text + this.crownTextBox5.Text + "1025"; uri = "https://id.gs1.org/8006/" + cc7 + "/21/" + this.crownTextBox7.Text; break;
@@ -168,9 +168,9 @@ namespace BarCode
                     case 33: var cc12 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text); syntex = "https://id.gs1.org/253/" + cc12 + this.crownTextBox7.Text; break;
                     case 34: syntex = "urn:epc:tag:cpi-var:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text; break;
                     case 35: syntex = "https://id.gs1.org/8010/" + this.crownTextBox4.Text + this.crownTextBox5.Text + "/8011/" + this.crownTextBox7.Text; break;
-                    case 36: var cc13 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text); syntex = "https://id.gs1.org/8010/" + cc13 + this.crownTextBox7.Text; break;
-                    case 37: syntex = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text; break;
-                    case 38: syntex = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text; break;
+                    case 36: var cc13 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text); syntex = "https://id.gs1.org/255/" + cc13 + this.crownTextBox7.Text; break;
+                    case 37: syntex = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text; break;
+                    case 38: syntex = "urn:epc:tag:itip-212:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text; break;
                     case 39: var cc14 = this.crownComboBox7.SelectedIndex.ToString() + this.crownTextBox4.Text + this.crownTextBox5.Text + "1025"; syntex = "https://id.gs1.org/8006/" + cc14 + "/21/" + this.crownTextBox7.Text; break;
                     case 40: syntex = "urn:epc:tag:adi-var:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text; break;
                 }
@@ -364,7 +364,7 @@ namespace BarCode
                         break;
                     case 21:
                         {
-                            System.Collections.BitArray bits = rensaRelRFIDrivers.GSRNPToBinary(gcp, itemRef, sn, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                            System.Collections.BitArray bits = rensaRelRFIDrivers.GSRN96ToBinary(gcp, itemRef, sn, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
                             binaryString = RensaRelCommon.BitArray2BinaryString(bits);
                             byte[] bytes = RensaRelCommon.BitArray2Bytes(bits);
                             HexString = RensaRelCommon.BitArray2HexString(bits);
