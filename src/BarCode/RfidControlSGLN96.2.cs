@@ -217,7 +217,7 @@ namespace BarCode
                         break;
                     case 36:
                         string gtin36 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        URI = @"https://id.gs1.org/8010/" + gtin36 + crownTextBox7.Text;
+                        URI = @"https://id.gs1.org/255/" + gtin36 + crownTextBox7.Text;
                         break;
                     case 37://itip110
                         // The index of crownComboBox7 comes first. The literal 1025 sits between
@@ -400,18 +400,15 @@ namespace BarCode
                         break;
                     case 36:
                         string gtin36 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        BinaryCode = @"https://id.gs1.org/8010/" + gtin36 + crownTextBox7.Text;
+                        BinaryCode = @"https://id.gs1.org/255/" + gtin36 + crownTextBox7.Text;
                         break;
                     case 37://itip110
-                        // The crownComboBox7 index appears twice here, as the first two dotted
-                        // fields.
+                        // The crownComboBox7 index is written once, as the filter field.
                         BinaryCode = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "."
-                            + crownComboBox7.SelectedIndex.ToString() + "."
                             + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38://ITIP212
                         BinaryCode = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "."
-                           + crownComboBox7.SelectedIndex.ToString() + "."
                            + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
@@ -587,7 +584,7 @@ namespace BarCode
                         crownTextBox10.Text = BitCode;
                         break;
                     case 21://GSRN-96
-                        BitArray bagGSRN96 = HBE.GSRNPToBinary(GTIN, ITIP, SERIAL, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bagGSRN96 = HBE.GSRN96ToBinary(GTIN, ITIP, SERIAL, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         BitCode = RensaRelCommon.BitArray2BinaryString(bagGSRN96);
                         byte[] bytes_bagGSRN96 = RensaRelCommon.BitArray2Bytes(bagGSRN96);
                         HexCode = RensaRelCommon.BitArray2HexString(bagGSRN96);
