@@ -146,7 +146,7 @@ namespace BarCode
                         break;
 
                     case 21:
-                        BitArray gsrnp64 = RensaRel.GSRNPToBinary(CompanyPrefix, ItemReference, SerialNumber, GSRNFilterValue.AllOthers);
+                        BitArray gsrnp64 = RensaRel.GSRN96ToBinary(CompanyPrefix, ItemReference, SerialNumber, GSRNFilterValue.AllOthers);
                         binaryResult = RensaRelCommon.BitArray2BinaryString(gsrnp64);
 
                         byte[] gsrnp64Bytes = RensaRelCommon.BitArray2Bytes(gsrnp64);
