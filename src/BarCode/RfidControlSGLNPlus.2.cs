@@ -73,7 +73,7 @@ namespace BarCode
                     string epcpure = "";
                     string epctg = "";
                     // Identity URI pass. Each crownComboBox1 index selects one scheme. Several
-                    // pairs, such as 2/3, 4/5, 6/7, 8/9, 10/11, 12/13, 25/26 and 37/38, build the
+                    // pairs, such as 2/3, 4/5, 6/7, 8/9, 10/11, 12/13 and 25/26, build the
                     // same identity URI string.
                     int index = this.crownComboBox1.SelectedIndex;
                     switch (index)
@@ -287,7 +287,7 @@ namespace BarCode
                         case 36:
                             {
                                 string crc = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                                epcpure = "https://id.gs1.org/8010/" + crc + this.crownTextBox7.Text;
+                                epcpure = "https://id.gs1.org/255/" + crc + this.crownTextBox7.Text;
                                 break;
                             }
                         case 37:
@@ -312,7 +312,7 @@ namespace BarCode
                             {
                                 epcpure = String.Concat(new string[]
                                 {
-                                    "urn:epc:id:itip-110:",
+                                    "urn:epc:id:itip-212:",
                                     this.crownComboBox7.SelectedIndex.ToString(),
                                     ".",
                                     this.crownTextBox4.Text,
@@ -704,18 +704,15 @@ namespace BarCode
                         case 36:
                             {
                                 string crc = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                                epctg = "https://id.gs1.org/8010/" + crc + this.crownTextBox7.Text;
+                                epctg = "https://id.gs1.org/255/" + crc + this.crownTextBox7.Text;
                                 break;
                             }
                         case 37:
                             {
-                                // The crownComboBox7 index is written twice, as the first two
-                                // dot-separated fields.
+                                // The crownComboBox7 index is written once, as the filter field.
                                 epctg = String.Concat(new string[]
                                 {
                                     "urn:epc:tag:itip-110:",
-                                    this.crownComboBox7.SelectedIndex.ToString(),
-                                    ".",
                                     this.crownComboBox7.SelectedIndex.ToString(),
                                     ".",
                                     this.crownTextBox4.Text,
@@ -730,9 +727,7 @@ namespace BarCode
                             {
                                 epctg = String.Concat(new string[]
                                 {
-                                    "urn:epc:tag:itip-110:",
-                                    this.crownComboBox7.SelectedIndex.ToString(),
-                                    ".",
+                                    "urn:epc:tag:itip-212:",
                                     this.crownComboBox7.SelectedIndex.ToString(),
                                     ".",
                                     this.crownTextBox4.Text,
@@ -954,8 +949,8 @@ namespace BarCode
                             }
                         case 21:
                             {
-                                // Case 21 calls the same GSRNPToBinary encoder as case 22.
-                                BitArray b = hcbe.GSRNPToBinary(gs1prefix, serailnumer, serialnum, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                                // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
+                                BitArray b = hcbe.GSRN96ToBinary(gs1prefix, serailnumer, serialnum, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
                                 binaryresult = RensaRelCommon.BitArray2BinaryString(b);
                                 RensaRelCommon.BitArray2Bytes(b);
                                 hex = RensaRelCommon.BitArray2HexString(b);
