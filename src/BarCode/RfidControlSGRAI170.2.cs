@@ -215,17 +215,17 @@ namespace BarCode
                             string str6 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                             // Unlike index 35, this path adds the checked number and then the
                             // serial with no separator.
-                            str = "https://id.gs1.org/8010/" + str6 + crownTextBox7.Text;
+                            str = "https://id.gs1.org/255/" + str6 + crownTextBox7.Text;
                             break;
                         }
                     case 37:
                         // The literal "1025" is inserted between the reference and the serial.
-                        // Index 37 and index 38 build the same text here; the binary step picks
-                        // the 110 or the 212 encoder.
+                        // Index 38 builds the text of index 37 under the itip-212 name; the binary
+                        // step picks the 110 or the 212 encoder.
                         str = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        str = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        str = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
                         {
@@ -372,14 +372,14 @@ namespace BarCode
                     case 36:
                         {
                             string str5 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                            str2 = "https://id.gs1.org/8010/" + str5 + crownTextBox7.Text;
+                            str2 = "https://id.gs1.org/255/" + str5 + crownTextBox7.Text;
                             break;
                         }
                     case 37:
-                        str2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        str2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        str2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        str2 = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
                         {
@@ -589,10 +589,8 @@ namespace BarCode
                         }
                     case 21:
                         {
-                            // Indices 21 and 22 both call GSRNPToBinary, so their binary output
-                            // matches for the same input, even though their URI texts use
-                            // different scheme names.
-                            BitArray bitArray11 = rensaRelBinaryEncoding.GSRNPToBinary(text3, text4, text5, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
+                            BitArray bitArray11 = rensaRelBinaryEncoding.GSRN96ToBinary(text3, text4, text5, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray11);
                             byte[] bytes11 = RensaRelCommon.BitArray2Bytes(bitArray11);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray11);
@@ -797,8 +795,8 @@ namespace BarCode
                         }
                     case 38:
                         {
-                            // Index 38 builds the same URI text as index 37, but this call uses
-                            // the 212 encoder.
+                            // Index 38 builds its URI under the itip-212 name, and this call uses the
+                            // 212 encoder.
                             BitArray bitArray30 = rensaRelBinaryEncoding.ITIP212ToBinary(text3, text4, "0", "15", "26", text5, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray30);
                             byte[] bytes30 = RensaRelCommon.BitArray2Bytes(bitArray30);
