@@ -118,7 +118,7 @@ namespace BarCode
                     }
                 case 21:
                     {
-                        System.Collections.BitArray ba = he.GSRNPToBinary(arriticleCode, lot, SNorIndividualSerialNOorLocationRef, drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
+                        System.Collections.BitArray ba = he.GSRN96ToBinary(arriticleCode, lot, SNorIndividualSerialNOorLocationRef, drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
                         strBinary = RensaRelCommon.BitArray2BinaryString(ba);
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(ba);
                         strHex = RensaRelCommon.BitArray2HexString(ba);
