@@ -222,7 +222,7 @@ namespace BarCode
                         break;
                     case 36:
                         string check361 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                        TagURI = "https://id.gs1.org/8010/" + check361 + this.crownTextBox7.Text;
+                        TagURI = "https://id.gs1.org/255/" + check361 + this.crownTextBox7.Text;
                         break;
                     case 37:
                         // "1025" is a fixed literal inserted between the item reference and the
@@ -232,7 +232,7 @@ namespace BarCode
                                         this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                         break;
                     case 38:
-                        TagURI = "urn:epc:id:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." +
+                        TagURI = "urn:epc:id:itip-212:" + this.crownComboBox7.SelectedIndex.ToString() + "." +
                                         this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                         break;
                     case 39:
@@ -394,15 +394,13 @@ namespace BarCode
                         break;
                     case 36:
                         string check361 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                        PUREURI = "https://id.gs1.org/8010/" + check361 + this.crownTextBox7.Text;
+                        PUREURI = "https://id.gs1.org/255/" + check361 + this.crownTextBox7.Text;
                         break;
                     case 37:
-                        PUREURI = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." +
-                                        this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                        PUREURI = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                         break;
                     case 38:
-                        PUREURI = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." +
-                                         this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                        PUREURI = "urn:epc:tag:itip-212:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                         break;
                     case 39:
                         string check391 = this.crownComboBox7.SelectedIndex.ToString() + this.crownTextBox4.Text + this.crownTextBox5.Text + "1025";
@@ -623,9 +621,8 @@ namespace BarCode
                         break;
 
                     case 21://gsrn-96                        
-                        // Index 21 calls the same GSRNP encoder as index 22, even though the URIs
-                        // above are labelled gsrn-96.
-                        var GSRN96bitArray = Tag_Encoding.GSRNPToBinary(CompanyPrefix, ItemReference, SerialValue, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                        // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
+                        var GSRN96bitArray = Tag_Encoding.GSRN96ToBinary(CompanyPrefix, ItemReference, SerialValue, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
                         tagbinary = RensaRelCommon.BitArray2BinaryString(GSRN96bitArray);
                         RensaRelCommon.BitArray2Bytes(GSRN96bitArray);
                         tagbyte = RensaRelCommon.BitArray2HexString(GSRN96bitArray);
