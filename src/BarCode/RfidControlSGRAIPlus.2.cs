@@ -208,7 +208,7 @@ namespace BarCode
                         break;
                     case 36:
                         string s_cpid = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        sValue = "https://id.gs1.org/8010/" + s_cpid + crownTextBox7.Text;
+                        sValue = "https://id.gs1.org/255/" + s_cpid + crownTextBox7.Text;
                         break;
                     case 37:
                         // The literal "1025" is always placed between the reference and the
@@ -216,7 +216,7 @@ namespace BarCode
                         sValue = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        sValue = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        sValue = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
                         // The int index is converted to text by string concatenation, so index 3
@@ -348,15 +348,15 @@ namespace BarCode
                         break;
                     case 36:
                         string s_cpid = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        sHex = "https://id.gs1.org/8010/" + s_cpid + crownTextBox7.Text;
+                        sHex = "https://id.gs1.org/255/" + s_cpid + crownTextBox7.Text;
                         break;
                     case 37:
-                        // crownComboBox7.SelectedIndex is written twice here, so the URI starts
-                        // with two dot-separated copies of the filter index.
-                        sHex = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        // crownComboBox7.SelectedIndex is written once here, as the leading filter
+                        // field.
+                        sHex = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        sHex = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        sHex = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
                         string itip_valurn = crownComboBox7.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text + "1025";
@@ -509,7 +509,7 @@ namespace BarCode
                         crownTextBox10.Text = sBinaryValue;
                         break;
                     case 21:
-                        var binaryGSRNP96 = rensaRelBinaryEncoding.GSRNPToBinary(sM_Code_Hex, sO_Code_Hex, sS_Code_Hex, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        var binaryGSRNP96 = rensaRelBinaryEncoding.GSRN96ToBinary(sM_Code_Hex, sO_Code_Hex, sS_Code_Hex, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         sBinaryValue = RensaRelCommon.BitArray2BinaryString(binaryGSRNP96);
                         var byteArrayGSRNP = RensaRelCommon.BitArray2Bytes(binaryGSRNP96);
                         sHexValue = RensaRelCommon.BitArray2HexString(binaryGSRNP96);
