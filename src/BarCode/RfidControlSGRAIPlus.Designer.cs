@@ -133,7 +133,7 @@ namespace BarCode
                     binaryString + Environment.NewLine + "十六进制：" + binaryHex;
                     break;
                 case 21: //GSRN
-                    System.Collections.BitArray bitPrefix8 = binaryEncoding.GSRNPToBinary(myManager, myProduct
+                    System.Collections.BitArray bitPrefix8 = binaryEncoding.GSRN96ToBinary(myManager, myProduct
                             , mySerial,
                             BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers
                         );
