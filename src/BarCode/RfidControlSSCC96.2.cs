@@ -133,7 +133,7 @@ namespace BarCode
 
                     break;
                 case 21:
-                    BitArray GSRN_96 = HB.GSRNPToBinary(GTIN, FTIN, SerialNo, GSRNFilterValue.AllOthers);
+                    BitArray GSRN_96 = HB.GSRN96ToBinary(GTIN, FTIN, SerialNo, GSRNFilterValue.AllOthers);
                     Bin = RensaRelCommon.BitArray2BinaryString(GSRN_96);
                     byte[] BYTE9 = RensaRelCommon.BitArray2Bytes(GSRN_96);
                     Hex = RensaRelCommon.BitArray2HexString(GSRN_96);
