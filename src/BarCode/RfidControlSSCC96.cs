@@ -239,18 +239,18 @@ namespace BarCode
                     case 36: //SGTIN+*
                         string sgtinpResult = this.crownTextBox4.Text + this.crownTextBox5.Text;
                         string new_checkCode_sgtinp = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(sgtinpResult);
-                        one = "https://id.gs1.org/8010/" + new_checkCode_sgtinp + this.crownTextBox7.Text;
+                        one = "https://id.gs1.org/255/" + new_checkCode_sgtinp + this.crownTextBox7.Text;
                         break;
                     case 37: //ITIP-110
                         // For the ITIP identities, the crownComboBox7 index comes first as its own
                         // dot field. The fixed text "1025" is placed between the reference and the
-                        // crownTextBox7 value. Index 38 builds the same itip-110 string as index
-                        // 37.
+                        // crownTextBox7 value. Index 38 builds the same string under the itip-212
+                        // name.
                         one = "urn:epc:id:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text
                             + "1025" + this.crownTextBox7.Text;
                         break;
                     case 38: //ITIP-212
-                        one = "urn:epc:id:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text
+                        one = "urn:epc:id:itip-212:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text
                             + "1025" + this.crownTextBox7.Text;
                         break;
                     case 39: //ITIP
@@ -424,16 +424,16 @@ namespace BarCode
                     case 36: //SGTIN+*
                         string sgtinpResult = this.crownTextBox4.Text + this.crownTextBox5.Text;
                         string new_checkCode_sgtinp = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(sgtinpResult);
-                        two = "https://id.gs1.org/8010/" + new_checkCode_sgtinp + this.crownTextBox7.Text;
+                        two = "https://id.gs1.org/255/" + new_checkCode_sgtinp + this.crownTextBox7.Text;
                         break;
                     case 37: //ITIP-110
-                        // For the ITIP tag forms the crownComboBox7 index is written twice, as two
-                        // leading dot fields. The prefix and reference then follow.
-                        two = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text
+                        // For the ITIP tag forms the crownComboBox7 index is written once, as the
+                        // leading dot field. The prefix and reference then follow.
+                        two = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text
                             + "1025" + this.crownTextBox7.Text;
                         break;
                     case 38: //ITIP-212
-                        two = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text
+                        two = "urn:epc:tag:itip-212:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text
                             + "1025" + this.crownTextBox7.Text;
                         break;
                     case 39: //ITIP
@@ -629,9 +629,8 @@ namespace BarCode
                         crownTextBox10.Text = b;
                         break;
                     case 21: //GSRN-96
-                        // Index 21 calls GSRNPToBinary, the same encoder as index 22, so both
-                        // produce the same bits.
-                        System.Collections.BitArray a21 = en.GSRNPToBinary(SerialNumber, ObjectCode, valueString, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                        // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
+                        System.Collections.BitArray a21 = en.GSRN96ToBinary(SerialNumber, ObjectCode, valueString, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
                         b = (RensaRelCommon.BitArray2BinaryString(a21));
                         RensaRelCommon.BitArray2Bytes(a21);
                         hex = RensaRelCommon.BitArray2HexString(a21);
