@@ -213,7 +213,7 @@ namespace BarCode
 
                     case 36:
                         var CRC36 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        pureUrl = "https://id.gs1.org/8010/" + CRC36 + crownTextBox7.Text;
+                        pureUrl = "https://id.gs1.org/255/" + CRC36 + crownTextBox7.Text;
                         break;
 
                     case 37:
@@ -223,7 +223,7 @@ namespace BarCode
                         break;
 
                     case 38:
-                        pureUrl = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        pureUrl = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
 
                     case 39:
@@ -406,17 +406,17 @@ namespace BarCode
 
                     case 36:
                         var CRC36 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        pureIdentityUrl = "https://id.gs1.org/8010/" + CRC36 + crownTextBox7.Text;
+                        pureIdentityUrl = "https://id.gs1.org/255/" + CRC36 + crownTextBox7.Text;
                         break;
 
                     case 37:
-                        // The crownComboBox7 index appears twice here, as two leading
-                        // dot-separated fields.
-                        pureIdentityUrl = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        // The crownComboBox7 index appears once here, as the leading
+                        // dot-separated field.
+                        pureIdentityUrl = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
 
                     case 38:
-                        pureIdentityUrl = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        pureIdentityUrl = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
 
                     case 39:
@@ -693,8 +693,8 @@ namespace BarCode
 
                     case 21:
 
-                        // Indices 21 and 22 both use GSRNPToBinary.
-                        var BArray21 = binaryDriver.GSRNPToBinary(DigitalRatio, CompanyPrefix, SerialReference, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
+                        var BArray21 = binaryDriver.GSRN96ToBinary(DigitalRatio, CompanyPrefix, SerialReference, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 
                         BinaryString = RensaRelCommon.BitArray2BinaryString(BArray21);
                         BString = RensaRelCommon.BitArray2Bytes(BArray21);
