@@ -135,7 +135,7 @@ namespace BarCode
                     }
                 case 21:
                     {
-                        System.Collections.BitArray bits = cBitEncoding.GSRNPToBinary(company, item, checknum, GSRNFilterValue.AllOthers);
+                        System.Collections.BitArray bits = cBitEncoding.GSRN96ToBinary(company, item, checknum, GSRNFilterValue.AllOthers);
                         cDesc = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
                         cHex = RensaRelCommon.BitArray2HexString(bits);
