@@ -184,7 +184,7 @@ namespace BarCode
                         break;
                     case 36:
                         string EAN_CEH13_6 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        EPCURI = "https://id.gs1.org/8010/" + EAN_CEH13_6 + crownTextBox7.Text;
+                        EPCURI = "https://id.gs1.org/255/" + EAN_CEH13_6 + crownTextBox7.Text;
                         break;
                     case 37:
                         // The literal "1025" is joined between the item reference and the serial
@@ -193,7 +193,7 @@ namespace BarCode
                         EPCURI = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        EPCURI = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        EPCURI = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
                         // Same digits as the ITIP URIs but with the crownComboBox7 index in front
@@ -333,15 +333,15 @@ namespace BarCode
                         break;
                     case 36:
                         string EAN_CEH13_6 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        TAGURI = "https://id.gs1.org/8010/" + EAN_CEH13_6 + crownTextBox7.Text;
+                        TAGURI = "https://id.gs1.org/255/" + EAN_CEH13_6 + crownTextBox7.Text;
                         break;
                     case 37:
-                        // The crownComboBox7 index is written twice, as two dotted fields, before
-                        // the prefix.
-                        TAGURI = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        // The crownComboBox7 index is written once, as a dotted field, before the
+                        // prefix.
+                        TAGURI = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        TAGURI = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        TAGURI = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
                         string EAN_CEH13_7 = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
@@ -544,8 +544,8 @@ namespace BarCode
                         break;
                     case 21:
                         {
-                            // Index 21 calls the same encoder as index 22.
-                            var bitArray = rensaRelBinaryEncoding.GSRNPToBinary(Company_prefix, Item_reference, Serial_number, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
+                            var bitArray = rensaRelBinaryEncoding.GSRN96ToBinary(Company_prefix, Item_reference, Serial_number, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                             BinaryValueResult = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitArray);
                             byte[] bytes = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitArray);
                             HexValueResult = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitArray);
