@@ -134,7 +134,7 @@ namespace BarCode
                     crownTextBox3.Text = "二进制：" + binaryString + Environment.NewLine + "十六进制：" + hexString;
                     break;
                 case 21://--------------GSRN96----------------
-                    BitArray gsrnp96 = rensarel_encoding.GSRNPToBinary(Header, Filter, Serial, GSRNFilterValue.AllOthers);
+                    BitArray gsrnp96 = rensarel_encoding.GSRN96ToBinary(Header, Filter, Serial, GSRNFilterValue.AllOthers);
 
                     binaryString = RensaRelCommon.BitArray2BinaryString(gsrnp96);
                     byte[] gsrnp96_bytes = RensaRelCommon.BitArray2Bytes(gsrnp96);
