@@ -201,7 +201,7 @@ namespace BarCode
                         break;
                     case 36:
                         string gcp_Gtin_Extension_test36 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                        url = "https://id.gs1.org/8010/" + gcp_Gtin_Extension_test36.ToString() + this.crownTextBox7.Text;
+                        url = "https://id.gs1.org/255/" + gcp_Gtin_Extension_test36.ToString() + this.crownTextBox7.Text;
                         break;
                     case 37:
                         // The literal "1025" is appended after the item code, and the serial
@@ -210,7 +210,7 @@ namespace BarCode
                         url = "urn:epc:id:itip-110:" + this.crownComboBox7.SelectedIndex + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                         break;
                     case 38:
-                        url = "urn:epc:id:itip-110:" + this.crownComboBox7.SelectedIndex + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                        url = "urn:epc:id:itip-212:" + this.crownComboBox7.SelectedIndex + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                         break;
                     case 39:
                         // The int index is turned into text by concatenation because the next
@@ -350,13 +350,13 @@ namespace BarCode
                         break;
                     case 36:
                         string gcp_Gtin_Extension_test36 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                        uri = "https://id.gs1.org/8010/" + gcp_Gtin_Extension_test36.ToString() + this.crownTextBox7.Text;
+                        uri = "https://id.gs1.org/255/" + gcp_Gtin_Extension_test36.ToString() + this.crownTextBox7.Text;
                         break;
                     case 37:
-                        uri = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex + "." + this.crownComboBox7.SelectedIndex + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                        uri = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                         break;
                     case 38:
-                        uri = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex + "." + this.crownComboBox7.SelectedIndex + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                        uri = "urn:epc:tag:itip-212:" + this.crownComboBox7.SelectedIndex + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                         break;
                     case 39:
                         string itip_Gtin13_Test39 = this.crownComboBox7.SelectedIndex + this.crownTextBox4.Text + this.crownTextBox5.Text + "1025";
@@ -559,9 +559,8 @@ namespace BarCode
                         this.crownTextBox10.Text = text2;
                         break;
                     case 21:
-                        // Case 21 (GSRN-96) calls the same GSRNP encoder as case 22, so the two
-                        // produce identical bits for the same input.
-                        BitArray bitArray13 = rensaRelBinaryEncoding.GSRNPToBinary(Barcode37, Barcode38, Barcode39, (drivers.RensaRelRFIDrivers.GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                        // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
+                        BitArray bitArray13 = rensaRelBinaryEncoding.GSRN96ToBinary(Barcode37, Barcode38, Barcode39, (drivers.RensaRelRFIDrivers.GSRNFilterValue)this.crownComboBox7.SelectedIndex);
                         text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitArray13);
                         byte[] bytes13 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitArray13);
                         text3 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitArray13);
