@@ -145,10 +145,10 @@ namespace BarCode
                         crownTextBox3.Text = "二进制：" + strDomain + Environment.NewLine + "十六进制：" + strDigits;
                         break;
                     }
-                // GSRN and GSRNP both go through GSRNPToBinary with the GSRN filter value.
+                // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
                 case 21:    //Displays the GSRN-96 format 1. Specify Manual Input With Filter Value.
                     {
-                        BitArray ba = be.GSRNPToBinary(tagData, tagData1, tagData2, GSRNFilterValue.AllOthers);
+                        BitArray ba = be.GSRN96ToBinary(tagData, tagData1, tagData2, GSRNFilterValue.AllOthers);
                         strDomain = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         strDigits = RensaRelCommon.BitArray2HexString(ba);
