@@ -221,7 +221,7 @@ namespace BarCode
                         // SGCN-PLUS
                         string SGCN_CRC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         // The serial is appended to the SGCN digits with no separator.
-                        pureIdentityUri = "https://id.gs1.org/8010/" + SGCN_CRC + crownTextBox7.Text;
+                        pureIdentityUri = "https://id.gs1.org/255/" + SGCN_CRC + crownTextBox7.Text;
                         break;
                     case 37:
                         // ITIP-110
@@ -420,15 +420,15 @@ namespace BarCode
                     case 36:
                         // SGCN-PLUS
                         string SGCN_CRC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        tagEncodingUri = "https://id.gs1.org/8010/" + SGCN_CRC + crownTextBox7.Text;
+                        tagEncodingUri = "https://id.gs1.org/255/" + SGCN_CRC + crownTextBox7.Text;
                         break;
                     case 37:
                         // ITIP-110
-                        tagEncodingUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        tagEncodingUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
                         // ITIP-212
-                        tagEncodingUri = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        tagEncodingUri = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
                         // ITIP_PLUS
@@ -696,13 +696,12 @@ namespace BarCode
 
 
                         break;
-                    // Index 21 is called with the same encoder as index 22, so both give the same
-                    // bits for the same input.
+                    // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
                     case 21:
                         // GSRN96
 
                         BitArray gsrnp_96 = new BitArray(0);
-                        gsrnp_96 = c.GSRNPToBinary(managerNo, proNo, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        gsrnp_96 = c.GSRN96ToBinary(managerNo, proNo, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         {
                             {
                                 BinaryStr = RensaRelCommon.BitArray2BinaryString(gsrnp_96);
