@@ -187,15 +187,15 @@ namespace BarCode
                         break;
                     case 36:
                         string _CRC2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        s = "https://id.gs1.org/8010/" + _CRC2 + crownTextBox7.Text;
+                        s = "https://id.gs1.org/255/" + _CRC2 + crownTextBox7.Text;
                         break;
                     case 37:
-                        // Index 37 and index 38 produce the same identity URI. The literal "1025"
+                        // Index 38 names itip-212 and index 37 itip-110. The literal "1025"
                         // sits between the item reference and the serial.
                         s = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        s = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        s = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
                         // int + string concatenation turns the index into its decimal text. For
@@ -327,14 +327,14 @@ namespace BarCode
                         break;
                     case 36:
                         string _CRC2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        s1 = "https://id.gs1.org/8010/" + _CRC2 + crownTextBox7.Text;
+                        s1 = "https://id.gs1.org/255/" + _CRC2 + crownTextBox7.Text;
                         break;
                     case 37:
-                        s1 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "."
+                        s1 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "."
                             + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        s1 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownComboBox7.SelectedIndex + "."
+                        s1 = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "."
                             + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
@@ -538,9 +538,8 @@ namespace BarCode
                         crownTextBox10.Text = data;
                         break;
                     case 21:
-                        // Index 21 and index 22 both use the GSRNP encoder here, while their URIs
-                        // differ in scheme name.
-                        BitArray isTestBitArray18 = RensaRelBinaryEncoding.GSRNPToBinary(s2, s3, s4, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
+                        BitArray isTestBitArray18 = RensaRelBinaryEncoding.GSRN96ToBinary(s2, s3, s4, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         data = RensaRelCommon.BitArray2BinaryString(isTestBitArray18);
                         byte[] bytesa18 = RensaRelCommon.BitArray2Bytes(isTestBitArray18);
                         data16 = RensaRelCommon.BitArray2HexString(isTestBitArray18);
