@@ -120,7 +120,7 @@ namespace BarCode
 			}
 			case 21:
 			{
-				BitArray bits8 = rensaRelBinaryEncoding.GSRNPToBinary(text3, text4, text5, drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
+				BitArray bits8 = rensaRelBinaryEncoding.GSRN96ToBinary(text3, text4, text5, drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
 				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits8);
 				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits8);
 				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits8);
