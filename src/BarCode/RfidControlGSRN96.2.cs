@@ -193,7 +193,7 @@ namespace BarCode
             break;
           case 36:
             string gdti2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-            url1 = "https://id.gs1.org/8010/" + gdti2 + crownTextBox7.Text;
+            url1 = "https://id.gs1.org/255/" + gdti2 + crownTextBox7.Text;
             break;
           case 37:
             // The literal "1025" is appended straight after the reference with no separator. The
@@ -201,7 +201,7 @@ namespace BarCode
             url1 = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
             break;
           case 38:
-            url1 = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+            url1 = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
             break;
           case 39:
             // The filter index, prefix, reference and "1025" are joined into one string with no
@@ -339,13 +339,13 @@ namespace BarCode
             break;
           case 36:
             string gdti2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-            url2 = "https://id.gs1.org/8010/" + gdti2 + crownTextBox7.Text;
+            url2 = "https://id.gs1.org/255/" + gdti2 + crownTextBox7.Text;
             break;
           case 37:
-            url2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+            url2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
             break;
           case 38:
-            url2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+            url2 = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
             break;
           case 39:
             string ItemReference = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
