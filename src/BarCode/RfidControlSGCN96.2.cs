@@ -294,9 +294,9 @@ namespace BarCode
                 else if (crownComboBox1.SelectedIndex == 36)
                 {
                     var crc13 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                    // This is the same /8010/ path as index 35, but built from the helper result
-                    // plus the serial instead of the raw fields.
-                    epc_uri = "https://id.gs1.org/8010/" + crc13  + crownTextBox7.Text;
+                    // The /255/ path holds the helper result (prefix, reference and check digit)
+                    // followed by the serial.
+                    epc_uri = "https://id.gs1.org/255/" + crc13  + crownTextBox7.Text;
                 }
                 else if (crownComboBox1.SelectedIndex == 37)
                 {
@@ -310,7 +310,7 @@ namespace BarCode
                 }
                 else if (crownComboBox1.SelectedIndex == 38)
                 {
-                    epc_uri = "urn:epc:id:itip-110:" +
+                    epc_uri = "urn:epc:id:itip-212:" +
                         crownComboBox7.SelectedIndex.ToString() + "." +
                         crownTextBox4.Text + "." + crownTextBox5.Text + "1025" +crownTextBox7.Text;
                 }
@@ -577,13 +577,12 @@ namespace BarCode
                 else if (crownComboBox1.SelectedIndex == 36)
                 {
                     var crc13 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                    tag_uri = "https://id.gs1.org/8010/" + crc13 + crownTextBox7.Text;
+                    tag_uri = "https://id.gs1.org/255/" + crc13 + crownTextBox7.Text;
                 }
                 else if (crownComboBox1.SelectedIndex == 37)
                 {
-                    // The filter index appears twice, each followed by a dot, before the prefix.
+                    // The filter index appears once, followed by a dot, before the prefix.
                     tag_uri = "urn:epc:tag:itip-110:" +
-                        crownComboBox7.SelectedIndex.ToString() + "." +
                         crownComboBox7.SelectedIndex.ToString() + "." 
                         + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
 
@@ -591,8 +590,7 @@ namespace BarCode
                 }
                 else if (crownComboBox1.SelectedIndex == 38)
                 {
-                    tag_uri = "urn:epc:tag:itip-110:" +
-                        crownComboBox7.SelectedIndex.ToString() + "." +
+                    tag_uri = "urn:epc:tag:itip-212:" +
                         crownComboBox7.SelectedIndex.ToString() + "."
                         + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                 }
