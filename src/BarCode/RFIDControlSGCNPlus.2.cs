@@ -123,16 +123,14 @@ namespace BarCode
                     hexResult = RensaRelCommon.BitArray2HexString(gdti);
                     crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                // Both GSRN entries use GSRNPToBinary with the same arguments, so they produce
-                // identical output.
-                case 21: //GSRN-64
-                    BitArray gsrn64 = BinaryEncoding.GSRNPToBinary(GS1Company, Product, SerialNumber, GSRNFilterValue.AllOthers);
+                case 21: //GSRN-96
+                    BitArray gsrn64 = BinaryEncoding.GSRN96ToBinary(GS1Company, Product, SerialNumber, GSRNFilterValue.AllOthers);
                     binaryResult = RensaRelCommon.BitArray2BinaryString(gsrn64);
                     byte[] gsrn64Result = RensaRelCommon.BitArray2Bytes(gsrn64);
                     hexResult = RensaRelCommon.BitArray2HexString(gsrn64);
                     crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
-                case 22: //GSRN-96
+                case 22: //GSRNP-96
                     BitArray gsrn96 = BinaryEncoding.GSRNPToBinary(GS1Company, Product, SerialNumber, GSRNFilterValue.AllOthers);
                     binaryResult = RensaRelCommon.BitArray2BinaryString(gsrn96);
                     byte[] gsrn96Result = RensaRelCommon.BitArray2Bytes(gsrn96);
