@@ -149,9 +149,9 @@ namespace BarCode
                     }
                     break;
                 case 21:
-                    //SRNP96==================================0010 1110 =  SRNP Identification
+                    //SRN96==================================0010 1101 =  SRN Identification
                     {
-                        BitArray bit = rensaRelBinaryEncoding.GSRNPToBinary(Prefx, Item, Sequence, BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
+                        BitArray bit = rensaRelBinaryEncoding.GSRN96ToBinary(Prefx, Item, Sequence, BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
                         binaryString = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit);
                         hexString = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bit);
