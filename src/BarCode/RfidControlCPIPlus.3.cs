@@ -150,7 +150,7 @@ public partial class RfidControlCPIPlus : LostForm
 		}
 		case 21:
 		{
-			BitArray bitArray = encoding.GSRNPToBinary(prefix, component, serial, GSRNFilterValue.AllOthers);
+			BitArray bitArray = encoding.GSRN96ToBinary(prefix, component, serial, GSRNFilterValue.AllOthers);
 			binaryString = RensaRelCommon.BitArray2BinaryString(bitArray);
 			byte[] binaryStr2byte2 = RensaRelCommon.BitArray2Bytes(bitArray);
 			hexString = RensaRelCommon.BitArray2HexString(bitArray);
