@@ -112,7 +112,7 @@ namespace BarCode {
                         break;
                     }
                 case 21: {
-                        System.Collections.BitArray bity = hbe.GSRNPToBinary(companyPrefix, indicatorDigit, serialNumber, GSRNFilterValue.AllOthers);
+                        System.Collections.BitArray bity = hbe.GSRN96ToBinary(companyPrefix, indicatorDigit, serialNumber, GSRNFilterValue.AllOthers);
                         binaryString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bity);
                         byte[] session = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bity);
                         HexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bity);
