@@ -149,8 +149,7 @@ namespace BarCode
 
                 //GSRN EPC encoding
                 case 21:
-                    // GSRN entries go through GSRNPToBinary.
-                    BitArray GSRN96dataBits1 = HEncoding.GSRNPToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
+                    BitArray GSRN96dataBits1 = HEncoding.GSRN96ToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
                     HBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GSRN96dataBits1);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GSRN96dataBits1);
                     HHexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GSRN96dataBits1);
@@ -159,8 +158,6 @@ namespace BarCode
 
                 //GSRN Rxx-xxx EPC encoding
                 case 22:
-                    // This entry uses the same encoder and arguments as the plain GSRN entry, so
-                    // both give identical output for the same input.
                     BitArray GSRN96dataBits2 = HEncoding.GSRNPToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
                     HBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GSRN96dataBits2);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GSRN96dataBits2);
