@@ -104,7 +104,7 @@ public partial class RfidControlITIP110 : ReaLTaiizor.Forms.LostForm {
                 this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
                 break;
             case 21:
-                var bitarray8 = temp_drive.GSRNPToBinary(text3, text4, text5, BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
+                var bitarray8 = temp_drive.GSRN96ToBinary(text3, text4, text5, BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
                 text = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitarray8);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitarray8);
                 text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitarray8);
