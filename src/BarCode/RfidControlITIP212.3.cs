@@ -133,7 +133,7 @@ namespace BarCode
 			}
 			case 21:
 			{
-				global::System.Collections.BitArray array8 = rensarelBinaryEncoding.GSRNPToBinary(text3, text4, text5, GSRNFilterValue.AllOthers);
+				global::System.Collections.BitArray array8 = rensarelBinaryEncoding.GSRN96ToBinary(text3, text4, text5, GSRNFilterValue.AllOthers);
 				text = RensaRelCommon.BitArray2BinaryString(array8);
 				RensaRelCommon.BitArray2Bytes(array8);
 				text2 = RensaRelCommon.BitArray2HexString(array8);
