@@ -132,8 +132,8 @@ namespace BarCode
                     tagIdenty_Char = RensaRelCommon.BitArray2HexString(m_binary_GDTI96);
                     crownTextBox3.Text = "二进制：" + tagData_value + System.Environment.NewLine + "十六进制：" + tagIdenty_Char;
                     break;
-                case 21://EPC-GSRNP-GID-96
-                    BitArray m_binary_GSRNP96 = m_epc.GSRNPToBinary(fs, ps, sn, GSRNFilterValue.AllOthers);
+                case 21://EPC-GSRN-96
+                    BitArray m_binary_GSRNP96 = m_epc.GSRN96ToBinary(fs, ps, sn, GSRNFilterValue.AllOthers);
                     tagData_value = RensaRelCommon.BitArray2BinaryString(m_binary_GSRNP96);
                     RensaRelCommon.BitArray2Bytes(m_binary_GSRNP96);
                     tagIdenty_Char = RensaRelCommon.BitArray2HexString(m_binary_GSRNP96);
