@@ -136,7 +136,7 @@ namespace BarCode
                                               "十六进制：" + temp_HexResult;
                     break;
                 case 21:
-                    BitArray temp_GSRNP = demo.GSRNPToBinary(prefix, item_reference, serial_number, GSRNFilterValue.AllOthers);
+                    BitArray temp_GSRNP = demo.GSRN96ToBinary(prefix, item_reference, serial_number, GSRNFilterValue.AllOthers);
                     temp_BinaryResult = RensaRelCommon.BitArray2BinaryString(temp_GSRNP);
                     RensaRelCommon.BitArray2Bytes(temp_GSRNP);
                     temp_HexResult = RensaRelCommon.BitArray2HexString(temp_GSRNP);
