@@ -169,7 +169,7 @@ namespace BarCode
                 
                 case 21:
                     {
-                        BitArray ds = binaryEncoding.GSRNPToBinary(text, text2, text3, GSRNFilterValue.AllOthers);
+                        BitArray ds = binaryEncoding.GSRN96ToBinary(text, text2, text3, GSRNFilterValue.AllOthers);
                         str = RensaRelCommon.BitArray2BinaryString(ds);
 
                         // 将二进制数组转换成16进制数组
