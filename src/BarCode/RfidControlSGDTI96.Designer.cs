@@ -94,7 +94,7 @@ namespace BarCode {
                     crownTextBox3.Text = "二进制：" + binaryText + Environment.NewLine + "十六进制：" + hexText;
                     break;
                 case 21:
-                    System.Collections.BitArray GSRNP = encoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
+                    System.Collections.BitArray GSRNP = encoding.GSRN96ToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
                     binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GSRNP);
                     BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GSRNP);
                     hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GSRNP);
