@@ -133,7 +133,7 @@ namespace BarCode
 					}
 				case 21:
 					{
-						BitArray bitArray8 = rensaRelBinaryEncoding.GSRNPToBinary(text3, text4, text5, GSRNFilterValue.AllOthers);
+						BitArray bitArray8 = rensaRelBinaryEncoding.GSRN96ToBinary(text3, text4, text5, GSRNFilterValue.AllOthers);
 						text = RensaRelCommon.BitArray2BinaryString(bitArray8);
 						RensaRelCommon.BitArray2Bytes(bitArray8);
 						text2 = RensaRelCommon.BitArray2HexString(bitArray8);
