@@ -118,7 +118,7 @@ namespace BarCode
                     crownTextBox3.Text = "二进制：" + barcode + Environment.NewLine + "十六进制：" + hexbarcode;
                     break;
                 case 21:
-                    BitArray barray10 = encoding.GSRNPToBinary(txthead, txtcpmpany, txtproduct, GSRNFilterValue.AllOthers);
+                    BitArray barray10 = encoding.GSRN96ToBinary(txthead, txtcpmpany, txtproduct, GSRNFilterValue.AllOthers);
                     barcode = RensaRelCommon.BitArray2BinaryString(barray10);
                     byte[] bytes10 = RensaRelCommon.BitArray2Bytes(barray10);
                     hexbarcode = RensaRelCommon.BitArray2HexString(barray10);
