@@ -208,9 +208,9 @@ namespace BarCode
                     crownTextBox3.Text = "二进制：" + BinaryString + Environment.NewLine + "十六进制：" + HexString;
                     break;
                 case 21:
-                    //GSRNP-96 GSRN自定义长度段
+                    //GSRN-96 GSRN自定义长度段
                     BitArray baR721 =
-                            rensaRelBinaryEncoding.GSRNPToBinary(sP, sC, sN, GSRNFilterValue.AllOthers);
+                            rensaRelBinaryEncoding.GSRN96ToBinary(sP, sC, sN, GSRNFilterValue.AllOthers);
 
                     BinaryString = RensaRelCommon.BitArray2BinaryString(baR721);
                     RensaRelCommon.BitArray2Bytes(baR721);
