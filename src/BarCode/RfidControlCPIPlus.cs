@@ -170,10 +170,10 @@ namespace BarCode
             crownCheckBox1.Checked = gbcl.EAS;
 
 
-            // These three combos start at their first entry. The decode branch below may move them
-            // to values read from the tag data.
-            crownComboBox6.SelectedIndex = 0;
-            crownComboBox7.SelectedIndex = 0;
+            // Indicator and filter start at the element's stored values, the third combo at its
+            // first entry. The decode branch below may move them to values read from the tag data.
+            crownComboBox6.SelectedIndex = gbcl.Indicator;
+            crownComboBox7.SelectedIndex = gbcl.Filter;
             crownComboBox11.SelectedIndex = 0;
 
 
