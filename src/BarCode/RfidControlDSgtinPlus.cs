@@ -262,8 +262,8 @@ namespace BarCode
             crownTextBox1.Text = gbcl.KillPassword;
             crownNumeric1.Value = gbcl.StartAddress;
             crownCheckBox1.Checked = gbcl.EAS;
-            crownComboBox6.SelectedIndex = 0;
-            crownComboBox7.SelectedIndex = 0;
+            crownComboBox6.SelectedIndex = gbcl.Indicator;
+            crownComboBox7.SelectedIndex = gbcl.Filter;
             // These are fixed starting positions for filter, indicator, date type, toggle and the
             // last combo. They hold when no structured decode replaces them, including the early
             // return for index 0.
