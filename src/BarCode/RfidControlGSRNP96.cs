@@ -238,8 +238,8 @@ namespace BarCode
             crownTextBox1.Text = gbcl.KillPassword;
             crownNumeric1.Value = gbcl.StartAddress;
             crownCheckBox1.Checked = gbcl.EAS;
-            crownComboBox6.SelectedIndex = 0;
-            crownComboBox7.SelectedIndex = 0;
+            crownComboBox6.SelectedIndex = gbcl.Indicator;
+            crownComboBox7.SelectedIndex = gbcl.Filter;
             crownGroupBox8.Hide();
             // Index 0 of the EPC list keeps the content as plain text. Any other scheme sends the
             // stored content through hex conversion and decoding for that EPC type.
