@@ -159,10 +159,10 @@ namespace BarCode
 
             crownCheckBox1.Checked = gbcl.EAS;
 
-            // Indicator, filter and toggle default to their first entries; the decoding below may
-            // overwrite filter and toggle.
-            crownComboBox6.SelectedIndex = 0;
-            crownComboBox7.SelectedIndex = 0;
+            // Indicator and filter start at the element's stored values, toggle at its first
+            // entry; the decoding below may overwrite filter and toggle.
+            crownComboBox6.SelectedIndex = gbcl.Indicator;
+            crownComboBox7.SelectedIndex = gbcl.Filter;
             crownComboBox11.SelectedIndex = 0;
             crownGroupBox8.Hide();
             // Index 0 of the EPC type list keeps the content as raw text; any other type treats
