@@ -141,10 +141,9 @@ namespace BarCode
             crownTextBox1.Text = gbcl.KillPassword;
             crownNumeric1.Value = gbcl.StartAddress;
             crownCheckBox1.Checked = gbcl.EAS;
-            // Filter and Indicator always start from the first entry and are never taken from
-            // gbcl.
-            crownComboBox6.SelectedIndex = 0;
-            crownComboBox7.SelectedIndex = 0;
+            // Filter and Indicator start at the values stored on gbcl.
+            crownComboBox6.SelectedIndex = gbcl.Indicator;
+            crownComboBox7.SelectedIndex = gbcl.Filter;
             crownGroupBox8.Hide();
 
             // Index 0 of the EPC type list holds raw content that is shown as it stands. Every
