@@ -259,8 +259,8 @@ public partial class RfidControlITIPPlus : LostForm
         crownTextBox1.Text = gbcl.KillPassword;
         crownNumeric1.Value = gbcl.StartAddress;
         crownCheckBox1.Checked = gbcl.EAS;
-        crownComboBox6.SelectedIndex = 0;
-        crownComboBox7.SelectedIndex = 0;
+        crownComboBox6.SelectedIndex = gbcl.Indicator;
+        crownComboBox7.SelectedIndex = gbcl.Filter;
         // Default encoding indicator is the fifth entry of EncodingIndicator; a decoded tag below
         // overrides it.
         crownComboBox9.SelectedIndex = 4;
