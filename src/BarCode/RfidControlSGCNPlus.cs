@@ -154,8 +154,8 @@ namespace BarCode
             crownNumeric1.Value = gbcl.StartAddress;
             crownCheckBox1.Checked = gbcl.EAS;
             //基础信息
-            crownComboBox6.SelectedIndex = 0;
-            crownComboBox7.SelectedIndex = 0;
+            crownComboBox6.SelectedIndex = gbcl.Indicator;
+            crownComboBox7.SelectedIndex = gbcl.Filter;
             crownComboBox11.SelectedIndex = 0;
             crownGroupBox8.Hide();
             // Index 0 of the coding-scheme list shows the content as raw text. Any other scheme
