@@ -133,10 +133,9 @@ namespace BarCode
             this.crownTextBox1.Text = this.gbcl.KillPassword;
             this.crownNumeric1.Value = (Decimal)this.gbcl.StartAddress;
             this.crownCheckBox1.Checked = this.gbcl.EAS;
-            // Indicator and filter always start at their first entry; the values stored on the
-            // element are not loaded back into these combos.
-            this.crownComboBox6.SelectedIndex = 0;
-            this.crownComboBox7.SelectedIndex = 0;
+            // Indicator and filter start at the values stored on the element.
+            this.crownComboBox6.SelectedIndex = this.gbcl.Indicator;
+            this.crownComboBox7.SelectedIndex = this.gbcl.Filter;
             this.crownGroupBox8.Hide();
             // Index 0 of the EPC encoding shows the content as raw text. Every other encoding
             // decodes the stored hex content against the current EPC type.
@@ -220,8 +219,8 @@ namespace BarCode
                 this.gbcl.StartAddress = 0;
             }
             // Filter and Indicator are stored only on gbcl, not on attr1, as raw combo indexes.
-            // The load handler always resets both combos to index 0, so these values are
-            // overwritten with 0 unless the user changes them again.
+            // The load handler selects the stored values, so saving without touching the combos
+            // keeps them.
             this.gbcl.Filter = this.crownComboBox7.SelectedIndex;
             this.gbcl.Indicator = this.crownComboBox6.SelectedIndex;
             // PropertyChange must run before Invalidate, so the repaint uses the updated
