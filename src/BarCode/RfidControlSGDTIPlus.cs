@@ -257,8 +257,8 @@ namespace BarCode
             this.crownTextBox1.Text = this.gbcl.KillPassword;
             this.crownNumeric1.Value = this.gbcl.StartAddress;
             this.crownCheckBox1.Checked = this.gbcl.EAS;
-            this.crownComboBox6.SelectedIndex = 0;
-            this.crownComboBox7.SelectedIndex = 0;
+            this.crownComboBox6.SelectedIndex = this.gbcl.Indicator;
+            this.crownComboBox7.SelectedIndex = this.gbcl.Filter;
             this.crownComboBox11.SelectedIndex = 0;
             // The group box is hidden from the start and is not shown anywhere in this form.
             this.crownGroupBox8.Hide();
