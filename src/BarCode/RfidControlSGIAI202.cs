@@ -146,8 +146,8 @@ namespace BarCode
             ((Control)crownTextBox1).Text = gbcl.KillPassword;
             ((NumericUpDown)crownNumeric1).Value = gbcl.StartAddress;
             ((CheckBox)crownCheckBox1).Checked = gbcl.EAS;
-            ((ListControl)crownComboBox6).SelectedIndex = 0;
-            ((ListControl)crownComboBox7).SelectedIndex = 0;
+            ((ListControl)crownComboBox6).SelectedIndex = gbcl.Indicator;
+            ((ListControl)crownComboBox7).SelectedIndex = gbcl.Filter;
             ((Control)crownGroupBox8).Hide();
             // Index 0 of the EPC scheme list shows the stored content as is. Every other scheme
             // decodes the content back into its separate fields instead, and the raw content box
