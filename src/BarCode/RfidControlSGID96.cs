@@ -237,8 +237,8 @@ namespace BarCode
             this.crownTextBox1.Text = this.gbcl.KillPassword;
             this.crownNumeric1.Value = Convert.ToInt32(this.gbcl.StartAddress);
             this.crownCheckBox1.Checked = this.gbcl.EAS;
-            this.crownComboBox6.SelectedIndex = 0;
-            this.crownComboBox7.SelectedIndex = 0;
+            this.crownComboBox6.SelectedIndex = this.gbcl.Indicator;
+            this.crownComboBox7.SelectedIndex = this.gbcl.Filter;
             this.crownGroupBox8.Hide();
             // Index 0 of the EPC list shows the content as plain text. Any other scheme decodes
             // the stored content into its fields instead, and returns before the plain text box is
