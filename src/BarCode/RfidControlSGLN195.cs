@@ -152,10 +152,9 @@ namespace BarCode
             crownNumeric1.Value = gbcl.StartAddress;  //存储地址
             crownCheckBox1.Checked = gbcl.EAS;  //EAS防砸
 
-            // The indicator boxes always start at the first row; they do not reflect the layer's
-            // Filter and Indicator.
-            crownComboBox6.SelectedIndex = 0;//指示条一
-            crownComboBox7.SelectedIndex = 0;//指示条二
+            // The indicator boxes start at the layer's Indicator and Filter.
+            crownComboBox6.SelectedIndex = gbcl.Indicator;//指示条一
+            crownComboBox7.SelectedIndex = gbcl.Filter;//指示条二
 
             crownGroupBox8.Hide();
             // EPC type index 0 shows the content as-is. Every other type passes the stored content
@@ -257,8 +256,8 @@ namespace BarCode
                 gbcl.StartAddress = 0;
 
             }
-            // These are only stored on the layer, not on attr1. Because the load step sets both
-            // boxes to index 0, saving without touching them writes 0 into both.
+            // These are only stored on the layer, not on attr1. The load step selects the stored
+            // values, so saving without touching the boxes keeps them.
             gbcl.Filter = crownComboBox7.SelectedIndex;//指示条二
             gbcl.Indicator = crownComboBox6.SelectedIndex;//指示条一
 
