@@ -141,10 +141,9 @@ namespace BarCode
             crownTextBox1.Text=gbcl.KillPassword;
             crownNumeric1.Value=gbcl.StartAddress;
             crownCheckBox1.Checked=gbcl.EAS;
-            // Both the indicator and filter combos always start at their first entry, because
-            // these values are never read back from the element here.
-            crownComboBox6.SelectedIndex=0;
-            crownComboBox7.SelectedIndex=0;
+            // The indicator and filter combos start at the values stored on the element.
+            crownComboBox6.SelectedIndex=gbcl.Indicator;
+            crownComboBox7.SelectedIndex=gbcl.Filter;
             // This group box is hidden on every load.
             crownGroupBox8.Hide();
             // Index 0 of the EPC scheme shows the raw content as text; every other scheme goes
