@@ -155,10 +155,10 @@ namespace BarCode
 			this.crownTextBox1.Text = this.gbcl.KillPassword;
 			this.crownNumeric1.Value = this.gbcl.StartAddress;
 			this.crownCheckBox1.Checked = this.gbcl.EAS;
-			// These three combos always start at their first entry. Only decoded SGLN content
-			// changes them afterwards.
-			this.crownComboBox6.SelectedIndex = 0;
-			this.crownComboBox7.SelectedIndex = 0;
+			// Indicator and filter start at the stored values, the third combo at its first entry.
+			// Only decoded SGLN content changes them afterwards.
+			this.crownComboBox6.SelectedIndex = this.gbcl.Indicator;
+			this.crownComboBox7.SelectedIndex = this.gbcl.Filter;
 			this.crownComboBox11.SelectedIndex = 0;
 			// The group is hidden on load and nothing in this dialog shows it again.
 			this.crownGroupBox8.Hide();
