@@ -147,10 +147,9 @@ namespace BarCode
             crownTextBox1.Text = gbcl.KillPassword;
             crownNumeric1.Value = gbcl.StartAddress;
             crownCheckBox1.Checked = gbcl.EAS;
-            // Indicator and filter always start at the first entry and are not read back from the
-            // layer.
-            crownComboBox6.SelectedIndex = 0;
-            crownComboBox7.SelectedIndex = 0;
+            // Indicator and filter start at the values stored on the layer.
+            crownComboBox6.SelectedIndex = gbcl.Indicator;
+            crownComboBox7.SelectedIndex = gbcl.Filter;
             crownGroupBox8.Hide();
             
             // With the first scheme the stored content is shown as plain text; other schemes treat
