@@ -156,8 +156,8 @@ namespace BarCode
 			crownCheckBox1.Checked = (gbcl.EAS);
 			// Defaults are applied before decoding, so an empty or undetected tag still leaves
 			// every combo with a valid selection.
-			this.crownComboBox6.SelectedIndex = 0;
-			this.crownComboBox7.SelectedIndex = 0;
+			this.crownComboBox6.SelectedIndex = this.gbcl.Indicator;
+			this.crownComboBox7.SelectedIndex = this.gbcl.Filter;
 			this.crownComboBox11.SelectedIndex = 0;
 			// The group is hidden on load whatever the tag type.
 			crownGroupBox8.Hide();
