@@ -134,8 +134,8 @@ namespace BarCode
             crownTextBox1.Text = gbcl.KillPassword;
             crownNumeric1.Value =gbcl.StartAddress;
             crownCheckBox1.Checked =gbcl.EAS ;
-            crownComboBox6.SelectedIndex = 0;   //标志
-            crownComboBox7.SelectedIndex = 0;   //过滤器
+            crownComboBox6.SelectedIndex = gbcl.Indicator;   //标志
+            crownComboBox7.SelectedIndex = gbcl.Filter;   //过滤器
 
             crownGroupBox8.Hide();
 
