@@ -150,10 +150,10 @@ namespace BarCode
             crownTextBox1.Text = gbcl.KillPassword;
             crownNumeric1.Value = gbcl.StartAddress;
             crownCheckBox1.Checked = gbcl.EAS;
-            // The filter, indicator and data-toggle combos default to the first entry. The SSCC
-            // decoding below overwrites them when the content can be decoded.
-            crownComboBox6.SelectedIndex = 0;
-            crownComboBox7.SelectedIndex = 0;
+            // The filter and indicator combos start at the stored values, the data toggle at its
+            // first entry. The SSCC decoding below overwrites them when the content can be decoded.
+            crownComboBox6.SelectedIndex = gbcl.Indicator;
+            crownComboBox7.SelectedIndex = gbcl.Filter;
             crownComboBox11.SelectedIndex = 0;
             crownGroupBox8.Hide();
             // Index 0 is the EPC type whose content is shown as raw text. Every other type is
