@@ -133,10 +133,9 @@ namespace BarCode
             crownTextBox1.Text = gbcl.KillPassword;
             crownNumeric1.Value = gbcl.StartAddress;
             crownCheckBox1.Checked = gbcl.EAS;
-            // Filter and indicator always open at index 0 rather than a stored value, so pressing
-            // Apply writes 0 back unless the user changes them.
-            this.crownComboBox6.SelectedIndex = 0;
-            this.crownComboBox7.SelectedIndex = 0;
+            // Filter and indicator open at the stored values.
+            this.crownComboBox6.SelectedIndex = gbcl.Indicator;
+            this.crownComboBox7.SelectedIndex = gbcl.Filter;
             this.crownGroupBox8.Hide();
             // Index 0 of the EPC encoding list takes the content as plain text; every other
             // encoding goes through the hex-to-bytes and decoding path.
@@ -222,8 +221,7 @@ namespace BarCode
                 attr1.StartAddress = 0;
                 gbcl.StartAddress = 0;
             }
-            // Filter and indicator are set on the element only, not on attr1, and are not read
-            // back when the dialog loads.
+            // Filter and indicator are set on the element only, not on attr1.
             gbcl.Filter = crownComboBox7.SelectedIndex;
             gbcl.Indicator = crownComboBox6.SelectedIndex;
             // PropertyChange is followed by Invalidate so the label repaints with the new values
