@@ -42,10 +42,9 @@ namespace BarCode
             this.crownTextBox1.Text = this.gbcl.KillPassword;
             this.crownNumeric1.Value = (decimal)this.gbcl.StartAddress;
             this.crownCheckBox1.Checked = this.gbcl.EAS;
-            // The indicator and filter combos always start at index 0 and are not loaded from the
-            // layer.
-            this.crownComboBox6.SelectedIndex = 0;
-            this.crownComboBox7.SelectedIndex = 0;
+            // The indicator and filter combos start at the values stored on the layer.
+            this.crownComboBox6.SelectedIndex = this.gbcl.Indicator;
+            this.crownComboBox7.SelectedIndex = this.gbcl.Filter;
             this.crownGroupBox8.Hide();
             // EPC type index 0 shows the stored content as plain text; every other type goes
             // through hex conversion and DeCoding.
@@ -131,7 +130,7 @@ namespace BarCode
                 this.gbcl.StartAddress = 0;
             }
             // Filter and Indicator are set only on the layer, not on attr1. At load both combos
-            // are reset to index 0.
+            // start at these stored values.
             this.gbcl.Filter = this.crownComboBox7.SelectedIndex;
             this.gbcl.Indicator = this.crownComboBox6.SelectedIndex;
 
