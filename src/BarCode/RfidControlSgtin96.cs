@@ -140,10 +140,9 @@ namespace BarCode
             crownTextBox1.Text = gbcl.KillPassword;
             crownNumeric1.Value = gbcl.StartAddress; 
             crownCheckBox1.Checked = gbcl.EAS;
-            // The indicator and filter combos always open at index 0; the label's stored Filter
-            // and Indicator are not reloaded.
-            crownComboBox6.SelectedIndex = 0;
-            crownComboBox7.SelectedIndex = 0;       
+            // The indicator and filter combos open at the label's stored Indicator and Filter.
+            crownComboBox6.SelectedIndex = gbcl.Indicator;
+            crownComboBox7.SelectedIndex = gbcl.Filter;
             crownGroupBox8.Hide();
             // Index 0 of the EPC type list shows the stored content as raw text; every other type
             // decodes it into the GS1 fields instead.
