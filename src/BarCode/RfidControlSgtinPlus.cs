@@ -160,10 +160,10 @@ namespace BarCode
             crownTextBox1.Text = gbcl.KillPassword;
             crownNumeric1.Value = gbcl.StartAddress;
             crownCheckBox1.Checked = gbcl.EAS;
-            // These three default to their first entry so they always have a selection, even when
-            // the content is not decoded.
-            crownComboBox6.SelectedIndex = (0);
-            crownComboBox7.SelectedIndex = (0);
+            // Indicator and filter start at the stored values and the third at its first entry, so
+            // they always have a selection, even when the content is not decoded.
+            crownComboBox6.SelectedIndex = (gbcl.Indicator);
+            crownComboBox7.SelectedIndex = (gbcl.Filter);
             crownComboBox11.SelectedIndex = (0);
             // The extra group starts hidden.
             crownGroupBox8.Hide();
