@@ -269,7 +269,7 @@ namespace BarCode
             }
             if (!(openedPort == -1) && !(openResult == 0x35) && !(openResult == 0x30) && portNo == 0 && portList.Length > 4)
             {
-                comport = Convert.ToInt32(portList.Substring(3, portList.Length - 4));
+                int.TryParse(portList.Length > 4 ? portList.Substring(3, portList.Length - 4) : "", out comport);
             }
             // Every path that reaches here returns true.
             return true;
@@ -349,8 +349,19 @@ namespace BarCode
             byte write_EPClen = Convert.ToByte(epc.Length / 2);
             byte[] write_EPC = new byte[write_EPClen];
             // This replaces the array allocated above with the one built by HexStringToByteArray.
-            write_EPC = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                write_EPC = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = BarCodePrint.Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, write_EPC, write_EPClen, ref ferrorcode);
             if (fCmdRet == 0)
             {
@@ -390,8 +401,19 @@ namespace BarCode
             byte btWordCnt = Convert.ToByte(epc.Length / 4);
             byte[] TagID = new byte[btWordCnt];
 
-            TagID = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                TagID = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = BarCodePrint.Global.g_fm.reader18.KillTag_G2(ref fComAdr, TagID, btWordCnt, fPassWord, Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0)
             {
@@ -497,7 +519,7 @@ namespace BarCode
                     break;
                 case 1:
 
-                    // Hex input must parse, or long.Parse throws FormatException.
+                    // crownButton4_Click_1 refuses a start that is not hex.
                     sn = long.Parse(sn_start, System.Globalization.NumberStyles.HexNumber);
                     break;
                 default:
@@ -577,6 +599,13 @@ namespace BarCode
             // start, they must be at most 25 characters. The serial start is excluded from the
             // digit check because it may be hex.
             if (!BarCode.drivers.RensaRelG1DigitalLinkDrivers.RensaRelGS1DigitalLinkComm.IsAllDigits(this.crownTextBox4.Text + this.crownTextBox5.Text) || (this.crownTextBox4.Text + this.crownTextBox5.Text + crownTextBox15.Text).Length > 25)
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、Individual Asset Reference 是否符合GS1规范");
+                return;
+            }
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
             {
                 MessageBox.Show("输入的参数有误,请检查厂商识别码、Individual Asset Reference 是否符合GS1规范");
                 return;
