@@ -680,10 +680,19 @@ namespace BarCode
             TmpLen = System.Convert.ToByte(epc.Length/2);
             Byte EpcLength = System.Convert.ToByte(epc.Length/4);
             byte[] ID = new byte[TmpLen];
-            ID = this.HexStringToByteArray(epc);
-
-
-            fPassWord = this.HexStringToByteArray(pwd);
+            try
+            {
+                ID = this.HexStringToByteArray(epc);
+                fPassWord = this.HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
 
 
 
@@ -727,9 +736,19 @@ namespace BarCode
             Byte TmpLen = System.Convert.ToByte(epc.Length / 4);
             Byte EpcLength = System.Convert.ToByte(epc.Length/2);
             byte[] ID_len = new byte[TmpLen];
-            ID_len = this.HexStringToByteArray(epc);
-
+            try
+            {
+                ID_len = this.HexStringToByteArray(epc);
                 fPassWord = this.HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
                 fCmdRet = Global.g_fm.reader18.KillTag_G2(ref fComAdr, ID_len, TmpLen, fPassWord, Maskadr, MaskLen, ref ferrorcode);
 
                 if (fCmdRet == 0)
@@ -817,6 +836,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             // Without the required user level, the prompt dialog is shown and this form closes.
             // Nothing below runs.
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
