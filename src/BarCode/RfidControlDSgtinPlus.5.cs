@@ -264,7 +264,7 @@ namespace BarCode
             if (fOpenPort != -1 && fOpenComIndex != 0x35 && fOpenComIndex != 0x30 && Parameter == 0 & (PrinterPorts != ""))
             {
                 // Expects PrinterPorts in the form "COM12:": Substring(3, Length - 4) gives "12".
-                comport = Convert.ToInt32(PrinterPorts.Substring(3, PrinterPorts.Length - 4));
+                int.TryParse(PrinterPorts.Length > 4 ? PrinterPorts.Substring(3, PrinterPorts.Length - 4) : "", out comport);
             }
             return true;
         }
@@ -345,9 +345,19 @@ namespace BarCode
             byte WriteCount = Convert.ToByte(epc.Length / 4);
             byte[] WriteData = new byte[WriteLen];
 
-            WriteData = HexStringToByteArray(epc);
-
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                WriteData = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
 
             fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, WriteData, WriteLen, ref ferrorcode);
 
@@ -391,8 +401,19 @@ namespace BarCode
             byte WriteCount = Convert.ToByte(epc.Length / 4);
             byte WriteLen = Convert.ToByte(epc.Length / 2);
             byte[] WriteData = new byte[WriteCount];
-            WriteData = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                WriteData = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
 
             fCmdRet = Global.g_fm.reader18.KillTag_G2(ref fComAdr, WriteData, WriteCount, fPassWord, Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0)
@@ -707,6 +728,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             // If the account check fails, the form closes after the dialog and nothing below runs.
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
@@ -726,8 +749,7 @@ namespace BarCode
                 crownRadioButton1.Checked = false;
                 crownGroupBox1.Show();
             }
-            // Runs on both check and uncheck. The field list is built from the first data source
-            // only, whichever one gets selected.
+            // The field list is built from the first data source only, whichever one gets selected.
             if (Global.datalist.Count == 0 && crownRadioButton2.Checked)
             {
                 MessageBox.Show("请先导入数据源");
