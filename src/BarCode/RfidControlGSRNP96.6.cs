@@ -254,7 +254,7 @@ namespace BarCode
             }
             if ((port != -1) && (fCmdRet != 53) && (fCmdRet != 48) && (Type == 0) && (PCommPort != ""))
             {
-                comport = Convert.ToInt32(PCommPort.Substring(3, PCommPort.Length - 4));
+                int.TryParse(PCommPort.Length > 4 ? PCommPort.Substring(3, PCommPort.Length - 4) : "", out comport);
             }
             return true;
         }
@@ -343,9 +343,19 @@ namespace BarCode
             byte LenStr = Convert.ToByte(epc.Length / 2);
             byte WordPtr = Convert.ToByte(epc.Length / 4);
             byte[] EPC = new byte[epc.Length / 4];
-            EPC = HexStringToByteArray(epc);
-
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                EPC = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = BarCodePrint.Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, EPC, LenStr, ref ferrorcode);
             if (fCmdRet == 0)
             {
@@ -387,9 +397,19 @@ namespace BarCode
             byte LenStr = Convert.ToByte(epc.Length / 4);
             byte WordPtr = Convert.ToByte(epc.Length / 2);
             byte[] EPC = new byte[epc.Length / 4];
-            EPC = HexStringToByteArray(epc);
-
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                EPC = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = BarCodePrint.Global.g_fm.reader18.KillTag_G2(ref fComAdr, EPC, LenStr, fPassWord, Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0)
             {
@@ -496,8 +516,8 @@ namespace BarCode
             {
                 case 0:
                     {
-                        // A non-numeric start leaves incre at 0 here. The hex branch below throws
-                        // FormatException instead.
+                        // A non-numeric start leaves incre at 0 here. For the hex branch below,
+                        // crownButton4_Click_1 refuses a start that is not hex.
                         long.TryParse(sn_start, out incre);
                         break;
                     }
@@ -611,6 +631,13 @@ namespace BarCode
                 return;
             }
 
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、Service Reference是否符合GS1规范");
+                return;
+            }
             this.clearData();
             bool fuse = false;
             //  默认是生成96EPC的数据
@@ -650,6 +677,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
 
             // Without a valid token, the dialog is shown and the form closes.
             if (BraraTra.melteRia.Account.CheckUserToken(100))
@@ -707,8 +736,6 @@ namespace BarCode
         {
             if (this.crownRadioButton1.Checked)
             {
-                // Unchecking radio button 2 raises its own CheckedChanged handler, which runs the
-                // token check and list reload again with it unchecked.
                 this.crownRadioButton2.Checked = false;
                 crownTextBox3.ReadOnly = false;
                 this.crownGroupBox1.Show();
