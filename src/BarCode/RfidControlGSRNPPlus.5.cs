@@ -282,7 +282,7 @@ namespace BarCode
             }
             if ((frmcomportindex != -1) & (fCmdRet != 0x35) & (fCmdRet != 0x30) & (tmpRet == 0) & (tmp != ""))
             {
-                comport = Int32.Parse(tmp.Substring(3, tmp.Length - 4));
+                int.TryParse(tmp.Length > 4 ? tmp.Substring(3, tmp.Length - 4) : "", out comport);
 
             }
             return true;
@@ -363,8 +363,19 @@ namespace BarCode
             byte Writelen = Convert.ToByte(epc.Length / 2);
             byte ENum = Convert.ToByte(epc.Length / 4);
             byte[] WriteEpc = new byte[Writelen];
-            WriteEpc = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                WriteEpc = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, WriteEpc, Writelen, ref ferrorcode);
             if (fCmdRet == 0)
             {
@@ -407,9 +418,19 @@ namespace BarCode
                 byte Writelen = Convert.ToByte(epc.Length / 2);
                 byte ENum = Convert.ToByte(epc.Length / 4);
                 byte[] WriteEpc = new byte[ENum];
-                WriteEpc = HexStringToByteArray(epc);
-
-                fPassWord = HexStringToByteArray(pwd);
+                try
+                {
+                    WriteEpc = HexStringToByteArray(epc);
+                    fPassWord = HexStringToByteArray(pwd);
+                }
+                catch (FormatException)
+                {
+                    return false;
+                }
+                catch (ArgumentOutOfRangeException)
+                {
+                    return false;
+                }
                 // Mask address and length are zero, so no mask is applied to the command.
                 fCmdRet = Global.g_fm.reader18.KillTag_G2(ref fComAdr, WriteEpc, ENum, fPassWord, Maskadr, MaskLen, ref ferrorcode);
                 if (fCmdRet == 0)
@@ -522,9 +543,9 @@ namespace BarCode
                         long.TryParse(sn_start, out sn);
                         break;
                     case 1:
-                        // Hex start values use Parse, which throws on bad input. Decimal uses
-                        // TryParse, which leaves sn at 0 instead. For example, hex "00FF" starts
-                        // at 255.
+                        // crownButton4_Click_1 refuses a hex start that is not hex. Decimal uses
+                        // TryParse, which leaves sn at 0 on bad input. For example, hex "00FF"
+                        // starts at 255.
                         sn = long.Parse(sn_start, NumberStyles.HexNumber);
                         break;
                     default:
@@ -622,6 +643,13 @@ namespace BarCode
                 return;
             }
             // All data sources are cleared before the new batch is generated.
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、Service Reference是否符合GS1规范");
+                return;
+            }
             clearData();
             bool isEncoding = false;
             if (crownComboBox11.SelectedIndex == 0)
@@ -653,7 +681,7 @@ namespace BarCode
             // gets longer.
             int snlength1 = crownTextBox15.Text.Length;
             int sncount = (int)crownNumeric2.Value;
-            // If both boxes are checked, hex wins; if neither is, decimal is used.
+            // If both boxes are checked, decrementing wins; if neither is, the counter counts up.
             int numberType = 0;
             if (crownCheckBox3.Checked)
             {
@@ -666,7 +694,7 @@ namespace BarCode
             int serialFunc = crownComboBox12.SelectedIndex;
             int serialOer = (int)crownNumeric10.Value;
 
-            setDatabase(filter, snlength, Prefix, encodingstr, serial, checkNum, isEncoding, encodingIndicator, isPlusPlus, hostname, hostNameEncodingIndicator, sn_start, snlength1, sncount, numberType, serialFunc, serialOer);
+            setDatabase(filter, snlength, Prefix, encodingstr, serial, checkNum, isEncoding, encodingIndicator, isPlusPlus, hostname, hostNameEncodingIndicator, sn_start, snlength1, sncount, serialFunc, numberType, serialOer);
             // CheckedChanged fires only on a real change. Clearing and then setting the button
             // forces the handler to run, which reloads the source and field lists after
             // regeneration.
@@ -683,6 +711,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {            
+            if (!crownRadioButton2.Checked)
+                return;
          
 
             // Without the required account level, the form closes after the dialog, and no list is
