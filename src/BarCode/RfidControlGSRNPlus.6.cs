@@ -263,7 +263,7 @@ namespace BarCode
             }
             if (Port != -1 && Ret != 0x35 && Ret != 0x30 && ATodorp == 0 && portname != "")
             {
-                comport = Convert.ToInt32(portname.Substring(3, portname.Length - 4));
+                int.TryParse(portname.Length > 4 ? portname.Substring(3, portname.Length - 4) : "", out comport);
             }
 
             return true;
@@ -356,8 +356,19 @@ namespace BarCode
 
             byte wordcnt = Convert.ToByte(epc.Length/4);
             byte[] newepc = new byte[writelen];
-            newepc = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                newepc = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, newepc, writelen, ref ferrorcode);
             if (fCmdRet == 0)
             {
@@ -399,8 +410,19 @@ namespace BarCode
             byte wordcnt = Convert.ToByte(epc.Length / 4);
             byte len = Convert.ToByte(epc.Length / 2);
             byte[] newepc = new byte[wordcnt];
-            newepc = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                newepc = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = BarCodePrint.Global.g_fm.reader18.KillTag_G2(ref fComAdr, newepc, wordcnt, fPassWord,  Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0)
             {
@@ -546,8 +568,8 @@ namespace BarCode
                     long.TryParse(sn_start, out i1);
                     break;
                 case 1:  //十六进制      
-                    // Unlike the decimal branch, an empty or non-hex start throws FormatException
-                    // here instead of falling back to 0.
+                    // An empty start never gets here (snlength is 0), and
+                    // crownButton4_Click_1 refuses a start that is not hex.
                     i1 = long.Parse(sn_start, System.Globalization.NumberStyles.HexNumber);
                     break;
                 default:
@@ -637,6 +659,13 @@ namespace BarCode
                 MessageBox.Show("输入的参数有误,请检查厂商识别码、Service Reference是否符合GS1规范");
                 return;
             }
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、Service Reference是否符合GS1规范");
+                return;
+            }
             clearData();
             bool Toggle;
             if (crownComboBox11.SelectedIndex == 0)
@@ -692,11 +721,12 @@ namespace BarCode
         }
 
         /// <summary>
-        /// This handler runs on both check and uncheck, and the account check runs on either.
-        /// Failing it closes the whole dialog.
+        /// Failing the account check closes the whole dialog.
         /// </summary>
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:13800000000 ！！");
