@@ -276,7 +276,7 @@ namespace BarCode
             }
             if ((openedPort != -1) && (st != 0x35) && (st != 0x30) && (btReadId == 0) & (PrinterPorts != ""))
             {
-                comport = Convert.ToInt32(PrinterPorts.Substring(3, PrinterPorts.Length - 4));
+                int.TryParse(PrinterPorts.Length > 4 ? PrinterPorts.Substring(3, PrinterPorts.Length - 4) : "", out comport);
             }
 
             return true;
@@ -353,8 +353,19 @@ namespace BarCode
             byte Writelen = Convert.ToByte(epc.Length / 2);
             int Totalwrite = Convert.ToInt32(epc.Length / 4);
             byte[] writedata = new byte[Writelen];
-            writedata = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                writedata = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = BarCodePrint.Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, writedata, Writelen, ref ferrorcode);
 
             if (fCmdRet == 0)
@@ -393,8 +404,19 @@ namespace BarCode
 
 
             byte[] writedata = new byte[Totalwrite];
-            writedata = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                writedata = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = BarCodePrint.Global.g_fm.reader18.KillTag_G2(ref fComAdr, writedata, Totalwrite, fPassWord, Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0)
                 return true;
@@ -506,8 +528,8 @@ namespace BarCode
                     long.TryParse(sn_start, out code);
                     break;
                 case 1:
-                    // Hex parsing throws on text that is not valid hex. Decimal parsing falls back
-                    // to 0 instead.
+                    // crownButton4_Click_1 refuses a start that is not hex. Decimal parsing falls
+                    // back to 0 instead.
                     code = long.Parse(sn_start, System.Globalization.NumberStyles.HexNumber);
                     break;
                 default:
@@ -597,6 +619,13 @@ namespace BarCode
                 MessageBox.Show("输入的参数有误,请检查厂商识别码、Coupon Reference、序列号是否符合GS1规范");
                 return;
             }
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、Coupon Reference、序列号是否符合GS1规范");
+                return;
+            }
             clearData();
             bool Toggle = false;
             if (this.crownComboBox11.SelectedIndex == 0)
@@ -646,6 +675,8 @@ namespace BarCode
         }
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         { 
+            if (!crownRadioButton2.Checked)
+                return;
             // If the token check fails, this form closes after the dialog, and the rest of the
             // handler does not run.
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
