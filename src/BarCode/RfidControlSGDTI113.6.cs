@@ -267,7 +267,7 @@ namespace BarCode
             {
                 // This strips three leading characters and one trailing character. For example,
                 // "COM12:" gives "12".
-                comport = Convert.ToInt32(PrinterPorts.Substring(3, PrinterPorts.Length - 4));
+                int.TryParse(PrinterPorts.Length > 4 ? PrinterPorts.Substring(3, PrinterPorts.Length - 4) : "", out comport);
 
             }
 
@@ -357,8 +357,19 @@ namespace BarCode
             byte Length = System.Convert.ToByte(epc.Length / 2);
             byte WordCnt1 = System.Convert.ToByte(epc.Length / 4);
             byte[] WriteData1 = new byte[(int)Length];
-            WriteData1 = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                WriteData1 = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
 
 
             fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, WriteData1, Length, ref ferrorcode);//写epc
@@ -409,8 +420,19 @@ namespace BarCode
             System.Convert.ToByte(epc.Length / 2);
             byte[] WriteData1 = new byte[(int)Length];
 
-            WriteData1 = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                WriteData1 = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             
 
             fCmdRet = Global.g_fm.reader18.KillTag_G2(ref fComAdr, WriteData1, Length, fPassWord, Maskadr, MaskLen, ref ferrorcode);
@@ -522,8 +544,8 @@ namespace BarCode
             switch (numberType)
             {
                 case 0:
-                    // If decimal TryParse fails, the counter starts at 0. The hex branch uses
-                    // Parse and throws on empty or invalid input.
+                    // If decimal TryParse fails, the counter starts at 0. For the hex branch,
+                    // crownButton4_Click_1 refuses a start that is not hex.
                     long.TryParse(sn_start, out sn_long);
                     break;
                 case 1:
@@ -647,6 +669,13 @@ namespace BarCode
             }
 
             //清空数据源
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、Document Type、序列号是否符合GS1规范");
+                return;
+            }
             clearData();
 
             bool Toggle = false;
@@ -673,7 +702,7 @@ namespace BarCode
             int sncount = (int)crownNumeric2.Value;
 
             int numberType = 0;
-            // If both boxes are checked, hex wins because it is tested last.
+            // If both boxes are checked, decrementing wins because it is tested last.
             if (crownCheckBox3.Checked)
             {
                 numberType = 0;
@@ -705,8 +734,9 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
-            // This check runs on every change, including unchecking. When it fails, the whole form
-            // closes.
+            if (!crownRadioButton2.Checked)
+                return;
+            // When this check fails, the whole form closes.
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:400-123-4567 ！！");
