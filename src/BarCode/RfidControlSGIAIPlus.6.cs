@@ -271,7 +271,7 @@ public partial class RfidControlSGIAIPlus : LostForm
 		{
 			if (PrinterPorts.Length > 4 & (PrinterPorts != ""))
 			{
-				comport = Convert.ToInt32(PrinterPorts.Substring(3, PrinterPorts.Length - 4));
+				int.TryParse(PrinterPorts.Length > 4 ? PrinterPorts.Substring(3, PrinterPorts.Length - 4) : "", out comport);
 			}
 
 		}
@@ -363,8 +363,19 @@ public partial class RfidControlSGIAIPlus : LostForm
 		Convert.ToByte(epc.Length / 4);
 		byte[] WEPC_Value = new byte[WEPC_Length];
 
-		WEPC_Value = HexStringToByteArray(epc);
-		fPassWord = HexStringToByteArray(pwd);
+		try
+		{
+			WEPC_Value = HexStringToByteArray(epc);
+			fPassWord = HexStringToByteArray(pwd);
+		}
+		catch (FormatException)
+		{
+			return false;
+		}
+		catch (ArgumentOutOfRangeException)
+		{
+			return false;
+		}
 
 		fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, WEPC_Value, WEPC_Length, ref ferrorcode);
 		if (fCmdRet == 0)
@@ -409,8 +420,19 @@ public partial class RfidControlSGIAIPlus : LostForm
 		byte Length = Convert.ToByte(epc.Length / 4);
 		Convert.ToByte(epc.Length / 2);
 		byte[] KPC_Value = new byte[Length];
-		KPC_Value = HexStringToByteArray(epc);
-		fPassWord = HexStringToByteArray(pwd);
+		try
+		{
+			KPC_Value = HexStringToByteArray(epc);
+			fPassWord = HexStringToByteArray(pwd);
+		}
+		catch (FormatException)
+		{
+			return false;
+		}
+		catch (ArgumentOutOfRangeException)
+		{
+			return false;
+		}
 
 		fCmdRet = Global.g_fm.reader18.KillTag_G2(ref fComAdr, KPC_Value, Length, fPassWord, Maskadr, MaskLen, ref ferrorcode); //冲标签
 
@@ -545,8 +567,8 @@ public partial class RfidControlSGIAIPlus : LostForm
 		switch (numberType)
 		{
 			case 0:
-				// A decimal start that fails to parse becomes 0. A hex start goes through
-				// long.Parse and throws on bad input.
+				// A decimal start that fails to parse becomes 0. For a hex start,
+				// crownButton4_Click_1 refuses a start that is not hex.
 				long.TryParse(sn_start, out serialNumber);
 				break;
 			case 1:
@@ -652,6 +674,13 @@ public partial class RfidControlSGIAIPlus : LostForm
 			MessageBox.Show("输入的参数有误,请检查厂商识别码、Individual Asset Reference 是否符合GS1规范");
 			return;
 		}
+		long hexStart;
+		if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+			&& !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+		{
+			MessageBox.Show("输入的参数有误,请检查厂商识别码、Individual Asset Reference 是否符合GS1规范");
+			return;
+		}
 		clearData();
 
 		if (crownComboBox11.SelectedIndex == 0)
@@ -714,8 +743,9 @@ public partial class RfidControlSGIAIPlus : LostForm
 
 	private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
 	{
-		// This runs on both checking and unchecking. Without the required account level, the
-		// window is closed.
+		if (!crownRadioButton2.Checked)
+			return;
+		// Without the required account level, the window is closed.
 		if (!BraraTra.melteRia.Account.CheckUserToken(100))
 		{
 			MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:10000000000 ！！");
