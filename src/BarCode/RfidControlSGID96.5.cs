@@ -250,7 +250,7 @@ namespace BarCode
             }
             if (num != -1 && b != 53 && b != 48 && h == 0 && printerPorts.Length > 4)
             {
-                comport = Convert.ToInt32(printerPorts.Substring(3, printerPorts.Length - 4));
+                int.TryParse(printerPorts.Length > 4 ? printerPorts.Substring(3, printerPorts.Length - 4) : "", out comport);
             }
             // The only false returns are the branches that close the port.
             return true;
@@ -325,8 +325,19 @@ namespace BarCode
             byte WriteLen = Convert.ToByte(epc.Length / 2);
             Convert.ToByte(epc.Length / 4);
             byte[] WriteData = new byte[WriteLen];
-            WriteData = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                WriteData = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, WriteData, WriteLen, ref ferrorcode);
             if (fCmdRet == 0)
             {
@@ -364,8 +375,19 @@ namespace BarCode
             byte WriteLen = Convert.ToByte(epc.Length / 4);
             Convert.ToByte(epc.Length / 2);
             byte[] WriteData = new byte[WriteLen];
-            WriteData = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                WriteData = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = Global.g_fm.reader18.KillTag_G2(ref fComAdr, WriteData, WriteLen, fPassWord, Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0)
             {
@@ -457,8 +479,8 @@ namespace BarCode
             switch (numberType)
             {
                 case 0:
-                    // A decimal start that fails to parse counts from 0. A bad hex start throws
-                    // from long.Parse.
+                    // A decimal start that fails to parse counts from 0. A bad hex start is
+                    // refused by crownButton4_Click_1.
                     long.TryParse(sn_start, out num);
                     break;
                 case 1:
@@ -524,6 +546,13 @@ namespace BarCode
 
         private void crownButton4_Click_1(object sender, EventArgs e)
         {
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("序列号起始值设置错误！！");
+                return;
+            }
             clearData();
             bool Toggle = false;
             string Prefix = crownTextBox4.Text;
@@ -566,6 +595,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             // Without the required account level, the form shows a prompt and closes before any
             // control changes.
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
