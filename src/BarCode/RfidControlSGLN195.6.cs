@@ -259,7 +259,7 @@ namespace BarCode
             }
             if (!((icomport == -1) || (result == 0x35) || (result == 0x30) || (mycomadr != 0x00) || (port == "")))
             {
-                comport = Convert.ToInt32(port.Substring(3, (port.Length - 4)));
+                int.TryParse(port.Length > 4 ? port.Substring(3, port.Length - 4) : "", out comport);
             }
             return true;
         }
@@ -330,8 +330,19 @@ namespace BarCode
             byte writelen = Convert.ToByte(epc.Length / 2);
             byte wordscount = Convert.ToByte(epc.Length / 4);
             byte[] data = new byte[writelen];
-            data = this.HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                data = this.HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, data, writelen, ref ferrorcode);
             if (fCmdRet == 0)
             {
@@ -378,8 +389,19 @@ namespace BarCode
             byte writelen = Convert.ToByte(epc.Length / 2);
 
             byte[] data = new byte[wordscount];
-            data = this.HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                data = this.HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = Global.g_fm.reader18.KillTag_G2(ref fComAdr, data, wordscount, fPassWord, Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0)
             {
@@ -453,6 +475,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             // Without the required account right the form closes before any controls change.
             if (!BraraTra.melteRia.Account.CheckUserToken((int)BraraTra.melteRia.Account.Auth.专家模块使用))
             {
@@ -550,7 +574,7 @@ namespace BarCode
                     long.TryParse(sn_start, out number);
                     break;
                 case 1:
-                    // Unlike the decimal case, a start that is not valid hex throws here.
+                    // crownButton4_Click_1 refuses a start that is not hex.
                     number = long.Parse(sn_start, System.Globalization.NumberStyles.HexNumber); ;
                     break;
                 default:
@@ -645,6 +669,13 @@ namespace BarCode
                 return;
             }
             // All data sources are cleared before the SGLN source is built.
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、Location Reference、Extension 是否符合GS1规范");
+                return;
+            }
             clearData();
             bool Toggle = false;
 
