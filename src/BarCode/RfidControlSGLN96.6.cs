@@ -262,7 +262,7 @@ namespace BarCode
             if (!(Openportindex == -1) & !(fCmdRet == 0x35) & !(fCmdRet == 0x30) & ComAddr == 0 & com != "")
             {
                 // This drops the first three characters and the last one, so "COM12:" yields 12.
-                comport = Convert.ToInt32(com.Substring(3, (com.Length - 4)));
+                int.TryParse(com.Length > 4 ? com.Substring(3, com.Length - 4) : "", out comport);
             }
             return true;
         }
@@ -343,8 +343,19 @@ namespace BarCode
             byte WNum = System.Convert.ToByte(epc.Length / 2);
             byte ENum = System.Convert.ToByte(epc.Length / 4);
             byte[] EPC = new byte[WNum];
-            EPC = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                EPC = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
 
             fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, EPC, WNum, ref ferrorcode);
             if (fCmdRet == 0)
@@ -394,8 +405,19 @@ namespace BarCode
             byte WNum = System.Convert.ToByte(epc.Length / 2);
 
             byte[] EPC = new byte[ENum];
-            EPC = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                EPC = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
 
             fCmdRet = Global.g_fm.reader18.KillTag_G2(ref fComAdr, EPC, ENum, fPassWord, Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0)
@@ -498,8 +520,8 @@ namespace BarCode
             switch (numberType) // 流水号进制
             {
                 case 0:
-                    // A decimal start that fails to parse leaves sn at 0. A hex start that fails
-                    // to parse throws FormatException.
+                    // A decimal start that fails to parse leaves sn at 0. For a hex start,
+                    // crownButton4_Click_1 refuses a start that is not hex.
                     Int64.TryParse(sn_start, out sn);
                     break;
                 case 1:
@@ -599,6 +621,13 @@ namespace BarCode
                 return;
             }
 
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、Location Reference、Extension 是否符合GS1规范");
+                return;
+            }
             clearData();
 
             bool Toggle = false;
@@ -648,10 +677,12 @@ namespace BarCode
 
 
         /// <summary>
-        /// This handler runs on uncheck as well as check. A failed token check closes the form.
+        /// A failed token check closes the form.
         /// </summary>
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:10000000000 ！！");
