@@ -270,7 +270,7 @@ namespace BarCode
 
             if (!(port == -1) && !(openresult == (byte)0x35) && !(openresult == (byte)0x30) && (tagproto == 0x00) && ports.Length > 4)
             {
-                comport = Convert.ToInt32(ports.Substring(3, (ports.Length - 4)));
+                int.TryParse(ports.Length > 4 ? ports.Substring(3, ports.Length - 4) : "", out comport);
 
             }
 
@@ -361,8 +361,19 @@ namespace BarCode
             Byte EPClen = Convert.ToByte(epc.Length / 4);
 
             byte[] Data = new byte[WrodLen];
-            Data = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                Data = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
 
             fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, Data, WrodLen, ref ferrorcode);
             if (fCmdRet == 0)
@@ -410,8 +421,19 @@ namespace BarCode
             Byte EPClen = Convert.ToByte(epc.Length / 4);
             Byte WrodLen = Convert.ToByte(epc.Length / 2);
             byte[] Data = new byte[EPClen];
-            Data = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                Data = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
 
             fCmdRet = Global.g_fm.reader18.KillTag_G2(ref fComAdr, Data, EPClen, fPassWord, Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0)
@@ -523,6 +545,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             // Without the required account level, the dialog is shown and this window closes
             // before any data is loaded.
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
@@ -625,9 +649,8 @@ namespace BarCode
                     long.TryParse(sn_start, out serialNoMax);
                     break;
                 case 1:
-                    // Unlike the decimal case, a start value that is not valid hex throws
-                    // FormatException here. In hex mode, 00FF parses to 255 and is written back as
-                    // FF padded to 00FF.
+                    // crownButton4_Click_1 refuses a start that is not hex. In hex mode, 00FF
+                    // parses to 255 and is written back as FF padded to 00FF.
                     serialNoMax = long.Parse(sn_start, System.Globalization.NumberStyles.HexNumber);
                     break;
                 default:
@@ -730,6 +753,13 @@ namespace BarCode
                 return;
             }
             // All of Global.datalist is emptied before the new source is built.
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、Location Reference、Extension 是否符合GS1规范");
+                return;
+            }
             this.clearData();
             bool Toggle = false;
             if (this.crownComboBox11.SelectedIndex == 0)
