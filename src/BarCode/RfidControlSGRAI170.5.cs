@@ -258,7 +258,7 @@ namespace BarCode
 
             if (!(comport1 == -1) && !(openRet == 0x35) && !(openRet == 0x30) && (rdmtype == 0x00) && sp.Length > 4)
             {
-                comport = Convert.ToInt32(sp.Substring(3, sp.Length - 4));
+                int.TryParse(sp.Length > 4 ? sp.Substring(3, sp.Length - 4) : "", out comport);
             }
 
 
@@ -344,8 +344,19 @@ namespace BarCode
             Byte WNum = Convert.ToByte(epc.Length / 2);
             fWordPtr = Convert.ToByte(epc.Length / 4);
             byte[] Data = new byte[WNum];
-            Data = this.HexStringToByteArray(epc);
-            fPassWord = this.HexStringToByteArray(pwd);
+            try
+            {
+                Data = this.HexStringToByteArray(epc);
+                fPassWord = this.HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = BarCodePrint.Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, Data, WNum, ref ferrorcode);
             if (fCmdRet == 0)
             {
@@ -387,8 +398,19 @@ namespace BarCode
             Byte WNum = Convert.ToByte(epc.Length / 4);
             Byte ENum = Convert.ToByte(epc.Length / 2);
             byte[] Data = new byte[WNum];
-            Data = this.HexStringToByteArray(epc);
-            fPassWord = this.HexStringToByteArray(pwd);
+            try
+            {
+                Data = this.HexStringToByteArray(epc);
+                fPassWord = this.HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
 
             fCmdRet = BarCodePrint.Global.g_fm.reader18.KillTag_G2(ref fComAdr, Data, WNum, fPassWord, Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0)
@@ -600,6 +622,13 @@ namespace BarCode
                 MessageBox.Show("输入的参数有误,请检查厂商识别码、Asset Type、Serial 是否符合GS1规范");
                 return;
             }
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、Asset Type、Serial 是否符合GS1规范");
+                return;
+            }
             clearData();
 
             //先清空前面的数据源
@@ -648,10 +677,12 @@ namespace BarCode
         }
 
         /// <summary>
-        /// This runs on both check and uncheck. If the token check fails, the dialog closes.
+        /// If the token check fails, the dialog closes.
         /// </summary>
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:10000000000 ！！");
