@@ -262,9 +262,9 @@ namespace BarCode
             }
             if ((port != -1) & (fcomPortNum != (53)) & (fcomPortNum != (48)) & (ftype == 0) & (Str != ""))
             {
-                // Str must be at least four characters; "COM12:" gives 12, and shorter text
-                // throws.
-                comport = Convert.ToInt32(Str.Substring(3, Str.Length - 4));
+                // "COM12:" gives 12. Shorter or non-numeric text leaves comport at 0; the value
+                // is not used afterwards.
+                int.TryParse(Str.Length > 4 ? Str.Substring(3, Str.Length - 4) : "", out comport);
             }
             // Every path that reaches here returns true, whatever the open call returned.
             return true;
@@ -349,8 +349,19 @@ namespace BarCode
             wNum = Convert.ToByte(epc.Length / 2);
             enum1 = Convert.ToByte(epc.Length / 4);
             byte[] data = new byte[wNum];
-            data = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                data = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, data, wNum, ref ferrorcode);
             if (fCmdRet == 0)
             {
@@ -390,8 +401,19 @@ namespace BarCode
             wNum = Convert.ToByte(epc.Length / 4);
             Enum = Convert.ToByte(epc.Length / 2);
             byte[] data = new byte[wNum];
-            data = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                data = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = Global.g_fm.reader18.KillTag_G2(ref fComAdr, data, wNum, fPassWord, Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0)
             {
@@ -511,8 +533,8 @@ namespace BarCode
             switch (numberType)
             {
                 case 0:
-                    // If the decimal start cannot be parsed, it quietly becomes 0. The hex branch
-                    // below throws FormatException instead.
+                    // If the decimal start cannot be parsed, it quietly becomes 0. For the hex
+                    // branch below, crownButton4_Click_1 refuses a start that is not hex.
                     long.TryParse(sn_start, out snnumberTemp);
                     break;
                 case 1:
@@ -603,6 +625,13 @@ namespace BarCode
                 return;
             }
 
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、Asset Type、Serial 是否符合GS1规范");
+                return;
+            }
             clearData();
             bool Toggle = false;
             string Prefix = crownTextBox4.Text;
@@ -624,7 +653,7 @@ namespace BarCode
             {
                 numberType = 0;
             }
-            // If both boxes are checked, hexadecimal wins because it is tested last.
+            // If both boxes are checked, decrementing wins because it is tested last.
             if(crownCheckBox4.Checked)
             {
                 numberType = 1;
@@ -632,7 +661,7 @@ namespace BarCode
             int addOrDec=crownComboBox12.SelectedIndex;
             int a = (int)crownNumeric10.Value;
           
-            setDatabase(filter, indicat, Prefix, Item, checkNum, serial, Toggle, encodingIndicator, isPlusPlus, hostname, hostNameEncodingIndicator, sn_start, snlength, sncount, numberType,addOrDec,a);
+            setDatabase(filter, indicat, Prefix, Item, checkNum, serial, Toggle, encodingIndicator, isPlusPlus, hostname, hostNameEncodingIndicator, sn_start, snlength, sncount, addOrDec,numberType,a);
             // Setting false and then true makes CheckedChanged fire even when the button was
             // already checked, so the combo boxes are rebuilt from the new data source.
             crownRadioButton2.Checked = false;
@@ -647,8 +676,9 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
-            // This runs on every check change, including unchecking. Failing the check closes this
-            // form.
+            if (!crownRadioButton2.Checked)
+                return;
+            // Failing the check closes this form.
             if(!BraraTra.melteRia.Account.CheckUserToken(100))
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:000-0000-0000 ！！");
@@ -704,9 +734,6 @@ namespace BarCode
         {
             if (crownRadioButton1.Checked)
             {
-                // Unchecking crownRadioButton2 fires its own CheckedChanged handler, which runs
-                // the account check and shows crownGroupBox8. The Hide below must therefore come
-                // after this line.
                 crownRadioButton2.Checked = false;
                 crownTextBox3.ReadOnly = false;
                 crownGroupBox1.Show();
