@@ -285,7 +285,7 @@ namespace BarCode
 			}
 			if (pos != -1 && fCmdRet != 0x35 && fCmdRet != 0x30 && rdType == 0x00 && connStr != "")
 			{
-				comport = Convert.ToInt32(connStr.Substring(3, connStr.Length - 4));
+				int.TryParse(connStr.Length > 4 ? connStr.Substring(3, connStr.Length - 4) : "", out comport);
 			}
 			return true;
 		}
@@ -369,8 +369,19 @@ namespace BarCode
 			byte Writelen = Convert.ToByte(epc.Length / 2);
 			byte Writewordadr = Convert.ToByte(epc.Length / 4);
 			byte[] data = new byte[Writelen];
-			data = HexStringToByteArray(epc);
-			fPassWord = HexStringToByteArray(pwd);
+			try
+			{
+				data = HexStringToByteArray(epc);
+				fPassWord = HexStringToByteArray(pwd);
+			}
+			catch (FormatException)
+			{
+				return false;
+			}
+			catch (ArgumentOutOfRangeException)
+			{
+				return false;
+			}
 			fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, data, Writelen, ref ferrorcode);
 
 			if (fCmdRet == 0)
@@ -432,9 +443,19 @@ namespace BarCode
 
 
 			byte[] data = new byte[WordCnt];
-			data = HexStringToByteArray(epc);
-
-			fPassWord = HexStringToByteArray(pwd);
+			try
+			{
+				data = HexStringToByteArray(epc);
+				fPassWord = HexStringToByteArray(pwd);
+			}
+			catch (FormatException)
+			{
+				return false;
+			}
+			catch (ArgumentOutOfRangeException)
+			{
+				return false;
+			}
 
 
 
@@ -671,6 +692,13 @@ namespace BarCode
                 MessageBox.Show("输入的参数有误,请检查厂商识别码、Asset Type、Serial 是否符合GS1规范");
                 return;
             }
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、Asset Type、Serial 是否符合GS1规范");
+                return;
+            }
             clearData();
 
 
@@ -739,8 +767,9 @@ namespace BarCode
         }
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
-            // Unchecking also runs this handler. A failed account check shows a dialog and closes
-            // the whole form.
+            if (!crownRadioButton2.Checked)
+                return;
+            // A failed account check shows a dialog and closes the whole form.
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:555-0100 ！！");
