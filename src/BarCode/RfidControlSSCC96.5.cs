@@ -247,7 +247,7 @@ namespace BarCode
             }
             if (((((num3 != -1) && (num != 0x35)) && (num != 0x30)) && (nOpenComIfErr == 0) && (printerPorts != "")))
             {
-                comport = Convert.ToInt32(printerPorts.Substring(3, printerPorts.Length - 4));
+                int.TryParse(printerPorts.Length > 4 ? printerPorts.Substring(3, printerPorts.Length - 4) : "", out comport);
             }
             return true;
         }
@@ -336,9 +336,19 @@ namespace BarCode
             byte Writelen = Convert.ToByte((epc.Length / 2));
             byte WordPtr = Convert.ToByte((epc.Length / 4));
             byte[] WriteEPC = new byte[Writelen];
-            WriteEPC = HexStringToByteArray(epc);
-
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                WriteEPC = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (System.FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             this.fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref this.fComAdr, fPassWord, WriteEPC, Writelen, ref this.ferrorcode);
             if (this.fCmdRet == 0)
             {
@@ -382,9 +392,19 @@ namespace BarCode
             byte Writelen = Convert.ToByte((epc.Length / 4));
             byte WordPtr = Convert.ToByte((epc.Length / 2));
             byte[] WriteEPC = new byte[Writelen];
-            WriteEPC = HexStringToByteArray(epc);
-
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                WriteEPC = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (System.FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             this.fCmdRet = Global.g_fm.reader18.KillTag_G2(ref this.fComAdr, WriteEPC, Writelen, fPassWord, Maskadr, MaskLen, ref this.ferrorcode);
 
             if (this.fCmdRet == 0)
@@ -489,8 +509,8 @@ namespace BarCode
             switch (numberType)
             {
                 case 0:
-                    // A decimal start that fails to parse starts from 0. A bad hex start makes
-                    // long.Parse throw.
+                    // A decimal start that fails to parse starts from 0. A bad hex start is
+                    // refused by crownButton4_Click_1.
                     long.TryParse(sn_start, out sn_start_int);
                     break;
                 case 1:
@@ -597,6 +617,13 @@ namespace BarCode
                 MessageBox.Show("输入的参数有误,请检查厂商识别码、Serial Reference是否符合GS1规范");
                 return;
             }
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、Serial Reference是否符合GS1规范");
+                return;
+            }
             this.clearData();
             bool Toggle = false;
             string Prefix = crownTextBox4.Text;
@@ -644,8 +671,9 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
-            // This handler runs on both check and uncheck, so the token is checked on each change.
-            // Failing it closes the form.
+            if (!crownRadioButton2.Checked)
+                return;
+            // Failing the token check closes the form.
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:10000000000 ！！");
