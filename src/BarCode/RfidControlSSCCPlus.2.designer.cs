@@ -215,7 +215,7 @@ namespace BarCode
             }
             if (((fOpenComIndex != -1) & (fCmdRet != 0x35) & (fCmdRet != 0x30) & (num == 0x00) & (pc != "")))
             {
-                comport = Convert.ToInt32(pc.Substring(3, pc.Length - 4));
+                int.TryParse(pc.Length > 4 ? pc.Substring(3, pc.Length - 4) : "", out comport);
 
             }
 
@@ -291,8 +291,19 @@ namespace BarCode
            
             byte[] EPC = new byte[WriteEPCLength];
 
-            EPC = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                EPC = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = BarCodePrint.Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, EPC, WriteEPCLength, ref  ferrorcode);
             if (fCmdRet == 0)
             {
@@ -331,8 +342,19 @@ namespace BarCode
             Convert.ToByte(epc.Length / 2);
             byte[] EPC = new byte[WriteEPCLength];
 
-            EPC = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                EPC = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
      
             fCmdRet = BarCodePrint.Global.g_fm.reader18.KillTag_G2(ref fComAdr, EPC, WriteEPCLength, fPassWord, Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0)
@@ -527,6 +549,13 @@ namespace BarCode
                 System.Windows.Forms.MessageBox.Show("输入的参数有误,请检查厂商识别码、Serial Reference是否符合GS1规范");
                 return;
             }
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                System.Windows.Forms.MessageBox.Show("输入的参数有误,请检查厂商识别码、Serial Reference是否符合GS1规范");
+                return;
+            }
             clearData();
             bool flag = false;
             if (crownComboBox11.SelectedIndex == 0)
@@ -582,6 +611,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             //检查用户是否模板下载权限
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
