@@ -252,7 +252,7 @@ namespace BarCode
             if ((!(openComIndex == -1)) && (!(fCmdRet == 0x35)) &&
                 (!(fCmdRet == 0x30)) && (Frmcomportindex == 0) && portName.Length > 4)
             {
-                comport = Convert.ToInt32(portName.Substring(3, (portName.Length - 4)));
+                int.TryParse(portName.Length > 4 ? portName.Substring(3, portName.Length - 4) : "", out comport);
             }
             return true;
         }
@@ -335,8 +335,19 @@ namespace BarCode
             byte LengEPC = Convert.ToByte(epc.Length / 2);
             Convert.ToByte(epc.Length / 4);
             byte[] EPC = new byte[LengEPC];
-            EPC = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                EPC = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = BarCodePrint.Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, EPC, LengEPC, ref ferrorcode);
             if (fCmdRet == 0)
             {
@@ -387,8 +398,19 @@ namespace BarCode
             byte LengEPC = Convert.ToByte(epc.Length / 4);
             Convert.ToByte(epc.Length / 2);
             byte[] EPC = new byte[LengEPC];
-            EPC = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                EPC = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
 
             fCmdRet = BarCodePrint.Global.g_fm.reader18.KillTag_G2(ref fComAdr, EPC, LengEPC, fPassWord, Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0)
@@ -502,8 +524,8 @@ namespace BarCode
                     long.TryParse(sn_start, out length);
                     break;
                 case 1:
-                    // A hex start value that does not parse throws a FormatException. The decimal
-                    // branches fall back to 0 instead.
+                    // crownButton4_Click_1 refuses a start that is not hex. The decimal branches
+                    // fall back to 0 instead.
                     length = long.Parse(sn_start, System.Globalization.NumberStyles.HexNumber);
 
                     break;
@@ -575,6 +597,13 @@ namespace BarCode
 
         private void crownButton4_Click_1(object sender, EventArgs e)
         {
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("序列号起始值设置错误！！");
+                return;
+            }
             clearData();
             bool Toggle = false;
             string beginSerial = crownTextBox4.Text;
@@ -620,8 +649,9 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
-            // This runs on both check and uncheck. Without the account level it shows a dialog and
-            // then closes this form.
+            if (!crownRadioButton2.Checked)
+                return;
+            // Without the account level it shows a dialog and then closes this form.
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:400-000-0000 ！！");
