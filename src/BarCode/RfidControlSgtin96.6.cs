@@ -242,7 +242,7 @@ namespace BarCode
             }
             if ((fOpenComIndex != -1) & (fCmdRet != 0x35) & (fCmdRet != 0x30) & (fIsComBusy == 0x00) & (PrinterPorts != ""))
             {
-                comport = System.Convert.ToInt32(PrinterPorts.Substring(3, PrinterPorts.Length - 4));
+                int.TryParse(PrinterPorts.Length > 4 ? PrinterPorts.Substring(3, PrinterPorts.Length - 4) : "", out comport);
             }
             return true;
         }
@@ -322,8 +322,19 @@ namespace BarCode
             byte Writelen = System.Convert.ToByte(epc.Length / 2);
             byte EPClen = System.Convert.ToByte(epc.Length / 4);
             byte[] Writedata = new byte[Writelen];
-            Writedata = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                Writedata = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, Writedata, Writelen, ref ferrorcode);
             if (fCmdRet == 0)
             {
@@ -361,8 +372,19 @@ namespace BarCode
             byte KillPWDlen = System.Convert.ToByte(epc.Length / 4);
             byte EPClen = System.Convert.ToByte(epc.Length / 2);
             byte[] EPC = new byte[KillPWDlen];
-            EPC = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                EPC = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = Global.g_fm.reader18.KillTag_G2(ref fComAdr, EPC, KillPWDlen, fPassWord, Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0)
             {
@@ -482,7 +504,7 @@ namespace BarCode
             switch (numberType)
             {
                 // Decimal input that fails to parse leaves the counter at 0. Hex input that fails
-                // to parse throws, because long.Parse is used.
+                // to parse is refused by crownButton4_Click_1.
                 case 0: long.TryParse(sn_start, out xh); break;
                 case 1: xh = long.Parse(sn_start, System.Globalization.NumberStyles.HexNumber); break;
                 default: long.TryParse(sn_start, out xh); break;
@@ -582,6 +604,13 @@ namespace BarCode
                 MessageBox.Show("输入的参数有误,请检查厂商识别码、产代码、序列号是否符合GS1规范");
                 return;
             }
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、产代码、序列号是否符合GS1规范");
+                return;
+            }
             clearData();
             bool Toggle31;
             Toggle31 = false;
@@ -631,6 +660,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:555-0100 ！！");
