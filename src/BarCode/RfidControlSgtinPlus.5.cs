@@ -259,7 +259,7 @@ namespace BarCode
             }
             if (port != -1 && fCmdRet != 0x35 && fCmdRet != 0x30 && fOpenComIndex == 0 && PrinterPorts.Length > 4 & (PrinterPorts != ""))
             {
-                comport = Convert.ToInt32(PrinterPorts.Substring(3, PrinterPorts.Length - 4));
+                int.TryParse(PrinterPorts.Length > 4 ? PrinterPorts.Substring(3, PrinterPorts.Length - 4) : "", out comport);
             }
             return true;
         }
@@ -338,8 +338,19 @@ namespace BarCode
             byte Mem = Convert.ToByte((epc.Length) / 4);
             byte[] Data = new byte[Num];
             //Converting hex string to byte array
-            Data = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                Data = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
 
 
             fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, Data, Num, ref ferrorcode);
@@ -382,8 +393,19 @@ namespace BarCode
             byte Mem = Convert.ToByte((epc.Length) / 2);
             byte[] Data = new byte[Num];
             //Converting hex string to byte array
-            Data = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                Data = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
 
             fCmdRet = Global.g_fm.reader18.KillTag_G2(ref fComAdr, Data, Num, fPassWord, Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0)
@@ -593,6 +615,13 @@ namespace BarCode
                 MessageBox.Show("输入的参数有误,请检查厂商识别码、产代码、序列号是否符合GS1规范");
                 return;
             }
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、产代码、序列号是否符合GS1规范");
+                return;
+            }
             clearData();
 
             bool toggle = false;
@@ -637,6 +666,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             // If the token check fails, a dialog is shown and then this form closes.
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
