@@ -171,6 +171,50 @@ namespace BarCode.Tests
             }
         }
 
+        // 应用标识选择窗口：选中计量标识再确认，值带数字；(394n) 优惠百分比是四位
+        [Theory]
+        [InlineData(false, "(325n)", "(3253)123456")]
+        [InlineData(true, "(325n)", "3253=123456")]
+        [InlineData(true, "(394n)", "3940=0100")]
+        public void AiPickerGivesAMeasureItsDigits(bool link, string ai, string expected)
+        {
+            using (new Form1())
+            {
+                ReaLTaiizor.Controls.CrownTextBox box = new ReaLTaiizor.Controls.CrownTextBox();
+                using (Form dlg = link ? (Form)new GS1DigitalLinkData(box) : new GS1Data(box))
+                {
+                    dlg.Show();
+                    ComboBox combo = Field<ComboBox>(dlg, "crownComboBox2");
+                    combo.SelectedIndex = combo.Items.Cast<string>().ToList().FindIndex(item => item.StartsWith(ai + "|"));
+                    dlg.GetType().GetMethod("crownButton1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal(expected, box.Text);
+            }
+        }
+
+        [Fact]
+        public void DigitalLinkDialogUsesTheTypedBaseAndOneQuery()
+        {
+            using (new Form1())
+            {
+                BarCodeLayer layer = Layer(84, "https://id.gs1cn.org/01/06901234560015", true);
+                using (DigitalLinkQRBarSetting dlg = new DigitalLinkQRBarSetting(layer))
+                {
+                    dlg.Show();
+                    // 厂商自定义网址：用输入的网址
+                    Field<ComboBox>(dlg, "crownComboBox6").SelectedIndex = 1;
+                    Fill(dlg, "crownTextBox6", "https://brand.example");
+                    Assert.Equal("https://brand.example/01/06901234560015", Text(dlg, "crownTextBox3"));
+                    // SSCC的限定符在查询串里，linkType用&接上
+                    Field<ComboBox>(dlg, "crownComboBox16").SelectedIndex = 1;
+                    Fill(dlg, "crownTextBox7", "106141411234567897");
+                    Fill(dlg, "crownTextBox8", "L1");
+                    Field<ComboBox>(dlg, "crownComboBox19").SelectedIndex = 1;
+                    Assert.Equal("https://brand.example/00/106141411234567897?10=L1&linkType=gs1:pip", Text(dlg, "crownTextBox3"));
+                }
+            }
+        }
+
         [Fact]
         public void SsccDialogBuildsSscc18AndRefusesANonDigitSerial()
         {

@@ -355,6 +355,26 @@ namespace BarCode.Tests
             }
         }
 
+        // 元素多于一列：换列后的元素不压住前一列
+        [Theory]
+        [InlineData(typeof(EDIToLabel), "createFileText")]
+        [InlineData(typeof(JSONToLabel), "createFileText")]
+        [InlineData(typeof(XMLToLabel), "createXMLText")]
+        [InlineData(typeof(ExcelToLabel), "createFileText")]
+        public void MappedElementsWrapIntoColumnsThatDoNotOverlap(Type dialog, string create)
+        {
+            using (Form1 form = new Form1())
+            using (Form dlg = (Form)Activator.CreateInstance(dialog, form))
+            {
+                Click(dlg, "ZH_Load");
+                for (int i = 0; i < 80; i++)
+                    Call(dlg, create, "NAD+BY+5412345000013::9 #" + i, "ElementName" + i);
+                List<System.Drawing.Rectangle> boxes = Get<Panel>(dlg, "panel1").Controls.OfType<TextLayer>().Select(t => t.Bounds).ToList();
+                Assert.Equal(80, boxes.Count);
+                Assert.Empty(boxes.SelectMany((a, i) => boxes.Skip(i + 1).Where(b => a.IntersectsWith(b))));
+            }
+        }
+
         [Fact]
         public void UnrecognisedEdiIsRefused()
         {

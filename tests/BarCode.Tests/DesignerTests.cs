@@ -249,6 +249,30 @@ namespace BarCode.Tests
             }
         }
 
+        [Theory]
+        [InlineData(LayerType.Rectangle, "Rectang")]
+        [InlineData(LayerType.Ellipse, "Ellipse")]
+        public void OpeningAShapeSettingKeepsItsSize(LayerType type, string prefix)
+        {
+            using (Form1 form = new Form1())
+            {
+                form.CreateShape(type);
+                ImageLayerBase shape = Global.ilb;
+                string[] sizes = { prefix + "Width", prefix + "Height", "LineWidth" };
+                for (int px = 100; px < 110; px++)
+                {
+                    foreach (string size in sizes)
+                        shape.GetType().GetProperty(size).SetValue(shape, size == "LineWidth" ? px - 98 : px);
+                    using (Form dialog = type == LayerType.Rectangle ? (Form)new RectangleSetting((RectangleLayer)shape) : new EllipseSetting((EllipseLayer)shape))
+                    {
+                        dialog.Show();
+                    }
+                    foreach (string size in sizes)
+                        Assert.Equal(size == "LineWidth" ? px - 98 : px, (int)shape.GetType().GetProperty(size).GetValue(shape));
+                }
+            }
+        }
+
         [Fact]
         public void TextSettingRetypesTheText()
         {
@@ -283,8 +307,10 @@ namespace BarCode.Tests
             }
         }
 
-        [Fact]
-        public void PageSettingResizesThePaper()
+        [Theory]
+        [InlineData(50)]
+        [InlineData(60.5)]
+        public void PageSettingResizesThePaper(double mm)
         {
             using (Form1 form = new Form1())
             {
@@ -294,10 +320,10 @@ namespace BarCode.Tests
                 using (PageSetting dialog = new PageSetting(Global.paper))
                 {
                     dialog.Show();
-                    Field<NumericUpDown>(dialog, "crownNumeric2").Value = 50;
+                    Field<NumericUpDown>(dialog, "crownNumeric2").Value = (decimal)mm;
                     dialog.GetType().GetMethod("crownButton1_Click_1", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
                 }
-                Assert.Equal((int)PagerSetting.MillimeterToPixel(Global.panel1.Handle, 50, 1), Global.paper.Width);
+                Assert.Equal((int)PagerSetting.MillimeterToPixel(Global.panel1.Handle, mm, 1), Global.paper.Width);
                 Assert.Single(Layers().OfType<TextLayer>());
                 PagerSetting.PageWidth = 400;
             }

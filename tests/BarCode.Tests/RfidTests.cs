@@ -106,6 +106,23 @@ namespace BarCode.Tests
         }
 
         [Fact]
+        public void ChooseRfieOkBeforeAnyClickAddsTheShownSgtin96()
+        {
+            using (Form1 fm = new Form1())
+            {
+                // 上一个窗口选了 GSRNP-96 后取消，新窗口显示 SGTIN-96，直接确定就加 SGTIN-96
+                using (ChooseRfie c = new ChooseRfie())
+                {
+                    Call(c, "treeView1_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(Node(c, "GSRNP-96"), MouseButtons.Left, 1, 0, 0));
+                    Call(c, "crownButton3_Click", null, EventArgs.Empty);
+                }
+                using (ChooseRfie c = new ChooseRfie())
+                    Call(c, "crownButton2_Click", null, EventArgs.Empty);
+                Assert.Equal(EPCT.SGTIN96, Assert.Single(fm.rfidLayers).EPCType);
+            }
+        }
+
+        [Fact]
         public void EverySampleDecodesAsItsScheme()
         {
             using (new Form1())
@@ -148,6 +165,9 @@ namespace BarCode.Tests
         [InlineData(EPCT.SGTIN96, "30120E85BC80004000003039", 3, "0614141", "12345", "6789", "3014257BF7194E4000001A85")]
         [InlineData(EPCT.GDTI96, "2C14257BF460720000000190", 13, "2S194", "", "12345678", "2F0203253313934000BC614E")]
         [InlineData(EPCT.CPIVar, "3D120E85BCE20000000181C8", 34, "0614141", "123456", "12345", "3D14257BF71CB3D35D800000003039")]
+        [InlineData(EPCT.GDTI113, "3A34257BF460720000000000C41800", 21, "0614141", "12345", "0", "2D14257BF400003039000000")]
+        [InlineData(EPCT.GSRNPPlus, "F586901234500010000000", 21, "0614141", "1234567890", "0", "2D14257BF4499602D2000000")]
+        [InlineData(EPCT.SGTIN96, "30120E85BC80004000003039", 21, "0614141", "12345", "0", "2D14257BF400003039000000")]
         public void DoubleClickEncodesThroughTheSchemeDialogIntoTheTag(EPCT type, string epc, int scheme, string prefix, string item, string serial, string hex)
         {
             using (Form1 fm = new Form1())
@@ -163,6 +183,41 @@ namespace BarCode.Tests
                 });
                 Assert.Equal(hex, l.RfidContent);
                 Assert.Equal((EPCT)scheme, new RensaRelBinaryDecoding().Detect(RensaRelCommon.HexString2Bytes(hex)));
+            }
+        }
+
+        // 编码后显示的标签URI就是驱动从写入的EPC解出的URI
+        [Theory]
+        [InlineData(EPCT.CPIPlus, "F000614141123456F91D6F3454", 25, "0614141", "12345")]
+        [InlineData(EPCT.CPIPlus, "F000614141123456F91D6F3454", 27, "0614141", "234567890")]
+        [InlineData(EPCT.CPIPlus, "F000614141123456F91D6F3454", 36, "0614141", "12345")]
+        [InlineData(EPCT.SGCNPlus, "F88061414112345046A140", 36, "0614141", "12345")]
+        [InlineData(EPCT.ITIP212, "4134257BF7194E4082830A1AD62C99800000000000000000000000", 38, "0614141", "12345")]
+        [InlineData(EPCT.ITIP212, "4134257BF7194E4082830A1AD62C99800000000000000000000000", 39, "0614141", "12345")]
+        [InlineData(EPCT.ITIP212, "4134257BF7194E4082830A1AD62C99800000000000000000000000", 33, "0614141", "12345")]
+        [InlineData(EPCT.ITIP212, "4134257BF7194E4082830A1AD62C99800000000000000000000000", 36, "0614141", "12345")]
+        public void EncodeShowsTheUriOfTheTagItWrites(EPCT type, string epc, int scheme, string prefix, string item)
+        {
+            using (Form1 fm = new Form1())
+            using (Serve(5))
+            {
+                fm.createNewRfidTag(RfidT.EPCClass1G2, type, epc);
+                RfidLayer l = fm.rfidLayers[0];
+                string[] shown = null;
+                InDialog<ReaLTaiizor.Forms.LostForm>(l, d =>
+                {
+                    F<ComboBox>(d, "crownComboBox1").SelectedIndex = scheme;
+                    Sgtin(d, prefix, item, "6789");
+                    if (d.GetType().GetField("crownTextBox11", Any) != null)
+                    {
+                        F<Control>(d, "crownTextBox11").Text = "01";
+                        F<Control>(d, "crownTextBox12").Text = "02";
+                    }
+                    Call(d, "crownButton3_Click", null, EventArgs.Empty);
+                    shown = F<Control>(d, "crownTextBox3").Text.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                });
+                Assert.NotEqual(epc, l.RfidContent);
+                Assert.Contains(new RensaRelBinaryDecoding().DeCoding2TagFormat(RensaRelCommon.HexString2Bytes(l.RfidContent)), shown);
             }
         }
 
@@ -195,6 +250,49 @@ namespace BarCode.Tests
             }
         }
 
+        // 解码 with another scheme chosen: the scheme box stays on that scheme, both URIs name it (the filter once,
+        // in the tag URI only), and the boxes hold that tag's fields
+        [Theory]
+        [InlineData(EPCT.GSRN96, "2D14257BF4499602D2000000", EPCT.GDTI96, "2C14257BF460720000000190", "urn:epc:id:gdti-96:0614141.12345.400", "urn:epc:tag:gdti-96:0.0614141.12345.400")]
+        [InlineData(EPCT.GSRN96, "2D14257BF4499602D2000000", EPCT.GDTI174, "3E14257BF46073061430000000000000000000000000", "urn:epc:id:gdti-174:0614141.12345.ABC", "urn:epc:tag:gdti-174:0.0614141.12345.ABC")]
+        [InlineData(EPCT.GSRN96, "2D14257BF4499602D2000000", EPCT.ITIP212, "4114257BF7194E4082830A1AD62C99800000000000000000000000", "urn:epc:id:itip-212:0614141.812345", "urn:epc:tag:itip-212:0.0614141.812345")]
+        [InlineData(EPCT.GSRN96, "2D14257BF4499602D2000000", EPCT.CPI96, "3C14257BF400F120075BCD15", "urn:epc:id:cpi-96:0614141.123456.123456789", "urn:epc:tag:cpi-96:0.0614141.123456.123456789")]
+        [InlineData(EPCT.SGCNPlus, "F8869012345000105181C8", EPCT.GDTI96, "2C14257BF460720000000190", "urn:epc:id:gdti-96:0614141.12345.400", "urn:epc:tag:gdti-96:0.0614141.12345.400")]
+        [InlineData(EPCT.SGCNPlus, "F8869012345000105181C8", EPCT.GDTI174, "3E14257BF46073061430000000000000000000000000", "urn:epc:id:gdti-174:0614141.12345.ABC", "urn:epc:tag:gdti-174:0.0614141.12345.ABC")]
+        [InlineData(EPCT.SGCNPlus, "F8869012345000105181C8", EPCT.ITIP110, "4014257BF7194E40820000006A14", "urn:epc:id:itip-110:0614141.812345", "urn:epc:tag:itip-110:0.0614141.812345")]
+        [InlineData(EPCT.SGCNPlus, "F8869012345000105181C8", EPCT.ITIP212, "4114257BF7194E4082830A1AD62C99800000000000000000000000", "urn:epc:id:itip-212:0614141.812345", "urn:epc:tag:itip-212:0.0614141.812345")]
+        [InlineData(EPCT.SGTIN96, "30120E85BC80004000003039", EPCT.GDTI96, "2C14257BF460720000000190", "urn:epc:id:gdti-96:0614141.12345.400", "urn:epc:tag:gdti-96:0.0614141.12345.400", "0614141|12345|400")]
+        [InlineData(EPCT.SGTIN96, "30120E85BC80004000003039", EPCT.GDTI174, "3E14257BF46073061430000000000000000000000000", "urn:epc:id:gdti-174:0614141.12345.ABC", "urn:epc:tag:gdti-174:0.0614141.12345.ABC", "0614141|12345|ABC")]
+        [InlineData(EPCT.SGTIN96, "30120E85BC80004000003039", EPCT.ITIP212, "4114257BF7194E4082830A1AD62C99800000000000000000000000", "urn:epc:id:itip-212:0614141.812345", "urn:epc:tag:itip-212:0.0614141.812345")]
+        [InlineData(EPCT.SGLNPlus, "F2069012345000118562C99B46A0", EPCT.CPIVar, "3D14257BF75411DEF6B4CC000000030390", "urn:epc:id:cpi-var:0614141.5PQ7/Z43.12345", "urn:epc:tag:cpi-var:0.0614141.5PQ7/Z43.12345")]
+        [InlineData(EPCT.SGLNPlus, "F2069012345000118562C99B46A0", EPCT.CPI96, "3C14257BF400F120075BCD15", "urn:epc:id:cpi-96:0614141.123456.123456789", "urn:epc:tag:cpi-96:0.0614141.123456.123456789")]
+        [InlineData(EPCT.GIAI96, "3414257BF40000000000162E", EPCT.GID96, "3500030390002A600000005A", null, "urn:epc:tag:gid-96:12345.678.90", "12345|678|90")]
+        [InlineData(EPCT.SSCC96, "3114257BF4499602D2000000", EPCT.GID96, "3500030390002A600000005A", null, "urn:epc:tag:gid-96:12345.678.90", "12345|678|90")]
+        [InlineData(EPCT.ITIP110, "4034257BF7194E40820000006A14", EPCT.ITIP212, "4114257BF7194E4187830A18000000000000000000000000000000", null, "urn:epc:tag:itip-212:0.0614141.812345.0307.ABC", "0614141|12345|ABC")]
+        [InlineData(EPCT.SGCN96, "3F34257BF46072000000042B", EPCT.CPIVar, "3D14257BF75411DEF6B4CC000000030390", null, "urn:epc:tag:cpi-var:0.0614141.5PQ7/Z43.12345", "0614141|5PQ7/Z43|12345")]
+        [InlineData(EPCT.GSRNPPlus, "F586901234500010000000", EPCT.ITIP110, "4014257BF7194E45190000006A14", null, "urn:epc:tag:itip-110:0.0614141.812345.10.25.6789", "0614141|812345|6789")]
+        public void DecodeKeepsTheSchemeAndNamesItInBothUris(EPCT dialog, string epc, EPCT scheme, string hex, string pure, string tag, string fields = null)
+        {
+            using (Form1 fm = new Form1())
+            using (Serve(5))
+            {
+                fm.createNewRfidTag(RfidT.EPCClass1G2, dialog, epc);
+                InDialog<ReaLTaiizor.Forms.LostForm>(fm.rfidLayers[0], d =>
+                {
+                    F<ComboBox>(d, "crownComboBox1").SelectedIndex = (int)scheme;
+                    F<Control>(d, "crownTextBox9").Text = hex;
+                    Call(d, "crownButton5_Click", null, EventArgs.Empty);
+                    Assert.Equal((int)scheme, F<ComboBox>(d, "crownComboBox1").SelectedIndex);
+                    string[] uris = F<Control>(d, "crownTextBox3").Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                    if (pure != null)
+                        Assert.StartsWith(pure, uris[0]);
+                    Assert.StartsWith(tag, uris.Last());
+                    if (fields != null)
+                        Assert.Equal((fields + "|" + hex).Split('|'), new[] { "crownTextBox4", "crownTextBox5", "crownTextBox7", "crownTextBox9" }.Select(n => F<Control>(d, n).Text));
+                });
+            }
+        }
+
         // EPC memory is written in words: an EPC of whole bytes only (SGTIN-198, SSCC+) is padded to the next word
         [Theory]
         [InlineData(EPCT.SGTIN96, "3014257BF7194E4000001A85", "3014257BF7194E4000001A85")]
@@ -216,6 +314,59 @@ namespace BarCode.Tests
                 });
                 Assert.Contains("写EPC成功", shown);
                 Assert.Equal(read, l.RfidContent);
+            }
+        }
+
+        // 访问密码不是16进制时提示写入失败，标签不变，读写器端口照常关闭
+        [Theory]
+        [InlineData(EPCT.SGTIN198, "3614257BF7194E60C286B58B26600000000000000000000000")]
+        [InlineData(EPCT.GSRN96, "2D14257BF4499602D2000000")]
+        [InlineData(EPCT.GDTIPlus, "F6869012345000108562C99B46A0")]
+        public void DialogRefusesAnAccessPasswordThatIsNotHex(EPCT type, string hex)
+        {
+            using (Form1 fm = new Form1())
+            {
+                fm.reader18.PlaceTag("000000000000000000000000", "E2003412012345678900ABCD");
+                fm.createNewRfidTag(RfidT.EPCClass1G2, type, hex);
+                RfidLayer l = fm.rfidLayers[0];
+                List<string> shown = InDialog<ReaLTaiizor.Forms.LostForm>(l, d =>
+                {
+                    F<Control>(d, "crownTextBox9").Text = hex;
+                    F<Control>(d, "crownTextBox6").Text = "0000000G";
+                    Call(d, "crownButton6_Click", null, EventArgs.Empty);
+                    F<Control>(d, "crownTextBox9").Text = "";
+                    Call(d, "crownButton7_Click", null, EventArgs.Empty);
+                });
+                Assert.Contains("写EPC失败", shown);
+                Assert.DoesNotContain("串口已打开", shown);
+                Assert.Equal("000000000000000000000000", l.RfidContent);
+            }
+        }
+
+        // 批量生成：组合框12选进制（十六进制），复选框选递增/递减
+        [Fact]
+        public void BatchCountsHexSerialsAsChosen()
+        {
+            using (Serve(100))
+            using (Form1 fm = new Form1())
+            {
+                fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.GDTI174, "3E120E85BC8002C593368D4000000000000000000000");
+                RfidLayer l = fm.rfidLayers[0];
+                InDialog<RfidControlSGDTI174>(l, d =>
+                {
+                    F<Control>(d, "crownTextBox4").Text = "0614141";
+                    F<Control>(d, "crownTextBox5").Text = "12345";
+                    F<Control>(d, "crownTextBox7").Text = "A";
+                    F<Control>(d, "crownTextBox15").Text = "0100";
+                    F<NumericUpDown>(d, "crownNumeric2").Value = 2;
+                    F<NumericUpDown>(d, "crownNumeric10").Value = 1;
+                    F<CheckBox>(d, "crownCheckBox3").Checked = true;
+                    F<CheckBox>(d, "crownCheckBox4").Checked = false;
+                    F<ComboBox>(d, "crownComboBox12").SelectedIndex = 1;
+                    Call(d, "crownButton4_Click_1", null, EventArgs.Empty);
+                });
+                BarCode.melteRia.DataSource ds = fm.datalist.Single(x => x.dataSourceName == "GDTI数据源");
+                Assert.Equal(new[] { "A0100", "A0101" }, ds.dataConent.Select(r => r.Split(',')[4].Split(')').Last().Trim()));
             }
         }
 
@@ -246,6 +397,21 @@ namespace BarCode.Tests
                 Assert.Same(l, Assert.Single(fm.rfidLayers));
                 Assert.Same(l, Assert.Single(Global.panel1.Controls.OfType<RfidLayer>()));
                 Assert.Equal("3014257BF7194E4000001A86", l.RfidContent);
+            }
+        }
+
+        [Fact]
+        public void DialogOkKeepsTheStoredFilterAndIndicator()
+        {
+            using (Form1 fm = new Form1())
+            {
+                fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.NONE, "000000000000000000000000");
+                RfidLayer l = fm.rfidLayers[0];
+                l.Filter = 5;
+                l.Indicator = 7;
+                InDialog<RfidControl>(l, d => Call(d, "crownButton2_Click", null, EventArgs.Empty));
+                Assert.Equal(5, l.Filter);
+                Assert.Equal(7, l.Indicator);
             }
         }
 
