@@ -608,9 +608,10 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
 
-            // This handler runs on both check and uncheck. When the account check fails, the form
-            // closes.
+            // When the account check fails, the form closes.
             if (BraraTra.melteRia.Account.CheckUserToken(100) == false)
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:000-0000-0000 ！！");
