@@ -652,9 +652,10 @@ namespace BarCode
         }
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
 
-            // This runs on both check and uncheck. A failed token check shows a dialog and closes
-            // this form.
+            // A failed token check shows a dialog and closes this form.
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
                 MessageBox.Show("您好，该功能需要升级为企业用户，请联系官方售后，获得更多服务支持 TEL:400-000-0000 ！！");
