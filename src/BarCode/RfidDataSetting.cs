@@ -188,6 +188,8 @@ namespace BarCode
 
         private void crownRadioButton2_CheckedChanged(object sender, EventArgs e)
         {
+            if (!crownRadioButton2.Checked)
+                return;
             // Without this right the dialog closes and variable data is never turned on.
             if (!BraraTra.melteRia.Account.CheckUserToken(100))
             {
