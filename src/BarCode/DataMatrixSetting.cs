@@ -222,13 +222,6 @@ namespace BarCode
         /// Returns an empty string when the dialog is cancelled. Both callers check for that before
         /// writing anything.
         /// </summary>
-        private static string SafeFileName(string name)
-        {
-            foreach (char c in Path.GetInvalidFileNameChars())
-                name = name.Replace(c, '_');
-            return name;
-        }
-
         private String choosefolder()
         {
             FolderBrowserDialog select_dir = new FolderBrowserDialog();
@@ -391,7 +384,7 @@ namespace BarCode
                             // the same content and type get different names. Without a new name,
                             // File.AppendText would append a second SVG document to the existing
                             // file.
-                            string strdir = "\\" + SafeFileName(qrCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(qrCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
                             sw.Write(svg);
@@ -415,7 +408,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(codeCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(codeCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
                             sw.Write(svg);
@@ -439,7 +432,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(ean13Code.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(ean13Code.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
                             sw.Write(svg);
@@ -464,7 +457,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(ean8Code.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(ean8Code.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
                             sw.Write(svg);
@@ -489,7 +482,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(upcaCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(upcaCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
                             sw.Write(svg);
@@ -513,7 +506,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(upceCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(upceCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -539,7 +532,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(itf14Code.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(itf14Code.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -567,7 +560,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(isbnCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(isbnCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
                             sw.Write(svg);
@@ -591,7 +584,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(issnCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(issnCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
                             sw.Write(svg);
@@ -616,7 +609,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(gs128Code.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(gs128Code.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -642,7 +635,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(gs1dmCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(gs1dmCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -668,7 +661,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(code93Code.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code93Code.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -694,7 +687,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(twofiveCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(twofiveCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -719,7 +712,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(code39Code.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code39Code.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -745,7 +738,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(code128aCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128aCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -770,7 +763,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(code128bCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128bCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -796,7 +789,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(code128cCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128cCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -822,7 +815,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(kixCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(kixCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -847,7 +840,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(qrCode1.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(qrCode1.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
                             sw.Write(svg);
@@ -871,7 +864,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(aztecCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(aztecCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
                             sw.Write(svg);
@@ -895,7 +888,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(codabarCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(codabarCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -920,7 +913,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(royalmailCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(royalmailCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
@@ -945,7 +938,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(dmCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(dmCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
                             sw.Write(svg);
@@ -968,7 +961,7 @@ namespace BarCode
 
                             stream.Position = 0;
                             string svg = reader.ReadToEnd();
-                            string strdir = "\\" + SafeFileName(pdfCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                            string strdir = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(pdfCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
 
                             path = path1 + strdir;
                             StreamWriter sw = File.AppendText(path1 + strdir);
