@@ -281,10 +281,9 @@ namespace BarCode
                                         this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                         break;
                     case 7://sgln-96
-                        // For index 7 the company prefix appears twice in this URI, while index 6
-                        // includes it once.
+                        // For index 7 the company prefix appears once in this URI, as for index 6.
                         PUREURI = "urn:epc:tag:sgln-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." +
-                                        this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                                        this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                         break;
                     case 15://sgln-195            
                         PUREURI = "urn:epc:tag:sgln-195:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." +
