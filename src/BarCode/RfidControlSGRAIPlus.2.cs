@@ -586,8 +586,9 @@ namespace BarCode
                         break;
                     case 28:
                         check_P = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(sM_Code_Hex + sO_Code_Hex);
-                        // This call receives the full EAN13_CRC_TEST result, not the single digit
-                        // that the SGTIN+ and GRAI+ paths cut out.
+                        // This call receives the single check digit, cut out as in the SGTIN+ and
+                        // GRAI+ paths.
+                        check_P = check_P.Substring(12, 1);
                         var binarySGLNP = rensaRelBinaryEncoding.SGLNPlusToBinary(true, sM_Code_Hex, sO_Code_Hex, check_P, EncodingIndicator.VariableLength7bitASCII, sS_Code_Hex, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         sBinaryValue = RensaRelCommon.BitArray2BinaryString(binarySGLNP);
                         var byteArraySGLNP = RensaRelCommon.BitArray2Bytes(binarySGLNP);
