@@ -384,6 +384,7 @@ namespace BarCode
                         // dotted fields 0 and 1, not 1 and 2.
                         i_header = tagurn.Split(':')[4].Split('.')[0];
                         i_encpartition = tagurn.Split(':')[4].Split('.')[1];
+                        i_serialrerif = tagurn.Split(':')[4].Split('.')[2];
 
                         System.Collections.BitArray br = HBE.GID96ToBinary(i_header, i_encpartition, i_serialrerif);
 
@@ -453,6 +454,7 @@ namespace BarCode
                             i_encpartition = "";
                         }
                         i_serialrerif = tagurn.Split(':')[4].Split('.')[3];
+                        i_encpartition = indicator + i_encpartition;
                         System.Collections.BitArray bs = HBE.CPI_varToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bs);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bs);
@@ -461,7 +463,7 @@ namespace BarCode
                         crownTextBox5.Text = i_encpartition;
                         crownTextBox7.Text = i_serialrerif;
 
-                        crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
+                        crownComboBox6.SelectedIndex = 0;
                         crownTextBox9.Text = sscc_hex;
                         crownTextBox10.Text = sscc_mgrcode;
                         break;
@@ -723,7 +725,7 @@ namespace BarCode
                     break;
 
                 case 23:
-                    uncode = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    uncode = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
 
                     break;
 
@@ -808,7 +810,7 @@ namespace BarCode
                     break;
 
                 case 38:
-                    uncode = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    uncode = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
 
                     break;
 
@@ -946,7 +948,7 @@ namespace BarCode
                     break;
 
                 case 23:
-                    urncode = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    urncode = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
 
                     break;
 
@@ -1019,12 +1021,12 @@ namespace BarCode
                     break;
 
                 case 37:
-                    urncode = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    urncode = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
 
                     break;
 
                 case 38:
-                    urncode = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    urncode = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
 
                     break;
 
