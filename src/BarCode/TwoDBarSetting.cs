@@ -491,7 +491,7 @@ namespace BarCode
                                 // The file-time suffix (100-ns ticks) keeps repeated exports of
                                 // the same content in separate files; AppendText would otherwise
                                 // add to an existing file.
-                                string savefilename = "\\" + qrCode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(qrCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -516,7 +516,7 @@ namespace BarCode
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
 
-                                string savefilename = "\\" + code128.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -541,7 +541,7 @@ namespace BarCode
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
 
-                                string savefilename = "\\" + ean13.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(ean13.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -567,7 +567,7 @@ namespace BarCode
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
 
-                                string savefilename = "\\" + ean8.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(ean8.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -593,7 +593,7 @@ namespace BarCode
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
 
-                                string savefilename = "\\" + upca.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(upca.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -619,7 +619,7 @@ namespace BarCode
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
 
-                                string savefilename = "\\" + upce.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(upce.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -645,7 +645,7 @@ namespace BarCode
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
 
-                                string savefilename = "\\" + itf14.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(itf14.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -671,7 +671,7 @@ namespace BarCode
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
 
-                                string savefilename = "\\" + isbn.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(isbn.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -697,7 +697,7 @@ namespace BarCode
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
 
-                                string savefilename = "\\" + issn.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(issn.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -723,7 +723,7 @@ namespace BarCode
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
 
-                                string savefilename = "\\" + gs128.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(gs128.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -749,7 +749,7 @@ namespace BarCode
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
 
-                                string savefilename = "\\" + gs1dm.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(gs1dm.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -775,7 +775,7 @@ namespace BarCode
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
 
-                                string savefilename = "\\" + code93.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code93.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -801,7 +801,7 @@ namespace BarCode
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
 
-                                string savefilename = "\\" + twofive.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(twofive.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -827,7 +827,7 @@ namespace BarCode
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
 
-                                string savefilename = "\\" + code39b.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code39b.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -853,7 +853,7 @@ namespace BarCode
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
 
-                                string savefilename = "\\" + code128A.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128A.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -879,7 +879,7 @@ namespace BarCode
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
 
-                                string savefilename = "\\" + code128B.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128B.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -905,7 +905,7 @@ namespace BarCode
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
 
-                                string savefilename = "\\" + code128C.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128C.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -931,7 +931,7 @@ namespace BarCode
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
 
-                                string savefilename = "\\" + kix.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(kix.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -956,7 +956,7 @@ namespace BarCode
                                 renderer.Render(qrCode, stream);
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
-                                string savefilename = "\\" + qrCode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(qrCode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -981,7 +981,7 @@ namespace BarCode
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
 
-                                string savefilename = "\\" + aztec.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(aztec.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -1006,7 +1006,7 @@ namespace BarCode
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
 
-                                string savefilename = "\\" + codabar.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(codabar.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -1031,7 +1031,7 @@ namespace BarCode
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
 
-                                string savefilename = "\\" + royalMail.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(royalMail.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -1056,7 +1056,7 @@ namespace BarCode
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
 
-                                string savefilename = "\\" + dataMatrix.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(dataMatrix.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -1081,7 +1081,7 @@ namespace BarCode
                                 stream.Position = 0;
                                 string str = reader.ReadToEnd();
 
-                                string savefilename = "\\" + pdf417.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string savefilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(pdf417.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = folder + savefilename;
                                 System.IO.StreamWriter writer = System.IO.File.AppendText(folder + savefilename);
                                 writer.Write(str);
@@ -1962,7 +1962,10 @@ namespace BarCode
                     url = this.crownTextBox6.Text + "goods.aspx?gtin=0" + this.crownTextBox7.Text + "&bat=" + this.crownTextBox8.Text + "&ser=" + this.crownTextBox5.Text + sn + "&exp=" + this.crownTextBox10.Text;
                     break;
                 case 1:
-                    this.crownTextBox6.Text = "http://www.xxxxx.com";
+                    if (this.crownTextBox6.Text == "")
+                    {
+                        this.crownTextBox6.Text = "http://www.xxxxx.com";
+                    }
                     this.crownTextBox6.ReadOnly = false;
                     url = this.crownTextBox6.Text + "?gtin=0" + this.crownTextBox7.Text + "&bat=" + this.crownTextBox8.Text + "&ser=" + this.crownTextBox5.Text + sn + "&exp=" + this.crownTextBox10.Text;
                     break;
