@@ -233,10 +233,10 @@ namespace BarCode
         /// </summary>
         private void createCodes()
         {
-            // Any LIC other than empty, one character or exactly four characters lands here. The
-            // code is built with an empty DI and an error text first. That text is then replaced,
-            // and the method returns before the DI block and the repaint flag.
-            if (crownTextBox5.Text.Trim().Length > 1 && crownTextBox5.Text.Trim().Length != 4)
+            // Any LIC other than empty or exactly four characters lands here. The code is built
+            // with an empty DI, the error text is then shown, and the method returns before the DI
+            // block and the repaint flag.
+            if (crownTextBox5.Text.Trim().Length > 0 && crownTextBox5.Text.Trim().Length != 4)
             {
                 string UDI = "";
                 string END = crownTextBox38.Text;
@@ -249,6 +249,7 @@ namespace BarCode
                     // With no secondary data, the check character is computed over "+" alone.
                     crownTextBox12.Text = CalculateHibcCheckDigit2("+" + UDI).ToString();
                     crownTextBox3.Text = "+" + UDI + getCodes();
+                    crownTextBox3.Text = "请输入正确的厂商码LIC";
                     return;
                 }
                 else
@@ -258,6 +259,7 @@ namespace BarCode
                     crownCheckBox6.Checked = true;
                     crownTextBox12.Text = CalculateHibcCheckDigit2("+" + UDI + getCodes() + END).ToString();
                     crownTextBox3.Text = "+" + UDI + getCodes() + END;
+                    crownTextBox3.Text = "请输入正确的厂商码LIC";
                     return;
                 }
             }
