@@ -60,9 +60,9 @@ namespace BarCode
             // source and column into gbcl.
             this.crownComboBox4.SelectedIndex = 0;
             this.crownComboBox5.SelectedIndex = 0;
-            // Marks the barcode as variable. This runs only when at least one source and one
-            // column exist.
-            gbcl.IsVar = true;
+            // Marks the barcode as variable when this mode is selected. This runs only when at
+            // least one source and one column exist.
+            gbcl.IsVar = crownRadioButton2.Checked;
         }
 
 
@@ -186,7 +186,19 @@ namespace BarCode
             string url = Account.cloud_url + "/di/GetFirm?AccessKeyId=" + Account.syn.AccessKeyId + "&AccessSecret=" + Account.syn.AccessSecret + "&UserId=" + Account.syn.UserId;
             string queryData = Request_Api.HttpGetApiData(url);
 
-            List<Udi_token> list_u = JsonConvert.DeserializeObject<List<Udi_token>>(queryData);
+            List<Udi_token> list_u;
+            try
+            {
+                list_u = JsonConvert.DeserializeObject<List<Udi_token>>(queryData);
+            }
+            catch (JsonException)
+            {
+                return;
+            }
+            if (list_u == null)
+            {
+                return;
+            }
 
             // Iterates from the end, so the boxes finish holding the values of list_u[0]. The
             // other entries are overwritten.
