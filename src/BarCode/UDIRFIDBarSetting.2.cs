@@ -18,7 +18,7 @@ namespace BarCode
         private void crownButton6_Click(object sender, EventArgs e)
         {
             #region 判断是否输入完整
-            if (crownTextBox33.Text == "" && crownTextBox34.Text == "" && crownTextBox28.Text == "") 
+            if (crownTextBox33.Text == "" || crownTextBox34.Text == "" || crownTextBox28.Text == "") 
             {
                 MessageBox.Show("请填写完整的信息后，再提交");
                 get_info();
