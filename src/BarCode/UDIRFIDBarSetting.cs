@@ -647,6 +647,11 @@ namespace BarCode
                 MessageBox.Show("序列号流水号长度或者序列号数量设置错误！！");
                 return;
             }
+            if (numberType == 1 && !long.TryParse(sn_start, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out _))
+            {
+                MessageBox.Show("序列号起始值不是十六进制数！！");
+                return;
+            }
             // Any earlier UDI source is removed so that regenerating replaces it instead of adding
             // a second one. The break is needed because RemoveAt shifts the later indices.
             for (int i = 0; i < BarCodePrint.Global.g_fm.datalist.Count; i++)
@@ -673,12 +678,12 @@ namespace BarCode
             {
                 case 0:
 
-                    // Decimal start values that fail to parse fall back to 0. The hex branch uses
-                    // Parse, so an empty or non-hex start value throws instead.
+                    // Decimal start values that fail to parse fall back to 0. Non-hex start values
+                    // were refused above.
                     long.TryParse(sn_start, out start_number);
                     break;
                 case 1:
-                    start_number = long.Parse(sn_start, System.Globalization.NumberStyles.HexNumber);
+                    long.TryParse(sn_start, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out start_number);
                     break;
             }
 
@@ -801,10 +806,9 @@ namespace BarCode
                     con = con + Global.g_fm.sp + "(91)null";
 
                 }
-                // Each row is added to the global content list, and the row at index i is copied
-                // into the source. This relies on the content list lining up with these rows.
+                // Each row is added to the global content list and to the source.
                 BarCodePrint.Global.g_fm.contentList.Add(con);
-                ds.dataConent.Add(BarCodePrint.Global.g_fm.contentList[i]);
+                ds.dataConent.Add(con);
             }
             ds.sp = BarCodePrint.Global.g_fm.sp;
             BarCodePrint.Global.g_fm.datalist.Add(ds);
@@ -836,7 +840,9 @@ namespace BarCode
             {
                 snnumbertype = 0;
             }
-            // If both boxes are ticked, this later check wins and hex is used.
+            // crownCheckBox2/3 are 递增/递减 and crownComboBox7 is 十进制/十六进制, so snnumbertype
+            // is the add/subtract flag and cbindex the number type. If both boxes are ticked, this
+            // later check wins and the serial counts down.
             if (crownCheckBox3.Checked)
             {
                 snnumbertype = 1;
