@@ -281,7 +281,7 @@ namespace BarCode
                     long.TryParse(sn_start, out tmpValue);            
                     break;
                 case 1:
-                    tmpValue = Int64.Parse(sn_start, System.Globalization.NumberStyles.HexNumber);
+                    long.TryParse(sn_start, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out tmpValue);
                     break;
                 default:
                     long.TryParse(sn_start, out tmpValue);
@@ -472,7 +472,7 @@ namespace BarCode
             ud.CPLX = crownComboBox12.SelectedIndex + 1;
             ud.ZXXSDYZSYDYDSL = (int)this.crownNumeric3.Value;
             ud.CGZMRAQXGXX = this.crownComboBox18.SelectedIndex.ToString();
-            ud.ZXXSDYCPBS = this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + this.crownTextBox6.Text;
+            ud.ZXXSDYCPBS = this.crownTextBox5.Text + this.crownTextBox6.Text + this.crownComboBox6.SelectedIndex.ToString();
             ud.CPMCTYMC = crownTextBox32.Text;
             ud.GGXH = crownTextBox35.Text;
             if (gbcl.CodeType == 7)
