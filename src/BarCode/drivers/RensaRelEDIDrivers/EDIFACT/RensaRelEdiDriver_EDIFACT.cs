@@ -50,7 +50,8 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                                     .Replace("'", "")
                                     .Replace("(", "")
                                     .Replace(")", "")
-                                    .Replace(",", "");
+                                    .Replace(",", "")
+                                    .Replace("&", "");
             return xmlContent;
         }
         /// <summary>
