@@ -1448,9 +1448,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.X12
             if (xNode == null) return;
 
             var loop = Convert.ToInt32(xNode.Attributes[xNode.Attributes.Count - 1].InnerText);
-            if (loop > 100)
-                loop = 100;
-            while (loop-- > 0)
+            while (loop-- > 0 && GetHeader(cmd_queue.ElementAt(0)) == xNode.Name)
             {
                 if (GetHeader(cmd_queue.ElementAt(0)) == xNode.Name)
                 {
