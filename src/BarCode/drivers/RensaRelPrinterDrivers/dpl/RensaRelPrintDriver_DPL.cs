@@ -94,6 +94,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
             RensaRel2DPL(Global.g_fm.m_printConfig);
             RensaRelEnd();
             RensaRelPrintHelper.PrintCommand(cmds);
+            cmds = "";
         }
 
         /// <summary>
@@ -111,6 +112,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
 
             RensaRelEnd();
             RensaRelPrintHelper.PrintCommand(cmds);
+            cmds = "";
         }
 
         /// <summary>
@@ -126,6 +128,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
             RensaRel2DPL(Global.g_fm.m_printConfig);
             RensaRelEnd();
             sw.Write(cmds);
+            cmds = "";
             sw.Close();
             fs.Close();
         }
@@ -176,8 +179,12 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
             // Places the downloaded image. x and y are each padded to four digits, for example
             // x=50, y=120 gives "1Y11000 00500120temppcx".
             cmds += "1Y11000 " + x.ToString("0000") + y.ToString("0000") + "temppcx" + Environment.NewLine;
-            RensaRelPrint(1);
+            RensaRel2DPL(Global.g_fm.m_printConfig);
+            cmds += "<STX>E" + 1.ToString("00000") + Environment.NewLine;
+            cmds += "<STX>G" + Environment.NewLine;
+            RensaRelEnd();
             RensaRelPrintHelper.PrintCommand(cmds);
+            cmds = "";
         }
 
         /// <summary>
@@ -238,9 +245,10 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
             // Both the row and column offsets come from the horizontal padding value.
             RensaRelHome((int)horPixSpc, (int)horPixSpc);
             // Scale applied to barcode millimetre coordinates: 10 in metric mode, giving tenths of
-            // a millimetre (12.3 mm becomes 123), and 100 when unit is true.
+            // a millimetre (12.3 mm becomes 123), and 100 when units is non-zero, matching the
+            // unit command emitted above.
             int mulx = 10;
-            if (unit)
+            if (units != 0)
                 mulx = 100;
             // Layers are walked from last to first, so the last layer in the list is emitted first
             // in the script.
@@ -833,10 +841,10 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                             cmdAndParam.Add(completeCmd.Substring(18, 1));
                                             cmdAndParam.Add(completeCmd.Substring(19, 1));
                                             cmdAndParam.Add(completeCmd.Substring(20, 1));
-                                            // Offset 21 is skipped, so the data here starts at
-                                            // offset 23.
-                                            cmdAndParam.Add(completeCmd.Substring(22, 1));
-                                            cmdAndParam.Add(completeCmd.Substring(23, completeCmd.Length - 23));
+                                            // Offset 21 is a single field, so the data here
+                                            // starts at offset 22.
+                                            cmdAndParam.Add(completeCmd.Substring(21, 1));
+                                            cmdAndParam.Add(completeCmd.Substring(22, completeCmd.Length - 22));
                                             break;
                                         case "W1Y":
                                         case "W1y":
@@ -846,9 +854,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                             cmdAndParam.Add(completeCmd.Substring(6, 3));//h
                                             cmdAndParam.Add(completeCmd.Substring(9, 4));//x
                                             cmdAndParam.Add(completeCmd.Substring(13, 4));//y
-                                            // Offsets 17–18 are skipped, so the data starts at
-                                            // offset 19.
-                                            cmdAndParam.Add(completeCmd.Substring(19, completeCmd.Length - 19));
+                                            // The data starts at offset 17.
+                                            cmdAndParam.Add(completeCmd.Substring(17, completeCmd.Length - 17));
                                             break;
                                     }
                                     break;
@@ -2212,6 +2219,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
         {
             RensaRel2DPL(cfg);
             cmd_script = cmds;
+            cmds = "";
         }
 
         public void RensaRelPrintSelfTest()
@@ -2946,13 +2954,16 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
         {
             // The bitmap is resized to the target size in printer dots and saved as BMP bytes. The
             // helper returns a graphics command, which is wrapped in quotes here.
-            bp = new Bitmap(BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(Image.FromHbitmap(bp.GetHbitmap()), width, height));
+            var resized = BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(bp, width, height);
+            bp = new Bitmap(resized);
+            resized.Dispose();
             MemoryStream ms = new MemoryStream();
             bp.Save(ms, ImageFormat.Bmp);
             ms.Seek(0, SeekOrigin.Begin);
             byte[] data = new byte[ms.Length];
             ms.Read(data, 0, data.Length);
             ms.Dispose();
+            bp.Dispose();
 
             cmds += "\"" + RensaRelPrintHelper.CreateGraphics(data, x, y) + "\"" + Environment.NewLine;
         }
