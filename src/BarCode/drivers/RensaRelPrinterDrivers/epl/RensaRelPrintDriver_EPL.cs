@@ -47,6 +47,18 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
             if (tlc.Content.Contains(Environment.NewLine))
             {
                 string[] hs = System.Text.RegularExpressions.Regex.Replace(tlc.Content, @"[\n]", "").Split('\r');
+                for (int i = 0; i < hs.Length; i++)
+                {
+                    int ly = y + RensaRelDPIChange((int)pcf.DpiY, printerDPIY, (int)(z1.Height * i / hs.Length));
+                    if (tlc.ContentColor == Color.White)
+                    {
+                        this.RensaRelReverse(hs[i], tlc.ContentFont, tlc.ContentColor, x, ly, tlc.Angle);
+                    }
+                    else
+                    {
+                        this.RensaRelText(hs[i], tlc.ContentFont, tlc.ContentColor, x, ly, tlc.Angle);
+                    }
+                }
             }
 
             else
@@ -332,6 +344,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
             this.RensaRel2EPL(Global.g_fm.m_printConfig);
             this.RensaRelPrint(1);
             RensaRelPrintHelper.PrintCommand(cmds);
+            cmds = "";
         }
 
         /// <summary>
@@ -357,6 +370,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
             //关闭流 
             sw.Close();
             fs.Close();
+            this.cmds = "";
 
         }
 
@@ -378,8 +392,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
         }
 
         /// <summary>
-        /// Bits are read row by row, pwidth bits per row. BitArray takes the lowest bit of each
-        /// byte first. A 0 bit becomes black and a 1 bit white. If bytes holds fewer than pwidth *
+        /// Bits are read row by row, pwidth bits per row. The highest bit of each byte is the
+        /// leftmost pixel. A 0 bit becomes black and a 1 bit white. If bytes holds fewer than pwidth *
         /// pheight bits, the indexer throws.
         /// </summary>
         private string BytesToBitmap(byte[] bytes, int pwidth, int pheight)
@@ -395,7 +409,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
             {
                 for (int x = 0; x < pwidth; x++)
                 {
-                    if (arr[y * pwidth + x] == false)
+                    if (arr[(y * pwidth + x) / 8 * 8 + 7 - (y * pwidth + x) % 8] == false)
                     {
                         bitmap.SetPixel(x, y, System.Drawing.Color.Black);
                     }
@@ -638,7 +652,6 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                                 // as the X dimension.
                                 newth = (float)PagerSetting.PixelToMillimeter((float)UNIT_EPL_PRINTER_DPIX, xs1);
                                 barcodeheight = c.Childs.Length >= 7 ? Convert.ToInt32(c.Childs[6].Data) : 1;
-                                barcodeheight = this.RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, barcodeheight);
 
                                 ismutil = c.Childs.Length >= 8 ? ((c.Childs[7].Data == "B") ? true : false) : false;
                                 text = c.Childs.Length >= 9 ? c.Childs[8].Data : "";
@@ -1440,6 +1453,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
             this.RensaRelPrint(1);
             cmd_script = cmds;
             Console.WriteLine(cmds);
+            cmds = "";
         }
         public void RensaRelPrintSelfTest()
         {
@@ -1497,9 +1511,10 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
 
             // cmds is assigned, not appended, so the store commands already sent are not sent
             // again with the print job.
-            cmds = "GG " + x.ToString() + "," + y.ToString() + "\"LOGO1\"" + Environment.NewLine;
+            cmds = "GG " + x.ToString() + "," + y.ToString() + ",\"LOGO1\"" + Environment.NewLine;
             this.RensaRelPrint(1);
             RensaRelPrintHelper.PrintCommand(cmds);
+            cmds = "";
 
         }
 
