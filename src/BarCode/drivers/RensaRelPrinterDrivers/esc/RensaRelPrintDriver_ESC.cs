@@ -617,9 +617,10 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                                 // Stored here and used only when a later "49 81" print line builds
                                 // the QR layer.
                                 QrStr = allstr_input[8];
-                                if (QrStr.Length != length)
+                                int qrLength = System.Text.Encoding.GetEncoding("GB2312").GetByteCount(QrStr);
+                                if (qrLength != length)
                                 {
-                                    err_msg += "第" + i + "行的" + cmd + "指令错误二维码内容字符数量不一致，警告原因：原内容长度:" + length + "实际长度:" + QrStr.Length + System.Environment.NewLine;
+                                    err_msg += "第" + i + "行的" + cmd + "指令错误二维码内容字符数量不一致，警告原因：原内容长度:" + length + "实际长度:" + qrLength + System.Environment.NewLine;
                                 }
                             }
                             catch (Exception ex)
@@ -680,9 +681,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                             for (int n = 0; n < 3; n++)
                                 for (int k = 0; k < 8; k++)
                                 {
-                                    // Bit k of byte n in column j becomes row n*8 + k of the
-                                    // current band. Bit 0 maps to the top row of each byte.
-                                    if ((b[(j * 3) + n] & (0x1 << k)) != 0)
+                                    // Bit 7 - k of byte n in column j becomes row n*8 + k of the
+                                    // current band. Bit 7 maps to the top row of each byte.
+                                    if ((b[(j * 3) + n] & (0x80 >> k)) != 0)
                                     {
                                         ((Bitmap)image).SetPixel(j, (pixCOunt) * 3 * 8 + (n * 8) + k, Color.Black);
                                     }
@@ -964,9 +965,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                             // editable image, separate from the file-backed one.
                             Bitmap bmptemp = new Bitmap(image);                     
                             bmptemp = BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ThresholdBitmap(bmptemp, 100);
-                            // The row feed is converted from layout to printer DPI twice here:
-                            // once into moveHeight_temp and again in the call.
-                            RensaRelrImage(bmptemp, RensaRelDPIChange((int)cfg.DpiX, printerDPIX, ilc.X), RensaRelDPIChange((int)cfg.DpiY, printerDPIY, moveHeight_temp), RensaRelDPIChange((int)cfg.DpiX, printerDPIX, ilc.Width), RensaRelDPIChange((int)cfg.DpiY, printerDPIY, ilc.Height));
+                            // The row feed is converted from layout to printer DPI once, into
+                            // moveHeight_temp.
+                            RensaRelrImage(bmptemp, RensaRelDPIChange((int)cfg.DpiX, printerDPIX, ilc.X), moveHeight_temp, RensaRelDPIChange((int)cfg.DpiX, printerDPIX, ilc.Width), RensaRelDPIChange((int)cfg.DpiY, printerDPIY, ilc.Height));
                             pageHeightMax = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, ilc.Height);
                             break;
 
@@ -985,16 +986,17 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                             if (tlc.Content.Contains(System.Environment.NewLine))
                             {
                                 // Newlines are normalised by dropping '\n' and splitting on '\r'.
-                                // The first line uses the row feed, and each later line feeds j
-                                // times the measured height of the whole text.
+                                // The first line uses the row feed, and each later line feeds one
+                                // line height in printer dots.
                                 string[] strArr = Regex.Replace(tlc.Content, @"[\n]", "").Split('\r');
+                                int lineHeight_text = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, (int)(sizeOfStr.Height / strArr.Length));
 
                                 RensaRelText(strArr[0], tlc.ContentFont, tlc.ContentColor, x_dpi_text,
                                    moveHeight_text, tlc);
                                 for (int j = 1; j < strArr.Length; j++)
                                 {
                                     RensaRelText(strArr[j], tlc.ContentFont, tlc.ContentColor, x_dpi_text,
-                                   j * (int)sizeOfStr.Height, tlc);
+                                   lineHeight_text, tlc);
                                 }
                             }
                             else
@@ -1106,6 +1108,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                             break;
                     }
 
+                    moveHeight = 0;
                     elements[0].objList.RemoveAt(minXobjIndex);
                 }
 
@@ -1235,15 +1238,16 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                             if (tlc.Content.Contains(System.Environment.NewLine))
                             {
                                 string[] strArr = Regex.Replace(tlc.Content, @"[\n]", "").Split('\r');
+                                int lineHeight_text = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, (int)(sizeOfStr.Height / strArr.Length));
 
                                 RensaRelTextPagerModel(strArr[0], tlc.ContentFont, tlc.ContentColor, x_dpi_text,
                                    y_dpi_text, tlc);
                                 for (int j = 1; j < strArr.Length; j++)
                                 {
-                                    // Following lines are placed by absolute Y, offset by j times
-                                    // the measured height of the full text.
+                                    // Following lines are placed by absolute Y, offset by j line
+                                    // heights in printer dots.
                                     RensaRelTextPagerModel(strArr[j], tlc.ContentFont, tlc.ContentColor, x_dpi_text,
-                                   y_dpi_text + j * (int)sizeOfStr.Height, tlc);
+                                   y_dpi_text + j * lineHeight_text, tlc);
                                 }
                             }
                             else
@@ -2186,7 +2190,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             temp2[7] = (byte)(blc.ErrorLevel + 48);
             RensaRelAddArrayToCommand(temp2);
             //设置QR Code
-            int length = blc.Content.Length + 3;
+            int length = System.Text.Encoding.GetEncoding("GB2312").GetByteCount(blc.Content) + 3;
             cmds += "GS ( K " + (length % 256).ToString() + " " + (length / 256).ToString() + " " + 49 + " " + 80 + " " + 48 + " " + blc.Content + System.Environment.NewLine;
             byte[] temp3 = new byte[8];
             temp3[0] = GS;
@@ -2215,7 +2219,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
         }
         /// <summary>
         /// Draws a line as solid 24-dot bitmap bands. A vertical line is detected by end_x -
-        /// start_x &lt; 1, and is then linewidth wide and as many bands tall as its length.
+        /// start_x &lt; 1, and is then linewidth wide and as many dots tall as its length.
         /// </summary>
         public void RensaRelLinePagerModel(int start_x, int start_y, int end_x, int end_y, int linewidth, Color color)
         {
@@ -2257,9 +2261,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             temp1[1] = (byte)'3';
             temp1[2] = (byte)0;
             RensaRelAddArrayToCommand(temp1);
-            // One band per unit of y, each 24 dots high. The line's printed thickness is therefore
-            // y times 24 dots, not y dots.
-            for (int i = 0; i < y; i++)
+            // One band per 24 dots of y. Only the first y dots of the bands are set, so the line's
+            // printed thickness is y dots.
+            for (int i = 0; i < (y + 23) / 24; i++)
             {
                 cmds += "ESC * 33 " + (x % 256).ToString() + " " + (x / 256).ToString() + " ";
                 byte[] temp2 = new byte[5];
@@ -2272,7 +2276,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                 for (int j = 0; j < x; j++)
                 {
                     //左右不变,Y是点的宽度
-                    byte[] temp5 = new byte[3] { 0xff, 0xff, 0xff };
+                    byte[] temp5 = new byte[3];
+                    for (int k = 0; k < 24 && i * 24 + k < y; k++)
+                        temp5[k / 8] |= (byte)(0x80 >> (k % 8));
                     cmds += System.BitConverter.ToString(temp5).Replace("-", string.Empty);
                     RensaRelAddArrayToCommand(temp5);
                 }
@@ -2727,7 +2733,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             temp2[7] = (byte)((blc.ErrorLevel) + 48);
             RensaRelAddArrayToCommand(temp2);
             //设置QR Code
-            int length = blc.Content.Length + 3;
+            int length = System.Text.Encoding.GetEncoding("GB2312").GetByteCount(blc.Content) + 3;
             cmds += "GS ( K " + (length % 256).ToString() + " " + (length / 256).ToString() + " " + 49 + " " + 80 + " " + 48 + " " + blc.Content + System.Environment.NewLine;
             byte[] temp3 = new byte[8];
             temp3[0] = GS;
@@ -2794,7 +2800,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             temp1[1] = (byte)'3';
             temp1[2] = (byte)0;
             RensaRelAddArrayToCommand(temp1);
-            for (int i = 0; i < y; i++)
+            for (int i = 0; i < (y + 23) / 24; i++)
             {
                 cmds += "ESC * 33 " + (x % 256).ToString() + " " + (x / 256).ToString() + " ";
                 byte[] temp2 = new byte[5];
@@ -2807,7 +2813,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                 for (int j = 0; j < x; j++)
                 {
                     //左右不变,Y是点的宽度
-                    byte[] temp5 = new byte[3] { 0xff, 0xff, 0xff };
+                    byte[] temp5 = new byte[3];
+                    for (int k = 0; k < 24 && i * 24 + k < y; k++)
+                        temp5[k / 8] |= (byte)(0x80 >> (k % 8));
                     cmds += System.BitConverter.ToString(temp5).Replace("-", string.Empty);
                     RensaRelAddArrayToCommand(temp5);
                 }
@@ -2831,7 +2839,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
         {
             // Resizes to the target printer-dot size before scanning. The incoming bitmap is
             // copied through an HBITMAP.
-            bmp = new Bitmap(BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(Image.FromHbitmap(bmp.GetHbitmap()), width, height));
+            bmp = RensaRelResizeCopy(bmp, width, height);
             cmds += "ESC J " + y.ToString() + System.Environment.NewLine;
             byte[] temp0 = new byte[3];
             temp0[0] = ESC;
@@ -2915,7 +2923,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
         /// </summary>
         public void RensaRelrImagePagerModel(Bitmap bmp, int x, int y, int width, int height)
         {
-            bmp = new Bitmap(BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(Image.FromHbitmap(bmp.GetHbitmap()), width, height));
+            bmp = RensaRelResizeCopy(bmp, width, height);
             //x,y轴定位
             cmds += "GS $ " + (y % 256).ToString() + " " + (y / 256).ToString() + System.Environment.NewLine;
             byte[] temp0 = new byte[4];
@@ -3012,9 +3020,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             return PrintCommand;
         }
         /// <summary>
-        /// Appends str as GB2312 bytes. An empty string adds nothing. length counts bytes and is
-        /// capped at the encoded length, so for text with double-byte characters it can cut off
-        /// before the end.
+        /// Appends str as GB2312 bytes. An empty string adds nothing. length counts characters of
+        /// str, and the GB2312 bytes of that many characters are sent.
         /// </summary>
         private void RensaRelAddStrToCommand(string str, int length)
         {
@@ -3030,11 +3037,18 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                     // Rethrowing with "throw pe" resets the stack trace to this line.
                     throw pe;
                 }
-                if (length > strArray.Length) length = strArray.Length;
+                length = System.Text.Encoding.GetEncoding("GB2312").GetByteCount(str.Substring(0, Math.Max(0, Math.Min(length, str.Length))));
                 for (int i = 0; i < length; i++)
                 {
                     cmdArray.Add(strArray[i]);
                 }
+            }
+        }
+        private static Bitmap RensaRelResizeCopy(Bitmap bmp, int width, int height)
+        {
+            using (Image resized = BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(bmp, width, height))
+            {
+                return new Bitmap(resized);
             }
         }
         private void RensaRelAddArrayToCommand(Byte[] array)
