@@ -18,8 +18,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.ipl
     {
         #region  字段
         /// <summary>
-        /// Command text builds up here across calls; nothing in this class resets it, so every
-        /// print call appends to whatever is already in it.
+        /// Command text builds up here across calls. The printer and file print calls reset it
+        /// first; other calls append to whatever is already in it.
         /// </summary>
         string cmds = "";
         public float pageWidth = 0;//页面宽
@@ -97,6 +97,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.ipl
         /// </summary>
         public void RensaRelPrint()
         {
+            cmds = "";
             RensaRelPrintStart();//写入开始标记
             RensaRel2IPL(Global.g_fm.m_printConfig);//写入设置页面大小参数并重置打印机内置命令储存缓冲区
             RensaRelPrintEnd();//写入结束标记
@@ -114,6 +115,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.ipl
             // that code page.
             StreamWriter sw = new StreamWriter(fs, Encoding.Default);
 
+            cmds = "";
             RensaRelPrintStart();//写入开始标记
             RensaRel2IPL(Global.g_fm.m_printConfig);//写入设置页面大小参数并重置打印机内置命令储存缓冲区
             RensaRelPrintEnd();//写入结束标记
@@ -469,7 +471,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.ipl
                                                 // piece after "d3". Other d modes leave the text
                                                 // empty.
                                                 case "d3":
-                                                    supplementText = l.Childs.Length >= 2 ? l.Childs[1].Data : "null";
+                                                    supplementText = l.Childs.Length >= 2 ? l.Data.Substring(l.Data.IndexOf(',') + 1) : "null";
                                                     break;
                                                 default:
                                                     break;
@@ -523,7 +525,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.ipl
                                                 case "d5":
                                                     break;
                                                 case "d3":
-                                                    supplementText = l.Childs.Length >= 2 ? l.Childs[1].Data : "null";
+                                                    supplementText = l.Childs.Length >= 2 ? l.Data.Substring(l.Data.IndexOf(',') + 1) : "null";
                                                     break;
                                                 default:
                                                     break;
@@ -980,7 +982,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.ipl
                             tlb.layerName = tlb.layerType.ToString() + layerIndex.ToString();
                             tlb.Top = RensaRelDPIChange(dpiY, (int)pcf.DpiY, Convert.ToInt32(Y));
                             tlb.Left = RensaRelDPIChange(dpiX, (int)pcf.DpiX, Convert.ToInt32(X));
-                            int fs = Convert.ToInt32(fontID);
+                            int fs = (int)Math.Round(Convert.ToDouble(fontID));
                             // Font ids below 5 have 10 added, so 2 becomes point size 12. Larger
                             // ids are used as the point size directly.
                             fs = fs < 5 ? fs + 10 : fs;
@@ -1274,6 +1276,11 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.ipl
                         if (Conf_tf.Content.Contains(Environment.NewLine))
                         {
                             string[] sbArr = Regex.Replace(Conf_tf.Content, @"[\n]", "").Split('\r');//按回车换行符切割文本
+                            int cnt_tf_LineH = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, Conf_tf.ContentFont.Height);
+                            for (int j = 0; j < sbArr.Length; j++)
+                            {
+                                RensaRelText(sbArr[j], Conf_tf.ContentFont, (Conf_tf.ContentColor), cnt_tf_X, cnt_tf_Y + j * cnt_tf_LineH, Conf_tf.Angle);
+                            }
                         }
                         else
                         {
