@@ -35,10 +35,10 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
         public void RensaRelText(TextLayerConfig tlc)
         {
             cmds += "/" + tlc.ContentFont.Name + " findfont" + Environment.NewLine;
-            cmds += tlc.ContentFont.Size.ToString() + "scalefont" + Environment.NewLine;
+            cmds += tlc.ContentFont.Size.ToString() + " scalefont" + Environment.NewLine;
             cmds += "setfont" + Environment.NewLine;
             cmds += tlc.X.ToString() + " " + tlc.Y.ToString() + " moveto" + Environment.NewLine;
-            cmds += tlc.Content + " show";
+            cmds += "(" + EscapePostScriptString(tlc.Content) + ") show" + Environment.NewLine;
         }
         public void RensaRelBarcode(BarCodeLayerConfig blc)
         {
@@ -201,11 +201,12 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
         public void RensaRelPrint(PrintConfig cfg, out String cmd_script)
         {
             try {
-                // The script is read back from psfile, so the builder is expected to have produced
-                // that file. Any exception from building or reading is swallowed, and the fixed
-                // message is returned instead.
+                // The script is the text the builder accumulates in cmds, which is cleared first.
+                // Any exception from building is swallowed, and the fixed message is returned
+                // instead.
+                cmds = "";
                 RensaRel2PostScript(cfg);
-                cmd_script = System.IO.File.ReadAllText(psfile, Encoding.Default);
+                cmd_script = cmds;
             } catch {
                 cmd_script = "无效文件";
             }
@@ -278,13 +279,13 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
             // x and y are already in points with the origin at the bottom left, so callers flip y
             // against the page height before calling.
             cmds += x.ToString() + " " + y.ToString() + " moveto" + Environment.NewLine;
-            // The content goes inside PostScript string parentheses exactly as given.
-            cmds += "(" + content + ") show" + Environment.NewLine;
+            // The content goes inside PostScript string parentheses, with backslashes and
+            // parentheses escaped.
+            cmds += "(" + EscapePostScriptString(content) + ") show" + Environment.NewLine;
         }
 
         /// <summary>
-        /// angle is accepted here, but the emitted commands are the same as in the overload without
-        /// it.
+        /// angle rotates the text counterclockwise, in degrees, around (x, y).
         /// </summary>
         public void RensaRelText(string content, Font font, Color color, float x, float y, float angle)
         {
@@ -301,8 +302,12 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
             {
                 cmds += (color.R / 255f).ToString() + " " + (color.G / 255f).ToString() + " " + (color.B / 255f).ToString() + " setrgbcolor" + Environment.NewLine;
             }
-            cmds += x.ToString() + " " + y.ToString() + " moveto" + Environment.NewLine;
-            cmds += "(" + content + ") show" + Environment.NewLine;
+            cmds += "gsave" + Environment.NewLine;
+            cmds += x.ToString() + " " + y.ToString() + " translate" + Environment.NewLine;
+            cmds += angle.ToString() + " rotate" + Environment.NewLine;
+            cmds += "0 0 moveto" + Environment.NewLine;
+            cmds += "(" + EscapePostScriptString(content) + ") show" + Environment.NewLine;
+            cmds += "grestore" + Environment.NewLine;
         }
 
         public void RensaRelBarcode()
@@ -476,18 +481,18 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                     scaleY = r2 / r1;
                     scale = scaleY;
                 }
-                // scale is not wrapped in gsave/grestore, so the stretch stays in effect for every
-                // command that follows in cmds.
+                // scale is wrapped in gsave/grestore, so the stretch applies only to this ellipse.
+                cmds += "gsave" + Environment.NewLine;
                 cmds += scaleX.ToString() + " " + scaleY.ToString() + " scale" + Environment.NewLine;
                 // This checks whether the left edge, x − r1·scale, would fall below 0. That choice
                 // decides between the two centre formulas below.
                 if (x - r1 * scale < 0)
                 {
-                    cmds += x + r / 2 + " " + (y - r / 2) + Environment.NewLine;
+                    cmds += (x + r / 2) / scaleX + " " + (y - r / 2) / scaleY + Environment.NewLine;
                 }
                 else
                 {
-                    cmds += (x - r1) + " " + (y - r / 2) + Environment.NewLine;
+                    cmds += (x - r1) / scaleX + " " + (y - r / 2) / scaleY + Environment.NewLine;
                 }
 
                 cmds += r / 2 + " " + Environment.NewLine;
@@ -511,6 +516,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                 {
                     cmds += "fill" + Environment.NewLine;
                 }
+                cmds += "grestore" + Environment.NewLine;
             }
         }
 
@@ -550,8 +556,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
 
 
         /// <summary>
-        /// Exactly one showpage is appended per builder run, after all labels, so everything drawn
-        /// so far lands on that one output page.
+        /// Appends the final showpage of a builder run, which outputs the last page drawn.
         /// </summary>
         public void RensaRelClose()
         {
@@ -738,18 +743,18 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                         cfg.DpiY, tlc.Y) - (float)size.Height / 2);
                                         break;
                                     case 3:
-                                        RensaRelText(tlc.Content, tlc.ContentFont, tlc.ContentColor, pageHeight - (float)PagerSetting.PixelToPound(cfg.DpiX, tlc.X + (int)(size.Height / 2)),
-                                            (int)(PagerSetting.PixelToPound(
+                                        RensaRelText(tlc.Content, tlc.ContentFont, tlc.ContentColor, (float)PagerSetting.PixelToPound(cfg.DpiX, tlc.X + (int)(size.Height / 2)),
+                                            pageHeight - (int)(PagerSetting.PixelToPound(
                                         cfg.DpiY, tlc.Y + (int)(size.Width) - 2 * (int)size.Height)), 90);
                                         break;
                                     case 2:
-                                        RensaRelText(tlc.Content, tlc.ContentFont, tlc.ContentColor, pageHeight - (float)PagerSetting.PixelToPound(cfg.DpiX, (int)(size.Width) + tlc.X - (int)(size.Height)),
-                                            (int)(PagerSetting.PixelToPound(
+                                        RensaRelText(tlc.Content, tlc.ContentFont, tlc.ContentColor, (float)PagerSetting.PixelToPound(cfg.DpiX, (int)(size.Width) + tlc.X - (int)(size.Height)),
+                                            pageHeight - (int)(PagerSetting.PixelToPound(
                                         cfg.DpiY, tlc.Y - (int)(size.Height / 2))), 180);
                                         break;
                                     case 1:
-                                        RensaRelText(tlc.Content, tlc.ContentFont, tlc.ContentColor, pageHeight - (float)PagerSetting.PixelToPound(cfg.DpiX, tlc.X),
-                                            (int)(PagerSetting.PixelToPound(
+                                        RensaRelText(tlc.Content, tlc.ContentFont, tlc.ContentColor, (float)PagerSetting.PixelToPound(cfg.DpiX, tlc.X),
+                                            pageHeight - (int)(PagerSetting.PixelToPound(
                                         cfg.DpiY, tlc.Y - (int)(size.Height / 2))), 270);
                                         break;
                                     default: break;
@@ -998,8 +1003,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
             RensaRelOpen(pageWidth, pageHeight, mTotalPage);
             foreach (PrintConfig cfg in cfg_list)
             {
-                // Every entry is drawn in the same coordinate space, with no page break between
-                // entries, because only one showpage is emitted at the end.
+                // Every entry is drawn in the same coordinate space, and a showpage between
+                // entries puts each one on its own page.
                 for (int i = cfg.Layers.Count - 1; i >= 0; i--)
                 {
                     string type = cfg.Layers[i].GetType().ToString();
@@ -1040,13 +1045,13 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                     width = (int)PagerSetting.PixelToPound(cfg.DpiY, symbolSize.Height);
                                 }
 
-                                // In this builder barcode y is not flipped against the page
+                                // In this builder barcode y is also flipped against the page
                                 // height.
                                 RensaRelrImagePostScript(strBarcode, (float)PagerSetting.PixelToPound(
 
                                         cfg.DpiX, blc.X),
 
-                                        (float)PagerSetting.PixelToPound(
+                                        pageHeight - (float)PagerSetting.PixelToPound(
 
                                         cfg.DpiY, blc.Y), width / (blc.CodeSize / 100), height / (blc.CodeSize / 100)
 
@@ -1121,7 +1126,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                 {
                                     string[] arstr = Regex.Replace(tlc.Content, "[\\n]", "").Split('\r');
                                     for (int j = 0; j < arstr.Length; j++)
-                                        RensaRelText(arstr[j], tlc.ContentFont, tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, tlc.X), (int)PagerSetting.PixelToPound(
+                                        RensaRelText(arstr[j], tlc.ContentFont, tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, tlc.X), pageHeight - (int)PagerSetting.PixelToPound(
                                         cfg.DpiY, tlc.Y + (int)(tlc.ContentFont.Size * j * 1.3)));
                                 }
                                 else
@@ -1130,21 +1135,21 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                     {
                                         case 0:
                                             RensaRelText(tlc.Content, tlc.ContentFont, tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, tlc.X),
-                                                (int)PagerSetting.PixelToPound(cfg.DpiY, tlc.Y));
+                                                pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, tlc.Y));
                                             break;
                                         case 3:
                                             RensaRelText(tlc.Content, tlc.ContentFont, tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, tlc.X + (int)(size.Height) / 2),
-                                                (int)PagerSetting.PixelToPound(
+                                                pageHeight - (int)PagerSetting.PixelToPound(
                                             cfg.DpiY, tlc.Y + (int)(size.Width) - 2 * (int)(size.Height)), 90);
                                             break;
                                         case 2:
                                             RensaRelText(tlc.Content, tlc.ContentFont, tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (int)(size.Width) + tlc.X - (int)(size.Height)),
-                                                (int)PagerSetting.PixelToPound(
+                                                pageHeight - (int)PagerSetting.PixelToPound(
                                             cfg.DpiY, tlc.Y - (int)(size.Height / 2)), 180);
                                             break;
                                         case 1:
                                             RensaRelText(tlc.Content, tlc.ContentFont, tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, tlc.X),
-                                                (int)PagerSetting.PixelToPound(
+                                                pageHeight - (int)PagerSetting.PixelToPound(
                                             cfg.DpiY, tlc.Y - (int)(size.Height / 2)), 270);
                                             break;
                                         default: break;
@@ -1200,7 +1205,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
 
                                 RensaRelrRectangle((int)PagerSetting.PixelToPound(
                                         cfg.DpiX, rlc.X),
-                                        (int)PagerSetting.PixelToPound(cfg.DpiY, rlc.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, rlc.RectangWidth),
+                                        pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, rlc.Y) - (int)PagerSetting.PixelToPound(cfg.DpiY, rlc.RectangHeight), (int)PagerSetting.PixelToPound(cfg.DpiX, rlc.RectangWidth),
                                         (int)PagerSetting.PixelToPound(cfg.DpiY, rlc.RectangHeight), lw, rlc.ContentColor);
 
                             }
@@ -1261,7 +1266,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                     lw = 0;
 
                                 RensaRelrEllipse((int)PagerSetting.PixelToPound(cfg.DpiX, elc.X),
-                                    (int)PagerSetting.PixelToPound(cfg.DpiY, elc.Y),
+                                    pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, elc.Y),
                                     (int)PagerSetting.PixelToPound(cfg.DpiX, elc.EllipseWidth),
                                     (int)PagerSetting.PixelToPound(cfg.DpiY, elc.EllipseHeight), lw, elc.ContentColor);
 
@@ -1353,6 +1358,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                 }
                 // Counts the entries drawn so far, for whatever reads Global.currentPage.
                 Global.currentPage++;
+                if (Global.currentPage < cfg_list.Count)
+                    cmds += "showpage" + Environment.NewLine;
             }
             RensaRelClose();
         }
@@ -1427,9 +1434,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
 
                                             cfg.DpiX, blc.X) + cols * pageWidth,
 
-                                            (float)PagerSetting.PixelToPound(
+                                            paperHeight - (float)PagerSetting.PixelToPound(
 
-                                            cfg.DpiY, blc.Y) + rows * pageHeight, width / (blc.CodeSize / 100), height / (blc.CodeSize / 100)
+                                            cfg.DpiY, blc.Y) - rows * pageHeight, width / (blc.CodeSize / 100), height / (blc.CodeSize / 100)
 
 
                                     );
@@ -1503,8 +1510,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                         string[] arstr = Regex.Replace(tlc.Content, "[\\n]", "").Split('\r');
                                         for (int j = 0; j < arstr.Length; j++)
                                             RensaRelText(arstr[j], tlc.ContentFont, tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, tlc.X) + cols * pageWidth,
-                                                (int)PagerSetting.PixelToPound(
-                                            cfg.DpiY, tlc.Y + (int)(tlc.ContentFont.Size * j * 1.3)) + rows * pageHeight);
+                                                paperHeight - (int)PagerSetting.PixelToPound(
+                                            cfg.DpiY, tlc.Y + (int)(tlc.ContentFont.Size * j * 1.3)) - rows * pageHeight);
                                     }
                                     else
                                     {
@@ -1512,22 +1519,22 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                         {
                                             case 0:
                                                 RensaRelText(tlc.Content, tlc.ContentFont, tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, tlc.X) + cols * pageWidth,
-                                                    (int)PagerSetting.PixelToPound(cfg.DpiY, tlc.Y) + rows * pageHeight);
+                                                    paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, tlc.Y) - rows * pageHeight);
                                                 break;
                                             case 3:
                                                 RensaRelText(tlc.Content, tlc.ContentFont, tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, tlc.X + (int)(size.Height / 2)) + cols * pageWidth,
-                                                    (int)PagerSetting.PixelToPound(
-                                                cfg.DpiY, tlc.Y + (int)(size.Width) - 2 * (int)(size.Height)) + rows * pageHeight, 90);
+                                                    paperHeight - (int)PagerSetting.PixelToPound(
+                                                cfg.DpiY, tlc.Y + (int)(size.Width) - 2 * (int)(size.Height)) - rows * pageHeight, 90);
                                                 break;
                                             case 2:
                                                 RensaRelText(tlc.Content, tlc.ContentFont, tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (int)(size.Width) + tlc.X - (int)(size.Height)) + cols * pageWidth,
-                                                    (int)PagerSetting.PixelToPound(
-                                                cfg.DpiY, tlc.Y - (int)(size.Height / 2)) + rows * pageHeight, 180);
+                                                    paperHeight - (int)PagerSetting.PixelToPound(
+                                                cfg.DpiY, tlc.Y - (int)(size.Height / 2)) - rows * pageHeight, 180);
                                                 break;
                                             case 1:
                                                 RensaRelText(tlc.Content, tlc.ContentFont, tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, tlc.X) + cols * pageWidth,
-                                                    (int)PagerSetting.PixelToPound(
-                                                cfg.DpiY, tlc.Y - (int)(size.Height / 2)) + rows * pageHeight, 270);
+                                                    paperHeight - (int)PagerSetting.PixelToPound(
+                                                cfg.DpiY, tlc.Y - (int)(size.Height / 2)) - rows * pageHeight, 270);
                                                 break;
                                             default: break;
                                         }
@@ -1544,17 +1551,17 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
 
                                 if (llc.lineDirect == 1)
                                 {
-                                    RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, llc.X) + cols * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY,
-                                       llc.Y) + rows * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX,
-                                       llc.X + llc.lineLength) + cols * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY,
-                                       llc.Y) + rows * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, llc.lineWidth), llc.ContentColor, llc);
+                                    RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, llc.X) + cols * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY,
+                                       llc.Y) - rows * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX,
+                                       llc.X + llc.lineLength) + cols * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY,
+                                       llc.Y) - rows * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, llc.lineWidth), llc.ContentColor, llc);
                                 }
                                 else
                                 {
-                                    RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, llc.X) + cols * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY,
-                                        llc.Y) + rows * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX,
-                                        llc.X) + cols * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY,
-                                        llc.Y + llc.lineLength) + rows * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, llc.lineWidth), llc.ContentColor, llc);
+                                    RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, llc.X) + cols * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY,
+                                        llc.Y) - rows * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX,
+                                        llc.X) + cols * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY,
+                                        llc.Y + llc.lineLength) - rows * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, llc.lineWidth), llc.ContentColor, llc);
                                 }
 
                                 break;
@@ -1582,7 +1589,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
 
                                     RensaRelrRectangle((int)PagerSetting.PixelToPound(
                                             cfg.DpiX, rlc.X) + cols * pageWidth,
-                                            (int)PagerSetting.PixelToPound(cfg.DpiY, rlc.Y) + rows * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, rlc.RectangWidth),
+                                            paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, rlc.Y) - rows * pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, rlc.RectangHeight), (int)PagerSetting.PixelToPound(cfg.DpiX, rlc.RectangWidth),
                                             (int)PagerSetting.PixelToPound(cfg.DpiY, rlc.RectangHeight), lw, rlc.ContentColor);
 
                                 }
@@ -1643,7 +1650,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                         lw = 0;
 
                                     RensaRelrEllipse((int)PagerSetting.PixelToPound(cfg.DpiX, elc.X) + cols * pageWidth,
-                                        (int)PagerSetting.PixelToPound(cfg.DpiY, elc.Y) + rows * pageHeight,
+                                        paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, elc.Y) - rows * pageHeight,
                                         (int)PagerSetting.PixelToPound(cfg.DpiX, elc.EllipseWidth),
                                         (int)PagerSetting.PixelToPound(cfg.DpiY, elc.EllipseHeight), lw, elc.ContentColor);
 
@@ -1835,9 +1842,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
 
                                                     cfg.DpiX, blc.X) + cols * pageWidth,
 
-                                                    (float)PagerSetting.PixelToPound(
+                                                    paperHeight - (float)PagerSetting.PixelToPound(
 
-                                                    cfg.DpiY, blc.Y) + rows * pageHeight, width / (blc.CodeSize / 100), height / (blc.CodeSize / 100)
+                                                    cfg.DpiY, blc.Y) - rows * pageHeight, width / (blc.CodeSize / 100), height / (blc.CodeSize / 100)
 
 
                                             );
@@ -1911,8 +1918,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                                 string[] arstr = Regex.Replace(tlc.Content, "[\\n]", "").Split('\r');
                                                 for (int j = 0; j < arstr.Length; j++)
                                                     RensaRelText(arstr[j], tlc.ContentFont, tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, tlc.X) + cols * pageWidth,
-                                                        (int)PagerSetting.PixelToPound(
-                                                    cfg.DpiY, tlc.Y + (int)(tlc.ContentFont.Size * j * 1.3)) + rows * pageHeight);
+                                                        paperHeight - (int)PagerSetting.PixelToPound(
+                                                    cfg.DpiY, tlc.Y + (int)(tlc.ContentFont.Size * j * 1.3)) - rows * pageHeight);
                                             }
                                             else
                                             {
@@ -1920,22 +1927,22 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                                 {
                                                     case 0:
                                                         RensaRelText(tlc.Content, tlc.ContentFont, tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, tlc.X) + cols * pageWidth,
-                                                            (int)PagerSetting.PixelToPound(cfg.DpiY, tlc.Y) + rows * pageHeight);
+                                                            paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, tlc.Y) - rows * pageHeight);
                                                         break;
                                                     case 3:
                                                         RensaRelText(tlc.Content, tlc.ContentFont, tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, tlc.X + (int)(size.Height / 2)) + cols * pageWidth,
-                                                            (int)PagerSetting.PixelToPound(
-                                                        cfg.DpiY, tlc.Y + (int)(size.Width) - 2 * (int)(size.Height)) + rows * pageHeight, 90);
+                                                            paperHeight - (int)PagerSetting.PixelToPound(
+                                                        cfg.DpiY, tlc.Y + (int)(size.Width) - 2 * (int)(size.Height)) - rows * pageHeight, 90);
                                                         break;
                                                     case 2:
                                                         RensaRelText(tlc.Content, tlc.ContentFont, tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (int)(size.Width) + tlc.X - (int)(size.Height)) + cols * pageWidth,
-                                                            (int)PagerSetting.PixelToPound(
-                                                        cfg.DpiY, tlc.Y - (int)(size.Height / 2)) + rows * pageHeight, 180);
+                                                            paperHeight - (int)PagerSetting.PixelToPound(
+                                                        cfg.DpiY, tlc.Y - (int)(size.Height / 2)) - rows * pageHeight, 180);
                                                         break;
                                                     case 1:
                                                         RensaRelText(tlc.Content, tlc.ContentFont, tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, tlc.X) + cols * pageWidth,
-                                                            (int)PagerSetting.PixelToPound(
-                                                        cfg.DpiY, tlc.Y - (int)(size.Height / 2)) + rows * pageHeight, 270);
+                                                            paperHeight - (int)PagerSetting.PixelToPound(
+                                                        cfg.DpiY, tlc.Y - (int)(size.Height / 2)) - rows * pageHeight, 270);
                                                         break;
                                                     default: break;
                                                 }
@@ -1952,17 +1959,17 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
 
                                         if (llc.lineDirect == 1)
                                         {
-                                            RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, llc.X) + cols * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY,
-                                               llc.Y) + rows * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX,
-                                               llc.X + llc.lineLength) + cols * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY,
-                                               llc.Y) + rows * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, llc.lineWidth), llc.ContentColor, llc);
+                                            RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, llc.X) + cols * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY,
+                                               llc.Y) - rows * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX,
+                                               llc.X + llc.lineLength) + cols * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY,
+                                               llc.Y) - rows * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, llc.lineWidth), llc.ContentColor, llc);
                                         }
                                         else
                                         {
-                                            RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, llc.X) + cols * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY,
-                                                llc.Y) + rows * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX,
-                                                llc.X) + cols * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY,
-                                                llc.Y + llc.lineLength) + rows * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, llc.lineWidth), llc.ContentColor, llc);
+                                            RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, llc.X) + cols * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY,
+                                                llc.Y) - rows * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX,
+                                                llc.X) + cols * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY,
+                                                llc.Y + llc.lineLength) - rows * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, llc.lineWidth), llc.ContentColor, llc);
                                         }
 
                                         break;
@@ -1990,7 +1997,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
 
                                             RensaRelrRectangle((int)PagerSetting.PixelToPound(
                                                     cfg.DpiX, rlc.X) + cols * pageWidth,
-                                                    (int)PagerSetting.PixelToPound(cfg.DpiY, rlc.Y) + rows * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, rlc.RectangWidth),
+                                                    paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, rlc.Y) - rows * pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, rlc.RectangHeight), (int)PagerSetting.PixelToPound(cfg.DpiX, rlc.RectangWidth),
                                                     (int)PagerSetting.PixelToPound(cfg.DpiY, rlc.RectangHeight), lw, rlc.ContentColor);
 
                                         }
@@ -2051,7 +2058,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                                 lw = 0;
 
                                             RensaRelrEllipse((int)PagerSetting.PixelToPound(cfg.DpiX, elc.X) + cols * pageWidth,
-                                                (int)PagerSetting.PixelToPound(cfg.DpiY, elc.Y) + rows * pageHeight,
+                                                paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, elc.Y) - rows * pageHeight,
                                                 (int)PagerSetting.PixelToPound(cfg.DpiX, elc.EllipseWidth),
                                                 (int)PagerSetting.PixelToPound(cfg.DpiY, elc.EllipseHeight), lw, elc.ContentColor);
 
@@ -2147,8 +2154,10 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                 }
                 // This records the index of the sheet just finished, starting from 0.
                 Global.currentPage=page;
+                if (page < pa - 1)
+                    cmds += "showpage" + Environment.NewLine;
             }
-            // All sheets share the single showpage emitted here.
+            // The last sheet ends with the showpage emitted here.
             RensaRelClose();
         }
 
@@ -4893,6 +4902,12 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                 fontStyle |= (int)8;
             }
             return fontStyle;
+        }
+        private static string EscapePostScriptString(string s)
+        {
+            if (s == null)
+                return s;
+            return s.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)");
         }
         /// <summary>
         /// This converts 0–255 RGB to CMYK fractions from 0 to 1. For example, (255, 0, 0) gives c
