@@ -91,13 +91,13 @@ namespace BarCode.layer.形状
                         // ignore linespace.
                         if (0 == _lineSpace)
                         {
-                            // Left and Top are used as the draw position inside the label's own
+                            // The text is drawn from the top-left corner of the label's own
                             // surface.
-                            graphics.DrawString(Text, Font, drawBrush, new PointF(Left, Top));
+                            graphics.DrawString(Text, Font, drawBrush, new PointF(0, 0));
                         }
                         else
                         {
-                            DrawLableTextWithCustomSpacing(graphics, Text, Font, drawBrush, new PointF(Left, Top), _lineSpace);
+                            DrawLableTextWithCustomSpacing(graphics, Text, Font, drawBrush, new PointF(0, 0), _lineSpace);
                         }
 
                         break;
@@ -106,7 +106,7 @@ namespace BarCode.layer.形状
                     {
                         graphics.RotateTransform(0.000000F);
                         graphics.RotateTransform(90.000000F);
-                        graphics.DrawString(Text, Font, drawBrush, new PointF(Top, labelHeight * 2 - Left));
+                        graphics.DrawString(Text, Font, drawBrush, new PointF(0, labelHeight * 2));
                         break;
                     }
                 case 2.000000F:
@@ -114,15 +114,15 @@ namespace BarCode.layer.形状
                         graphics.RotateTransform(0.000000F);
                         graphics.RotateTransform(180.000000F);
                         // After a 180 degree turn, (x, y) lands at (-x, -y), so a 40 by 10 text
-                        // drawn from (-40-Left, -10-Top) covers Left..Left+40, Top..Top+10.
-                        graphics.DrawString(Text, Font, drawBrush, new PointF(2 * labelWidth - Left, 2 * labelHeight - Top));
+                        // drawn from (-40, -10) covers 0..40, 0..10.
+                        graphics.DrawString(Text, Font, drawBrush, new PointF(2 * labelWidth, 2 * labelHeight));
                         break;
                     }
                 case 3.000000F:
                     {
                         graphics.RotateTransform(0.000000F);
                         graphics.RotateTransform(270.000000F);
-                        graphics.DrawString(Text, Font, drawBrush, new PointF(2 * labelWidth - Top, Left));
+                        graphics.DrawString(Text, Font, drawBrush, new PointF(2 * labelWidth, 0));
                         break;
                     }
             }
