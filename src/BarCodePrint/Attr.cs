@@ -308,7 +308,8 @@ namespace BarCodePrint
             RectangHeight = ta.RectangHeight;
             LineWidth = ta.LineWidth;
             this.ForeColor = ta.foreColor;
-            OnPaint(new PaintEventArgs(attr.self.CreateGraphics(), attr.self.ClientRectangle));
+            using (Graphics g = attr.self.CreateGraphics())
+                OnPaint(new PaintEventArgs(g, attr.self.ClientRectangle));
         }
 
         public void ReSetRectang()
@@ -318,7 +319,7 @@ namespace BarCodePrint
                 // The pen is centred on the path, so inset by half the line width to keep the
                 // whole stroke inside the bounds. For example, with width 100 and line 6, the
                 // stroke covers 0..100.
-                attr.self.CreateGraphics().DrawRectangle(pen, LineWidth / 2, LineWidth / 2, RectangWidth - LineWidth, RectangHeight - LineWidth);
+                using (Graphics g = attr.self.CreateGraphics()) g.DrawRectangle(pen, LineWidth / 2, LineWidth / 2, RectangWidth - LineWidth, RectangHeight - LineWidth);
             }
         }
 
@@ -327,7 +328,7 @@ namespace BarCodePrint
             using (Brush brush = new SolidBrush(this.ForeColor))
             {
                 // When LineWidth is 0, this fills the full RectangWidth x RectangHeight.
-                attr.self.CreateGraphics().FillRectangle(brush, 0, 0, RectangWidth-LineWidth, RectangHeight - LineWidth);
+                using (Graphics g = attr.self.CreateGraphics()) g.FillRectangle(brush, 0, 0, RectangWidth-LineWidth, RectangHeight - LineWidth);
             }
         }
 
