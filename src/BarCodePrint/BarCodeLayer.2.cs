@@ -988,9 +988,10 @@ namespace BarCodePrint
                         barcodeTextFont = zt_font
                     };
                     // Drops the first character so the start character chosen in ExtAttr[3] can
-                    // take its place. Content must not be empty: at length 0 the count Length - 1
-                    // is -1 and Substring throws.
-                    Content = Content.Substring(1, Content.Length - 1);
+                    // take its place. Nothing is dropped when Content is empty or ExtAttr[3] is
+                    // outside 0 to 3.
+                    if (Content.Length > 0 && ExtAttr[3] >= 0 && ExtAttr[3] <= 3)
+                        Content = Content.Substring(1, Content.Length - 1);
                     // ExtAttr[3] values 0 to 3 prepend A to D. Content itself is rewritten, not a
                     // copy, so the stored text keeps the chosen start character after this paint.
                     switch (ExtAttr[3])
@@ -1014,8 +1015,9 @@ namespace BarCodePrint
                     // place. Example: "A1234B" with ExtAttr[3] = 2 and ExtAttr[4] = 3 becomes
                     // "1234B", then "C1234B", then "C1234", then "C1234D". Painting "C1234D" again
                     // with the same settings gives "C1234D", so repaints do not pile up
-                    // characters.
-                    Content = Content.Substring(0, Content.Length - 1);
+                    // characters. Nothing is dropped when ExtAttr[4] is outside 0 to 3.
+                    if (Content.Length > 0 && ExtAttr[4] >= 0 && ExtAttr[4] <= 3)
+                        Content = Content.Substring(0, Content.Length - 1);
                     switch (ExtAttr[4])
                     {
                         case 0:
