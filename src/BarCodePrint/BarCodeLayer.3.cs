@@ -17,8 +17,7 @@ namespace BarCodePrint
         /// Builds one rensarelbar generator for the layer's CodeType. It copies the layer's content,
         /// colours, text, size, rotation, module width and colour-mode settings onto the generator
         /// and writes the symbol as EPS to filepath. The return value is the string SaveToEps gives
-        /// back. It stays empty when no EPS is written, which happens in the default branch and for
-        /// CodeType 90 and 91.
+        /// back. It stays empty when no EPS is written, which happens in the default branch.
         /// </summary>
         public String createEpsFile(string filepath)
         {
@@ -3403,6 +3402,8 @@ namespace BarCodePrint
                         genebarCode.barcodeData = Content;
                         genebarCode.barcodeColor = tm_t;//设置条码颜色
                         genebarCode.textColor = tm_zt;// 设置字符的颜色
+                        genebarCode.backgroundColor = tm_k;// 设置背景色
+                        genebarCode.TextVisible = IsShowText;
                         genebarCode.multiplierValue = 3;//放大倍数
                         genebarCode.multiplierValue = (float)CodeSize / 100;//放大倍数
                         genebarCode.textPosition = tp;
@@ -3888,8 +3889,8 @@ namespace BarCodePrint
                         msg =genebarCode.SaveToEps(filepath);
                     }
                     break;
-                // CodeType 90 renders an EAN-13 image into barImgs instead of writing EPS.
-                // filepath is not used, and the method returns an empty string for this type.
+                // CodeType 90 writes an EAN-13 EPS and also renders the marked-up image into
+                // barImgs.
                 case 90:
                     {
                         BarCode.rensarelbar genebarCode = new BarCode.rensarelbar();
@@ -3921,13 +3922,16 @@ namespace BarCodePrint
                             default:
                                 break;
                         }
+                        genebarCode.isCYMK = isCYMK;
+                        genebarCode.BWR = BWR;
                         genebarCode.SetBarcodeProperties();       // 调用此方法才会使参数生效	
+                        msg = genebarCode.SaveToEps(filepath);
                         barImgs = genebarCode.createBar();
                         barImgs = MarkerUp(barImgs, 100, CodeSize);
                     }
                     break;
-                // CodeType 91 renders ITF-14 into barImgs with a fixed multiplier of 2. No EPS is
-                // written, and the method returns an empty string.
+                // CodeType 91 writes ITF-14 with a fixed multiplier of 2 and also renders it into
+                // barImgs.
                 case 91:
                     {
                         BarCode.rensarelbar genebarCode = new BarCode.rensarelbar();
@@ -3959,7 +3963,10 @@ namespace BarCodePrint
                             default:
                                 break;
                         }
+                        genebarCode.isCYMK = isCYMK;
+                        genebarCode.BWR = BWR;
                         genebarCode.SetBarcodeProperties();       // 调用此方法才会使参数生效	
+                        msg = genebarCode.SaveToEps(filepath);
                         barImgs = genebarCode.createBar();
                     }
                     break;
