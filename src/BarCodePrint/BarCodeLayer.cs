@@ -567,7 +567,7 @@ namespace BarCodePrint
                 case 82:
                     attr1.type = "GS1AZTEC";
                     attr1.CodeSize = CodeSize = 1500;
-                    attr1.encodingMode = EncodingMode.HIBC;
+                    attr1.encodingMode = EncodingMode.GS1;
                     break;
                 case 83:
                     attr1.type = "FNC1AZTEC";
