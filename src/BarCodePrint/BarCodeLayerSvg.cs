@@ -3326,6 +3326,8 @@ namespace BarCodePrint
                     creatbar.barcodeData = Content;
                     creatbar.barcodeColor = this.tm_t;
                     creatbar.textColor = this.tm_zt;
+                    creatbar.backgroundColor = this.tm_k;
+                    creatbar.TextVisible = this.IsShowText;
                     creatbar.multiplierValue = 3;
                     creatbar.multiplierValue = CodeSize / 100;
                     creatbar.textPosition = tp;
@@ -3847,7 +3849,10 @@ namespace BarCodePrint
                             break;
                     }
 
+                    creatbar.isCYMK = isCYMK;
+                    creatbar.BWR = this.BWR;
                     creatbar.SetBarcodeProperties();
+                    svgstr = creatbar.SaveToSvg(filepath);
                     barImgs = creatbar.createBar();
                     barImgs = MarkerUp(barImgs, 100, CodeSize);
                     break;
@@ -3880,7 +3885,10 @@ namespace BarCodePrint
                             creatbar.rotationAngle = 270;
                             break;
                     }
+                    creatbar.isCYMK = isCYMK;
+                    creatbar.BWR = this.BWR;
                     creatbar.SetBarcodeProperties();
+                    svgstr = creatbar.SaveToSvg(filepath);
                     barImgs = creatbar.createBar();
                     break;
 
