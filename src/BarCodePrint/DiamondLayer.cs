@@ -58,7 +58,8 @@ namespace BarCodePrint
             ForeColor = attr1.foreColor;
             // Paints straight away through a new Graphics instead of waiting for Invalidate, so
             // the change shows without a WM_PAINT.
-            OnPaint(new PaintEventArgs(attr.self.CreateGraphics(), attr.self.ClientRectangle));
+            using (Graphics g = attr.self.CreateGraphics())
+                OnPaint(new PaintEventArgs(g, attr.self.ClientRectangle));
         }
 
         /// <summary>
@@ -86,7 +87,11 @@ namespace BarCodePrint
 
             Point[] curvePoints = { point1, point2, point3, point4 };
 
-            attr.self.CreateGraphics().DrawPolygon(p, curvePoints);
+            using (Graphics g = attr.self.CreateGraphics())
+            {
+                g.DrawPolygon(p, curvePoints);
+            }
+            p.Dispose();
         }
         protected void FillPolygon()
         {
@@ -100,7 +105,11 @@ namespace BarCodePrint
 
             Point[] curvePoints = { point1, point2, point3, point4 };
 
-            attr.self.CreateGraphics().FillPolygon(br, curvePoints);
+            using (Graphics g = attr.self.CreateGraphics())
+            {
+                g.FillPolygon(br, curvePoints);
+            }
+            br.Dispose();
         }
 
         protected override void OnDoubleClick(EventArgs e)
