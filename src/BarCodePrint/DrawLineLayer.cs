@@ -80,13 +80,15 @@ namespace BarCodePrint
                     this.Width = pa.height;
                     // This draws straight onto the control surface without going through OnPaint.
                     // The next repaint replaces it with the OnPaint drawing.
-                    attr.self.CreateGraphics().DrawLine(pen, 0, 0, this.lineLength, 0);
+                    using (Graphics g = attr.self.CreateGraphics())
+                        g.DrawLine(pen, 0f, this.lineWidth / 2f, this.lineLength, this.lineWidth / 2f);
                 }
                 else
                 {
                     this.Width = pa.width;
                     this.Height = pa.height;
-                    attr.self.CreateGraphics().DrawLine(pen, 0, 0, 0, this.lineLength);
+                    using (Graphics g = attr.self.CreateGraphics())
+                        g.DrawLine(pen, this.lineWidth / 2f, 0f, this.lineWidth / 2f, this.lineLength);
                 }
             }
         }
@@ -139,11 +141,11 @@ namespace BarCodePrint
                 {
                     // Direction is read on every paint, so changes made through PropertyChange
                     // show on the next repaint.
-                    e.Graphics.DrawLine(pen, 0, 0, this.lineLength, 0);
+                    e.Graphics.DrawLine(pen, 0f, this.lineWidth / 2f, this.lineLength, this.lineWidth / 2f);
                 }
                 else
                 {
-                    e.Graphics.DrawLine(pen, 0, 0, 0, this.lineLength);
+                    e.Graphics.DrawLine(pen, this.lineWidth / 2f, 0f, this.lineWidth / 2f, this.lineLength);
                 }
             }
             // Drawn after the line so the selection frame stays on top.
