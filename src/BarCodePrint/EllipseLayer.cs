@@ -56,22 +56,24 @@ namespace BarCodePrint
             LineWidth = attr1.LineWidth;
             ForeColor = attr1.foreColor;
             // Repaints immediately with a new Graphics after applying panel values.
-            OnPaint(new PaintEventArgs(attr.self.CreateGraphics(),attr.self.ClientRectangle));
+            using (Graphics g = attr.self.CreateGraphics())
+                OnPaint(new PaintEventArgs(g,attr.self.ClientRectangle));
         }
 
         public void ReSetEllipse()
         {
             using (Brush br = new SolidBrush(ForeColor))
+            using (Pen p = new Pen(ForeColor, LineWidth))
+            using (Graphics g = attr.self.CreateGraphics())
             {
-                Pen p = new Pen(ForeColor, LineWidth);
                 // A pen stroke is centred on the path, so insetting by half the width keeps it
                 // inside; e.g. 100×60 with LineWidth 6 draws at (3,3), 94×54, outer edge 0 to 100.
-                attr.self.CreateGraphics().DrawEllipse(p, LineWidth / 2, LineWidth / 2, EllipseWidth - LineWidth, EllipseHeight - LineWidth);
+                g.DrawEllipse(p, LineWidth / 2, LineWidth / 2, EllipseWidth - LineWidth, EllipseHeight - LineWidth);
                 // With width 0 the outline is a hairline and the ellipse is filled; the inset
                 // terms are then all 0.
                 if (LineWidth == 0)
                 {
-                    attr.self.CreateGraphics().FillEllipse(br, LineWidth, LineWidth, EllipseWidth - LineWidth*2, EllipseHeight - LineWidth*2);
+                    g.FillEllipse(br, LineWidth, LineWidth, EllipseWidth - LineWidth*2, EllipseHeight - LineWidth*2);
                 }
 
             }
