@@ -140,6 +140,10 @@ namespace BarCodePrint
             if (IsFlag == true)
             {
                 imgPath = GetPubImg(ImagePath);
+                if (imgPath == "" && File.Exists(Application.StartupPath + ImagePath))
+                {
+                    imgPath = Application.StartupPath + ImagePath;
+                }
             }
             else
             {
