@@ -92,7 +92,8 @@ namespace BarCodePrint
             ForeColor = attr1.foreColor;
             RoundRectangRadius= attr1.RoundRectangRadius;
             // Repaints immediately so panel changes show at once.
-            OnPaint(new PaintEventArgs(attr.self.CreateGraphics(), attr.self.ClientRectangle));
+            using (Graphics g = attr.self.CreateGraphics())
+                OnPaint(new PaintEventArgs(g, attr.self.ClientRectangle));
         }
 
         public void ReSetRectang()
@@ -106,7 +107,10 @@ namespace BarCodePrint
                 // so it extends past the control's right and bottom edges by LineWidth.
                 rect.X = LineWidth;
                 rect.Y = LineWidth;
-                FillRound(rect, attr.self.CreateGraphics(), p, RoundRectangRadius);
+                using (Graphics g = attr.self.CreateGraphics())
+                {
+                    FillRound(rect, g, p, RoundRectangRadius);
+                }
             }
         }
 
