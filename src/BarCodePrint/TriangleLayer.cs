@@ -131,7 +131,8 @@ namespace BarCodePrint
             LineWidth = AttrExt.LineWidth;
             ForeColor = AttrExt.foreColor;
             BackColor = Color.Transparent;
-            OnPaint(new PaintEventArgs(attr.self.CreateGraphics(), attr.self.ClientRectangle));
+            using (Graphics g = attr.self.CreateGraphics())
+                OnPaint(new PaintEventArgs(g, attr.self.ClientRectangle));
         }
         /// <summary>
         /// Always draws the outline. A line width of zero also fills the shape; with zero the
@@ -155,7 +156,9 @@ namespace BarCodePrint
             Point p3 = new Point(Width - LineWidth, Height - LineWidth);
             Point[] points = { p1, p2, p3 };
             // Draws on a new Graphics taken from attr.self, not on the one passed to OnPaint.
-            attr.self.CreateGraphics().DrawPolygon(p, points);
+            using (Graphics g = attr.self.CreateGraphics())
+                g.DrawPolygon(p, points);
+            p.Dispose();
             BackColor = Color.Transparent;
         }
         protected  void FillPolygon()
@@ -167,7 +170,9 @@ namespace BarCodePrint
             Point p2 = new Point((Width - LineWidth) / 2, 0);
             Point p3 = new Point(Width - LineWidth, Height - LineWidth);
             Point[] points = { p1, p2, p3 };
-            attr.self.CreateGraphics().FillPolygon(BackBrush, points);
+            using (Graphics g = attr.self.CreateGraphics())
+                g.FillPolygon(BackBrush, points);
+            BackBrush.Dispose();
         }
         protected override void OnDoubleClick(EventArgs e)
         {
