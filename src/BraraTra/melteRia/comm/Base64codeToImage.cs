@@ -21,7 +21,7 @@ namespace BraraTra.melteRia.comm
             //目标文件夹：/upload，实际文件：项目目录/upload
             string my_path = "/upload";
             string path = HttpContext.Current.Server.MapPath("~" + my_path);
-            string pic_name = DateTime.Now.ToString("yyyyMMddHHmmssff") + ".jpeg";
+            string pic_name = DateTime.Now.ToString("yyyyMMddHHmmssff") + Guid.NewGuid().ToString("N") + ".jpeg";
             string filePath = Path.Combine(path, pic_name);
             if (!Directory.Exists(path))
             {
