@@ -44,7 +44,11 @@ namespace BraraTra.melteRia.comm
                 // Input that is not valid Base64 or not a readable image makes this return null
                 // instead of throwing.
                 MemoryStream stream = new MemoryStream(Convert.FromBase64String(strbase64));
-                Bitmap bit = new Bitmap(stream);
+                Bitmap bit;
+                using (Bitmap tmp = new Bitmap(stream))
+                {
+                    bit = new Bitmap(tmp);
+                }
                 stream.Close();
                 return bit;
             }
