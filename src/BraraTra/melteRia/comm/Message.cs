@@ -11,7 +11,7 @@ namespace BraraTra.melteRia.comm
 
         public static string CShow(string strMsg)
         {
-            return string.Format("<script language={1}javascript{1}>alert({1}{0}{1});</script>", strMsg, "'");
+            return string.Format("<script language={1}javascript{1}>alert({1}{0}{1});</script>", JsEncode(strMsg), "'");
         }
 
         public static string Show(string strMsg)
