@@ -148,14 +148,15 @@ namespace BraraTra.melteRia.comm
     public static class PubId
     {
         /// <summary>
-        /// Replaced on every read of the property below, so it only ever holds the most recent
-        /// generator.
+        /// Built on the first read of the property below and shared by all later reads.
         /// </summary>
         private static SnowflakeId _snowflake;
 
+        private static readonly object _snowflakeLock = new object();
+
         /// <summary>
-        /// Reading this property has side effects: each read builds a generator and returns a new
-        /// id, so read it once per id needed.
+        /// Reading this property has side effects: each read returns a new id from the shared
+        /// generator, so read it once per id needed.
         /// </summary>
         public static long SnowflakeId
         {
@@ -163,10 +164,14 @@ namespace BraraTra.melteRia.comm
             // debugger watch expecting a stable value.
             get
             {
-                // The argument 1 is passed on every read; its meaning is defined in SnowflakeId.
-                _snowflake = new SnowflakeId(1);
-                // Returns a single id from the newly built generator.
-                return _snowflake.CreateId();
+                lock (_snowflakeLock)
+                {
+                    // The argument 1 is passed once; its meaning is defined in SnowflakeId.
+                    if (_snowflake == null)
+                        _snowflake = new SnowflakeId(1);
+                    // Returns a single id from the shared generator.
+                    return _snowflake.CreateId();
+                }
             }
         }
     }
