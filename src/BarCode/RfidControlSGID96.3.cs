@@ -354,14 +354,10 @@ namespace BarCode
                     break;
                 case 0x3D://select CPI-VAR
                     crownComboBox1.SelectedIndex = 34;
-                    // The third field's first character is split off into v and shown in
-                    // crownComboBox6, but it is not passed to the encoder.
                     crownComboBox7.SelectedIndex = Convert.ToInt16((outepc.Split(':')[4]).Split('.')[0]);
                     hext = (outepc.Split(':')[4]).Split('.')[1];
                     text10 = (outepc.Split(':')[4]).Split('.')[2];
-                    // This throws if the third field is empty, as in the SGTIN case.
-                    v = text10.Substring(0, 1);
-                    if (text10.Length > 1) text10 = text10.Substring(1, text10.Length - 1); else text10 = "";
+                    v = "0";
                     text12 = (outepc.Split(':')[4]).Split('.')[3];
                     BitArray ff12_17 = hcbe.CPI_varToBinary(hext, text10, text12, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     text5 = RensaRelCommon.BitArray2BinaryString(ff12_17);
@@ -695,7 +691,7 @@ namespace BarCode
                         crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38:
-                    stdUri = "urn:epc:id:itip-110:"
+                    stdUri = "urn:epc:id:itip-212:"
                         + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
                         crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
@@ -893,12 +889,12 @@ namespace BarCode
                     hriStdUri = "https://id.gs1.org/8010/" + itemRefEAN13 + crownTextBox7.Text;
                     break;
                 case 37:
-                    hriStdUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    hriStdUri = "urn:epc:tag:itip-110:" +
                         crownComboBox7.SelectedIndex.ToString()
                         + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38:
-                    hriStdUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    hriStdUri = "urn:epc:tag:itip-212:" +
                         crownComboBox7.SelectedIndex.ToString()
                         + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
