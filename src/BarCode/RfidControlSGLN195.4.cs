@@ -432,18 +432,7 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(dcdeSREliststr.Split(':')[4].Split('.')[0]);
                     gs1001 = dcdeSREliststr.Split(':')[4].Split('.')[1];
                     gs1002 = dcdeSREliststr.Split(':')[4].Split('.')[2];
-                    // The digit is split off for the display only. CPI_varToBinary gets the
-                    // shortened reference without the digit.
-                    filterValVaiStr = gs1002.Substring(0, 1);
-
-                    if (gs1002.Length > 1)
-                    {
-                        gs1002 = gs1002.Substring(1, gs1002.Length - 1);
-                    }
-                    else
-                    {
-                        gs1002 = "";
-                    }
+                    filterValVaiStr = "0";
                     serialVal = dcdeSREliststr.Split(':')[4].Split('.')[3];
 
                     BitArray bArraysgfgCPI_var = rensaRelBinaryEncoding.CPI_varToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)this.crownComboBox7.SelectedIndex);
