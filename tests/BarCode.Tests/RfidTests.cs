@@ -402,6 +402,31 @@ namespace BarCode.Tests
             }
         }
 
+        // 生成数据源 in the generic dialog shows the URIs of the EPCs it builds: SGCN+ under /255/, ITIP-212 as itip-212 with the filter once
+        [Theory]
+        [InlineData(36, "https://id.gs1.org/255/", "https://id.gs1.org/255/")]
+        [InlineData(38, "urn:epc:id:itip-212:", "urn:epc:tag:itip-212:0.0614141.123451025")]
+        public void BatchSourceShowsTheUrisOfTheChosenScheme(int scheme, string pure, string tag)
+        {
+            using (Serve(100))
+            using (Form1 fm = new Form1())
+            {
+                fm.createNewRfidTag(RfidT.EPCClass1G2, EPCT.NONE, "000000000000000000000000");
+                string[] uris = null;
+                InDialog<RfidControl>(fm.rfidLayers[0], d =>
+                {
+                    F<ComboBox>(d, "crownComboBox1").SelectedIndex = scheme;
+                    Sgtin(d, "0614141", "12345", "");
+                    F<Control>(d, "crownTextBox15").Text = "1";
+                    F<NumericUpDown>(d, "crownNumeric1").Value = 1;
+                    Call(d, "crownButton13_Click_1", null, EventArgs.Empty);
+                    uris = F<Control>(d, "crownTextBox3").Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                });
+                Assert.StartsWith(pure, uris[0]);
+                Assert.StartsWith(tag, uris.Last());
+            }
+        }
+
         [Fact]
         public void DialogOkKeepsTheStoredFilterAndIndicator()
         {
