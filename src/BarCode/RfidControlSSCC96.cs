@@ -300,10 +300,8 @@ namespace BarCode
                                 + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                         break;
                     case 7: //SGLN-96*                 
-                        // This case writes the prefix field twice, so the address has one more dot
-                        // field than the SGLN-96 address at index 6.
+                        // This case writes the same fields as the SGLN-96 address at index 6.
                         two = "urn:epc:tag:sgln-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "."
-                                + this.crownTextBox4.Text + "."
                                 + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                         break;
                     case 15: //SGLN-195*  
