@@ -170,10 +170,10 @@ namespace BarCode
                         break;
 
                     case 27:
-                        // The SSCC Digital Link uses the raw 16 digits behind a "0" and calls no
-                        // check-digit helper. The tag form further down uses the filter index
-                        // instead and appends a Mod10 digit.
-                        pureUrl = "https://id.gs1.org/00/" + "0" + crownTextBox4.Text + crownTextBox5.Text;
+                        // The SSCC Digital Link uses the raw 16 digits behind a "0" and appends
+                        // their Mod10 check digit. The tag form further down uses the filter index
+                        // instead of the "0".
+                        pureUrl = "https://id.gs1.org/00/" + "0" + crownTextBox4.Text + crownTextBox5.Text + ZintNet.CheckSum.Mod10CheckDigit(("0" + crownTextBox4.Text + crownTextBox5.Text).ToCharArray()).ToString();
                         break;
 
                     case 28:
@@ -448,8 +448,8 @@ namespace BarCode
                 string CompanyPrefix = crownTextBox5.Text;
                 string SerialReference = crownTextBox7.Text;
                 string FilterValue = crownComboBox6.SelectedIndex.ToString();
-                // For index 27 this value was just set by the tag-URI switch. For 43 no case sets
-                // it during this click, so it keeps whatever the box already held.
+                // For index 27 this value was just set by the tag-URI switch. For 43 it is set in
+                // the binary pass below before it is used.
                 string CRC = crownTextBox11.Text;
 
                 // Empty boxes get fixed placeholder values so the encoders always receive a
@@ -795,6 +795,8 @@ namespace BarCode
 
                         if (crownComboBox1.SelectedIndex == 43)
                         {
+                            crownTextBox11.Text = (ZintNet.CheckSum.Mod10CheckDigit((FilterValue + DigitalRatio + CompanyPrefix).Substring(0, 17).ToCharArray())).ToString();
+                            CRC = crownTextBox11.Text;
                             var BArray27_2 = binaryDriver.SSCCPlusPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), FilterValue + DigitalRatio + CompanyPrefix + CRC, (SSCCFilterValue)crownComboBox7.SelectedIndex, crownTextBox12.Text, (HostNameEncodingIndicator)crownComboBox10.SelectedIndex);
 
                             BinaryString = RensaRelCommon.BitArray2BinaryString(BArray27_2);
