@@ -193,8 +193,8 @@ namespace BarCode
                         //GS1-128
                         string gs1resutl = "0" + this.crownTextBox4.Text + this.crownTextBox5.Text;
                         // For this link a single "0" is placed before the 16 digits, giving a
-                        // 17-digit value after /00/. No check digit is computed for this scheme.
-                        one = "https://id.gs1.org/00/" + gs1resutl;
+                        // 17-digit value after /00/, and the Mod10 check digit completes the SSCC.
+                        one = "https://id.gs1.org/00/" + gs1resutl + ZintNet.CheckSum.Mod10CheckDigit(gs1resutl.ToCharArray());
                         break;
                     case 28: // GLN
                         string glnResult = this.crownTextBox4.Text + this.crownTextBox5.Text;
@@ -385,7 +385,7 @@ namespace BarCode
                     case 27:
                         //GS1-128
                         string gs1resutl = "0" + this.crownTextBox4.Text + this.crownTextBox5.Text;
-                        two = "https://id.gs1.org/00/" + gs1resutl;
+                        two = "https://id.gs1.org/00/" + gs1resutl + ZintNet.CheckSum.Mod10CheckDigit(gs1resutl.ToCharArray());
                         break;
                     case 28: // GLN
                         string glnResult = this.crownTextBox4.Text + this.crownTextBox5.Text;
@@ -691,7 +691,8 @@ namespace BarCode
                         break;
                     case 27:
                         //GS1-128
-                        System.Collections.BitArray a27 = en.SSCCPlusToBinary(true, valueString_qian + SerialNumber + ObjectCode, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
+                        string sscc17 = valueString_qian + SerialNumber + ObjectCode;
+                        System.Collections.BitArray a27 = en.SSCCPlusToBinary(true, sscc17 + ZintNet.CheckSum.Mod10CheckDigit(sscc17.ToCharArray()), (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
                         b = (RensaRelCommon.BitArray2BinaryString(a27));
                         RensaRelCommon.BitArray2Bytes(a27);
                         hex = RensaRelCommon.BitArray2HexString(a27);
