@@ -400,13 +400,11 @@ namespace BarCode
                 }
                 else if (crownComboBox1.SelectedIndex == 7)
                 {     //SGLN-195(EPC 1.13版加入，V3.1.2版加入编解码，有此版本的读写器才支持)
-                    // This tag URI writes crownTextBox4 twice, so it has one more dotted field
-                    // than the SGLN-96 tag URI.
+                    // This tag URI writes the same fields as the SGLN-96 tag URI.
                     tag_uri =
                             "urn:epc:tag:sgln-96:" +
                                 crownComboBox7.SelectedIndex.ToString() + "." +
                             crownTextBox4.Text + "."
-                            + crownTextBox4.Text + "."
                             + crownTextBox5.Text + "."
                             + crownTextBox7.Text;
                 }

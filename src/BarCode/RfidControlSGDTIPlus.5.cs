@@ -862,7 +862,6 @@ namespace BarCode
                     //sgln-96
                     tag = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex + "."
                             + crownTextBox4.Text + "."
-                            + crownTextBox4.Text + "."
                             + crownTextBox5.Text + "."
                             + crownTextBox7.Text;
                     break;
