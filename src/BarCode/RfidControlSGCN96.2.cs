@@ -804,9 +804,8 @@ namespace BarCode
                 else if (crownComboBox1.SelectedIndex == 21)
                 {     //GSRN-96(1.11增加)
                     BitArray ba;
-                    // GSRN-96 and GSRNP-96 both call GSRNPToBinary with the same arguments. The
-                    // two selections give identical bits.
-                    ba = drv.GSRNPToBinary(tmpStr1, tmpStr2, tmpStr3,
+                    // GSRN-96 calls the GSRN-96 encoder and GSRNP-96 the GSRNP encoder.
+                    ba = drv.GSRN96ToBinary(tmpStr1, tmpStr2, tmpStr3,
                             (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);

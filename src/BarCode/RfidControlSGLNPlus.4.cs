@@ -120,7 +120,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(barCodeTemp.Split(':')[4].Split('.')[0]);
                     TextBoxPrefix = barCodeTemp.Split(':')[4].Split('.')[1];//Company Prefix
                     TextBoxPrefixValue = barCodeTemp.Split(':')[4].Split('.')[2];
-                    BitArray bitArrayGSRN = rensaRelBinaryEncoding.GSRNPToBinary(TextBoxPrefix, TextBoxPrefixValue, TextBoxPrefixValue2, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray bitArrayGSRN = rensaRelBinaryEncoding.GSRN96ToBinary(TextBoxPrefix, TextBoxPrefixValue, TextBoxPrefixValue2, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)this.crownComboBox7.SelectedIndex);
                     strHeader = RensaRelCommon.BitArray2BinaryString(bitArrayGSRN);
                     byte[] bytesGSRN = RensaRelCommon.BitArray2Bytes(bitArrayGSRN);
                     strHeaderValue = RensaRelCommon.BitArray2HexString(bitArrayGSRN);
