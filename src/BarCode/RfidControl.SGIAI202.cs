@@ -247,7 +247,7 @@ namespace BarCode
             if ((frmcomportindex != -1) && (fCmdRet != 0x35) && (fCmdRet != 0x30))
             {
                 if (f == 0x00 && Ports != "")
-                    comport = Convert.ToInt32(Ports.Substring(3, Ports.Length - 4));
+                    int.TryParse(Ports.Length > 4 ? Ports.Substring(3, Ports.Length - 4) : "", out comport);
             }
             return true;
         }
