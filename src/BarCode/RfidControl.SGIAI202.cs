@@ -315,8 +315,19 @@ namespace BarCode
             epclen = System.Convert.ToByte((epc.Length / 2));
             writedatalen = System.Convert.ToByte((epc.Length / 4));
             byte[] epcbuffer = new byte[epclen];
-            epcbuffer = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                epcbuffer = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
             fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref fComAdr, fPassWord, epcbuffer, epclen, ref ferrorcode);
             if (fCmdRet == 0)
             {
