@@ -168,6 +168,12 @@ namespace BarCode.Tests
         [InlineData(EPCT.GDTI113, "3A34257BF460720000000000C41800", 21, "0614141", "12345", "0", "2D14257BF400003039000000")]
         [InlineData(EPCT.GSRNPPlus, "F586901234500010000000", 21, "0614141", "1234567890", "0", "2D14257BF4499602D2000000")]
         [InlineData(EPCT.SGTIN96, "30120E85BC80004000003039", 21, "0614141", "12345", "0", "2D14257BF400003039000000")]
+        [InlineData(EPCT.SGCN96, "3F34257BF46072000000042B", 21, "0614141", "12345", "0", "2D14257BF400003039000000")]
+        // SSCC+ / SSCC++ carry the 18-digit SSCC: extension 8 + 16 digits + check digit 7
+        [InlineData(EPCT.SSCC96, "3114257BF4499602D2000000", 27, "0614141", "234567890", "0", "F988061414123456789070")]
+        [InlineData(EPCT.SSCCPlus, "F980061414123456789010", 43, "0614141", "234567890", "0", "EF8806141412345678907000")]
+        // SGLN+ from the GRAI+ dialog: GLN 0614141123452 (check digit 2), extension 6789
+        [InlineData(EPCT.GRAIPlus, "F1800614141123452846CDDC39", 28, "0614141", "12345", "6789", "F280614141123452846CDDC390")]
         public void DoubleClickEncodesThroughTheSchemeDialogIntoTheTag(EPCT type, string epc, int scheme, string prefix, string item, string serial, string hex)
         {
             using (Form1 fm = new Form1())
@@ -196,6 +202,7 @@ namespace BarCode.Tests
         [InlineData(EPCT.ITIP212, "4134257BF7194E4082830A1AD62C99800000000000000000000000", 39, "0614141", "12345")]
         [InlineData(EPCT.ITIP212, "4134257BF7194E4082830A1AD62C99800000000000000000000000", 33, "0614141", "12345")]
         [InlineData(EPCT.ITIP212, "4134257BF7194E4082830A1AD62C99800000000000000000000000", 36, "0614141", "12345")]
+        [InlineData(EPCT.GRAI170, "3714257BF40C0E60C286000000000000000000000000", 7, "0614141", "12345")]
         public void EncodeShowsTheUriOfTheTagItWrites(EPCT type, string epc, int scheme, string prefix, string item)
         {
             using (Form1 fm = new Form1())
@@ -273,6 +280,7 @@ namespace BarCode.Tests
         [InlineData(EPCT.ITIP110, "4034257BF7194E40820000006A14", EPCT.ITIP212, "4114257BF7194E4187830A18000000000000000000000000000000", null, "urn:epc:tag:itip-212:0.0614141.812345.0307.ABC", "0614141|12345|ABC")]
         [InlineData(EPCT.SGCN96, "3F34257BF46072000000042B", EPCT.CPIVar, "3D14257BF75411DEF6B4CC000000030390", null, "urn:epc:tag:cpi-var:0.0614141.5PQ7/Z43.12345", "0614141|5PQ7/Z43|12345")]
         [InlineData(EPCT.GSRNPPlus, "F586901234500010000000", EPCT.ITIP110, "4014257BF7194E45190000006A14", null, "urn:epc:tag:itip-110:0.0614141.812345.10.25.6789", "0614141|812345|6789")]
+        [InlineData(EPCT.SGLNPlus, "F2069012345000118562C99B46A0", EPCT.GSRN96, "2D14257BF4499602D2000000", null, "urn:epc:tag:gsrn-96:0.0614141.1234567890", "0614141|1234567890|12345")]
         public void DecodeKeepsTheSchemeAndNamesItInBothUris(EPCT dialog, string epc, EPCT scheme, string hex, string pure, string tag, string fields = null)
         {
             using (Form1 fm = new Form1())
@@ -319,12 +327,13 @@ namespace BarCode.Tests
             }
         }
 
-        // 访问密码不是16进制时提示写入失败，标签不变，读写器端口照常关闭
+        // 访问密码不是16进制（或位数为奇数）时提示写入失败，标签不变，读写器端口照常关闭
         [Theory]
         [InlineData(EPCT.SGTIN198, "3614257BF7194E60C286B58B26600000000000000000000000")]
         [InlineData(EPCT.GSRN96, "2D14257BF4499602D2000000")]
         [InlineData(EPCT.GDTIPlus, "F6869012345000108562C99B46A0")]
-        public void DialogRefusesAnAccessPasswordThatIsNotHex(EPCT type, string hex)
+        [InlineData(EPCT.GIAI202, "3814257BF60C286B58B266000000000000000000000000000000", "000000000")]
+        public void DialogRefusesAnAccessPasswordThatIsNotHex(EPCT type, string hex, string pwd = "0000000G")
         {
             using (Form1 fm = new Form1())
             {
@@ -334,7 +343,7 @@ namespace BarCode.Tests
                 List<string> shown = InDialog<ReaLTaiizor.Forms.LostForm>(l, d =>
                 {
                     F<Control>(d, "crownTextBox9").Text = hex;
-                    F<Control>(d, "crownTextBox6").Text = "0000000G";
+                    F<Control>(d, "crownTextBox6").Text = pwd;
                     Call(d, "crownButton6_Click", null, EventArgs.Empty);
                     F<Control>(d, "crownTextBox9").Text = "";
                     Call(d, "crownButton7_Click", null, EventArgs.Empty);
