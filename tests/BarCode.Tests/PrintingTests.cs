@@ -76,6 +76,94 @@ namespace BarCode.Tests
             }
         }
 
+        [Fact]
+        public void EplWritesEveryLineOfAMultiLineText()
+        {
+            using (new Form1())
+            {
+                PrintConfig cfg = Label();
+                ((TextLayerConfig)cfg.Layers[0]).Content = "LINE1\r\nLINE2";
+                string script;
+                new RensaRelPrinterDriver { programmingLanguage = ProgrammingLanguage.EPL }.RensaRelPrint(cfg, out script);
+                // 两行各是一条 A 命令，第二行在第一行下面
+                int[] ys = script.Split('\r', '\n').Where(l => l.StartsWith("A") && l.Contains("\"LINE")).Select(l => int.Parse(l.Split(',')[1])).ToArray();
+                Assert.Equal(2, ys.Length);
+                Assert.True(ys[1] > ys[0]);
+            }
+        }
+
+        [Fact]
+        public void EscLineReadsBackAsABitmapOfItsThickness()
+        {
+            BraraTra.melteRia.Account.syn = new BraraTra.melteRia.ResponseEntity.synResponseEntity { UserId = "10001" };
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "images", "10001"));
+            using (new Form1())
+            try
+            {
+                // 页面模式把横线(203 dpi 的 2 像素，即打印机的 1 点)打成一条 24 点高的位图
+                PrintConfig cfg = Label();
+                cfg.Layers.RemoveAll(l => !(l is LineLayerConfig));
+                RensaRelPrinterDriver driver = new RensaRelPrinterDriver { programmingLanguage = ProgrammingLanguage.ESC };
+                string script, err;
+                PrintConfig back;
+                driver.RensaRelPrint(cfg, out script);
+                driver.RensaRelParser(script, out err, out back);
+                Assert.Equal("", err);
+                using (Bitmap bands = new Bitmap(back.Layers.OfType<ImageLayer>().Single().ImagePath))
+                {
+                    Assert.Equal(24, bands.Height);
+                    // 只有最上面一行是黑的
+                    Assert.Equal(Color.Black.ToArgb(), bands.GetPixel(0, 0).ToArgb());
+                    Assert.Equal(Color.White.ToArgb(), bands.GetPixel(0, 1).ToArgb());
+                    Assert.Equal(Color.White.ToArgb(), bands.GetPixel(0, 7).ToArgb());
+                }
+            }
+            finally
+            {
+                BraraTra.melteRia.Account.syn = null;
+            }
+        }
+
+        [Fact]
+        public void EscPrintsImageLayersAndWholeChineseText()
+        {
+            string png = Path.Combine(Path.GetTempPath(), "esc" + Guid.NewGuid().ToString("N") + ".png");
+            using (Bitmap logo = new Bitmap(30, 20))
+            {
+                logo.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            BraraTra.melteRia.Account.syn = new BraraTra.melteRia.ResponseEntity.synResponseEntity { UserId = "10001" };
+            using (Form1 form = new Form1())
+            using (LoopbackPrinter printer = new LoopbackPrinter())
+            {
+                Global.PrinterInterface = 5;
+                Global.PrinterIP = "127.0.0.1";
+                Global.PrinterPORT = printer.Port.ToString();
+                form.createText("标签ABC", "Text");
+                form.CreateImage(png);
+                // 条码打印机指令打印，语言 ESC
+                Global.IsBarcodePrinterDriver = true;
+                Global.PrintProtocol = 4;
+                try
+                {
+                    Assert.Empty(DataTests.Run(() => form.PrintBar(1)));
+                }
+                finally
+                {
+                    Global.IsBarcodePrinterDriver = false;
+                    Global.PrintProtocol = 0;
+                    BraraTra.melteRia.Account.syn = null;
+                }
+                byte[] job;
+                Assert.True(printer.Jobs.TryTake(out job, 5000));
+                // 文本的 GB2312 字节全部发出，后面是退出汉字模式 FS .
+                byte[] text = System.Text.Encoding.GetEncoding("GB2312").GetBytes("标签ABC").Concat(new byte[] { 0x1C, (byte)'.' }).ToArray();
+                Assert.Contains(BitConverter.ToString(text), BitConverter.ToString(job));
+                // 图片是 ESC * 33 位图
+                Assert.Contains("1B-2A-21", BitConverter.ToString(job));
+            }
+        }
+
         [Theory]
         // FPL 的 TAGFIELD 名字加引号；ZPL 写 Gen2 标签的 User 区带长度和区号
         [InlineData(ProgrammingLanguage.FPL, EPCT.SGTIN96, TagSegment.EPC, "3035A537C837754000000001", 0, "TAGFIELD \"@EPC\"")]
