@@ -2289,7 +2289,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
         {
             // The bitmap is scaled to the target size in dots first. It is then saved as BMP
             // bytes, and those bytes are turned into the graphic command.
-            bp = new Bitmap(BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(Image.FromHbitmap(bp.GetHbitmap()), width, height));
+            using (Image resized = BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(bp, width, height))
+                bp = new Bitmap(resized);
 
             float lablen = pageHeight / 10f;
             MemoryStream ms = new MemoryStream();
