@@ -679,7 +679,8 @@ namespace BarCodePrint
             Content = attr1.value;
             // The symbol is regenerated right away on the control's own Graphics, so the new
             // settings show without waiting for the next paint. IsPaint is left as it is here.
-            createBar(new PaintEventArgs(attr.self.CreateGraphics(), attr.self.ClientRectangle));
+            using (Graphics g = attr.self.CreateGraphics())
+                createBar(new PaintEventArgs(g, attr.self.ClientRectangle));
         }
 
         /// <summary>

@@ -78,13 +78,15 @@ namespace BarCodePrint
                     this.Width = pa.height;
                     // The line drawn through CreateGraphics is not kept. OnPaint draws it again on
                     // the next repaint.
-                    attr.self.CreateGraphics().DrawLine(pen, 0, 0, this.lineLength, 0);
+                    using (Graphics g = attr.self.CreateGraphics())
+                        g.DrawLine(pen, 0, 0, this.lineLength, 0);
                 }
                 else
                 {
                     this.Width = pa.width;
                     this.Height = pa.height;
-                    attr.self.CreateGraphics().DrawLine(pen, 0, 0, 0, this.lineLength);
+                    using (Graphics g = attr.self.CreateGraphics())
+                        g.DrawLine(pen, 0, 0, 0, this.lineLength);
                 }
             }
         }

@@ -133,16 +133,17 @@ namespace BarCodePrint
         public virtual void DrawRectangle()
         {
             using (Brush brush = new SolidBrush(Color.Green))
+            using (Graphics g = this.CreateGraphics())
             {
                 int distance = 15;
-                this.CreateGraphics().FillRectangle(brush, 0, 0, distance, distance);
-                this.CreateGraphics().FillRectangle(brush, (this.Width - distance) / 2, 0, distance, distance);
-                this.CreateGraphics().FillRectangle(brush, (this.Width - distance), 0, distance, distance);
-                this.CreateGraphics().FillRectangle(brush, 0, (this.Height - distance) / 2, distance, distance);
-                this.CreateGraphics().FillRectangle(brush, 0, (this.Height - distance), distance, distance);
-                this.CreateGraphics().FillRectangle(brush, (this.Width - distance), (this.Height - distance), distance, distance);
-                this.CreateGraphics().FillRectangle(brush, (this.Width - distance) / 2, (this.Height - distance), distance, distance);
-                this.CreateGraphics().FillRectangle(brush, (this.Width - distance), (this.Height - distance) / 2, distance, distance);
+                g.FillRectangle(brush, 0, 0, distance, distance);
+                g.FillRectangle(brush, (this.Width - distance) / 2, 0, distance, distance);
+                g.FillRectangle(brush, (this.Width - distance), 0, distance, distance);
+                g.FillRectangle(brush, 0, (this.Height - distance) / 2, distance, distance);
+                g.FillRectangle(brush, 0, (this.Height - distance), distance, distance);
+                g.FillRectangle(brush, (this.Width - distance), (this.Height - distance), distance, distance);
+                g.FillRectangle(brush, (this.Width - distance) / 2, (this.Height - distance), distance, distance);
+                g.FillRectangle(brush, (this.Width - distance), (this.Height - distance) / 2, distance, distance);
             }
         }
 

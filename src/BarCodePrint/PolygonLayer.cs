@@ -60,7 +60,8 @@ namespace BarCodePrint
             ForeColor = attr1.foreColor;
 
             // Repaints immediately with a fresh Graphics after applying panel values.
-            OnPaint(new PaintEventArgs(attr.self.CreateGraphics(), attr.self.ClientRectangle));
+            using (Graphics g = attr.self.CreateGraphics())
+                OnPaint(new PaintEventArgs(g, attr.self.ClientRectangle));
         }
 
         public void ReSetPolygon(PaintEventArgs e)
@@ -72,10 +73,12 @@ namespace BarCodePrint
 
         protected void DrawPolygon(PaintEventArgs e, Point[] points, int LineWidth)
         {
-            Pen p = new Pen(ForeColor, LineWidth);
-            Point[] curvePoints = points;
+            using (Pen p = new Pen(ForeColor, LineWidth))
+            {
+                Point[] curvePoints = points;
 
-            e.Graphics.DrawPolygon(p, curvePoints);
+                e.Graphics.DrawPolygon(p, curvePoints);
+            }
         }
 
         protected void FillPolygon(Point[] points)

@@ -93,7 +93,8 @@ namespace BarCodePrint
             PolylineHeight = AttrExt.PolylineHeight;
             LineWidth = AttrExt.LineWidth;
             ForeColor = AttrExt.foreColor;
-            OnPaint(new PaintEventArgs(attr.self.CreateGraphics(), attr.self.ClientRectangle));
+            using (Graphics g = attr.self.CreateGraphics())
+                OnPaint(new PaintEventArgs(g, attr.self.ClientRectangle));
         }
 
         public void ReSetPolyline(PaintEventArgs e)
@@ -107,10 +108,12 @@ namespace BarCodePrint
         protected void DrawPolyline(PaintEventArgs e,Point[] points,int LineWidth)
         {
            
-            Pen p = new Pen(ForeColor, LineWidth);
-            for(int i=0;i<points.Length-1;++i)
+            using (Pen p = new Pen(ForeColor, LineWidth))
             {
-                e.Graphics.DrawLine(p, points[i].X, points[i].Y, points[i + 1].X, points[i + 1].Y);
+                for(int i=0;i<points.Length-1;++i)
+                {
+                    e.Graphics.DrawLine(p, points[i].X, points[i].Y, points[i + 1].X, points[i + 1].Y);
+                }
             }
         }
         /// <summary>

@@ -218,7 +218,8 @@ namespace BarCodePrint
             StartAddress = AttrExt.StartAddress;
             // attr.self must already be attached to a created control, because CreateGraphics
             // needs a window handle.
-            OnPaint(new PaintEventArgs(attr.self.CreateGraphics(), attr.self.ClientRectangle));
+            using (Graphics g = attr.self.CreateGraphics())
+                OnPaint(new PaintEventArgs(g, attr.self.ClientRectangle));
         }
 
         #region 裁剪图片
