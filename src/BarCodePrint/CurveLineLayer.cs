@@ -79,14 +79,14 @@ namespace BarCodePrint
                     // The line drawn through CreateGraphics is not kept. OnPaint draws it again on
                     // the next repaint.
                     using (Graphics g = attr.self.CreateGraphics())
-                        g.DrawLine(pen, 0, 0, this.lineLength, 0);
+                        g.DrawLine(pen, 0f, this.lineWidth / 2f, this.lineLength, this.lineWidth / 2f);
                 }
                 else
                 {
                     this.Width = pa.width;
                     this.Height = pa.height;
                     using (Graphics g = attr.self.CreateGraphics())
-                        g.DrawLine(pen, 0, 0, 0, this.lineLength);
+                        g.DrawLine(pen, this.lineWidth / 2f, 0f, this.lineWidth / 2f, this.lineLength);
                 }
             }
         }
@@ -138,11 +138,11 @@ namespace BarCodePrint
                 // Any direction other than 1 draws vertically.
                 if (this.lineDirect == 1)
                 {
-                    e.Graphics.DrawLine(pen, 0, 0, this.lineLength, 0);
+                    e.Graphics.DrawLine(pen, 0f, this.lineWidth / 2f, this.lineLength, this.lineWidth / 2f);
                 }
                 else
                 {
-                    e.Graphics.DrawLine(pen, 0, 0, 0, this.lineLength);
+                    e.Graphics.DrawLine(pen, this.lineWidth / 2f, 0f, this.lineWidth / 2f, this.lineLength);
                 }
             }
             // The selection frame is drawn last so the line cannot cover it.
