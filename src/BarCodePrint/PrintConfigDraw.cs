@@ -490,14 +490,13 @@ namespace BarCodePrint
                 // added.
                 case 18:
                     b = new rensarelbar();
-                    // Content must not be empty, since Substring(1, Length - 1) throws
-                    // ArgumentOutOfRangeException on an empty string. The first character is
-                    // dropped so the start character chosen below can take its place.
-                    blc.Content = blc.Content.Substring(1, blc.Content.Length-1);
+                    // The first character is dropped so the start character chosen below can
+                    // take its place. Nothing is dropped when Content is empty or ExtAttr[3] is
+                    // outside 0 to 3.
+                    if (blc.Content.Length > 0 && blc.ExtAttr[3] >= 0 && blc.ExtAttr[3] <= 3)
+                        blc.Content = blc.Content.Substring(1, blc.Content.Length-1);
                     // ExtAttr[3] values 0–3 select start characters A–D. Any other value adds
-                    // nothing, so the content ends up one character shorter. Because blc.Content
-                    // is written back, every later render with such a value trims one more
-                    // character from the front.
+                    // nothing.
                     switch (blc.ExtAttr[3])
                     {
                         case 0:
@@ -515,8 +514,10 @@ namespace BarCodePrint
                     }
                     // Drops the last character so the stop character from ExtAttr[4] can replace
                     // it. With one-character content, this also removes the start character just
-                    // added, leaving only the stop character.
-                    blc.Content = blc.Content.Substring(0, blc.Content.Length-1);
+                    // added, leaving only the stop character. Nothing is dropped when ExtAttr[4] is
+                    // outside 0 to 3.
+                    if (blc.Content.Length > 0 && blc.ExtAttr[4] >= 0 && blc.ExtAttr[4] <= 3)
+                        blc.Content = blc.Content.Substring(0, blc.Content.Length-1);
                     // ExtAttr[4] values 0–3 select stop characters A–D, and other values leave no
                     // stop character. For example, Content "A1234B" with ExtAttr[3] = 2 and
                     // ExtAttr[4] = 3 becomes "C1234D".
