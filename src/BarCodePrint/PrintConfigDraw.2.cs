@@ -137,6 +137,10 @@ namespace BarCodePrint
                         break;
                     case ImageLayerConfig ilc:
                         string path = ilc.IsFlag ? GetPubImg(ilc.ImageFilePath) : GetImg(ilc.ImageFilePath, ilc.IsVar);
+                        if (path == "" && ilc.IsFlag && File.Exists(Application.StartupPath + ilc.ImageFilePath))
+                        {
+                            path = Application.StartupPath + ilc.ImageFilePath;
+                        }
                         if (File.Exists(path))
                         {
                             using (Image img = Image.FromFile(path))
