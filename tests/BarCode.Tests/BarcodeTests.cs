@@ -137,6 +137,41 @@ namespace BarCode.Tests
         }
 
         [Fact]
+        public void VariableCodabarWithAnEmptyCellStillPrints()
+        {
+            using (Form1 form = new Form1())
+            {
+                form.datalist.Add(new BarCode.melteRia.DataSource { dataSourceName = "csv", dataCols = 2, dataRows = 2, sp = ",", dataConent = new System.Collections.Generic.List<string> { "a,A1234B", "b," } });
+                form.create1DBarcode("A1234B", 18, 120, 80);
+                BarCodeLayer layer = (BarCodeLayer)Global.ilb;
+                layer.IsVar = true;
+                layer.Var = 1;
+                form.PrintPreviewSave();
+                Assert.Equal(new[] { "A1234B", "" }, form.m_printConfig_list.Select(c => ((BarCodeLayerConfig)c.Layers[0]).Content));
+                PrintConfigDraw.Draw(form.m_printConfig_list[1]).Dispose();
+            }
+        }
+
+        [Theory]
+        [InlineData(90, "6901234567892")]
+        [InlineData(91, "16901234560012")]
+        public void DesignTypesExportEpsAndSvg(int type, string content)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            using (new Form1())
+            {
+                BarCodeLayer layer = Layer(type, content, false);
+                Draw(layer);
+                Assert.NotEqual("", layer.createEpsFile(dir));
+                Assert.NotEqual("", layer.createSvgFile(dir));
+            }
+            Assert.Single(Directory.GetFiles(dir, "*.eps"));
+            Assert.Single(Directory.GetFiles(dir, "*.svg"));
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
         public void EanDialogAddsTheCheckDigitAndRefusesLetters()
         {
             using (new Form1())

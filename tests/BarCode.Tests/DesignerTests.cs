@@ -181,6 +181,24 @@ namespace BarCode.Tests
             }
         }
 
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ThickDrawnLineFillsItsLayer(bool curve)
+        {
+            using (new Form1())
+            using (Bitmap bmp = new Bitmap(100, 10))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                g.Clear(Color.White);
+                // 10 像素宽、100 长的横线，图层为 100×10
+                PaintEventArgs e = new PaintEventArgs(g, new Rectangle(0, 0, 100, 10));
+                if (curve) new CurveLineLayer(10, 100, 1, Color.Black).redrawLine(e);
+                else new DrawLineLayer(10, 100, 1, Color.Black).redrawLine(e);
+                Assert.All(Enumerable.Range(0, 10), y => Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(50, y).ToArgb()));
+            }
+        }
+
         [Fact]
         public void VariableTextGivesOneLabelPerRow()
         {
