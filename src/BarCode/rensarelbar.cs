@@ -160,8 +160,8 @@ namespace BarCode
             myBarcode.Rotation = this.rotationAngle;
             myBarcode.BarcodeHeight = barHeight;
 
-            // Text is always forced visible while building. createBar applies the TextVisible
-            // field before it draws.
+            // Text is always forced visible while building. createBar, SaveToEps and SaveToSvg
+            // apply the TextVisible field before they draw.
             myBarcode.TextVisible = true;
             myBarcode.TextAlignment = textAlignment;
             myBarcode.TextPosition = textPosition;
@@ -545,6 +545,7 @@ namespace BarCode
             using (Bitmap tmpbmp = new Bitmap(7000, 7000))
             using (Graphics g = Graphics.FromImage(tmpbmp))
             {
+                myBarcode.TextVisible = TextVisible;
                 myBarcode.DrawVectorBarcode(g, new Point(2, 2));
                 result = myBarcode.ps_plot(filepath);
             }
@@ -571,6 +572,7 @@ namespace BarCode
             using (Bitmap tmpbmp = new Bitmap(7000, 7000))
             using (Graphics g = Graphics.FromImage(tmpbmp))
             {
+                myBarcode.TextVisible = TextVisible;
                 myBarcode.DrawVectorBarcode(g, new Point(2, 2));
                 result = myBarcode.svg_plot(filepath);
             }
