@@ -137,6 +137,27 @@ namespace BarCode.Tests
         }
 
         [Fact]
+        public void HibcCode128ExportKeepsBackgroundAndHiddenText()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(dir);
+            using (new Form1())
+            {
+                BarCodeLayer layer = Layer(80, "+M766SCE1000NANB0", false);
+                layer.IsShowText = false;
+                layer.tm_k = Color.Yellow;
+                Draw(layer);
+                layer.createEpsFile(dir);
+                layer.createSvgFile(dir);
+            }
+            Assert.Contains("1 1 0 setrgbcolor", File.ReadAllText(Directory.GetFiles(dir, "*.eps").Single()));
+            XDocument svg = XDocument.Load(Directory.GetFiles(dir, "*.svg").Single());
+            Assert.Contains(svg.Descendants(), e => e.Name.LocalName == "rect" && (string)e.Attribute("fill") == "#FFFF00");
+            Assert.DoesNotContain(svg.Descendants(), e => e.Name.LocalName == "text");
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
         public void VariableCodabarWithAnEmptyCellStillPrints()
         {
             using (Form1 form = new Form1())
