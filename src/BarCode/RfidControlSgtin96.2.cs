@@ -820,7 +820,7 @@ namespace BarCode
                         break;
                     case 28:
                         // SGLN-PLUS
-                        string SGLN_CRC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(managerNo + proNo);
+                        string SGLN_CRC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(managerNo + proNo).Substring(12, 1);
 
                         BitArray sgln_plus = new BitArray(0);
                         sgln_plus = c.SGLNPlusToBinary(true, managerNo, proNo, SGLN_CRC, EncodingIndicator.VariableLength7bitASCII, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
@@ -836,7 +836,7 @@ namespace BarCode
                         break;
                     case 29:
                         // GRAI-PLUS
-                        string GRAI_CRC = "0";
+                        string GRAI_CRC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(managerNo + proNo).Substring(12, 1);
 
                         BitArray grai_plus = new BitArray(0);
                         grai_plus = c.GRAIPlusToBinary(true, managerNo, proNo, GRAI_CRC, EncodingIndicator.VariableLength7bitASCII, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
@@ -899,7 +899,7 @@ namespace BarCode
                         break;
                     case 33:
                         // GDTI-PLUS
-                        string GDTI_CRC = "0";
+                        string GDTI_CRC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(managerNo + proNo).Substring(12, 1);
 
                         BitArray gdti_plus = new BitArray(0);
                         gdti_plus = c.GDTIPlusToBinary(true, managerNo, proNo, GDTI_CRC, EncodingIndicator.VariableLength7bitASCII, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
@@ -948,7 +948,7 @@ namespace BarCode
                         break;
                     case 36:
                         // SGCN-PLUS
-                        string SGCN_CRC = "0";
+                        string SGCN_CRC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(managerNo + proNo).Substring(12, 1);
 
                         BitArray sgcn_plus = new BitArray(0);
                         // The crownComboBox6 index is passed as an int here, not as a string.
