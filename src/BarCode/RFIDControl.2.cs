@@ -581,9 +581,7 @@ namespace BarCode
                         break;
                     case 28:
                         {
-                            string EAN13_gs1CompanyPrefix = BarCodeHelper.EAN13_CRC_TEST(gs1CompanyPrefix + text3);
-                            // Unlike case 25, the full helper result is passed here without a
-                            // Substring.
+                            string EAN13_gs1CompanyPrefix = BarCodeHelper.EAN13_CRC_TEST(gs1CompanyPrefix + text3).Substring(12, 1);
                             BitArray ba = rensaRelBinaryEncoding.SGLNPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text4, (SGLNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
@@ -594,9 +592,7 @@ namespace BarCode
                         break;
                     case 29:
                         {
-                            // A literal "0" is passed in the check-digit position instead of a
-                            // computed value.
-                            string EAN13_gs1CompanyPrefix = "0";
+                            string EAN13_gs1CompanyPrefix = BarCodeHelper.EAN13_CRC_TEST(gs1CompanyPrefix + text3).Substring(12, 1);
                             BitArray ba = rensaRelBinaryEncoding.GRAIPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text4, (GRAIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
@@ -641,7 +637,7 @@ namespace BarCode
                         break;
                     case 33:
                         {
-                            string EAN13_gs1CompanyPrefix = "0";
+                            string EAN13_gs1CompanyPrefix = BarCodeHelper.EAN13_CRC_TEST(gs1CompanyPrefix + text3).Substring(12, 1);
 
                             BitArray ba = rensaRelBinaryEncoding.GDTIPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text4, (GDTIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
@@ -673,7 +669,7 @@ namespace BarCode
                         break;
                     case 36:
                         {
-                            string EAN13_gs1CompanyPrefix = "0";
+                            string EAN13_gs1CompanyPrefix = BarCodeHelper.EAN13_CRC_TEST(gs1CompanyPrefix + text3).Substring(12, 1);
                             // The raw crownComboBox6 index is passed as an int. A -1 from no
                             // selection reaches the encoder unchanged.
                             BitArray ba = rensaRelBinaryEncoding.SGCNPlusToBinary(true, ((System.Windows.Forms.ListControl)crownComboBox6).SelectedIndex, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text4, (SGCNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);

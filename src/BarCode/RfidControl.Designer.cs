@@ -485,7 +485,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 28:
-                        temp_00 = BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + CompanyPrefixIndex);
+                        temp_00 = BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + CompanyPrefixIndex).Substring(12, 1);
                         System.Collections.BitArray sglnplus = RensaRelBinaryEncoding.SGLNPlusToBinary(true, CompanyPrefix, CompanyPrefixIndex, temp_00, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, SerialNumber, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sglnplus);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sglnplus);
@@ -494,7 +494,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 29:
-                        temp_00 = "0";
+                        temp_00 = BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + CompanyPrefixIndex).Substring(12, 1);
                         System.Collections.BitArray graiplus = RensaRelBinaryEncoding.GRAIPlusToBinary(true, CompanyPrefix, CompanyPrefixIndex, temp_00, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, SerialNumber, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(graiplus);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(graiplus);
@@ -529,7 +529,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 33:
-                        temp_00 = "0";
+                        temp_00 = BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + CompanyPrefixIndex).Substring(12, 1);
                         System.Collections.BitArray gdtiplus = RensaRelBinaryEncoding.GDTIPlusToBinary(true, CompanyPrefix, CompanyPrefixIndex, temp_00, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, SerialNumber, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gdtiplus);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gdtiplus);
@@ -554,7 +554,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 36:
-                        temp_00 = "0";
+                        temp_00 = BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + CompanyPrefixIndex).Substring(12, 1);
                         System.Collections.BitArray sgcnplus = RensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, CompanyPrefix, CompanyPrefixIndex, temp_00, SerialNumber, (RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgcnplus);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgcnplus);

@@ -631,9 +631,7 @@ namespace BarCode
                         crownTextBox10.Text = rawBinaryStr;
                         break;
                     case 28:
-                        extraValue = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gs1CompanyPrefix + productNo);
-                        // Unlike 25 and 26, the whole helper result is passed here, not just one
-                        // character.
+                        extraValue = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gs1CompanyPrefix + productNo).Substring(12, 1);
                         BitArray SGLNPlus1 = BinaryEncoding.SGLNPlusToBinary(true, gs1CompanyPrefix, productNo, extraValue,
                             EncodingIndicator.VariableLength7bitASCII, serialNo, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(SGLNPlus1);
@@ -643,9 +641,7 @@ namespace BarCode
                         crownTextBox10.Text = rawBinaryStr;
                         break;
                     case 29:
-                        // This and the other cases that set extraValue to "0" pass a fixed value
-                        // instead of computing one from the input.
-                        extraValue = "0";
+                        extraValue = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gs1CompanyPrefix + productNo).Substring(12, 1);
                         BitArray GRAIPlus1 = BinaryEncoding.GRAIPlusToBinary(true, gs1CompanyPrefix, productNo, extraValue,
                             EncodingIndicator.VariableLength7bitASCII, serialNo, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(GRAIPlus1);
@@ -687,7 +683,7 @@ namespace BarCode
                         crownTextBox10.Text = rawBinaryStr;
                         break;
                     case 33:
-                        extraValue = "0";
+                        extraValue = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gs1CompanyPrefix + productNo).Substring(12, 1);
                         BitArray GDTIPlus1 = BinaryEncoding.GDTIPlusToBinary(true, gs1CompanyPrefix, productNo, extraValue,
                             EncodingIndicator.VariableLength7bitASCII, serialNo,
                             (GDTIFilterValue)crownComboBox7.SelectedIndex);
@@ -716,7 +712,7 @@ namespace BarCode
                         crownTextBox10.Text = rawBinaryStr;
                         break;
                     case 36:
-                        extraValue = "0";
+                        extraValue = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gs1CompanyPrefix + productNo).Substring(12, 1);
                         // This encoder takes the crownComboBox6 index as an int, not the
                         // CPIClassValue string used elsewhere.
                         BitArray SGCNPlus1 = BinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, gs1CompanyPrefix, productNo, extraValue,

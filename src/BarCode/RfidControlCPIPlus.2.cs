@@ -697,9 +697,7 @@ namespace BarCode
                         break;
 
                     case 28:
-                        // Unlike the SGTIN+ branch, the whole helper result is passed, not just
-                        // its last character.
-                        string crc = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tagtext+tagtext1);
+                        string crc = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tagtext+tagtext1).Substring(12, 1);
 
                         BitArray SGLNPlusBin = rensaRelBinaryEncoding.SGLNPlusToBinary(
                           
@@ -718,8 +716,7 @@ namespace BarCode
                         break;
 
                     case 29:
-                        // This branch always passes "0" in place of the combo index.
-                        serial = "0";
+                        serial = Gs1CheckDigit(tagtext + tagtext1);
                         BitArray GRAIPlusBin = rensaRelBinaryEncoding.GRAIPlusToBinary(
                             
                             true,
@@ -788,7 +785,7 @@ namespace BarCode
                         break;
 
                     case 33:
-                        serial = "0";
+                        serial = Gs1CheckDigit(tagtext + tagtext1);
                         BitArray GDTIPlusBin = rensaRelBinaryEncoding.GDTIPlusToBinary(
                             true,
                             tagtext,

@@ -623,9 +623,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 28:
-                        CS = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cp + or);
-                        // Unlike cases 25 and 26, the whole helper result is passed as the check
-                        // value here, with no substring taken.
+                        CS = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cp + or).Substring(12, 1);
                         BitArray CodeSGLNPlus = hcbc.SGLNPlusToBinary(true, cp, or, CS, EncodingIndicator.VariableLength7bitASCII, sr, (SGLNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeSGLNPlus);
                         RensaRelCommon.BitArray2Bytes(CodeSGLNPlus);
@@ -635,9 +633,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 29:
-                        // GRAI+, GSRN+, GSRNP+, GDTI+, SGCN+ and ITIP+ are all given a fixed check
-                        // character of "0" rather than one computed from the input.
-                        CS = "0";
+                        CS = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cp + or).Substring(12, 1);
                         BitArray CodeGRAIPlus = hcbc.GRAIPlusToBinary(true, cp, or, CS, EncodingIndicator.VariableLength7bitASCII, sr, (GRAIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeGRAIPlus);
                         RensaRelCommon.BitArray2Bytes(CodeGRAIPlus);
@@ -680,7 +676,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 33:
-                        CS = "0";
+                        CS = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cp + or).Substring(12, 1);
 
                         BitArray CodeGDTIPlus = hcbc.GDTIPlusToBinary(true, cp, or, CS, EncodingIndicator.VariableLength7bitASCII, sr, (GDTIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeGDTIPlus);
@@ -709,7 +705,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 36:
-                        CS = "0";
+                        CS = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cp + or).Substring(12, 1);
                         // SGCN+ receives the crownComboBox6 index as an integer rather than as a
                         // string.
                         BitArray CodeSGCNPlus = hcbc.SGCNPlusToBinary(true, ((ListControl)crownComboBox6).SelectedIndex, cp, or, CS, sr, (SGCNFilterValue)((ListControl)crownComboBox7).SelectedIndex);

@@ -651,9 +651,7 @@ namespace BarCode
                         }
                     case 28:
                         {
-                            // Here the whole helper result, not just its last character, is passed
-                            // in the check-digit position.
-                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef);
+                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef).Substring(12, 1);
                             BitArray bitArray22 = rfidHandle.SGLNPlusToBinary(true, cmpPrefix, itemRef, text15, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray22);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray22);
@@ -664,9 +662,7 @@ namespace BarCode
                         }
                     case 29:
                         {
-                            // A literal "0" stands in the check-digit position. No checksum is
-                            // computed for this scheme.
-                            string text15 = "0";
+                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef).Substring(12, 1);
                             BitArray bitArray8 = rfidHandle.GRAIPlusToBinary(true, cmpPrefix, itemRef, text15, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray8);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray8);
@@ -711,7 +707,7 @@ namespace BarCode
                         }
                     case 33:
                         {
-                            string text15 = "0";
+                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef).Substring(12, 1);
                             BitArray bitArray = rfidHandle.GDTIPlusToBinary(true, cmpPrefix, itemRef, text15, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray);
@@ -742,7 +738,7 @@ namespace BarCode
                         }
                     case 36:
                         {
-                            string text15 = "0";
+                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef).Substring(12, 1);
                             // The crownComboBox6 index goes in as an integer rather than as the
                             // filter string.
                             BitArray bitArray1 = rfidHandle.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, cmpPrefix, itemRef, text15, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);

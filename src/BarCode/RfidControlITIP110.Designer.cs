@@ -574,7 +574,7 @@ namespace BarCode
 					}
 					case 28:
 					{
-						text9 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text5 + text6);
+						text9 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text5 + text6).Substring(12, 1);
 						BitArray val15 = rensaRelG1DigitalLinkComm.SGLNPlusToBinary(true, text5, text6, text9, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val15);
 						RensaRelCommon.BitArray2Bytes(val15);
@@ -585,7 +585,7 @@ namespace BarCode
 					}
 					case 29:
 					{
-						text9 = "0";
+						text9 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text5 + text6).Substring(12, 1);
 						BitArray val14 = rensaRelG1DigitalLinkComm.GRAIPlusToBinary(true, text5, text6, text9, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val14);
 						RensaRelCommon.BitArray2Bytes(val14);
@@ -628,7 +628,7 @@ namespace BarCode
 					}
 					case 33:
 					{
-						text9 = "0";
+						text9 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text5 + text6).Substring(12, 1);
 						BitArray val10 = rensaRelG1DigitalLinkComm.GDTIPlusToBinary(true, text5, text6, text9, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val10);
 						RensaRelCommon.BitArray2Bytes(val10);
@@ -659,7 +659,7 @@ namespace BarCode
 					}
 					case 36:
 					{
-						text9 = "0";
+						text9 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text5 + text6).Substring(12, 1);
 						BitArray val7 = rensaRelG1DigitalLinkComm.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, text5, text6, text9, text7, (RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val7);
 						RensaRelCommon.BitArray2Bytes(val7);

@@ -726,9 +726,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 28:
-						// The full EAN-13 result goes in here, unlike the GTIN+ cases above, which
-						// keep only the check digit.
-						string g1gln28 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gtin + companyprefix);
+						string g1gln28 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gtin + companyprefix).Substring(12, 1);
 						BitArray msgbinary26 = encoding.SGLNPlusToBinary(true, gtin,
 							companyprefix, g1gln28,
 							EncodingIndicator.VariableLength7bitASCII, serial,

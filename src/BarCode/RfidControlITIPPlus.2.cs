@@ -573,7 +573,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                         break;
                     case 29:
-                        string ckdeight04 = "0";
+                        string ckdeight04 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(Value0_12 + Value13_15).Substring(12, 1);
                         BitArray bitArray_GRAIPlus = encoding.GRAIPlusToBinary(true, Value0_12, Value13_15, ckdeight04, EncodingIndicator.VariableLength7bitASCII, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_GRAIPlus);
                         byte[] byteArr_GRAIPlus = RensaRelCommon.BitArray2Bytes(bitArray_GRAIPlus);
@@ -608,7 +608,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                         break;
                     case 33:
-                        string ckdeight07 = "0";
+                        string ckdeight07 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(Value0_12 + Value13_15).Substring(12, 1);
                         BitArray bitArray_GDTIPlus = encoding.GDTIPlusToBinary(true, Value0_12, Value13_15, ckdeight07, EncodingIndicator.VariableLength7bitASCII, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_GDTIPlus);
                         byte[] byteArr_GDTIPlus = RensaRelCommon.BitArray2Bytes(bitArray_GDTIPlus);
@@ -633,7 +633,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                         break;
                     case 36:
-                        string ckdeight08 = "0";
+                        string ckdeight08 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(Value0_12 + Value13_15).Substring(12, 1);
                         // This encoder takes the partition as the raw combo index, not its string
                         // form.
                         BitArray bitArray_SGCNPlus = encoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, Value0_12, Value13_15, ckdeight08, serial, (SGCNFilterValue)crownComboBox7.SelectedIndex);

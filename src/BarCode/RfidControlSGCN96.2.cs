@@ -900,9 +900,7 @@ namespace BarCode
                 }
                 else if (crownComboBox1.SelectedIndex == 28)
                 {
-                    // Here the whole helper result is passed on as the check-digit argument, not a
-                    // single character as in the SGTIN+ and DSGTIN+ branches.
-                    var crc13 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tmpStr1 + tmpStr2);
+                    var crc13 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tmpStr1 + tmpStr2).Substring(12, 1);
 
                     BitArray ba;
                     ba = drv.SGLNPlusToBinary(true, tmpStr1, tmpStr2, crc13, EncodingIndicator.VariableLength7bitASCII, tmpStr3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
@@ -914,10 +912,7 @@ namespace BarCode
                 }
                 else if (crownComboBox1.SelectedIndex == 29)
                 {
-                    // This encoder receives the literal "0" as its check-digit argument, not a
-                    // computed check digit. The same applies to the GSRN+, GSRNP+, GDTI+, SGCN+
-                    // and ITIP+ branches.
-                    var crc13 = "0";
+                    var crc13 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tmpStr1 + tmpStr2).Substring(12, 1);
 
                     BitArray ba;
                     ba = drv.GRAIPlusToBinary(true, tmpStr1, tmpStr2, crc13, EncodingIndicator.VariableLength7bitASCII, tmpStr3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
@@ -966,7 +961,7 @@ namespace BarCode
                 }
                 else if (crownComboBox1.SelectedIndex == 33)
                 {
-                    var crc13 = "0";
+                    var crc13 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tmpStr1 + tmpStr2).Substring(12, 1);
 
                     BitArray ba;
                     ba = drv.GDTIPlusToBinary(true, tmpStr1, tmpStr2, crc13, EncodingIndicator.VariableLength7bitASCII, tmpStr3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
@@ -1002,7 +997,7 @@ namespace BarCode
                 }
                 else if (crownComboBox1.SelectedIndex == 36)
                 {
-                    var crc13 = "0";
+                    var crc13 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tmpStr1 + tmpStr2).Substring(12, 1);
                     BitArray ba;
                     // SGCN+ receives the indicator as the raw int index, not as the string form
                     // held in ipStr.

@@ -703,9 +703,7 @@ namespace BarCode
                         }
                     case 29:
                         {
-                            // The check digit is the fixed text "0" rather than a computed value;
-                            // the same holds in the GSRN, GSRNP, GDTI and ITIP+ branches below.
-                            string checkDigit = "0";
+                            string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(prefilter + compPartRef).Substring(12, 1);
                             var bits18 = tag.GRAIPlusToBinary(true, prefilter, compPartRef, checkDigit, EncodingIndicator.VariableLength7bitASCII, serialNo, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits18);
                             RensaRelCommon.BitArray2Bytes(bits18);
@@ -750,7 +748,7 @@ namespace BarCode
                         }
                     case 33:
                         {
-                            string checkDigit = "0";
+                            string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(prefilter + compPartRef).Substring(12, 1);
                             var bits22 = tag.GDTIPlusToBinary(true, prefilter, compPartRef, checkDigit, EncodingIndicator.VariableLength7bitASCII, serialNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits22);
                             RensaRelCommon.BitArray2Bytes(bits22);

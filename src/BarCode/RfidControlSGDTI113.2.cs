@@ -610,9 +610,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 28:
-                        string plocationret = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tmp_val1 + tmp_val2);
-                        // Unlike line 550, the full helper result is passed here, not just its
-                        // last digit.
+                        string plocationret = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tmp_val1 + tmp_val2).Substring(12, 1);
                         var sglnplusba = gs1Url.SGLNPlusToBinary(true, tmp_val1, tmp_val2, plocationret, EncodingIndicator.VariableLength7bitASCII, tmp_val3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(sglnplusba);
                         RensaRelCommon.BitArray2Bytes(sglnplusba);
@@ -621,8 +619,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 29:
-                        string serialretexp = "0";
-                        // The literal "0" is passed in place of a value from the form.
+                        string serialretexp = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tmp_val1 + tmp_val2).Substring(12, 1);
                         var graiplusba = gs1Url.GRAIPlusToBinary(true, tmp_val1, tmp_val2, serialretexp, EncodingIndicator.VariableLength7bitASCII, tmp_val3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(graiplusba);
                         RensaRelCommon.BitArray2Bytes(graiplusba);
@@ -658,7 +655,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 33:
-                        string irand32retv96 = "0";
+                        string irand32retv96 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tmp_val1 + tmp_val2).Substring(12, 1);
                         var gdtiplusba = gs1Url.GDTIPlusToBinary(true, tmp_val1, tmp_val2, irand32retv96, EncodingIndicator.VariableLength7bitASCII, tmp_val3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(gdtiplusba);
                         RensaRelCommon.BitArray2Bytes(gdtiplusba);
@@ -683,7 +680,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 36:
-                        string sglcrandsz = "0";
+                        string sglcrandsz = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tmp_val1 + tmp_val2).Substring(12, 1);
                         // This call takes the crownComboBox6 index as an int, where the other
                         // calls take it as the string tmp_val4.
                         var sgcnplusba = gs1Url.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, tmp_val1, tmp_val2, sglcrandsz, tmp_val3, (SGCNFilterValue)crownComboBox7.SelectedIndex);

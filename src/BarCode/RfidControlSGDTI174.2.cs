@@ -593,9 +593,7 @@ namespace BarCode
                         crownTextBox10.Text = rfid_bitString;
                         break;
                     case 28:
-                        string sglnitemCode = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(rfid_pc + rfid_itemreference);
-                        // Unlike cases 25 and 26, the full result of EAN13_CRC_TEST is passed here
-                        // without taking a substring.
+                        string sglnitemCode = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(rfid_pc + rfid_itemreference).Substring(12, 1);
                         System.Collections.BitArray sglnplus = bit1.SGLNPlusToBinary(true, rfid_pc, rfid_itemreference, sglnitemCode, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, rfid_serialnumber, (drivers.RensaRelRFIDrivers.SGLNFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sglnplus);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sglnplus);
@@ -604,9 +602,7 @@ namespace BarCode
                         crownTextBox10.Text = rfid_bitString;
                         break;
                     case 29:
-                        // A fixed "0" is passed in the item code position for this scheme and the
-                        // later Plus cases, not a computed check digit.
-                        string graiitemCode = "0";
+                        string graiitemCode = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(rfid_pc + rfid_itemreference).Substring(12, 1);
                         System.Collections.BitArray graiplus = bit1.GRAIPlusToBinary(true, rfid_pc, rfid_itemreference, graiitemCode, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GRAIFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(graiplus);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(graiplus);
@@ -641,7 +637,7 @@ namespace BarCode
                         crownTextBox10.Text = rfid_bitString;
                         break;
                     case 33:
-                        string gdtiplusitemCode = "0";
+                        string gdtiplusitemCode = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(rfid_pc + rfid_itemreference).Substring(12, 1);
                         System.Collections.BitArray gdtiplus = bit1.GDTIPlusToBinary(true, rfid_pc, rfid_itemreference, gdtiplusitemCode, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GDTIFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gdtiplus);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gdtiplus);
@@ -666,7 +662,7 @@ namespace BarCode
                         crownTextBox10.Text = rfid_bitString;
                         break;
                     case 36://SGCN+
-                        string sgcnplusitemCode = "0";
+                        string sgcnplusitemCode = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(rfid_pc + rfid_itemreference).Substring(12, 1);
                         // The raw crownComboBox6 index is passed here as an int, not as the digit
                         // string held in rfid_type.
                         System.Collections.BitArray sgcnplus = bit1.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, rfid_pc, rfid_itemreference, sgcnplusitemCode, rfid_serialnumber, (drivers.RensaRelRFIDrivers.SGCNFilterValue)(crownComboBox7.SelectedIndex));

@@ -668,9 +668,7 @@ namespace BarCode
                             }
                         case 28:
                             {
-                                // The whole 13-character helper result is passed here, not just
-                                // the check digit as in the SGTIN+ cases.
-                                string iNC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + reference);
+                                string iNC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + reference).Substring(12, 1);
                                 BitArray hexArray23 = rensaRelBinaryEncoding.SGLNPlusToBinary(true, companyPrefix, reference, iNC, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, serial, (drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                                 binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(hexArray23);
                                 drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(hexArray23);
@@ -681,8 +679,7 @@ namespace BarCode
                             }
                         case 29:
                             {
-                                // A fixed "0" is passed in this argument. No form field feeds it.
-                                string companyPrifixAndIndicator = "0";
+                                string companyPrifixAndIndicator = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + reference).Substring(12, 1);
                                 BitArray hexArray24 = rensaRelBinaryEncoding.GRAIPlusToBinary(true, companyPrefix, reference, companyPrifixAndIndicator, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, serial, (drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                                 binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(hexArray24);
                                 drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(hexArray24);
@@ -729,8 +726,7 @@ namespace BarCode
                             }
                         case 33:
                             {
-                                // A fixed "0" is passed in this argument for GDTI+.
-                                string companyPrifixAndIndicator2 = "0";
+                                string companyPrifixAndIndicator2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + reference).Substring(12, 1);
                                 BitArray hexArray28 = rensaRelBinaryEncoding.GDTIPlusToBinary(true, companyPrefix, reference, companyPrifixAndIndicator2, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, serial, (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                                 binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(hexArray28);
                                 drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(hexArray28);
@@ -765,10 +761,9 @@ namespace BarCode
                             }
                         case 36:
                             {
-                                string indicatorRef3 = "0";
+                                string indicatorRef3 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + reference).Substring(12, 1);
                                 // The crownComboBox6 index is passed as an integer here, not as
-                                // the indicator string used elsewhere. The indicator reference is
-                                // a fixed "0".
+                                // the indicator string used elsewhere.
                                 BitArray hexArray31 = rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, companyPrefix, reference, indicatorRef3, serial, (drivers.RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
                                 binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(hexArray31);
                                 drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(hexArray31);

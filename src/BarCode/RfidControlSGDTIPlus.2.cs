@@ -731,9 +731,7 @@ namespace BarCode
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 28:
-                        // Unlike cases 25 and 33, the whole check-digit result is passed here, not
-                        // just its 13th character.
-                        string _SPCN28 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(V_company + V_product_Item);
+                        string _SPCN28 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(V_company + V_product_Item).Substring(12, 1);
                         var _a28 = _a1.SGLNPlusToBinary(true,
                             V_company, V_product_Item, _SPCN28, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, V_ns, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
 
@@ -744,9 +742,7 @@ namespace BarCode
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 29:
-                        // The check-digit field is a fixed "0" in this case and in 31, 32, 36 and
-                        // 39. It is not computed from the input.
-                        string _SPCN29 = @"0";
+                        string _SPCN29 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(V_company + V_product_Item).Substring(12, 1);
                         var _a29 = _a1.GRAIPlusToBinary(true,
                             V_company, V_product_Item, _SPCN29, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, V_ns, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
 
@@ -845,7 +841,7 @@ namespace BarCode
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 36:
-                        string _SPCN36 = @"0";
+                        string _SPCN36 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(V_company + V_product_Item).Substring(12, 1);
                         // This encoder receives the crownComboBox6 index as an int, while the
                         // other cases pass it as a string.
                         var _a36 = _a1.SGCNPlusToBinary(true,

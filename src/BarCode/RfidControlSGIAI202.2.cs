@@ -402,9 +402,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 28:
-                        // Unlike cases 25 and 26, the whole helper result is passed here, not just
-                        // one character.
-                        String latestAppVerFromServer2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + IndividualAssetReference);
+                        String latestAppVerFromServer2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + IndividualAssetReference).Substring(12, 1);
                         BitArray barr19= bEnc.SGLNPlusToBinary(true, CompanyPrefix, IndividualAssetReference, latestAppVerFromServer2, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, SerialNumber, (drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                         Binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(barr19);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(barr19);
@@ -413,9 +411,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 29:
-                        // The cases that use a "0" literal pass it in the position where cases 25
-                        // and 26 pass a computed character.
-                        String latestAppVerFromServer3 = "0";
+                        String latestAppVerFromServer3 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + IndividualAssetReference).Substring(12, 1);
                         BitArray barr21= bEnc.GRAIPlusToBinary(true, CompanyPrefix, IndividualAssetReference, latestAppVerFromServer3, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, SerialNumber, (drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                         Binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(barr21);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(barr21);
@@ -453,7 +449,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 33:
-                        String latestAppVerFromServer6 = "0";
+                        String latestAppVerFromServer6 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + IndividualAssetReference).Substring(12, 1);
                         BitArray barr25= bEnc.GDTIPlusToBinary(true, CompanyPrefix, IndividualAssetReference, latestAppVerFromServer6, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, SerialNumber, (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                         Binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(barr25);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(barr25);
@@ -478,7 +474,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 36:
-                        String latestAppVerFromServer7 = "0";
+                        String latestAppVerFromServer7 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + IndividualAssetReference).Substring(12, 1);
                         // This is the only call that passes the crownComboBox6 index as an int.
                         // The other calls pass it as the Filter string or not at all.
                         BitArray barr28= bEnc.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, CompanyPrefix, IndividualAssetReference, latestAppVerFromServer7, SerialNumber, (drivers.RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);

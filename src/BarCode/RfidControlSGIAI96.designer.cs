@@ -530,7 +530,7 @@ public partial class RfidControlSGIAI96 : LostForm
                         break;
                     case 28:
                         {
-                            sgtins = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(indicator + cpcmanager);
+                            sgtins = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(indicator + cpcmanager).Substring(12, 1);
                             eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.SGLNPlusToBinary(true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex));
                             RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.SGLNPlusToBinary(true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex));
                             binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.SGLNPlusToBinary(true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex));
@@ -540,7 +540,7 @@ public partial class RfidControlSGIAI96 : LostForm
                         }
                     case 29:
                         {
-                            sgtins = "0";
+                            sgtins = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(indicator + cpcmanager).Substring(12, 1);
                             eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.GRAIPlusToBinary(true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex));
                             RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.GRAIPlusToBinary(true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex));
                             binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.GRAIPlusToBinary(true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex));
@@ -577,7 +577,7 @@ public partial class RfidControlSGIAI96 : LostForm
                         }
                     case 33:
                         {
-                            sgtins = "0";
+                            sgtins = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(indicator + cpcmanager).Substring(12, 1);
                             eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.GDTIPlusToBinary(true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex));
                             RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.GDTIPlusToBinary(true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex));
                             binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.GDTIPlusToBinary(true, indicator, cpcmanager, sgtins, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex));
@@ -601,7 +601,7 @@ public partial class RfidControlSGIAI96 : LostForm
                         break;
                     case 36:
                         {
-                            sgtins = "0";
+                            sgtins = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(indicator + cpcmanager).Substring(12, 1);
                             eas = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, indicator, cpcmanager, sgtins, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex));
                             RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, indicator, cpcmanager, sgtins, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex));
                             binStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, indicator, cpcmanager, sgtins, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex));

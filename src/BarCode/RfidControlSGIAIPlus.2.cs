@@ -723,10 +723,8 @@ namespace BarCode
                         break;
                     case 28:
 
-                        string CalEAN13CC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(uuu + iii);
+                        string CalEAN13CC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(uuu + iii).Substring(12, 1);
 
-                        // Unlike case 25, the whole check-digit result is passed, not a single
-                        // character.
                         BitArray SGLN96pulsTest = _encoding.SGLNPlusToBinary(true, uuu, iii, CalEAN13CC, EncodingIndicator.VariableLength7bitASCII,
                             ggg,
                             (SGLNFilterValue)crownComboBox7.SelectedIndex);
@@ -743,8 +741,7 @@ namespace BarCode
                         break;
                     case 29:
 
-                        // A constant "0" stands in for the computed digit in this scheme.
-                        string CalEAN = "0";
+                        string CalEAN = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(uuu + iii).Substring(12, 1);
  
                         BitArray GRAI98pulsTest = _encoding.GRAIPlusToBinary(true, uuu, iii, CalEAN,
 
@@ -834,7 +831,7 @@ namespace BarCode
                         crownTextBox10.Text = binstr;
                         break;
                     case 33:
-                        BitArray GDTI98pulsTest = _encoding.GDTIPlusToBinary(true, uuu, iii, "0"  ,
+                        BitArray GDTI98pulsTest = _encoding.GDTIPlusToBinary(true, uuu, iii, BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(uuu + iii).Substring(12, 1),
 EncodingIndicator.VariableLength7bitASCII,
                         ggg, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 
@@ -879,7 +876,7 @@ EncodingIndicator.VariableLength7bitASCII,
 
                     case 36://SGCNPlus
 
-                        string countrycode = "0";
+                        string countrycode = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(uuu + iii).Substring(12, 1);
 
                         // The format combo's index is passed as an int here, not as the string in
                         // dataformat123.

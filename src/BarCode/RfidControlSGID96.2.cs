@@ -884,9 +884,7 @@ namespace BarCode
                     case 28:
                         #region SGLNPlusURI
                         {
-                            gs1Code = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + objectClass);
-                            // Unlike cases 25 and 26, the whole helper result is passed here, not
-                            // just one character.
+                            gs1Code = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + objectClass).Substring(12, 1);
                             RensaRelBinaryEncodingBitArray = RensaRelBinaryEncoding.SGLNPlusToBinary(true, companyPrefix, objectClass, gs1Code, EncodingIndicator.VariableLength7bitASCII, serialNumber, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                             BinaryString = RensaRelCommon.BitArray2BinaryString(RensaRelBinaryEncodingBitArray);//二进制字符串
                             byte[] Bytes = RensaRelCommon.BitArray2Bytes(RensaRelBinaryEncodingBitArray);//Bytes
@@ -899,9 +897,7 @@ namespace BarCode
                     case 29:
                         #region GRAIPlusURI
                         {
-                            // The check value is the fixed string "0", not computed from the
-                            // inputs. The same holds for cases 31, 32, 33, 36 and 39.
-                            gs1Code = "0";
+                            gs1Code = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + objectClass).Substring(12, 1);
                             RensaRelBinaryEncodingBitArray = RensaRelBinaryEncoding.GRAIPlusToBinary(true, companyPrefix, objectClass, gs1Code, EncodingIndicator.VariableLength7bitASCII, serialNumber, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                             BinaryString = RensaRelCommon.BitArray2BinaryString(RensaRelBinaryEncodingBitArray);//二进制字符串
                             byte[] Bytes = RensaRelCommon.BitArray2Bytes(RensaRelBinaryEncodingBitArray);//Bytes
@@ -954,7 +950,7 @@ namespace BarCode
                     case 33:
                         #region GDTIPlusURI
                         {
-                            gs1Code = "0";
+                            gs1Code = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + objectClass).Substring(12, 1);
                             RensaRelBinaryEncodingBitArray = RensaRelBinaryEncoding.GDTIPlusToBinary(true, companyPrefix, objectClass, gs1Code, EncodingIndicator.VariableLength7bitASCII, serialNumber, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                             BinaryString = RensaRelCommon.BitArray2BinaryString(RensaRelBinaryEncodingBitArray);//二进制字符串
                             byte[] Bytes = RensaRelCommon.BitArray2Bytes(RensaRelBinaryEncodingBitArray);//Bytes
@@ -993,7 +989,7 @@ namespace BarCode
                     case 36:
                         #region SGCNPlusURI
                         {
-                            gs1Code = "0";
+                            gs1Code = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + objectClass).Substring(12, 1);
                             // The partition selector's raw int index goes in here, not the string
                             // filter used elsewhere. That index is -1 when nothing is selected.
                             RensaRelBinaryEncodingBitArray = RensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, companyPrefix, objectClass, gs1Code, serialNumber, (RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);

@@ -446,9 +446,7 @@ namespace BarCode
                         break;
                     case 28:
                         {
-                            string itemChk = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gcp + itemRef);
-                            // Here the helper's whole result is passed as the check value, unlike
-                            // cases 25 and 26, which cut out one character.
+                            string itemChk = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gcp + itemRef).Substring(12, 1);
                             System.Collections.BitArray bits = rensaRelRFIDrivers.SGLNPlusToBinary(true, gcp, itemRef, itemChk, EncodingIndicator.VariableLength7bitASCII, sn, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
                             binaryString = RensaRelCommon.BitArray2BinaryString(bits);
                             byte[] bytes = RensaRelCommon.BitArray2Bytes(bits);
@@ -459,8 +457,7 @@ namespace BarCode
                         break;
                     case 29:
                         {
-                            // The check value is the fixed "0", not computed from the input.
-                            string itemChk = "0";
+                            string itemChk = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gcp + itemRef).Substring(12, 1);
                             System.Collections.BitArray bits = rensaRelRFIDrivers.GRAIPlusToBinary(true, gcp, itemRef, itemChk, EncodingIndicator.VariableLength7bitASCII, sn, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
                             binaryString = RensaRelCommon.BitArray2BinaryString(bits);
                             byte[] bytes = RensaRelCommon.BitArray2Bytes(bits);
@@ -506,7 +503,7 @@ namespace BarCode
                         break;
                     case 33:
                         {
-                            string itemChk = "0";
+                            string itemChk = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gcp + itemRef).Substring(12, 1);
                             System.Collections.BitArray bits = rensaRelRFIDrivers.GDTIPlusToBinary(true, gcp, itemRef, itemChk, EncodingIndicator.VariableLength7bitASCII, sn, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
                             binaryString = RensaRelCommon.BitArray2BinaryString(bits);
                             byte[] bytes = RensaRelCommon.BitArray2Bytes(bits);
@@ -537,7 +534,7 @@ namespace BarCode
                         break;
                     case 36:
                         {
-                            string itemChk = "0";
+                            string itemChk = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gcp + itemRef).Substring(12, 1);
                             // This encoder takes the crownComboBox6 index as an int rather than as
                             // the Filter string.
                             System.Collections.BitArray bits = rensaRelRFIDrivers.SGCNPlusToBinary(true, this.crownComboBox6.SelectedIndex, gcp, itemRef, itemChk, sn, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);

@@ -653,9 +653,7 @@ namespace BarCode
                         crownTextBox10.Text = BitCode;
                         break;
                     case 28://gs1-414
-                        string gs1_414_company = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(GTIN + ITIP);
-                        // Unlike the 01 cases, the whole helper result is passed here, not one
-                        // character of it.
+                        string gs1_414_company = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(GTIN + ITIP).Substring(12, 1);
                         BitArray bag414Plus = HBE.SGLNPlusToBinary(true, GTIN, ITIP, gs1_414_company, EncodingIndicator.VariableLength7bitASCII, SERIAL, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         BitCode = RensaRelCommon.BitArray2BinaryString(bag414Plus);
                         byte[] bytes_414Plus = RensaRelCommon.BitArray2Bytes(bag414Plus);
@@ -664,8 +662,7 @@ namespace BarCode
                         crownTextBox10.Text = BitCode;
                         break;
                     case 29:
-                        string gs1_8003gtin = "0";
-                        // A literal "0" is passed in place of a computed digit.
+                        string gs1_8003gtin = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(GTIN + ITIP).Substring(12, 1);
                         BitArray gs1_8003Plus = HBE.GRAIPlusToBinary(true, GTIN, ITIP, gs1_8003gtin, EncodingIndicator.VariableLength7bitASCII, SERIAL, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         BitCode = RensaRelCommon.BitArray2BinaryString(gs1_8003Plus);
                         byte[] bytes_8003Plus = RensaRelCommon.BitArray2Bytes(gs1_8003Plus);
@@ -702,7 +699,7 @@ namespace BarCode
                         crownTextBox10.Text = BitCode;
                         break;
                     case 33://gs1-253GDTI-96
-                        string gs1_253gtin = "0";
+                        string gs1_253gtin = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(GTIN + ITIP).Substring(12, 1);
                         BitArray gs1_253gdti96 = HBE.GDTIPlusToBinary(true, GTIN, ITIP, gs1_253gtin, EncodingIndicator.VariableLength7bitASCII, SERIAL, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         BitCode = RensaRelCommon.BitArray2BinaryString(gs1_253gdti96);
                         byte[] bytes_gs1_253gdti96 = RensaRelCommon.BitArray2Bytes(gs1_253gdti96);
@@ -727,7 +724,7 @@ namespace BarCode
                         crownTextBox10.Text = BitCode;
                         break;
                     case 36://gs1-8010sgcn
-                        string gs1_8010sgcn_0 = "0";
+                        string gs1_8010sgcn_0 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(GTIN + ITIP).Substring(12, 1);
                         // This encoder takes the crownComboBox6 index as an int, not the partition
                         // string.
                         BitArray gs1_8010sgcn = HBE.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, GTIN, ITIP, gs1_8010sgcn_0, SERIAL, (SGCNFilterValue)crownComboBox7.SelectedIndex);

@@ -1070,9 +1070,7 @@ namespace BarCode
                             }
                         case 29:
                             {
-                                // The fixed "0" is passed as indicatorAndBase here; no check digit
-                                // is computed.
-                                string indicatorAndBase = "0";
+                                string indicatorAndBase = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gs1prefix + serailnumer).Substring(12, 1);
                                 BitArray b = hcbe.GRAIPlusToBinary(true, gs1prefix, serailnumer, indicatorAndBase, EncodingIndicator.VariableLength7bitASCII, serialnum, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
                                 binaryresult = RensaRelCommon.BitArray2BinaryString(b);
                                 RensaRelCommon.BitArray2Bytes(b);
@@ -1115,7 +1113,7 @@ namespace BarCode
                             }
                         case 33:
                             {
-                                string indicatorAndBase = "0";
+                                string indicatorAndBase = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gs1prefix + serailnumer).Substring(12, 1);
                                 BitArray b = hcbe.GDTIPlusToBinary(true, gs1prefix, serailnumer, indicatorAndBase, EncodingIndicator.VariableLength7bitASCII, serialnum, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
                                 binaryresult = RensaRelCommon.BitArray2BinaryString(b);
                                 RensaRelCommon.BitArray2Bytes(b);
@@ -1146,7 +1144,7 @@ namespace BarCode
                             }
                         case 36:
                             {
-                                string indicatorAndBase = "0";
+                                string indicatorAndBase = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gs1prefix + serailnumer).Substring(12, 1);
                                 // The crownComboBox6 index is passed as a number here, not as the
                                 // filter string.
                                 BitArray b = hcbe.SGCNPlusToBinary(true, this.crownComboBox6.SelectedIndex, gs1prefix, serailnumer, indicatorAndBase, serialnum, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);

@@ -677,9 +677,7 @@ namespace BarCode
                         }
                     case 28:
                         {
-                            // Unlike the SGTIN+ cases, the whole EAN13_CRC_TEST result is passed
-                            // here, not just its last character.
-                            string registrationNumber2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text3 + text4);
+                            string registrationNumber2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text3 + text4).Substring(12, 1);
                             BitArray bitArray22 = rensaRelBinaryEncoding.SGLNPlusToBinary(true, text3, text4, registrationNumber2, EncodingIndicator.VariableLength7bitASCII, text5, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray22);
                             byte[] bytes22 = RensaRelCommon.BitArray2Bytes(bitArray22);
@@ -690,9 +688,7 @@ namespace BarCode
                         }
                     case 29:
                         {
-                            // The "0" passed here is a fixed literal and is not read from any
-                            // control.
-                            string tyoe2 = "0";
+                            string tyoe2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text3 + text4).Substring(12, 1);
                             BitArray bitArray49 = rensaRelBinaryEncoding.GRAIPlusToBinary(true, text3, text4, tyoe2, EncodingIndicator.VariableLength7bitASCII, text5, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray49);
                             byte[] bytes49 = RensaRelCommon.BitArray2Bytes(bitArray49);
@@ -739,7 +735,7 @@ namespace BarCode
                         }
                     case 33:
                         {
-                            string tyoe = "0";
+                            string tyoe = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text3 + text4).Substring(12, 1);
                             BitArray bitArray25 = rensaRelBinaryEncoding.GDTIPlusToBinary(true, text3, text4, tyoe, EncodingIndicator.VariableLength7bitASCII, text5, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray25);
                             byte[] bytes25 = RensaRelCommon.BitArray2Bytes(bitArray25);
@@ -770,7 +766,7 @@ namespace BarCode
                         }
                     case 36:
                         {
-                            string tyoe = "0";
+                            string tyoe = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text3 + text4).Substring(12, 1);
                             // The crownComboBox6 index is passed as an int here, not as the text6
                             // string the other encoders get.
                             BitArray bitArray28 = rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, text3, text4, tyoe, text5, (SGCNFilterValue)crownComboBox7.SelectedIndex);

@@ -196,8 +196,6 @@ namespace BarCode
                         break;
                     case 29:
                         string check291 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                        // This URI uses the check-digit string from EAN13_CRC_TEST, whereas the
-                        // grai+ encoding below passes a fixed "0" as the check digit.
                         TagURI = "https://id.gs1.org/8003/0" + check291 + this.crownTextBox7.Text;
                         break;
                     case 30:
@@ -702,9 +700,7 @@ namespace BarCode
                         break;
 
                     case 28://sgln+                       
-                        // Unlike the digital-link cases, the full helper result is passed here
-                        // rather than only its character at index 12.
-                        string link_check281 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + ItemReference);
+                        string link_check281 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + ItemReference).Substring(12, 1);
                         var SGLNPlusbitArray = Tag_Encoding.SGLNPlusToBinary(true,
                         CompanyPrefix,
                         ItemReference, link_check281,
@@ -717,9 +713,7 @@ namespace BarCode
                         break;
 
                     case 29://grai+                       
-                        // These "Plus" schemes pass a fixed "0" where the digital-link cases pass
-                        // a computed check digit.
-                        string link_check291 = "0";
+                        string link_check291 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + ItemReference).Substring(12, 1);
                         var GRAIPlusbitArray = Tag_Encoding.GRAIPlusToBinary(true,
                         CompanyPrefix,
                         ItemReference, link_check291,
@@ -769,7 +763,7 @@ namespace BarCode
                         break;
 
                     case 33://gdti+                        
-                        string link_check331 = "0";
+                        string link_check331 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + ItemReference).Substring(12, 1);
                         var GDTIPlusbitArray = Tag_Encoding.GDTIPlusToBinary(true,
                         CompanyPrefix,
                         ItemReference, link_check331,
@@ -802,7 +796,7 @@ namespace BarCode
                         break;
 
                     case 36://sgcn+                        
-                        string link_check361 = "0";
+                        string link_check361 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + ItemReference).Substring(12, 1);
                         // The SGCN+ encoder takes the crownComboBox6 index itself as an int, where
                         // the other encoders take its string form in Filter.
                         var SGCNPlusbitArray = Tag_Encoding.SGCNPlusToBinary(true, this.crownComboBox6.SelectedIndex,

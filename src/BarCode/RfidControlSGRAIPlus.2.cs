@@ -636,8 +636,8 @@ namespace BarCode
                         crownTextBox10.Text = sBinaryValue;
                         break;
                     case 31:
-                        // The check digit is fixed at "0" for this and several later encoders
-                        // instead of being computed.
+                        // The check digit is fixed at "0" for this encoder and for GSRNP+ and
+                        // ITIP+ instead of being computed.
                         check_P = "0";
                         var binaryGSRN = rensaRelBinaryEncoding.GSRNPlusToBinary(true, sM_Code_Hex, sO_Code_Hex, check_P, sS_Code_Hex, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         sBinaryValue = RensaRelCommon.BitArray2BinaryString(binaryGSRN);
@@ -656,7 +656,7 @@ namespace BarCode
                         crownTextBox10.Text = sBinaryValue;
                         break;
                     case 33:
-                        check_P = "0";
+                        check_P = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(sM_Code_Hex + sO_Code_Hex).Substring(12, 1);
                         var binaryGDTIP = rensaRelBinaryEncoding.GDTIPlusToBinary(true, sM_Code_Hex, sO_Code_Hex, check_P, EncodingIndicator.VariableLength7bitASCII, sS_Code_Hex, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         sBinaryValue = RensaRelCommon.BitArray2BinaryString(binaryGDTIP);
                         var byteArraGDTIP = RensaRelCommon.BitArray2Bytes(binaryGDTIP);
@@ -681,7 +681,7 @@ namespace BarCode
                         crownTextBox10.Text = sBinaryValue;
                         break;
                     case 36:
-                        check_P = "0";
+                        check_P = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(sM_Code_Hex + sO_Code_Hex).Substring(12, 1);
                         // crownComboBox6's index is passed here as an int, not as the filter code
                         // string used by other encoders.
                         var binaryGRAIP170 = rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, sM_Code_Hex, sO_Code_Hex, check_P, sS_Code_Hex, (SGCNFilterValue)crownComboBox7.SelectedIndex);

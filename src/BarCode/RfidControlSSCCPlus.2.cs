@@ -827,9 +827,7 @@ namespace BarCode
 
                     case 29:
 
-                        // Several "Plus" encoders receive a literal "0" as their check-digit
-                        // argument instead of a computed one.
-                        var UCRC29 = "0";
+                        var UCRC29 = ZintNet.CheckSum.Mod10CheckDigit((DigitalRatio + CompanyPrefix).ToCharArray()).ToString();
                         var BArray29 = binaryDriver.GRAIPlusToBinary(true, DigitalRatio, CompanyPrefix, UCRC29, EncodingIndicator.VariableLength7bitASCII, SerialReference, (GRAIFilterValue)crownComboBox7.SelectedIndex);
 
                         BinaryString = RensaRelCommon.BitArray2BinaryString(BArray29);
@@ -879,7 +877,7 @@ namespace BarCode
                         break;
 
                     case 33:
-                        var UCRC33 = "0";
+                        var UCRC33 = ZintNet.CheckSum.Mod10CheckDigit((DigitalRatio + CompanyPrefix).ToCharArray()).ToString();
                         var BArray33 = binaryDriver.GDTIPlusToBinary(true, DigitalRatio, CompanyPrefix, UCRC33, EncodingIndicator.VariableLength7bitASCII, SerialReference, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 
                         BinaryString = RensaRelCommon.BitArray2BinaryString(BArray33);
@@ -915,7 +913,7 @@ namespace BarCode
                         break;
 
                     case 36:
-                        var UCRC36 = "0";
+                        var UCRC36 = ZintNet.CheckSum.Mod10CheckDigit((DigitalRatio + CompanyPrefix).ToCharArray()).ToString();
                         // This call takes the raw crownComboBox6 index as an int, not the
                         // FilterValue string.
                         var BArray36 = binaryDriver.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, DigitalRatio, CompanyPrefix, UCRC36, SerialReference, (SGCNFilterValue)crownComboBox7.SelectedIndex);

@@ -629,9 +629,7 @@ namespace BarCode
                         break;
                     case 28:
                         {
-                            // Unlike cases 25 and 26, the full helper result is passed here, not
-                            // one character of it.
-                            string IAI_code = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(Company_prefix + Item_reference);
+                            string IAI_code = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(Company_prefix + Item_reference).Substring(12, 1);
                             var bitArray = rensaRelBinaryEncoding.SGLNPlusToBinary(true, Company_prefix, Item_reference, IAI_code, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, Serial_number, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                             BinaryValueResult = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitArray);
                             byte[] bytes = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitArray);
@@ -642,8 +640,7 @@ namespace BarCode
                         break;
                     case 29:
                         {
-                            // The indicator digit is always "0" in the Plus cases that take one.
-                            string indicator_digit = "0";
+                            string indicator_digit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(Company_prefix + Item_reference).Substring(12, 1);
                             var bitArray = rensaRelBinaryEncoding.GRAIPlusToBinary(true, Company_prefix, Item_reference, indicator_digit, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, Serial_number, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                             BinaryValueResult = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitArray);
                             byte[] bytes = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitArray);
@@ -689,7 +686,7 @@ namespace BarCode
                         break;
                     case 33:
                         {
-                            string indicator_digit = "0";
+                            string indicator_digit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(Company_prefix + Item_reference).Substring(12, 1);
                             var bitArray = rensaRelBinaryEncoding.GDTIPlusToBinary(true, Company_prefix, Item_reference, indicator_digit, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, Serial_number, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                             BinaryValueResult = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitArray);
                             byte[] bytes = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitArray);
@@ -720,7 +717,7 @@ namespace BarCode
                         break;
                     case 36:
                         {
-                            string indicator_digit = "0";
+                            string indicator_digit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(Company_prefix + Item_reference).Substring(12, 1);
                             // The SGCN Plus encoder gets the crownComboBox6 position as an int,
                             // not the Tag_length text.
                             var bitArray = rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, Company_prefix, Item_reference, indicator_digit, Serial_number, (RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);

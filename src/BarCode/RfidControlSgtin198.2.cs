@@ -633,9 +633,7 @@ namespace BarCode
                         this.crownTextBox10.Text = text2;
                         break;
                     case 28:
-                        string gcp_Gtin_Extension28 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(Barcode37 + Barcode38);
-                        // Unlike cases 25 and 26, the whole EAN13_CRC_TEST result is passed here,
-                        // not just the character at index 12.
+                        string gcp_Gtin_Extension28 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(Barcode37 + Barcode38).Substring(12, 1);
                         BitArray bitArray20 = rensaRelBinaryEncoding.SGLNPlusToBinary(true, Barcode37, Barcode38, gcp_Gtin_Extension28, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, Barcode39, (drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                         text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitArray20);
                         byte[] bytes20 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitArray20);
@@ -644,9 +642,7 @@ namespace BarCode
                         this.crownTextBox10.Text = text2;
                         break;
                     case 29:
-                        // For cases 29, 31, 32, 33 and 36 the digit passed in the check/extension
-                        // position is the fixed "0", not a computed value.
-                        string gcp_Gtin_Extension29 = "0";
+                        string gcp_Gtin_Extension29 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(Barcode37 + Barcode38).Substring(12, 1);
                         BitArray bitArray21 = rensaRelBinaryEncoding.GRAIPlusToBinary(true, Barcode37, Barcode38, gcp_Gtin_Extension29, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, Barcode39, (drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                         text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitArray21);
                         byte[] bytes21 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitArray21);
@@ -683,7 +679,7 @@ namespace BarCode
                         this.crownTextBox10.Text = text2;
                         break;
                     case 33:
-                        string gcp_Gtin_Extension33 = "0";
+                        string gcp_Gtin_Extension33 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(Barcode37 + Barcode38).Substring(12, 1);
                         BitArray bitArray25 = rensaRelBinaryEncoding.GDTIPlusToBinary(true, Barcode37, Barcode38, gcp_Gtin_Extension33, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, Barcode39, (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                         text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitArray25);
                         byte[] bytes25 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitArray25);
@@ -708,7 +704,7 @@ namespace BarCode
                         this.crownTextBox10.Text = text2;
                         break;
                     case 36:
-                        string gcp_Gtin_Extension37 = "0";
+                        string gcp_Gtin_Extension37 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(Barcode37 + Barcode38).Substring(12, 1);
                         // This call takes the crownComboBox6 index as an int, not as the Barcode40
                         // string used elsewhere.
                         BitArray bitArray28 = rensaRelBinaryEncoding.SGCNPlusToBinary(true, this.crownComboBox6.SelectedIndex, Barcode37, Barcode38, gcp_Gtin_Extension37, Barcode39, (drivers.RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);

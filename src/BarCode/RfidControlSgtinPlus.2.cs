@@ -657,9 +657,7 @@ namespace BarCode
                         break;
 
                     case 28:
-                        // Unlike the SGTIN cases, the full 13-character helper result is passed,
-                        // not just its last digit.
-                        string s6200 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(s2 + s3);
+                        string s6200 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(s2 + s3).Substring(12, 1);
 
                         BitArray isTestBitArray25 = RensaRelBinaryEncoding.SGLNPlusToBinary(true, s2, s3,
                               s6200, EncodingIndicator.VariableLength7bitASCII, s4, (SGLNFilterValue)crownComboBox7.SelectedIndex);
@@ -671,9 +669,7 @@ namespace BarCode
                         crownTextBox10.Text = data;
                         break;
                     case 29:
-                        // The constant "0" fills the check-digit slot. This case, and the others
-                        // below that use a "0" literal, do not compute one.
-                        string s610 = "0";
+                        string s610 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(s2 + s3).Substring(12, 1);
                         BitArray isTestBitArray26 = RensaRelBinaryEncoding.GRAIPlusToBinary(true, s2, s3,
                                s610, EncodingIndicator.VariableLength7bitASCII, s4, (GRAIFilterValue)crownComboBox7.SelectedIndex);
 
@@ -718,7 +714,7 @@ namespace BarCode
                         crownTextBox10.Text = data;
                         break;
                     case 33:
-                        string s613 = "0";
+                        string s613 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(s2 + s3).Substring(12, 1);
                         BitArray isTestBitArray30 = RensaRelBinaryEncoding.GDTIPlusToBinary(true, s2, s3,
                                s613, EncodingIndicator.VariableLength7bitASCII, s4, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 
@@ -749,7 +745,7 @@ namespace BarCode
                         crownTextBox10.Text = data;
                         break;
                     case 36:
-                        string s614 = "0";
+                        string s614 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(s2 + s3).Substring(12, 1);
                         // SGCN+ receives the partition index as an int, not as the string s5.
                         BitArray isTestBitArray33 = RensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, s2, s3,
                                s614, s4, (SGCNFilterValue)crownComboBox7.SelectedIndex);
