@@ -475,28 +475,14 @@ namespace BarCode
                 case 0x3D:
                     crownComboBox1.SelectedIndex = 34;
 
-                    // Filter first, then TP, then the field that is split into a leading digit and
-                    // the rest.
+                    // Filter first, then TP, then the whole component/part reference.
                     crownComboBox7.SelectedIndex = Convert.ToInt16(T8010.Split(':')[4].Split('.')[0]);
 
                     TP = T8010.Split(':')[4].Split('.')[1];
                     TID = T8010.Split(':')[4].Split('.')[2];
-
-                    // Same split rule: the leading digit goes to crownComboBox6, and the remainder
-                    // to TID.
-                    Tfilter = TID.Substring(0, 1);
-                    if (TID.Length > 1)
-                    {
-                        TID = TID.Substring(1, TID.Length - 1);
-                    }
-                    else
-                    {
-                        TID = "";
-                    }
+                    Tfilter = "0";
 
                     TLM = T8010.Split(':')[4].Split('.')[3];
-                    // This encoder takes no separate digit argument, even though the digit is
-                    // still split off and shown in crownComboBox6.
                     BitArray binaryCPI_var = encoding.CPI_varToBinary(TP, TID, TLM,
                         (CPIFilterValue)crownComboBox7.SelectedIndex);
 
@@ -821,7 +807,7 @@ namespace BarCode
                     break;
 
                 case 38:
-                    tag = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() +
+                    tag = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex.ToString() +
                        "." + crownTextBox4.Text + "." + crownTextBox5.Text
                         + "1025" + crownTextBox7.Text;
                     break;
@@ -995,16 +981,15 @@ namespace BarCode
                     break;
 
                 case 37:
-                    // The crownComboBox7 index is written twice here, in both the first and second
-                    // dot parts.
+                    // The crownComboBox7 index is written once, before TP.
                     pureIdentity = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." +
-                        crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text
+                        crownTextBox4.Text + "." + crownTextBox5.Text
                          + "1025" + crownTextBox7.Text;
                     break;
 
                 case 38:
-                    pureIdentity = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." +
-                        crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text
+                    pureIdentity = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                        crownTextBox4.Text + "." + crownTextBox5.Text
                          + "1025" + crownTextBox7.Text;
                     break;
 
