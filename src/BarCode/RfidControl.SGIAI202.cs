@@ -247,7 +247,7 @@ namespace BarCode
             if ((frmcomportindex != -1) && (fCmdRet != 0x35) && (fCmdRet != 0x30))
             {
                 if (f == 0x00 && Ports != "")
-                    int.TryParse(Ports.Length > 4 ? Ports.Substring(3, Ports.Length - 4) : "", out comport);
+                    comport = Convert.ToInt32(Ports.Substring(3, Ports.Length - 4));
             }
             return true;
         }
@@ -324,7 +324,7 @@ namespace BarCode
             {
                 return false;
             }
-            catch (ArgumentOutOfRangeException)
+            catch (ArgumentException)
             {
                 return false;
             }
@@ -370,8 +370,19 @@ namespace BarCode
             epclen = Convert.ToByte(epc.Length / 4);
             Writedatalen = Convert.ToByte(epc.Length / 2);
             byte[] epcbuffer = new byte[epclen];
-            epcbuffer = HexStringToByteArray(epc);
-            fPassWord = HexStringToByteArray(pwd);
+            try
+            {
+                epcbuffer = HexStringToByteArray(epc);
+                fPassWord = HexStringToByteArray(pwd);
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentException)
+            {
+                return false;
+            }
             fCmdRet = Global.g_fm.reader18.KillTag_G2(ref fComAdr, epcbuffer, epclen, fPassWord, Maskadr, MaskLen, ref ferrorcode);
             if (fCmdRet == 0)
             {
@@ -472,7 +483,7 @@ namespace BarCode
                 //十进制
                 case 0:
                     // Decimal input that fails to parse silently starts at 0. Hexadecimal input
-                    // goes through Parse and throws on bad text.
+                    // that is not hex is refused by crownButton4_Click_1.
                     long.TryParse(sn_start, out serial1);
                     break;
                 //十六进制
@@ -567,6 +578,13 @@ namespace BarCode
             if (
                 drivers.RensaRelG1DigitalLinkDrivers.RensaRelGS1DigitalLinkComm.IsAllDigits(crownTextBox4.Text) == false ||
                 (crownTextBox4.Text + crownTextBox5.Text + crownTextBox15.Text).Length > 30)
+            {
+                MessageBox.Show("输入的参数有误,请检查厂商识别码、Individual Asset Reference 是否符合GS1规范");
+                return;
+            }
+            long hexStart;
+            if (crownComboBox12.SelectedIndex == 1 && crownTextBox15.Text.Length > 0
+                && !long.TryParse(crownTextBox15.Text, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
             {
                 MessageBox.Show("输入的参数有误,请检查厂商识别码、Individual Asset Reference 是否符合GS1规范");
                 return;
