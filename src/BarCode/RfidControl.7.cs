@@ -21,6 +21,12 @@ namespace BarCode
                 MessageBox.Show("序列号流水号长度或者序列号数量设置错误！！");
                 return;
             }
+            long hexStart;
+            if (numberType == 1 && !long.TryParse(sn_start, System.Globalization.NumberStyles.HexNumber, null, out hexStart))
+            {
+                MessageBox.Show("序列号流水号长度或者序列号数量设置错误！！");
+                return;
+            }
 
 
             // contentList must start empty, because the loop below reads it back by row index.
@@ -59,8 +65,7 @@ namespace BarCode
                     long.TryParse(sn_start, out lSN);
                     break;
                 case 1:
-                    // Int64.Parse throws FormatException on non-hex input, and nothing here
-                    // catches it.
+                    // A start that is not hex was refused above.
                     lSN = Int64.Parse(sn_start,System.Globalization.NumberStyles.HexNumber);
                     break;
             }
