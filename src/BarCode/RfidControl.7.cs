@@ -282,27 +282,38 @@ namespace BarCode
         private void crownButton10_Click(object sender, EventArgs e)
         {
             Open();
-
-            if (crownComboBox10.SelectedIndex == 0)
+            try
             {
-                // Index 0 uses the password in crownTextBox6 and index 1 the one in crownTextBox1.
-                // Any other index writes nothing but still calls Open and fClose.
-                if (!WriteNewPassword(0, crownTextBox9.Text, crownTextBox6.Text, crownTextBox11.Text))
+                if (crownComboBox10.SelectedIndex == 0)
                 {
-                    MessageBox.Show("存储密码设置失败");
+                    // Index 0 uses the password in crownTextBox6 and index 1 the one in crownTextBox1.
+                    // Any other index writes nothing but still calls Open and fClose.
+                    if (!WriteNewPassword(0, crownTextBox9.Text, crownTextBox6.Text, crownTextBox11.Text))
+                    {
+                        MessageBox.Show("存储密码设置失败");
+                    }
+                }
+
+                if (crownComboBox10.SelectedIndex == 1)
+                {
+                    if (!WriteNewPassword(1, crownTextBox9.Text, crownTextBox1.Text, crownTextBox11.Text))
+                    {
+                        MessageBox.Show("激活密码设置失败");
+                    }
                 }
             }
-
-            if (crownComboBox10.SelectedIndex == 1)
+            catch (FormatException)
             {
-                if (!WriteNewPassword(1, crownTextBox9.Text, crownTextBox1.Text, crownTextBox11.Text))
-                {
-                    MessageBox.Show("激活密码设置失败");
-                }
+                MessageBox.Show("设置失败");
             }
-
-
-            fClose();
+            catch (ArgumentException)
+            {
+                MessageBox.Show("设置失败");
+            }
+            finally
+            {
+                fClose();
+            }
         }
 
 
@@ -310,42 +321,80 @@ namespace BarCode
         private void crownButton4_Click_2(object sender, EventArgs e)
         {
             Open();
-            // The two protect buttons differ only in the fourth argument (1 here, 0 in
-            // crownButton14_Click) and in the combo box that supplies the last argument.
-            if (SetProtect(crownTextBox9.Text, crownTextBox6.Text, crownComboBox10.SelectedIndex, 1, crownComboBox11.SelectedIndex) == false)
+            try
+            {
+                // The two protect buttons differ only in the fourth argument (1 here, 0 in
+                // crownButton14_Click) and in the combo box that supplies the last argument.
+                if (SetProtect(crownTextBox9.Text, crownTextBox6.Text, crownComboBox10.SelectedIndex, 1, crownComboBox11.SelectedIndex) == false)
+                {
+                    MessageBox.Show("设置失败");
+                }
+            }
+            catch (FormatException)
             {
                 MessageBox.Show("设置失败");
             }
-
-            fClose();
+            catch (ArgumentException)
+            {
+                MessageBox.Show("设置失败");
+            }
+            finally
+            {
+                fClose();
+            }
         }
 
         private void crownButton14_Click(object sender, EventArgs e)
         {
             Open();
-            if (SetProtect(crownTextBox9.Text, crownTextBox6.Text, crownComboBox10.SelectedIndex, 0, crownComboBox9.SelectedIndex) == false)
+            try
+            {
+                if (SetProtect(crownTextBox9.Text, crownTextBox6.Text, crownComboBox10.SelectedIndex, 0, crownComboBox9.SelectedIndex) == false)
+                {
+                    MessageBox.Show("设置失败");
+                }
+            }
+            catch (FormatException)
             {
                 MessageBox.Show("设置失败");
             }
-
-            fClose();
+            catch (ArgumentException)
+            {
+                MessageBox.Show("设置失败");
+            }
+            finally
+            {
+                fClose();
+            }
         }
 
         private void crownButton9_Click(object sender, EventArgs e)
         {
             Open();
-
-            if (crownCheckBox1.Checked)
+            try
             {
-                // The check box state becomes the flag value, 1 when checked.
-                SetEAS(crownTextBox9.Text, 1, crownTextBox6.Text);
+                if (crownCheckBox1.Checked)
+                {
+                    // The check box state becomes the flag value, 1 when checked.
+                    SetEAS(crownTextBox9.Text, 1, crownTextBox6.Text);
+                }
+                else
+                {
+                    SetEAS(crownTextBox9.Text, 0, crownTextBox6.Text);
+                }
             }
-            else
+            catch (FormatException)
             {
-                SetEAS(crownTextBox9.Text, 0, crownTextBox6.Text);
+                MessageBox.Show("EAS设置失败");
             }
-          
-            fClose();
+            catch (ArgumentException)
+            {
+                MessageBox.Show("EAS设置失败");
+            }
+            finally
+            {
+                fClose();
+            }
 
 
         }
