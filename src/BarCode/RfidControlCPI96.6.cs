@@ -313,7 +313,7 @@ namespace BarCode
 			{
 				return false;
 			}
-			catch (ArgumentOutOfRangeException)
+			catch (ArgumentException)
 			{
 				return false;
 			}

@@ -353,7 +353,7 @@ namespace BarCode
             {
                 return false;
             }
-            catch (ArgumentOutOfRangeException)
+            catch (ArgumentException)
             {
                 return false;
             }
@@ -408,7 +408,7 @@ namespace BarCode
             {
                 return false;
             }
-            catch (ArgumentOutOfRangeException)
+            catch (ArgumentException)
             {
                 return false;
             }

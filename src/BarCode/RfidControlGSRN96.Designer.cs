@@ -334,7 +334,7 @@ namespace BarCode
             {
                 return false;
             }
-            catch (ArgumentOutOfRangeException)
+            catch (ArgumentException)
             {
                 return false;
             }
@@ -385,7 +385,7 @@ namespace BarCode
             {
                 return false;
             }
-            catch (ArgumentOutOfRangeException)
+            catch (ArgumentException)
             {
                 return false;
             }

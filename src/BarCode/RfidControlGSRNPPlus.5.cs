@@ -372,7 +372,7 @@ namespace BarCode
             {
                 return false;
             }
-            catch (ArgumentOutOfRangeException)
+            catch (ArgumentException)
             {
                 return false;
             }
@@ -427,7 +427,7 @@ namespace BarCode
                 {
                     return false;
                 }
-                catch (ArgumentOutOfRangeException)
+                catch (ArgumentException)
                 {
                     return false;
                 }

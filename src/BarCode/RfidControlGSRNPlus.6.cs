@@ -365,7 +365,7 @@ namespace BarCode
             {
                 return false;
             }
-            catch (ArgumentOutOfRangeException)
+            catch (ArgumentException)
             {
                 return false;
             }
@@ -419,7 +419,7 @@ namespace BarCode
             {
                 return false;
             }
-            catch (ArgumentOutOfRangeException)
+            catch (ArgumentException)
             {
                 return false;
             }

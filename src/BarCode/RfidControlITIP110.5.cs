@@ -423,7 +423,7 @@ namespace BarCode
             {
                 MessageBox.Show("写EPC失败");
             }
-            catch (ArgumentOutOfRangeException)
+            catch (ArgumentException)
             {
                 MessageBox.Show("写EPC失败");
             }
@@ -472,7 +472,7 @@ namespace BarCode
             {
                 MessageBox.Show("销毁失败");
             }
-            catch (ArgumentOutOfRangeException)
+            catch (ArgumentException)
             {
                 MessageBox.Show("销毁失败");
             }

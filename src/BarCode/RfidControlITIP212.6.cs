@@ -347,7 +347,7 @@ namespace BarCode
             {
                 return false;
             }
-            catch (ArgumentOutOfRangeException)
+            catch (ArgumentException)
             {
                 return false;
             }
@@ -397,7 +397,7 @@ namespace BarCode
             {
                 return false;
             }
-            catch (ArgumentOutOfRangeException)
+            catch (ArgumentException)
             {
                 return false;
             }

@@ -336,7 +336,7 @@ namespace BarCode
 			{
 				return false;
 			}
-			catch (ArgumentOutOfRangeException)
+			catch (ArgumentException)
 			{
 				return false;
 			}
@@ -387,7 +387,7 @@ namespace BarCode
 			{
 				return false;
 			}
-			catch (ArgumentOutOfRangeException)
+			catch (ArgumentException)
 			{
 				return false;
 			}

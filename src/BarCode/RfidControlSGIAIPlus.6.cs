@@ -372,7 +372,7 @@ public partial class RfidControlSGIAIPlus : LostForm
 		{
 			return false;
 		}
-		catch (ArgumentOutOfRangeException)
+		catch (ArgumentException)
 		{
 			return false;
 		}
@@ -429,7 +429,7 @@ public partial class RfidControlSGIAIPlus : LostForm
 		{
 			return false;
 		}
-		catch (ArgumentOutOfRangeException)
+		catch (ArgumentException)
 		{
 			return false;
 		}

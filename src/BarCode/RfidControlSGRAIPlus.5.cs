@@ -378,7 +378,7 @@ namespace BarCode
 			{
 				return false;
 			}
-			catch (ArgumentOutOfRangeException)
+			catch (ArgumentException)
 			{
 				return false;
 			}
@@ -452,7 +452,7 @@ namespace BarCode
 			{
 				return false;
 			}
-			catch (ArgumentOutOfRangeException)
+			catch (ArgumentException)
 			{
 				return false;
 			}
