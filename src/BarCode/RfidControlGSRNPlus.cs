@@ -156,10 +156,10 @@ namespace BarCode
             crownTextBox1.Text = gbcl.KillPassword;
             crownNumeric1.Value = gbcl.StartAddress;
             crownCheckBox1.Checked = gbcl.EAS;
-            // Give the combos a defined selection before decoding. If the content turns out not to
-            // be one of the two decoded layouts, these remain the visible values.
-            crownComboBox6.SelectedIndex = 0;
-            crownComboBox7.SelectedIndex = 0;
+            // Indicator and filter start at the element's stored values, toggle at its first
+            // entry; the decoding below may overwrite them.
+            crownComboBox6.SelectedIndex = gbcl.Indicator;
+            crownComboBox7.SelectedIndex = gbcl.Filter;
             crownComboBox11.SelectedIndex = 0;
             crownGroupBox8.Hide();
             // Index 0 of the EPC type combo keeps the content as plain text. Every other type
