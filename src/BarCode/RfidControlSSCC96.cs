@@ -701,7 +701,9 @@ namespace BarCode
                         break;
                     case 28: // GLN
                         string glnResult = SerialNumber + ObjectCode;
-                        string new_checkCode_glct = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(glnResult).Substring(12, 1);
+                        string new_checkCode_glct = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(glnResult);
+                        // Here the full EAN13_CRC_TEST result is passed, not trimmed to one
+                        // character as in indexes 25 and 26.
                         System.Collections.BitArray a28 = en.SGLNPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_glct, EncodingIndicator.VariableLength7bitASCII, valueString, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
                         b = (RensaRelCommon.BitArray2BinaryString(a28));
                         RensaRelCommon.BitArray2Bytes(a28);
@@ -710,7 +712,9 @@ namespace BarCode
                         crownTextBox10.Text = b;
                         break;
                     case 29: //GCN
-                        string new_checkCode_gcn = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(SerialNumber + ObjectCode).Substring(12, 1);
+                        // For indexes 29, 31, 32, 33, 36 and 39 the check-digit argument is the
+                        // fixed text "0" and is not computed from the digits.
+                        string new_checkCode_gcn = "0";
                         System.Collections.BitArray a29 = en.GRAIPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_gcn, EncodingIndicator.VariableLength7bitASCII, valueString, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
                         b = (RensaRelCommon.BitArray2BinaryString(a29));
                         RensaRelCommon.BitArray2Bytes(a29);
@@ -748,7 +752,7 @@ namespace BarCode
                         crownTextBox10.Text = b;
                         break;
                     case 33:
-                        string new_checkCode_gdti = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(SerialNumber + ObjectCode).Substring(12, 1);
+                        string new_checkCode_gdti = "0";
                         System.Collections.BitArray a33 = en.GDTIPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_gdti, EncodingIndicator.VariableLength7bitASCII, valueString, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
                         b = (RensaRelCommon.BitArray2BinaryString(a33));
                         RensaRelCommon.BitArray2Bytes(a33);
@@ -774,7 +778,7 @@ namespace BarCode
                         crownTextBox10.Text = b;
                         break;
                     case 36: //SGTIN+*
-                        string new_checkCode_sgtinp = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(SerialNumber + ObjectCode).Substring(12, 1);
+                        string new_checkCode_sgtinp = "0";
                         // SGCNPlusToBinary receives the crownComboBox6 index as an int, where the
                         // other encoders get the string valueString_qian.
                         System.Collections.BitArray a36 = en.SGCNPlusToBinary(true, this.crownComboBox6.SelectedIndex, SerialNumber, ObjectCode, new_checkCode_sgtinp, valueString, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);

@@ -827,7 +827,9 @@ namespace BarCode
 
                     case 29:
 
-                        var UCRC29 = ZintNet.CheckSum.Mod10CheckDigit((DigitalRatio + CompanyPrefix).ToCharArray()).ToString();
+                        // Several "Plus" encoders receive a literal "0" as their check-digit
+                        // argument instead of a computed one.
+                        var UCRC29 = "0";
                         var BArray29 = binaryDriver.GRAIPlusToBinary(true, DigitalRatio, CompanyPrefix, UCRC29, EncodingIndicator.VariableLength7bitASCII, SerialReference, (GRAIFilterValue)crownComboBox7.SelectedIndex);
 
                         BinaryString = RensaRelCommon.BitArray2BinaryString(BArray29);
@@ -877,7 +879,7 @@ namespace BarCode
                         break;
 
                     case 33:
-                        var UCRC33 = ZintNet.CheckSum.Mod10CheckDigit((DigitalRatio + CompanyPrefix).ToCharArray()).ToString();
+                        var UCRC33 = "0";
                         var BArray33 = binaryDriver.GDTIPlusToBinary(true, DigitalRatio, CompanyPrefix, UCRC33, EncodingIndicator.VariableLength7bitASCII, SerialReference, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 
                         BinaryString = RensaRelCommon.BitArray2BinaryString(BArray33);
@@ -913,7 +915,7 @@ namespace BarCode
                         break;
 
                     case 36:
-                        var UCRC36 = ZintNet.CheckSum.Mod10CheckDigit((DigitalRatio + CompanyPrefix).ToCharArray()).ToString();
+                        var UCRC36 = "0";
                         // This call takes the raw crownComboBox6 index as an int, not the
                         // FilterValue string.
                         var BArray36 = binaryDriver.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, DigitalRatio, CompanyPrefix, UCRC36, SerialReference, (SGCNFilterValue)crownComboBox7.SelectedIndex);
