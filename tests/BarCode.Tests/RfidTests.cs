@@ -203,6 +203,9 @@ namespace BarCode.Tests
         [InlineData(EPCT.ITIP212, "4134257BF7194E4082830A1AD62C99800000000000000000000000", 33, "0614141", "12345")]
         [InlineData(EPCT.ITIP212, "4134257BF7194E4082830A1AD62C99800000000000000000000000", 36, "0614141", "12345")]
         [InlineData(EPCT.GRAI170, "3714257BF40C0E60C286000000000000000000000000", 7, "0614141", "12345")]
+        [InlineData(EPCT.SGTIN96, "30120E85BC80004000003039", 28, "0614141", "12345")]
+        [InlineData(EPCT.SGTIN96, "30120E85BC80004000003039", 29, "0614141", "12345")]
+        [InlineData(EPCT.SGLN96, "3214257BF46072000000162E", 33, "0614141", "12345")]
         public void EncodeShowsTheUriOfTheTagItWrites(EPCT type, string epc, int scheme, string prefix, string item)
         {
             using (Form1 fm = new Form1())
@@ -333,7 +336,8 @@ namespace BarCode.Tests
         [InlineData(EPCT.GSRN96, "2D14257BF4499602D2000000")]
         [InlineData(EPCT.GDTIPlus, "F6869012345000108562C99B46A0")]
         [InlineData(EPCT.GIAI202, "3814257BF60C286B58B266000000000000000000000000000000", "000000000")]
-        public void DialogRefusesAnAccessPasswordThatIsNotHex(EPCT type, string hex, string pwd = "0000000G")
+        [InlineData(EPCT.SGTIN96, "3014257BF7194E4000001A85", "-0000000")]
+        public void DialogRefusesAnAccessPasswordThatIsNotHex(EPCT type, string hex, string password = "0000000G")
         {
             using (Form1 fm = new Form1())
             {
@@ -343,7 +347,7 @@ namespace BarCode.Tests
                 List<string> shown = InDialog<ReaLTaiizor.Forms.LostForm>(l, d =>
                 {
                     F<Control>(d, "crownTextBox9").Text = hex;
-                    F<Control>(d, "crownTextBox6").Text = pwd;
+                    F<Control>(d, "crownTextBox6").Text = password;
                     Call(d, "crownButton6_Click", null, EventArgs.Empty);
                     F<Control>(d, "crownTextBox9").Text = "";
                     Call(d, "crownButton7_Click", null, EventArgs.Empty);
@@ -378,6 +382,31 @@ namespace BarCode.Tests
                 });
                 BarCode.melteRia.DataSource ds = fm.datalist.Single(x => x.dataSourceName == "GDTI数据源");
                 Assert.Equal(new[] { "A0100", "A0101" }, ds.dataConent.Select(r => r.Split(',')[4].Split(')').Last().Trim()));
+            }
+        }
+
+        // 十六进制起始值不是16进制数：提示后返回，不抛异常，已有数据源还在
+        [Theory]
+        [InlineData(EPCT.GIAI202, "3814257BF60C286B58B266000000000000000000000000000000", "crownComboBox12", "crownNumeric2", "crownButton4_Click_1")]
+        [InlineData(EPCT.NONE, "000000000000000000000000", "crownComboBox14", "crownNumeric1", "crownButton13_Click_1")]
+        public void BatchRefusesAHexStartThatIsNotHex(EPCT type, string epc, string radix, string count, string generate)
+        {
+            using (Serve(100))
+            using (Form1 fm = new Form1())
+            {
+                fm.datalist.Add(new BarCode.melteRia.DataSource { dataSourceName = "文本数据源", dataCols = 1, dataRows = 1 });
+                fm.createNewRfidTag(RfidT.EPCClass1G2, type, epc);
+                List<string> shown = InDialog<ReaLTaiizor.Forms.LostForm>(fm.rfidLayers[0], d =>
+                {
+                    F<Control>(d, "crownTextBox4").Text = "0614141";
+                    F<Control>(d, "crownTextBox5").Text = "12345";
+                    F<Control>(d, "crownTextBox15").Text = "0G";
+                    F<NumericUpDown>(d, count).Value = 2;
+                    F<ComboBox>(d, radix).SelectedIndex = 1;
+                    Call(d, generate, null, EventArgs.Empty);
+                });
+                Assert.Single(shown);
+                Assert.Equal("文本数据源", Assert.Single(fm.datalist).dataSourceName);
             }
         }
 
