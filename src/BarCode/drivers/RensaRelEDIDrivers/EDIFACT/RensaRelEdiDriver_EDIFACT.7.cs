@@ -430,10 +430,9 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
         void TravelXml(Queue<string> cmd_queue, ref EDINode<string> root, XmlNode xNode)
         {
             if (xNode == null) return;
-            // the following 2 lines are used to control limit 100 loop, to avoid dead loop and kill process
+            // the loop ends at the template's repeat count or at the first segment of another kind
             int limitForWhileLoop = Convert.ToInt32(xNode.Attributes[xNode.Attributes.Count - 1].InnerText);
-            if (limitForWhileLoop > 100) limitForWhileLoop = 100;
-            while (limitForWhileLoop-- > 0)
+            while (limitForWhileLoop-- > 0 && GetHeader(cmd_queue.ElementAt(0)) == xNode.Name)
             {
 
                 if (GetHeader(cmd_queue.ElementAt(0)) == xNode.Name)

@@ -398,13 +398,9 @@ namespace BarCode.drivers.RensaRelEDIDrivers.TRADACOMS
             //标签最后一个属性为重复最大数,用来截断
             int max = Convert.ToInt32(
                   xNode.Attributes[xNode.Attributes.Count - 1].InnerText);
-            // Caps repetition at 100, so "999" allows 100 rounds. A zero or negative value
-            // consumes nothing.
-            max = max > 100 ? 100 : max;
-
-            // Every round counts against max even when the head segment does not match, so a
-            // non-matching tag uses up its rounds without dequeuing.
-            while (max-- > 0)
+            // A zero or negative value consumes nothing. The rounds end at max or at the first
+            // head segment that does not match.
+            while (max-- > 0 && GetHeader(cmd_queue.ElementAt(0)) == xNode.Name)
             {
                 //队列的头命令和标签名相同
                 if (GetHeader(cmd_queue.ElementAt(0)) == xNode.Name)
