@@ -90,7 +90,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.TRADACOMS
         {
             xmlContent = xmlContent.Replace(":", "").Replace("/", "or").Replace(" ", "")
                 .Replace("\"", "").Replace("'", "").Replace("(", "").Replace(")", "")
-                .Replace(",", "");
+                .Replace(",", "").Replace("&", "");
             return xmlContent;
         }
 

@@ -120,7 +120,8 @@ namespace BarCode.drivers.RensaRelEDIDrivers.X12
                 .Replace("'", "")
                 .Replace("(", "")
                 .Replace(")", "")
-                .Replace(",", "");
+                .Replace(",", "")
+                .Replace("&", "");
 
             return xmlContent;
         }
