@@ -2115,7 +2115,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.cpcl
             float labelheight = pageHeight / 10;
             // The image is resized to the target size in printer dots before it is encoded as
             // graphics.
-            bp = new Bitmap(BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(Image.FromHbitmap(bp.GetHbitmap()), width, height));
+            bp = new Bitmap(BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(bp, width, height));
             cmds += RensaRelGraphics(bp, x, y, printerDPIX, labelheight);
         }
         public void RensaRelGraphics(int type, int width, int height, int x, int y, byte[] data)

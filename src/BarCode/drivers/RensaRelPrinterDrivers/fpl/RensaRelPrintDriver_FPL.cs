@@ -1423,7 +1423,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.fpl
         {
             // The resized bitmap is assigned only to the local parameter, and no command is
             // emitted.
-            bp = new Bitmap(BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(Bitmap.FromHbitmap(bp.GetHbitmap()), width, height));
+            bp = new Bitmap(BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(bp, width, height));
         }
         /// <summary>
         /// 绘矢量圆

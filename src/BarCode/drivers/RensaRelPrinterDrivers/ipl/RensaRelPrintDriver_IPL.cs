@@ -1989,7 +1989,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.ipl
         /// </summary>
         public void RensaRelrImage(Bitmap bp, int x, int y, int width, int height)
         {
-            bp = new Bitmap(BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(Image.FromHbitmap(bp.GetHbitmap()), width, height));
+            bp = new Bitmap(BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(bp, width, height));
         }
 
         /// <summary>

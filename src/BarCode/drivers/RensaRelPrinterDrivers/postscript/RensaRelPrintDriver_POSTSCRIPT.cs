@@ -468,7 +468,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
         public void RensaRelrImage(Bitmap bp, float x, float y, float width, float height)
         {
 
-            bp = new Bitmap(BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(Image.FromHbitmap(bp.GetHbitmap()), (int)width, (int)height));
+            bp = new Bitmap(BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(bp, (int)width, (int)height));
 
         }
 

@@ -1454,7 +1454,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tpcl
         /// </summary>
         public void RensaRelrImage(System.Drawing.Bitmap bp, int x, int y, int width, int height)
         {
-            bp = new System.Drawing.Bitmap(BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(System.Drawing.Image.FromHbitmap(bp.GetHbitmap()), width, height));
+            bp = new System.Drawing.Bitmap(BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(bp, width, height));
         }
 
         public void RensaRelrCircular(int x, int y, float r, float lineWidth, System.Drawing.Color color)

@@ -2801,7 +2801,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 		/// </summary>
 		public void RensaRelrImage(Bitmap bp, int x, int y, int width, int height)
 		{
-			Bitmap image = new Bitmap(BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(Image.FromHbitmap(bp.GetHbitmap()), width, height));
+			Bitmap image = new Bitmap(BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(bp, width, height));
 			MemoryStream memoryStream = new MemoryStream();
 			image.Save(memoryStream, ImageFormat.Bmp);
 			memoryStream.Seek(0L, SeekOrigin.Begin);

@@ -4698,7 +4698,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
         {
           
             // The bitmap is resized to the target size in printer dots before it is encoded.
-            bp = new Bitmap(BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(Image.FromHbitmap(bp.GetHbitmap()), width, height));
+            bp = new Bitmap(BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(bp, width, height));
             float tp = (float)pageHeight / 10;
             System.IO.MemoryStream stream = new System.IO.MemoryStream();
             bp.Save(stream, System.Drawing.Imaging.ImageFormat.Bmp);
