@@ -375,6 +375,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.cpcl
             this.cmds = "PCX " + x.ToString() + " " + y.ToString() + Environment.NewLine;
             RensaRelPrintHelper.PrintCommand(this.cmds);
             RensaRelPrintHelper.PrintCommand(buff);
+            this.cmds = "";
 
             RensaRelFormFeed();
             cmds += "PRINT\n";

@@ -130,6 +130,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.fpl
             cmds += "PRINTFEED" + Environment.NewLine;
             cmds += "RUN" + Environment.NewLine;
             RensaRelPrintHelper.PrintCommand(cmds);
+            cmds = "";
         }
         /// <summary>
         /// 指定参数打印
@@ -149,9 +150,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.fpl
             RensaRel2FPL(Global.g_fm.m_printConfig);
             cmds += "PRINTFEED" + Environment.NewLine;
             cmds += "RUN" + Environment.NewLine;
-            // cmds is not cleared after writing, so a second call on the same instance writes the
-            // earlier label again too.
             sw_fpl.Write(cmds);
+            cmds = "";
             sw_fpl.Close();
             fs1.Close();
 
@@ -207,6 +207,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.fpl
             cmds += "RUN" + Environment.NewLine;
             // The script is returned to the caller and not sent to the printer.
             cmd_script = cmds;
+            cmds = "";
         }
         /// <summary>
         /// 打印自检

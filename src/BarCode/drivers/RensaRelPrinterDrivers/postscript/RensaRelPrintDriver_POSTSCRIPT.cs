@@ -143,6 +143,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                 RensaRel2PostScript_NPage(Global.g_fm.m_printConfig_list, Global.g_fm.m_printConfig);
             }
             RensaRelPrintHelper.PrintCommand(cmds);
+            cmds = "";
 
         }
 
@@ -198,6 +199,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
             // Encoding.Default is the system ANSI code page, so characters outside it will not
             // round-trip.
             sw.Write(cmds);
+            cmds = "";
             sw.Close();
             fs.Close();
         }
@@ -259,6 +261,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
             {
                 cmd_script = "无效文件";
             }
+            cmds = "";
         }
 
         public void RensaRelWriteData()

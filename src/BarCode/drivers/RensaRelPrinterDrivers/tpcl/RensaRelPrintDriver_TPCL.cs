@@ -94,6 +94,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tpcl
             // before the buffer is sent.
             cmds += "{XS:I,0001,0002C3000|}";
             RensaRelPrintHelper.PrintCommand(cmds);
+            cmds = "";
         }
         
         /// <summary>
@@ -110,6 +111,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tpcl
             RensaRel2TPCL(Global.g_fm.m_printConfig);
             cmds += "{XS:I,0001,0002C3000|}";
             sw.Write(cmds);
+            cmds = "";
             // The writer is closed before the stream so the writer's buffered text is flushed into
             // the file first.
             sw.Close(); fs.Close();
@@ -157,14 +159,15 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tpcl
             }
         }
         /// <summary>
-        /// Returns the command text instead of sending it. It builds from cfg and returns
-        /// everything in the accumulated buffer.
+        /// Returns the command text instead of sending it. It builds from cfg, returns
+        /// everything in the accumulated buffer and clears it.
         /// </summary>
         public void RensaRelPrint(PrintConfig cfg, out string cmd_script)
         {
             RensaRel2TPCL(cfg);
             cmds += "{XS:I,0001,0002C3000|}";
             cmd_script = cmds;
+            cmds = "";
         }
 
         public void RensaRelPrintSelfTest()

@@ -24,8 +24,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 		public float pageHeight;
 
 		/// <summary>
-		/// cmds accumulates every command line in order, and each Zenvo method appends to it. Only
-		/// RensaRelPrintByPCX replaces it.
+		/// cmds accumulates every command line in order, and each Zenvo method appends to it. The
+		/// calls that send, write or return the script clear it afterwards.
 		/// </summary>
 		public string cmds = "";
 
@@ -320,8 +320,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 
 		/// <summary>
 		/// Writes a full label with DIRECTION 1 and one copy, and sends the whole accumulated cmds
-		/// to the printer. cmds is not cleared, so a second call resends the earlier commands as
-		/// well.
+		/// to the printer.
 		/// </summary>
 		public void RensaRelPrint()
 		{
@@ -329,6 +328,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 			RensaRel2TSPL(Global.g_fm.m_printConfig);
 			cmds = cmds + "PRINT 1" + Environment.NewLine;
 			RensaRelPrintHelper.PrintCommand(cmds);
+			cmds = "";
 		}
 
 		public void RensaRelPrint(int m)
@@ -348,6 +348,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 			RensaRel2TSPL(Global.g_fm.m_printConfig);
 			cmds = cmds + "PRINT " + 1 + Environment.NewLine;
 			streamWriter.Write(cmds);
+			cmds = "";
 			streamWriter.Close();
 			fileStream.Close();
 		}
@@ -394,6 +395,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 				cmds = "PUTPCX " + x + "," + y + ",\"temp.pcx\"" + Environment.NewLine;
 				RensaRelPrint(1);
 				RensaRelPrintHelper.PrintCommand(cmds);
+				cmds = "";
 			}
 		}
 
@@ -1526,6 +1528,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 			RensaRel2TSPL(cfg);
 			cmds = cmds + "PRINT " + 1 + Environment.NewLine;
 			cmd_script = cmds;
+			cmds = "";
 		}
 
 		/// <summary>

@@ -200,10 +200,10 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
         private string cmds = "";
         public void RensaRelPrint()
         {
-            // The script is built from the global layout and then sent. The cmds field keeps its
-            // old contents until the next build clears them, if it does.
+            // The script is built from the global layout, sent, and then cleared.
             RensaRel2ZPL(BarCodePrint.Global.g_fm.m_printConfig);
             RensaRelPrintHelper.PrintCommand(cmds);
+            cmds = "";
         }
         public void RensaRelPrint(string outfile)
         {
@@ -215,6 +215,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
             StreamWriter sw = new StreamWriter(mFileStream, System.Text.Encoding.Default);
             RensaRel2ZPL(BarCodePrint.Global.g_fm.m_printConfig);
             sw.Write(cmds);
+            cmds = "";
             sw.Close();
             mFileStream.Close();
         }
@@ -2979,6 +2980,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
             RensaRel2ZPL(cfg);
             // This returns the script built in cmds instead of sending it.
             cmd_script = cmds;
+            cmds = "";
         }
         /// <summary>
         /// 打印机打印时把像素为单位数值进行转换
