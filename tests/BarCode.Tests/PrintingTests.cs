@@ -165,6 +165,31 @@ namespace BarCode.Tests
         }
 
         [Theory]
+        // DPL 的 W1Y(CodeType 24) 和 W1z(68) 条码：数据读回完整
+        [InlineData(ProgrammingLanguage.DPL, 24, "ABC12345", "HELLO 123", 12f)]
+        [InlineData(ProgrammingLanguage.DPL, 68, "ABC12345", "HELLO 123", 12f)]
+        // IPL 文本带逗号、字号带小数
+        [InlineData(ProgrammingLanguage.IPL, 0, "6901234567892", "HELLO, WORLD", 10.5f)]
+        public void BarcodeDataAndTextReadBackWhole(ProgrammingLanguage language, int codeType, string data, string text, float size)
+        {
+            using (new Form1())
+            {
+                PrintConfig cfg = Label();
+                ((BarCodeLayerConfig)cfg.Layers[1]).CodeType = codeType;
+                ((BarCodeLayerConfig)cfg.Layers[1]).Content = data;
+                ((TextLayerConfig)cfg.Layers[0]).Content = text;
+                ((TextLayerConfig)cfg.Layers[0]).ContentFont = new Font("宋体", size);
+                RensaRelPrinterDriver driver = new RensaRelPrinterDriver { programmingLanguage = language };
+                string script, err;
+                PrintConfig back;
+                driver.RensaRelPrint(cfg, out script);
+                driver.RensaRelParser(script, out err, out back);
+                Assert.Equal(data, back.Layers.OfType<BarCodeLayer>().Single().Content);
+                Assert.Equal(text, back.Layers.OfType<TextLayer>().Single().Content);
+            }
+        }
+
+        [Theory]
         // FPL 的 TAGFIELD 名字加引号；ZPL 写 Gen2 标签的 User 区带长度和区号
         [InlineData(ProgrammingLanguage.FPL, EPCT.SGTIN96, TagSegment.EPC, "3035A537C837754000000001", 0, "TAGFIELD \"@EPC\"")]
         [InlineData(ProgrammingLanguage.ZPL, EPCT.NONE, TagSegment.User, "0123456789ABCDEF0123", 2, "^RFW,H,2,10,3")]
