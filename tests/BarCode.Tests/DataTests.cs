@@ -381,6 +381,38 @@ namespace BarCode.Tests
             Assert.Throws<NotSupportedException>(() => new RensaRelEDIDriver { EdiMsg = "hello world\nnot edi\n" }.Edi2Xml());
         }
 
+        // PCI 的第二个元素标签是 "MARKS & LABELS"
+        [Fact]
+        public void EdifactPackageMarksGiveValidXml()
+        {
+            Global.EdiXmlTempeleURL = Path.GetTempPath();
+            RensaRelEDIDriver driver = new RensaRelEDIDriver { EdiMsg = "UNB+UNOC:3+5412345000013:14+4012345000009:14+240115:1030+R1'\nUNH+1+ORDERS:D:96A:UN'\nBGM+220+PO1+9'\n"
+                + "PAC+2++CT'\nPCI+24+MARKS'\nUNS+S'\nUNT+5+1'\nUNZ+1+R1'" };
+            new System.Xml.XmlDocument().LoadXml(driver.Edi2Xml());
+        }
+
+        // 版式模板里的循环重复 101 次：101 个行项都在报文节点下
+        [Theory]
+        [InlineData("x12/00401/850.XML", "<ST a=\"1\" b=\"2\" max=\"1\"><PO1 a=\"1\" b=\"2\" max=\"1000\"/><SE a=\"1\" b=\"2\" max=\"1\"/></ST>",
+            "ISA*00*          *00*          *ZZ*SENDER         *ZZ*RECEIVER       *240115*1030*U*00401*000000001*0*P*>~\nGS*PO*SENDER*RECEIVER*20240115*1030*1*X*004010~\nST*850*0001~\n",
+            "PO1*{0}*10~\n", "SE*103*0001~\nGE*1*1~\nIEA*1*000000001~", "ST", "PO1")]
+        [InlineData("edifact/D96A/ORDERS.XML", "<UNH a=\"1\" b=\"2\" max=\"1\"><LIN a=\"1\" b=\"2\" max=\"1000\"/><UNT a=\"1\" b=\"2\" max=\"1\"/></UNH>",
+            "UNB+UNOC:3+5412345000013:14+4012345000009:14+240115:1030+R1'\nUNH+1+ORDERS:D:96A:UN'\n", "LIN+{0}'\n", "UNT+103+1'\nUNZ+1+R1'", "UNH", "LIN")]
+        [InlineData("tradacoms/9/ORDERS.XML", "<MHD a=\"1\" b=\"2\" max=\"1\"><OLD a=\"1\" b=\"2\" max=\"1000\"/><MTR a=\"1\" max=\"1\"/></MHD>",
+            "STX=ANA:1+5000000000000:STORES+5010000000000:SUPPLIER+240115:103000+REF1++ORDHDR'\nMHD=2+ORDERS:9'\n", "OLD={0}'\n", "MTR=103'\nEND=2'", "MHD", "OLD")]
+        public void TemplateLoopTakesMoreThanAHundredItems(string template, string layout, string head, string item, string tail, string message, string line)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "edi-loop-templates");
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(dir, template)));
+            File.WriteAllText(Path.Combine(dir, template), layout);
+            Global.EdiXmlTempeleURL = dir;
+            RensaRelEDIDriver driver = new RensaRelEDIDriver { EdiMsg = head + string.Concat(Enumerable.Range(1, 101).Select(i => string.Format(item, i))) + tail };
+            driver.Edi2Xml();
+            Func<EDINode<string>, IEnumerable<EDINode<string>>> all = null;
+            all = n => new[] { n }.Concat(n.Childs.SelectMany(all));
+            Assert.Equal(101, all(driver.EdiTree).First(n => (n.Data ?? "").StartsWith(message)).Childs.Count(c => c.Data.StartsWith(line)));
+        }
+
         [Fact]
         public void JsonAndXmlFilesMapOntoLabelElements()
         {
