@@ -56,10 +56,10 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
         public void RensaRelText(BarCodePrint.TextLayerConfig tlc)
         {
             cmds += "/" + tlc.ContentFont.Name.Replace(" ", "") + " findfont" + "\r\n";
-            cmds += tlc.ContentFont.Size.ToString() + "scalefont" + "\r\n";
+            cmds += tlc.ContentFont.Size.ToString() + " scalefont" + "\r\n";
             cmds += "setfont" + "\r\n";
             cmds += tlc.X.ToString() + " " + tlc.Y.ToString() + " moveto" + "\r\n";
-            cmds += tlc.Content + " show";
+            cmds += "(" + EscapePostScript(tlc.Content) + ") show" + "\r\n";
         }
 
         public void RensaRelBarcode(BarCodePrint.BarCodeLayerConfig blc)
