@@ -361,8 +361,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
             cmds += "(" + EscapePostScript(content) + ") show" + "\r\n";
         }
         /// <summary>
-        /// The angle argument is accepted but not written to the output. The text is emitted
-        /// exactly as in the overload without it.
+        /// angle rotates the text counterclockwise, in degrees, around (x, y).
         /// </summary>
         public void RensaRelText(string content, Font font, Color color, float x, float y ,float angle)
         {
@@ -379,8 +378,12 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
             {
                 cmds += color.R.ToString() + " " + color.G.ToString() + " " + color.B.ToString() + " setrgbcolor" + "\r\n";
             }
-            cmds += x.ToString() + " " + y.ToString() + " moveto" + "\r\n";
+            cmds += "gsave" + "\r\n";
+            cmds += x.ToString() + " " + y.ToString() + " translate" + "\r\n";
+            cmds += angle.ToString() + " rotate" + "\r\n";
+            cmds += "0 0 moveto" + "\r\n";
             cmds += "(" + EscapePostScript(content) + ") show" + "\r\n";
+            cmds += "grestore" + "\r\n";
         }
 
         /// <summary>
@@ -799,13 +802,13 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                         RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X), pageHeight - (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y) - (float)sf.Height / 2);
                                         break;
                                     case 3:
-                                        RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, pageHeight - (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X + (int)sf.Height / 2), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y + (int)sf.Width - 2 * (int)sf.Height),90);
+                                        RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X + (int)sf.Height / 2), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y + (int)sf.Width - 2 * (int)sf.Height),90);
                                         break;
                                     case 2:
-                                        RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, pageHeight - (float)PagerSetting.PixelToPound(cfg.DpiX, (int)sf.Width + (float)_tlc.X - (int)sf.Height), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2),180);
+                                        RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (float)PagerSetting.PixelToPound(cfg.DpiX, (int)sf.Width + (float)_tlc.X - (int)sf.Height), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2),180);
                                         break;
                                     case 1:
-                                        RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, pageHeight - (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y -(int)sf.Height / 2), 270);
+                                        RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y -(int)sf.Height / 2), 270);
                                         break;
                                     default:
                                         break;
