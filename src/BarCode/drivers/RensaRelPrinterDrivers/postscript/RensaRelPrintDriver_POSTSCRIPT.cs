@@ -574,15 +574,15 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                     p2 = r2 / r1;
                     f = p2;
                 }
-                // The scale is not bracketed by gsave and grestore, so it stays in effect for
-                // later output in the buffer.
+                // The scale is bracketed by gsave and grestore, so it applies only to this ellipse.
+                cmds += "gsave" + "\r\n";
                 cmds += p1.ToString() + " " + p2.ToString() + " scale" + "\r\n";
                 // When the scaled shape would start left of zero, the center moves half a diameter
                 // to the right of x instead of r1 to the left.
                 if ((x - r1 * f < 0 ))//判断椭圆是否超出左边边界
-                    cmds += (x + d / 2).ToString() + " " + (y - d / 2).ToString() + "\r\n";
+                    cmds += ((x + d / 2) / p1).ToString() + " " + ((y - d / 2) / p2).ToString() + "\r\n";
                 else
-                    cmds += (x - r1).ToString() + " " + (y - d / 2).ToString() + "\r\n";
+                    cmds += ((x - r1) / p1).ToString() + " " + ((y - d / 2) / p2).ToString() + "\r\n";
                 cmds += d / 2 + " " + "\r\n";
                 cmds += "0 360 arc" + "\r\n";
                 cmds += "closepath" + "\r\n";
@@ -604,6 +604,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                 {
                     cmds += "fill" + "\r\n";
                 }
+                cmds += "grestore" + "\r\n";
             }
         }
 
