@@ -638,8 +638,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
 
         }
         /// <summary>
-        /// showpage ends the page and is written once per document. Every label or sheet drawn
-        /// earlier lands on this single page.
+        /// showpage ends the last page of a document; the builders end earlier pages themselves.
         /// </summary>
         public void RensaRelClose()
         {
@@ -1419,6 +1418,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                 }
                 // Counts labels finished so far, for progress reported elsewhere.
                 Global.currentPage++;
+                if (Global.currentPage < cfg_list.Count)
+                    cmds += "showpage" + "\r\n";
             }
 
             RensaRelClose();
@@ -2190,6 +2191,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                 }
                 // Holds the index of the sheet just drawn, starting at 0.
                 Global.currentPage =  n;//当前页数
+                if (n < Page_Len - 1)
+                    cmds += "showpage" + "\r\n";
             }
 
             RensaRelClose();
