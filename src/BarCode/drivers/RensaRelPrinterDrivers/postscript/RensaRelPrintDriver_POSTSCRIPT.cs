@@ -1125,9 +1125,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                     Width = (int)PagerSetting.PixelToPound(cfg.DpiY, (float)symbolSize.Height);
                                 }
 
-                                // Unlike the single-label path, this Y is not flipped against
+                                // As in the single-label path, this Y is flipped against
                                 // pageHeight.
-                                RensaRelrImagePostScript(image, (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_bcl.X), (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_bcl.Y), Width / (_bcl.CodeSize / 100), Height / (_bcl.CodeSize / 100));
+                                RensaRelrImagePostScript(image, (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_bcl.X), pageHeight - (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_bcl.Y), Width / (_bcl.CodeSize / 100), Height / (_bcl.CodeSize / 100));
 
                             }
                             break;
@@ -1184,18 +1184,18 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                     switch (_tlc.Angle)
                                     {
                                         case 0:
-                                            // Text here is placed at unflipped, truncated point
+                                            // Text here is placed at flipped, truncated point
                                             // coordinates.
-                                            RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y));
+                                            RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y));
                                             break;
                                         case 3:
-                                            RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X + (int)sf.Height / 2), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y + (int)sf.Width - 2 * (int)sf.Height), 90);
+                                            RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X + (int)sf.Height / 2), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y + (int)sf.Width - 2 * (int)sf.Height), 90);
                                             break;
                                         case 2:
-                                            RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (int)sf.Width + (float)_tlc.X - (int)sf.Height), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2), 180);
+                                            RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (int)sf.Width + (float)_tlc.X - (int)sf.Height), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2), 180);
                                             break;
                                         case 1:
-                                            RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2), 270);
+                                            RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2), 270);
                                             break;
                                         default:
                                             break;
@@ -1206,7 +1206,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                     string[] msgs = System.Text.RegularExpressions.Regex.Replace(_tlc.Content, @"[\n]", "").Split('\r');
                                     for (int j = 0; j < msgs.Length; j++)
                                     {
-                                        RensaRelText(msgs[j], _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)(_tlc.Y + (int)(_tlc.ContentFont.Size * j * 1.3))));
+                                        RensaRelText(msgs[j], _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)(_tlc.Y + (int)(_tlc.ContentFont.Size * j * 1.3))));
                                     }
 
                                 }
@@ -1256,7 +1256,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                 {
                                     line_width = 0;
                                 }
-                                RensaRelrRectangle((int)PagerSetting.PixelToPound(cfg.DpiX, _rl.X), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_rl.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, _rl.RectangWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _rl.RectangHeight), line_width, _rl.ContentColor);
+                                RensaRelrRectangle((int)PagerSetting.PixelToPound(cfg.DpiX, _rl.X), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_rl.Y) - (int)PagerSetting.PixelToPound(cfg.DpiY, _rl.RectangHeight), (int)PagerSetting.PixelToPound(cfg.DpiX, _rl.RectangWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _rl.RectangHeight), line_width, _rl.ContentColor);
                             }
                             break;
                         case "DiamondLayerConfig":
@@ -1323,7 +1323,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                 {
                                     line_width = 0;
                                 }
-                                RensaRelrEllipse((int)PagerSetting.PixelToPound(cfg.DpiX, _el.X), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_el.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, _el.EllipseWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _el.EllipseHeight), line_width, _el.ContentColor);
+                                RensaRelrEllipse((int)PagerSetting.PixelToPound(cfg.DpiX, _el.X), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_el.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, _el.EllipseWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _el.EllipseHeight), line_width, _el.ContentColor);
                             }
                             break;
                         case "RoundRectangleLayerConfig":
@@ -1506,7 +1506,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
 
                                     // Offsets are added after conversion to points, so every cell
                                     // keeps the same layout.
-                                    RensaRelrImagePostScript(image, (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_bcl.X) + j * pageWidth, (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_bcl.Y) + i * pageHeight, Width / (_bcl.CodeSize / 100), Height / (_bcl.CodeSize / 100));
+                                    RensaRelrImagePostScript(image, (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_bcl.X) + j * pageWidth, paperHeight - (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_bcl.Y) - i * pageHeight, Width / (_bcl.CodeSize / 100), Height / (_bcl.CodeSize / 100));
 
                                 }
                                 break;
@@ -1563,16 +1563,16 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                         switch (_tlc.Angle)
                                         {
                                             case 0:
-                                                RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y) + i * pageHeight);
+                                                RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y) - i * pageHeight);
                                                 break;
                                             case 3:
-                                                RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X + (int)sf.Height / 2) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y + (int)sf.Width - 2 * (int)sf.Height) + i * pageHeight, 90);
+                                                RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X + (int)sf.Height / 2) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y + (int)sf.Width - 2 * (int)sf.Height) - i * pageHeight, 90);
                                                 break;
                                             case 2:
-                                                RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (int)sf.Width + (float)_tlc.X - (int)sf.Height) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2) + i * pageHeight, 180);
+                                                RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (int)sf.Width + (float)_tlc.X - (int)sf.Height) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2) - i * pageHeight, 180);
                                                 break;
                                             case 1:
-                                                RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2) + i * pageHeight, 270);
+                                                RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2) - i * pageHeight, 270);
                                                 break;
                                             default:
                                                 break;
@@ -1583,7 +1583,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                         string[] msgs = System.Text.RegularExpressions.Regex.Replace(_tlc.Content, @"[\n]", "").Split('\r');
                                         for (int k = 0; k < msgs.Length; k++)
                                         {
-                                            RensaRelText(msgs[k], _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)(_tlc.Y + (int)(_tlc.ContentFont.Size * k * 1.3))) + i * pageHeight);
+                                            RensaRelText(msgs[k], _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)(_tlc.Y + (int)(_tlc.ContentFont.Size * k * 1.3))) - i * pageHeight);
                                         }
 
                                     }
@@ -1597,11 +1597,11 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                     {
                                         if (_ll.lineDirect == 1)
                                         {
-                                            RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X + _ll.lineLength) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.lineWidth), _ll.ContentColor, _ll);
+                                            RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X + _ll.lineLength) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.lineWidth), _ll.ContentColor, _ll);
                                         }
                                         else
                                         {
-                                            RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y + _ll.lineLength) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.lineWidth), _ll.ContentColor, _ll);
+                                            RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y + _ll.lineLength) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.lineWidth), _ll.ContentColor, _ll);
                                         }
                                     }
                                 }
@@ -1633,7 +1633,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                     {
                                         line_width = 0;
                                     }
-                                    RensaRelrRectangle((int)PagerSetting.PixelToPound(cfg.DpiX, _rl.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_rl.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_rl.RectangWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _rl.RectangHeight), line_width, _rl.ContentColor);
+                                    RensaRelrRectangle((int)PagerSetting.PixelToPound(cfg.DpiX, _rl.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_rl.Y) - i * pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, _rl.RectangHeight), (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_rl.RectangWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _rl.RectangHeight), line_width, _rl.ContentColor);
                                 }
                                 break;
                             case "DiamondLayerConfig":
@@ -1700,7 +1700,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                     {
                                         line_width = 0;
                                     }
-                                    RensaRelrEllipse((int)PagerSetting.PixelToPound(cfg.DpiX, _el.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_el.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_el.EllipseWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_el.EllipseHeight), line_width, _el.ContentColor);
+                                    RensaRelrEllipse((int)PagerSetting.PixelToPound(cfg.DpiX, _el.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_el.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_el.EllipseWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_el.EllipseHeight), line_width, _el.ContentColor);
                                 }
                                 break;
                             case "RoundRectangleLayerConfig":
@@ -1895,7 +1895,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                                 Width = (int)PagerSetting.PixelToPound(cfg.DpiY, (float)symbolSize.Height);
                                             }
 
-                                            RensaRelrImagePostScript(image, (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_bcl.X) + j * pageWidth, (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_bcl.Y) + i * pageHeight, Width / (_bcl.CodeSize / 100), Height / (_bcl.CodeSize / 100));
+                                            RensaRelrImagePostScript(image, (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_bcl.X) + j * pageWidth, paperHeight - (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_bcl.Y) - i * pageHeight, Width / (_bcl.CodeSize / 100), Height / (_bcl.CodeSize / 100));
 
                                         }
                                         break;
@@ -1954,16 +1954,16 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                                 switch (_tlc.Angle)
                                                 {
                                                     case 0:
-                                                        RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y) + i * pageHeight);
+                                                        RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y) - i * pageHeight);
                                                         break;
                                                     case 3:
-                                                        RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X + (int)sf.Height / 2) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y + (int)sf.Width - 2 * (int)sf.Height) + i * pageHeight, 90);
+                                                        RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X + (int)sf.Height / 2) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y + (int)sf.Width - 2 * (int)sf.Height) - i * pageHeight, 90);
                                                         break;
                                                     case 2:
-                                                        RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (int)sf.Width + (float)_tlc.X - (int)sf.Height) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2) + i * pageHeight, 180);
+                                                        RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (int)sf.Width + (float)_tlc.X - (int)sf.Height) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2) - i * pageHeight, 180);
                                                         break;
                                                     case 1:
-                                                        RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2) + i * pageHeight, 270);
+                                                        RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2) - i * pageHeight, 270);
                                                         break;
                                                     default:
                                                         break;
@@ -1974,7 +1974,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                                 string[] msgs = System.Text.RegularExpressions.Regex.Replace(_tlc.Content, @"[\n]", "").Split('\r');
                                                 for (int k = 0; k < msgs.Length; k++)
                                                 {
-                                                    RensaRelText(msgs[k], _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)(_tlc.Y + (int)(_tlc.ContentFont.Size * k * 1.3))) + i * pageHeight);
+                                                    RensaRelText(msgs[k], _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)(_tlc.Y + (int)(_tlc.ContentFont.Size * k * 1.3))) - i * pageHeight);
                                                 }
 
                                             }
@@ -1988,11 +1988,11 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                             {
                                                 if (_ll.lineDirect == 1)
                                                 {
-                                                    RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X + _ll.lineLength) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.lineWidth), _ll.ContentColor, _ll);
+                                                    RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X + _ll.lineLength) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.lineWidth), _ll.ContentColor, _ll);
                                                 }
                                                 else
                                                 {
-                                                    RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y + _ll.lineLength) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.lineWidth), _ll.ContentColor, _ll);
+                                                    RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y + _ll.lineLength) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.lineWidth), _ll.ContentColor, _ll);
                                                 }
                                             }
                                         }
@@ -2024,7 +2024,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                             {
                                                 line_width = 0;
                                             }
-                                            RensaRelrRectangle((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_rl.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_rl.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_rl.RectangWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_rl.RectangHeight), line_width, _rl.ContentColor);
+                                            RensaRelrRectangle((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_rl.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_rl.Y) - i * pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_rl.RectangHeight), (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_rl.RectangWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_rl.RectangHeight), line_width, _rl.ContentColor);
                                         }
                                         break;
                                     case "DiamondLayerConfig":
@@ -2091,7 +2091,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                             {
                                                 line_width = 0;
                                             }
-                                            RensaRelrEllipse((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_el.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_el.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_el.EllipseWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_el.EllipseHeight), line_width, _el.ContentColor);
+                                            RensaRelrEllipse((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_el.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_el.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_el.EllipseWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_el.EllipseHeight), line_width, _el.ContentColor);
                                         }
                                         break;
                                     case "RoundRectangleLayerConfig":
