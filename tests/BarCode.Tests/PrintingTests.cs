@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
@@ -6,6 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BarCode.drivers.RensaRelPrinterDrivers;
 using BarCode.melteRia;
@@ -161,6 +163,63 @@ namespace BarCode.Tests
                 Assert.Contains(BitConverter.ToString(text), BitConverter.ToString(job));
                 // 图片是 ESC * 33 位图
                 Assert.Contains("1B-2A-21", BitConverter.ToString(job));
+            }
+        }
+
+        [Fact]
+        public void PostScriptTurnsRotatedTextAndKeepsTheEllipseStretchToItself()
+        {
+            using (new Form1())
+            {
+                // 文本转 90 度(Angle 1)；宽高不等的椭圆画在文本之前
+                PrintConfig cfg = Label();
+                ((TextLayerConfig)cfg.Layers[0]).Angle = 1;
+                cfg.Layers.Insert(1, new EllipseLayerConfig { LayerName = "Ellipse4", X = 200, Y = 100, EllipseWidth = 80, EllipseHeight = 40, LineWidth = 2, ContentColor = Color.Black });
+                string script;
+                new RensaRelPrinterDriver { programmingLanguage = ProgrammingLanguage.POSTSCRIPT }.RensaRelPrint(cfg, out script);
+                // 文本在左上角顺时针转 90 度；PostScript 的 y 从下往上
+                Match box = Regex.Match(script, @"%%BoundingBox: 0 0 (\S+) (\S+)");
+                Match text = Regex.Match(script, @"(\S+) (\S+) translate\r\n270 rotate\r\n0 0 moveto\r\n\(HELLO 123\) show");
+                Assert.True(text.Success);
+                Assert.InRange(float.Parse(text.Groups[1].Value), 0, float.Parse(box.Groups[1].Value) / 2);
+                Assert.InRange(float.Parse(text.Groups[2].Value), float.Parse(box.Groups[2].Value) / 2, float.Parse(box.Groups[2].Value));
+                // 椭圆的拉伸在文本之前就收回
+                int scale = script.IndexOf(" 1 scale");
+                Assert.InRange(script.IndexOf("grestore", scale), scale, text.Index);
+            }
+        }
+
+        [Fact]
+        public void PostScriptPrintsEachVariableLabelOnItsOwnPageTopUp()
+        {
+            using (Form1 form = new Form1())
+            using (LoopbackPrinter printer = new LoopbackPrinter())
+            {
+                Global.PrinterInterface = 5;
+                Global.PrinterIP = "127.0.0.1";
+                Global.PrinterPORT = printer.Port.ToString();
+                form.datalist.Add(new DataSource { dataSourceName = "txt", dataCols = 1, dataRows = 2, dataConent = new List<string> { "LABEL1", "LABEL2" } });
+                form.createText("x", "Text");
+                ((TextLayer)Global.ilb).IsVar = true;
+                // POSTSCRIPT 到网口打印机
+                Global.IsBarcodePrinterDriver = true;
+                Global.PrintProtocol = 5;
+                try
+                {
+                    Assert.Empty(DataTests.Run(() => form.PrintBar(1)));
+                }
+                finally
+                {
+                    Global.IsBarcodePrinterDriver = false;
+                    Global.PrintProtocol = 0;
+                }
+                byte[] job;
+                Assert.True(printer.Jobs.TryTake(out job, 5000));
+                string script = RensaRelPrintHelper.TransferFormat.GetString(job);
+                // 两张标签各占一页，文本都在标签上部
+                Assert.Equal(2, Regex.Matches(script, "showpage").Count);
+                float height = float.Parse(Regex.Match(script, @"%%BoundingBox: 0 0 \S+ (\S+)").Groups[1].Value);
+                Assert.InRange(float.Parse(Regex.Match(script, @"(\S+) moveto\r\n\(LABEL2\) show").Groups[1].Value), height / 2, height);
             }
         }
 
