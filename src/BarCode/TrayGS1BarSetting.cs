@@ -166,17 +166,18 @@ namespace BarCode
                     if(s[j].Substring(0, 3) == "01)")
                     {
                         //GTIN码的厂商识别码与企业用户信息一致时
-                        if (BraraTra.melteRia.Account.syn != null && BraraTra.melteRia.Account.syn.Remark.Length > 5 && gbcl.Content.Substring(4, BraraTra.melteRia.Account.syn.Remark.Length) == BraraTra.melteRia.Account.syn.Remark)
+                        if (BraraTra.melteRia.Account.syn != null && BraraTra.melteRia.Account.syn.Remark.Length > 5 && gbcl.Content.Substring(5, BraraTra.melteRia.Account.syn.Remark.Length) == BraraTra.melteRia.Account.syn.Remark)
                         {
                             // A non-digit at index 4 makes Convert throw FormatException; the
                             // digit picks one of crownComboBox6's ten items 0–9.
                             crownComboBox6.SelectedIndex = Convert.ToInt32(gbcl.Content.Substring(4, 1));
                             crownTextBox5.Text = BraraTra.melteRia.Account.syn.Remark;
 
-                            // With a 7-character Remark, tbcount is 12 - 7 = 5.
+                            // With a 7-character Remark, tbcount is 12 - 7 = 5. The prefix starts at
+                            // index 5, after "(01)" and the indicator digit.
                             int tbcount = 12 - BraraTra.melteRia.Account.syn.Remark.Length;
-                            crownTextBox6.Text = gbcl.Content.Substring(BraraTra.melteRia.Account.syn.Remark.Length, tbcount);
-                            crownTextBox7.Text = gbcl.Content.Substring(13, 1);
+                            crownTextBox6.Text = gbcl.Content.Substring(5 + BraraTra.melteRia.Account.syn.Remark.Length, tbcount);
+                            crownTextBox7.Text = gbcl.Content.Substring(17, 1);
                         }
                         else
                         {
@@ -340,8 +341,8 @@ namespace BarCode
                 }
                 catch
                 {
-                    // Exceptions from create_svg itself, such as an encoder rejecting the content
-                    // or a file name Windows refuses, also end up in this message.
+                    // Exceptions from create_svg itself, such as an encoder rejecting the content,
+                    // also end up in this message.
                     MessageBox.Show("服务器连接失败...");
                 }
             }
@@ -376,11 +377,11 @@ namespace BarCode
                                 // ReadToEnd returns an empty string.
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                // The content goes into the file name unchanged, so characters
-                                // Windows forbids in names make AppendText throw. The ToFileTime
+                                // Characters Windows forbids in names are replaced with '_' in the
+                                // content part of the file name. The ToFileTime
                                 // suffix, in 100-nanosecond ticks, keeps successive exports apart,
                                 // and AppendText appends if the file already exists.
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -402,7 +403,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -424,7 +425,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -447,7 +448,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -471,7 +472,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -494,7 +495,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -517,7 +518,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -540,7 +541,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -563,7 +564,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -588,7 +589,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -611,7 +612,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -634,7 +635,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -657,7 +658,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -680,7 +681,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -705,7 +706,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -728,7 +729,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -751,7 +752,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -774,7 +775,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -797,7 +798,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -819,7 +820,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -841,7 +842,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -863,7 +864,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -885,7 +886,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -907,7 +908,7 @@ namespace BarCode
                                 exportsvg.Render(barcode, ms);
                                 ms.Position = 0;
                                 String outsvg = sr.ReadToEnd();
-                                String outfilename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                String outfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 exportfilename = path + outfilename;
                                 StreamWriter sw = File.AppendText(path + outfilename);
                                 sw.Write(outsvg);
@@ -1718,8 +1719,8 @@ namespace BarCode
         void setDatabase(string gtin, string lot, string sn, string expirydate, string manufacturedate, string memo, string sn_start,
             int snlength, int sncount, int numberType, int addOrDec, int a)
         {
-            // Replaces the first source named "单品数据源" and clears the whole contentList along with
-            // it, then builds sncount rows in the seven-field layout described for the other
+            // Clears the whole contentList and replaces the first source named "单品数据源", then
+            // builds sncount rows in the seven-field layout described for the other
             // overload. sn_start is parsed as decimal or hex by numberType and stepped by a after
             // each row. An empty sn_start arrives with snlength 0 and is rejected by this check.
             if (snlength <= 0 || sncount <= 0)
@@ -1732,12 +1733,12 @@ namespace BarCode
                 MessageBox.Show("序列号起始值不是十六进制数！！");
                 return;
             }
+            Global.g_fm.contentList.Clear();
             for (int i = 0; i < Global.g_fm.datalist.Count; i++)
             {
                 if (Global.g_fm.datalist[i].dataSourceName == "单品数据源")
                 {
                     Global.g_fm.datalist.RemoveAt(i);
-                    Global.g_fm.contentList.Clear();
                     break;
                 }
             }
@@ -1824,8 +1825,7 @@ namespace BarCode
                 else
                     con += Global.g_fm.sp + "(91)null";
                 Global.g_fm.contentList.Add(con);
-                // Reading contentList[i] relies on contentList being empty before the loop, which
-                // is guaranteed only after the clear above.
+                // contentList was cleared above, so contentList[i] is the row just added.
                 d.dataConent.Add(Global.g_fm.contentList[i]);
             }
             d.sp = Global.g_fm.sp;
@@ -1843,8 +1843,8 @@ namespace BarCode
             // full code only when gtin is exactly 14 characters.
             string lot = crownTextBox8.Text;
             string sn = crownTextBox9.Text;
-            string expirydate = crownTextBox10.Text;
-            string manufacturedate = crownTextBox11.Text;
+            string expirydate = crownTextBox11.Text;
+            string manufacturedate = crownTextBox10.Text;
             string memo = crownTextBox12.Text;
 
             string sn_start = crownTextBox15.Text;
