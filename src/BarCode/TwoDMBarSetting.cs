@@ -175,7 +175,7 @@ namespace BarCode
                 crownTextBox10.Text = productMemo;
                 crownComboBox6.SelectedIndex = 2;
             }
-            else if (gbcl.Content.Contains("http"))
+            else if (gbcl.Content.Contains("http") && gbcl.Content.Contains("?gtin="))
             {
                 // In the custom-host form, everything before '?' is the host, which is restored
                 // into crownTextBox6 below. The query is parsed the same way as in the demo form.
@@ -196,8 +196,8 @@ namespace BarCode
             }
             else
             {
-                // Content without a host goes whole into the GTIN box, and the demo mode is
-                // chosen.
+                // Content without a host, or a link without the gtin query (typed fixed content),
+                // goes whole into the GTIN box, and the demo mode is chosen.
                 serialCode = gbcl.Content;
                 crownComboBox6.SelectedIndex = 0;
             }
@@ -1761,7 +1761,8 @@ namespace BarCode
         /// <summary>
         /// Same link as the mode handlers, but returned instead of written to crownTextBox3, with
         /// serial_num placed right after the serial box text in the ser value. It still resets
-        /// crownTextBox6 and its ReadOnly flag, which raises crownTextBox6_TextChanged.
+        /// crownTextBox6 in the fixed-host modes (and an empty one in the custom-host mode), and
+        /// its ReadOnly flag, which raises crownTextBox6_TextChanged.
         /// </summary>
         private string createURL(string serial_num)
         {
@@ -1776,7 +1777,8 @@ namespace BarCode
 
                     break;
                 case 1:
-                    crownTextBox6.Text = "http://www.xxxxx.com";
+                    if (crownTextBox6.Text == "")
+                        crownTextBox6.Text = "http://www.xxxxx.com";
                     crownTextBox6.ReadOnly = false;
                     link = crownTextBox6.Text + "?gtin=0" + crownTextBox7.Text + "&bat=" + crownTextBox8.Text +"&ser=" + crownTextBox5.Text + serial_num + "&exp=" + crownTextBox10.Text;
                     break;
@@ -1785,7 +1787,7 @@ namespace BarCode
                     crownTextBox6.ReadOnly = true;
                     link = crownTextBox6.Text + "010" + crownTextBox7.Text;
                     bool fristText = true;
-                    if (crownTextBox8.Text != "" || crownTextBox5.Text != "" || crownTextBox10.Text != "")
+                    if (crownTextBox8.Text != "" || (crownTextBox5.Text + serial_num) != "" || crownTextBox10.Text != "")
                     {
                         link += "?";
                     }
@@ -1802,7 +1804,7 @@ namespace BarCode
                             fristText = false;
                         }
                     }
-                    if (crownTextBox5.Text.Length > 1)
+                    if ((crownTextBox5.Text + serial_num).Length > 1)
                     {
                         if (fristText)
                         {
@@ -1917,7 +1919,8 @@ namespace BarCode
                     // 64-bit two's complement, in hex.
                     start -= step;
                 }
-                string content = createURL(serialnumber);
+                // createURL puts the serial box text (sn) before the counter itself.
+                string content = createURL(serialnumber.Substring(sn.Length));
                 content = content + Global.g_fm.sp + "(01)" + gtin;
                 if (lot.Length > 0)
                 {
@@ -1980,7 +1983,8 @@ namespace BarCode
             string lot = crownTextBox8.Text;
             string sn = crownTextBox5.Text;
             string expirydate = crownTextBox10.Text;
-            string manufacturedate = crownTextBox10.Text;
+            // The dialog has no production date box; crownTextBox10 is the expiry (17).
+            string manufacturedate = "";
             string memo = "";
             string sn_start = crownTextBox15.Text;
             // The counter width is the length of the start text, so leading zeros set it: "000001"
