@@ -188,12 +188,13 @@ namespace BarCode
 
         private void crownButton1_Click(object sender, EventArgs e)
         {
-            // The list is cleared before the dialog, so after a cancel or a parse failure xmlList
-            // is empty or partial while the panel still shows the previous fields until the next
-            // reload.
+            // Cancelling keeps the loaded file and its fields. The list is cleared once a file is
+            // chosen, so after a parse failure xmlList is empty or partial while the panel still
+            // shows the previous fields until the next reload.
+            string strFile = choosexmlfile();
+            if (strFile == "") { return; }
             xmlList.Clear();
-            G_filepath = choosexmlfile();
-            if (G_filepath == "") { return; }
+            G_filepath = strFile;
             try
             {
                 XmlDocument xmldoc = new XmlDocument();
