@@ -116,13 +116,14 @@ namespace BarCode
         }
         private void crownButton1_Click(object sender, EventArgs e)
         {
-            // Empty when the dialog was cancelled. crownButton7_Click_1 passes fileObj on only
-            // when this is set.
-            G_filepath = chooseEdiFile();//映射文件的路径
-            if (G_filepath == "")
+            // Cancelling keeps the loaded file. crownButton7_Click_1 passes fileObj on only when
+            // G_filepath is set.
+            string strFile = chooseEdiFile();//映射文件的路径
+            if (strFile == "")
             {
                 return;
             }
+            G_filepath = strFile;
             string Text1 = File.ReadAllText(G_filepath);
             try
             {

@@ -165,14 +165,15 @@ namespace BarCode
 
         private void crownButton1_Click(object sender, EventArgs e)
         {
-            // The list is cleared before the dialog opens. Cancelling therefore drops the old
-            // cells from the next rebuild, while the panel keeps showing them until then.
-            elementList.Clear();
-            G_filepath = chooseExcelfile();
-            if (G_filepath == "")
+            // Cancelling keeps the loaded file and its cells. The list is cleared once a file is
+            // chosen.
+            string strFile = chooseExcelfile();
+            if (strFile == "")
             {
                 return;
             }
+            elementList.Clear();
+            G_filepath = strFile;
             try
             {
                 GetTableNameAndDataSet(G_filepath, false);

@@ -132,13 +132,14 @@ namespace BarCode
 
         private void crownButton1_Click(object sender, EventArgs e)
         {
-            // Cleared before the dialog opens. If the user cancels, the list stays empty but the
-            // panel is not reloaded.
-            elementList.Clear();
-            G_filepath = choosefile();
-            bool flag = G_filepath == "";
+            // Cancelling keeps the loaded file and its fields. The list is cleared once a file is
+            // chosen.
+            string strFile = choosefile();
+            bool flag = strFile == "";
             if (!flag)
             {
+                elementList.Clear();
+                G_filepath = strFile;
                 string value = File.ReadAllText(G_filepath);
                 // Only parsing is guarded here. Errors from ReadAllText above are not caught.
                 try
