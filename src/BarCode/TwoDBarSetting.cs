@@ -181,7 +181,7 @@ namespace BarCode
                 crownTextBox10.Text = mfg;
                 crownComboBox6.SelectedIndex = 2;
             }
-            else if (gbcl.Content.Contains("http"))
+            else if (gbcl.Content.Contains("http") && gbcl.Content.Contains("?gtin="))
             {
                 // Custom-base links: everything before '?' is the base, and the query is read by
                 // position exactly as in the demo form. The parameter order gtin, bat, ser, exp
@@ -202,7 +202,8 @@ namespace BarCode
             }
             else
             {
-                // Content that is not a link is taken as the GTIN. Setting index 0 fires
+                // Content that is not a link, or a link without the gtin query (typed fixed
+                // content), is taken as the GTIN. Setting index 0 fires
                 // crownComboBox6_SelectedIndexChanged, and the crownTextBox7 assignment below
                 // fires its TextChanged, so the layer content ends up rebuilt in the demo link
                 // form around this text.
@@ -1974,7 +1975,7 @@ namespace BarCode
                     this.crownTextBox6.ReadOnly = true;
                     url = this.crownTextBox6.Text + "010" + this.crownTextBox7.Text;
                     bool needAnd = true;
-                    if (this.crownTextBox8.Text != "" || this.crownTextBox5.Text != "" || this.crownTextBox10.Text != "")
+                    if (this.crownTextBox8.Text != "" || (this.crownTextBox5.Text + sn) != "" || this.crownTextBox10.Text != "")
                     {
                         url = url + "?";
                     }
@@ -1992,7 +1993,7 @@ namespace BarCode
                         }
 
                     }
-                    if (this.crownTextBox5.Text.Length > 1)
+                    if ((this.crownTextBox5.Text + sn).Length > 1)
                     {
                         if (needAnd)
                         {
@@ -2142,8 +2143,9 @@ namespace BarCode
                 {
                     gs1 = gs1 + "(91)" + memo;
                 }
-                // The link from createURL becomes column 0 of the row.
-                gs1 = createURL(tempSn);
+                // The link from createURL becomes column 0 of the row. createURL puts the serial
+                // box text (sn) before the counter itself.
+                gs1 = createURL(tempSn.Substring(sn.Length));
 
                 gs1 = gs1 + BarCodePrint.Global.g_fm.sp + "(01)" + gtin;
 
@@ -2209,7 +2211,8 @@ namespace BarCode
             string lot = this.crownTextBox8.Text;
             string sn = this.crownTextBox5.Text;
             string expirydate = this.crownTextBox10.Text;
-            string manufacturedate = this.crownTextBox10.Text;
+            // The dialog has no production date box; crownTextBox10 is the expiry (17).
+            string manufacturedate = "";
             string memo = "";
             string sn_start = this.crownTextBox15.Text;
             // Every serial is padded to the length of the start text, so its leading zeros set the
