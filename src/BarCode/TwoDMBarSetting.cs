@@ -1858,14 +1858,13 @@ namespace BarCode
                 MessageBox.Show("序列号起始值不是十六进制数！！");
                 return;
             }
+            Global.g_fm.contentList.Clear();
             for (int i=0;i<Global.g_fm.datalist.Count;i++)
             {
                 if (Global.g_fm.datalist[i].dataSourceName =="商品二维码数据源")
                 {
-                    // Only the first source with this name is removed, and contentList is cleared
-                    // only in that case.
+                    // Only the first source with this name is removed.
                     Global.g_fm.datalist.RemoveAt(i);
-                    Global.g_fm.contentList.Clear();
                     break;
                 }
             }
@@ -1965,8 +1964,7 @@ namespace BarCode
                     content += Global.g_fm.sp + "(91)null";
                 }
                 Global.g_fm.contentList.Add(content);
-                // This reads back by index i, so it assumes contentList was empty when the loop
-                // began.
+                // contentList was cleared above, so index i is the row just added.
                 t_datasource.dataConent.Add(Global.g_fm.contentList[i]);
             }
             t_datasource.sp = Global.g_fm.sp;
