@@ -392,7 +392,7 @@ namespace BarCode
                                 // ticks, so repeated exports of the same content get different
                                 // names. File.AppendText would add to a file that already had the
                                 // same name.
-                                string s12 = "\\" + barcode121.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s12 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode121.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s12;
                                 StreamWriter sw121 = File.AppendText(str + s12);
                                 sw121.Write(svg);
@@ -413,7 +413,7 @@ namespace BarCode
                                 svgRenderer12.Render(barcode12, ms12);
                                 ms12.Position = 0L;
                                 string svg = sr12.ReadToEnd();
-                                string s12 = "\\" + barcode12.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s12 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode12.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s12;
                                 StreamWriter sw12 = File.AppendText(str + s12);
                                 sw12.Write(svg);
@@ -434,7 +434,7 @@ namespace BarCode
                                 svgRenderer13.Render(barcode13, ms13);
                                 ms13.Position = 0L;
                                 string svg = sr13.ReadToEnd();
-                                string s13 = "\\" + barcode13.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s13 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode13.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s13;
                                 StreamWriter sw13 = File.AppendText(str + s13);
                                 sw13.Write(svg);
@@ -456,7 +456,7 @@ namespace BarCode
                                 svgRenderer14.Render(barcode14, ms14);
                                 ms14.Position = 0L;
                                 string svg = sr14.ReadToEnd();
-                                string s14 = "\\" + barcode14.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s14 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode14.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s14;
                                 StreamWriter sw14 = File.AppendText(str + s14);
                                 sw14.Write(svg);
@@ -478,7 +478,7 @@ namespace BarCode
                                 svgRenderer15.Render(barcode15, ms15);
                                 ms15.Position = 0L;
                                 string svg = sr15.ReadToEnd();
-                                string s15 = "\\" + barcode15.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s15 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode15.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s15;
                                 StreamWriter sw15 = File.AppendText(str + s15);
                                 sw15.Write(svg);
@@ -500,7 +500,7 @@ namespace BarCode
                                 svgRenderer16.Render(barcode16, ms16);
                                 ms16.Position = 0L;
                                 string svg = sr16.ReadToEnd();
-                                string s16 = "\\" + barcode16.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s16 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode16.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s16;
                                 StreamWriter sw16 = File.AppendText(str + s16);
                                 sw16.Write(svg);
@@ -522,7 +522,7 @@ namespace BarCode
                                 svgRenderer17.Render(barcode17, ms17);
                                 ms17.Position = 0L;
                                 string svg = sr17.ReadToEnd();
-                                string s17 = "\\" + barcode17.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s17 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode17.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s17;
                                 StreamWriter sw17 = File.AppendText(str + s17);
                                 sw17.Write(svg);
@@ -544,7 +544,7 @@ namespace BarCode
                                 svgRenderer18.Render(barcode18, ms18);
                                 ms18.Position = 0L;
                                 string svg = sr18.ReadToEnd();
-                                string s18 = "\\" + barcode18.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s18 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode18.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s18;
                                 StreamWriter sw18 = File.AppendText(str + s18);
                                 sw18.Write(svg);
@@ -566,7 +566,7 @@ namespace BarCode
                                 svgRenderer19.Render(barcode19, ms19);
                                 ms19.Position = 0L;
                                 string svg = sr19.ReadToEnd();
-                                string s19 = "\\" + barcode19.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s19 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode19.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s19;
                                 StreamWriter sw19 = File.AppendText(str + s19);
                                 sw19.Write(svg);
@@ -588,7 +588,7 @@ namespace BarCode
                                 svgRenderer20.Render(barcode20, ms20);
                                 ms20.Position = 0L;
                                 string svg = sr20.ReadToEnd();
-                                string s20 = "\\" + barcode20.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s20 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode20.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s20;
                                 StreamWriter sw20 = File.AppendText(str + s20);
                                 sw20.Write(svg);
@@ -610,7 +610,7 @@ namespace BarCode
                                 svgRenderer21.Render(barcode21, ms21);
                                 ms21.Position = 0L;
                                 string svg = sr21.ReadToEnd();
-                                string s21 = "\\" + barcode21.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s21 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode21.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s21;
                                 StreamWriter sw21 = File.AppendText(str + s21);
                                 sw21.Write(svg);
@@ -632,7 +632,7 @@ namespace BarCode
                                 svgRenderer22.Render(barcode22, ms22);
                                 ms22.Position = 0L;
                                 string svg = sr22.ReadToEnd();
-                                string s22 = "\\" + barcode22.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s22 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode22.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s22;
                                 StreamWriter sw22 = File.AppendText(str + s22);
                                 sw22.Write(svg);
@@ -654,7 +654,7 @@ namespace BarCode
                                 svgRenderer23.Render(barcode23, ms23);
                                 ms23.Position = 0L;
                                 string svg = sr23.ReadToEnd();
-                                string s23 = "\\" + barcode23.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s23 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode23.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s23;
                                 StreamWriter sw23 = File.AppendText(str + s23);
                                 sw23.Write(svg);
@@ -676,7 +676,7 @@ namespace BarCode
                                 svgRenderer24.Render(barcode24, ms24);
                                 ms24.Position = 0L;
                                 string svg = sr24.ReadToEnd();
-                                string s24 = "\\" + barcode24.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s24 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode24.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s24;
                                 StreamWriter sw24 = File.AppendText(str + s24);
                                 sw24.Write(svg);
@@ -698,7 +698,7 @@ namespace BarCode
                                 svgRenderer25.Render(barcode25, ms25);
                                 ms25.Position = 0L;
                                 string svg = sr25.ReadToEnd();
-                                string s25 = "\\" + barcode25.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s25 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode25.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s25;
                                 StreamWriter sw25 = File.AppendText(str + s25);
                                 sw25.Write(svg);
@@ -720,7 +720,7 @@ namespace BarCode
                                 svgRenderer26.Render(barcode26, ms26);
                                 ms26.Position = 0L;
                                 string svg = sr26.ReadToEnd();
-                                string s26 = "\\" + barcode26.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s26 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode26.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s26;
                                 StreamWriter sw26 = File.AppendText(str + s26);
                                 sw26.Write(svg);
@@ -742,7 +742,7 @@ namespace BarCode
                                 svgRenderer27.Render(barcode27, ms27);
                                 ms27.Position = 0L;
                                 string svg = sr27.ReadToEnd();
-                                string s27 = "\\" + barcode27.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s27 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode27.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s27;
                                 StreamWriter sw27 = File.AppendText(str + s27);
                                 sw27.Write(svg);
@@ -764,7 +764,7 @@ namespace BarCode
                                 svgRenderer28.Render(barcode28, ms28);
                                 ms28.Position = 0L;
                                 string svg = sr28.ReadToEnd();
-                                string s28 = "\\" + barcode28.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s28 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode28.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s28;
                                 StreamWriter sw28 = File.AppendText(str + s28);
                                 sw28.Write(svg);
@@ -786,7 +786,7 @@ namespace BarCode
                                 svgRenderer29.Render(barcode29, ms29);
                                 ms29.Position = 0L;
                                 string svg = sr29.ReadToEnd();
-                                string s29 = "\\" + barcode29.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s29 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode29.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s29;
                                 StreamWriter sw29 = File.AppendText(str + s29);
                                 sw29.Write(svg);
@@ -807,7 +807,7 @@ namespace BarCode
                                 svgRenderer30.Render(barcode30, ms30);
                                 ms30.Position = 0L;
                                 string svg = sr30.ReadToEnd();
-                                string s30 = "\\" + barcode30.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s30 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode30.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s30;
                                 StreamWriter sw30 = File.AppendText(str + s30);
                                 sw30.Write(svg);
@@ -830,7 +830,7 @@ namespace BarCode
                                 svgRenderer31.Render(barcode31, ms31);
                                 ms31.Position = 0L;
                                 string svg = sr31.ReadToEnd();
-                                string s31 = "\\" + barcode31.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s31 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode31.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s31;
                                 StreamWriter sw31 = File.AppendText(str + s31);
                                 sw31.Write(svg);
@@ -851,7 +851,7 @@ namespace BarCode
                                 svgRenderer32.Render(barcode32, ms32);
                                 ms32.Position = 0L;
                                 string svg = sr32.ReadToEnd();
-                                string s32 = "\\" + barcode32.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s32 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode32.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s32;
                                 StreamWriter sw32 = File.AppendText(str + s32);
                                 sw32.Write(svg);
@@ -872,7 +872,7 @@ namespace BarCode
                                 svgRenderer33.Render(barcode33, ms33);
                                 ms33.Position = 0L;
                                 string svg = sr33.ReadToEnd();
-                                string s33 = "\\" + barcode33.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s33 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode33.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s33;
                                 StreamWriter sw33 = File.AppendText(str + s33);
                                 sw33.Write(svg);
@@ -893,7 +893,7 @@ namespace BarCode
                                 svgRenderer34.Render(barcode34, ms34);
                                 ms34.Position = 0L;
                                 string svg = sr34.ReadToEnd();
-                                string s34 = "\\" + barcode34.Content + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string s34 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode34.Content) + "-" + (this.attr1.type).ToString() + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 filename = str + s34;
                                 StreamWriter sw34 = File.AppendText(str + s34);
                                 sw34.Write(svg);

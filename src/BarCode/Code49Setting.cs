@@ -369,9 +369,9 @@ namespace BarCode
                             String content = reader.ReadToEnd();
                             // File names combine content, type and the local time in
                             // 100-nanosecond file-time ticks, so repeated exports of the same
-                            // content get distinct names. The content goes in unchanged, so
-                            // characters that Windows forbids in file names make the write throw.
-                            String filename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            // content get distinct names. Characters that Windows forbids in
+                            // file names are replaced with '_' in the content part.
+                            String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             result = path + filename;
                             // AppendText creates the file, or appends to it if a file with that
                             // name already exists.
@@ -398,7 +398,7 @@ namespace BarCode
                             stream.Position = 0;
 
                             String content = reader.ReadToEnd();
-                            String filename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             result = path + filename;
                             StreamWriter sw = File.AppendText(path + filename);
                             sw.Write(content);
@@ -423,7 +423,7 @@ namespace BarCode
                             stream.Position = 0;
 
                             String content = reader.ReadToEnd();
-                            String filename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             result = path + filename;
                             StreamWriter sw = File.AppendText(path + filename);
                             sw.Write(content);
@@ -446,7 +446,7 @@ namespace BarCode
                             stream.Position = 0;
 
                             String content = reader.ReadToEnd();
-                            String filename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             result = path + filename;
                             StreamWriter sw = File.AppendText(path + filename);
                             sw.Write(content);
@@ -469,7 +469,7 @@ namespace BarCode
                             stream.Position = 0;
 
                             String content = reader.ReadToEnd();
-                            String filename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             result = path + filename;
                             StreamWriter sw = File.AppendText(path + filename);
                             sw.Write(content);
@@ -491,7 +491,7 @@ namespace BarCode
                             stream.Position = 0;
 
                             String content = reader.ReadToEnd();
-                            String filename = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             result = path + filename;
                             StreamWriter sw = File.AppendText(path + filename);
                             sw.Write(content);
@@ -514,7 +514,7 @@ namespace BarCode
                         stream.Position = 0;
 
                         String content = reader.ReadToEnd();
-                        String filename = "\\" + barcodeITF14.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcodeITF14.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         result = path + filename;
                         StreamWriter sw = File.AppendText(path + filename);
                         sw.Write(content);
@@ -535,7 +535,7 @@ namespace BarCode
                         stream.Position = 0;
 
                         String content = reader.ReadToEnd();
-                        String filename = "\\" + barcodeISBN.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcodeISBN.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         result = path + filename;
                         StreamWriter sw = File.AppendText(path + filename);
                         sw.Write(content);
@@ -556,7 +556,7 @@ namespace BarCode
                         stream.Position = 0;
 
                         String content = reader.ReadToEnd();
-                        String filename = "\\" + barcodeISSN.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcodeISSN.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         result = path + filename;
                         StreamWriter sw = File.AppendText(path + filename);
                         sw.Write(content);
@@ -576,7 +576,7 @@ namespace BarCode
                         stream.Position = 0;
 
                         String content = reader.ReadToEnd();
-                        String filename = "\\" + barcodeGS128.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcodeGS128.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         result = path + filename;
                         StreamWriter sw = File.AppendText(path + filename);
                         sw.Write(content);
@@ -597,7 +597,7 @@ namespace BarCode
                         stream.Position = 0;
 
                         String content = reader.ReadToEnd();
-                        String filename = "\\" + barcodeGS1DM.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcodeGS1DM.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         result = path + filename;
                         StreamWriter sw = File.AppendText(path + filename);
                         sw.Write(content);
@@ -620,7 +620,7 @@ namespace BarCode
                             stream.Position = 0;
 
                             String content = reader.ReadToEnd();
-                            String filename = "\\" + barcodeCODE93.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcodeCODE93.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             result = path + filename;
                             StreamWriter sw = File.AppendText(path + filename);
                             sw.Write(content);
@@ -642,7 +642,7 @@ namespace BarCode
                         stream.Position = 0;
 
                         String content = reader.ReadToEnd();
-                        String filename = "\\" + barcodeTWOFIVE.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcodeTWOFIVE.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         result = path + filename;
                         StreamWriter sw = File.AppendText(path + filename);
                         sw.Write(content);
@@ -663,7 +663,7 @@ namespace BarCode
                         stream.Position = 0;
 
                         String content = reader.ReadToEnd();
-                        String filename = "\\" + barcodeCODE39.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcodeCODE39.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         result = path + filename;
                         StreamWriter sw = File.AppendText(path + filename);
                         sw.Write(content);
@@ -688,7 +688,7 @@ namespace BarCode
                             stream.Position = 0;
 
                             String content = reader.ReadToEnd();
-                            String filename = "\\" + barcodeCODE128A.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcodeCODE128A.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             result = path + filename;
                             StreamWriter sw = File.AppendText(path + filename);
                             sw.Write(content);
@@ -713,7 +713,7 @@ namespace BarCode
                             stream.Position = 0;
 
                             String content = reader.ReadToEnd();
-                            String filename = "\\" + barcodeCODE128B.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcodeCODE128B.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             result = path + filename;
                             StreamWriter sw = File.AppendText(path + filename);
                             sw.Write(content);
@@ -737,7 +737,7 @@ namespace BarCode
                             stream.Position = 0;
 
                             String content = reader.ReadToEnd();
-                            String filename = "\\" + barcodeCODE128C.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcodeCODE128C.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             result = path + filename;
                             StreamWriter sw = File.AppendText(path + filename);
                             sw.Write(content);
@@ -759,7 +759,7 @@ namespace BarCode
                         stream.Position = 0;
 
                         String content = reader.ReadToEnd();
-                        String filename = "\\" + barcodeKIX.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcodeKIX.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         result = path + filename;
                         StreamWriter sw = File.AppendText(path + filename);
                         sw.Write(content);
@@ -780,7 +780,7 @@ namespace BarCode
                         stream.Position = 0;
 
                         String content = reader.ReadToEnd();
-                        String filename = "\\" + barcodeQR.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcodeQR.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         result = path + filename;
                         StreamWriter sw = File.AppendText(path + filename);
                         sw.Write(content);
@@ -800,7 +800,7 @@ namespace BarCode
                         stream.Position = 0;
 
                         String content = reader.ReadToEnd();
-                        String filename = "\\" + barcodeAztec.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcodeAztec.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         result = path + filename;
                         StreamWriter sw = File.AppendText(path + filename);
                         sw.Write(content);
@@ -821,7 +821,7 @@ namespace BarCode
                         stream.Position = 0;
 
                         String content = reader.ReadToEnd();
-                        String filename = "\\" + barcodeCodebar.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcodeCodebar.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         result = path + filename;
                         StreamWriter sw = File.AppendText(path + filename);
                         sw.Write(content);
@@ -843,7 +843,7 @@ RoyalMailFourStateCodeEncoder.Encode(crownTextBox3.Text);
                         stream.Position = 0;
 
                         String content = reader.ReadToEnd();
-                        String filename = "\\" + barcodeRMFSC.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcodeRMFSC.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         result = path + filename;
                         StreamWriter sw = File.AppendText(path + filename);
                         sw.Write(content);
@@ -866,7 +866,7 @@ RoyalMailFourStateCodeEncoder.Encode(crownTextBox3.Text);
                         stream.Position = 0;
 
                         String content = reader.ReadToEnd();
-                        String filename = "\\" + barcodeDM.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcodeDM.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         result = path + filename;
                         StreamWriter sw = File.AppendText(path + filename);
                         sw.Write(content);
@@ -885,7 +885,7 @@ RoyalMailFourStateCodeEncoder.Encode(crownTextBox3.Text);
                         stream.Position = 0;
 
                         String content = reader.ReadToEnd();
-                        String filename = "\\" + barcodePDF.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        String filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcodePDF.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         result = path + filename;
                         StreamWriter sw = File.AppendText(path + filename);
                         sw.Write(content);

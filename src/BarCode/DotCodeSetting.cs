@@ -320,7 +320,7 @@ namespace BarCode
                                 // "12345-QR-<FileTime>.svg". The timestamp keeps repeated exports
                                 // of the same content apart; File.AppendText would otherwise add
                                 // to an existing file.
-                                string svgName = "\\" + qrCode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string svgName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(qrCode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + svgName;
                                 StreamWriter writer = File.AppendText(dir + svgName);
                                 writer.Write(svgText);
@@ -344,7 +344,7 @@ namespace BarCode
                                 renderer.Render(barcode, srr);
                                 srr.Position = 0;
                                 string line = sr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);
@@ -367,7 +367,7 @@ namespace BarCode
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
                                 string line = srlrrr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);
@@ -391,7 +391,7 @@ namespace BarCode
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
                                 string line = srlrrr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);
@@ -416,7 +416,7 @@ namespace BarCode
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
                                 string line = srlrrr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);
@@ -441,7 +441,7 @@ namespace BarCode
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
                                 string line = srlrrr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);
@@ -465,7 +465,7 @@ namespace BarCode
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
                                 string line = srlrrr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);
@@ -489,7 +489,7 @@ namespace BarCode
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
                                 string line = srlrrr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);
@@ -513,7 +513,7 @@ namespace BarCode
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
                                 string line = srlrrr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);
@@ -537,7 +537,7 @@ namespace BarCode
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
                                 string line = srlrrr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);
@@ -561,7 +561,7 @@ namespace BarCode
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
                                 string line = srlrrr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);
@@ -590,7 +590,7 @@ namespace BarCode
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
                                 string line = srlrrr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);
@@ -615,7 +615,7 @@ namespace BarCode
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
                                 string line = srlrrr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);
@@ -640,7 +640,7 @@ namespace BarCode
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
                                 string line = srlrrr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);
@@ -664,7 +664,7 @@ namespace BarCode
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
                                 string line = srlrrr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);
@@ -689,7 +689,7 @@ namespace BarCode
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
                                 string line = srlrrr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);
@@ -713,7 +713,7 @@ namespace BarCode
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
                                 string line = srlrrr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);
@@ -739,7 +739,7 @@ namespace BarCode
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
                                 string line = srlrrr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);
@@ -762,7 +762,7 @@ namespace BarCode
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
                                 string line = srlrrr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);
@@ -790,7 +790,7 @@ namespace BarCode
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
                                 string line = srlrrr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);
@@ -812,7 +812,7 @@ namespace BarCode
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
                                 string line = srlrrr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);
@@ -834,7 +834,7 @@ namespace BarCode
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
                                 string line = srlrrr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);
@@ -858,7 +858,7 @@ namespace BarCode
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
                                 string line = srlrrr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);
@@ -881,7 +881,7 @@ namespace BarCode
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
                                 string line = srlrrr.ReadToEnd();
-                                string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
                                 swa.Write(line);

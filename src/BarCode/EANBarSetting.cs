@@ -426,7 +426,7 @@ namespace BarCode
                                 svgRenderer3.Render(barcode2, stream2);
                                 stream2.Position = 0L;
                                 string value2 = streamReader2.ReadToEnd();
-                                string text18 = "\\" + barcode2.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text18 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode2.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text18;
                                 System.IO.StreamWriter streamWriter2 = System.IO.File.AppendText(text2 + text18);
                                 streamWriter2.Write(value2);
@@ -447,7 +447,7 @@ namespace BarCode
                                 svgRenderer2.Render(code128Barcode, stream);
                                 stream.Position = 0L;
                                 string value = streamReader.ReadToEnd();
-                                string text16 = "\\" + code128Barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text16 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128Barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text16;
                                 System.IO.StreamWriter streamWriter = System.IO.File.AppendText(text2 + text16);
                                 streamWriter.Write(value);
@@ -468,7 +468,7 @@ namespace BarCode
                                 svgRenderer22.Render(eanBarcode22, stream4);
                                 stream4.Position = 0L;
                                 string value4 = streamReader4.ReadToEnd();
-                                string text20 = "\\" + eanBarcode22.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text20 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(eanBarcode22.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text20;
                                 System.IO.StreamWriter streamWriter4 = System.IO.File.AppendText(text2 + text20);
                                 streamWriter4.Write(value4);
@@ -490,7 +490,7 @@ namespace BarCode
                                 svgRenderer21.Render(eanBarcode21, stream3);
                                 stream3.Position = 0L;
                                 string value3 = streamReader3.ReadToEnd();
-                                string text19 = "\\" + eanBarcode21.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text19 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(eanBarcode21.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text19;
                                 System.IO.StreamWriter streamWriter3 = System.IO.File.AppendText(text2 + text19);
                                 streamWriter3.Write(value3);
@@ -512,7 +512,7 @@ namespace BarCode
                                 svgRenderer20.Render(eanBarcode20, stream13);
                                 stream13.Position = 0L;
                                 string value13 = streamReader13.ReadToEnd();
-                                string text29 = "\\" + eanBarcode20.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text29 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(eanBarcode20.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text29;
                                 System.IO.StreamWriter streamWriter13 = System.IO.File.AppendText(text2 + text29);
                                 streamWriter13.Write(value13);
@@ -534,7 +534,7 @@ namespace BarCode
                                 svgRenderer19.Render(eanBarcode19, stream12);
                                 stream12.Position = 0L;
                                 string value12 = streamReader12.ReadToEnd();
-                                string text28 = "\\" + eanBarcode19.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text28 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(eanBarcode19.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text28;
                                 System.IO.StreamWriter streamWriter12 = System.IO.File.AppendText(text2 + text28);
                                 streamWriter12.Write(value12);
@@ -556,7 +556,7 @@ namespace BarCode
                                 svgRenderer18.Render(twoToFiveBarcode, stream9);
                                 stream9.Position = 0L;
                                 string value9 = streamReader9.ReadToEnd();
-                                string text25 = "\\" + twoToFiveBarcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text25 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(twoToFiveBarcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text25;
                                 System.IO.StreamWriter streamWriter9 = System.IO.File.AppendText(text2 + text25);
                                 streamWriter9.Write(value9);
@@ -578,7 +578,7 @@ namespace BarCode
                                 svgRenderer17.Render(eanBarcode18, stream8);
                                 stream8.Position = 0L;
                                 string value8 = streamReader8.ReadToEnd();
-                                string text24 = "\\" + eanBarcode18.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text24 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(eanBarcode18.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text24;
                                 System.IO.StreamWriter streamWriter8 = System.IO.File.AppendText(text2 + text24);
                                 streamWriter8.Write(value8);
@@ -600,7 +600,7 @@ namespace BarCode
                                 svgRenderer16.Render(eanBarcode17, stream7);
                                 stream7.Position = 0L;
                                 string value7 = streamReader7.ReadToEnd();
-                                string text23 = "\\" + eanBarcode17.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text23 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(eanBarcode17.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text23;
                                 System.IO.StreamWriter streamWriter7 = System.IO.File.AppendText(text2 + text23);
                                 streamWriter7.Write(value7);
@@ -622,7 +622,7 @@ namespace BarCode
                                 svgRenderer15.Render(code128Barcode9, stream6);
                                 stream6.Position = 0L;
                                 string value6 = streamReader6.ReadToEnd();
-                                string text22 = "\\" + code128Barcode9.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text22 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128Barcode9.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text22;
                                 System.IO.StreamWriter streamWriter6 = System.IO.File.AppendText(text2 + text22);
                                 streamWriter6.Write(value6);
@@ -644,7 +644,7 @@ namespace BarCode
                                 svgRenderer12.Render(barcode13, stream5);
                                 stream5.Position = 0L;
                                 string value5 = streamReader5.ReadToEnd();
-                                string text21 = "\\" + barcode13.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text21 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode13.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text21;
                                 System.IO.StreamWriter streamWriter5 = System.IO.File.AppendText(text2 + text21);
                                 streamWriter5.Write(value5);
@@ -666,7 +666,7 @@ namespace BarCode
                                 svgRenderer11.Render(barcode12, stream11);
                                 stream11.Position = 0L;
                                 string value11 = streamReader11.ReadToEnd();
-                                string text27 = "\\" + barcode12.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text27 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode12.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text27;
                                 System.IO.StreamWriter streamWriter11 = System.IO.File.AppendText(text2 + text27);
                                 streamWriter11.Write(value11);
@@ -688,7 +688,7 @@ namespace BarCode
                                 svgRenderer10.Render(twoToFiveBarcode3, stream10);
                                 stream10.Position = 0L;
                                 string value10 = streamReader10.ReadToEnd();
-                                string text26 = "\\" + twoToFiveBarcode3.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text26 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(twoToFiveBarcode3.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text26;
                                 System.IO.StreamWriter streamWriter10 = System.IO.File.AppendText(text2 + text26);
                                 streamWriter10.Write(value10);
@@ -710,7 +710,7 @@ namespace BarCode
                                 svgRenderer9.Render(barcode11, stream14);
                                 stream14.Position = 0L;
                                 string value14 = streamReader14.ReadToEnd();
-                                string text30 = "\\" + barcode11.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text30 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode11.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text30;
                                 System.IO.StreamWriter streamWriter14 = System.IO.File.AppendText(text2 + text30);
                                 streamWriter14.Write(value14);
@@ -732,7 +732,7 @@ namespace BarCode
                                 svgRenderer8.Render(code128Barcode8, stream15);
                                 stream15.Position = 0L;
                                 string value15 = streamReader15.ReadToEnd();
-                                string text31 = "\\" + code128Barcode8.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text31 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128Barcode8.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text31;
                                 System.IO.StreamWriter streamWriter15 = System.IO.File.AppendText(text2 + text31);
                                 streamWriter15.Write(value15);
@@ -754,7 +754,7 @@ namespace BarCode
                                 svgRenderer7.Render(code128Barcode7, stream17);
                                 stream17.Position = 0L;
                                 string value17 = streamReader17.ReadToEnd();
-                                string text33 = "\\" + code128Barcode7.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text33 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128Barcode7.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text33;
                                 System.IO.StreamWriter streamWriter17 = System.IO.File.AppendText(text2 + text33);
                                 streamWriter17.Write(value17);
@@ -776,7 +776,7 @@ namespace BarCode
                                 svgRenderer6.Render(code128Barcode6, stream18);
                                 stream18.Position = 0L;
                                 string value18 = streamReader18.ReadToEnd();
-                                string text34 = "\\" + code128Barcode6.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text34 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128Barcode6.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text34;
                                 System.IO.StreamWriter streamWriter18 = System.IO.File.AppendText(text2 + text34);
                                 streamWriter18.Write(value18);
@@ -798,7 +798,7 @@ namespace BarCode
                                 svgRenderer5.Render(barcode6, stream16);
                                 stream16.Position = 0L;
                                 string value16 = streamReader16.ReadToEnd();
-                                string text32 = "\\" + barcode6.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text32 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode6.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text32;
                                 System.IO.StreamWriter streamWriter16 = System.IO.File.AppendText(text2 + text32);
                                 streamWriter16.Write(value16);
@@ -820,7 +820,7 @@ namespace BarCode
                                 svgRenderer4.Render(barcode5, stream19);
                                 stream19.Position = 0L;
                                 string value19 = streamReader19.ReadToEnd();
-                                string text35 = "\\" + barcode5.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text35 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode5.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text35;
                                 System.IO.StreamWriter streamWriter19 = System.IO.File.AppendText(text2 + text35);
                                 streamWriter19.Write(value19);
@@ -841,7 +841,7 @@ namespace BarCode
                                 svgRenderer3.Render(barcode4, stream20);
                                 stream20.Position = 0L;
                                 string value20 = streamReader20.ReadToEnd();
-                                string text36 = "\\" + barcode4.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text36 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode4.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text36;
                                 System.IO.StreamWriter streamWriter20 = System.IO.File.AppendText(text2 + text36);
                                 streamWriter20.Write(value20);
@@ -862,7 +862,7 @@ namespace BarCode
                                 svgRenderer2.Render(barcode3, stream21);
                                 stream21.Position = 0L;
                                 string value21 = streamReader21.ReadToEnd();
-                                string text37 = "\\" + barcode3.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text37 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode3.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text37;
                                 System.IO.StreamWriter streamWriter21 = System.IO.File.AppendText(text2 + text37);
                                 streamWriter21.Write(value21);
@@ -883,7 +883,7 @@ namespace BarCode
                                 svgRenderer.Render(barcode2, stream22);
                                 stream22.Position = 0L;
                                 string value22 = streamReader22.ReadToEnd();
-                                string text38 = "\\" + barcode2.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text38 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode2.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text38;
                                 System.IO.StreamWriter streamWriter22 = System.IO.File.AppendText(text2 + text38);
                                 streamWriter22.Write(value22);
@@ -904,7 +904,7 @@ namespace BarCode
                                 svgRenderer13.Render(barcode, stream23);
                                 stream23.Position = 0L;
                                 string value23 = streamReader23.ReadToEnd();
-                                string text39 = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text39 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text39;
                                 System.IO.StreamWriter streamWriter23 = System.IO.File.AppendText(text2 + text39);
                                 streamWriter23.Write(value23);
@@ -925,7 +925,7 @@ namespace BarCode
                                 svgRenderer6.Render(barcode7, stream24);
                                 stream24.Position = 0L;
                                 string value24 = streamReader24.ReadToEnd();
-                                string text40 = "\\" + barcode7.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                string text40 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode7.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
                                 text = text2 + text40;
                                 System.IO.StreamWriter streamWriter24 = System.IO.File.AppendText(text2 + text40);
                                 streamWriter24.Write(value24);

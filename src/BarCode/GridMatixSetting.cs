@@ -430,7 +430,7 @@ namespace BarCode
                             var svg = reader.ReadToEnd();
 
 
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -453,7 +453,7 @@ namespace BarCode
                             renderer.Render(barcode, stream);
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -475,7 +475,7 @@ namespace BarCode
                             renderer.Render(barcode, stream);
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -498,7 +498,7 @@ namespace BarCode
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
 
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -520,7 +520,7 @@ namespace BarCode
                             renderer.Render(barcode, stream);
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -542,7 +542,7 @@ namespace BarCode
                             renderer.Render(barcode, stream);
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -564,7 +564,7 @@ namespace BarCode
                             renderer.Render(barcode, stream);
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -586,7 +586,7 @@ namespace BarCode
                             renderer.Render(barcode, stream);
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -608,7 +608,7 @@ namespace BarCode
                             renderer.Render(barcode, stream);
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -629,7 +629,7 @@ namespace BarCode
                             renderer.Render(barcode, stream);
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -651,7 +651,7 @@ namespace BarCode
                             renderer.Render(barcode, stream);
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -673,7 +673,7 @@ namespace BarCode
                             renderer.Render(barcode, stream);
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -695,7 +695,7 @@ namespace BarCode
                             renderer.Render(barcode, stream);
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -717,7 +717,7 @@ namespace BarCode
                             renderer.Render(barcode, stream);
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -739,7 +739,7 @@ namespace BarCode
                             renderer.Render(barcode, stream);
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -761,7 +761,7 @@ namespace BarCode
                             renderer.Render(barcode, stream);
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -783,7 +783,7 @@ namespace BarCode
                             renderer.Render(barcode, stream);
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -805,7 +805,7 @@ namespace BarCode
                             renderer.Render(barcode, stream);
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -827,7 +827,7 @@ namespace BarCode
                             renderer.Render(barcode, stream);
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -850,7 +850,7 @@ namespace BarCode
                             renderer.Render(barcode, stream);
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -873,7 +873,7 @@ namespace BarCode
                             renderer.Render(barcode, stream);
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -896,7 +896,7 @@ namespace BarCode
                             renderer.Render(barcode, stream);
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -919,7 +919,7 @@ namespace BarCode
                             renderer.Render(barcode, stream);
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);
@@ -942,7 +942,7 @@ namespace BarCode
                             renderer.Render(barcode, stream);
                             stream.Position = 0;
                             var svg = reader.ReadToEnd();
-                            string fileName = "\\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                             fullPath = folder + fileName;
                             StreamWriter sw = File.AppendText(folder + fileName);
                             sw.Write(svg);

@@ -370,11 +370,11 @@ namespace BarCode {
                                 // Path is folder, backslash, content, type, then the file time in
                                 // 100-ns ticks. For example, folder D:\out, content 123 and type
                                 // QR give D:\out\123-QR-<ticks>.svg.
-                                var filename = "\\" + qr.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(qr.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 // AppendText creates the file, or appends to it if the name
-                                // already exists. Content containing characters that are not valid
-                                // in a file name makes it throw, and nothing is written.
+                                // already exists. Characters that are not valid in a file name
+                                // are replaced with '_' in the content part.
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
@@ -393,7 +393,7 @@ namespace BarCode {
                                 QrEncoder.Render(code128, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + code128.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
@@ -413,7 +413,7 @@ namespace BarCode {
                                 QrEncoder.Render(ean13, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + ean13.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(ean13.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
@@ -434,7 +434,7 @@ namespace BarCode {
                                 QrEncoder.Render(ean8, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + ean8.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(ean8.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
@@ -455,7 +455,7 @@ namespace BarCode {
                                 QrEncoder.Render(upca, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + upca.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(upca.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
@@ -476,7 +476,7 @@ namespace BarCode {
                                 QrEncoder.Render(upce, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + upce.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(upce.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
@@ -497,7 +497,7 @@ namespace BarCode {
                                 QrEncoder.Render(itf14, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + itf14.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(itf14.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
@@ -518,7 +518,7 @@ namespace BarCode {
                                 QrEncoder.Render(isbn, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + isbn.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(isbn.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
@@ -539,7 +539,7 @@ namespace BarCode {
                                 QrEncoder.Render(issn, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + issn.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(issn.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
@@ -560,7 +560,7 @@ namespace BarCode {
                                 QrEncoder.Render(gs128, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + gs128.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(gs128.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
@@ -581,7 +581,7 @@ namespace BarCode {
                                 QrEncoder.Render(gs1dm, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + gs1dm.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(gs1dm.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
@@ -602,7 +602,7 @@ namespace BarCode {
                                 QrEncoder.Render(code93, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + code93.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code93.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
@@ -623,7 +623,7 @@ namespace BarCode {
                                 QrEncoder.Render(twofive, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + twofive.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(twofive.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
@@ -644,7 +644,7 @@ namespace BarCode {
                                 QrEncoder.Render(code39, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + code39.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code39.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
@@ -665,7 +665,7 @@ namespace BarCode {
                                 QrEncoder.Render(code128a, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + code128a.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128a.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
@@ -686,7 +686,7 @@ namespace BarCode {
                                 QrEncoder.Render(code128b, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + code128b.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128b.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
@@ -707,7 +707,7 @@ namespace BarCode {
                                 QrEncoder.Render(code128c, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + code128c.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128c.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
@@ -728,7 +728,7 @@ namespace BarCode {
                                 QrEncoder.Render(kix, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + kix.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(kix.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
@@ -749,7 +749,7 @@ namespace BarCode {
                                 QrEncoder.Render(qr, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + qr.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(qr.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
@@ -769,7 +769,7 @@ namespace BarCode {
                                 QrEncoder.Render(aztec, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + aztec.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(aztec.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
@@ -789,7 +789,7 @@ namespace BarCode {
                                 QrEncoder.Render(codabar, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + codabar.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(codabar.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
@@ -809,7 +809,7 @@ namespace BarCode {
                                 QrEncoder.Render(royalmail, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + royalmail.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(royalmail.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
@@ -829,7 +829,7 @@ namespace BarCode {
                                 QrEncoder.Render(dm, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + dm.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(dm.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);
@@ -849,7 +849,7 @@ namespace BarCode {
                                 QrEncoder.Render(pdf, memoryStream);
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
-                                var filename = "\\" + pdf.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(pdf.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 tip = text + filename;
                                 System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
                                 sw1.Write(ReadText);

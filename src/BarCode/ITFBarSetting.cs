@@ -326,7 +326,7 @@ namespace BarCode
                             svgRenderer.Render(cqCode, stream);
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {
@@ -348,7 +348,7 @@ namespace BarCode
                             svgRenderer.Render(cqCode, stream);
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {
@@ -369,7 +369,7 @@ namespace BarCode
                             svgRenderer.Render(cqCode, stream);
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {
@@ -392,7 +392,7 @@ namespace BarCode
                             svgRenderer.Render(cqCode, stream);
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {
@@ -415,7 +415,7 @@ namespace BarCode
                             svgRenderer.Render(cqCode, stream);
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {
@@ -438,7 +438,7 @@ namespace BarCode
                             svgRenderer.Render(cqCode, stream);
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {
@@ -461,7 +461,7 @@ namespace BarCode
                             svgRenderer.Render(cqCode, stream);
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {
@@ -485,7 +485,7 @@ namespace BarCode
                             svgRenderer.Render(cqCode, stream);
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {
@@ -508,7 +508,7 @@ namespace BarCode
                             svgRenderer.Render(cqCode, stream);
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {
@@ -531,7 +531,7 @@ namespace BarCode
                             svgRenderer.Render(cqCode, stream);
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {
@@ -554,7 +554,7 @@ namespace BarCode
                             svgRenderer.Render(cqCode, stream);
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {
@@ -577,7 +577,7 @@ namespace BarCode
                             svgRenderer.Render(cqCode, stream);
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {
@@ -600,7 +600,7 @@ namespace BarCode
                             svgRenderer.Render(cqCode, stream);
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {
@@ -622,7 +622,7 @@ namespace BarCode
                             svgRenderer.Render(cqCode, stream);
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {
@@ -644,7 +644,7 @@ namespace BarCode
                             svgRenderer.Render(cqCode, stream);
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {
@@ -668,7 +668,7 @@ namespace BarCode
                             var svgString = reader.ReadToEnd();
 
 
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
 
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
@@ -692,7 +692,7 @@ namespace BarCode
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
 
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {
@@ -714,7 +714,7 @@ namespace BarCode
                             svgRenderer.Render(cqCode, stream);
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {
@@ -736,7 +736,7 @@ namespace BarCode
                             svgRenderer.Render(cqCode, stream);
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {
@@ -758,7 +758,7 @@ namespace BarCode
                             svgRenderer.Render(cqCode, stream);
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {
@@ -779,7 +779,7 @@ namespace BarCode
                             svgRenderer.Render(cqCode, stream);
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {
@@ -800,7 +800,7 @@ namespace BarCode
                             svgRenderer.Render(cqCode, stream);
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {
@@ -821,7 +821,7 @@ namespace BarCode
                             svgRenderer.Render(cqCode, stream);
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {
@@ -842,7 +842,7 @@ namespace BarCode
                             svgRenderer.Render(cqCode, stream);
                             stream.Position = 0;
                             var svgString = reader.ReadToEnd();
-                            string filename = "\\" + cqCode.Content + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(cqCode.Content) + "-" + this.attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             svgpath = path + filename;
                             using (System.IO.StreamWriter tmpmsg = System.IO.File.AppendText(path + filename))
                             {

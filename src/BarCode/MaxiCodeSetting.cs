@@ -297,7 +297,7 @@ namespace BarCode
                         qrrender.Render(qrcode, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var qrfilename = "\\" + qrcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var qrfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(qrcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + qrfilename;
                         StreamWriter qrsw = File.AppendText(dirPath + qrfilename);
                         qrsw.Write(content);
@@ -314,7 +314,7 @@ namespace BarCode
                         render.Render(encoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + encoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(encoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);
@@ -331,7 +331,7 @@ namespace BarCode
                         ean13render.Render(ean13encoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + ean13encoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(ean13encoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);
@@ -349,7 +349,7 @@ namespace BarCode
                         ean8render.Render(ean8encoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + ean8encoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(ean8encoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);
@@ -367,7 +367,7 @@ namespace BarCode
                         upcarender.Render(upcaencoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + upcaencoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(upcaencoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);
@@ -385,7 +385,7 @@ namespace BarCode
                         upcerender.Render(upceencoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + upceencoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(upceencoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);
@@ -403,7 +403,7 @@ namespace BarCode
                         itf14render.Render(itf14encoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + itf14encoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(itf14encoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);
@@ -421,7 +421,7 @@ namespace BarCode
                         isbnrender.Render(isbnencoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + isbnencoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(isbnencoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);
@@ -440,7 +440,7 @@ namespace BarCode
                         issnrender.Render(issnencoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + issnencoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(issnencoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);
@@ -458,7 +458,7 @@ namespace BarCode
                         gs1128render.Render(gs1128encoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + gs1128encoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(gs1128encoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);
@@ -476,7 +476,7 @@ namespace BarCode
                         gs1dmrender.Render(gs1dmnencoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + gs1dmnencoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(gs1dmnencoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);
@@ -494,7 +494,7 @@ namespace BarCode
                         code93render.Render(code93encoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + code93encoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code93encoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);
@@ -512,7 +512,7 @@ namespace BarCode
                         twofiverender.Render(twofiveencoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + twofiveencoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(twofiveencoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);
@@ -531,7 +531,7 @@ namespace BarCode
                         code39render.Render(code39encoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + code39encoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code39encoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);
@@ -549,7 +549,7 @@ namespace BarCode
                         code128arender.Render(code128aencoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + code128aencoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128aencoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);
@@ -567,7 +567,7 @@ namespace BarCode
                         code128brender.Render(code128bencoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + code128bencoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128bencoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);
@@ -585,7 +585,7 @@ namespace BarCode
                         code128crender.Render(code128cencoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + code128cencoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128cencoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);
@@ -603,7 +603,7 @@ namespace BarCode
                         kixrender.Render(kixencoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + kixencoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(kixencoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);
@@ -621,7 +621,7 @@ namespace BarCode
                         qrencodedrender.Render(qrencoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + qrencoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(qrencoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);
@@ -638,7 +638,7 @@ namespace BarCode
                         aztecrender.Render(aztecencoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + aztecencoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(aztecencoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);
@@ -656,7 +656,7 @@ namespace BarCode
                         codabarrender.Render(codabarencoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + codabarencoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(codabarencoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);
@@ -673,7 +673,7 @@ namespace BarCode
                         royalMailrender.Render(royalMailencoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + royalMailencoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(royalMailencoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);
@@ -690,7 +690,7 @@ namespace BarCode
                         dmrender.Render(dmencoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + dmencoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(dmencoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);
@@ -707,7 +707,7 @@ namespace BarCode
                         pdfrender.Render(pdfencoded, output);
                         output.Position = 0;
                         var content = outputReader.ReadToEnd();
-                        var barfilename = "\\" + pdfencoded.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                        var barfilename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(pdfencoded.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         path = dirPath + barfilename;
                         StreamWriter barsw = File.AppendText(dirPath + barfilename);
                         barsw.Write(content);

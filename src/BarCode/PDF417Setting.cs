@@ -1323,7 +1323,7 @@ namespace BarCode
 						// Content, type and FileTime (100-nanosecond ticks) form the name, so
 						// repeated exports of the same content get distinct files. AppendText
 						// appends if a file with that name already exists.
-						string filename = @"\" + barcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1342,7 +1342,7 @@ namespace BarCode
 						svgRenderer1.Render(barcode1, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode1.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode1.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1360,7 +1360,7 @@ namespace BarCode
 						svgRenderer2.Render(barcode2, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode2.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode2.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1379,7 +1379,7 @@ namespace BarCode
 						svgRenderer3.Render(barcode3, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode3.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode3.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1398,7 +1398,7 @@ namespace BarCode
 						svgRenderer4.Render(barcode4, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode4.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode4.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1417,7 +1417,7 @@ namespace BarCode
 						svgRenderer5.Render(barcode5, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode5.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode5.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1436,7 +1436,7 @@ namespace BarCode
 						svgRenderer6.Render(barcode6, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode6.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode6.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1455,7 +1455,7 @@ namespace BarCode
 						svgRenderer7.Render(barcode7, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode7.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode7.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1474,7 +1474,7 @@ namespace BarCode
 						svgRenderer8.Render(barcode8, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode8.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode8.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1493,7 +1493,7 @@ namespace BarCode
 						svgRenderer9.Render(barcode9, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode9.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode9.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1512,7 +1512,7 @@ namespace BarCode
 						svgRenderer10.Render(barcode10, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode10.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode10.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1531,7 +1531,7 @@ namespace BarCode
 						svgRenderer11.Render(barcode11, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode11.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode11.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1550,7 +1550,7 @@ namespace BarCode
 						svgRenderer12.Render(barcode12, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode12.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode12.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1569,7 +1569,7 @@ namespace BarCode
 						svgRenderer13.Render(barcode13, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode13.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode13.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1588,7 +1588,7 @@ namespace BarCode
 						svgRenderer14.Render(barcode14, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode14.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode14.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1607,7 +1607,7 @@ namespace BarCode
 						svgRenderer15.Render(barcode15, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode15.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode15.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1626,7 +1626,7 @@ namespace BarCode
 						svgRenderer16.Render(barcode16, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode16.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode16.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1645,7 +1645,7 @@ namespace BarCode
 						svgRenderer17.Render(barcode17, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode17.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode17.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1664,7 +1664,7 @@ namespace BarCode
 						svgRenderer18.Render(barcode18, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode18.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode18.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1682,7 +1682,7 @@ namespace BarCode
 						svgRenderer19.Render(barcode19, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode19.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode19.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1700,7 +1700,7 @@ namespace BarCode
 						svgRenderer20.Render(barcode20, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode20.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode20.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1718,7 +1718,7 @@ namespace BarCode
 						svgRenderer21.Render(barcode21, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode21.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode21.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1736,7 +1736,7 @@ namespace BarCode
 						svgRenderer22.Render(barcode22, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode22.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode22.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);
@@ -1754,7 +1754,7 @@ namespace BarCode
 						svgRenderer23.Render(barcode23, stream);
 						stream.Position = 0;
 						var result = sr.ReadToEnd();
-						string filename = @"\" + barcode23.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+						string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode23.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
 						str = filepath + filename;
 						StreamWriter sw = File.AppendText(filepath + filename);
 						sw.Write(result);

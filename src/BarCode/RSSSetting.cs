@@ -369,11 +369,11 @@ namespace BarCode
                                 string hhh11 = sr.ReadToEnd();
                                 // The file name is the content, the type and the current file time
                                 // in 100-nanosecond ticks, for example
-                                // <folder>\12345-tdbarcode-<ticks>.svg. Content holding characters
-                                // not allowed in Windows file names makes AppendText throw.
+                                // <folder>\12345-tdbarcode-<ticks>.svg. Characters not allowed in
+                                // Windows file names are replaced with '_' in the content part.
                                 // AppendText adds to an existing file of the same name instead of
                                 // replacing it.
-                                string file_svg = "\\" + tdcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -398,7 +398,7 @@ namespace BarCode
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + ((Barcoder.IBarcode)tdcode).Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -425,7 +425,7 @@ namespace BarCode
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + ((Barcoder.IBarcode)tdcode).Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -448,7 +448,7 @@ namespace BarCode
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + ((Barcoder.IBarcode)tdcode).Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -471,7 +471,7 @@ namespace BarCode
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + ((Barcoder.IBarcode)tdcode).Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -494,7 +494,7 @@ namespace BarCode
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + ((Barcoder.IBarcode)tdcode).Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -519,7 +519,7 @@ namespace BarCode
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + ((Barcoder.IBarcode)tdcode).Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -542,7 +542,7 @@ namespace BarCode
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + ((Barcoder.IBarcode)tdcode).Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -565,7 +565,7 @@ namespace BarCode
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + ((Barcoder.IBarcode)tdcode).Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -590,7 +590,7 @@ namespace BarCode
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + ((Barcoder.IBarcode)tdcode).Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -613,7 +613,7 @@ namespace BarCode
                                 render1.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + tdcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -636,7 +636,7 @@ namespace BarCode
                                 render1.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + tdcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -659,7 +659,7 @@ namespace BarCode
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + ((Barcoder.IBarcode)tdcode).Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -682,7 +682,7 @@ namespace BarCode
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + ((Barcoder.IBarcode)tdcode).Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -707,7 +707,7 @@ namespace BarCode
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + ((Barcoder.IBarcode)tdcode).Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -730,7 +730,7 @@ namespace BarCode
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + ((Barcoder.IBarcode)tdcode).Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -753,7 +753,7 @@ namespace BarCode
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + ((Barcoder.IBarcode)tdcode).Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -776,7 +776,7 @@ namespace BarCode
                                 render1.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + tdcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -800,7 +800,7 @@ namespace BarCode
                                 render.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + tdcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -823,7 +823,7 @@ namespace BarCode
                                 render.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + tdcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -845,7 +845,7 @@ namespace BarCode
                                 render.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + tdcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -867,7 +867,7 @@ namespace BarCode
                                 render.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + tdcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -889,7 +889,7 @@ namespace BarCode
                                 render.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + tdcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);
@@ -911,7 +911,7 @@ namespace BarCode
                                 render.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string hhh11 = sr.ReadToEnd();
-                                string file_svg = "\\" + tdcode.Content + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(hhh11);

@@ -452,7 +452,7 @@ namespace BarCode
                             // The file name is content, type and FileTime. FileTime counts 100 ns
                             // ticks, so two exports of the same content get different names.
                             // AppendText would add to an existing file of the same name.
-                            string filename = @"\" + QROutputEPS.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(QROutputEPS.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -472,7 +472,7 @@ namespace BarCode
                             SVGCode128.Render(Code128OutputEPS, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + Code128OutputEPS.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(Code128OutputEPS.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -493,7 +493,7 @@ namespace BarCode
                             SVGEAN13.Render(EANOutputEPS, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + EANOutputEPS.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(EANOutputEPS.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -513,7 +513,7 @@ namespace BarCode
                             SVGEAN8.Render(EAN8OutputEPS, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + EAN8OutputEPS.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(EAN8OutputEPS.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -533,7 +533,7 @@ namespace BarCode
                             SVGUPCA.Render(UPCAOutputEPS, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + UPCAOutputEPS.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(UPCAOutputEPS.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -553,7 +553,7 @@ namespace BarCode
                             SVGUPCE.Render(UPCEOutputEPS, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + UPCEOutputEPS.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(UPCEOutputEPS.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -573,7 +573,7 @@ namespace BarCode
                             SVGITF14.Render(ITF14OutputEPS, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + ITF14OutputEPS.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(ITF14OutputEPS.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -593,7 +593,7 @@ namespace BarCode
                             SVGISBN.Render(ISBNOutputEPS, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + ISBNOutputEPS.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(ISBNOutputEPS.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -613,7 +613,7 @@ namespace BarCode
                             SVGISSN.Render(ISSNOutputEPS, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + ISSNOutputEPS.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(ISSNOutputEPS.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -634,7 +634,7 @@ namespace BarCode
                             SVGGS128.Render(GS128OutputEPS, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + GS128OutputEPS.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(GS128OutputEPS.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -654,7 +654,7 @@ namespace BarCode
                             SVGGS1DM.Render(GS1DMOutputEPS, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + GS1DMOutputEPS.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(GS1DMOutputEPS.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -674,7 +674,7 @@ namespace BarCode
                             SVGCODE93.Render(CODE93OutputEPS, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + CODE93OutputEPS.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(CODE93OutputEPS.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -694,7 +694,7 @@ namespace BarCode
                             SVGTWOFIVE.Render(TWOFIVEOutputEPS, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + TWOFIVEOutputEPS.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(TWOFIVEOutputEPS.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -714,7 +714,7 @@ namespace BarCode
                             SVGCODE39.Render(CODE39OutputEPS, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + CODE39OutputEPS.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(CODE39OutputEPS.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -734,7 +734,7 @@ namespace BarCode
                             SVGCODE128A.Render(CODE128AOutputEPS, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + CODE128AOutputEPS.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(CODE128AOutputEPS.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -754,7 +754,7 @@ namespace BarCode
                             SVGCODE128B.Render(CODE128BOutputEPS, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + CODE128BOutputEPS.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(CODE128BOutputEPS.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -774,7 +774,7 @@ namespace BarCode
                             SVGCODE128C.Render(CODE128COutputEPS, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + CODE128COutputEPS.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(CODE128COutputEPS.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -794,7 +794,7 @@ namespace BarCode
                             SVGKIX.Render(KIXOutputEPS, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + KIXOutputEPS.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(KIXOutputEPS.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -814,7 +814,7 @@ namespace BarCode
                             SVGQR2.Render(QROutput, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + QROutput.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(QROutput.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -833,7 +833,7 @@ namespace BarCode
                             SVGAZTEC.Render(AZTECOutput, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + AZTECOutput.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(AZTECOutput.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -852,7 +852,7 @@ namespace BarCode
                             SVGCodabar.Render(CodabarOutputEPS, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + CodabarOutputEPS.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(CodabarOutputEPS.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -871,7 +871,7 @@ namespace BarCode
                             SVGRoyalMail.Render(RoyalMailOutputEPS, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + RoyalMailOutputEPS.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(RoyalMailOutputEPS.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -890,7 +890,7 @@ namespace BarCode
                             SVGDM.Render(DMOutputEPS, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + DMOutputEPS.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(DMOutputEPS.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
@@ -909,7 +909,7 @@ namespace BarCode
                             SVGPDF.Render(PDFOutput, ms);
                             ms.Position = 0;//使StreamReader从流的开始位置读取
                             string LicenseText = sr.ReadToEnd();
-                            string filename = @"\" + PDFOutput.Content + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
+                            string filename = @"\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(PDFOutput.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                             epsPath = epsPath2 + filename;
                             StreamWriter sw = File.AppendText(epsPath2 + filename);
                             sw.Write(LicenseText);
