@@ -1543,13 +1543,13 @@ namespace BarCode
                     switch (ss[k].Substring(0, 3))
                     {
                         case "01)":
-                            if (BraraTra.melteRia.Account.syn != null && BraraTra.melteRia.Account.syn.Remark.Length > 5 && gbcl.Content.Substring(4, BraraTra.melteRia.Account.syn.Remark.Length) == BraraTra.melteRia.Account.syn.Remark)
+                            if (BraraTra.melteRia.Account.syn != null && BraraTra.melteRia.Account.syn.Remark.Length > 5 && gbcl.Content.Substring(5, BraraTra.melteRia.Account.syn.Remark.Length) == BraraTra.melteRia.Account.syn.Remark)
                             {
                                 this.crownComboBox6.SelectedIndex = System.Convert.ToInt32(gbcl.Content.Substring(4, 1));
                                 this.crownTextBox5.Text = BraraTra.melteRia.Account.syn.Remark;
                                 int productLength = 12 - BraraTra.melteRia.Account.syn.Remark.Length;
-                                this.crownTextBox6.Text = gbcl.Content.Substring(BraraTra.melteRia.Account.syn.Remark.Length, productLength);
-                                this.crownTextBox7.Text = gbcl.Content.Substring(13, 1);
+                                this.crownTextBox6.Text = gbcl.Content.Substring(5 + BraraTra.melteRia.Account.syn.Remark.Length, productLength);
+                                this.crownTextBox7.Text = gbcl.Content.Substring(17, 1);
                                 break;
                             }
                             this.crownComboBox6.SelectedIndex = System.Convert.ToInt32(gbcl.Content.Substring(4, 1));

@@ -156,7 +156,7 @@ namespace BarCode
                 this.crownComboBox6.SelectedIndex = Convert.ToInt32(this.crownTextBox3.Text.Substring(0, 1));     //包装指示符
                 this.crownTextBox5.Text = BraraTra.melteRia.Account.syn.Remark;    //厂商识别码
                 int pcode = 13 - 1 - BraraTra.melteRia.Account.syn.Remark.Length;
-                this.crownTextBox6.Text = this.crownTextBox3.Text.Substring(BraraTra.melteRia.Account.syn.Remark.Length, pcode);   //产品代码
+                this.crownTextBox6.Text = this.crownTextBox3.Text.Substring(1 + BraraTra.melteRia.Account.syn.Remark.Length, pcode);   //产品代码
                 this.crownTextBox7.Text = this.crownTextBox3.Text.Substring(13, 1);     //校验位
             }
             else

@@ -165,11 +165,11 @@ namespace BarCode
             try
             {
 
-                if (Account.syn != null && Account.syn.Remark.Length > 5 && crownTextBox3.Text.Substring(0, Account.syn.Remark.Length) == Account.syn.Remark)
+                if (Account.syn != null && Account.syn.Remark.Length > 5 && crownTextBox3.Text.Substring(5, Account.syn.Remark.Length) == Account.syn.Remark)
                 {
                     crownTextBox5.Text = Account.syn.Remark;
-                    int n = 17 - Account.syn.Remark.Length;
-                    crownTextBox6.Text = crownTextBox3.Text.Substring(Account.syn.Remark.Length + 1, n);
+                    int n = 16 - Account.syn.Remark.Length;
+                    crownTextBox6.Text = crownTextBox3.Text.Substring(5 + Account.syn.Remark.Length, n);
                     crownTextBox7.Text = crownTextBox3.Text.Substring(21, 1);
                     crownComboBox6.SelectedIndex = Convert.ToInt32(crownTextBox3.Text.Substring(4, 1));
 

@@ -314,8 +314,8 @@ namespace BarCode
                     {
                         // The company prefix stored in the synced account is only trusted when
                         // longer than 5 characters and when it matches the content starting at
-                        // index 4, i.e. right after "(01)" plus one indicator digit.
-                        if (BraraTra.melteRia.Account.syn != null && BraraTra.melteRia.Account.syn.Remark.Length > 5 && gbcl.Content.Substring(4, BraraTra.melteRia.Account.syn.Remark.Length) == BraraTra.melteRia.Account.syn.Remark)
+                        // index 5, i.e. right after "(01)" plus one indicator digit.
+                        if (BraraTra.melteRia.Account.syn != null && BraraTra.melteRia.Account.syn.Remark.Length > 5 && gbcl.Content.Substring(5, BraraTra.melteRia.Account.syn.Remark.Length) == BraraTra.melteRia.Account.syn.Remark)
                         {
                             // Index 4 is the first character after "(01)", read as the indicator
                             // digit; a non-digit there makes Convert.ToInt32 throw.
@@ -324,13 +324,11 @@ namespace BarCode
                             // The prefix and the item reference together fill 12 characters, so a
                             // 7-character prefix leaves 5 for the item reference.
                             int len = 12 - BraraTra.melteRia.Account.syn.Remark.Length;
-                            // The start index is the prefix length, not 5 plus the prefix length,
-                            // so this reads from inside "(01)"; for a 7-character prefix it reads
-                            // Content[7..12].
-                            crownTextBox6.Text = gbcl.Content.Substring(BraraTra.melteRia.Account.syn.Remark.Length, len);
-                            // Index 13 is read as the final single character of the (01) field in
-                            // this branch.
-                            crownTextBox7.Text = gbcl.Content.Substring(13, 1);
+                            // The item reference follows the prefix; for a 7-character prefix it is
+                            // Content[12..16].
+                            crownTextBox6.Text = gbcl.Content.Substring(5 + BraraTra.melteRia.Account.syn.Remark.Length, len);
+                            // Index 17 is the check digit, the last character of the (01) field.
+                            crownTextBox7.Text = gbcl.Content.Substring(17, 1);
                         }
                         else
                         {
