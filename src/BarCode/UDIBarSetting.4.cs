@@ -459,7 +459,19 @@ namespace BarCode
             string url = Account.cloud_url + "/di/GetFirm?AccessKeyId=" + Account.syn.AccessKeyId + "&AccessSecret=" + Account.syn.AccessSecret + "&UserId=" + Account.syn.UserId;
             string queryData = Request_Api.HttpGetApiData(url);
 
-            List<Udi_token> list_u = JsonConvert.DeserializeObject<List<Udi_token>>(queryData);
+            List<Udi_token> list_u;
+            try
+            {
+                list_u = JsonConvert.DeserializeObject<List<Udi_token>>(queryData);
+            }
+            catch (JsonException)
+            {
+                return;
+            }
+            if (list_u == null)
+            {
+                return;
+            }
 
             for (int i = list_u.Count - 1; i >= 0; i--)
             {

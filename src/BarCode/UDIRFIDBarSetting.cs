@@ -160,7 +160,19 @@ namespace BarCode
         {
             // The firm lookup sends the account's key, secret and user id as query parameters and
             // expects a JSON array of firm records.
-            List<Udi_token> forms = JsonConvert.DeserializeObject<List<Udi_token>>(BraraTra.melteRia.ServiceApi.Request_Api.HttpGetApiData(Account.cloud_url + "/di/GetFirm?AccessKeyId=" + Account.syn.AccessKeyId + "&AccessSecret=" + Account.syn.AccessSecret + "&UserId=" + Account.syn.UserId));
+            List<Udi_token> forms;
+            try
+            {
+                forms = JsonConvert.DeserializeObject<List<Udi_token>>(BraraTra.melteRia.ServiceApi.Request_Api.HttpGetApiData(Account.cloud_url + "/di/GetFirm?AccessKeyId=" + Account.syn.AccessKeyId + "&AccessSecret=" + Account.syn.AccessSecret + "&UserId=" + Account.syn.UserId));
+            }
+            catch (JsonException)
+            {
+                return;
+            }
+            if (forms == null)
+            {
+                return;
+            }
 
             // The loop runs backwards, so each pass overwrites the boxes and the record at index 0
             // is what remains displayed.
