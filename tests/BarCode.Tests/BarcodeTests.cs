@@ -287,6 +287,43 @@ namespace BarCode.Tests
             }
         }
 
+        // 用户自己的厂商识别码(账户里登记的)：打开ITF-14窗口，按它拆分，条码不变
+        [Fact]
+        public void ItfDialogSplitsTheRegisteredPrefixAndKeepsTheCode()
+        {
+            synResponseEntity syn = Account.syn;
+            try
+            {
+                using (new Form1())
+                {
+                    Account.server_url = Account.server_url2 = "http://127.0.0.1:9/api"; // 同步不到：保留下面的账户信息
+                    Account.syn = new synResponseEntity { UserId = "10001", Tel = "1", Remark = "6901234" };
+                    BarCodeLayer layer = Layer(4, "16901234567899", false);
+                    using (ITFBarSetting dlg = new ITFBarSetting(layer))
+                    {
+                        DataTests.Run(() => dlg.Show());
+                        Assert.Equal("56789", Text(dlg, "crownTextBox6"));
+                        Assert.Equal("16901234567899", layer.Content);
+                    }
+                }
+            }
+            finally
+            {
+                Account.syn = syn;
+            }
+        }
+
+        // 固定内容是手输的网址(没有gtin参数)：商品二维码窗口照样打开
+        [Fact]
+        public void TwoDDialogOpensOnATypedLinkWithoutTheGtinQuery()
+        {
+            using (Form1 form = new Form1())
+            {
+                form.create1DBarcode("https://brand.example/p/1", 83, 120, 80);
+                RfidTests.InDialog<TwoDBarSetting>(Global.panel1.Controls.OfType<BarCodeLayer>().Single(), d => { });
+            }
+        }
+
         [Fact]
         public void HibcDialogBuildsTheStringWhoseCheckCharacterTheSymbolCarries()
         {

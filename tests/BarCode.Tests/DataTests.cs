@@ -218,6 +218,26 @@ namespace BarCode.Tests
             }
         }
 
+        // 商品二维码：自定义网址、序列号前缀S、有效期；生成的链接用这个网址，前缀只一次，生产日期不取有效期
+        [Fact]
+        public void TwoDGeneratedLinksKeepTheTypedBaseAndTheSerialPrefixOnce()
+        {
+            using (Form1 form = new Form1())
+            using (RfidTests.Serve(100))
+            {
+                // 切到可变数据要先有数据源
+                form.datalist.Add(new DataSource { dataSourceName = "文本数据源", dataRows = 1, dataCols = 1, dataConent = new List<string> { "x1" } });
+                form.create1DBarcode("https://brand.example/?gtin=06901234567892&bat=L1&ser=&exp=261231", 83, 120, 80);
+                RfidTests.InDialog<TwoDBarSetting>(Barcode(), d =>
+                {
+                    Get<TextBox>(d, "crownTextBox5").Text = "S";
+                    Serial(d, "crownNumeric1", "crownComboBox14", "crownButton6_Click");
+                });
+                Assert.Equal(new[] { "001", "002", "003" }.Select(n => "https://brand.example/?gtin=06901234567892&bat=L1&ser=S" + n + "&exp=261231"), Field(form, "商品二维码数据源", 0));
+                Assert.Equal("(11)000000", Field(form, "商品二维码数据源", 4).First());
+            }
+        }
+
         // 可变数据：起始值001、数量3、增减量1、十进制，再按生成数据源
         static void Serial(Form d, string count, string radix, string generate)
         {
