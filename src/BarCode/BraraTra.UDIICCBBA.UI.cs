@@ -207,7 +207,7 @@ namespace BarCode
 
         private void crownButton6_Click(object sender, EventArgs e)
         {
-            if (crownTextBox33.Text == "" && crownTextBox34.Text == "" && crownTextBox28.Text == "")
+            if (crownTextBox33.Text == "" || crownTextBox34.Text == "" || crownTextBox28.Text == "")
             {
                 MessageBox.Show("请填写完整的信息后，再提交");
                 get_info();

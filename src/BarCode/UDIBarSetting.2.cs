@@ -22,7 +22,7 @@ namespace BarCode
         //保存UDI至云端
         void saveToCloud()
         {
-            if (crownTextBox33.Text == "" && crownTextBox34.Text == "" && crownTextBox28.Text == "")
+            if (crownTextBox33.Text == "" || crownTextBox34.Text == "" || crownTextBox28.Text == "")
             {
                 MessageBox.Show("请填写完整的信息后，再提交");
                 get_info();

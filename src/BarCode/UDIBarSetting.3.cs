@@ -16,9 +16,9 @@ namespace BarCode
         }
         public UdiC_save UdiC_GetLocalData()
         {
-            // Aborts only when all three fields are blank; any one filled lets it continue.
+            // Aborts when any of the three fields is blank.
             // Callers get null here and must check for it before using the result.
-            if (crownTextBox33.Text == "" && crownTextBox34.Text == "" && crownTextBox28.Text == "")
+            if (crownTextBox33.Text == "" || crownTextBox34.Text == "" || crownTextBox28.Text == "")
             {
                 MessageBox.Show("请填写完整的信息后，再提交");
                 return null;
