@@ -159,7 +159,11 @@ namespace BarCode.Tests
                     Assert.Equal(new[] { "请填写完整的信息后，再提交", "数据填报异常，请检查后再发布" }, DataTests.Run(() => DataTests.Click(udi, "crownButton11_Click")));
                     Assert.Empty(server.UdiRecords);
                     DataTests.Get<TextBox>(udi, "crownTextBox28").Text = "06901234567892";
+                    // 只填一项也不保存
+                    Assert.Contains("请填写完整的信息后，再提交", DataTests.Run(() => DataTests.Click(udi, "crownButton11_Click")));
+                    Assert.Empty(server.UdiRecords);
                     DataTests.Get<TextBox>(udi, "crownTextBox33").Text = "06901234567892";
+                    DataTests.Get<TextBox>(udi, "crownTextBox34").Text = "企业";
                     DataTests.Click(udi, "crownButton11_Click");
                     DataTests.Click(udi, "crownButton11_Click");
                 }
