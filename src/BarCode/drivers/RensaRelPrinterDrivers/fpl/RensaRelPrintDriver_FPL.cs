@@ -357,12 +357,16 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.fpl
                         g.MeasureString(textLayerConfig.Content, f);
                         int x = RensaRelDPIChange((int)cfg.DpiX, printerDPIX, textLayerConfig.X);
                         int y = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, textLayerConfig.Y);
-                        // Multi-line text is split into lines but never emitted, so only
-                        // single-line text reaches the script.
+                        // Multi-line text is split into lines, one command a line.
                         if (textLayerConfig.Content.Contains(Environment.NewLine))
                         {
                             string Content = Regex.Replace(textLayerConfig.Content, "[\\n]", "");
                             string[] split = Content.Split('\r');
+                            int lineH = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, textLayerConfig.ContentFont.Height);
+                            for (int j = 0; j < split.Length; j++)
+                            {
+                                RensaRelText(split[j], textLayerConfig.ContentFont, textLayerConfig.ContentColor, x, (int)printerPageHeight - y - j * lineH, textLayerConfig.Angle);
+                            }
                         }
                         else
                         {

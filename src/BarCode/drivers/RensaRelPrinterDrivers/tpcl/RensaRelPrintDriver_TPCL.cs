@@ -317,13 +317,17 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tpcl
                         Size size2 = g2.MeasureString(tlc.Content, font2a).ToSize();
                         int tx = RensaRelDPIChange((int)cfg.DpiX, printerDPIX, tlc.X);
                         int ty = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, tlc.Y);
-                        // Text containing a line break is only split into lines here. Only
-                        // single-line text reaches RensaRelText and produces a command.
+                        // Text containing a line break is split into lines, one command a line.
                         if (tlc.Content.Contains(Environment.NewLine))
                         {
                             // Removes '\n' and then splits on '\r', so "A\r\nB" becomes ["A",
                             // "B"].
                             string[] content = Regex.Replace(tlc.Content, @"[\n]", "").Split('\r');
+                            int lineH = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, tlc.ContentFont.Height);
+                            for (int j = 0; j < content.Length; j++)
+                            {
+                                this.RensaRelText(content[j], tlc.ContentFont, tlc.ContentColor, tx, ty + j * lineH, tlc.Angle);
+                            }
                         }
                         else
                         {

@@ -3143,12 +3143,16 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
                             }
                             else
                             {
-                                // Text that contains a line break is split into lines, but no
-                                // command is written for it. Only single-line text reaches
-                                // RensaRelText.
+                                // Text that contains a line break is split into lines, one
+                                // command a line.
                                 if (tlc.Content.Contains(Environment.NewLine))
                                 {
                                     string[] strAry = Regex.Replace(tlc.Content, @"[\n]", "").Split('\r');
+                                    int lineH = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, tlc.ContentFont.Height);
+                                    for (int j = 0; j < strAry.Length; j++)
+                                    {
+                                        RensaRelText(strAry[j], tlc.ContentFont, tlc.ContentColor, posX, posY + j * lineH, tlc.Angle);
+                                    }
                                 }
                                 else
                                 {
