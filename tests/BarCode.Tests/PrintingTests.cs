@@ -79,7 +79,7 @@ namespace BarCode.Tests
         }
 
         [Fact]
-        public void EplWritesEveryLineOfAMultiLineText()
+        public void DriversWriteEveryLineOfAMultiLineText()
         {
             using (new Form1())
             {
@@ -91,6 +91,11 @@ namespace BarCode.Tests
                 int[] ys = script.Split('\r', '\n').Where(l => l.StartsWith("A") && l.Contains("\"LINE")).Select(l => int.Parse(l.Split(',')[1])).ToArray();
                 Assert.Equal(2, ys.Length);
                 Assert.True(ys[1] > ys[0]);
+                foreach (ProgrammingLanguage language in new[] { ProgrammingLanguage.ZPL, ProgrammingLanguage.FPL, ProgrammingLanguage.TPCL, ProgrammingLanguage.IPL })
+                {
+                    new RensaRelPrinterDriver { programmingLanguage = language }.RensaRelPrint(cfg, out script);
+                    Assert.True(script.Contains("LINE1") && script.Contains("LINE2"), language + ": " + script);
+                }
             }
         }
 
