@@ -63,12 +63,12 @@ namespace BarCode
                     // The decoded filter goes back through crownComboBox7 and is cast to the
                     // scheme's filter enum. The re-encode therefore uses the same filter the tag
                     // carried.
-                    BitArray bArraysfsaferGDTI = rensaRelBinaryEncoding.GDTI174ToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray bArraysGDTI174 = rensaRelBinaryEncoding.GDTI174ToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)this.crownComboBox7.SelectedIndex);
                     // The binary string, byte and hex forms all come from one BitArray, so the
                     // three outputs always agree.
-                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysfsaferGDTI);
-                    byte[] gfgeggGDTIBytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysfsaferGDTI);
-                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysfsaferGDTI);
+                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysGDTI174);
+                    byte[] gfGDTI174Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysGDTI174);
+                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysGDTI174);
 
 
 
@@ -92,10 +92,10 @@ namespace BarCode
                     gs1002 = dcdeSREliststr.Split(':')[4].Split('.')[2];
                     serialVal = dcdeSREliststr.Split(':')[4].Split('.')[3];
 
-                    BitArray bArraysfGDTI113 = rensaRelBinaryEncoding.GDTI113ToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysfGDTI113);
-                    byte[] gfgfgedGDTIBytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysfGDTI113);
-                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysfGDTI113);
+                    BitArray bArraysGDTI113 = rensaRelBinaryEncoding.GDTI113ToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysGDTI113);
+                    byte[] gfGDTI113Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysGDTI113);
+                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysGDTI113);
 
 
                     this.crownComboBox1.SelectedIndex = 19;
@@ -115,10 +115,10 @@ namespace BarCode
                     gs1002 = dcdeSREliststr.Split(':')[4].Split('.')[2];
                     serialVal = dcdeSREliststr.Split(':')[4].Split('.')[3];
 
-                    BitArray bArraysfsaGDTI96 = rensaRelBinaryEncoding.GDTI96ToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysfsaGDTI96);
-                    byte[] gfsaafGDTI96Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysfsaGDTI96);
-                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysfsaGDTI96);
+                    BitArray bArraysGDTI96 = rensaRelBinaryEncoding.GDTI96ToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysGDTI96);
+                    byte[] gfGDTI96Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysGDTI96);
+                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysGDTI96);
 
                     this.crownComboBox1.SelectedIndex = 18;
                     this.crownTextBox4.Text = gs1001;
@@ -139,10 +139,10 @@ namespace BarCode
                     // crownTextBox7, and the GSRN URNs below leave the serial out.
                     gs1002 = dcdeSREliststr.Split(':')[4].Split('.')[2];
 
-                    BitArray bArraysfsaGSRNP = rensaRelBinaryEncoding.GSRNPToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)this.crownComboBox7.SelectedIndex);
-                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysfsaGSRNP);
-                    byte[] gfsaGSRNPBytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysfsaGSRNP);
-                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysfsaGSRNP);
+                    BitArray bArraysGSRNP = rensaRelBinaryEncoding.GSRNPToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysGSRNP);
+                    byte[] gfGSRNPBytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysGSRNP);
+                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysGSRNP);
 
 
                     this.crownTextBox4.Text = gs1001;
@@ -162,10 +162,10 @@ namespace BarCode
                     gs1001 = dcdeSREliststr.Split(':')[4].Split('.')[1];
                     gs1002 = dcdeSREliststr.Split(':')[4].Split('.')[2];
 
-                    BitArray bArraysfsaGSRNPP = rensaRelBinaryEncoding.GSRNPToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)this.crownComboBox7.SelectedIndex);
-                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysfsaGSRNPP);
-                    byte[] gfsaGSRNPPBytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysfsaGSRNPP);
-                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysfsaGSRNPP);
+                    BitArray bArraysGSRNPP = rensaRelBinaryEncoding.GSRNPToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysGSRNPP);
+                    byte[] gfGSRNPPBytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysGSRNPP);
+                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysGSRNPP);
 
                     this.crownTextBox4.Text = gs1001;
                     this.crownTextBox5.Text = gs1002;
@@ -259,10 +259,10 @@ namespace BarCode
                     gs1002 = dcdeSREliststr.Split(':')[4].Split('.')[2];
                     serialVal = dcdeSREliststr.Split(':')[4].Split('.')[3];
 
-                    BitArray bArraysfsaferSGLN195 = rensaRelBinaryEncoding.SGLN195ToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)this.crownComboBox7.SelectedIndex);
-                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysfsaferSGLN195);
-                    byte[] gfgeggSGLN195Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysfsaferSGLN195);
-                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysfsaferSGLN195);
+                    BitArray bArraysSGLN195 = rensaRelBinaryEncoding.SGLN195ToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysSGLN195);
+                    byte[] gfSGLN195Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysSGLN195);
+                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysSGLN195);
 
                     this.crownTextBox4.Text = gs1001;
                     this.crownTextBox5.Text = gs1002;
@@ -280,10 +280,10 @@ namespace BarCode
                     gs1002 = dcdeSREliststr.Split(':')[4].Split('.')[2];
                     serialVal = dcdeSREliststr.Split(':')[4].Split('.')[3];
 
-                    BitArray bArraysfSGLN96 = rensaRelBinaryEncoding.SGLN96ToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)this.crownComboBox7.SelectedIndex);
-                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysfSGLN96);
-                    byte[] gfSGLN96Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysfSGLN96);
-                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysfSGLN96);
+                    BitArray bArraysSGLN96 = rensaRelBinaryEncoding.SGLN96ToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysSGLN96);
+                    byte[] gfSGLN96Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysSGLN96);
+                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysSGLN96);
 
                     this.crownTextBox4.Text = gs1001;
                     this.crownTextBox5.Text = gs1002;
@@ -319,10 +319,10 @@ namespace BarCode
                     gs1002 = dcdeSREliststr.Split(':')[4].Split('.')[2];
                     serialVal = dcdeSREliststr.Split(':')[4].Split('.')[3];
 
-                    BitArray bArraysfsarGRAI = rensaRelBinaryEncoding.GRAI170ToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)this.crownComboBox7.SelectedIndex);
-                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysfsarGRAI);
-                    byte[] gfgeggGRAIBytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysfsarGRAI);
-                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysfsarGRAI);
+                    BitArray bArraysGRAI170 = rensaRelBinaryEncoding.GRAI170ToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysGRAI170);
+                    byte[] gfGRAI170Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysGRAI170);
+                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysGRAI170);
 
 
                     this.crownTextBox4.Text = gs1001;
@@ -340,10 +340,10 @@ namespace BarCode
                     gs1002 = dcdeSREliststr.Split(':')[4].Split('.')[2];
                     // No serial is parsed for this scheme. The GIAI URNs below use only the prefix
                     // and the reference.
-                    BitArray bArraysfsarGIAI = rensaRelBinaryEncoding.GIAI202ToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)this.crownComboBox7.SelectedIndex);
-                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysfsarGIAI);
-                    byte[] gfgeggGIAIBytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysfsarGIAI);
-                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysfsarGIAI);
+                    BitArray bArraysGIAI202 = rensaRelBinaryEncoding.GIAI202ToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysGIAI202);
+                    byte[] gfGIAI202Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysGIAI202);
+                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysGIAI202);
 
                     this.crownTextBox4.Text = gs1001;
                     this.crownTextBox5.Text = gs1002;
@@ -414,10 +414,10 @@ namespace BarCode
                     }
                     serialVal = dcdeSREliststr.Split(':')[4].Split('.')[3];
 
-                    BitArray bArraysfsar = rensaRelBinaryEncoding.SGTIN96ToBinary(gs1001, gs1002, (filterValVaiStr), serialVal, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)this.crownComboBox7.SelectedIndex);
-                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysfsar);
-                    byte[] gfgegg19Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysfsar);
-                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysfsar);
+                    BitArray bArraysSGTIN198 = rensaRelBinaryEncoding.SGTIN96ToBinary(gs1001, gs1002, (filterValVaiStr), serialVal, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysSGTIN198);
+                    byte[] gfSGTIN198Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysSGTIN198);
+                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysSGTIN198);
 
 
                     this.crownTextBox4.Text = gs1001;
@@ -435,10 +435,10 @@ namespace BarCode
                     filterValVaiStr = "0";
                     serialVal = dcdeSREliststr.Split(':')[4].Split('.')[3];
 
-                    BitArray bArraysgfgCPI_var = rensaRelBinaryEncoding.CPI_varToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)this.crownComboBox7.SelectedIndex);
-                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysgfgCPI_var);
-                    byte[] gfgegggCPI_varBytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysgfgCPI_var);
-                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysgfgCPI_var);
+                    BitArray bArraysCPI_var = rensaRelBinaryEncoding.CPI_varToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysCPI_var);
+                    byte[] gfCPI_varBytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysCPI_var);
+                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysCPI_var);
 
 
                     this.crownTextBox4.Text = gs1001;
@@ -467,10 +467,10 @@ namespace BarCode
                     }
                     serialVal = dcdeSREliststr.Split(':')[4].Split('.')[3];
 
-                    BitArray bArraysggCPI96 = rensaRelBinaryEncoding.CPI96ToBinary(gs1001, gs1002, (filterValVaiStr), serialVal, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)this.crownComboBox7.SelectedIndex);
-                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysggCPI96);
-                    byte[] gggegggCPI96Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysggCPI96);
-                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysggCPI96);
+                    BitArray bArraysCPI96 = rensaRelBinaryEncoding.CPI96ToBinary(gs1001, gs1002, (filterValVaiStr), serialVal, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysCPI96);
+                    byte[] gfCPI96Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysCPI96);
+                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysCPI96);
 
 
                     this.crownTextBox4.Text = gs1001;
@@ -489,10 +489,10 @@ namespace BarCode
                     gs1002 = dcdeSREliststr.Split(':')[4].Split('.')[2];
                     serialVal = dcdeSREliststr.Split(':')[4].Split('.')[3];
 
-                    BitArray bArraysfsgfaSGCN96 = rensaRelBinaryEncoding.SGCN96ToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.SGCNFilterValue)this.crownComboBox7.SelectedIndex);
-                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysfsgfaSGCN96);
-                    byte[] gegggsgcn96Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysfsgfaSGCN96);
-                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysfsgfaSGCN96);
+                    BitArray bArraysSGCN96 = rensaRelBinaryEncoding.SGCN96ToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.SGCNFilterValue)this.crownComboBox7.SelectedIndex);
+                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysSGCN96);
+                    byte[] gfSGCN96Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysSGCN96);
+                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysSGCN96);
 
 
                     this.crownTextBox4.Text = gs1001;
@@ -517,10 +517,10 @@ namespace BarCode
                     serialVal = dcdeSREliststr.Split(':')[4].Split('.')[3];
                      
 
-                    BitArray bArraysfsggfingourl = rensaRelBinaryEncoding.ADI_varToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.ADIFilterValue)this.crownComboBox7.SelectedIndex);
-                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysfsggfingourl);
-                    byte[] gegggsfaafBytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysfsggfingourl);
-                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysfsggfingourl);
+                    BitArray bArraysADI_var = rensaRelBinaryEncoding.ADI_varToBinary(gs1001, gs1002, serialVal, (BarCode.drivers.RensaRelRFIDrivers.ADIFilterValue)this.crownComboBox7.SelectedIndex);
+                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysADI_var);
+                    byte[] gfADI_varBytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysADI_var);
+                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysADI_var);
                     
                     this.crownTextBox4.Text = gs1001;
                     this.crownTextBox5.Text = gs1002;
@@ -543,10 +543,10 @@ namespace BarCode
 
                     // The three literal arguments are fixed inputs to the encoder, not values from
                     // the tag.
-                    BitArray bArraysfsggfagongfsffaIIP110 = rensaRelBinaryEncoding.ITIP110ToBinary(gs1001, gs1002, "0", "10", "25", serialVal, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)this.crownComboBox7.SelectedIndex);
-                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysfsggfagongfsffaIIP110);
-                    byte[] gegggsfaafsfBytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysfsggfagongfsffaIIP110);
-                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysfsggfagongfsffaIIP110);
+                    BitArray bArraysITIP110 = rensaRelBinaryEncoding.ITIP110ToBinary(gs1001, gs1002, "0", "10", "25", serialVal, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)this.crownComboBox7.SelectedIndex);
+                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysITIP110);
+                    byte[] gfITIP110Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysITIP110);
+                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysITIP110);
                     this.crownTextBox4.Text = gs1001;
                     this.crownTextBox5.Text = gs1002;
                     this.crownTextBox7.Text = serialVal;
@@ -562,10 +562,10 @@ namespace BarCode
                     gs1002 = dcdeSREliststr.Split(':')[4].Split('.')[2];
                     serialVal = dcdeSREliststr.Split(':')[4].Split('.')[4];
 
-                    BitArray bArraysfasfgdfagfITIP212 = rensaRelBinaryEncoding.ITIP212ToBinary(gs1001, gs1002, "0", "10", "25", serialVal, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)this.crownComboBox7.SelectedIndex);
-                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysfasfgdfagfITIP212);
-                    byte[] fasafasfasBytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysfasfgdfagfITIP212);
-                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysfasfgdfagfITIP212);
+                    BitArray bArraysITIP212 = rensaRelBinaryEncoding.ITIP212ToBinary(gs1001, gs1002, "0", "10", "25", serialVal, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)this.crownComboBox7.SelectedIndex);
+                    DecodingCodeRealStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bArraysITIP212);
+                    byte[] gfITIP212Bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bArraysITIP212);
+                    hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bArraysITIP212);
                     
                     this.crownTextBox4.Text = gs1001;
                     this.crownTextBox5.Text = gs1002;
