@@ -725,8 +725,8 @@ namespace BarCode
                     break;
 
                 case "26":
-                    string cfsddsfc = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                    PurUrlStr = "https://id.gs1.org/01/0" + cfsddsfc + "/21" + "/" + this.crownTextBox7.Text;
+                    string gtin13 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    PurUrlStr = "https://id.gs1.org/01/0" + gtin13 + "/21" + "/" + this.crownTextBox7.Text;
                     break;
 
                 case "27":
@@ -735,36 +735,36 @@ namespace BarCode
                     break;
 
                 case "28":
-                    string dfg = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                    PurUrlStr = "https://id.gs1.org/414" + "/" + dfg + "/254" + "/" + this.crownTextBox7.Text;
+                    string glnKey = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    PurUrlStr = "https://id.gs1.org/414" + "/" + glnKey + "/254" + "/" + this.crownTextBox7.Text;
                     break;
 
                   case "29":
-                    string cigfc = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                    PurUrlStr = "https://id.gs1.org/8003/0" + cigfc + "" + this.crownTextBox7.Text;
+                    string graiKey = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    PurUrlStr = "https://id.gs1.org/8003/0" + graiKey + "" + this.crownTextBox7.Text;
 
                     break;
 
                    case "30":
-                    string cigc = "https://id.gs1.org/8004/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
-                    PurUrlStr = cigc;
+                    string giaiUrl = "https://id.gs1.org/8004/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
+                    PurUrlStr = giaiUrl;
                     break;
 
                 case "31":
 
-                    string aeegigc = "https://id.gs1.org/8018/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
-                    PurUrlStr = aeegigc;
+                    string gsrnUrl = "https://id.gs1.org/8018/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
+                    PurUrlStr = gsrnUrl;
                     break;
 
                 case "32":
 
-                    string aecegigc = "https://id.gs1.org/8017/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
-                    PurUrlStr = aecegigc;
+                    string gsrnpUrl = "https://id.gs1.org/8017/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
+                    PurUrlStr = gsrnpUrl;
                     break;
 
                 case "33":
-                    string cigcgg = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                    PurUrlStr = "https://id.gs1.org/253/" + cigcgg + "" + this.crownTextBox7.Text;
+                    string gdtiKey = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    PurUrlStr = "https://id.gs1.org/253/" + gdtiKey + "" + this.crownTextBox7.Text;
                     break;
 
                 case "34":
@@ -772,15 +772,15 @@ namespace BarCode
                     break;
 
                 case "35":
-                    string cig = "https://id.gs1.org/8010/" + this.crownTextBox4.Text + this.crownTextBox5.Text + "/8011" + "/" + this.crownTextBox7.Text;
-                    PurUrlStr = cig;
+                    string cpiUrl = "https://id.gs1.org/8010/" + this.crownTextBox4.Text + this.crownTextBox5.Text + "/8011" + "/" + this.crownTextBox7.Text;
+                    PurUrlStr = cpiUrl;
                     break;
 
                 case "36":
 
-                    string cigg = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    string cpiKey = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
 
-                    PurUrlStr = "https://id.gs1.org/8010/" + cigg + "" + this.crownTextBox7.Text;
+                    PurUrlStr = "https://id.gs1.org/8010/" + cpiKey + "" + this.crownTextBox7.Text;
 
                     break;
 
@@ -799,8 +799,8 @@ namespace BarCode
                 case "39":
                     // The Digital Link key here is the crownComboBox7 index, then prefix,
                     // reference and the literal "1025".
-                    string cfggg = this.crownComboBox7.SelectedIndex.ToString() + this.crownTextBox4.Text + this.crownTextBox5.Text + "1025";
-                    PurUrlStr = "https://id.gs1.org/8006/" + cfggg + "/21" + "/" + this.crownTextBox7.Text;
+                    string itipKey = this.crownComboBox7.SelectedIndex.ToString() + this.crownTextBox4.Text + this.crownTextBox5.Text + "1025";
+                    PurUrlStr = "https://id.gs1.org/8006/" + itipKey + "/21" + "/" + this.crownTextBox7.Text;
 
                     break;
 
@@ -898,8 +898,8 @@ namespace BarCode
                     break;
 
                 case "26":
-                    string cfsddsfddc = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                    HttpUrlStr = "https://id.gs1.org/01/0" + cfsddsfddc + "/21" + "/" + this.crownTextBox7.Text;
+                    string gtin13 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    HttpUrlStr = "https://id.gs1.org/01/0" + gtin13 + "/21" + "/" + this.crownTextBox7.Text;
                     break;
 
                 case "27":
@@ -907,36 +907,36 @@ namespace BarCode
                     break;
 
                 case "28":
-                    string dfgg = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                    HttpUrlStr = "https://id.gs1.org/414" + "/" + dfgg + "/254" + "/" + this.crownTextBox7.Text;
+                    string glnKey = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    HttpUrlStr = "https://id.gs1.org/414" + "/" + glnKey + "/254" + "/" + this.crownTextBox7.Text;
                     break;
 
                 case "29":
-                    string cigfcc = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                    HttpUrlStr = "https://id.gs1.org/8003/0" + cigfcc + "" + this.crownTextBox7.Text;
+                    string graiKey = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    HttpUrlStr = "https://id.gs1.org/8003/0" + graiKey + "" + this.crownTextBox7.Text;
 
                     break;
 
                 case "30":
-                    string cigcc = "https://id.gs1.org/8004/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
-                    HttpUrlStr = cigcc;
+                    string giaiUrl = "https://id.gs1.org/8004/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
+                    HttpUrlStr = giaiUrl;
                     break;
 
                 case "31":
 
-                    string aeegigcc = "https://id.gs1.org/8018/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
-                    HttpUrlStr = aeegigcc;
+                    string gsrnUrl = "https://id.gs1.org/8018/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
+                    HttpUrlStr = gsrnUrl;
                     break;
 
                 case "32":
 
-                    string aecegigcc = "https://id.gs1.org/8017/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
-                    HttpUrlStr = aecegigcc;
+                    string gsrnpUrl = "https://id.gs1.org/8017/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
+                    HttpUrlStr = gsrnpUrl;
                     break;
 
                 case "33":
-                    string cigccgg = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                    HttpUrlStr = "https://id.gs1.org/253/" + cigccgg + "" + this.crownTextBox7.Text;
+                    string gdtiKey = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    HttpUrlStr = "https://id.gs1.org/253/" + gdtiKey + "" + this.crownTextBox7.Text;
                     break;
 
                 case "34":
@@ -945,15 +945,15 @@ namespace BarCode
 
                 case "35":
 
-                    string cigg = "https://id.gs1.org/8010/"+this.crownTextBox4.Text + this.crownTextBox5.Text + "/8011"+"/"+ this.crownTextBox7.Text;
-                    HttpUrlStr = cigg;
+                    string cpiUrl = "https://id.gs1.org/8010/"+this.crownTextBox4.Text + this.crownTextBox5.Text + "/8011"+"/"+ this.crownTextBox7.Text;
+                    HttpUrlStr = cpiUrl;
                     break;
 
                 case "36":
                      
-                    string cigge = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    string cpiKey = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
 
-                    HttpUrlStr = "https://id.gs1.org/8010/" + cigge + "" + this.crownTextBox7.Text;
+                    HttpUrlStr = "https://id.gs1.org/8010/" + cpiKey + "" + this.crownTextBox7.Text;
 
                     break;
 
@@ -968,8 +968,8 @@ namespace BarCode
                     break;
 
                 case "39":
-                    string cfggg2 = this.crownComboBox7.SelectedIndex.ToString() + this.crownTextBox4.Text + this.crownTextBox5.Text + "1025";
-                    HttpUrlStr = "https://id.gs1.org/8006/" + cfggg2 + "/21" + "/" + this.crownTextBox7.Text;
+                    string itipKey = this.crownComboBox7.SelectedIndex.ToString() + this.crownTextBox4.Text + this.crownTextBox5.Text + "1025";
+                    HttpUrlStr = "https://id.gs1.org/8006/" + itipKey + "/21" + "/" + this.crownTextBox7.Text;
 
                     break;
 
