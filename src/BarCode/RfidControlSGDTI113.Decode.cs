@@ -22,7 +22,7 @@ namespace BarCode
             string b = objNumberBinaryDecoding.DeCoding2TagFormat(a);
 
 
-            RensaRelBinaryEncoding HBEchoUnity1 = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
 
             string ByteString = "";
             string HexStr = "";
@@ -53,10 +53,10 @@ namespace BarCode
                     // The filter passed to the encoder is cast from crownComboBox7.SelectedIndex,
                     // not from the parsed text. The value therefore has to be set on the combo box
                     // before this call.
-                    BitArray resst174 = HBEchoUnity1.GDTI174ToBinary(f, g, h, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    ByteString = RensaRelCommon.BitArray2BinaryString(resst174);
-                    RensaRelCommon.BitArray2Bytes(resst174);
-                    HexStr = RensaRelCommon.BitArray2HexString(resst174);
+                    BitArray resgdti174 = rensaRelBinaryEncoding.GDTI174ToBinary(f, g, h, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resgdti174);
+                    RensaRelCommon.BitArray2Bytes(resgdti174);
+                    HexStr = RensaRelCommon.BitArray2HexString(resgdti174);
 
 
                     // This re-assigns the scheme index after encoding. The value left in
@@ -77,7 +77,7 @@ namespace BarCode
                     f = b.Split(':')[4].Split('.')[1];
                     g = b.Split(':')[4].Split('.')[2];
                     h = b.Split(':')[4].Split('.')[3];
-                    BitArray resgdti113 = HBEchoUnity1.GDTI113ToBinary(f, g, h, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray resgdti113 = rensaRelBinaryEncoding.GDTI113ToBinary(f, g, h, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(resgdti113);
                     RensaRelCommon.BitArray2Bytes(resgdti113);
                     HexStr = RensaRelCommon.BitArray2HexString(resgdti113);
@@ -99,7 +99,7 @@ namespace BarCode
                     f = b.Split(':')[4].Split('.')[1];
                     g = b.Split(':')[4].Split('.')[2];
                     h = b.Split(':')[4].Split('.')[3];
-                    BitArray resgdti96 = HBEchoUnity1.GDTI96ToBinary(f, g, h, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray resgdti96 = rensaRelBinaryEncoding.GDTI96ToBinary(f, g, h, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(resgdti96);
                     RensaRelCommon.BitArray2Bytes(resgdti96);
                     HexStr = RensaRelCommon.BitArray2HexString(resgdti96);
@@ -126,7 +126,7 @@ namespace BarCode
                     // Only fields 0 to 2 are parsed here. h still holds the text crownTextBox7 had
                     // before decoding, so that old value is passed to the encoder and written back
                     // unchanged.
-                    BitArray resgsrn96 = HBEchoUnity1.GSRNPToBinary(f, g, h, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray resgsrn96 = rensaRelBinaryEncoding.GSRNPToBinary(f, g, h, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(resgsrn96);
                     RensaRelCommon.BitArray2Bytes(resgsrn96);
                     HexStr = RensaRelCommon.BitArray2HexString(resgsrn96);
@@ -148,7 +148,7 @@ namespace BarCode
                     g = b.Split(':')[4].Split('.')[2];
                     // As in the GSRN branch, h is not taken from the tag and keeps crownTextBox7's
                     // previous text.
-                    BitArray resgsrnp96 = HBEchoUnity1.GSRNPToBinary(f, g, h, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray resgsrnp96 = rensaRelBinaryEncoding.GSRNPToBinary(f, g, h, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(resgsrnp96);
                     RensaRelCommon.BitArray2Bytes(resgsrnp96);
                     HexStr = RensaRelCommon.BitArray2HexString(resgsrnp96);
@@ -184,10 +184,10 @@ namespace BarCode
 
                     // The split-off digit is passed separately, so the encoder receives the digit
                     // and the rest of the field as two arguments.
-                    BitArray resssgtin96 = HBEchoUnity1.SGTIN96ToBinary(f, g, ib, h, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgtin96);
-                    RensaRelCommon.BitArray2Bytes(resssgtin96);
-                    HexStr = RensaRelCommon.BitArray2HexString(resssgtin96);
+                    BitArray ressgtin96 = rensaRelBinaryEncoding.SGTIN96ToBinary(f, g, ib, h, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(ressgtin96);
+                    RensaRelCommon.BitArray2Bytes(ressgtin96);
+                    HexStr = RensaRelCommon.BitArray2HexString(ressgtin96);
 
                     crownTextBox4.Text = f;
                     crownTextBox5.Text = g;
@@ -215,10 +215,10 @@ namespace BarCode
                     }
                     // h is not parsed in this branch. The encoder receives crownTextBox7's
                     // previous text, and the same text is written back.
-                    BitArray resssscc96 = HBEchoUnity1.SSCC96ToBinary(f, g, ib, h, (SSCCFilterValue)crownComboBox7.SelectedIndex);
-                    ByteString = RensaRelCommon.BitArray2BinaryString(resssscc96);
-                    RensaRelCommon.BitArray2Bytes(resssscc96);
-                    HexStr = RensaRelCommon.BitArray2HexString(resssscc96);
+                    BitArray ressscc96 = rensaRelBinaryEncoding.SSCC96ToBinary(f, g, ib, h, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(ressscc96);
+                    RensaRelCommon.BitArray2Bytes(ressscc96);
+                    HexStr = RensaRelCommon.BitArray2HexString(ressscc96);
 
                     crownTextBox4.Text = f;
                     crownTextBox5.Text = g;
@@ -236,10 +236,10 @@ namespace BarCode
                     h = b.Split(':')[4].Split('.')[3];
                     // This branch and the 96-bit SGLN branch read the same three fields in the
                     // same order. They differ only in the encoder used and the scheme index.
-                    BitArray resssgln195 = HBEchoUnity1.SGLN195ToBinary(f, g, h, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgln195);
-                    RensaRelCommon.BitArray2Bytes(resssgln195);
-                    HexStr = RensaRelCommon.BitArray2HexString(resssgln195);
+                    BitArray ressgln195 = rensaRelBinaryEncoding.SGLN195ToBinary(f, g, h, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(ressgln195);
+                    RensaRelCommon.BitArray2Bytes(ressgln195);
+                    HexStr = RensaRelCommon.BitArray2HexString(ressgln195);
 
                     crownTextBox4.Text = f;
                     crownTextBox5.Text = g;
@@ -257,10 +257,10 @@ namespace BarCode
                     h = b.Split(':')[4].Split('.')[3];
 
 
-                    BitArray resssgln96 = HBEchoUnity1.SGLN96ToBinary(f, g, h, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgln96);
-                    RensaRelCommon.BitArray2Bytes(resssgln96);
-                    HexStr = RensaRelCommon.BitArray2HexString(resssgln96);
+                    BitArray ressgln96 = rensaRelBinaryEncoding.SGLN96ToBinary(f, g, h, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(ressgln96);
+                    RensaRelCommon.BitArray2Bytes(ressgln96);
+                    HexStr = RensaRelCommon.BitArray2HexString(ressgln96);
 
                     crownTextBox4.Text = f;
                     crownTextBox5.Text = g;
@@ -277,10 +277,10 @@ namespace BarCode
                     g = b.Split(':')[4].Split('.')[2];
                     h = b.Split(':')[4].Split('.')[3];
 
-                    BitArray resssgrai96 = HBEchoUnity1.GRAI96ToBinary(f, g, h, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgrai96);
-                    RensaRelCommon.BitArray2Bytes(resssgrai96);
-                    HexStr = RensaRelCommon.BitArray2HexString(resssgrai96);
+                    BitArray resgrai96 = rensaRelBinaryEncoding.GRAI96ToBinary(f, g, h, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resgrai96);
+                    RensaRelCommon.BitArray2Bytes(resgrai96);
+                    HexStr = RensaRelCommon.BitArray2HexString(resgrai96);
 
                     crownTextBox4.Text = f;
                     crownTextBox5.Text = g;
@@ -296,10 +296,10 @@ namespace BarCode
                     f = b.Split(':')[4].Split('.')[1];
                     g = b.Split(':')[4].Split('.')[2];
                     h = b.Split(':')[4].Split('.')[3];
-                    BitArray resssgrai170 = HBEchoUnity1.GRAI170ToBinary(f, g, h, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgrai170);
-                    RensaRelCommon.BitArray2Bytes(resssgrai170);
-                    HexStr = RensaRelCommon.BitArray2HexString(resssgrai170);
+                    BitArray resgrai170 = rensaRelBinaryEncoding.GRAI170ToBinary(f, g, h, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resgrai170);
+                    RensaRelCommon.BitArray2Bytes(resgrai170);
+                    HexStr = RensaRelCommon.BitArray2HexString(resgrai170);
 
                     crownTextBox4.Text = f;
                     crownTextBox5.Text = g;
@@ -318,10 +318,10 @@ namespace BarCode
                     g = b.Split(':')[4].Split('.')[2];
                     // Only fields 0 to 2 are parsed. h keeps crownTextBox7's previous text, both
                     // for encoding and for the field written back.
-                    BitArray resssgiai202 = HBEchoUnity1.GIAI202ToBinary(f, g, h, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgiai202);
-                    RensaRelCommon.BitArray2Bytes(resssgiai202);
-                    HexStr = RensaRelCommon.BitArray2HexString(resssgiai202);
+                    BitArray resgiai202 = rensaRelBinaryEncoding.GIAI202ToBinary(f, g, h, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resgiai202);
+                    RensaRelCommon.BitArray2Bytes(resgiai202);
+                    HexStr = RensaRelCommon.BitArray2HexString(resgiai202);
 
                     crownTextBox4.Text = f;
                     crownTextBox5.Text = g;
@@ -338,10 +338,10 @@ namespace BarCode
                     g = b.Split(':')[4].Split('.')[2];
                     // h is handled as in the 202-bit branch and stays as crownTextBox7's previous
                     // text.
-                    BitArray resssgiai96 = HBEchoUnity1.GIAI96ToBinary(f, g, h, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgiai96);
-                    RensaRelCommon.BitArray2Bytes(resssgiai96);
-                    HexStr = RensaRelCommon.BitArray2HexString(resssgiai96);
+                    BitArray resgiai96 = rensaRelBinaryEncoding.GIAI96ToBinary(f, g, h, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resgiai96);
+                    RensaRelCommon.BitArray2Bytes(resgiai96);
+                    HexStr = RensaRelCommon.BitArray2HexString(resgiai96);
 
                     crownTextBox4.Text = f;
                     crownTextBox5.Text = g;
@@ -358,10 +358,10 @@ namespace BarCode
                     f = b.Split(':')[4].Split('.')[0];
                     h = b.Split(':')[4].Split('.')[2];
                     g = b.Split(':')[4].Split('.')[1];
-                    BitArray resssgid96 = HBEchoUnity1.GID96ToBinary(f, g, h);
-                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgid96);
-                    RensaRelCommon.BitArray2Bytes(resssgid96);
-                    HexStr = RensaRelCommon.BitArray2HexString(resssgid96);
+                    BitArray resgid96 = rensaRelBinaryEncoding.GID96ToBinary(f, g, h);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resgid96);
+                    RensaRelCommon.BitArray2Bytes(resgid96);
+                    HexStr = RensaRelCommon.BitArray2HexString(resgid96);
 
                     crownTextBox4.Text = f;
                     crownTextBox5.Text = g;
@@ -393,10 +393,10 @@ namespace BarCode
 
                     // This branch splits off the leading digit the same way as the 96-bit SGTIN
                     // branch and encodes through the same SGTIN96ToBinary call.
-                    BitArray resssgtin195x = HBEchoUnity1.SGTIN96ToBinary(f, g, ib, h, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgtin195x);
-                    RensaRelCommon.BitArray2Bytes(resssgtin195x);
-                    HexStr = RensaRelCommon.BitArray2HexString(resssgtin195x);
+                    BitArray ressgtin198 = rensaRelBinaryEncoding.SGTIN96ToBinary(f, g, ib, h, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(ressgtin198);
+                    RensaRelCommon.BitArray2Bytes(ressgtin198);
+                    HexStr = RensaRelCommon.BitArray2HexString(ressgtin198);
 
                     crownTextBox4.Text = f;
                     crownTextBox5.Text = g;
@@ -425,10 +425,10 @@ namespace BarCode
                     h = b.Split(':')[4].Split('.')[3];
                     // g is read again so that the encoder receives the whole field.
                     g = b.Split(':')[4].Split('.')[2];
-                    BitArray resssgtin_varv = HBEchoUnity1.CPI_varToBinary(f, g, h, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgtin_varv);
-                    RensaRelCommon.BitArray2Bytes(resssgtin_varv);
-                    HexStr = RensaRelCommon.BitArray2HexString(resssgtin_varv);
+                    BitArray rescpi_var = rensaRelBinaryEncoding.CPI_varToBinary(f, g, h, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(rescpi_var);
+                    RensaRelCommon.BitArray2Bytes(rescpi_var);
+                    HexStr = RensaRelCommon.BitArray2HexString(rescpi_var);
                     crownTextBox4.Text = f;
                     crownTextBox5.Text = g;
                     crownTextBox7.Text = h;
@@ -456,10 +456,10 @@ namespace BarCode
 
                     // The CPI-96 encoder takes the split-off digit as its own argument, like the
                     // SGTIN and SSCC encoders.
-                    BitArray resssgtin96y = HBEchoUnity1.CPI96ToBinary(f, g, ib, h, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgtin96y);
-                    RensaRelCommon.BitArray2Bytes(resssgtin96y);
-                    HexStr = RensaRelCommon.BitArray2HexString(resssgtin96y);
+                    BitArray rescpi96 = rensaRelBinaryEncoding.CPI96ToBinary(f, g, ib, h, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(rescpi96);
+                    RensaRelCommon.BitArray2Bytes(rescpi96);
+                    HexStr = RensaRelCommon.BitArray2HexString(rescpi96);
                     crownTextBox4.Text = f;
                     crownTextBox5.Text = g;
                     crownTextBox7.Text = h;
@@ -474,10 +474,10 @@ namespace BarCode
                     f = b.Split(':')[4].Split('.')[1];
                     g = b.Split(':')[4].Split('.')[2];
                     h = b.Split(':')[4].Split('.')[3];
-                    BitArray resssgcn96 = HBEchoUnity1.SGCN96ToBinary(f, g, h, (SGCNFilterValue)crownComboBox7.SelectedIndex);
-                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgcn96);
-                    RensaRelCommon.BitArray2Bytes(resssgcn96);
-                    HexStr = RensaRelCommon.BitArray2HexString(resssgcn96);
+                    BitArray ressgcn96 = rensaRelBinaryEncoding.SGCN96ToBinary(f, g, h, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(ressgcn96);
+                    RensaRelCommon.BitArray2Bytes(ressgcn96);
+                    HexStr = RensaRelCommon.BitArray2HexString(ressgcn96);
 
                     crownTextBox4.Text = f;
                     crownTextBox5.Text = g;
@@ -498,10 +498,10 @@ namespace BarCode
                     f = b.Split(':')[4].Split('.')[1];
                     g = b.Split(':')[4].Split('.')[2];
                     h = b.Split(':')[4].Split('.')[3];
-                    BitArray resssgadi96 = HBEchoUnity1.ADI_varToBinary(f, g, h, (ADIFilterValue)crownComboBox7.SelectedIndex);
-                    ByteString = RensaRelCommon.BitArray2BinaryString(resssgadi96);
-                    RensaRelCommon.BitArray2Bytes(resssgadi96);
-                    HexStr = RensaRelCommon.BitArray2HexString(resssgadi96);
+                    BitArray resadi_var = rensaRelBinaryEncoding.ADI_varToBinary(f, g, h, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resadi_var);
+                    RensaRelCommon.BitArray2Bytes(resadi_var);
+                    HexStr = RensaRelCommon.BitArray2HexString(resadi_var);
 
                     crownTextBox4.Text = f;
                     crownTextBox5.Text = g;
@@ -521,10 +521,10 @@ namespace BarCode
                     // The literals "0", "10" and "25" are fixed encoder arguments rather than
                     // values read from the tag. The string builders below likewise insert the
                     // fixed text "1025" between crownTextBox5 and crownTextBox7.
-                    BitArray resPallatizero = HBEchoUnity1.ITIP110ToBinary(f, g, "0", "10", "25", h, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                    ByteString = RensaRelCommon.BitArray2BinaryString(resPallatizero);
-                    RensaRelCommon.BitArray2Bytes(resPallatizero);
-                    HexStr = RensaRelCommon.BitArray2HexString(resPallatizero);
+                    BitArray resitip110 = rensaRelBinaryEncoding.ITIP110ToBinary(f, g, "0", "10", "25", h, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resitip110);
+                    RensaRelCommon.BitArray2Bytes(resitip110);
+                    HexStr = RensaRelCommon.BitArray2HexString(resitip110);
 
                     crownTextBox4.Text = f;
                     crownTextBox5.Text = g;
@@ -541,10 +541,10 @@ namespace BarCode
                     g = b.Split(':')[4].Split('.')[2];
                     // h again comes from field 4, as in the 110-bit branch.
                     h = b.Split(':')[4].Split('.')[4];
-                    BitArray resPallatizerh = HBEchoUnity1.ITIP212ToBinary(f, g, "0", "10", "25", h, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                    ByteString = RensaRelCommon.BitArray2BinaryString(resPallatizerh);
-                    RensaRelCommon.BitArray2Bytes(resPallatizerh);
-                    HexStr = RensaRelCommon.BitArray2HexString(resPallatizerh);
+                    BitArray resitip212 = rensaRelBinaryEncoding.ITIP212ToBinary(f, g, "0", "10", "25", h, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    ByteString = RensaRelCommon.BitArray2BinaryString(resitip212);
+                    RensaRelCommon.BitArray2Bytes(resitip212);
+                    HexStr = RensaRelCommon.BitArray2HexString(resitip212);
 
                     crownTextBox4.Text = f;
                     crownTextBox5.Text = g;
