@@ -444,12 +444,12 @@ namespace BarCode
                 {
 
                     // GID takes no filter value, unlike every other encoder called here.
-                    case 1: //gid96
+                    case 1: //gdti96
                         var gidBin = encoding.GID96ToBinary(cpyString, itemNumber, sln);
                         // The bytes from BitArray2Bytes are not used further in any case; only the
                         // binary and hex strings are shown.
                         binaryString = RensaRelCommon.BitArray2BinaryString(gidBin);
-                        var gidBinBtts = RensaRelCommon.BitArray2Bytes(gidBin);
+                        var gidBinBytes = RensaRelCommon.BitArray2Bytes(gidBin);
                         hexString = RensaRelCommon.BitArray2HexString(gidBin);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
@@ -491,10 +491,10 @@ namespace BarCode
 
 
                     case 5: //sscczs
-                        var sgcczs = encoding.SSCC96ToBinary(cpyString, itemNumber, extDigitSizeString, sln, (SSCCFilterValue)crownComboBox7.SelectedIndex);
-                        binaryString = RensaRelCommon.BitArray2BinaryString(sgcczs);
-                        var sgcczsBtts = RensaRelCommon.BitArray2Bytes(sgcczs);
-                        hexString = RensaRelCommon.BitArray2HexString(sgcczs);
+                        var sscczs = encoding.SSCC96ToBinary(cpyString, itemNumber, extDigitSizeString, sln, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(sscczs);
+                        var sscczsBytes = RensaRelCommon.BitArray2Bytes(sscczs);
+                        hexString = RensaRelCommon.BitArray2HexString(sscczs);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
@@ -512,7 +512,7 @@ namespace BarCode
                     case 15: //sgln195
                         var sgln195 = encoding.SGLN195ToBinary(cpyString, itemNumber, sln, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(sgln195);
-                        var sgln195Btts = RensaRelCommon.BitArray2Bytes(sgln195);
+                        var sgln195Bytes = RensaRelCommon.BitArray2Bytes(sgln195);
                         hexString = RensaRelCommon.BitArray2HexString(sgln195);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
@@ -522,7 +522,7 @@ namespace BarCode
                     case 9:
                         var grai96 = encoding.GRAI96ToBinary(cpyString, itemNumber, sln, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(grai96);
-                        var grai96Btts = RensaRelCommon.BitArray2Bytes(grai96);
+                        var grai96Bytes = RensaRelCommon.BitArray2Bytes(grai96);
                         hexString = RensaRelCommon.BitArray2HexString(grai96);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
@@ -531,7 +531,7 @@ namespace BarCode
                     case 16: //gari170
                         var grai170 = encoding.GRAI170ToBinary(cpyString, itemNumber, sln, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(grai170);
-                        var grai170Btts = RensaRelCommon.BitArray2Bytes(grai170);
+                        var grai170Bytes = RensaRelCommon.BitArray2Bytes(grai170);
                         hexString = RensaRelCommon.BitArray2HexString(grai170);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
@@ -539,37 +539,37 @@ namespace BarCode
 
                     case 10: //gai
                     case 11:
-                        var gai96 = encoding.GIAI96ToBinary(cpyString, itemNumber, sln, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                        binaryString = RensaRelCommon.BitArray2BinaryString(gai96);
-                        var gai96Btts = RensaRelCommon.BitArray2Bytes(gai96);
-                        hexString = RensaRelCommon.BitArray2HexString(gai96);
+                        var giai96 = encoding.GIAI96ToBinary(cpyString, itemNumber, sln, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(giai96);
+                        var giai96Bytes = RensaRelCommon.BitArray2Bytes(giai96);
+                        hexString = RensaRelCommon.BitArray2HexString(giai96);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
 
-                    case 17: //gai202
-                        var gai202 = encoding.GIAI202ToBinary(cpyString, itemNumber, sln, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                        binaryString = RensaRelCommon.BitArray2BinaryString(gai202);
-                        var gai202Btts = RensaRelCommon.BitArray2Bytes(gai202);
-                        hexString = RensaRelCommon.BitArray2HexString(gai202);
+                    case 17: //giai202
+                        var giai202 = encoding.GIAI202ToBinary(cpyString, itemNumber, sln, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(giai202);
+                        var giai202Bytes = RensaRelCommon.BitArray2Bytes(giai202);
+                        hexString = RensaRelCommon.BitArray2HexString(giai202);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
 
                     case 18://gdti96
-                        var gid96 = encoding.GDTI96ToBinary(cpyString, itemNumber, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                        binaryString = RensaRelCommon.BitArray2BinaryString(gid96);
-                        var gid96Btts = RensaRelCommon.BitArray2Bytes(gid96);
-                        hexString = RensaRelCommon.BitArray2HexString(gid96);
+                        var gdti96 = encoding.GDTI96ToBinary(cpyString, itemNumber, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(gdti96);
+                        var gdti96Bytes = RensaRelCommon.BitArray2Bytes(gdti96);
+                        hexString = RensaRelCommon.BitArray2HexString(gdti96);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
 
                     case 19://gdti113
-                        var gid113 = encoding.GDTI113ToBinary(cpyString, itemNumber, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                        binaryString = RensaRelCommon.BitArray2BinaryString(gid113);
-                        var gid113Btts = RensaRelCommon.BitArray2Bytes(gid113);
-                        hexString = RensaRelCommon.BitArray2HexString(gid113);
+                        var gdti113 = encoding.GDTI113ToBinary(cpyString, itemNumber, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(gdti113);
+                        var gdti113Bytes = RensaRelCommon.BitArray2Bytes(gdti113);
+                        hexString = RensaRelCommon.BitArray2HexString(gdti113);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
@@ -577,7 +577,7 @@ namespace BarCode
                     case 20://gdti174
                         var gdti174 = encoding.GDTI174ToBinary(cpyString, itemNumber, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(gdti174);
-                        var gdti174Btts = RensaRelCommon.BitArray2Bytes(gdti174);
+                        var gdti174Bytes = RensaRelCommon.BitArray2Bytes(gdti174);
                         hexString = RensaRelCommon.BitArray2HexString(gdti174);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
@@ -585,18 +585,18 @@ namespace BarCode
 
                     // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
                     case 21://gsrn96
-                        var gnsp96 = encoding.GSRN96ToBinary(cpyString, itemNumber, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                        binaryString = RensaRelCommon.BitArray2BinaryString(gnsp96);
-                        var gnsp96Btts = RensaRelCommon.BitArray2Bytes(gnsp96);
-                        hexString = RensaRelCommon.BitArray2HexString(gnsp96);
+                        var gsrn96 = encoding.GSRN96ToBinary(cpyString, itemNumber, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(gsrn96);
+                        var gsrn96Bytes = RensaRelCommon.BitArray2Bytes(gsrn96);
+                        hexString = RensaRelCommon.BitArray2HexString(gsrn96);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
-                    case 22://gsnp96
-                        var gsnp96 = encoding.GSRNPToBinary(cpyString, itemNumber, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                        binaryString = RensaRelCommon.BitArray2BinaryString(gsnp96);
-                        var gsnp96Btts = RensaRelCommon.BitArray2Bytes(gsnp96);
-                        hexString = RensaRelCommon.BitArray2HexString(gsnp96);
+                    case 22://gsrnp96
+                        var gsrnp96 = encoding.GSRNPToBinary(cpyString, itemNumber, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(gsrnp96);
+                        var gsrnp96Bytes = RensaRelCommon.BitArray2Bytes(gsrnp96);
+                        hexString = RensaRelCommon.BitArray2HexString(gsrnp96);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
@@ -606,7 +606,7 @@ namespace BarCode
                         // string.
                         var cpi96 = encoding.CPI96ToBinary(cpyString, itemNumber, extDigitSizeString, sln, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(cpi96);
-                        var cpi96Btts = RensaRelCommon.BitArray2Bytes(cpi96);
+                        var cpi96Bytes = RensaRelCommon.BitArray2Bytes(cpi96);
                         hexString = RensaRelCommon.BitArray2HexString(cpi96);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
@@ -615,7 +615,7 @@ namespace BarCode
                     case 24://sgcn96
                         var sgcn96 = encoding.SGCN96ToBinary(cpyString, itemNumber, sln, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(sgcn96);
-                        var sgcn96Btts = RensaRelCommon.BitArray2Bytes(sgcn96);
+                        var sgcn96Bytes = RensaRelCommon.BitArray2Bytes(sgcn96);
                         hexString = RensaRelCommon.BitArray2HexString(sgcn96);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
@@ -646,7 +646,7 @@ namespace BarCode
                         // offers no field for them.
                         var DLsgtin96gsn = encoding.DSGTINPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebgsn, extDigitSizeString, EncodingIndicator.VariableLength7bitASCII, sln, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(DLsgtin96gsn);
-                        var DLsgtin96Btsgsn = RensaRelCommon.BitArray2Bytes(DLsgtin96gsn);
+                        var DLsgtin96gsnBytes = RensaRelCommon.BitArray2Bytes(DLsgtin96gsn);
                         hexString = RensaRelCommon.BitArray2HexString(DLsgtin96gsn);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
@@ -657,7 +657,7 @@ namespace BarCode
                         // string with no separators, e.g. "3" + prefix + reference.
                         var DLsscc = encoding.SSCCPlusToBinary(true, extDigitSizeString + cpyString + itemNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(DLsscc);
-                        var DLsscchBtts = RensaRelCommon.BitArray2Bytes(DLsscc);
+                        var DLssccBytes = RensaRelCommon.BitArray2Bytes(DLsscc);
                         hexString = RensaRelCommon.BitArray2HexString(DLsscc);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
@@ -669,7 +669,7 @@ namespace BarCode
                         // result rather than one character from it.
                         var DLsgln = encoding.SGLNPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebz, EncodingIndicator.VariableLength7bitASCII, sln, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(DLsgln);
-                        var DLsglnBtts = RensaRelCommon.BitArray2Bytes(DLsgln);
+                        var DLsglnBytes = RensaRelCommon.BitArray2Bytes(DLsgln);
                         hexString = RensaRelCommon.BitArray2HexString(DLsgln);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
@@ -683,7 +683,7 @@ namespace BarCode
                         // while its URI uses the 8003 path.
                         var DLgari = encoding.GRAIPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebga, EncodingIndicator.VariableLength7bitASCII, sln, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(DLgari);
-                        var DLgariBtts = RensaRelCommon.BitArray2Bytes(DLgari);
+                        var DLgariBytes = RensaRelCommon.BitArray2Bytes(DLgari);
                         hexString = RensaRelCommon.BitArray2HexString(DLgari);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
@@ -692,10 +692,10 @@ namespace BarCode
                     case 30:
                         // The GRAI web scheme is encoded with the GIAI encoder here, and that
                         // encoder takes the encoding indicator before the reference.
-                        var gsrgi96 = encoding.GIAIPlusToBinary(true, cpyString, EncodingIndicator.VariableLength7bitASCII, itemNumber, sln, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                        binaryString = RensaRelCommon.BitArray2BinaryString(gsrgi96);
-                        var gsrgi96ntBtts = RensaRelCommon.BitArray2Bytes(gsrgi96);
-                        hexString = RensaRelCommon.BitArray2HexString(gsrgi96);
+                        var giaiPlus = encoding.GIAIPlusToBinary(true, cpyString, EncodingIndicator.VariableLength7bitASCII, itemNumber, sln, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(giaiPlus);
+                        var giaiPlusBytes = RensaRelCommon.BitArray2Bytes(giaiPlus);
+                        hexString = RensaRelCommon.BitArray2HexString(giaiPlus);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
 
@@ -704,10 +704,10 @@ namespace BarCode
                     case 31:
                         string sgtin96gtinwebc = "0";
 
-                        var gsrqgsrn96 = encoding.GSRNPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebc, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                        binaryString = RensaRelCommon.BitArray2BinaryString(gsrqgsrn96);
-                        var gsrqgsrn96Btts = RensaRelCommon.BitArray2Bytes(gsrqgsrn96);
-                        hexString = RensaRelCommon.BitArray2HexString(gsrqgsrn96);
+                        var gsrnPlus = encoding.GSRNPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebc, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(gsrnPlus);
+                        var gsrnPlusBytes = RensaRelCommon.BitArray2Bytes(gsrnPlus);
+                        hexString = RensaRelCommon.BitArray2HexString(gsrnPlus);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
@@ -715,10 +715,10 @@ namespace BarCode
                     case 32:
                         string sgtin96gtinwebp = "0";
 
-                        var gsrpgsrnp96 = encoding.GSRNPPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebp, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                        binaryString = RensaRelCommon.BitArray2BinaryString(gsrpgsrnp96);
-                        var gsrpgsrnp96Btts = RensaRelCommon.BitArray2Bytes(gsrpgsrnp96);
-                        hexString = RensaRelCommon.BitArray2HexString(gsrpgsrnp96);
+                        var gsrnpPlus = encoding.GSRNPPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebp, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(gsrnpPlus);
+                        var gsrnpPlusBytes = RensaRelCommon.BitArray2Bytes(gsrnpPlus);
+                        hexString = RensaRelCommon.BitArray2HexString(gsrnpPlus);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
@@ -726,27 +726,27 @@ namespace BarCode
                     case 33:
                         string sgtin96gtinwebd = "0";
 
-                        var wbndrgdti = encoding.GDTIPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebd, EncodingIndicator.VariableLength7bitASCII, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                        binaryString = RensaRelCommon.BitArray2BinaryString(wbndrgdti);
-                        var wbndrgdtiBtts = RensaRelCommon.BitArray2Bytes(wbndrgdti);
-                        hexString = RensaRelCommon.BitArray2HexString(wbndrgdti);
+                        var gdtiPlus = encoding.GDTIPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebd, EncodingIndicator.VariableLength7bitASCII, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(gdtiPlus);
+                        var gdtiPlusBytes = RensaRelCommon.BitArray2Bytes(gdtiPlus);
+                        hexString = RensaRelCommon.BitArray2HexString(gdtiPlus);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
 
                     case 34:
-                        var cipvar = encoding.CPI_varToBinary(cpyString, itemNumber, sln, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                        binaryString = RensaRelCommon.BitArray2BinaryString(cipvar);
-                        var cipvarBtts = RensaRelCommon.BitArray2Bytes(cipvar);
-                        hexString = RensaRelCommon.BitArray2HexString(cipvar);
+                        var cpiVar = encoding.CPI_varToBinary(cpyString, itemNumber, sln, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(cpiVar);
+                        var cpiVarBytes = RensaRelCommon.BitArray2Bytes(cpiVar);
+                        hexString = RensaRelCommon.BitArray2HexString(cpiVar);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
                     case 35:
-                        var cipvart = encoding.CPIPlusToBinary(true, cpyString, EncodingIndicator.VariableLength7bitASCII, itemNumber, sln, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                        binaryString = RensaRelCommon.BitArray2BinaryString(cipvart);
-                        var cipvarttBtts = RensaRelCommon.BitArray2Bytes(cipvart);
-                        hexString = RensaRelCommon.BitArray2HexString(cipvart);
+                        var cpiPlus = encoding.CPIPlusToBinary(true, cpyString, EncodingIndicator.VariableLength7bitASCII, itemNumber, sln, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(cpiPlus);
+                        var cpiPlusBytes = RensaRelCommon.BitArray2Bytes(cpiPlus);
+                        hexString = RensaRelCommon.BitArray2HexString(cpiPlus);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
@@ -754,10 +754,10 @@ namespace BarCode
                         string cipvartgtin = "0";
                         // The CPI web scheme is encoded with the SGCN encoder and also receives
                         // the crownComboBox6 index as an int.
-                        var cipvartrw = encoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, cpyString, itemNumber, cipvartgtin, sln, (SGCNFilterValue)crownComboBox7.SelectedIndex);
-                        binaryString = RensaRelCommon.BitArray2BinaryString(cipvartrw);
-                        var cipvarttrwBtts = RensaRelCommon.BitArray2Bytes(cipvartrw);
-                        hexString = RensaRelCommon.BitArray2HexString(cipvartrw);
+                        var sgcnPlus = encoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, cpyString, itemNumber, cipvartgtin, sln, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(sgcnPlus);
+                        var sgcnPlusBytes = RensaRelCommon.BitArray2Bytes(sgcnPlus);
+                        hexString = RensaRelCommon.BitArray2HexString(sgcnPlus);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
@@ -765,38 +765,38 @@ namespace BarCode
                     case 37:
                         // "0", "15" and "26" are fixed in code and are not taken from the form;
                         // the ITIP-212 and ITIP web cases pass the same three values.
-                        var itiap110 = encoding.ITIP110ToBinary(cpyString, itemNumber, "0", "15", "26", sln, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                        binaryString = RensaRelCommon.BitArray2BinaryString(itiap110);
-                        var itiap110Btts = RensaRelCommon.BitArray2Bytes(itiap110);
-                        hexString = RensaRelCommon.BitArray2HexString(itiap110);
+                        var itip110 = encoding.ITIP110ToBinary(cpyString, itemNumber, "0", "15", "26", sln, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(itip110);
+                        var itip110Bytes = RensaRelCommon.BitArray2Bytes(itip110);
+                        hexString = RensaRelCommon.BitArray2HexString(itip110);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
 
                     case 38:
 
-                        var itiap212 = encoding.ITIP212ToBinary(cpyString, itemNumber, "0", "15", "26", sln, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                        binaryString = RensaRelCommon.BitArray2BinaryString(itiap212);
-                        var itiap212Btts = RensaRelCommon.BitArray2Bytes(itiap212);
-                        hexString = RensaRelCommon.BitArray2HexString(itiap212);
+                        var itip212 = encoding.ITIP212ToBinary(cpyString, itemNumber, "0", "15", "26", sln, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(itip212);
+                        var itip212Bytes = RensaRelCommon.BitArray2Bytes(itip212);
+                        hexString = RensaRelCommon.BitArray2HexString(itip212);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
                     case 39:
                         string itipgtin = "0";
 
-                        var itiap212w = encoding.ITIPPlusToBinary(true, cpyString, itemNumber, itipgtin, "0", "15", "26", sln, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                        binaryString = RensaRelCommon.BitArray2BinaryString(itiap212w);
-                        var itiap212wBtts = RensaRelCommon.BitArray2Bytes(itiap212w);
-                        hexString = RensaRelCommon.BitArray2HexString(itiap212w);
+                        var itipPlus = encoding.ITIPPlusToBinary(true, cpyString, itemNumber, itipgtin, "0", "15", "26", sln, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(itipPlus);
+                        var itipPlusBytes = RensaRelCommon.BitArray2Bytes(itipPlus);
+                        hexString = RensaRelCommon.BitArray2HexString(itipPlus);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
                     case 40:
-                        var adi212 = encoding.ADI_varToBinary(cpyString, itemNumber, sln, (ADIFilterValue)crownComboBox7.SelectedIndex);
-                        binaryString = RensaRelCommon.BitArray2BinaryString(adi212);
-                        var adi212wBtts = RensaRelCommon.BitArray2Bytes(adi212);
-                        hexString = RensaRelCommon.BitArray2HexString(adi212);
+                        var adiVar = encoding.ADI_varToBinary(cpyString, itemNumber, sln, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(adiVar);
+                        var adiVarBytes = RensaRelCommon.BitArray2Bytes(adiVar);
+                        hexString = RensaRelCommon.BitArray2HexString(adiVar);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
