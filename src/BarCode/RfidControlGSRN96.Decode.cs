@@ -646,13 +646,13 @@ namespace BarCode
                     // The company prefix and reference are joined before being passed to the
                     // helper, and its result is placed into the link path. An empty prefix or
                     // reference simply shortens the input string.
-                    var ccrccja = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    var sgtinGtin13 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
                     // A "0" is placed ahead of the helper's result in the /01/ path.
-                    epcu = "https://id.gs1.org/01/" + "0" + ccrccja + "/21/" + this.crownTextBox7.Text;
+                    epcu = "https://id.gs1.org/01/" + "0" + sgtinGtin13 + "/21/" + this.crownTextBox7.Text;
                     break;
                 case 26:
-                    var ccrccsapam = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                    epcu = "https://id.gs1.org/01/" + "0" + ccrccsapam + "/21/" + this.crownTextBox7.Text;
+                    var dsgtinGtin13 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    epcu = "https://id.gs1.org/01/" + "0" + dsgtinGtin13 + "/21/" + this.crownTextBox7.Text;
                     break;
                 case 27:
                     // The SSCC link takes a leading "0" plus the raw prefix and reference, with no
@@ -660,14 +660,14 @@ namespace BarCode
                     epcu = "https://id.gs1.org/00/" + "0" + this.crownTextBox4.Text + this.crownTextBox5.Text;
                     break;
                 case 28:
-                    var ccrccwll = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                    epcu = "https://id.gs1.org/414/" + ccrccwll + "/254/" + this.crownTextBox7.Text;
+                    var glnKey = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    epcu = "https://id.gs1.org/414/" + glnKey + "/254/" + this.crownTextBox7.Text;
                     break;
                 case 29:
-                    var ccrccfcapam = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    var graiKey = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
                     // Unlike the /01/ links, the serial follows the helper's result directly with
                     // no separating path segment.
-                    epcu = "https://id.gs1.org/8003/" + "0" + ccrccfcapam + this.crownTextBox7.Text;
+                    epcu = "https://id.gs1.org/8003/" + "0" + graiKey + this.crownTextBox7.Text;
                     break;
                 case 30:
                     epcu = "https://id.gs1.org/8004/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
@@ -679,8 +679,8 @@ namespace BarCode
                     epcu = "https://id.gs1.org/8017/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
                     break;
                 case 33:
-                    var ccrccgrai170 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                    epcu = "https://id.gs1.org/253/" + ccrccgrai170 + this.crownTextBox7.Text;
+                    var gdtiKey = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    epcu = "https://id.gs1.org/253/" + gdtiKey + this.crownTextBox7.Text;
                     break;
                 case 34:
                     epcu = "urn:epc:id:cpi-var:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
@@ -691,8 +691,8 @@ namespace BarCode
                     epcu = "https://id.gs1.org/8010/" + this.crownTextBox4.Text + this.crownTextBox5.Text + "/8011/" + this.crownTextBox7.Text;
                     break;
                 case 36:
-                    var ccrccsgcn96 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                    epcu = "https://id.gs1.org/8010/" + ccrccsgcn96 + this.crownTextBox7.Text;
+                    var sgcnKey = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    epcu = "https://id.gs1.org/8010/" + sgcnKey + this.crownTextBox7.Text;
                     break;
                 case 37:
                     // Identity URIs for ITIP put the filter index first. The reference is followed
@@ -798,23 +798,23 @@ namespace BarCode
                 case 25:
                     // Web links are the same whether built as identity or tag, so these cases
                     // repeat the link built in the first switch.
-                    var ccrccca = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                    epci = "https://id.gs1.org/01/" + "0" + ccrccca + "/21/" + this.crownTextBox7.Text;
+                    var sgtinGtin13 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    epci = "https://id.gs1.org/01/" + "0" + sgtinGtin13 + "/21/" + this.crownTextBox7.Text;
                     break;
                 case 26:
-                    var ccrccsapa = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                    epci = "https://id.gs1.org/01/" + "0" + ccrccsapa + "/21/" + this.crownTextBox7.Text;
+                    var dsgtinGtin13 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    epci = "https://id.gs1.org/01/" + "0" + dsgtinGtin13 + "/21/" + this.crownTextBox7.Text;
                     break;
                 case 27:
                     epci = "https://id.gs1.org/00/" + "0" + this.crownTextBox4.Text + this.crownTextBox5.Text;
                     break;
                 case 28:
-                    var ccrcwll = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                    epci = "https://id.gs1.org/414/" + ccrcwll + "/254/" + this.crownTextBox7.Text;
+                    var glnKey = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    epci = "https://id.gs1.org/414/" + glnKey + "/254/" + this.crownTextBox7.Text;
                     break;
                 case 29:
-                    var ccrccfcapa = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                    epci = "https://id.gs1.org/8003/" + "0" + ccrccfcapa + this.crownTextBox7.Text;
+                    var graiKey = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    epci = "https://id.gs1.org/8003/" + "0" + graiKey + this.crownTextBox7.Text;
                     break;
                 case 30:
                     epci = "https://id.gs1.org/8004/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
@@ -826,8 +826,8 @@ namespace BarCode
                     epci = "https://id.gs1.org/8017/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
                     break;
                 case 33:
-                    var ccrccgrai170a = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                    epci = "https://id.gs1.org/253/" + ccrccgrai170a + this.crownTextBox7.Text;
+                    var gdtiKey = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    epci = "https://id.gs1.org/253/" + gdtiKey + this.crownTextBox7.Text;
                     break;
                 case 34:
                     epci = "urn:epc:tag:cpi-var:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
@@ -836,8 +836,8 @@ namespace BarCode
                     epci = "https://id.gs1.org/8010/" + this.crownTextBox4.Text + this.crownTextBox5.Text + "/8011/" + this.crownTextBox7.Text;
                     break;
                 case 36:
-                    var ccrcgcsgcn96 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                    epci = "https://id.gs1.org/8010/" + ccrcgcsgcn96 + this.crownTextBox7.Text;
+                    var sgcnKey = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    epci = "https://id.gs1.org/8010/" + sgcnKey + this.crownTextBox7.Text;
                     break;
                 case 37:
                     // For ITIP the filter index is written twice, ahead of the prefix.

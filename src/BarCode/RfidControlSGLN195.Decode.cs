@@ -778,9 +778,9 @@ namespace BarCode
 
                 case "36":
 
-                    string cpiKey = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    string sgcnKey = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
 
-                    PurUrlStr = "https://id.gs1.org/8010/" + cpiKey + "" + this.crownTextBox7.Text;
+                    PurUrlStr = "https://id.gs1.org/8010/" + sgcnKey + "" + this.crownTextBox7.Text;
 
                     break;
 
@@ -951,9 +951,9 @@ namespace BarCode
 
                 case "36":
                      
-                    string cpiKey = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
+                    string sgcnKey = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
 
-                    HttpUrlStr = "https://id.gs1.org/8010/" + cpiKey + "" + this.crownTextBox7.Text;
+                    HttpUrlStr = "https://id.gs1.org/8010/" + sgcnKey + "" + this.crownTextBox7.Text;
 
                     break;
 
