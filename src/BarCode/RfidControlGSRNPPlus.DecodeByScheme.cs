@@ -42,12 +42,12 @@ namespace BarCode
                     pduct = barcode1.Split(':')[4].Split('.')[2];
                     sn = barcode1.Split(':')[4].Split('.')[3];
 
-                    BitArray ashpc = hcbe.GDTI174ToBinary(company, pduct,
+                    BitArray ashGDTI174 = hcbe.GDTI174ToBinary(company, pduct,
                         sn, (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    sBinarycode = RensaRelCommon.BitArray2BinaryString(ashpc);
-                    RensaRelCommon.BitArray2Bytes(ashpc);
+                    sBinarycode = RensaRelCommon.BitArray2BinaryString(ashGDTI174);
+                    RensaRelCommon.BitArray2Bytes(ashGDTI174);
 
-                    sHexcode = RensaRelCommon.BitArray2HexString(ashpc);
+                    sHexcode = RensaRelCommon.BitArray2HexString(ashGDTI174);
 
                     crownComboBox1.SelectedIndex = 20;
                     crownTextBox4.Text = company;
@@ -64,12 +64,12 @@ namespace BarCode
                     pduct = barcode1.Split(':')[4].Split('.')[2];
                     sn = barcode1.Split(':')[4].Split('.')[3];
 
-                    BitArray ashziba = hcbe.GDTI113ToBinary(company, pduct,
+                    BitArray ashGDTI113 = hcbe.GDTI113ToBinary(company, pduct,
                         sn, (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    sBinarycode = RensaRelCommon.BitArray2BinaryString(ashziba);
-                    RensaRelCommon.BitArray2Bytes(ashziba);
+                    sBinarycode = RensaRelCommon.BitArray2BinaryString(ashGDTI113);
+                    RensaRelCommon.BitArray2Bytes(ashGDTI113);
 
-                    sHexcode = RensaRelCommon.BitArray2HexString(ashziba);
+                    sHexcode = RensaRelCommon.BitArray2HexString(ashGDTI113);
 
                     crownComboBox1.SelectedIndex = 19;
                     crownTextBox4.Text = company;
@@ -86,12 +86,12 @@ namespace BarCode
                     pduct = barcode1.Split(':')[4].Split('.')[2];
                     sn = barcode1.Split(':')[4].Split('.')[3];
 
-                    BitArray ashz = hcbe.GDTI96ToBinary(company, pduct,
+                    BitArray ashGDTI96 = hcbe.GDTI96ToBinary(company, pduct,
                         sn, (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    sBinarycode = RensaRelCommon.BitArray2BinaryString(ashz);
-                    RensaRelCommon.BitArray2Bytes(ashz);
+                    sBinarycode = RensaRelCommon.BitArray2BinaryString(ashGDTI96);
+                    RensaRelCommon.BitArray2Bytes(ashGDTI96);
 
-                    sHexcode = RensaRelCommon.BitArray2HexString(ashz);
+                    sHexcode = RensaRelCommon.BitArray2HexString(ashGDTI96);
 
                     crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = company;
@@ -107,12 +107,12 @@ namespace BarCode
                     company = barcode1.Split(':')[4].Split('.')[1];
                     pduct = barcode1.Split(':')[4].Split('.')[2];
 
-                    BitArray ashhs = hcbe.GSRN96ToBinary(company, pduct,
+                    BitArray ashGSRN96 = hcbe.GSRN96ToBinary(company, pduct,
                         sn, (drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
-                    sBinarycode = RensaRelCommon.BitArray2BinaryString(ashhs);
-                    RensaRelCommon.BitArray2Bytes(ashhs);
+                    sBinarycode = RensaRelCommon.BitArray2BinaryString(ashGSRN96);
+                    RensaRelCommon.BitArray2Bytes(ashGSRN96);
 
-                    sHexcode = RensaRelCommon.BitArray2HexString(ashhs);
+                    sHexcode = RensaRelCommon.BitArray2HexString(ashGSRN96);
 
                     crownTextBox4.Text = company;
                     crownTextBox5.Text = pduct;
