@@ -577,7 +577,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                 string charable = "1";
                 int textpos = 0;
                 int textalign = 0;
-                bool deckan = false;
+                bool reverseText = false;
                 int wz = 1;
                 int LX = 0;
                 int wzp = 0;
@@ -626,7 +626,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
 
                                 // "R" in the reverse field means white text on black. This matches
                                 // what RensaRelReverse writes.
-                                deckan = c.Childs.Length >= 7 ? (c.Childs[6].Data == "R" ? true : false) : false;
+                                reverseText = c.Childs.Length >= 7 ? (c.Childs[6].Data == "R" ? true : false) : false;
                                 text = c.Childs.Length >= 8 ? c.Childs[7].Data : "";
                             }
                             catch (Exception e)
@@ -830,8 +830,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                                         eclevel = 1;
                                         for (int i = 4; i < c.Childs.Length; i++)
                                         {
-                                            string xyheh = c.Childs.Length >= i ? c.Childs[i - 1].Data.Substring(0, 1) : "0";
-                                            switch (xyheh)
+                                            string modifierLetter = c.Childs.Length >= i ? c.Childs[i - 1].Data.Substring(0, 1) : "0";
+                                            switch (modifierLetter)
                                             {
                                                 case "D":
                                                 case "d":
@@ -864,8 +864,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                                         eclevel = 1;
                                         for (int i = 4; i < c.Childs.Length; i++)
                                         {
-                                            string xyheh = c.Childs.Length >= i ? c.Childs[i - 1].Data.Substring(0, 1) : "0";
-                                            switch (xyheh)
+                                            string modifierLetter = c.Childs.Length >= i ? c.Childs[i - 1].Data.Substring(0, 1) : "0";
+                                            switch (modifierLetter)
                                             {
                                                 case "E":
                                                 case "e":
@@ -895,8 +895,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                                         int ps = 0;
                                         for (int i = 4; i < c.Childs.Length; i++)
                                         {
-                                            string xyheh = c.Childs.Length >= i ? c.Childs[i - 1].Data.Substring(0, 1) : "0";
-                                            switch (xyheh)
+                                            string modifierLetter = c.Childs.Length >= i ? c.Childs[i - 1].Data.Substring(0, 1) : "0";
+                                            switch (modifierLetter)
                                             {
                                                 case "C":
                                                 case "c":
@@ -938,8 +938,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                                         ExtAttr[0] = 2;
                                         for (int i = 4; i < c.Childs.Length; i++)
                                         {
-                                            string xyheh = c.Childs.Length >= i ? c.Childs[i - 1].Data.Substring(0, 1) : "0";
-                                            if (xyheh == "c" || xyheh == "C")
+                                            string modifierLetter = c.Childs.Length >= i ? c.Childs[i - 1].Data.Substring(0, 1) : "0";
+                                            if (modifierLetter == "c" || modifierLetter == "C")
                                             {
                                                 ExtAttr[0] = (byte)ModifierValue(c, i);
                                             }
@@ -954,8 +954,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                                         eclevel = 1;
                                         for (int i = 6; i < c.Childs.Length; i++)
                                         {
-                                            string xyheh = c.Childs.Length >= i ? c.Childs[i - 1].Data.Substring(0, 1) : "0";
-                                            switch (xyheh)
+                                            string modifierLetter = c.Childs.Length >= i ? c.Childs[i - 1].Data.Substring(0, 1) : "0";
+                                            switch (modifierLetter)
                                             {
                                                 case "F":
                                                 case "f":
@@ -1008,17 +1008,17 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                                         barcodeheight = barcodewidth;
                                         for (int i = 4; i < c.Childs.Length; i++)
                                         {
-                                            string xyheh = c.Childs.Length >= i ? c.Childs[i - 1].Data.Substring(0, 1) : "0";
-                                            switch (xyheh)
+                                            string modifierLetter = c.Childs.Length >= i ? c.Childs[i - 1].Data.Substring(0, 1) : "0";
+                                            switch (modifierLetter)
                                             {
                                                 case "M":
                                                 case "m":
                                                     // The QR model number is stored zero-based: M2
                                                     // becomes 1, and M0 or a missing value stays 0.
-                                                    int mdsd = ModifierValue(c, i);
-                                                    if (mdsd != 0)
+                                                    int qrModel = ModifierValue(c, i);
+                                                    if (qrModel != 0)
                                                     {
-                                                        ExtAttr[3] = (byte)(mdsd - 1);
+                                                        ExtAttr[3] = (byte)(qrModel - 1);
                                                     }
                                                     else
                                                     {
@@ -1030,20 +1030,20 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                                                     // The error-correction letter maps L, M, Q and H to
                                                     // 0 through 3. Any other letter keeps the previous
                                                     // level.
-                                                    string xgg = c.Childs.Length >= i ? c.Childs[i - 1].Data.Substring(1, c.Childs[i - 1].Data.Length - 1) : "L";
-                                                    if (xgg == "L")
+                                                    string eccLetter = c.Childs.Length >= i ? c.Childs[i - 1].Data.Substring(1, c.Childs[i - 1].Data.Length - 1) : "L";
+                                                    if (eccLetter == "L")
                                                     {
                                                         eclevel = 0;
                                                     }
-                                                    else if (xgg == "M")
+                                                    else if (eccLetter == "M")
                                                     {
                                                         eclevel = 1;
                                                     }
-                                                    else if (xgg == "Q")
+                                                    else if (eccLetter == "Q")
                                                     {
                                                         eclevel = 2;
                                                     }
-                                                    else if (xgg == "H")
+                                                    else if (eccLetter == "H")
                                                     {
                                                         eclevel = 3;
                                                     }
@@ -1328,14 +1328,14 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                             // The text size becomes a font of 10 points per multiplier, with a
                             // minimum of 1. This is the inverse of the division by 10 in
                             // RensaRelText.
-                            int tetsdfs = Convert.ToInt32(charable);
-                            if (tetsdfs == 0)
+                            int textMultiplier = Convert.ToInt32(charable);
+                            if (textMultiplier == 0)
                             {
-                                tetsdfs = 1;
+                                textMultiplier = 1;
                             }
-                            ((TextLayer)q).Font = new Font("OCRB", tetsdfs * 10, FontStyle.Regular);
+                            ((TextLayer)q).Font = new Font("OCRB", textMultiplier * 10, FontStyle.Regular);
                             ((TextLayer)q).Angle = rotar;
-                            if (deckan)
+                            if (reverseText)
                             {
                                 ((TextLayer)q).BackColor = Color.Black;
                                 ((TextLayer)q).ForeColor = Color.White;
@@ -1354,27 +1354,27 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                         case 1:                     //打印条码
                             barcodeheight = this.RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, barcodeheight);
                             barcodewidth = this.RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, barcodewidth);
-                            ImageLayerBase aasas = new BarCodeLayer(text, barcodewidth, barcodeheight, type, ismutil, barcodeangle, TextAlignment.Center, TextPosition.UnderBarcode,
+                            ImageLayerBase barcodeLayer = new BarCodeLayer(text, barcodewidth, barcodeheight, type, ismutil, barcodeangle, TextAlignment.Center, TextPosition.UnderBarcode,
                                 1500, -1, -1, ITF14BearerStyle.Rectangle, EncodingMode.Standard, 0.33F);
                             int La = pcf.Layers.Count;
-                            aasas.layerName = aasas.layerType.ToString() + La.ToString();
-                            ((BarCodeLayer)aasas).Rotat = rotar;
-                            ((BarCodeLayer)aasas).supplementText = refor;
-                            ((BarCodeLayer)aasas).IsShowText = ismutil;
-                            ((BarCodeLayer)aasas).ErrorLevel = eclevel;
-                            ((BarCodeLayer)aasas).CodeSize = codesize;
-                            ((BarCodeLayer)aasas).XDimension = newth;
-                            ((BarCodeLayer)aasas).tp = (TextPosition)textpos;
-                            ((BarCodeLayer)aasas).ta = (TextAlignment)textalign;
-                            aasas.Top = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(Y));
-                            aasas.Left = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(X));
+                            barcodeLayer.layerName = barcodeLayer.layerType.ToString() + La.ToString();
+                            ((BarCodeLayer)barcodeLayer).Rotat = rotar;
+                            ((BarCodeLayer)barcodeLayer).supplementText = refor;
+                            ((BarCodeLayer)barcodeLayer).IsShowText = ismutil;
+                            ((BarCodeLayer)barcodeLayer).ErrorLevel = eclevel;
+                            ((BarCodeLayer)barcodeLayer).CodeSize = codesize;
+                            ((BarCodeLayer)barcodeLayer).XDimension = newth;
+                            ((BarCodeLayer)barcodeLayer).tp = (TextPosition)textpos;
+                            ((BarCodeLayer)barcodeLayer).ta = (TextAlignment)textalign;
+                            barcodeLayer.Top = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(Y));
+                            barcodeLayer.Left = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(X));
                             // All ten extra barcode attributes are copied into the layer's ExtAttr
                             // in index order.
                             for (int i = 0; i < ExtAttr.Length; i++)
                             {
-                                ((BarCodeLayer)aasas).ExtAttr[i] = ExtAttr[i];
+                                ((BarCodeLayer)barcodeLayer).ExtAttr[i] = ExtAttr[i];
                             }
-                            pcf.Layers.Add(aasas);
+                            pcf.Layers.Add(barcodeLayer);
 
                             break;
                         case 2:                             //打印图片
