@@ -594,8 +594,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                 string type = cfg.Layers[i].GetType().ToString();
                 // The layer kind is the type name after the last '.', so the switch cases must
                 // match class names exactly.
-                string layender = type.Substring(type.LastIndexOf(".") + 1);
-                switch (layender)
+                string typeName = type.Substring(type.LastIndexOf(".") + 1);
+                switch (typeName)
                 {
                     #region 条形码样式
                     case "BarCodeLayerConfig":
@@ -1008,8 +1008,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                 for (int i = cfg.Layers.Count - 1; i >= 0; i--)
                 {
                     string type = cfg.Layers[i].GetType().ToString();
-                    string layender = type.Substring(type.LastIndexOf(".") + 1);
-                    switch (layender)
+                    string typeName = type.Substring(type.LastIndexOf(".") + 1);
+                    switch (typeName)
                     {
                         #region 条形码样式
                         case "BarCodeLayerConfig":
@@ -1393,8 +1393,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                     for (int i = cfg.Layers.Count - 1; i >= 0; i--)
                     {
                         string type = cfg.Layers[i].GetType().ToString();
-                        string layender = type.Substring(type.LastIndexOf(".") + 1);
-                        switch (layender)
+                        string typeName = type.Substring(type.LastIndexOf(".") + 1);
+                        switch (typeName)
                         {
                             #region 条形码样式
                             case "BarCodeLayerConfig":
@@ -1801,8 +1801,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                             for (int i = cfg.Layers.Count - 1; i >= 0; i--)
                             {
                                 string type = cfg.Layers[i].GetType().ToString();
-                                string layender = type.Substring(type.LastIndexOf(".") + 1);
-                                switch (layender)
+                                string typeName = type.Substring(type.LastIndexOf(".") + 1);
+                                switch (typeName)
                                 {
                                     #region 条形码样式
                                     case "BarCodeLayerConfig":
