@@ -362,11 +362,11 @@ namespace BarCode
                         Barcoder.Renderer.Svg.SvgRenderer render = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         using (MemoryStream msl = new MemoryStream())
                         {
-                            using (StreamReader srlrrr = new StreamReader(msl))
+                            using (StreamReader svgReader = new StreamReader(msl))
                             {
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
-                                string line = srlrrr.ReadToEnd();
+                                string line = svgReader.ReadToEnd();
                                 string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
@@ -386,11 +386,11 @@ namespace BarCode
                         Barcoder.Renderer.Svg.SvgRenderer render = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         using (MemoryStream msl = new MemoryStream())
                         {
-                            using (StreamReader srlrrr = new StreamReader(msl))
+                            using (StreamReader svgReader = new StreamReader(msl))
                             {
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
-                                string line = srlrrr.ReadToEnd();
+                                string line = svgReader.ReadToEnd();
                                 string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
@@ -411,11 +411,11 @@ namespace BarCode
                         Barcoder.Renderer.Svg.SvgRenderer render = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         using (MemoryStream msl = new MemoryStream())
                         {
-                            using (StreamReader srlrrr = new StreamReader(msl))
+                            using (StreamReader svgReader = new StreamReader(msl))
                             {
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
-                                string line = srlrrr.ReadToEnd();
+                                string line = svgReader.ReadToEnd();
                                 string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
@@ -436,11 +436,11 @@ namespace BarCode
                         Barcoder.Renderer.Svg.SvgRenderer render = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         using (MemoryStream msl = new MemoryStream())
                         {
-                            using (StreamReader srlrrr = new StreamReader(msl))
+                            using (StreamReader svgReader = new StreamReader(msl))
                             {
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
-                                string line = srlrrr.ReadToEnd();
+                                string line = svgReader.ReadToEnd();
                                 string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
@@ -460,11 +460,11 @@ namespace BarCode
                         Barcoder.Renderer.Svg.SvgRenderer render = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         using (MemoryStream msl = new MemoryStream())
                         {
-                            using (StreamReader srlrrr = new StreamReader(msl))
+                            using (StreamReader svgReader = new StreamReader(msl))
                             {
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
-                                string line = srlrrr.ReadToEnd();
+                                string line = svgReader.ReadToEnd();
                                 string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
@@ -484,11 +484,11 @@ namespace BarCode
                         Barcoder.Renderer.Svg.SvgRenderer render = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, gbcl.IsShowText);
                         using (MemoryStream msl = new MemoryStream())
                         {
-                            using (StreamReader srlrrr = new StreamReader(msl))
+                            using (StreamReader svgReader = new StreamReader(msl))
                             {
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
-                                string line = srlrrr.ReadToEnd();
+                                string line = svgReader.ReadToEnd();
                                 string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
@@ -508,11 +508,11 @@ namespace BarCode
                         Barcoder.Renderer.Svg.SvgRenderer render = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         using (MemoryStream msl = new MemoryStream())
                         {
-                            using (StreamReader srlrrr = new StreamReader(msl))
+                            using (StreamReader svgReader = new StreamReader(msl))
                             {
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
-                                string line = srlrrr.ReadToEnd();
+                                string line = svgReader.ReadToEnd();
                                 string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
@@ -532,11 +532,11 @@ namespace BarCode
                         Barcoder.Renderer.Svg.SvgRenderer render = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         using (MemoryStream msl = new MemoryStream())
                         {
-                            using (StreamReader srlrrr = new StreamReader(msl))
+                            using (StreamReader svgReader = new StreamReader(msl))
                             {
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
-                                string line = srlrrr.ReadToEnd();
+                                string line = svgReader.ReadToEnd();
                                 string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
@@ -556,11 +556,11 @@ namespace BarCode
                         Barcoder.Renderer.Svg.SvgRenderer render = new Barcoder.Renderer.Svg.SvgRenderer(false, gbcl.IsShowText);
                         using (MemoryStream msl = new MemoryStream())
                         {
-                            using (StreamReader srlrrr = new StreamReader(msl))
+                            using (StreamReader svgReader = new StreamReader(msl))
                             {
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
-                                string line = srlrrr.ReadToEnd();
+                                string line = svgReader.ReadToEnd();
                                 string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
@@ -585,11 +585,11 @@ namespace BarCode
                         Barcoder.Renderer.Svg.SvgRenderer render = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         using (MemoryStream msl = new MemoryStream())
                         {
-                            using (StreamReader srlrrr = new StreamReader(msl))
+                            using (StreamReader svgReader = new StreamReader(msl))
                             {
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
-                                string line = srlrrr.ReadToEnd();
+                                string line = svgReader.ReadToEnd();
                                 string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
@@ -610,11 +610,11 @@ namespace BarCode
                         Barcoder.Renderer.Svg.SvgRenderer render = new Barcoder.Renderer.Svg.SvgRenderer(false, gbcl.IsShowText);
                         using (MemoryStream msl = new MemoryStream())
                         {
-                            using (StreamReader srlrrr = new StreamReader(msl))
+                            using (StreamReader svgReader = new StreamReader(msl))
                             {
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
-                                string line = srlrrr.ReadToEnd();
+                                string line = svgReader.ReadToEnd();
                                 string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
@@ -635,11 +635,11 @@ namespace BarCode
                         Barcoder.Renderer.Svg.SvgRenderer render = new Barcoder.Renderer.Svg.SvgRenderer(false, gbcl.IsShowText);
                         using (MemoryStream msl = new MemoryStream())
                         {
-                            using (StreamReader srlrrr = new StreamReader(msl))
+                            using (StreamReader svgReader = new StreamReader(msl))
                             {
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
-                                string line = srlrrr.ReadToEnd();
+                                string line = svgReader.ReadToEnd();
                                 string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
@@ -659,11 +659,11 @@ namespace BarCode
                         Barcoder.Renderer.Svg.SvgRenderer render = new Barcoder.Renderer.Svg.SvgRenderer(false, gbcl.IsShowText);
                         using (MemoryStream msl = new MemoryStream())
                         {
-                            using (StreamReader srlrrr = new StreamReader(msl))
+                            using (StreamReader svgReader = new StreamReader(msl))
                             {
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
-                                string line = srlrrr.ReadToEnd();
+                                string line = svgReader.ReadToEnd();
                                 string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
@@ -684,11 +684,11 @@ namespace BarCode
                         Barcoder.Renderer.Svg.SvgRenderer render = new Barcoder.Renderer.Svg.SvgRenderer(false, gbcl.IsShowText);
                         using (MemoryStream msl = new MemoryStream())
                         {
-                            using (StreamReader srlrrr = new StreamReader(msl))
+                            using (StreamReader svgReader = new StreamReader(msl))
                             {
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
-                                string line = srlrrr.ReadToEnd();
+                                string line = svgReader.ReadToEnd();
                                 string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
@@ -708,11 +708,11 @@ namespace BarCode
                         Barcoder.Renderer.Svg.SvgRenderer render = new Barcoder.Renderer.Svg.SvgRenderer(false, gbcl.IsShowText);
                         using (MemoryStream msl = new MemoryStream())
                         {
-                            using (StreamReader srlrrr = new StreamReader(msl))
+                            using (StreamReader svgReader = new StreamReader(msl))
                             {
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
-                                string line = srlrrr.ReadToEnd();
+                                string line = svgReader.ReadToEnd();
                                 string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
@@ -734,11 +734,11 @@ namespace BarCode
                         Barcoder.Renderer.Svg.SvgRenderer render = new Barcoder.Renderer.Svg.SvgRenderer(false, gbcl.IsShowText);
                         using (MemoryStream msl = new MemoryStream())
                         {
-                            using (StreamReader srlrrr = new StreamReader(msl))
+                            using (StreamReader svgReader = new StreamReader(msl))
                             {
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
-                                string line = srlrrr.ReadToEnd();
+                                string line = svgReader.ReadToEnd();
                                 string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
@@ -757,11 +757,11 @@ namespace BarCode
                         Barcoder.Renderer.Svg.SvgRenderer render = new Barcoder.Renderer.Svg.SvgRenderer(false, gbcl.IsShowText);
                         using (MemoryStream msl = new MemoryStream())
                         {
-                            using (StreamReader srlrrr = new StreamReader(msl))
+                            using (StreamReader svgReader = new StreamReader(msl))
                             {
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
-                                string line = srlrrr.ReadToEnd();
+                                string line = svgReader.ReadToEnd();
                                 string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
@@ -785,11 +785,11 @@ namespace BarCode
                         Barcoder.Renderer.Svg.SvgRenderer render = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         using (MemoryStream msl = new MemoryStream())
                         {
-                            using (StreamReader srlrrr = new StreamReader(msl))
+                            using (StreamReader svgReader = new StreamReader(msl))
                             {
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
-                                string line = srlrrr.ReadToEnd();
+                                string line = svgReader.ReadToEnd();
                                 string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
@@ -807,11 +807,11 @@ namespace BarCode
                         Barcoder.Renderer.Svg.SvgRenderer render = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         using (MemoryStream msl = new MemoryStream())
                         {
-                            using (StreamReader srlrrr = new StreamReader(msl))
+                            using (StreamReader svgReader = new StreamReader(msl))
                             {
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
-                                string line = srlrrr.ReadToEnd();
+                                string line = svgReader.ReadToEnd();
                                 string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
@@ -829,11 +829,11 @@ namespace BarCode
                         Barcoder.Renderer.Svg.SvgRenderer render = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         using (MemoryStream msl = new MemoryStream())
                         {
-                            using (StreamReader srlrrr = new StreamReader(msl))
+                            using (StreamReader svgReader = new StreamReader(msl))
                             {
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
-                                string line = srlrrr.ReadToEnd();
+                                string line = svgReader.ReadToEnd();
                                 string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
@@ -853,11 +853,11 @@ namespace BarCode
                         Barcoder.Renderer.Svg.SvgRenderer render = new Barcoder.Renderer.Svg.SvgRenderer(false, gbcl.IsShowText);
                         using (MemoryStream msl = new MemoryStream())
                         {
-                            using (StreamReader srlrrr = new StreamReader(msl))
+                            using (StreamReader svgReader = new StreamReader(msl))
                             {
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
-                                string line = srlrrr.ReadToEnd();
+                                string line = svgReader.ReadToEnd();
                                 string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);
@@ -876,11 +876,11 @@ namespace BarCode
                         Barcoder.Renderer.Svg.SvgRenderer render = new Barcoder.Renderer.Svg.SvgRenderer(false, gbcl.IsShowText);
                         using (MemoryStream msl = new MemoryStream())
                         {
-                            using (StreamReader srlrrr = new StreamReader(msl))
+                            using (StreamReader svgReader = new StreamReader(msl))
                             {
                                 render.Render(barcode, msl);
                                 msl.Position = 0;
-                                string line = srlrrr.ReadToEnd();
+                                string line = svgReader.ReadToEnd();
                                 string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + System.DateTime.Now.ToFileTime().ToString() + ".svg";
                                 fileDirectory = dir + fileName;
                                 StreamWriter swa = File.AppendText(dir + fileName);

@@ -366,7 +366,7 @@ namespace BarCode
                                 // ReadToEnd returns an empty string. Every case below repeats this
                                 // step.
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 // The file name is the content, the type and the current file time
                                 // in 100-nanosecond ticks, for example
                                 // <folder>\12345-tdbarcode-<ticks>.svg. Characters not allowed in
@@ -376,7 +376,7 @@ namespace BarCode
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
                             }
@@ -397,11 +397,11 @@ namespace BarCode
                             {
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
 
@@ -424,14 +424,14 @@ namespace BarCode
                             {
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
-                                Console.WriteLine(hhh11);
+                                Console.WriteLine(svgText);
                             }
                         }
                         break;
@@ -447,14 +447,14 @@ namespace BarCode
                             {
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
-                                Console.WriteLine(hhh11);
+                                Console.WriteLine(svgText);
                             }
                         }
                         break;
@@ -470,14 +470,14 @@ namespace BarCode
                             {
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
-                                Console.WriteLine(hhh11);
+                                Console.WriteLine(svgText);
                             }
                         }
                         break;
@@ -493,14 +493,14 @@ namespace BarCode
                             {
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
-                                Console.WriteLine(hhh11);
+                                Console.WriteLine(svgText);
                             }
                         }
                         break;
@@ -518,14 +518,14 @@ namespace BarCode
                             {
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
-                                Console.WriteLine(hhh11);
+                                Console.WriteLine(svgText);
                             }
                         }
                         break;
@@ -541,14 +541,14 @@ namespace BarCode
                             {
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
-                                Console.WriteLine(hhh11);
+                                Console.WriteLine(svgText);
                             }
                         }
                         break;
@@ -564,14 +564,14 @@ namespace BarCode
                             {
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
-                                Console.WriteLine(hhh11);
+                                Console.WriteLine(svgText);
                             }
                         }
                         break;
@@ -589,14 +589,14 @@ namespace BarCode
                             {
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
-                                Console.WriteLine(hhh11);
+                                Console.WriteLine(svgText);
                             }
                         }
                         break;
@@ -612,14 +612,14 @@ namespace BarCode
                             {
                                 render1.Render(tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
-                                Console.WriteLine(hhh11);
+                                Console.WriteLine(svgText);
                             }
                         }
                         break;
@@ -635,14 +635,14 @@ namespace BarCode
                             {
                                 render1.Render(tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
-                                Console.WriteLine(hhh11);
+                                Console.WriteLine(svgText);
                             }
                         }
                         break;
@@ -658,14 +658,14 @@ namespace BarCode
                             {
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
-                                Console.WriteLine(hhh11);
+                                Console.WriteLine(svgText);
                             }
                         }
                         break;
@@ -681,14 +681,14 @@ namespace BarCode
                             {
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
-                                Console.WriteLine(hhh11);
+                                Console.WriteLine(svgText);
                             }
                         }
                         break;
@@ -706,14 +706,14 @@ namespace BarCode
                             {
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
-                                Console.WriteLine(hhh11);
+                                Console.WriteLine(svgText);
                             }
                         }
                         break;
@@ -729,14 +729,14 @@ namespace BarCode
                             {
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
-                                Console.WriteLine(hhh11);
+                                Console.WriteLine(svgText);
                             }
                         }
                         break;
@@ -752,14 +752,14 @@ namespace BarCode
                             {
                                 render1.Render((Barcoder.IBarcode)tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
-                                Console.WriteLine(hhh11);
+                                Console.WriteLine(svgText);
                             }
                         }
                         break;
@@ -775,14 +775,14 @@ namespace BarCode
                             {
                                 render1.Render(tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
-                                Console.WriteLine(hhh11);
+                                Console.WriteLine(svgText);
                             }
                         }
                         break;
@@ -799,11 +799,11 @@ namespace BarCode
                             {
                                 render.Render(tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
                             }
@@ -822,11 +822,11 @@ namespace BarCode
                             {
                                 render.Render(tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
                             }
@@ -844,11 +844,11 @@ namespace BarCode
                             {
                                 render.Render(tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
                             }
@@ -866,11 +866,11 @@ namespace BarCode
                             {
                                 render.Render(tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
                             }
@@ -888,11 +888,11 @@ namespace BarCode
                             {
                                 render.Render(tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
                             }
@@ -910,11 +910,11 @@ namespace BarCode
                             {
                                 render.Render(tdcode, ms);
                                 ms.Position = 0;
-                                string hhh11 = sr.ReadToEnd();
+                                string svgText = sr.ReadToEnd();
                                 string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
-                                sw.Write(hhh11);
+                                sw.Write(svgText);
                                 sw.Flush();
                                 sw.Close();
 

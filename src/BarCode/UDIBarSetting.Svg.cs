@@ -53,7 +53,7 @@ namespace BarCode
                             // 0, ReadToEnd would return an empty string and an empty file would be
                             // written.
                             memor.Position = 0;
-                            string sfsd=sr.ReadToEnd();
+                            string svgText=sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
@@ -61,7 +61,7 @@ namespace BarCode
                             // already exists. Because the name includes the tick count, the file
                             // is new in practice.
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             // Close also flushes and releases the file handle, so the file can be
                             // opened right after this method returns.
@@ -82,12 +82,12 @@ namespace BarCode
                         {
                             renders1.Render(code1, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code1.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
                         }
@@ -105,15 +105,15 @@ namespace BarCode
                         {
                             renders2.Render(code2, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code2.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
-                            Console.WriteLine(sfsd);
+                            Console.WriteLine(svgText);
                         }
                     }
                     break;
@@ -126,15 +126,15 @@ namespace BarCode
                         {
                             renders3.Render(code3, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code3.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
-                            Console.WriteLine(sfsd);
+                            Console.WriteLine(svgText);
                         }
                     }
                     break;
@@ -147,15 +147,15 @@ namespace BarCode
                         {
                             renders4.Render(code4, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code4.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
-                            Console.WriteLine(sfsd);
+                            Console.WriteLine(svgText);
                         }
                     }
                     break;
@@ -168,15 +168,15 @@ namespace BarCode
                         {
                             renders5.Render(code5, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code5.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
-                            Console.WriteLine(sfsd);
+                            Console.WriteLine(svgText);
                         }
                     }
                     break;
@@ -191,15 +191,15 @@ namespace BarCode
                         {
                             renders6.Render(code6, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code6.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
-                            Console.WriteLine(sfsd);
+                            Console.WriteLine(svgText);
                         }
                     }
                     break;
@@ -214,15 +214,15 @@ namespace BarCode
                         {
                             renders7.Render(code7, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code7.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
-                            Console.WriteLine(sfsd);
+                            Console.WriteLine(svgText);
                         }
                     }
                     break;
@@ -235,15 +235,15 @@ namespace BarCode
                         {
                             renders8.Render(code8, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code8.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
-                            Console.WriteLine(sfsd);
+                            Console.WriteLine(svgText);
                         }
                     }
                     break;
@@ -259,15 +259,15 @@ namespace BarCode
                         {
                             renders9.Render(code9, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code9.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
-                            Console.WriteLine(sfsd);
+                            Console.WriteLine(svgText);
                         }
                     }
                     break;
@@ -283,15 +283,15 @@ namespace BarCode
                         {
                             renders10.Render(code10, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code10.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
-                            Console.WriteLine(sfsd);
+                            Console.WriteLine(svgText);
                         }
                     }
                     break;
@@ -306,15 +306,15 @@ namespace BarCode
                         {
                             renders11.Render(code11, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code11.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
-                            Console.WriteLine(sfsd);
+                            Console.WriteLine(svgText);
                         }
                     }
                     break;
@@ -327,15 +327,15 @@ namespace BarCode
                         {
                             renders12.Render(code12, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code12.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
-                            Console.WriteLine(sfsd);
+                            Console.WriteLine(svgText);
                         }
                     }
                     break;
@@ -349,15 +349,15 @@ namespace BarCode
                         {
                             renders13.Render(code13, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code13.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
-                            Console.WriteLine(sfsd);
+                            Console.WriteLine(svgText);
                         }
                     }
                     break;
@@ -370,15 +370,15 @@ namespace BarCode
                         {
                             renders14.Render(code14, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code14.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
-                            Console.WriteLine(sfsd);
+                            Console.WriteLine(svgText);
                         }
                     }
                     break;
@@ -391,15 +391,15 @@ namespace BarCode
                         {
                             renders15.Render(code15, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code15.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
-                            Console.WriteLine(sfsd);
+                            Console.WriteLine(svgText);
                         }
                     }
                     break;
@@ -412,15 +412,15 @@ namespace BarCode
                         {
                             renders16.Render(code16, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code16.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
-                            Console.WriteLine(sfsd);
+                            Console.WriteLine(svgText);
                         }
                     }
                     break;
@@ -433,15 +433,15 @@ namespace BarCode
                         {
                             renders17.Render(code17, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code17.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
-                            Console.WriteLine(sfsd);
+                            Console.WriteLine(svgText);
                         }
                     }
                     break;
@@ -454,12 +454,12 @@ namespace BarCode
                         {
                             renders18.Render(code18, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code18.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
 
@@ -477,12 +477,12 @@ namespace BarCode
                         {
                             renders19.Render(code19, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code19.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
                         }
@@ -497,12 +497,12 @@ namespace BarCode
                         {
                             renders20.Render(code20, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code20.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
                         }
@@ -517,12 +517,12 @@ namespace BarCode
                         {
                             renders21.Render(code21, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code21.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
                         }
@@ -537,12 +537,12 @@ namespace BarCode
                         {
                             renders22.Render(code22, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code22.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
                         }
@@ -558,12 +558,12 @@ namespace BarCode
                         {
                             renders23.Render(code23, memor);
                             memor.Position = 0;
-                            string sfsd = sr.ReadToEnd();
+                            string svgText = sr.ReadToEnd();
                             // Write the text file
                             string dispname = BraraTra.melteRia.BarCodeHelper.SafeFileName(code23.Content) + "-" + attr1.type + $"-{DateTime.Now.ToFileTime().ToString()}.svg";
                             result = Path.Combine(foldername, dispname);
                             StreamWriter sw = File.AppendText(Path.Combine(foldername, dispname));
-                            sw.Write(sfsd);
+                            sw.Write(svgText);
                             sw.Flush();
                             sw.Close();
                         }
