@@ -35,11 +35,11 @@ namespace BarCode
             string getbinary = "";
             string gethex = "";
             // The form's current texts are read first. This matters for the schemes whose branch
-            // never reassigns spieldat (sscc, gsrn, gsrnp, giai, gid): their encoder calls and
+            // never reassigns serialNumber (sscc, gsrn, gsrnp, giai, gid): their encoder calls and
             // crownTextBox7 receive whatever serial text was already on the form.
-            string eparade = crownTextBox4.Text;
-            string eparade2 = crownTextBox5.Text;
-            string spieldat =  crownTextBox7.Text;
+            string companyPrefix = crownTextBox4.Text;
+            string itemReference = crownTextBox5.Text;
+            string serialNumber =  crownTextBox7.Text;
             // Heder starts as the current index text. It is only replaced in the branches that
             // split a digit off the middle field.
             string Heder = crownComboBox6.SelectedIndex.ToString();
@@ -63,10 +63,10 @@ namespace BarCode
                     // the item count throws ArgumentOutOfRangeException.
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
 
-                    eparade = tagstyle.Split(':')[4].Split('.')[1];
-                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
-                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray gdti174 = he.GDTI174ToBinary(eparade, eparade2, spieldat, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
+                    itemReference = tagstyle.Split(':')[4].Split('.')[2];
+                    serialNumber = tagstyle.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray gdti174 = he.GDTI174ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(gdti174);
                     byte[] bytes1 = RensaRelCommon.BitArray2Bytes(gdti174);
                     gethex = RensaRelCommon.BitArray2HexString(gdti174);
@@ -75,22 +75,22 @@ namespace BarCode
                     // selection at 20 even if a SelectedIndexChanged handler changed it while the
                     // filter was being set. The same line then writes back the parsed parts and
                     // the re-encoded forms.
-                    crownComboBox1.SelectedIndex = 20; crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+                    crownComboBox1.SelectedIndex = 20; crownTextBox4.Text = companyPrefix; crownTextBox5.Text = itemReference; crownTextBox7.Text = serialNumber; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
                 case 0x3A://dd 'gdti-113
                     crownComboBox1.SelectedIndex = 19;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
 
-                    eparade = tagstyle.Split(':')[4].Split('.')[1];
-                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
-                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray gdti113 = he.GDTI113ToBinary(eparade, eparade2, spieldat, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
+                    itemReference = tagstyle.Split(':')[4].Split('.')[2];
+                    serialNumber = tagstyle.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray gdti113 = he.GDTI113ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(gdti113);
                     byte[] bytes2 = RensaRelCommon.BitArray2Bytes(gdti113);
                     gethex = RensaRelCommon.BitArray2HexString(gdti113);
 
-                    crownComboBox1.SelectedIndex = 19; crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+                    crownComboBox1.SelectedIndex = 19; crownTextBox4.Text = companyPrefix; crownTextBox5.Text = itemReference; crownTextBox7.Text = serialNumber; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
 
                     break;
@@ -98,109 +98,109 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 18;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
 
-                    eparade = tagstyle.Split(':')[4].Split('.')[1];
-                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
-                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray gdti96 = he.GDTI96ToBinary(eparade, eparade2, spieldat, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
+                    itemReference = tagstyle.Split(':')[4].Split('.')[2];
+                    serialNumber = tagstyle.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray gdti96 = he.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(gdti96);
                     byte[] bytes = RensaRelCommon.BitArray2Bytes(gdti96);
                     gethex = RensaRelCommon.BitArray2HexString(gdti96);
 
-                    crownComboBox1.SelectedIndex = 18; crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+                    crownComboBox1.SelectedIndex = 18; crownTextBox4.Text = companyPrefix; crownTextBox5.Text = itemReference; crownTextBox7.Text = serialNumber; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
                 case 0x2D://dd 'gsrn-96                    
                     crownComboBox1.SelectedIndex = 21;
                                        
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
-                    eparade = tagstyle.Split(':')[4].Split('.')[1];
-                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+                    companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
+                    itemReference = tagstyle.Split(':')[4].Split('.')[2];
                     // Only the filter, company prefix and one further part are taken here. The
                     // serial argument is the value read from crownTextBox7 at entry.
-                    System.Collections.BitArray gsrn96 = he.GSRNPToBinary(eparade, eparade2, spieldat, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray gsrn96 = he.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(gsrn96);
                     byte[] bytes3 = RensaRelCommon.BitArray2Bytes(gsrn96);
                     gethex = RensaRelCommon.BitArray2HexString(gsrn96);
 
-                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+                    crownTextBox4.Text = companyPrefix; crownTextBox5.Text = itemReference; crownTextBox7.Text = serialNumber; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
                 case 0x2E://dd 'gsrnp-96                    
                     crownComboBox1.SelectedIndex = 22;
                                        
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
-                    eparade = tagstyle.Split(':')[4].Split('.')[1];
-                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
-                    System.Collections.BitArray gsrnp96 = he.GSRNPToBinary(eparade, eparade2, spieldat, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
+                    itemReference = tagstyle.Split(':')[4].Split('.')[2];
+                    System.Collections.BitArray gsrnp96 = he.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(gsrnp96);
                     byte[] bytes4 = RensaRelCommon.BitArray2Bytes(gsrnp96);
                     gethex = RensaRelCommon.BitArray2HexString(gsrnp96);
 
-                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+                    crownTextBox4.Text = companyPrefix; crownTextBox5.Text = itemReference; crownTextBox7.Text = serialNumber; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
                 case 0x30://dd 'sgtin-96
                     crownComboBox1.SelectedIndex = 3;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
                     
-                    eparade = tagstyle.Split(':')[4].Split('.')[1];
-                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+                    companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
+                    itemReference = tagstyle.Split(':')[4].Split('.')[2];
 
 
 
                     // The digit split off the front of the middle field is shown in crownComboBox6
                     // and passed to the encoder on its own. For a body "3.0614141.812345.6789",
-                    // Heder becomes "8" and eparade2 becomes "12345". Convert.ToInt32(Heder) later
+                    // Heder becomes "8" and itemReference becomes "12345". Convert.ToInt32(Heder) later
                     // uses that digit as a list index, so it must be a digit that the combo box
                     // has an entry for.
-                    Heder = eparade2.Substring(0, 1);
+                    Heder = itemReference.Substring(0, 1);
                     // A one-character middle field leaves nothing after the split digit. The else
                     // branch then sets an empty string, because Substring(1, 0) would also return
                     // empty, but this keeps the intent explicit.
-                    if (eparade2.Length > 1)
+                    if (itemReference.Length > 1)
                     {
-                        eparade2 = eparade2.Substring(1, eparade2.Length - 1);
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     }
                     else
                     {
-                        eparade2 = "";
+                        itemReference = "";
                     }
                     // The serial is the fourth dotted part. It must be read after Heder is split,
-                    // since the split only touches eparade2.
-                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray sgtin96 = he.SGTIN96ToBinary(eparade, eparade2, Heder, spieldat, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    // since the split only touches itemReference.
+                    serialNumber = tagstyle.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray sgtin96 = he.SGTIN96ToBinary(companyPrefix, itemReference, Heder, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(sgtin96);
                     byte[] bytes5 = RensaRelCommon.BitArray2Bytes(sgtin96);
                     gethex = RensaRelCommon.BitArray2HexString(sgtin96);
                     // Heder goes back into crownComboBox6 as an index. A non-digit first character
                     // makes Convert.ToInt32 throw FormatException after the text boxes are already
                     // filled.
-                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = Convert.ToInt32(Heder); crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+                    crownTextBox4.Text = companyPrefix; crownTextBox5.Text = itemReference; crownTextBox7.Text = serialNumber; crownComboBox6.SelectedIndex = Convert.ToInt32(Heder); crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
                 case 0x31://dd 'sscc-96
                     crownComboBox1.SelectedIndex = 5;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
                     
-                    eparade = tagstyle.Split(':')[4].Split('.')[1];
-                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
-                    Heder = eparade2.Substring(0, 1);
-                    if (eparade2.Length > 1)
+                    companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
+                    itemReference = tagstyle.Split(':')[4].Split('.')[2];
+                    Heder = itemReference.Substring(0, 1);
+                    if (itemReference.Length > 1)
                     {
-                        eparade2 = eparade2.Substring(1, eparade2.Length - 1);
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     }
                     else
                     {
-                        eparade2 = "";
+                        itemReference = "";
                     }
 
-                    // No serial is parsed for this scheme, so spieldat still holds the form's
+                    // No serial is parsed for this scheme, so serialNumber still holds the form's
                     // earlier text when it reaches the encoder.
-                    System.Collections.BitArray sggtin96 = he.SSCC96ToBinary(eparade, eparade2, Heder, spieldat, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray sggtin96 = he.SSCC96ToBinary(companyPrefix, itemReference, Heder, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(sggtin96);
                     byte[] bytes7 = RensaRelCommon.BitArray2Bytes(sggtin96);
                     gethex = RensaRelCommon.BitArray2HexString(sggtin96);
-                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = Convert.ToInt32(Heder); crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+                    crownTextBox4.Text = companyPrefix; crownTextBox5.Text = itemReference; crownTextBox7.Text = serialNumber; crownComboBox6.SelectedIndex = Convert.ToInt32(Heder); crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
                 case 0x39://dd 'sgln-195
@@ -208,88 +208,88 @@ namespace BarCode
                     
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
 
-                    eparade = tagstyle.Split(':')[4].Split('.')[1];
-                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
-                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray sgln195 = he.SGLN195ToBinary(eparade, eparade2, spieldat, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
+                    itemReference = tagstyle.Split(':')[4].Split('.')[2];
+                    serialNumber = tagstyle.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray sgln195 = he.SGLN195ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(sgln195);
                     byte[] bytes8 = RensaRelCommon.BitArray2Bytes(sgln195);
                     gethex = RensaRelCommon.BitArray2HexString(sgln195);
 
-                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+                    crownTextBox4.Text = companyPrefix; crownTextBox5.Text = itemReference; crownTextBox7.Text = serialNumber; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
                 case 0x32://dd 'sgln-96
                     crownComboBox1.SelectedIndex =7;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
 
-                    eparade = tagstyle.Split(':')[4].Split('.')[1];
-                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
-                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray sgln96 = he.SGLN96ToBinary(eparade, eparade2, spieldat, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
+                    itemReference = tagstyle.Split(':')[4].Split('.')[2];
+                    serialNumber = tagstyle.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray sgln96 = he.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(sgln96);
                     byte[] bytes9 = RensaRelCommon.BitArray2Bytes(sgln96);
                     gethex = RensaRelCommon.BitArray2HexString(sgln96);
 
-                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+                    crownTextBox4.Text = companyPrefix; crownTextBox5.Text = itemReference; crownTextBox7.Text = serialNumber; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
                 case 0x33://dd 'grai-96
                     crownComboBox1.SelectedIndex = 9;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
 
-                    eparade = tagstyle.Split(':')[4].Split('.')[1];
-                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
-                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray grai96 = he.GRAI96ToBinary(eparade, eparade2, spieldat, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
+                    itemReference = tagstyle.Split(':')[4].Split('.')[2];
+                    serialNumber = tagstyle.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray grai96 = he.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(grai96);
                     byte[] bytesi = RensaRelCommon.BitArray2Bytes(grai96);
                     gethex = RensaRelCommon.BitArray2HexString(grai96);
 
-                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+                    crownTextBox4.Text = companyPrefix; crownTextBox5.Text = itemReference; crownTextBox7.Text = serialNumber; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
                 case 0x37://dd 'grai-170
                     crownComboBox1.SelectedIndex = 16;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
 
-                    eparade = tagstyle.Split(':')[4].Split('.')[1];
-                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
-                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray grai170 = he.GRAI170ToBinary(eparade, eparade2, spieldat, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
+                    itemReference = tagstyle.Split(':')[4].Split('.')[2];
+                    serialNumber = tagstyle.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray grai170 = he.GRAI170ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(grai170);
                     byte[] bytesj = RensaRelCommon.BitArray2Bytes(grai170);
                     gethex = RensaRelCommon.BitArray2HexString(grai170);
 
-                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+                    crownTextBox4.Text = companyPrefix; crownTextBox5.Text = itemReference; crownTextBox7.Text = serialNumber; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
                 case 0x38://dd 'giai-202
                     crownComboBox1.SelectedIndex = 17;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
 
-                    eparade = tagstyle.Split(':')[4].Split('.')[1];
-                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
-                    System.Collections.BitArray giai202 = he.GIAI202ToBinary(eparade, eparade2, spieldat, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
+                    itemReference = tagstyle.Split(':')[4].Split('.')[2];
+                    System.Collections.BitArray giai202 = he.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(giai202);
                     byte[] bytesz = RensaRelCommon.BitArray2Bytes(giai202);
                     gethex = RensaRelCommon.BitArray2HexString(giai202);
 
-                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+                    crownTextBox4.Text = companyPrefix; crownTextBox5.Text = itemReference; crownTextBox7.Text = serialNumber; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
                 case 0x34://dd 'giai-96
                     crownComboBox1.SelectedIndex = 11;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
 
-                    eparade = tagstyle.Split(':')[4].Split('.')[1];
-                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
-                    System.Collections.BitArray giai96 = he.GIAI96ToBinary(eparade, eparade2, spieldat, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
+                    itemReference = tagstyle.Split(':')[4].Split('.')[2];
+                    System.Collections.BitArray giai96 = he.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(giai96);
                     byte[] bytesX = RensaRelCommon.BitArray2Bytes(giai96);
                     gethex = RensaRelCommon.BitArray2HexString(giai96);
 
-                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+                    crownTextBox4.Text = companyPrefix; crownTextBox5.Text = itemReference; crownTextBox7.Text = serialNumber; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
                 case 0x35://dd 'gid-96
@@ -297,16 +297,16 @@ namespace BarCode
                     
                     // This scheme has no filter part, so the body starts directly with its first
                     // field at index 0. The filter box is reset to 0 below instead of being read.
-                    eparade = tagstyle.Split(':')[4].Split('.')[0];
-                    eparade2 = tagstyle.Split(':')[4].Split('.')[1];
-                    System.Collections.BitArray gid96 = he.GID96ToBinary(eparade, eparade2, spieldat);
+                    companyPrefix = tagstyle.Split(':')[4].Split('.')[0];
+                    itemReference = tagstyle.Split(':')[4].Split('.')[1];
+                    System.Collections.BitArray gid96 = he.GID96ToBinary(companyPrefix, itemReference, serialNumber);
                     getbinary = RensaRelCommon.BitArray2BinaryString(gid96);
                     byte[] bytesig = RensaRelCommon.BitArray2Bytes(gid96);
                     gethex = RensaRelCommon.BitArray2HexString(gid96);
 
                     // The filter and indicator boxes are forced to 0. This stops values left from
                     // a previous tag from appearing in the URIs built below.
-                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox7.SelectedIndex = 0; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+                    crownTextBox4.Text = companyPrefix; crownTextBox5.Text = itemReference; crownTextBox7.Text = serialNumber; crownComboBox7.SelectedIndex = 0; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
                 case 0x36://dd 'sgtin-198
@@ -314,24 +314,24 @@ namespace BarCode
                     
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
 
-                    eparade = tagstyle.Split(':')[4].Split('.')[1];
-                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
-                    Heder = eparade2.Substring(0, 1);
-                    if (eparade2.Length > 1)
+                    companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
+                    itemReference = tagstyle.Split(':')[4].Split('.')[2];
+                    Heder = itemReference.Substring(0, 1);
+                    if (itemReference.Length > 1)
                     {
-                        eparade2 = eparade2.Substring(1, eparade2.Length - 1);
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     }
                     else
                     {
-                        eparade2 = "";
+                        itemReference = "";
                     }
 
-                    spieldat = tagstyle.Split(':')[4].Split('.')[2];
-                    System.Collections.BitArray sgtin198 = he.SGTIN96ToBinary(eparade, eparade2, Heder, spieldat, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    serialNumber = tagstyle.Split(':')[4].Split('.')[2];
+                    System.Collections.BitArray sgtin198 = he.SGTIN96ToBinary(companyPrefix, itemReference, Heder, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(sgtin198);
                     byte[] bytesie = RensaRelCommon.BitArray2Bytes(sgtin198);
                     gethex = RensaRelCommon.BitArray2HexString(sgtin198);
-                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = Convert.ToInt32(Heder); crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+                    crownTextBox4.Text = companyPrefix; crownTextBox5.Text = itemReference; crownTextBox7.Text = serialNumber; crownComboBox6.SelectedIndex = Convert.ToInt32(Heder); crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
                 case 0x3D://dd 'cpi_var
@@ -339,50 +339,50 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 34;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
 
-                    eparade = tagstyle.Split(':')[4].Split('.')[1];
-                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+                    companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
+                    itemReference = tagstyle.Split(':')[4].Split('.')[2];
 
-                    Heder = eparade2.Substring(0, 1);
-                    if (eparade2.Length > 1)
+                    Heder = itemReference.Substring(0, 1);
+                    if (itemReference.Length > 1)
                     {
-                        eparade2 = eparade2.Substring(1, eparade2.Length - 1);
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     }
                     else
                     {
-                        eparade2 = "";
+                        itemReference = "";
                     }
-                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
+                    serialNumber = tagstyle.Split(':')[4].Split('.')[3];
                     // The split digit is shown in crownComboBox6 but is not passed to this
                     // encoder, unlike the cpi-96 call further down.
-                    System.Collections.BitArray cpi_var = he.CPI_varToBinary(eparade, eparade2, spieldat, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray cpi_var = he.CPI_varToBinary(companyPrefix, itemReference, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(cpi_var);
                     byte[] bytescps = RensaRelCommon.BitArray2Bytes(cpi_var);
                     gethex = RensaRelCommon.BitArray2HexString(cpi_var);
-                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = Convert.ToInt32(Heder); crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+                    crownTextBox4.Text = companyPrefix; crownTextBox5.Text = itemReference; crownTextBox7.Text = serialNumber; crownComboBox6.SelectedIndex = Convert.ToInt32(Heder); crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
                 case 0x3C://dd 'cpi_96
                     crownComboBox1.SelectedIndex = 23;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
 
-                    eparade = tagstyle.Split(':')[4].Split('.')[1];
-                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+                    companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
+                    itemReference = tagstyle.Split(':')[4].Split('.')[2];
 
-                    Heder = eparade2.Substring(0, 1);
-                    if (eparade2.Length > 1)
+                    Heder = itemReference.Substring(0, 1);
+                    if (itemReference.Length > 1)
                     {
-                        eparade2 = eparade2.Substring(1, eparade2.Length - 1);
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     }
                     else
                     {
-                        eparade2 = "";
+                        itemReference = "";
                     }
-                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray cpi96 = he.CPI96ToBinary(eparade, eparade2, Heder, spieldat, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    serialNumber = tagstyle.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray cpi96 = he.CPI96ToBinary(companyPrefix, itemReference, Heder, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(cpi96);
                     byte[] bytescpi = RensaRelCommon.BitArray2Bytes(cpi96);
                     gethex = RensaRelCommon.BitArray2HexString(cpi96);
-                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = Convert.ToInt32(Heder); crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+                    crownTextBox4.Text = companyPrefix; crownTextBox5.Text = itemReference; crownTextBox7.Text = serialNumber; crownComboBox6.SelectedIndex = Convert.ToInt32(Heder); crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
                 case 0x3F://dd 'sgcn-96
@@ -390,15 +390,15 @@ namespace BarCode
                     
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
 
-                    eparade = tagstyle.Split(':')[4].Split('.')[1];
-                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
-                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray sgcn96 = he.SGCN96ToBinary(eparade, eparade2, spieldat, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
+                    itemReference = tagstyle.Split(':')[4].Split('.')[2];
+                    serialNumber = tagstyle.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray sgcn96 = he.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(sgcn96);
                     byte[] bytesSS = RensaRelCommon.BitArray2Bytes(sgcn96);
                     gethex = RensaRelCommon.BitArray2HexString(sgcn96);
 
-                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+                    crownTextBox4.Text = companyPrefix; crownTextBox5.Text = itemReference; crownTextBox7.Text = serialNumber; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
                 case 0x3B://dd 'adi
@@ -406,36 +406,36 @@ namespace BarCode
                                        
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
 
-                    eparade = tagstyle.Split(':')[4].Split('.')[1];
-                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
-                    spieldat = tagstyle.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray adi_var = he.ADI_varToBinary(eparade, eparade2, spieldat, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
+                    itemReference = tagstyle.Split(':')[4].Split('.')[2];
+                    serialNumber = tagstyle.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray adi_var = he.ADI_varToBinary(companyPrefix, itemReference, serialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(adi_var);
                     byte[] bytescq = RensaRelCommon.BitArray2Bytes(adi_var);
                     gethex = RensaRelCommon.BitArray2HexString(adi_var);
 
-                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+                    crownTextBox4.Text = companyPrefix; crownTextBox5.Text = itemReference; crownTextBox7.Text = serialNumber; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
                 case 0x40://dd 'itip_-110
                     crownComboBox1.SelectedIndex = 37;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
 
-                    eparade = tagstyle.Split(':')[4].Split('.')[1];
-                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+                    companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
+                    itemReference = tagstyle.Split(':')[4].Split('.')[2];
 
                     // The serial here is the fifth dotted part, index [4], so the body must have
                     // at least five parts. The part at index [3] is not read. The fixed "0", "10"
                     // and "25" arguments are passed unchanged to the encoder.
-                    spieldat = tagstyle.Split(':')[4].Split('.')[4];
+                    serialNumber = tagstyle.Split(':')[4].Split('.')[4];
                     // The encoder output fills the hex and binary fields. The fixed values also
                     // appear as the literal "1025" in the URIs built for this scheme.
-                    System.Collections.BitArray itip110 = he.ITIP110ToBinary(eparade, eparade2, "0", "10", "25", spieldat, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray itip110 = he.ITIP110ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 
                     getbinary = RensaRelCommon.BitArray2BinaryString(itip110);
                     byte[] bytescw = RensaRelCommon.BitArray2Bytes(itip110);
                     gethex = RensaRelCommon.BitArray2HexString(itip110);
-                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+                    crownTextBox4.Text = companyPrefix; crownTextBox5.Text = itemReference; crownTextBox7.Text = serialNumber; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
                 case 0x41://dd 'itip_-212
@@ -443,17 +443,17 @@ namespace BarCode
                     
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
 
-                    eparade = tagstyle.Split(':')[4].Split('.')[1];
-                    eparade2 = tagstyle.Split(':')[4].Split('.')[2];
+                    companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
+                    itemReference = tagstyle.Split(':')[4].Split('.')[2];
                     // Same layout as the scheme above: filter, two fields, then the serial at
                     // index [4].
-                    spieldat = tagstyle.Split(':')[4].Split('.')[4];
-                    System.Collections.BitArray itip212 = he.ITIP212ToBinary(eparade, eparade2, "0", "10", "25", spieldat, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    serialNumber = tagstyle.Split(':')[4].Split('.')[4];
+                    System.Collections.BitArray itip212 = he.ITIP212ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 
                     getbinary = RensaRelCommon.BitArray2BinaryString(itip212);
                     byte[] bytessw = RensaRelCommon.BitArray2Bytes(itip212);
                     gethex = RensaRelCommon.BitArray2HexString(itip212);
-                    crownTextBox4.Text = eparade; crownTextBox5.Text = eparade2; crownTextBox7.Text = spieldat; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
+                    crownTextBox4.Text = companyPrefix; crownTextBox5.Text = itemReference; crownTextBox7.Text = serialNumber; crownComboBox6.SelectedIndex = 0; crownTextBox9.Text = gethex; crownTextBox10.Text = getbinary;
 
                     break;
                 // These headers are recognised but do nothing. The form keeps its previous
