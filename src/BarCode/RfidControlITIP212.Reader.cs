@@ -502,19 +502,19 @@ namespace BarCode
             Global.g_fm.sp = ",";
             datasource.dataCols = 5;
             datasource.dataConent = new List<string>();
-            long jsak = 0;
+            long runningNumber = 0;
             switch (numberType)
             {
                 case 0:
                     // In decimal mode, bad start text leaves the counter at 0. Hex mode does the
                     // same.
-                    long.TryParse(sn_start, out jsak);
+                    long.TryParse(sn_start, out runningNumber);
                     break;
                 case 1:
-                    long.TryParse(sn_start, System.Globalization.NumberStyles.HexNumber, null, out jsak);
+                    long.TryParse(sn_start, System.Globalization.NumberStyles.HexNumber, null, out runningNumber);
                     break;
                 default:
-                    long.TryParse(sn_start, out jsak);
+                    long.TryParse(sn_start, out runningNumber);
                     break;
             }
 
@@ -534,24 +534,24 @@ namespace BarCode
                         // Serial = header + padded counter. Header "A", counter 7 and length 3
                         // give "A007". In hex mode 255 gives "A0FF". Padding never truncates a
                         // longer counter.
-                        Mserial_number += jsak.ToString().PadLeft(snlength, '0');
+                        Mserial_number += runningNumber.ToString().PadLeft(snlength, '0');
                         break;
                     case 1:
-                        Mserial_number += System.Convert.ToString(jsak, 16).ToUpper().PadLeft(snlength, '0');
+                        Mserial_number += System.Convert.ToString(runningNumber, 16).ToUpper().PadLeft(snlength, '0');
                         break;
                     default:
-                        Mserial_number += jsak.ToString().PadLeft(snlength, '0');
+                        Mserial_number += runningNumber.ToString().PadLeft(snlength, '0');
                         break;
                 }
                 // The counter moves by a after it is used, so the first row always carries
                 // sn_start itself.
                 if (addOrDec == 0)
                 {
-                    jsak = jsak + a;
+                    runningNumber = runningNumber + a;
                 }
                 else
                 {
-                    jsak = jsak - a;
+                    runningNumber = runningNumber - a;
                 }
                 String Chain = "";
                 checkNum = (CheckSum.Mod10CheckDigit((Prefix + Mserial_number).ToCharArray())).ToString();
