@@ -429,9 +429,9 @@ namespace BarCode
 
                 // Working copies of the fields. The defaults below apply only to the binary
                 // encoding, and the URIs above keep the raw text.
-                string uuu = crownTextBox4.Text;
-                string iii = crownTextBox5.Text;
-                string ggg = crownTextBox7.Text;
+                string companyPrefix = crownTextBox4.Text;
+                string itemReference = crownTextBox5.Text;
+                string serialNumber = crownTextBox7.Text;
 
                 // The data-format combo's index is passed to the encoders as a decimal string, for
                 // example "0".
@@ -442,15 +442,15 @@ namespace BarCode
                 // empty reference, "0" is encoded while the URI shows an empty field.
                 if (crownTextBox4.Text == "")
                 {
-                    uuu = "999999999999";
+                    companyPrefix = "999999999999";
                 }
                 if (crownTextBox5.Text == "")
                 {
-                    iii = "0";
+                    itemReference = "0";
                 }
                 if (crownTextBox7.Text == "")
                 {
-                    ggg = "12345";
+                    serialNumber = "12345";
                 }
 
 
@@ -461,7 +461,7 @@ namespace BarCode
                 {
                     case 1: //GID-96
 
-                        BitArray gid96 = _encoding.GID96ToBinary(uuu, iii, ggg);
+                        BitArray gid96 = _encoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
 
                         binstr = RensaRelCommon.BitArray2BinaryString(gid96);
                         byte[] dd = RensaRelCommon.BitArray2Bytes(gid96);
@@ -476,7 +476,7 @@ namespace BarCode
                     case 3:  //tds2.2
                         // Each filter value is a cast of the combo index. The combo order must
                         // match the enum's numeric order.
-                        BitArray sgtin96 = _encoding.SGTIN96ToBinary(uuu, iii, dataformat123, ggg, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray sgtin96 = _encoding.SGTIN96ToBinary(companyPrefix, itemReference, dataformat123, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 
                         binstr = RensaRelCommon.BitArray2BinaryString(sgtin96);
                         dd = RensaRelCommon.BitArray2Bytes(sgtin96);
@@ -487,7 +487,7 @@ namespace BarCode
                         break;
 
                     case 14:
-                        BitArray sgtin198 = _encoding.SGTIN198ToBinary(uuu, iii, dataformat123, ggg, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray sgtin198 = _encoding.SGTIN198ToBinary(companyPrefix, itemReference, dataformat123, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         binstr = RensaRelCommon.BitArray2BinaryString(sgtin198);
                         dd = RensaRelCommon.BitArray2Bytes(sgtin198);
                         hexstr = RensaRelCommon.BitArray2HexString(sgtin198);
@@ -498,7 +498,7 @@ namespace BarCode
                     case 4: //sscc-96
                         // Cases 4 and 5 encode identically. They differ only by the list entry
                         // that selected them.
-                        BitArray sscc96 = _encoding.SSCC96ToBinary(uuu, iii, dataformat123, ggg, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray sscc96 = _encoding.SSCC96ToBinary(companyPrefix, itemReference, dataformat123, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                         binstr = RensaRelCommon.BitArray2BinaryString(sscc96);
                         dd = RensaRelCommon.BitArray2Bytes(sscc96);
                         hexstr = RensaRelCommon.BitArray2HexString(sscc96);
@@ -507,7 +507,7 @@ namespace BarCode
                         crownTextBox10.Text = binstr;
                         break;
                     case 5: //sscc-96 tds2.x
-                        BitArray sscc0 = _encoding.SSCC96ToBinary(uuu, iii, dataformat123, ggg, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray sscc0 = _encoding.SSCC96ToBinary(companyPrefix, itemReference, dataformat123, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                         binstr = RensaRelCommon.BitArray2BinaryString(sscc0);
                         dd = RensaRelCommon.BitArray2Bytes(sscc0);
                         hexstr = RensaRelCommon.BitArray2HexString(sscc0);
@@ -518,7 +518,7 @@ namespace BarCode
                     case 6: //sgln-96
                     case 7:
                         // Cases 6 and 7 share one body through the fall-through label.
-                        BitArray sgln96 = _encoding.SGLN96ToBinary(uuu, iii, ggg, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray sgln96 = _encoding.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
 
                         binstr = RensaRelCommon.BitArray2BinaryString(sgln96);
                         dd = RensaRelCommon.BitArray2Bytes(sgln96);
@@ -530,7 +530,7 @@ namespace BarCode
                     case 15:
                         //sgln-195 
 
-                        BitArray sgln195 = _encoding.SGLN195ToBinary(uuu, iii, ggg, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray sgln195 = _encoding.SGLN195ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
 
                         binstr = RensaRelCommon.BitArray2BinaryString(sgln195);
                         dd = RensaRelCommon.BitArray2Bytes(sgln195);
@@ -542,7 +542,7 @@ namespace BarCode
                         break;
                     case 8: //grai-96
                     case 9: //tds2.2
-                        BitArray grai96 = _encoding.GRAI96ToBinary(uuu, iii, ggg, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray grai96 = _encoding.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binstr = RensaRelCommon.BitArray2BinaryString(grai96);
                         dd = RensaRelCommon.BitArray2Bytes(grai96);
 
@@ -552,7 +552,7 @@ namespace BarCode
                         crownTextBox10.Text = binstr;
                         break;
                     case 16:
-                        BitArray grai170 = _encoding.GRAI170ToBinary(uuu, iii, ggg, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray grai170 = _encoding.GRAI170ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binstr = RensaRelCommon.BitArray2BinaryString(grai170);
                         dd = RensaRelCommon.BitArray2Bytes(grai170);
 
@@ -563,7 +563,7 @@ namespace BarCode
                         break;
                     case 10: //giai-96
                     case 11:
-                        BitArray giai96 = _encoding.GIAI96ToBinary(uuu, iii, ggg, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray giai96 = _encoding.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         binstr = RensaRelCommon.BitArray2BinaryString(giai96);
                         dd = RensaRelCommon.BitArray2Bytes(giai96);
 
@@ -573,7 +573,7 @@ namespace BarCode
                         crownTextBox10.Text = binstr;
                         break;
                     case 17:
-                        BitArray giai202 = _encoding.GIAI202ToBinary(uuu, iii, ggg, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray giai202 = _encoding.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         binstr = RensaRelCommon.BitArray2BinaryString(giai202);
                         dd = RensaRelCommon.BitArray2Bytes(giai202);
 
@@ -583,7 +583,7 @@ namespace BarCode
                         crownTextBox10.Text = binstr;
                         break;
                     case 18://gdti-96
-                        BitArray gdti96 = _encoding.GDTI96ToBinary(uuu, iii, ggg, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray gdti96 = _encoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binstr = RensaRelCommon.BitArray2BinaryString(gdti96);
                         dd = RensaRelCommon.BitArray2Bytes(gdti96);
 
@@ -593,7 +593,7 @@ namespace BarCode
                         crownTextBox10.Text = binstr;
                         break;
                     case 19:
-                        BitArray gdti113 = _encoding.GDTI113ToBinary(uuu, iii, ggg, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray gdti113 = _encoding.GDTI113ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binstr = RensaRelCommon.BitArray2BinaryString(gdti113);
                         dd = RensaRelCommon.BitArray2Bytes(gdti113);
 
@@ -603,7 +603,7 @@ namespace BarCode
                         crownTextBox10.Text = binstr;
                         break;
                     case 20:
-                        BitArray gdti174 = _encoding.GDTI174ToBinary(uuu, iii, ggg, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray gdti174 = _encoding.GDTI174ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 
                         binstr = RensaRelCommon.BitArray2BinaryString(gdti174);
                         dd = RensaRelCommon.BitArray2Bytes(gdti174);
@@ -615,7 +615,7 @@ namespace BarCode
                         break;
                     case 21: //GSRN-96
                         // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
-                        BitArray GSRN = _encoding.GSRN96ToBinary(uuu, iii, ggg, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray GSRN = _encoding.GSRN96ToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binstr = RensaRelCommon.BitArray2BinaryString(GSRN);
                         dd = RensaRelCommon.BitArray2Bytes(GSRN);
 
@@ -625,7 +625,7 @@ namespace BarCode
                         crownTextBox10.Text = binstr;
                         break;
                     case 22:  //gsrnp
-                        BitArray GSRNP = _encoding.GSRNPToBinary(uuu, iii, ggg, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray GSRNP = _encoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binstr = RensaRelCommon.BitArray2BinaryString(GSRNP);
                         dd = RensaRelCommon.BitArray2Bytes(GSRNP);
 
@@ -635,7 +635,7 @@ namespace BarCode
                         crownTextBox10.Text = binstr;
                         break;
                     case 23://CPI
-                        BitArray CPI = _encoding.CPI96ToBinary(uuu, iii, dataformat123, ggg, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray CPI = _encoding.CPI96ToBinary(companyPrefix, itemReference, dataformat123, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         binstr = RensaRelCommon.BitArray2BinaryString(CPI);
                         dd = RensaRelCommon.BitArray2Bytes(CPI);
 
@@ -645,7 +645,7 @@ namespace BarCode
                         crownTextBox10.Text = binstr;
                         break;
                     case 24: //sgcn
-                        BitArray SGCN = _encoding.SGCN96ToBinary(uuu, iii, ggg, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray SGCN = _encoding.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                         binstr = RensaRelCommon.BitArray2BinaryString(SGCN);
                         dd = RensaRelCommon.BitArray2Bytes(SGCN);
 
@@ -658,7 +658,7 @@ namespace BarCode
 
                         // The check-digit routine runs on the defaulted copies, not the raw text,
                         // so empty fields still yield digits here.
-                        string queryparametes = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(uuu + iii);
+                        string queryparametes = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + itemReference);
 
                         // Takes the 13th character of the result. A result shorter than 13
                         // characters throws, and the catch below reports it as bad input.
@@ -666,12 +666,12 @@ namespace BarCode
                          
                         BitArray SGTIN98PulsTest = _encoding.SGTINPlusToBinary(
                             Convert.ToBoolean(crownComboBox11.SelectedIndex),                        
-                            uuu,
-                            iii,
+                            companyPrefix,
+                            itemReference,
                             _queryparametes,
                             dataformat123,
                             (EncodingIndicator)crownComboBox9.SelectedIndex,
-                            ggg,
+                            serialNumber,
                             (SGTINFilterValue)crownComboBox7.SelectedIndex);
 
 
@@ -685,13 +685,13 @@ namespace BarCode
                         crownTextBox10.Text = binstr;
                         break;
                     case 26://dsgtin , indicator bit 
-                        string queryparametes0 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(uuu + iii);
+                        string queryparametes0 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + itemReference);
                         string _queryparametes0 = queryparametes0.Substring(12, 1);
 
                         // Date type, date value and encoding indicator are fixed here. Only
                         // prefix, reference, format and filter come from the form.
-                        BitArray dSGTIN987 = _encoding.DSGTINPlusToBinary(true, uuu, iii, _queryparametes0, dataformat123, EncodingIndicator.VariableLength7bitASCII,
-                                                  ggg, DateTypeIndicator.ExpirationDate, "230115",
+                        BitArray dSGTIN987 = _encoding.DSGTINPlusToBinary(true, companyPrefix, itemReference, _queryparametes0, dataformat123, EncodingIndicator.VariableLength7bitASCII,
+                                                  serialNumber, DateTypeIndicator.ExpirationDate, "230115",
                                                    (SGTINFilterValue)crownComboBox7.SelectedIndex);
 
 
@@ -709,7 +709,7 @@ namespace BarCode
                         // for SSCC+.
                         BitArray SSCCPlus = _encoding.SSCCPlusToBinary(
                                                                      true,
-                                                                     dataformat123 + uuu + iii,
+                                                                     dataformat123 + companyPrefix + itemReference,
                                                       (SSCCFilterValue)crownComboBox7.SelectedIndex);
 
 
@@ -723,10 +723,10 @@ namespace BarCode
                         break;
                     case 28:
 
-                        string CalEAN13CC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(uuu + iii).Substring(12, 1);
+                        string CalEAN13CC = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + itemReference).Substring(12, 1);
 
-                        BitArray SGLN96pulsTest = _encoding.SGLNPlusToBinary(true, uuu, iii, CalEAN13CC, EncodingIndicator.VariableLength7bitASCII,
-                            ggg,
+                        BitArray SGLN96pulsTest = _encoding.SGLNPlusToBinary(true, companyPrefix, itemReference, CalEAN13CC, EncodingIndicator.VariableLength7bitASCII,
+                            serialNumber,
                             (SGLNFilterValue)crownComboBox7.SelectedIndex);
 
 
@@ -741,12 +741,12 @@ namespace BarCode
                         break;
                     case 29:
 
-                        string CalEAN = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(uuu + iii).Substring(12, 1);
+                        string CalEAN = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + itemReference).Substring(12, 1);
  
-                        BitArray GRAI98pulsTest = _encoding.GRAIPlusToBinary(true, uuu, iii, CalEAN,
+                        BitArray GRAI98pulsTest = _encoding.GRAIPlusToBinary(true, companyPrefix, itemReference, CalEAN,
 
                              EncodingIndicator.VariableLength7bitASCII,
-                            ggg,
+                            serialNumber,
                            (GRAIFilterValue)crownComboBox7.SelectedIndex);
 
 
@@ -765,8 +765,8 @@ namespace BarCode
                         if (crownComboBox1.SelectedIndex == 30)
                         {
                            BitArray GIAIplus = _encoding.GIAIPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex),
-                           uuu,
-                           (EncodingIndicator)crownComboBox9.SelectedIndex, iii, ggg, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                           companyPrefix,
+                           (EncodingIndicator)crownComboBox9.SelectedIndex, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                             binstr = RensaRelCommon.BitArray2BinaryString(GIAIplus);
                             dd = RensaRelCommon.BitArray2Bytes(GIAIplus);
 
@@ -781,8 +781,8 @@ namespace BarCode
                             // encoding indicator from crownComboBox10.
                             BitArray Giaiplusplus = _encoding.GIAIPlusPlusToBinary(
                                    Convert.ToBoolean(crownComboBox11.SelectedIndex),
-                                uuu,
-                               (EncodingIndicator)crownComboBox9.SelectedIndex, iii, ggg, (GIAIFilterValue)crownComboBox7.SelectedIndex,
+                                companyPrefix,
+                               (EncodingIndicator)crownComboBox9.SelectedIndex, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex,
                                crownTextBox12.Text,
                                  (HostNameEncodingIndicator)crownComboBox10.SelectedIndex);
                             binstr = RensaRelCommon.BitArray2BinaryString(Giaiplusplus);
@@ -801,10 +801,10 @@ namespace BarCode
                         // The constant "0" fills the digit argument. The flag is always true here,
                         // unlike cases 25 and 30, which read it from crownComboBox11.
                         BitArray GSRNplus = _encoding.GSRNPlusToBinary(true,
-                        uuu,
-                        iii,
+                        companyPrefix,
+                        itemReference,
                           "0",
-                        ggg,
+                        serialNumber,
                         (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binstr = RensaRelCommon.BitArray2BinaryString(GSRNplus);
                         dd = RensaRelCommon.BitArray2Bytes(GSRNplus);
@@ -816,11 +816,11 @@ namespace BarCode
 
                     case 32:
                         BitArray GSRNPplus = _encoding.GSRNPPlusToBinary(true,
-                            uuu,
-                            iii,
+                            companyPrefix,
+                            itemReference,
                             "0",
 
-                            ggg,
+                            serialNumber,
                             (GSRNFilterValue)crownComboBox7.SelectedIndex);
 
                         binstr = RensaRelCommon.BitArray2BinaryString(GSRNPplus);
@@ -831,9 +831,9 @@ namespace BarCode
                         crownTextBox10.Text = binstr;
                         break;
                     case 33:
-                        BitArray GDTI98pulsTest = _encoding.GDTIPlusToBinary(true, uuu, iii, BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(uuu + iii).Substring(12, 1),
+                        BitArray GDTI98pulsTest = _encoding.GDTIPlusToBinary(true, companyPrefix, itemReference, BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + itemReference).Substring(12, 1),
 EncodingIndicator.VariableLength7bitASCII,
-                        ggg, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 
                         binstr = RensaRelCommon.BitArray2BinaryString(GDTI98pulsTest);
                         dd = RensaRelCommon.BitArray2Bytes(GDTI98pulsTest);
@@ -847,7 +847,7 @@ EncodingIndicator.VariableLength7bitASCII,
 
                     
 
-                        BitArray CPI_var = _encoding.CPI_varToBinary(uuu, iii, ggg, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray CPI_var = _encoding.CPI_varToBinary(companyPrefix, itemReference, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         binstr = RensaRelCommon.BitArray2BinaryString(CPI_var);
                         dd = RensaRelCommon.BitArray2Bytes(CPI_var);
 
@@ -862,8 +862,8 @@ EncodingIndicator.VariableLength7bitASCII,
 
 
                         BitArray CPIPlus = _encoding.CPIPlusToBinary(true,
-                                        uuu,
-                                EncodingIndicator.VariableLength7bitASCII, iii, ggg, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                                        companyPrefix,
+                                EncodingIndicator.VariableLength7bitASCII, itemReference, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
 
                         binstr = RensaRelCommon.BitArray2BinaryString(CPIPlus);
                         dd = RensaRelCommon.BitArray2Bytes(CPIPlus);
@@ -876,16 +876,16 @@ EncodingIndicator.VariableLength7bitASCII,
 
                     case 36://SGCNPlus
 
-                        string countrycode = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(uuu + iii).Substring(12, 1);
+                        string countrycode = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + itemReference).Substring(12, 1);
 
                         // The format combo's index is passed as an int here, not as the string in
                         // dataformat123.
                         BitArray SGCNPlus = _encoding.SGCNPlusToBinary(true,
                                 crownComboBox6.SelectedIndex,
-                                uuu,
-                                iii,
+                                companyPrefix,
+                                itemReference,
                               countrycode,
-                                ggg,
+                                serialNumber,
                                 (SGCNFilterValue)crownComboBox7.SelectedIndex);
 
                         binstr = RensaRelCommon.BitArray2BinaryString(SGCNPlus);
@@ -901,7 +901,7 @@ EncodingIndicator.VariableLength7bitASCII,
 
                         // The "0", "15" and "26" literals are fixed inputs shared with cases 38
                         // and 39.
-                        BitArray itip110 = _encoding.ITIP110ToBinary(uuu , iii , "0", "15", "26", ggg, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray itip110 = _encoding.ITIP110ToBinary(companyPrefix , itemReference , "0", "15", "26", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                         
                         binstr = RensaRelCommon.BitArray2BinaryString(itip110);
                         dd = RensaRelCommon.BitArray2Bytes(itip110);
@@ -916,7 +916,7 @@ EncodingIndicator.VariableLength7bitASCII,
 
 
 
-                        BitArray itip212 = _encoding.ITIP212ToBinary(uuu, iii , "0", "15", "26", ggg, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray itip212 = _encoding.ITIP212ToBinary(companyPrefix, itemReference , "0", "15", "26", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 
                         binstr = RensaRelCommon.BitArray2BinaryString(itip212);
                         dd = RensaRelCommon.BitArray2Bytes(itip212);
@@ -933,11 +933,11 @@ EncodingIndicator.VariableLength7bitASCII,
 
                         // The compressed-serial argument is always "0" and the encoding is always
                         // 7-bit ASCII.
-                        BitArray itip210 = _encoding.ITIPPlusToBinary(true, uuu, iii ,sncompressed,
+                        BitArray itip210 = _encoding.ITIPPlusToBinary(true, companyPrefix, itemReference ,sncompressed,
                             "0",
                             "15",
                             "26",
-                              ggg, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                              serialNumber, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 
                         binstr = RensaRelCommon.BitArray2BinaryString(itip210);
                         dd = RensaRelCommon.BitArray2Bytes(itip210);
@@ -949,7 +949,7 @@ EncodingIndicator.VariableLength7bitASCII,
                         break;
 
                     case 40:
-                        BitArray sylavan = _encoding.ADI_varToBinary(uuu, iii, ggg, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray sylavan = _encoding.ADI_varToBinary(companyPrefix, itemReference, serialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
                         binstr = RensaRelCommon.BitArray2BinaryString(sylavan);
                         dd = RensaRelCommon.BitArray2Bytes(sylavan);
 
