@@ -32,8 +32,8 @@ namespace BarCode
             // These locals start out holding the current form values. A branch that never assigns
             // one of them, such as the serial in the GSRN, GIAI, SSCC and GID branches, passes the
             // value already on the form to the encoder and writes it back unchanged.
-            string thd = crownTextBox4.Text;
-            string ititd = crownTextBox5.Text;
+            string companyPrefix = crownTextBox4.Text;
+            string itemReference = crownTextBox5.Text;
             string se = crownTextBox7.Text;
             // Defaults to the selected indicator position as text. Only the SGTIN, SSCC and CPI
             // branches replace it with a digit taken from the tag.
@@ -49,17 +49,17 @@ namespace BarCode
                 case 0x3E: //GDTI-174
                     this.crownComboBox1.SelectedIndex = 20;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
-                    thd = decoding.Split(':')[4].Split('.')[1];
-                    ititd = decoding.Split(':')[4].Split('.')[2];
+                    companyPrefix = decoding.Split(':')[4].Split('.')[1];
+                    itemReference = decoding.Split(':')[4].Split('.')[2];
                     se = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray gdti174ba = rensaRelBinaryEncoding.GDTI174ToBinary(thd, ititd, se, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray gdti174ba = rensaRelBinaryEncoding.GDTI174ToBinary(companyPrefix, itemReference, se, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
                     bs = RensaRelCommon.BitArray2BinaryString(gdti174ba);
                     byte[] gdti174b = RensaRelCommon.BitArray2Bytes(gdti174ba);
                     hs = RensaRelCommon.BitArray2HexString(gdti174ba);
                     this.crownComboBox1.SelectedIndex = 20;
-                    this.crownTextBox4.Text = thd;
-                    this.crownTextBox5.Text = ititd;
+                    this.crownTextBox4.Text = companyPrefix;
+                    this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = se;
                     // Schemes without an indicator digit reset the indicator combo to its first
                     // entry. Otherwise a value left from an earlier SGTIN, SSCC or CPI tag would
@@ -71,17 +71,17 @@ namespace BarCode
                 case 0x3A: //GDTI-113
                     this.crownComboBox1.SelectedIndex = 19;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
-                    thd = decoding.Split(':')[4].Split('.')[1];
-                    ititd = decoding.Split(':')[4].Split('.')[2];
+                    companyPrefix = decoding.Split(':')[4].Split('.')[1];
+                    itemReference = decoding.Split(':')[4].Split('.')[2];
                     se = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray gdti113ba = rensaRelBinaryEncoding.GDTI113ToBinary(thd, ititd, se, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray gdti113ba = rensaRelBinaryEncoding.GDTI113ToBinary(companyPrefix, itemReference, se, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
                     bs = RensaRelCommon.BitArray2BinaryString(gdti113ba);
                     byte[] gdti113b = RensaRelCommon.BitArray2Bytes(gdti113ba);
                     hs = RensaRelCommon.BitArray2HexString(gdti113ba);
                     this.crownComboBox1.SelectedIndex = 19;
-                    this.crownTextBox4.Text = thd;
-                    this.crownTextBox5.Text = ititd;
+                    this.crownTextBox4.Text = companyPrefix;
+                    this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = se;
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hs;
@@ -90,17 +90,17 @@ namespace BarCode
                 case 0x2C: //GDTI-96
                     this.crownComboBox1.SelectedIndex = 18;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
-                    thd = decoding.Split(':')[4].Split('.')[1];
-                    ititd = decoding.Split(':')[4].Split('.')[2];
+                    companyPrefix = decoding.Split(':')[4].Split('.')[1];
+                    itemReference = decoding.Split(':')[4].Split('.')[2];
                     se = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray gdti96ba = rensaRelBinaryEncoding.GDTI96ToBinary(thd, ititd, se, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray gdti96ba = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, se, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
                     bs = RensaRelCommon.BitArray2BinaryString(gdti96ba);
                     byte[] gdti96b = RensaRelCommon.BitArray2Bytes(gdti96ba);
                     hs = RensaRelCommon.BitArray2HexString(gdti96ba);
                     this.crownComboBox1.SelectedIndex = 18;
-                    this.crownTextBox4.Text = thd;
-                    this.crownTextBox5.Text = ititd;
+                    this.crownTextBox4.Text = companyPrefix;
+                    this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = se;
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hs;
@@ -109,18 +109,18 @@ namespace BarCode
                 case 0x2D: //GSRN-96
                     this.crownComboBox1.SelectedIndex = 21;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
-                    thd = decoding.Split(':')[4].Split('.')[1];
-                    ititd = decoding.Split(':')[4].Split('.')[2];
+                    companyPrefix = decoding.Split(':')[4].Split('.')[1];
+                    itemReference = decoding.Split(':')[4].Split('.')[2];
 
                     // GSRN and GSRNP bodies have no serial segment. Only the filter, company and
                     // service reference are read here.
-                    BitArray gsrn96ba = rensaRelBinaryEncoding.GSRNPToBinary(thd, ititd, se, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray gsrn96ba = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, se, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
                     bs = RensaRelCommon.BitArray2BinaryString(gsrn96ba);
                     byte[] gsrn96b = RensaRelCommon.BitArray2Bytes(gsrn96ba);
                     hs = RensaRelCommon.BitArray2HexString(gsrn96ba);
 
-                    this.crownTextBox4.Text = thd;
-                    this.crownTextBox5.Text = ititd;
+                    this.crownTextBox4.Text = companyPrefix;
+                    this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = se;
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hs;
@@ -129,16 +129,16 @@ namespace BarCode
                 case 0x2E: //GSRNP-96
                     this.crownComboBox1.SelectedIndex = 22;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
-                    thd = decoding.Split(':')[4].Split('.')[1];
-                    ititd = decoding.Split(':')[4].Split('.')[2];
+                    companyPrefix = decoding.Split(':')[4].Split('.')[1];
+                    itemReference = decoding.Split(':')[4].Split('.')[2];
 
-                    BitArray gsrnp96ba = rensaRelBinaryEncoding.GSRNPToBinary(thd, ititd, se, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray gsrnp96ba = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, se, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
                     bs = RensaRelCommon.BitArray2BinaryString(gsrnp96ba);
                     byte[] gsrnp96b = RensaRelCommon.BitArray2Bytes(gsrnp96ba);
                     hs = RensaRelCommon.BitArray2HexString(gsrnp96ba);
 
-                    this.crownTextBox4.Text = thd;
-                    this.crownTextBox5.Text = ititd;
+                    this.crownTextBox4.Text = companyPrefix;
+                    this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = se;
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hs;
@@ -150,35 +150,35 @@ namespace BarCode
                     // index, so a filter larger than the item count throws
                     // ArgumentOutOfRangeException, and non-numeric text throws FormatException.
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
-                    thd = decoding.Split(':')[4].Split('.')[1];
-                    ititd = decoding.Split(':')[4].Split('.')[2];
+                    companyPrefix = decoding.Split(':')[4].Split('.')[1];
+                    itemReference = decoding.Split(':')[4].Split('.')[2];
                     // In the tag body the indicator digit comes first in the item reference, so
                     // "812345" splits into indicator "8" and reference "12345". An empty reference
                     // segment makes Substring throw here.
-                    fs = ititd.Substring(0, 1);
+                    fs = itemReference.Substring(0, 1);
                     // A reference of exactly one character is only the indicator digit. In that
                     // case the reference field is left empty rather than calling Substring with a
                     // zero length.
-                    if (ititd.Length > 1)
+                    if (itemReference.Length > 1)
                     {
-                        ititd = ititd.Substring(1, ititd.Length - 1);
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     }
                     else
                     {
-                        ititd = "";
+                        itemReference = "";
                     }
                     se = decoding.Split(':')[4].Split('.')[3];
 
                     // The tag is re-encoded from the parsed fields instead of echoing the input
                     // bytes. The hex and binary boxes therefore show exactly what the encoder
                     // produces for these fields.
-                    BitArray sgtin96ba = rensaRelBinaryEncoding.SGTIN96ToBinary(thd, ititd, fs, se, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray sgtin96ba = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, fs, se, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
                     bs = RensaRelCommon.BitArray2BinaryString(sgtin96ba);
                     byte[] sgtin96b = RensaRelCommon.BitArray2Bytes(sgtin96ba);
                     hs = RensaRelCommon.BitArray2HexString(sgtin96ba);
 
-                    this.crownTextBox4.Text = thd;
-                    this.crownTextBox5.Text = ititd;
+                    this.crownTextBox4.Text = companyPrefix;
+                    this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = se;
                     // The indicator digit becomes the combo index, so the combo must hold at least
                     // ten entries in digit order. A non-digit here throws FormatException.
@@ -189,27 +189,27 @@ namespace BarCode
                 case 0x31: //SSCC-96
                     this.crownComboBox1.SelectedIndex = 5;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
-                    thd = decoding.Split(':')[4].Split('.')[1];
-                    ititd = decoding.Split(':')[4].Split('.')[2];
-                    fs = ititd.Substring(0, 1);
-                    if (ititd.Length > 1)
+                    companyPrefix = decoding.Split(':')[4].Split('.')[1];
+                    itemReference = decoding.Split(':')[4].Split('.')[2];
+                    fs = itemReference.Substring(0, 1);
+                    if (itemReference.Length > 1)
                     {
-                        ititd = ititd.Substring(1, ititd.Length - 1);
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     }
                     else
                     {
-                        ititd = "";
+                        itemReference = "";
                     }
 
                     // SSCC bodies carry only the filter, company and the indicator-prefixed serial
                     // reference. No separate serial segment is parsed.
-                    BitArray sscc96ba = rensaRelBinaryEncoding.SSCC96ToBinary(thd, ititd, fs, se, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray sscc96ba = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemReference, fs, se, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
                     bs = RensaRelCommon.BitArray2BinaryString(sscc96ba);
                     byte[] sscc96b = RensaRelCommon.BitArray2Bytes(sscc96ba);
                     hs = RensaRelCommon.BitArray2HexString(sscc96ba);
 
-                    this.crownTextBox4.Text = thd;
-                    this.crownTextBox5.Text = ititd;
+                    this.crownTextBox4.Text = companyPrefix;
+                    this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = se;
                     this.crownComboBox6.SelectedIndex = Convert.ToInt32(fs);
                     this.crownTextBox9.Text = hs;
@@ -218,17 +218,17 @@ namespace BarCode
                 case 0x39: //SGLN-195
                     this.crownComboBox1.SelectedIndex = 15;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
-                    thd = decoding.Split(':')[4].Split('.')[1];
-                    ititd = decoding.Split(':')[4].Split('.')[2];
+                    companyPrefix = decoding.Split(':')[4].Split('.')[1];
+                    itemReference = decoding.Split(':')[4].Split('.')[2];
                     se = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray sgln195ba = rensaRelBinaryEncoding.SGLN195ToBinary(thd, ititd, se, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray sgln195ba = rensaRelBinaryEncoding.SGLN195ToBinary(companyPrefix, itemReference, se, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
                     bs = RensaRelCommon.BitArray2BinaryString(sgln195ba);
                     byte[] sgln195b = RensaRelCommon.BitArray2Bytes(sgln195ba);
                     hs = RensaRelCommon.BitArray2HexString(sgln195ba);
 
-                    this.crownTextBox4.Text = thd;
-                    this.crownTextBox5.Text = ititd;
+                    this.crownTextBox4.Text = companyPrefix;
+                    this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = se;
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hs;
@@ -237,17 +237,17 @@ namespace BarCode
                 case 0x32: //SGLN-96
                     this.crownComboBox1.SelectedIndex = 7;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
-                    thd = decoding.Split(':')[4].Split('.')[1];
-                    ititd = decoding.Split(':')[4].Split('.')[2];
+                    companyPrefix = decoding.Split(':')[4].Split('.')[1];
+                    itemReference = decoding.Split(':')[4].Split('.')[2];
                     se = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray sgln96ba = rensaRelBinaryEncoding.SGLN96ToBinary(thd, ititd, se, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray sgln96ba = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemReference, se, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
                     bs = RensaRelCommon.BitArray2BinaryString(sgln96ba);
                     byte[] sgln96b = RensaRelCommon.BitArray2Bytes(sgln96ba);
                     hs = RensaRelCommon.BitArray2HexString(sgln96ba);
 
-                    this.crownTextBox4.Text = thd;
-                    this.crownTextBox5.Text = ititd;
+                    this.crownTextBox4.Text = companyPrefix;
+                    this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = se;
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hs;
@@ -256,17 +256,17 @@ namespace BarCode
                 case 0x33: //GRAI-96
                     this.crownComboBox1.SelectedIndex = 9;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
-                    thd = decoding.Split(':')[4].Split('.')[1];
-                    ititd = decoding.Split(':')[4].Split('.')[2];
+                    companyPrefix = decoding.Split(':')[4].Split('.')[1];
+                    itemReference = decoding.Split(':')[4].Split('.')[2];
                     se = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray grai96ba = rensaRelBinaryEncoding.GRAI96ToBinary(thd, ititd, se, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray grai96ba = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemReference, se, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
                     bs = RensaRelCommon.BitArray2BinaryString(grai96ba);
                     byte[] grai96b = RensaRelCommon.BitArray2Bytes(grai96ba);
                     hs = RensaRelCommon.BitArray2HexString(grai96ba);
 
-                    this.crownTextBox4.Text = thd;
-                    this.crownTextBox5.Text = ititd;
+                    this.crownTextBox4.Text = companyPrefix;
+                    this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = se;
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hs;
@@ -275,17 +275,17 @@ namespace BarCode
                 case 0x37: //GRAI-170
                     this.crownComboBox1.SelectedIndex = 16;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
-                    thd = decoding.Split(':')[4].Split('.')[1];
-                    ititd = decoding.Split(':')[4].Split('.')[2];
+                    companyPrefix = decoding.Split(':')[4].Split('.')[1];
+                    itemReference = decoding.Split(':')[4].Split('.')[2];
                     se = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray grai170ba = rensaRelBinaryEncoding.GRAI170ToBinary(thd, ititd, se, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray grai170ba = rensaRelBinaryEncoding.GRAI170ToBinary(companyPrefix, itemReference, se, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
                     bs = RensaRelCommon.BitArray2BinaryString(grai170ba);
                     byte[] grai170b = RensaRelCommon.BitArray2Bytes(grai170ba);
                     hs = RensaRelCommon.BitArray2HexString(grai170ba);
 
-                    this.crownTextBox4.Text = thd;
-                    this.crownTextBox5.Text = ititd;
+                    this.crownTextBox4.Text = companyPrefix;
+                    this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = se;
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hs;
@@ -294,18 +294,18 @@ namespace BarCode
                 case 0x38: //GIAI-202
                     this.crownComboBox1.SelectedIndex = 17;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
-                    thd = decoding.Split(':')[4].Split('.')[1];
+                    companyPrefix = decoding.Split(':')[4].Split('.')[1];
                     // GIAI bodies end with the asset reference in segment 2, so no serial segment
                     // is parsed.
-                    ititd = decoding.Split(':')[4].Split('.')[2];
+                    itemReference = decoding.Split(':')[4].Split('.')[2];
 
-                    BitArray giai202ba = rensaRelBinaryEncoding.GIAI202ToBinary(thd, ititd, se, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray giai202ba = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemReference, se, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
                     bs = RensaRelCommon.BitArray2BinaryString(giai202ba);
                     byte[] giai202b = RensaRelCommon.BitArray2Bytes(giai202ba);
                     hs = RensaRelCommon.BitArray2HexString(giai202ba);
 
-                    this.crownTextBox4.Text = thd;
-                    this.crownTextBox5.Text = ititd;
+                    this.crownTextBox4.Text = companyPrefix;
+                    this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = se;
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hs;
@@ -314,16 +314,16 @@ namespace BarCode
                 case 0x34: //GIAI-96
                     this.crownComboBox1.SelectedIndex = 11;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
-                    thd = decoding.Split(':')[4].Split('.')[1];
-                    ititd = decoding.Split(':')[4].Split('.')[2];
+                    companyPrefix = decoding.Split(':')[4].Split('.')[1];
+                    itemReference = decoding.Split(':')[4].Split('.')[2];
 
-                    BitArray giai96ba = rensaRelBinaryEncoding.GIAI96ToBinary(thd, ititd, se, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray giai96ba = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemReference, se, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
                     bs = RensaRelCommon.BitArray2BinaryString(giai96ba);
                     byte[] giai96b = RensaRelCommon.BitArray2Bytes(giai96ba);
                     hs = RensaRelCommon.BitArray2HexString(giai96ba);
 
-                    this.crownTextBox4.Text = thd;
-                    this.crownTextBox5.Text = ititd;
+                    this.crownTextBox4.Text = companyPrefix;
+                    this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = se;
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hs;
@@ -333,16 +333,16 @@ namespace BarCode
                     this.crownComboBox1.SelectedIndex = 1;
                     // GID bodies carry no filter, so the manager number sits in segment 0 and the
                     // class in segment 1, one position earlier than in the other schemes.
-                    thd = decoding.Split(':')[4].Split('.')[0];
-                    ititd = decoding.Split(':')[4].Split('.')[1];
+                    companyPrefix = decoding.Split(':')[4].Split('.')[0];
+                    itemReference = decoding.Split(':')[4].Split('.')[1];
 
-                    BitArray gid96ba = rensaRelBinaryEncoding.GID96ToBinary(thd, ititd, se);
+                    BitArray gid96ba = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemReference, se);
                     bs = RensaRelCommon.BitArray2BinaryString(gid96ba);
                     byte[] gid96b = RensaRelCommon.BitArray2Bytes(gid96ba);
                     hs = RensaRelCommon.BitArray2HexString(gid96ba);
 
-                    this.crownTextBox4.Text = thd;
-                    this.crownTextBox5.Text = ititd;
+                    this.crownTextBox4.Text = companyPrefix;
+                    this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = se;
                     // GID has no filter, so the filter combo is reset to its first entry. This
                     // keeps the tag URI builder from reusing a filter left over from an earlier
@@ -355,26 +355,26 @@ namespace BarCode
                 case 0x36: //SGTIN-198
                     this.crownComboBox1.SelectedIndex = 14;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
-                    thd = decoding.Split(':')[4].Split('.')[1];
-                    ititd = decoding.Split(':')[4].Split('.')[2];
-                    fs = ititd.Substring(0, 1);
-                    if (ititd.Length > 1)
+                    companyPrefix = decoding.Split(':')[4].Split('.')[1];
+                    itemReference = decoding.Split(':')[4].Split('.')[2];
+                    fs = itemReference.Substring(0, 1);
+                    if (itemReference.Length > 1)
                     {
-                        ititd = ititd.Substring(1, ititd.Length - 1);
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     }
                     else
                     {
-                        ititd = "";
+                        itemReference = "";
                     }
                     se = decoding.Split(':')[4].Split('.')[2];
 
-                    BitArray sgtin198ba = rensaRelBinaryEncoding.SGTIN96ToBinary(thd, ititd, fs, se, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray sgtin198ba = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, fs, se, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
                     bs = RensaRelCommon.BitArray2BinaryString(sgtin198ba);
                     byte[] sgtin198b = RensaRelCommon.BitArray2Bytes(sgtin198ba);
                     hs = RensaRelCommon.BitArray2HexString(sgtin198ba);
 
-                    this.crownTextBox4.Text = thd;
-                    this.crownTextBox5.Text = ititd;
+                    this.crownTextBox4.Text = companyPrefix;
+                    this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = se;
                     this.crownComboBox6.SelectedIndex = Convert.ToInt32(fs);
                     this.crownTextBox9.Text = hs;
@@ -383,28 +383,28 @@ namespace BarCode
                 case 0x3D: //CPI-VAR
                     this.crownComboBox1.SelectedIndex = 34;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
-                    thd = decoding.Split(':')[4].Split('.')[1];
-                    ititd = decoding.Split(':')[4].Split('.')[2];
-                    fs = ititd.Substring(0, 1);
-                    if (ititd.Length > 1)
+                    companyPrefix = decoding.Split(':')[4].Split('.')[1];
+                    itemReference = decoding.Split(':')[4].Split('.')[2];
+                    fs = itemReference.Substring(0, 1);
+                    if (itemReference.Length > 1)
                     {
-                        ititd = ititd.Substring(1, ititd.Length - 1);
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     }
                     else
                     {
-                        ititd = "";
+                        itemReference = "";
                     }
                     se = decoding.Split(':')[4].Split('.')[3];
 
                     // The CPI-VAR encoder is called without the indicator argument, while the
                     // digit split off above still drives the indicator combo.
-                    BitArray cpivarba = rensaRelBinaryEncoding.CPI_varToBinary(thd, ititd, se, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray cpivarba = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, itemReference, se, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
                     bs = RensaRelCommon.BitArray2BinaryString(cpivarba);
                     byte[] cpivarb = RensaRelCommon.BitArray2Bytes(cpivarba);
                     hs = RensaRelCommon.BitArray2HexString(cpivarba);
 
-                    this.crownTextBox4.Text = thd;
-                    this.crownTextBox5.Text = ititd;
+                    this.crownTextBox4.Text = companyPrefix;
+                    this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = se;
                     this.crownComboBox6.SelectedIndex = Convert.ToInt32(fs);
                     this.crownTextBox9.Text = hs;
@@ -413,28 +413,28 @@ namespace BarCode
                 case 0x3C: //CPI-96
                     this.crownComboBox1.SelectedIndex = 23;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
-                    thd = decoding.Split(':')[4].Split('.')[1];
-                    ititd = decoding.Split(':')[4].Split('.')[2];
-                    fs = ititd.Substring(0, 1);
-                    if (ititd.Length > 1)
+                    companyPrefix = decoding.Split(':')[4].Split('.')[1];
+                    itemReference = decoding.Split(':')[4].Split('.')[2];
+                    fs = itemReference.Substring(0, 1);
+                    if (itemReference.Length > 1)
                     {
-                        ititd = ititd.Substring(1, ititd.Length - 1);
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     }
                     else
                     {
-                        ititd = "";
+                        itemReference = "";
                     }
                     se = decoding.Split(':')[4].Split('.')[3];
 
                     // CPI-96 receives the split-off digit as a separate argument, in the same way
                     // as SGTIN-96 and SSCC-96.
-                    BitArray cpi96ba = rensaRelBinaryEncoding.CPI96ToBinary(thd, ititd, fs, se, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray cpi96ba = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemReference, fs, se, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
                     bs = RensaRelCommon.BitArray2BinaryString(cpi96ba);
                     byte[] cpi96b = RensaRelCommon.BitArray2Bytes(cpi96ba);
                     hs = RensaRelCommon.BitArray2HexString(cpi96ba);
 
-                    this.crownTextBox4.Text = thd;
-                    this.crownTextBox5.Text = ititd;
+                    this.crownTextBox4.Text = companyPrefix;
+                    this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = se;
                     this.crownComboBox6.SelectedIndex = Convert.ToInt32(fs);
                     this.crownTextBox9.Text = hs;
@@ -443,17 +443,17 @@ namespace BarCode
                 case 0x3F: //SGCN-96
                     this.crownComboBox1.SelectedIndex = 24;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
-                    thd = decoding.Split(':')[4].Split('.')[1];
-                    ititd = decoding.Split(':')[4].Split('.')[2];
+                    companyPrefix = decoding.Split(':')[4].Split('.')[1];
+                    itemReference = decoding.Split(':')[4].Split('.')[2];
                     se = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray sgcn96ba = rensaRelBinaryEncoding.SGCN96ToBinary(thd, ititd, se, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray sgcn96ba = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemReference, se, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
                     bs = RensaRelCommon.BitArray2BinaryString(sgcn96ba);
                     byte[] sgcn96b = RensaRelCommon.BitArray2Bytes(sgcn96ba);
                     hs = RensaRelCommon.BitArray2HexString(sgcn96ba);
 
-                    this.crownTextBox4.Text = thd;
-                    this.crownTextBox5.Text = ititd;
+                    this.crownTextBox4.Text = companyPrefix;
+                    this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = se;
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hs;
@@ -464,17 +464,17 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
                     int fadi = Convert.ToInt32(decoding.Split(':')[4].Split('.')[0]);
                     this.crownComboBox7.SelectedIndex = fadi;
-                    thd = decoding.Split(':')[4].Split('.')[1];
-                    ititd = decoding.Split(':')[4].Split('.')[2];
+                    companyPrefix = decoding.Split(':')[4].Split('.')[1];
+                    itemReference = decoding.Split(':')[4].Split('.')[2];
                     se = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray adivarba = rensaRelBinaryEncoding.ADI_varToBinary(thd, ititd, se, (ADIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray adivarba = rensaRelBinaryEncoding.ADI_varToBinary(companyPrefix, itemReference, se, (ADIFilterValue)this.crownComboBox7.SelectedIndex);
                     bs = RensaRelCommon.BitArray2BinaryString(adivarba);
                     byte[] adivarb = RensaRelCommon.BitArray2Bytes(adivarba);
                     hs = RensaRelCommon.BitArray2HexString(adivarba);
 
-                    this.crownTextBox4.Text = thd;
-                    this.crownTextBox5.Text = ititd;
+                    this.crownTextBox4.Text = companyPrefix;
+                    this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = se;
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hs;
@@ -483,8 +483,8 @@ namespace BarCode
                 case 0x40: //ITIP-110
                     this.crownComboBox1.SelectedIndex = 37;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
-                    thd = decoding.Split(':')[4].Split('.')[1];
-                    ititd = decoding.Split(':')[4].Split('.')[2];
+                    companyPrefix = decoding.Split(':')[4].Split('.')[1];
+                    itemReference = decoding.Split(':')[4].Split('.')[2];
                     // For ITIP the serial comes from segment 4, skipping segment 3 of the body.
                     se = decoding.Split(':')[4].Split('.')[4];
 
@@ -492,13 +492,13 @@ namespace BarCode
                     // branches. The URI builders further down append the digits "1025" after the
                     // reference, which matches the last two of these literals. Keep them in step
                     // if either side changes.
-                    BitArray itip110ba = rensaRelBinaryEncoding.ITIP110ToBinary(thd, ititd, "0", "10", "25", se, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray itip110ba = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, itemReference, "0", "10", "25", se, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
                     bs = RensaRelCommon.BitArray2BinaryString(itip110ba);
                     byte[] itip110b = RensaRelCommon.BitArray2Bytes(itip110ba);
                     hs = RensaRelCommon.BitArray2HexString(itip110ba);
 
-                    this.crownTextBox4.Text = thd;
-                    this.crownTextBox5.Text = ititd;
+                    this.crownTextBox4.Text = companyPrefix;
+                    this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = se;
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hs;
@@ -507,17 +507,17 @@ namespace BarCode
                 case 0x41: //ITIP-212
                     this.crownComboBox1.SelectedIndex = 38;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
-                    thd = decoding.Split(':')[4].Split('.')[1];
-                    ititd = decoding.Split(':')[4].Split('.')[2];
+                    companyPrefix = decoding.Split(':')[4].Split('.')[1];
+                    itemReference = decoding.Split(':')[4].Split('.')[2];
                     se = decoding.Split(':')[4].Split('.')[4];
 
-                    BitArray itip212ba = rensaRelBinaryEncoding.ITIP212ToBinary(thd, ititd, "0", "10", "25", se, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray itip212ba = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, itemReference, "0", "10", "25", se, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
                     bs = RensaRelCommon.BitArray2BinaryString(itip212ba);
                     byte[] itip212b = RensaRelCommon.BitArray2Bytes(itip212ba);
                     hs = RensaRelCommon.BitArray2HexString(itip212ba);
 
-                    this.crownTextBox4.Text = thd;
-                    this.crownTextBox5.Text = ititd;
+                    this.crownTextBox4.Text = companyPrefix;
+                    this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = se;
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hs;

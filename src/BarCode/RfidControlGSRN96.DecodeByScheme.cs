@@ -35,8 +35,8 @@ namespace BarCode
             // The current text box values are the defaults. Any case that does not parse a field
             // from the tag URN re-encodes with the value already on screen and writes it back
             // unchanged.
-            string fkc = crownTextBox4.Text;
-            string qyc = crownTextBox5.Text;
+            string companyPrefix = crownTextBox4.Text;
+            string itemReference = crownTextBox5.Text;
             // xlh is the serial field. The GSRN, GSRNP, GIAI and SSCC cases never parse it,
             // so for them it keeps whatever crownTextBox7 held before the decode.
             string xlh = crownTextBox7.Text;
@@ -60,13 +60,13 @@ namespace BarCode
                     // FormatException, and a value past the last item throws
                     // ArgumentOutOfRangeException.
                     crownComboBox7.SelectedIndex = Convert.ToInt16((epcTUrn.Split(':')[4].Split('.')[0]));
-                    fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
-                    qyc = (epcTUrn.Split(':')[4].Split('.'))[2];
+                    companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
+                    itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
                     // The filter is read back from the combo box rather than from the parsed
                     // string, so an invalid value has already thrown above before any encoding
                     // happens.
-                    System.Collections.BitArray ba6 = he.GDTI174ToBinary(fkc, qyc, xlh, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba6 = he.GDTI174ToBinary(companyPrefix, itemReference, xlh, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 
 
                     // The same BitArray gives both the binary-digit text and the hex text, so the
@@ -76,8 +76,8 @@ namespace BarCode
                     strEPC = RensaRelCommon.BitArray2HexString(ba6);
 
                     crownComboBox1.SelectedIndex = 20;
-                    crownTextBox4.Text = fkc;
-                    crownTextBox5.Text = qyc;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = xlh;
                     // Schemes with no partition digit in the second field reset the partition
                     // selector to its first entry.
@@ -91,18 +91,18 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 19;
                   
                     crownComboBox7.SelectedIndex = Convert.ToInt16((epcTUrn.Split(':')[4].Split('.')[0]));
-                    fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
-                    qyc = (epcTUrn.Split(':')[4].Split('.'))[2];
+                    companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
+                    itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
-                    System.Collections.BitArray ba5 = he.GDTI113ToBinary(fkc, qyc, xlh, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba5 = he.GDTI113ToBinary(companyPrefix, itemReference, xlh, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba5);
                     byte[] Bytes5 = RensaRelCommon.BitArray2Bytes(ba5);
                     strEPC = RensaRelCommon.BitArray2HexString(ba5);
 
                     crownComboBox1.SelectedIndex = 19;
-                    crownTextBox4.Text = fkc;
-                    crownTextBox5.Text = qyc;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = xlh;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = strEPC;
@@ -113,18 +113,18 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 18;
                    
                     crownComboBox7.SelectedIndex = Convert.ToInt16((epcTUrn.Split(':')[4].Split('.')[0]));
-                    fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
-                    qyc = (epcTUrn.Split(':')[4].Split('.'))[2];
+                    companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
+                    itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
-                    System.Collections.BitArray ba4 = he.GDTI96ToBinary(fkc, qyc, xlh, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba4 = he.GDTI96ToBinary(companyPrefix, itemReference, xlh, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba4);
                     byte[] Bytes4 = RensaRelCommon.BitArray2Bytes(ba4);
                     strEPC = RensaRelCommon.BitArray2HexString(ba4);
 
                     crownComboBox1.SelectedIndex = 18;
-                    crownTextBox4.Text = fkc;
-                    crownTextBox5.Text = qyc;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = xlh;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = strEPC;
@@ -138,16 +138,16 @@ namespace BarCode
                    
                     // The body here is filter.prefix.reference, so index 3 is never read.
                     crownComboBox7.SelectedIndex = Convert.ToInt16((epcTUrn.Split(':')[4].Split('.')[0]));                    
-                    fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
-                    qyc = (epcTUrn.Split(':')[4].Split('.'))[2];
+                    companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
+                    itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
 
-                    System.Collections.BitArray ba1 = he.GSRN96ToBinary(fkc, qyc, xlh, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba1 = he.GSRN96ToBinary(companyPrefix, itemReference, xlh, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba1);
                     byte[] Bytes1 = RensaRelCommon.BitArray2Bytes(ba1);
                     strEPC = RensaRelCommon.BitArray2HexString(ba1);
 
-                    crownTextBox4.Text = fkc;
-                    crownTextBox5.Text = qyc;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = xlh;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = strEPC;
@@ -159,16 +159,16 @@ namespace BarCode
                     
                     crownComboBox7.SelectedIndex = Convert.ToInt16((epcTUrn.Split(':')[4].Split('.')[0]));
                    
-                    fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
-                    qyc = (epcTUrn.Split(':')[4].Split('.'))[2];
+                    companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
+                    itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
 
-                    System.Collections.BitArray ba2 = he.GSRNPToBinary(fkc, qyc, xlh, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba2 = he.GSRNPToBinary(companyPrefix, itemReference, xlh, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba2);
                     byte[] Bytes2= RensaRelCommon.BitArray2Bytes(ba2);
                     strEPC = RensaRelCommon.BitArray2HexString(ba2);
 
-                    crownTextBox4.Text = fkc;
-                    crownTextBox5.Text = qyc;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = xlh;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = strEPC;
@@ -182,32 +182,32 @@ namespace BarCode
 
                     crownComboBox1.SelectedIndex = 3;
                      crownComboBox7.SelectedIndex = Convert.ToInt16((epcTUrn.Split(':')[4].Split('.')[0]));
-                    fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
-                    qyc = (epcTUrn.Split(':')[4].Split('.'))[2];
+                    companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
+                    itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
 
-                    // Example: a second field of "812345" gives Partition "8" and qyc "12345". An
+                    // Example: a second field of "812345" gives Partition "8" and itemReference "12345". An
                     // empty second field makes Substring throw ArgumentOutOfRangeException.
-                    Partition = qyc.Substring(0,1);
+                    Partition = itemReference.Substring(0,1);
                     // A one-character field leaves only the partition digit, so the item field
                     // becomes empty instead of calling Substring past the end.
-                    if (qyc.Length > 1)
+                    if (itemReference.Length > 1)
                     {
-                        qyc = qyc.Substring(1,qyc.Length-1);
+                        itemReference = itemReference.Substring(1,itemReference.Length-1);
                     }
                     else
                     {
-                        qyc = "";
+                        itemReference = "";
                     }
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
 
-                    System.Collections.BitArray ba7 = he.SGTIN96ToBinary(fkc, qyc, Partition, xlh, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba7 = he.SGTIN96ToBinary(companyPrefix, itemReference, Partition, xlh, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba7);
                     byte[] Bytes7 = RensaRelCommon.BitArray2Bytes(ba7);
                     strEPC = RensaRelCommon.BitArray2HexString(ba7);
 
-                    crownTextBox4.Text = fkc;
-                    crownTextBox5.Text = qyc;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = xlh;
                     // The partition digit becomes the selector index, so the partition combo must
                     // list its entries in numeric order starting at 0.
@@ -223,28 +223,28 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 5;
                   
                     crownComboBox7.SelectedIndex = Convert.ToInt16((epcTUrn.Split(':')[4].Split('.')[0]));
-                    fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
-                    qyc = (epcTUrn.Split(':')[4].Split('.'))[2];
+                    companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
+                    itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
 
-                    Partition = qyc.Substring(0, 1);
-                    if (qyc.Length > 1)
+                    Partition = itemReference.Substring(0, 1);
+                    if (itemReference.Length > 1)
                     {
-                        qyc = qyc.Substring(1, qyc.Length - 1);
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     }
                     else
                     {
-                        qyc = "";
+                        itemReference = "";
                     }
                     // The SSCC encoder takes the partition separately from the item field. Passing
                     // the field with its leading digit still attached would shift every later bit.
-                    System.Collections.BitArray ba8 = he.SSCC96ToBinary(fkc, qyc, Partition, xlh, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba8 = he.SSCC96ToBinary(companyPrefix, itemReference, Partition, xlh, (SSCCFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba8);
                     byte[] Bytes8 = RensaRelCommon.BitArray2Bytes(ba8);
                     strEPC = RensaRelCommon.BitArray2HexString(ba8);
 
-                    crownTextBox4.Text = fkc;
-                    crownTextBox5.Text = qyc;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = xlh;
                     crownComboBox6.SelectedIndex = Convert.ToInt32(Partition);
                     crownTextBox9.Text = strEPC;
@@ -256,17 +256,17 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 15;
                    
                     crownComboBox7.SelectedIndex = Convert.ToInt16((epcTUrn.Split(':')[4].Split('.')[0]));
-                    fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
-                    qyc = (epcTUrn.Split(':')[4].Split('.'))[2];
+                    companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
+                    itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
-                    System.Collections.BitArray ba9 = he.SGLN195ToBinary(fkc, qyc, xlh, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba9 = he.SGLN195ToBinary(companyPrefix, itemReference, xlh, (SGLNFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba9);
                     byte[] Bytes9 = RensaRelCommon.BitArray2Bytes(ba9);
                     strEPC = RensaRelCommon.BitArray2HexString(ba9);
 
-                    crownTextBox4.Text = fkc;
-                    crownTextBox5.Text = qyc;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = xlh;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = strEPC;
@@ -277,17 +277,17 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 7;                   
 
                     crownComboBox7.SelectedIndex = Convert.ToInt16((epcTUrn.Split(':')[4].Split('.')[0]));
-                    fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
-                    qyc = (epcTUrn.Split(':')[4].Split('.'))[2];
+                    companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
+                    itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
-                    System.Collections.BitArray ba10 = he.SGLN96ToBinary(fkc, qyc, xlh, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba10 = he.SGLN96ToBinary(companyPrefix, itemReference, xlh, (SGLNFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba10);
                     byte[] Bytes10 = RensaRelCommon.BitArray2Bytes(ba10);
                     strEPC = RensaRelCommon.BitArray2HexString(ba10);
 
-                    crownTextBox4.Text = fkc;
-                    crownTextBox5.Text = qyc;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = xlh;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = strEPC;
@@ -297,17 +297,17 @@ namespace BarCode
                 case BarCodePrint.EPCT.GRAI96:
                     crownComboBox1.SelectedIndex = 9;
                      crownComboBox7.SelectedIndex = Convert.ToInt16((epcTUrn.Split(':')[4].Split('.')[0]));
-                    fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
-                    qyc = (epcTUrn.Split(':')[4].Split('.'))[2];
+                    companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
+                    itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
-                    System.Collections.BitArray ba11 = he.GRAI96ToBinary(fkc, qyc, xlh, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba11 = he.GRAI96ToBinary(companyPrefix, itemReference, xlh, (GRAIFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba11);
                     byte[] Bytes11 = RensaRelCommon.BitArray2Bytes(ba11);
                     strEPC = RensaRelCommon.BitArray2HexString(ba11);
 
-                    crownTextBox4.Text = fkc;
-                    crownTextBox5.Text = qyc;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = xlh;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = strEPC;
@@ -318,17 +318,17 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 16;
                  
                     crownComboBox7.SelectedIndex = Convert.ToInt16((epcTUrn.Split(':')[4].Split('.')[0]));
-                    fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
-                    qyc = (epcTUrn.Split(':')[4].Split('.'))[2];
+                    companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
+                    itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
-                    System.Collections.BitArray ba12 = he.GRAI170ToBinary(fkc, qyc, xlh, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba12 = he.GRAI170ToBinary(companyPrefix, itemReference, xlh, (GRAIFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba12);
                     byte[] Bytes12 = RensaRelCommon.BitArray2Bytes(ba12);
                     strEPC = RensaRelCommon.BitArray2HexString(ba12);
 
-                    crownTextBox4.Text = fkc;
-                    crownTextBox5.Text = qyc;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = xlh;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = strEPC;
@@ -339,16 +339,16 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 17;
                     
                     crownComboBox7.SelectedIndex = Convert.ToInt16((epcTUrn.Split(':')[4].Split('.')[0]));
-                    fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
-                    qyc = (epcTUrn.Split(':')[4].Split('.'))[2];
-                    System.Collections.BitArray ba13 = he.GIAI202ToBinary(fkc, qyc, xlh, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
+                    itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
+                    System.Collections.BitArray ba13 = he.GIAI202ToBinary(companyPrefix, itemReference, xlh, (GIAIFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba13);
                     byte[] Bytes13 = RensaRelCommon.BitArray2Bytes(ba13);
                     strEPC = RensaRelCommon.BitArray2HexString(ba13);
 
-                    crownTextBox4.Text = fkc;
-                    crownTextBox5.Text = qyc;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = xlh;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = strEPC;
@@ -359,16 +359,16 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 11;
                   
                     crownComboBox7.SelectedIndex = Convert.ToInt16((epcTUrn.Split(':')[4].Split('.')[0]));
-                    fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
-                    qyc = (epcTUrn.Split(':')[4].Split('.'))[2];
-                    System.Collections.BitArray ba14 = he.GIAI96ToBinary(fkc, qyc, xlh, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
+                    itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
+                    System.Collections.BitArray ba14 = he.GIAI96ToBinary(companyPrefix, itemReference, xlh, (GIAIFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba14);
                     byte[] Bytes14 = RensaRelCommon.BitArray2Bytes(ba14);
                     strEPC = RensaRelCommon.BitArray2HexString(ba14);
 
-                    crownTextBox4.Text = fkc;
-                    crownTextBox5.Text = qyc;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = xlh;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = strEPC;
@@ -380,20 +380,20 @@ namespace BarCode
                 case BarCodePrint.EPCT.GID96:
 
                     crownComboBox1.SelectedIndex = 1;
-                    fkc = (epcTUrn.Split(':')[4].Split('.'))[0];
-                    qyc = (epcTUrn.Split(':')[4].Split('.'))[1];
+                    companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[0];
+                    itemReference = (epcTUrn.Split(':')[4].Split('.'))[1];
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[2];
                   
                     // No filter argument is passed for GID; the filter combo is reset to its first
                     // entry further down.
-                    System.Collections.BitArray ba15 = he.GID96ToBinary(fkc, qyc, xlh);
+                    System.Collections.BitArray ba15 = he.GID96ToBinary(companyPrefix, itemReference, xlh);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba15);
                     byte[] Bytes15 = RensaRelCommon.BitArray2Bytes(ba15);
                     strEPC = RensaRelCommon.BitArray2HexString(ba15);
 
-                    crownTextBox4.Text = fkc;
-                    crownTextBox5.Text = qyc;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = xlh;
 
                     // The filter combo is forced to index 0 because GID carries no filter and the
@@ -408,30 +408,30 @@ namespace BarCode
 
                     crownComboBox1.SelectedIndex = 14;
                     crownComboBox7.SelectedIndex = Convert.ToInt16((epcTUrn.Split(':')[4].Split('.')[0]));
-                    fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
-                    qyc = (epcTUrn.Split(':')[4].Split('.'))[2];
+                    companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
+                    itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
 
-                    Partition = qyc.Substring(0, 1);
+                    Partition = itemReference.Substring(0, 1);
                     
-                    if (qyc.Length > 1)
+                    if (itemReference.Length > 1)
                     {
-                        qyc = qyc.Substring(1, qyc.Length - 1);
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     }
                     else
                     {
-                        qyc = "";
+                        itemReference = "";
                     }
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
                     
 
-                    System.Collections.BitArray ba16 = he.SGTIN198ToBinary(fkc, qyc, Partition, xlh, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba16 = he.SGTIN198ToBinary(companyPrefix, itemReference, Partition, xlh, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba16);
                     byte[] Bytes16 = RensaRelCommon.BitArray2Bytes(ba16);
                     strEPC = RensaRelCommon.BitArray2HexString(ba16);
 
-                    crownTextBox4.Text = fkc;
-                    crownTextBox5.Text = qyc;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = xlh;
                     crownComboBox6.SelectedIndex = Convert.ToInt32(Partition);
                     crownTextBox9.Text = strEPC;
@@ -443,19 +443,19 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 34;
              
                     crownComboBox7.SelectedIndex = Convert.ToInt16((epcTUrn.Split(':')[4].Split('.')[0]));
-                    fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
-                    qyc = (epcTUrn.Split(':')[4].Split('.'))[2];
+                    companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
+                    itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
 
                     Partition = "0";
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
-                    System.Collections.BitArray ba17 = he.CPI_varToBinary(fkc, qyc, xlh, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba17 = he.CPI_varToBinary(companyPrefix, itemReference, xlh, (CPIFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba17);
                     byte[] Bytes17 = RensaRelCommon.BitArray2Bytes(ba17);
                     strEPC = RensaRelCommon.BitArray2HexString(ba17);
 
-                    crownTextBox4.Text = fkc;
-                    crownTextBox5.Text = qyc;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = xlh;
                     crownComboBox6.SelectedIndex = Convert.ToInt32(Partition);
                     crownTextBox9.Text = strEPC;
@@ -467,19 +467,19 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 23;
                    
                     crownComboBox7.SelectedIndex = Convert.ToInt16((epcTUrn.Split(':')[4].Split('.')[0]));
-                    fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
-                    qyc = (epcTUrn.Split(':')[4].Split('.'))[2];
+                    companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
+                    itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
 
                     Partition = "0";
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
-                    System.Collections.BitArray ba18 = he.CPI96ToBinary(fkc, qyc, Partition, xlh, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba18 = he.CPI96ToBinary(companyPrefix, itemReference, Partition, xlh, (CPIFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba18);
                     byte[] Bytes18 = RensaRelCommon.BitArray2Bytes(ba18);
                     strEPC = RensaRelCommon.BitArray2HexString(ba18);
 
-                    crownTextBox4.Text = fkc;
-                    crownTextBox5.Text = qyc;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = xlh;
                     crownComboBox6.SelectedIndex = Convert.ToInt32(Partition);
                     crownTextBox9.Text = strEPC;
@@ -491,17 +491,17 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 24;
                    
                     crownComboBox7.SelectedIndex = Convert.ToInt16((epcTUrn.Split(':')[4].Split('.')[0]));
-                    fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
-                    qyc = (epcTUrn.Split(':')[4].Split('.'))[2];                    
+                    companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
+                    itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];                    
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
-                    System.Collections.BitArray ba19 = he.SGCN96ToBinary(fkc, qyc, xlh, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba19 = he.SGCN96ToBinary(companyPrefix, itemReference, xlh, (SGCNFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba19);
                     byte[] Bytes19 = RensaRelCommon.BitArray2Bytes(ba19);
                     strEPC = RensaRelCommon.BitArray2HexString(ba19);
 
-                    crownTextBox4.Text = fkc;
-                    crownTextBox5.Text = qyc;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = xlh;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = strEPC;
@@ -517,17 +517,17 @@ namespace BarCode
                     int ix = Convert.ToInt32(epcTUrn.Split(':')[4].Split('.')[0]);
                     crownComboBox7.SelectedIndex = ix;
                     
-                    fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
-                    qyc = (epcTUrn.Split(':')[4].Split('.'))[2];
+                    companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
+                    itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
-                    System.Collections.BitArray ba20 = he.ADI_varToBinary(fkc, qyc, xlh, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba20 = he.ADI_varToBinary(companyPrefix, itemReference, xlh, (ADIFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba20);
                     byte[] Bytes20 = RensaRelCommon.BitArray2Bytes(ba20);
                     strEPC = RensaRelCommon.BitArray2HexString(ba20);
 
-                    crownTextBox4.Text = fkc;
-                    crownTextBox5.Text = qyc;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = xlh;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = strEPC;
@@ -540,21 +540,21 @@ namespace BarCode
                     
                     crownComboBox1.SelectedIndex = 37;
                     crownComboBox7.SelectedIndex = Convert.ToInt16((epcTUrn.Split(':')[4].Split('.')[0]));
-                    fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
-                    qyc = (epcTUrn.Split(':')[4].Split('.'))[2];
+                    companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
+                    itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
                     
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[4];
                     // The literal arguments "0", "10" and "25" are passed on every ITIP encode
                     // instead of values from the URN. Any part value between index 3 and the
                     // serial is not carried into the new bits.
-                    System.Collections.BitArray ba21 = he.ITIP110ToBinary(fkc, qyc, "0", "10","25", xlh, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba21 = he.ITIP110ToBinary(companyPrefix, itemReference, "0", "10","25", xlh, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba21);
                     byte[] Bytes21 = RensaRelCommon.BitArray2Bytes(ba21);
                     strEPC = RensaRelCommon.BitArray2HexString(ba21);
 
-                    crownTextBox4.Text = fkc;
-                    crownTextBox5.Text = qyc;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = xlh;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = strEPC;
@@ -565,20 +565,20 @@ namespace BarCode
                     
                     crownComboBox1.SelectedIndex = 38;
                     crownComboBox7.SelectedIndex = Convert.ToInt16((epcTUrn.Split(':')[4].Split('.')[0]));
-                    fkc = (epcTUrn.Split(':')[4].Split('.'))[1];
-                    qyc = (epcTUrn.Split(':')[4].Split('.'))[2];
+                    companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
+                    itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
                     
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[4];
                     // The ITIP-212 path uses the same fixed literal arguments and the same index 4
                     // serial as ITIP-110.
-                    System.Collections.BitArray ba222 = he.ITIP212ToBinary(fkc, qyc, "0", "10", "25", xlh, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba222 = he.ITIP212ToBinary(companyPrefix, itemReference, "0", "10", "25", xlh, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba222);
                     byte[] Bytes22 = RensaRelCommon.BitArray2Bytes(ba222);
                     strEPC = RensaRelCommon.BitArray2HexString(ba222);
 
-                    crownTextBox4.Text = fkc;
-                    crownTextBox5.Text = qyc;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = xlh;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = strEPC;
