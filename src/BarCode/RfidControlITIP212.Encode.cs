@@ -829,10 +829,10 @@ namespace BarCode
 						filtervalue = crownComboBox6.SelectedIndex.ToString();
 						// Substring(0, 2) depends on the two-character length enforced at the top.
 						// Without that check, a shorter input would throw here.
-						string cdtext = this.crownTextBox11.Text.Substring(0, 2);
-						string cdtextttt = this.crownTextBox12.Text.Substring(0, 2);
+						string piece = this.crownTextBox11.Text.Substring(0, 2);
+						string total = this.crownTextBox12.Text.Substring(0, 2);
 						BitArray msgbidnary35 = encoding.ITIP110ToBinary(gtin,
-							companyprefix, filtervalue, cdtext, cdtextttt, serial,
+							companyprefix, filtervalue, piece, total, serial,
 							(ITIPFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbidnary35);
 						RensaRelCommon.BitArray2Bytes(msgbidnary35);
@@ -842,10 +842,10 @@ namespace BarCode
 						break;
 					case 38:
 						filtervalue = crownComboBox6.SelectedIndex.ToString();
-						string cdtext2 = this.crownTextBox11.Text.Substring(0, 2);
-						string cdtextttt2 = this.crownTextBox12.Text.Substring(0, 2);
+						string piece2 = this.crownTextBox11.Text.Substring(0, 2);
+						string total2 = this.crownTextBox12.Text.Substring(0, 2);
 						BitArray msgbidnary36 = encoding.ITIP212ToBinary(gtin,
-							companyprefix, filtervalue, cdtext2, cdtextttt2, serial,
+							companyprefix, filtervalue, piece2, total2, serial,
 							(ITIPFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbidnary36);
 						RensaRelCommon.BitArray2Bytes(msgbidnary36);
