@@ -218,7 +218,7 @@ namespace BarCode
                     // value from the tag.
                     BitArray hFFFFBitArraysscc96 = rensaRelBinaryEncoding.SSCC96ToBinary(str3, str4, str33, str5, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                     str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArraysscc96);
-                    byte[] abgssc96 = RensaRelCommon.BitArray2Bytes(hFFFFBitArraysscc96);
+                    byte[] sscc96Bytes = RensaRelCommon.BitArray2Bytes(hFFFFBitArraysscc96);
                     str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArraysscc96);
 
                     crownTextBox4.Text = str3;
@@ -236,7 +236,7 @@ namespace BarCode
                     str5 = strTag1.Split(':')[4].Split('.')[3];
                     BitArray hFFFFBitArraysgln195 = rensaRelBinaryEncoding.SGLN195ToBinary(str3, str4, str5,(SGLNFilterValue)crownComboBox7.SelectedIndex);
                     str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArraysgln195);
-                    byte[] abgssc195 = RensaRelCommon.BitArray2Bytes(hFFFFBitArraysgln195);
+                    byte[] sgln195Bytes = RensaRelCommon.BitArray2Bytes(hFFFFBitArraysgln195);
                     str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArraysgln195);
                     crownTextBox4.Text = str3;
                     crownTextBox5.Text = str4;
@@ -253,7 +253,7 @@ namespace BarCode
                     str5 = strTag1.Split(':')[4].Split('.')[3];
                     BitArray hFFFFBitArraysgln96 = rensaRelBinaryEncoding.SGLN96ToBinary(str3, str4, str5, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArraysgln96);
-                    byte[] abgssc96_1 = RensaRelCommon.BitArray2Bytes(hFFFFBitArraysgln96);
+                    byte[] sgln96Bytes = RensaRelCommon.BitArray2Bytes(hFFFFBitArraysgln96);
                     str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArraysgln96);
                     crownTextBox4.Text = str3;
                     crownTextBox5.Text = str4;
