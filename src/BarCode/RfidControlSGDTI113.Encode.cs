@@ -680,10 +680,10 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 36:
-                        string sglcrandsz = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tmp_val1 + tmp_val2).Substring(12, 1);
+                        string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tmp_val1 + tmp_val2).Substring(12, 1);
                         // This call takes the crownComboBox6 index as an int, where the other
                         // calls take it as the string tmp_val4.
-                        var sgcnplusba = gs1Url.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, tmp_val1, tmp_val2, sglcrandsz, tmp_val3, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                        var sgcnplusba = gs1Url.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, tmp_val1, tmp_val2, checkDigit, tmp_val3, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(sgcnplusba);
                         RensaRelCommon.BitArray2Bytes(sgcnplusba);
                         hexOut = RensaRelCommon.BitArray2HexString(sgcnplusba);
