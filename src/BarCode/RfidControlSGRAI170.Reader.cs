@@ -571,15 +571,15 @@ namespace BarCode
                 // into three '.' parts. Parts 0 and 1 carry the check digit input and part 2 is
                 // the serial. Fewer fields or parts throw IndexOutOfRangeException.
                 string[] hexGraiArray = hexGRAI.Split(':')[4].Split('.');
-                string elficode = hexGraiArray[0];
+                string companyPrefix = hexGraiArray[0];
                 string basecode = hexGraiArray[1];
                 // This overwrites the checkNum that was passed in. The Mod 10 digit is taken over
                 // the 12 digits of both parts, which the caller requires to total exactly 12.
-                checkNum = ZintNet.CheckSum.Mod10CheckDigit((elficode + basecode).ToCharArray()).ToString();
+                checkNum = ZintNet.CheckSum.Mod10CheckDigit((companyPrefix + basecode).ToCharArray()).ToString();
                 string val = hexGraiArray[2];
                 // The GRAI value is 14 digits: a leading 0, 12 digits, then the check digit. The
                 // serial follows with no separator.
-                GRAI4FilterHrl = "https://id.gs1.org/8003/0" + elficode + basecode + checkNum + val;
+                GRAI4FilterHrl = "https://id.gs1.org/8003/0" + companyPrefix + basecode + checkNum + val;
 
                 Grai4BinaryStr = RensaRelCommon.BitArray2BinaryString(binaryGRAI);
                 content = RensaRelCommon.BitArray2HexString(binaryGRAI);
