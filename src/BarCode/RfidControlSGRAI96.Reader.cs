@@ -142,7 +142,7 @@ namespace BarCode
             string ip = ConfigurationManager.AppSettings["RfidIP"];
             string port = ConfigurationManager.AppSettings["RfidPort"];
             string addr = ConfigurationManager.AppSettings["RfidAddr"];
-            string baix = ConfigurationManager.AppSettings["RfidComBauds"];
+            string baudSetting = ConfigurationManager.AppSettings["RfidComBauds"];
              string db=ConfigurationManager.AppSettings["RfidDb"];
              string auto=ConfigurationManager.AppSettings["IsRfidAuto"];
 
@@ -155,7 +155,7 @@ namespace BarCode
                 // "COM3:" becomes 3. An exception keeps the defaults for this value and every
                 // later one (port 1, 0, 0xFF), because the catch swallows it.
                 port1 = Convert.ToInt32(comPort.Replace("COM", "").Replace(":",""));
-                bai =Convert.ToInt32( baix);
+                bai =Convert.ToInt32( baudSetting);
                 // Values of 3 and above are shifted by two, so 3 becomes 5.
                 if (bai >= 3)
                 {
