@@ -727,8 +727,8 @@ namespace BarCode
                 case 39:
                     // The AI 8006 value is built from filter digit, prefix, item reference and
                     // "1025". The same concatenation order as the ITIP URI keeps the two in step.
-                    string imparr = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
-                    targetURI = "https://id.gs1.org/8006/" + imparr + "/21/" + crownTextBox7.Text;
+                    string itipKey = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
+                    targetURI = "https://id.gs1.org/8006/" + itipKey + "/21/" + crownTextBox7.Text;
                     break;
                 case 40:
                     // ADI is the only id URI here that starts with the filter index before the
@@ -871,8 +871,8 @@ namespace BarCode
                     endURI = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
-                    string impa2arr = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
-                    endURI = "https://id.gs1.org/8006/" + impa2arr + "/21/" + crownTextBox7.Text;
+                    string itipKey = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
+                    endURI = "https://id.gs1.org/8006/" + itipKey + "/21/" + crownTextBox7.Text;
                     break;
                 case 40:
                     endURI = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
