@@ -44,7 +44,7 @@ namespace BarCode
             byte tempHeader = data[0];
             switch (tempHeader)
             {
-                case (byte)0x3E: //GDTI-174
+                case 0x3E: //GDTI-174
                     {
                        
                         crownComboBox1.SelectedIndex = 20;
@@ -84,7 +84,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                     }
                     break;
-                case (byte)0x3A: //GDTI-113
+                case 0x3A: //GDTI-113
                     {
 
                         crownComboBox1.SelectedIndex = 19;
@@ -113,7 +113,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                     }
                     break;
-                case (byte)0x2C: //GDTI-96
+                case 0x2C: //GDTI-96
                     {
                         crownComboBox1.SelectedIndex = 18;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormatContent.Split(':')[4].Split('.')[0]);
@@ -141,7 +141,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                     }
                     break;
-                case (byte)0x2D: //GSRN
+                case 0x2D: //GSRN
                     {
                         crownComboBox1.SelectedIndex = 21;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormatContent.Split(':')[4].Split('.')[0]);
@@ -167,7 +167,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                     }
                     break;
-                case (byte)0x2E: //GSRNP
+                case 0x2E: //GSRNP
                     {
                         crownComboBox1.SelectedIndex = 22;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormatContent.Split(':')[4].Split('.')[0]);
@@ -193,7 +193,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                     }
                     break;
-                case (byte)0x30: //SGTIN-96
+                case 0x30: //SGTIN-96
                     {
                         crownComboBox1.SelectedIndex = 3;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormatContent.Split(':')[4].Split('.')[0]);
@@ -244,7 +244,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                     }
                     break;
-                case (byte)0x31: //SSCC-96
+                case 0x31: //SSCC-96
                     {
                         crownComboBox1.SelectedIndex = 5;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormatContent.Split(':')[4].Split('.')[0]);
@@ -284,7 +284,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                     }
                     break;
-                case (byte)0x39: //SGLN-195
+                case 0x39: //SGLN-195
                     {
                         crownComboBox1.SelectedIndex = 15;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormatContent.Split(':')[4].Split('.')[0]);
@@ -311,7 +311,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                     }
                     break;
-                case (byte)0x32: //SGLN-96
+                case 0x32: //SGLN-96
                     {
                         crownComboBox1.SelectedIndex = 7;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormatContent.Split(':')[4].Split('.')[0]);
@@ -338,7 +338,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                     }
                     break;
-                case (byte)0x33: //GRAI-96
+                case 0x33: //GRAI-96
                     {
                         crownComboBox1.SelectedIndex = 9;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormatContent.Split(':')[4].Split('.')[0]);
@@ -365,7 +365,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                     }
                     break;
-                case (byte)0x37: //GRAI-170
+                case 0x37: //GRAI-170
                     {
                         crownComboBox1.SelectedIndex = 16;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormatContent.Split(':')[4].Split('.')[0]);
@@ -392,7 +392,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                     }
                     break;
-                case (byte)0x38: //GIAI-202
+                case 0x38: //GIAI-202
                     {
                         crownComboBox1.SelectedIndex = 17;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormatContent.Split(':')[4].Split('.')[0]);
@@ -418,7 +418,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                     }
                     break;
-                case (byte)0x34: //GIAI-96
+                case 0x34: //GIAI-96
                     {
                         crownComboBox1.SelectedIndex = 11;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormatContent.Split(':')[4].Split('.')[0]);
@@ -444,7 +444,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                     }
                     break;
-                case (byte)0x35: //GID-96
+                case 0x35: //GID-96
                     {
                         // This scheme has no filter. Its fields start at index 0, not index 1 as
                         // in the other branches.
@@ -476,7 +476,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                     }
                     break;
-                case (byte)0x36: //SGTIN-198
+                case 0x36: //SGTIN-198
                     {
                         crownComboBox1.SelectedIndex = 14;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormatContent.Split(':')[4].Split('.')[0]);
@@ -517,7 +517,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                     }
                     break;
-                case (byte)0x3D: //CPI-VAR
+                case 0x3D: //CPI-VAR
                     {
                         crownComboBox1.SelectedIndex = 34;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormatContent.Split(':')[4].Split('.')[0]);
@@ -560,7 +560,7 @@ namespace BarCode
 
                     }
                     break;
-                case (byte)0x3C: //CPI-96
+                case 0x3C: //CPI-96
                     {
                         crownComboBox1.SelectedIndex = 23;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormatContent.Split(':')[4].Split('.')[0]);
@@ -601,7 +601,7 @@ namespace BarCode
 
                     }
                     break;
-                case (byte)0x3F: //SGCN-96
+                case 0x3F: //SGCN-96
                     {
 
                         crownComboBox1.SelectedIndex = 24;
@@ -629,7 +629,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                     }
                     break;
-                case (byte)0x3B: //ADI-VAR
+                case 0x3B: //ADI-VAR
                     {
                         crownComboBox1.SelectedIndex = 40;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormatContent.Split(':')[4].Split('.')[0]);
@@ -661,7 +661,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                     }
                     break;
-                case (byte)0x40: //ITIP-110
+                case 0x40: //ITIP-110
                     {
                         crownComboBox1.SelectedIndex = 37;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormatContent.Split(':')[4].Split('.')[0]);
@@ -692,7 +692,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                     }
                     break;
-                case (byte)0x41: //ITIP-212
+                case 0x41: //ITIP-212
                     {
                         crownComboBox1.SelectedIndex = 38;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormatContent.Split(':')[4].Split('.')[0]);
@@ -720,7 +720,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                     }
                     break;
-                case (byte)0x2F: //USDOD-64
+                case 0x2F: //USDOD-64
                     {
                         // This header is recognized but does nothing. The fields, hex and binary
                         // keep their previous contents, and the URI step below uses whatever
@@ -729,63 +729,63 @@ namespace BarCode
                     }
                 // Headers 0xF0 to 0xFE all fall through to nothing. They are listed only so they
                 // end the switch the same way as unknown headers.
-                case (byte)0xF0: //CUSTOM TAGS
+                case 0xF0: //CUSTOM TAGS
                     {
                         break;
                     }
-                case (byte)0xF1: //CUSTOM TAGS
+                case 0xF1: //CUSTOM TAGS
                     {
                         break;
                     }
-                case (byte)0xF2: //CUSTOM TAGS
+                case 0xF2: //CUSTOM TAGS
                     {
                         break;
                     }
-                case (byte)0xF3: //CUSTOM TAGS
+                case 0xF3: //CUSTOM TAGS
                     {
                         break;
                     }
-                case (byte)0xF4: //CUSTOM TAGS
+                case 0xF4: //CUSTOM TAGS
                     {
                         break;
                     }
-                case (byte)0xF5: //CUSTOM TAGS
+                case 0xF5: //CUSTOM TAGS
                     {
                         break;
                     }
-                case (byte)0xF6: //CUSTOM TAGS
+                case 0xF6: //CUSTOM TAGS
                     {
                         break;
                     }
-                case (byte)0xF7: //CUSTOM TAGS
+                case 0xF7: //CUSTOM TAGS
                     {
                         break;
                     }
-                case (byte)0xF8: //CUSTOM TAGS
+                case 0xF8: //CUSTOM TAGS
                     {
                         break;
                     }
-                case (byte)0xF9: //CUSTOM TAGS
+                case 0xF9: //CUSTOM TAGS
                     {
                         break;
                     }
-                case (byte)0xFA: //CUSTOM TAGS
+                case 0xFA: //CUSTOM TAGS
                     {
                         break;
                     }
-                case (byte)0xFB: //CUSTOM TAGS
+                case 0xFB: //CUSTOM TAGS
                     {
                         break;
                     }
-                case (byte)0xFC: //CUSTOM TAGS
+                case 0xFC: //CUSTOM TAGS
                     {
                         break;
                     }
-                case (byte)0xFD: //CUSTOM TAGS
+                case 0xFD: //CUSTOM TAGS
                     {
                         break;
                     }
-                case (byte)0xFE: //CUSTOM TAGS
+                case 0xFE: //CUSTOM TAGS
                     {
                         break;
                     }

@@ -39,7 +39,7 @@ namespace BarCode
                 // The filter or extension digit is the index of crownComboBox6 turned into text,
                 // not the item's caption. With no selection the index is -1, so the string becomes
                 // "-1" and is spliced into the URIs and passed to the encoders as such.
-                string text5 = ((System.Windows.Forms.ListControl)crownComboBox6).SelectedIndex.ToString();
+                string text5 = crownComboBox6.SelectedIndex.ToString();
                 // Empty-input defaults apply only to the binary pass. Whitespace is not treated as
                 // empty here.
                 if (((Control)(object)crownTextBox4).Text == "")
@@ -60,7 +60,7 @@ namespace BarCode
 
                 // First pass: the pure identity form, either an urn:epc:id URI or a GS1 Digital
                 // Link web address, depending on the scheme index.
-                switch (((System.Windows.Forms.ListControl)crownComboBox1).SelectedIndex)
+                switch (crownComboBox1.SelectedIndex)
                 {
                     case 1:
                         str = "urn:epc:id:gid:" + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
@@ -69,21 +69,21 @@ namespace BarCode
                         // The crownComboBox6 index is concatenated straight onto the item
                         // reference with no separator. With index 0 and item reference "123", this
                         // segment reads "0123".
-                        str = "urn:epc:id:sgtin-96:" + ((Control)(object)crownTextBox4).Text + "." + ((System.Windows.Forms.ListControl)crownComboBox6).SelectedIndex + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
+                        str = "urn:epc:id:sgtin-96:" + ((Control)(object)crownTextBox4).Text + "." + crownComboBox6.SelectedIndex + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 3:
-                        str = "urn:epc:id:sgtin-96:" + ((Control)(object)crownTextBox4).Text + "." + ((System.Windows.Forms.ListControl)crownComboBox6).SelectedIndex + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
+                        str = "urn:epc:id:sgtin-96:" + ((Control)(object)crownTextBox4).Text + "." + crownComboBox6.SelectedIndex + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 14:
-                        str = "urn:epc:id:sgtin-198:" + ((Control)(object)crownTextBox4).Text + "." + ((System.Windows.Forms.ListControl)crownComboBox6).SelectedIndex + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
+                        str = "urn:epc:id:sgtin-198:" + ((Control)(object)crownTextBox4).Text + "." + crownComboBox6.SelectedIndex + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 4:
                         // No serial segment is built for this scheme, so crownTextBox7 is not read
                         // here.
-                        str = "urn:epc:id:sscc-96:" + ((Control)(object)crownTextBox4).Text + "." + ((System.Windows.Forms.ListControl)crownComboBox6).SelectedIndex + ((Control)(object)crownTextBox5).Text;
+                        str = "urn:epc:id:sscc-96:" + ((Control)(object)crownTextBox4).Text + "." + crownComboBox6.SelectedIndex + ((Control)(object)crownTextBox5).Text;
                         break;
                     case 5:
-                        str = "urn:epc:id:sscc-96:" + ((Control)(object)crownTextBox4).Text + "." + ((System.Windows.Forms.ListControl)crownComboBox6).SelectedIndex + ((Control)(object)crownTextBox5).Text;
+                        str = "urn:epc:id:sscc-96:" + ((Control)(object)crownTextBox4).Text + "." + crownComboBox6.SelectedIndex + ((Control)(object)crownTextBox5).Text;
                         break;
                     case 6:
                         str = "urn:epc:id:sgln-96:" + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
@@ -184,22 +184,22 @@ namespace BarCode
                     case 37:
                         // The crownComboBox7 index opens the URI. The literal "1025" is placed
                         // between the item reference and the serial with no separator.
-                        str = "urn:epc:id:itip-110:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "1025" + ((Control)(object)crownTextBox7).Text;
+                        str = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "1025" + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 38:
-                        str = "urn:epc:id:itip-212:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "1025" + ((Control)(object)crownTextBox7).Text;
+                        str = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "1025" + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 39:
-                        { var itemReferenceAndCheckDigit = ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + ((Control)(object)crownTextBox4).Text + ((Control)(object)crownTextBox5).Text + "1025"; str = "https://id.gs1.org/8006/" + itemReferenceAndCheckDigit + "/21/" + ((Control)(object)crownTextBox7).Text; }
+                        { var itemReferenceAndCheckDigit = crownComboBox7.SelectedIndex + ((Control)(object)crownTextBox4).Text + ((Control)(object)crownTextBox5).Text + "1025"; str = "https://id.gs1.org/8006/" + itemReferenceAndCheckDigit + "/21/" + ((Control)(object)crownTextBox7).Text; }
                         break;
                     case 40:
-                        str = "urn:epc:id:adi-var:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
+                        str = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
                         break;
                 }
 
                 // Second pass: the tag form. Unlike the first pass, most schemes here lead with
                 // the crownComboBox7 index as the filter value.
-                switch (((System.Windows.Forms.ListControl)crownComboBox1).SelectedIndex)
+                switch (crownComboBox1.SelectedIndex)
                 {
                     case 1:
                         EPC = "urn:epc:tag:gid-96:" + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
@@ -208,46 +208,46 @@ namespace BarCode
                         // The tag form uses text5, which is the same crownComboBox6 index as a
                         // string. The result matches the first pass apart from the leading filter
                         // segment.
-                        EPC = "urn:epc:tag:sgtin-96:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + text5 + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
+                        EPC = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + text5 + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 3:
-                        EPC = "urn:epc:tag:sgtin-96:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + text5 + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
+                        EPC = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + text5 + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 14:
-                        EPC = "urn:epc:tag:sgtin-198:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + text5 + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
+                        EPC = "urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + text5 + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 4:
-                        EPC = "urn:epc:tag:sscc-96:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + text5 + ((Control)(object)crownTextBox5).Text;
+                        EPC = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + text5 + ((Control)(object)crownTextBox5).Text;
                         break;
                     case 5:
-                        EPC = "urn:epc:tag:sscc-96:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + text5 + ((Control)(object)crownTextBox5).Text;
+                        EPC = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + text5 + ((Control)(object)crownTextBox5).Text;
                         break;
                     case 6:
-                        EPC = "urn:epc:tag:sgln-96:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
+                        EPC = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 7:
-                        EPC = "urn:epc:tag:sgln-96:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
+                        EPC = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 15:
-                        EPC = "urn:epc:tag:sgln-195:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
+                        EPC = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 8:
-                        EPC = "urn:epc:tag:grai-96:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
+                        EPC = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 9:
-                        EPC = "urn:epc:tag:grai-96:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
+                        EPC = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 16:
-                        EPC = "urn:epc:tag:grai-170:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
+                        EPC = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 10:
-                        EPC = "urn:epc:tag:giai-96:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text;
+                        EPC = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text;
                         break;
                     case 11:
-                        EPC = "urn:epc:tag:giai-96:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text;
+                        EPC = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text;
                         break;
                     case 17:
-                        EPC = "urn:epc:tag:giai-202:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text;
+                        EPC = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text;
                         break;
                     case 12:
                         // This form carries no filter segment, so crownComboBox7 is not read.
@@ -257,25 +257,25 @@ namespace BarCode
                         EPC = "urn:epc:tag:usdod:" + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 18:
-                        EPC = "urn:epc:tag:gdti-96:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
+                        EPC = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 19:
-                        EPC = "urn:epc:tag:gdti-113:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
+                        EPC = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 20:
-                        EPC = "urn:epc:tag:gdti-174:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
+                        EPC = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 21:
-                        EPC = "urn:epc:tag:gsrn-96:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text;
+                        EPC = "urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text;
                         break;
                     case 22:
-                        EPC = "urn:epc:tag:gsrnp-96:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text;
+                        EPC = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text;
                         break;
                     case 23:
-                        EPC = "urn:epc:tag:cpi-96:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
+                        EPC = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 24:
-                        EPC = "urn:epc:tag:sgcn-96:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
+                        EPC = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 25:
                         { var EAN13_gs1CompanyPrefix2 = BarCodeHelper.EAN13_CRC_TEST(((Control)(object)crownTextBox4).Text + ((Control)(object)crownTextBox5).Text); EPC = "https://id.gs1.org/01/0" + EAN13_gs1CompanyPrefix2 + "/21/" + ((Control)(object)crownTextBox7).Text; }
@@ -305,7 +305,7 @@ namespace BarCode
                         { var EAN13_gs1CompanyPrefix2 = BarCodeHelper.EAN13_CRC_TEST(((Control)(object)crownTextBox4).Text + ((Control)(object)crownTextBox5).Text); EPC = "https://id.gs1.org/253/" + EAN13_gs1CompanyPrefix2 + ((Control)(object)crownTextBox7).Text; }
                         break;
                     case 34:
-                        EPC = "urn:epc:tag:cpi-var:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
+                        EPC = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 35:
                         EPC = "https://id.gs1.org/8010/" + ((Control)(object)crownTextBox4).Text + ((Control)(object)crownTextBox5).Text + "/8011/" + ((Control)(object)crownTextBox7).Text;
@@ -315,16 +315,16 @@ namespace BarCode
                         break;
                     case 37:
                         // The crownComboBox7 index is written once, as the filter field.
-                        EPC = "urn:epc:tag:itip-110:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "1025" + ((Control)(object)crownTextBox7).Text;
+                        EPC = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "1025" + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 38:
-                        EPC = "urn:epc:tag:itip-212:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "1025" + ((Control)(object)crownTextBox7).Text;
+                        EPC = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "1025" + ((Control)(object)crownTextBox7).Text;
                         break;
                     case 39:
-                        { var AIreferenceAndCheckDigit = ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + ((Control)(object)crownTextBox4).Text + ((Control)(object)crownTextBox5).Text + "1025"; EPC = "https://id.gs1.org/8006/" + AIreferenceAndCheckDigit + "/21/" + ((Control)(object)crownTextBox7).Text; }
+                        { var AIreferenceAndCheckDigit = crownComboBox7.SelectedIndex + ((Control)(object)crownTextBox4).Text + ((Control)(object)crownTextBox5).Text + "1025"; EPC = "https://id.gs1.org/8006/" + AIreferenceAndCheckDigit + "/21/" + ((Control)(object)crownTextBox7).Text; }
                         break;
                     case 40:
-                        EPC = "urn:epc:tag:adi-var:" + ((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
+                        EPC = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex + "." + ((Control)(object)crownTextBox4).Text + "." + ((Control)(object)crownTextBox5).Text + "." + ((Control)(object)crownTextBox7).Text;
                         break;
                 }
 
@@ -335,7 +335,7 @@ namespace BarCode
                 // each scheme's filter enum, so the list order must match the enum values. An
                 // index outside the defined members still casts without error, and what happens
                 // next depends on the encoder.
-                switch (((System.Windows.Forms.ListControl)crownComboBox1).SelectedIndex)
+                switch (crownComboBox1.SelectedIndex)
                 {
                     case 1:
                         {
@@ -359,7 +359,7 @@ namespace BarCode
                         {
                             // Argument order is prefix, item reference, crownComboBox6 index text,
                             // serial, then filter.
-                            BitArray ba = rensaRelBinaryEncoding.SGTIN96ToBinary(gs1CompanyPrefix, text3, text5, text4, (SGTINFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.SGTIN96ToBinary(gs1CompanyPrefix, text3, text5, text4, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -369,7 +369,7 @@ namespace BarCode
                         break;
                     case 14:
                         {
-                            BitArray ba = rensaRelBinaryEncoding.SGTIN198ToBinary(gs1CompanyPrefix, text3, text5, text4, (SGTINFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.SGTIN198ToBinary(gs1CompanyPrefix, text3, text5, text4, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -379,7 +379,7 @@ namespace BarCode
                         break;
                     case 4:
                         {
-                            BitArray ba = rensaRelBinaryEncoding.SSCC96ToBinary(gs1CompanyPrefix, text3, text5, text4, (SSCCFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.SSCC96ToBinary(gs1CompanyPrefix, text3, text5, text4, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -389,7 +389,7 @@ namespace BarCode
                         break;
                     case 5:
                         {
-                            BitArray ba = rensaRelBinaryEncoding.SSCC96ToBinary(gs1CompanyPrefix, text3, text5, text4, (SSCCFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.SSCC96ToBinary(gs1CompanyPrefix, text3, text5, text4, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -402,7 +402,7 @@ namespace BarCode
                         {
                             // This encoder takes no crownComboBox6 value, so the extension digit
                             // is not used here.
-                            BitArray ba = rensaRelBinaryEncoding.SGLN96ToBinary(gs1CompanyPrefix, text3, text4, (SGLNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.SGLN96ToBinary(gs1CompanyPrefix, text3, text4, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -412,7 +412,7 @@ namespace BarCode
                         break;
                     case 15:
                         {
-                            BitArray ba = rensaRelBinaryEncoding.SGLN195ToBinary(gs1CompanyPrefix, text3, text4, (SGLNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.SGLN195ToBinary(gs1CompanyPrefix, text3, text4, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -423,7 +423,7 @@ namespace BarCode
                     case 8:
                     case 9:
                         {
-                            BitArray ba = rensaRelBinaryEncoding.GRAI96ToBinary(gs1CompanyPrefix, text3, text4, (GRAIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.GRAI96ToBinary(gs1CompanyPrefix, text3, text4, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -433,7 +433,7 @@ namespace BarCode
                         break;
                     case 16:
                         {
-                            BitArray ba = rensaRelBinaryEncoding.GRAI170ToBinary(gs1CompanyPrefix, text3, text4, (GRAIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.GRAI170ToBinary(gs1CompanyPrefix, text3, text4, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -444,7 +444,7 @@ namespace BarCode
                     case 10:
                     case 11:
                         {
-                            BitArray ba = rensaRelBinaryEncoding.GIAI96ToBinary(gs1CompanyPrefix, text3, text4, (GIAIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.GIAI96ToBinary(gs1CompanyPrefix, text3, text4, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -454,7 +454,7 @@ namespace BarCode
                         break;
                     case 17:
                         {
-                            BitArray ba = rensaRelBinaryEncoding.GIAI202ToBinary(gs1CompanyPrefix, text3, text4, (GIAIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.GIAI202ToBinary(gs1CompanyPrefix, text3, text4, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -464,7 +464,7 @@ namespace BarCode
                         break;
                     case 18:
                         {
-                            BitArray ba = rensaRelBinaryEncoding.GDTI96ToBinary(gs1CompanyPrefix, text3, text4, (GDTIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.GDTI96ToBinary(gs1CompanyPrefix, text3, text4, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -474,7 +474,7 @@ namespace BarCode
                         break;
                     case 19:
                         {
-                            BitArray ba = rensaRelBinaryEncoding.GDTI113ToBinary(gs1CompanyPrefix, text3, text4, (GDTIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.GDTI113ToBinary(gs1CompanyPrefix, text3, text4, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -484,7 +484,7 @@ namespace BarCode
                         break;
                     case 20:
                         {
-                            BitArray ba = rensaRelBinaryEncoding.GDTI174ToBinary(gs1CompanyPrefix, text3, text4, (GDTIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.GDTI174ToBinary(gs1CompanyPrefix, text3, text4, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -494,7 +494,7 @@ namespace BarCode
                         break;
                     case 21:
                         {
-                            BitArray ba = rensaRelBinaryEncoding.GSRN96ToBinary(gs1CompanyPrefix, text3, text4, (GSRNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.GSRN96ToBinary(gs1CompanyPrefix, text3, text4, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -504,7 +504,7 @@ namespace BarCode
                         break;
                     case 22:
                         {
-                            BitArray ba = rensaRelBinaryEncoding.GSRNPToBinary(gs1CompanyPrefix, text3, text4, (GSRNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.GSRNPToBinary(gs1CompanyPrefix, text3, text4, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -514,7 +514,7 @@ namespace BarCode
                         break;
                     case 23:
                         {
-                            BitArray ba = rensaRelBinaryEncoding.CPI96ToBinary(gs1CompanyPrefix, text3, text5, text4, (CPIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.CPI96ToBinary(gs1CompanyPrefix, text3, text5, text4, (CPIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -524,7 +524,7 @@ namespace BarCode
                         break;
                     case 24:
                         {
-                            BitArray ba = rensaRelBinaryEncoding.SGCN96ToBinary(gs1CompanyPrefix, text3, text4, (SGCNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.SGCN96ToBinary(gs1CompanyPrefix, text3, text4, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -543,7 +543,7 @@ namespace BarCode
                             EAN13_gs1CompanyPrefix = EAN13_gs1CompanyPrefix.Substring(12, 1);
                             // The encoding indicator is fixed to variable-length 7-bit ASCII, so
                             // the serial is passed as text rather than as a number.
-                            BitArray ba = rensaRelBinaryEncoding.SGTINPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text5, EncodingIndicator.VariableLength7bitASCII, text4, (SGTINFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.SGTINPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text5, EncodingIndicator.VariableLength7bitASCII, text4, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -557,7 +557,7 @@ namespace BarCode
                             EAN13_gs1CompanyPrefix = EAN13_gs1CompanyPrefix.Substring(12, 1);
                             // The date type and the date value "230115" are fixed literals, not
                             // read from the form.
-                            BitArray ba = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text5, EncodingIndicator.VariableLength7bitASCII, text4, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text5, EncodingIndicator.VariableLength7bitASCII, text4, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -571,7 +571,7 @@ namespace BarCode
                             // With index 3, prefix "0614141" and reference "1234567890", the value
                             // is "306141411234567890".
                             string gs1CompanyPrefix2 = text5 + gs1CompanyPrefix + text3;
-                            BitArray ba = rensaRelBinaryEncoding.SSCCPlusToBinary(true, gs1CompanyPrefix2, (SSCCFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.SSCCPlusToBinary(true, gs1CompanyPrefix2, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -582,7 +582,7 @@ namespace BarCode
                     case 28:
                         {
                             string EAN13_gs1CompanyPrefix = BarCodeHelper.EAN13_CRC_TEST(gs1CompanyPrefix + text3).Substring(12, 1);
-                            BitArray ba = rensaRelBinaryEncoding.SGLNPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text4, (SGLNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.SGLNPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text4, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -593,7 +593,7 @@ namespace BarCode
                     case 29:
                         {
                             string EAN13_gs1CompanyPrefix = BarCodeHelper.EAN13_CRC_TEST(gs1CompanyPrefix + text3).Substring(12, 1);
-                            BitArray ba = rensaRelBinaryEncoding.GRAIPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text4, (GRAIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.GRAIPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text4, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -605,7 +605,7 @@ namespace BarCode
                         {
                             // The argument order differs from the neighbouring Plus encoders: the
                             // encoding indicator comes before the item reference.
-                            BitArray ba = rensaRelBinaryEncoding.GIAIPlusToBinary(true, gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text3, text4, (GIAIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.GIAIPlusToBinary(true, gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text3, text4, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -616,7 +616,7 @@ namespace BarCode
                     case 31:
                         {
                             string EAN13_gs1CompanyPrefix = "0";
-                            BitArray ba = rensaRelBinaryEncoding.GSRNPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text4, (GSRNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.GSRNPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text4, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -627,7 +627,7 @@ namespace BarCode
                     case 32:
                         {
                             string EAN13_gs1CompanyPrefix = "0";
-                            BitArray ba = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text4, (GSRNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text4, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -639,7 +639,7 @@ namespace BarCode
                         {
                             string EAN13_gs1CompanyPrefix = BarCodeHelper.EAN13_CRC_TEST(gs1CompanyPrefix + text3).Substring(12, 1);
 
-                            BitArray ba = rensaRelBinaryEncoding.GDTIPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text4, (GDTIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.GDTIPlusToBinary(true, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text4, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -649,7 +649,7 @@ namespace BarCode
                         break;
                     case 34:
                         {
-                            BitArray ba = rensaRelBinaryEncoding.CPI_varToBinary(gs1CompanyPrefix, text3, text4, (CPIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.CPI_varToBinary(gs1CompanyPrefix, text3, text4, (CPIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -659,7 +659,7 @@ namespace BarCode
                         break;
                     case 35:
                         {
-                            BitArray ba = rensaRelBinaryEncoding.CPIPlusToBinary(true, gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text3, text4, (CPIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.CPIPlusToBinary(true, gs1CompanyPrefix, EncodingIndicator.VariableLength7bitASCII, text3, text4, (CPIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -672,7 +672,7 @@ namespace BarCode
                             string EAN13_gs1CompanyPrefix = BarCodeHelper.EAN13_CRC_TEST(gs1CompanyPrefix + text3).Substring(12, 1);
                             // The raw crownComboBox6 index is passed as an int. A -1 from no
                             // selection reaches the encoder unchanged.
-                            BitArray ba = rensaRelBinaryEncoding.SGCNPlusToBinary(true, ((System.Windows.Forms.ListControl)crownComboBox6).SelectedIndex, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text4, (SGCNFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, gs1CompanyPrefix, text3, EAN13_gs1CompanyPrefix, text4, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -684,7 +684,7 @@ namespace BarCode
                         {
                             // Apart from prefix, reference, serial and filter, the arguments are
                             // fixed literals that the form cannot change.
-                            BitArray ba = rensaRelBinaryEncoding.ITIP110ToBinary(gs1CompanyPrefix, text3, "0", "15", "26", text4, (ITIPFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.ITIP110ToBinary(gs1CompanyPrefix, text3, "0", "15", "26", text4, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -694,7 +694,7 @@ namespace BarCode
                         break;
                     case 38:
                         {
-                            BitArray ba = rensaRelBinaryEncoding.ITIP212ToBinary(gs1CompanyPrefix, text3, "0", "15", "26", text4, (ITIPFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.ITIP212ToBinary(gs1CompanyPrefix, text3, "0", "15", "26", text4, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -707,7 +707,7 @@ namespace BarCode
                             // The indicator digit is fixed at "0" for this encoding, while the URI
                             // passes put the crownComboBox7 index in front.
                             string indicatorDigit = "0";
-                            BitArray ba = rensaRelBinaryEncoding.ITIPPlusToBinary(true, gs1CompanyPrefix, text3, indicatorDigit, "0", "15", "26", text4, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.ITIPPlusToBinary(true, gs1CompanyPrefix, text3, indicatorDigit, "0", "15", "26", text4, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);
@@ -719,7 +719,7 @@ namespace BarCode
                         {
                             // A "#" is prepended to the serial before encoding. The URI passes
                             // show crownTextBox7 without it.
-                            BitArray ba = rensaRelBinaryEncoding.ADI_varToBinary(gs1CompanyPrefix, text3, text4, (ADIFilterValue)((System.Windows.Forms.ListControl)crownComboBox7).SelectedIndex);
+                            BitArray ba = rensaRelBinaryEncoding.ADI_varToBinary(gs1CompanyPrefix, text3, text4, (ADIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(ba);
                             RensaRelCommon.BitArray2Bytes(ba);
                             text2 = RensaRelCommon.BitArray2HexString(ba);

@@ -157,7 +157,7 @@ namespace BarCode
             this.crownComboBox2.SelectedIndex = enumToInt(this.gbcl.RfidSeg);
             this.crownTextBox6.Text = this.gbcl.AccessPassword;
             this.crownTextBox1.Text = this.gbcl.KillPassword;
-            this.crownNumeric2.Value =(decimal) this.gbcl.StartAddress;
+            this.crownNumeric2.Value = this.gbcl.StartAddress;
             this.crownCheckBox1.Checked = this.gbcl.EAS;
             // Indicator and filter start at the layer's saved Filter and Indicator values.
             this.crownComboBox6.SelectedIndex = this.gbcl.Indicator;

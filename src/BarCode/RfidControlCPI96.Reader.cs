@@ -82,24 +82,24 @@ namespace BarCode
 				switch (range)
 				{
 				case 0:
-					fdminfre = 902.6 + (double)(int)(dminfre & 0x3F) * 0.4;
-					fdmaxfre = 902.6 + (double)(int)(dmaxfre & 0x3F) * 0.4;
+					fdminfre = 902.6 + (dminfre & 0x3F) * 0.4;
+					fdmaxfre = 902.6 + (dmaxfre & 0x3F) * 0.4;
 					break;
 				case 1:
-					fdminfre = 920.125 + (double)(int)(dminfre & 0x3F) * 0.25;
-					fdmaxfre = 920.125 + (double)(int)(dmaxfre & 0x3F) * 0.25;
+					fdminfre = 920.125 + (dminfre & 0x3F) * 0.25;
+					fdmaxfre = 920.125 + (dmaxfre & 0x3F) * 0.25;
 					break;
 				case 2:
-					fdminfre = 902.75 + (double)(int)(dminfre & 0x3F) * 0.5;
-					fdmaxfre = 902.75 + (double)(int)(dmaxfre & 0x3F) * 0.5;
+					fdminfre = 902.75 + (dminfre & 0x3F) * 0.5;
+					fdmaxfre = 902.75 + (dmaxfre & 0x3F) * 0.5;
 					break;
 				case 3:
-					fdminfre = 917.1 + (double)(int)(dminfre & 0x3F) * 0.2;
-					fdmaxfre = 917.1 + (double)(int)(dmaxfre & 0x3F) * 0.2;
+					fdminfre = 917.1 + (dminfre & 0x3F) * 0.2;
+					fdmaxfre = 917.1 + (dmaxfre & 0x3F) * 0.2;
 					break;
 				case 4:
-					fdminfre = 865.1 + (double)(int)(dminfre & 0x3F) * 0.2;
-					fdmaxfre = 865.1 + (double)(int)(dmaxfre & 0x3F) * 0.2;
+					fdminfre = 865.1 + (dminfre & 0x3F) * 0.2;
+					fdmaxfre = 865.1 + (dmaxfre & 0x3F) * 0.2;
 					break;
 				}
 				Edit_dminfre.Text = Convert.ToString(fdminfre) + "MHz";

@@ -57,7 +57,7 @@ namespace BarCode
                         // combo's item order must therefore match the enum's numeric values. A
                         // filter value beyond the item count throws ArgumentOutOfRangeException,
                         // and a non-numeric part throws FormatException.
-                        this.crownComboBox7.SelectedIndex = (int)Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
+                        this.crownComboBox7.SelectedIndex = Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         m_TempSerial = decodingResult.Split(':')[4].Split('.')[3];
@@ -88,7 +88,7 @@ namespace BarCode
                 case 0x3A:
                     {
                         this.crownComboBox1.SelectedIndex = 19;
-                        this.crownComboBox7.SelectedIndex = (int)Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
+                        this.crownComboBox7.SelectedIndex = Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         m_TempSerial = decodingResult.Split(':')[4].Split('.')[3];
@@ -109,7 +109,7 @@ namespace BarCode
                 case 0x2C:
                     {
                         this.crownComboBox1.SelectedIndex = 18;
-                        this.crownComboBox7.SelectedIndex = (int)Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
+                        this.crownComboBox7.SelectedIndex = Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         m_TempSerial = decodingResult.Split(':')[4].Split('.')[3];
@@ -130,7 +130,7 @@ namespace BarCode
                 case 0x2D:
                     {
                         this.crownComboBox1.SelectedIndex = 21;
-                        this.crownComboBox7.SelectedIndex = (int)Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
+                        this.crownComboBox7.SelectedIndex = Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         // For this scheme only company and product are read. The serial argument
@@ -152,7 +152,7 @@ namespace BarCode
                 case 0x2E:
                     {
                         this.crownComboBox1.SelectedIndex = 22;
-                        this.crownComboBox7.SelectedIndex = (int)Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
+                        this.crownComboBox7.SelectedIndex = Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         // This header reads the same two parts as the one above and uses the same
@@ -174,7 +174,7 @@ namespace BarCode
                 case 0x30:
                     {
                         this.crownComboBox1.SelectedIndex = 3;
-                        this.crownComboBox7.SelectedIndex = (int)Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
+                        this.crownComboBox7.SelectedIndex = Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         // For this scheme the first character of the decoded product part is the
@@ -213,7 +213,7 @@ namespace BarCode
                 case 0x31:
                     {
                         this.crownComboBox1.SelectedIndex = 5;
-                        this.crownComboBox7.SelectedIndex = (int)Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
+                        this.crownComboBox7.SelectedIndex = Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         // The indicator digit is split from the product part the same way as in
@@ -244,7 +244,7 @@ namespace BarCode
                 case 0x39:
                     {
                         this.crownComboBox1.SelectedIndex = 15;
-                        this.crownComboBox7.SelectedIndex = (int)Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
+                        this.crownComboBox7.SelectedIndex = Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         m_TempSerial = decodingResult.Split(':')[4].Split('.')[3];
@@ -264,7 +264,7 @@ namespace BarCode
                 case 0x32:
                     {
                         this.crownComboBox1.SelectedIndex = 7;
-                        this.crownComboBox7.SelectedIndex = (int)Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
+                        this.crownComboBox7.SelectedIndex = Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         m_TempSerial = decodingResult.Split(':')[4].Split('.')[3];
@@ -284,7 +284,7 @@ namespace BarCode
                 case 0x33:
                     {
                         this.crownComboBox1.SelectedIndex = 9;
-                        this.crownComboBox7.SelectedIndex = (int)Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
+                        this.crownComboBox7.SelectedIndex = Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         m_TempSerial = decodingResult.Split(':')[4].Split('.')[3];
@@ -304,7 +304,7 @@ namespace BarCode
                 case 0x37:
                     {
                         this.crownComboBox1.SelectedIndex = 16;
-                        this.crownComboBox7.SelectedIndex = (int)Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
+                        this.crownComboBox7.SelectedIndex = Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         m_TempSerial = decodingResult.Split(':')[4].Split('.')[3];
@@ -324,7 +324,7 @@ namespace BarCode
                 case 0x38:
                     {
                         this.crownComboBox1.SelectedIndex = 17;
-                        this.crownComboBox7.SelectedIndex = (int)Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
+                        this.crownComboBox7.SelectedIndex = Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         // Only company and asset reference are read for this scheme. The serial
@@ -345,7 +345,7 @@ namespace BarCode
                 case 0x34:
                     {
                         this.crownComboBox1.SelectedIndex = 11;
-                        this.crownComboBox7.SelectedIndex = (int)Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
+                        this.crownComboBox7.SelectedIndex = Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         BitArray hbin = encoder.GIAI96ToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
@@ -388,7 +388,7 @@ namespace BarCode
                 case 0x36:
                     {
                         this.crownComboBox1.SelectedIndex = 14;
-                        this.crownComboBox7.SelectedIndex = (int)Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
+                        this.crownComboBox7.SelectedIndex = Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         // This header also goes through the 96-bit SGTIN encoder after the same
@@ -420,7 +420,7 @@ namespace BarCode
                 case 0x3D:
                     {
                         this.crownComboBox1.SelectedIndex = 34;
-                        this.crownComboBox7.SelectedIndex = (int)Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
+                        this.crownComboBox7.SelectedIndex = Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         // The indicator digit is split off the product part here as well, but the
@@ -452,7 +452,7 @@ namespace BarCode
                 case 0x3C:
                     {
                         this.crownComboBox1.SelectedIndex = 23;
-                        this.crownComboBox7.SelectedIndex = (int)Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
+                        this.crownComboBox7.SelectedIndex = Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         str_FL = m_TempProduct.Substring(0, 1);
@@ -482,7 +482,7 @@ namespace BarCode
                 case 0x3F:
                     {
                         this.crownComboBox1.SelectedIndex = 24;
-                        this.crownComboBox7.SelectedIndex = (int)Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
+                        this.crownComboBox7.SelectedIndex = Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         m_TempSerial = decodingResult.Split(':')[4].Split('.')[3];
@@ -504,7 +504,7 @@ namespace BarCode
                 case 0x3B://ADI,GS2,労働者ID
                     {
                         this.crownComboBox1.SelectedIndex = 40;
-                        this.crownComboBox7.SelectedIndex = (int)Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
+                        this.crownComboBox7.SelectedIndex = Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
                         // The filter value is parsed a second time as Int32 and assigned again.
                         // This gives the same selection as the line above it, provided the value
                         // is in range for both conversions.
@@ -528,7 +528,7 @@ namespace BarCode
                 case 0x40:
                     {
                         this.crownComboBox1.SelectedIndex = 37;
-                        this.crownComboBox7.SelectedIndex = (int)Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
+                        this.crownComboBox7.SelectedIndex = Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         // For these headers the serial sits at dot index 4, not 3, so the decoded
@@ -554,7 +554,7 @@ namespace BarCode
                 case 0x41:
                     {
                         this.crownComboBox1.SelectedIndex = 38;
-                        this.crownComboBox7.SelectedIndex = (int)Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
+                        this.crownComboBox7.SelectedIndex = Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         m_TempSerial = decodingResult.Split(':')[4].Split('.')[4];

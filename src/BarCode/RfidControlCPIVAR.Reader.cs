@@ -74,39 +74,39 @@ namespace BarCode
                 // The band index packs the top two bits of dmaxfre into bits 3-2 and the top two
                 // bits of dminfre into bits 1-0, giving 0..15; the low six bits of each byte are
                 // the channel number within that band.
-                ScanTime2 = Convert.ToByte(((byte)((uint)(dmaxfre & (uint)0xC0) >> 4)) | (((byte)((uint)(dminfre & (uint)0xC0) >> 6))));
+                ScanTime2 = Convert.ToByte(((byte)((dmaxfre & (uint)0xC0) >> 4)) | (((byte)((dminfre & (uint)0xC0) >> 6))));
                 switch (ScanTime2)
                 {
                     case 0:
                         {
                             // Channel frequency is the band base plus channel times step. For
                             // example, band 0 with channel 5 gives 902.6 + 5 * 0.4 = 904.6 MHz.
-                            this.fdminfre = 902.6 + ((dminfre & (byte)0x3F) * 0.4);
-                            this.fdmaxfre = 902.6 + ((dmaxfre & (byte)0x3F) * 0.4);
+                            this.fdminfre = 902.6 + ((dminfre & 0x3F) * 0.4);
+                            this.fdmaxfre = 902.6 + ((dmaxfre & 0x3F) * 0.4);
                             break;
                         }
                     case 1:
                         {
-                            this.fdminfre = 920.125 + ((dminfre & (byte)0x3F) * 0.25);
-                            this.fdmaxfre = 920.125 + ((dmaxfre & (byte)0x3F) * 0.25);
+                            this.fdminfre = 920.125 + ((dminfre & 0x3F) * 0.25);
+                            this.fdmaxfre = 920.125 + ((dmaxfre & 0x3F) * 0.25);
                             break;
                         }
                     case 2:
                         {
-                            this.fdminfre = 902.75 + ((dminfre & (byte)0x3F) * 0.5);
-                            this.fdmaxfre = 902.75 + ((dmaxfre & (byte)0x3F) * 0.5);
+                            this.fdminfre = 902.75 + ((dminfre & 0x3F) * 0.5);
+                            this.fdmaxfre = 902.75 + ((dmaxfre & 0x3F) * 0.5);
                             break;
                         }
                     case 3:
                         {
-                            this.fdminfre = 917.1 + ((dminfre & (byte)0x3F) * 0.2);
-                            this.fdmaxfre = 917.1 + ((dmaxfre & (byte)0x3F) * 0.2);
+                            this.fdminfre = 917.1 + ((dminfre & 0x3F) * 0.2);
+                            this.fdmaxfre = 917.1 + ((dmaxfre & 0x3F) * 0.2);
                             break;
                         }
                     case 4:
                         {
-                            this.fdminfre = 865.1 + ((dminfre & (byte)0x3F) * 0.2);
-                            this.fdmaxfre = 865.1 + ((dmaxfre & (byte)0x3F) * 0.2);
+                            this.fdminfre = 865.1 + ((dminfre & 0x3F) * 0.2);
+                            this.fdmaxfre = 865.1 + ((dmaxfre & 0x3F) * 0.2);
                             break;
                         }
                     // Bands 5 and above match no formula, so fdminfre and fdmaxfre keep whatever

@@ -57,7 +57,7 @@ namespace BarCode
                     // past the last crownComboBox7 item throws ArgumentOutOfRangeException. The
                     // same index is then cast to the scheme's filter enum, so the combo items must
                     // follow the enum's numeric order.
-                    crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]);
                     GCP = stdInfo.Split(':')[4].Split('.')[1];
                     PCML = stdInfo.Split(':')[4].Split('.')[2];
                     GS1Sn = stdInfo.Split(':')[4].Split('.')[3];
@@ -79,7 +79,7 @@ namespace BarCode
 
                 case BarCodePrint.EPCT.GDTI113:
                     crownComboBox1.SelectedIndex = 19;
-                    crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]);
                     GCP = stdInfo.Split(':')[4].Split('.')[1];
                     PCML = stdInfo.Split(':')[4].Split('.')[2];
                     GS1Sn = stdInfo.Split(':')[4].Split('.')[3];
@@ -98,7 +98,7 @@ namespace BarCode
 
                 case BarCodePrint.EPCT.GDTI96:
                     crownComboBox1.SelectedIndex = 18;
-                    crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]);
                     GCP = stdInfo.Split(':')[4].Split('.')[1];
                     PCML = stdInfo.Split(':')[4].Split('.')[2];
                     GS1Sn = stdInfo.Split(':')[4].Split('.')[3];
@@ -117,7 +117,7 @@ namespace BarCode
 
                 case BarCodePrint.EPCT.GSRN96:
                     crownComboBox1.SelectedIndex = 21;
-                    crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]);
                     GCP = stdInfo.Split(':')[4].Split('.')[1];
                     PCML = stdInfo.Split(':')[4].Split('.')[2];
                     BitArray bitArray6 = rensaRelBinaryEncoding.GSRN96ToBinary(GCP, PCML, GS1Sn, (GSRNFilterValue)crownComboBox7.SelectedIndex);
@@ -134,7 +134,7 @@ namespace BarCode
 
                 case BarCodePrint.EPCT.GSRNP96:
                     crownComboBox1.SelectedIndex = 22;
-                    crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]);
                     GCP = stdInfo.Split(':')[4].Split('.')[1];
                     PCML = stdInfo.Split(':')[4].Split('.')[2];
                     BitArray bitArray7 = rensaRelBinaryEncoding.GSRNPToBinary(GCP, PCML, GS1Sn, (GSRNFilterValue)crownComboBox7.SelectedIndex);
@@ -151,7 +151,7 @@ namespace BarCode
 
                 case BarCodePrint.EPCT.SGTIN96:
                     crownComboBox1.SelectedIndex = 3;
-                    crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]);
                     GCP = stdInfo.Split(':')[4].Split('.')[1];
                     PCML = stdInfo.Split(':')[4].Split('.')[2];
                     // The second dotted value joins the indicator digit and the item reference.
@@ -187,7 +187,7 @@ namespace BarCode
 
                 case BarCodePrint.EPCT.SSCC96:
                     crownComboBox1.SelectedIndex = 5;
-                    crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]);
                     GCP = stdInfo.Split(':')[4].Split('.')[1];
                     PCML = stdInfo.Split(':')[4].Split('.')[2];
                     // The SSCC value carries the extension digit in front of the serial reference
@@ -219,7 +219,7 @@ namespace BarCode
 
                 case BarCodePrint.EPCT.SGLN195:
                     crownComboBox1.SelectedIndex = 15;
-                    crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]);
                     GCP = stdInfo.Split(':')[4].Split('.')[1];
                     PCML = stdInfo.Split(':')[4].Split('.')[2];
                     GS1Sn = stdInfo.Split(':')[4].Split('.')[3];
@@ -237,7 +237,7 @@ namespace BarCode
 
                 case BarCodePrint.EPCT.SGLN96:
                     crownComboBox1.SelectedIndex = 7;
-                    crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]);
                     GCP = stdInfo.Split(':')[4].Split('.')[1];
                     PCML = stdInfo.Split(':')[4].Split('.')[2];
                     GS1Sn = stdInfo.Split(':')[4].Split('.')[3];
@@ -255,7 +255,7 @@ namespace BarCode
 
                 case BarCodePrint.EPCT.GRAI96:
                     crownComboBox1.SelectedIndex = 9;
-                    crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]);
                     GCP = stdInfo.Split(':')[4].Split('.')[1];
                     PCML = stdInfo.Split(':')[4].Split('.')[2];
                     GS1Sn = stdInfo.Split(':')[4].Split('.')[3];
@@ -273,7 +273,7 @@ namespace BarCode
 
                 case BarCodePrint.EPCT.GRAI170:
                     crownComboBox1.SelectedIndex = 16;
-                    crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]);
                     GCP = stdInfo.Split(':')[4].Split('.')[1];
                     PCML = stdInfo.Split(':')[4].Split('.')[2];
                     GS1Sn = stdInfo.Split(':')[4].Split('.')[3];
@@ -291,7 +291,7 @@ namespace BarCode
 
                 case BarCodePrint.EPCT.GIAI202:
                     crownComboBox1.SelectedIndex = 17;
-                    crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]);
                     GCP = stdInfo.Split(':')[4].Split('.')[1];
                     PCML = stdInfo.Split(':')[4].Split('.')[2];
                     BitArray bitArray14 = rensaRelBinaryEncoding.GIAI202ToBinary(GCP, PCML, GS1Sn, (GIAIFilterValue)crownComboBox7.SelectedIndex);
@@ -308,7 +308,7 @@ namespace BarCode
 
                 case BarCodePrint.EPCT.GIAI96:
                     crownComboBox1.SelectedIndex = 11;
-                    crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]);
                     GCP = stdInfo.Split(':')[4].Split('.')[1];
                     PCML = stdInfo.Split(':')[4].Split('.')[2];
                     BitArray bitArray15 = rensaRelBinaryEncoding.GIAI96ToBinary(GCP, PCML, GS1Sn, (GIAIFilterValue)crownComboBox7.SelectedIndex);
@@ -345,7 +345,7 @@ namespace BarCode
 
                 case BarCodePrint.EPCT.SGTIN198:
                     crownComboBox1.SelectedIndex = 14;
-                    crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]);
                     GCP = stdInfo.Split(':')[4].Split('.')[1];
                     PCML = stdInfo.Split(':')[4].Split('.')[2];
                     Item_At_GS1Sn = PCML.Substring(0, 1);
@@ -372,7 +372,7 @@ namespace BarCode
 
                 case BarCodePrint.EPCT.CPIVar:
                     crownComboBox1.SelectedIndex = 34;
-                    crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]);
                     GCP = stdInfo.Split(':')[4].Split('.')[1];
                     PCML = stdInfo.Split(':')[4].Split('.')[2];
                     Item_At_GS1Sn = "0";
@@ -391,7 +391,7 @@ namespace BarCode
 
                 case BarCodePrint.EPCT.CPI96:
                     crownComboBox1.SelectedIndex = 23;
-                    crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]);
                     GCP = stdInfo.Split(':')[4].Split('.')[1];
                     PCML = stdInfo.Split(':')[4].Split('.')[2];
                     Item_At_GS1Sn = "0";
@@ -410,7 +410,7 @@ namespace BarCode
 
                 case BarCodePrint.EPCT.SGCN96:
                     crownComboBox1.SelectedIndex = 24;
-                    crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]);
                     GCP = stdInfo.Split(':')[4].Split('.')[1];
                     PCML = stdInfo.Split(':')[4].Split('.')[2];
                     GS1Sn = stdInfo.Split(':')[4].Split('.')[3];
@@ -428,7 +428,7 @@ namespace BarCode
 
                 case BarCodePrint.EPCT.SylaVan:
                     crownComboBox1.SelectedIndex = 40;
-                    crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]);
                     // The filter is parsed a second time with Int32 and reassigned. The result
                     // equals the Int16 parse above for any value both accept, so the extra
                     // assignment does not change the selected item.
@@ -451,7 +451,7 @@ namespace BarCode
 
                 case BarCodePrint.EPCT.ITIP110:
                     crownComboBox1.SelectedIndex = 37;
-                    crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]);
                     GCP = stdInfo.Split(':')[4].Split('.')[1];
                     PCML = stdInfo.Split(':')[4].Split('.')[2];
                     // ITIP takes the serial from dotted value 4 and skips value 3. The encoder is
@@ -473,7 +473,7 @@ namespace BarCode
 
                 case BarCodePrint.EPCT.ITIP212:
                     crownComboBox1.SelectedIndex = 38;
-                    crownComboBox7.SelectedIndex = (int)(Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]));
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(stdInfo.Split(':')[4].Split('.')[0]);
                     GCP = stdInfo.Split(':')[4].Split('.')[1];
                     PCML = stdInfo.Split(':')[4].Split('.')[2];
                     GS1Sn = stdInfo.Split(':')[4].Split('.')[4];

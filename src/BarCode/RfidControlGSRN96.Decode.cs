@@ -37,7 +37,7 @@ namespace BarCode
             string se = crownTextBox7.Text;
             // Defaults to the selected indicator position as text. Only the SGTIN, SSCC and CPI
             // branches replace it with a digit taken from the tag.
-            string fs = ((int)crownComboBox6.SelectedIndex).ToString();
+            string fs = crownComboBox6.SelectedIndex.ToString();
             // The first byte of the EPC is the header, and it alone picks the scheme branch below.
             // A tag whose header is not listed leaves every field on the form as it was.
             var fh = epcbuf[0];

@@ -35,7 +35,7 @@ namespace BarCode
             string fieldvalue4;
             // The selected index of the sixth combo box is passed to the encoders as text. With
             // nothing selected, SelectedIndex is -1, so "-1" is passed.
-            int mmmm1 = ((int)this.crownComboBox6.SelectedIndex);
+            int mmmm1 = this.crownComboBox6.SelectedIndex;
             fieldvalue4 = Convert.ToString(mmmm1);
           
             // Empty fields are replaced with fixed defaults so every encoder always receives a

@@ -28,7 +28,7 @@ namespace BarCode
             byte header = data[0];
             switch (header)
             {
-                case (byte)0x3E://前置滤波方式,GDTI-174
+                case 0x3E://前置滤波方式,GDTI-174
                     crownComboBox1.SelectedIndex = 20;
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
@@ -48,7 +48,7 @@ namespace BarCode
                     crownTextBox9.Text = (sHex);
                     crownTextBox10.Text = sBinary;
                     break;
-                case (byte)0x3A://前置滤波方式,GDTI-113
+                case 0x3A://前置滤波方式,GDTI-113
                     crownComboBox1.SelectedIndex = 19;
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
@@ -69,7 +69,7 @@ namespace BarCode
                     crownTextBox10.Text = sBinary;
                     break;
 
-                case (byte)0x2C://前置滤波方式,GDTI-96
+                case 0x2C://前置滤波方式,GDTI-96
                     crownComboBox1.SelectedIndex = 18;
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
@@ -89,7 +89,7 @@ namespace BarCode
                     crownTextBox9.Text = (sHex);
                     crownTextBox10.Text = sBinary;
                     break;
-                case (byte)0x2D://前置滤波方式,GSRN-96
+                case 0x2D://前置滤波方式,GSRN-96
                     crownComboBox1.SelectedIndex = 21;
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
@@ -107,7 +107,7 @@ namespace BarCode
                     crownTextBox9.Text = (sHex);
                     crownTextBox10.Text = sBinary;
                     break;
-                case (byte)0x2E://前置滤波方式,GSRNP-96
+                case 0x2E://前置滤波方式,GSRNP-96
                     crownComboBox1.SelectedIndex = 22;
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
@@ -125,7 +125,7 @@ namespace BarCode
                     crownTextBox9.Text = (sHex);
                     crownTextBox10.Text = sBinary;
                     break;
-                case (byte)0x30://前置滤波方式，SGTIN-96
+                case 0x30://前置滤波方式，SGTIN-96
                     crownComboBox1.SelectedIndex = 3;
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
@@ -152,7 +152,7 @@ namespace BarCode
                     crownTextBox9.Text = (sHex);
                     crownTextBox10.Text = sBinary;
                     break;
-                case (byte)0x31://前置滤波方式，SSCC-96
+                case 0x31://前置滤波方式，SSCC-96
                     crownComboBox1.SelectedIndex = 5;
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
@@ -179,7 +179,7 @@ namespace BarCode
                     crownTextBox9.Text = (sHex);
                     crownTextBox10.Text = sBinary;
                     break;
-                case (byte)0x39://前置滤波方式,SGLN-195
+                case 0x39://前置滤波方式,SGLN-195
                     crownComboBox1.SelectedIndex = 15;
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
@@ -199,7 +199,7 @@ namespace BarCode
                     crownTextBox10.Text = sBinary;
                     break;
 
-                case (byte)0x32://前置滤波方式,SGLN-96
+                case 0x32://前置滤波方式,SGLN-96
                     crownComboBox1.SelectedIndex = 7;
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
@@ -218,7 +218,7 @@ namespace BarCode
                     crownTextBox9.Text = (sHex);
                     crownTextBox10.Text = sBinary;
                     break;
-                case (byte)0x33://前置滤波方式，GRAI-96
+                case 0x33://前置滤波方式，GRAI-96
                     crownComboBox1.SelectedIndex = 9;
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
@@ -239,7 +239,7 @@ namespace BarCode
                     crownTextBox10.Text = sBinary;
                     break;
 
-                case (byte)0x37://前置滤波方式，GRAI-170
+                case 0x37://前置滤波方式，GRAI-170
                     crownComboBox1.SelectedIndex = 16;
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
@@ -260,7 +260,7 @@ namespace BarCode
                     crownTextBox10.Text = sBinary;
                     break;
 
-                case (byte)0x38://前置滤波方式，GIAI-202
+                case 0x38://前置滤波方式，GIAI-202
                     crownComboBox1.SelectedIndex = 17;
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
@@ -278,7 +278,7 @@ namespace BarCode
                     crownTextBox9.Text = (sHex);
                     crownTextBox10.Text = sBinary;
                     break;
-                case (byte)0x34://前置滤波方式,GIAI-96
+                case 0x34://前置滤波方式,GIAI-96
                     crownComboBox1.SelectedIndex = 11;
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
@@ -297,7 +297,7 @@ namespace BarCode
                     crownTextBox10.Text = sBinary;
                     break;
 
-                case (byte)0x35://GID-96
+                case 0x35://GID-96
                     crownComboBox1.SelectedIndex = 1;
                     p2 = tagFormat.Split(':')[4].Split('.')[0];//GeneralManagerNumber
                     p3 = tagFormat.Split(':')[4].Split('.')[1];//ObjectClass
@@ -317,7 +317,7 @@ namespace BarCode
                     crownTextBox10.Text = sBinary;
                     break;
 
-                case (byte)0x36://前置滤波方式,SGTIN-198
+                case 0x36://前置滤波方式,SGTIN-198
                     crownComboBox1.SelectedIndex = 14;
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
@@ -345,7 +345,7 @@ namespace BarCode
                     crownTextBox9.Text = (sHex);
                     crownTextBox10.Text = sBinary;
                     break;
-                case (byte)0x3D://前置滤波方式,CPI-var
+                case 0x3D://前置滤波方式,CPI-var
                     crownComboBox1.SelectedIndex = 34;
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
@@ -373,7 +373,7 @@ namespace BarCode
                     crownTextBox9.Text = (sHex);
                     crownTextBox10.Text = sBinary;
                     break;
-                case (byte)0x3C://前置滤波方式,CPI-96
+                case 0x3C://前置滤波方式,CPI-96
                     crownComboBox1.SelectedIndex = 23;
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
@@ -401,7 +401,7 @@ namespace BarCode
                     crownTextBox9.Text = (sHex);
                     crownTextBox10.Text = sBinary;
                     break;
-                case (byte)0x3F://前置滤波方式,SGCN-96
+                case 0x3F://前置滤波方式,SGCN-96
                     crownComboBox1.SelectedIndex = 24;
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
@@ -421,7 +421,7 @@ namespace BarCode
                     crownTextBox10.Text = sBinary;
                     break;
 
-                case (byte)0x3B://前置滤波方式，ADI-var
+                case 0x3B://前置滤波方式，ADI-var
                     crownComboBox1.SelectedIndex = 40;
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     int index = Convert.ToInt32(tagFormat.Split(':')[4].Split('.')[0]);
@@ -445,7 +445,7 @@ namespace BarCode
                     crownTextBox10.Text = sBinary;
                     break;
 
-                case (byte)0x40://前置滤波方式，ITIP-110
+                case 0x40://前置滤波方式，ITIP-110
                     crownComboBox1.SelectedIndex = 37;
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
@@ -465,7 +465,7 @@ namespace BarCode
                     crownTextBox9.Text = (sHex);
                     crownTextBox10.Text = sBinary;
                     break;
-                case (byte)0x41://前置滤波方式，ITIP-212
+                case 0x41://前置滤波方式，ITIP-212
                     crownComboBox1.SelectedIndex = 38;
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码

@@ -65,7 +65,7 @@ namespace BarCode
             string serialV = this.crownTextBox7.Text;
             // The default is the combo's current index as text. The SGTIN and SSCC cases
             // overwrite it with the first digit of the decoded company part.
-            string gs1company_prefix = ((ComboBox)this.crownComboBox6).SelectedIndex.ToString();
+            string gs1company_prefix = this.crownComboBox6.SelectedIndex.ToString();
             // Each case selects the scheme in crownComboBox1 before it sets the other boxes. The
             // index chosen here decides which URN template the two switches below apply.
             switch (ePCT)
@@ -82,7 +82,7 @@ namespace BarCode
                     serialV = str.Split(':')[4].Split('.')[3];
                     // The filter is read back from the combo rather than from the parsed number.
                     // So the encoding always uses whatever index the combo actually accepted.
-                    BitArray gdtiba174 = rensaRelEncoding.GDTI174ToBinary(a3strV, serial_PingV, serialV, (GDTIFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
+                    BitArray gdtiba174 = rensaRelEncoding.GDTI174ToBinary(a3strV, serial_PingV, serialV, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
                     // Binary text, raw bytes and hex are all derived from the same BitArray. The
                     // two text boxes therefore always show the same bits.
                     binstr = RensaRelCommon.BitArray2BinaryString(gdtiba174);
@@ -105,7 +105,7 @@ namespace BarCode
                     a3strV = str.Split(':')[4].Split('.')[1];
                     serial_PingV = str.Split(':')[4].Split('.')[2];
                     serialV = str.Split(':')[4].Split('.')[3];
-                    BitArray gdtiba113 = rensaRelEncoding.GDTI113ToBinary(a3strV, serial_PingV, serialV, (GDTIFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
+                    BitArray gdtiba113 = rensaRelEncoding.GDTI113ToBinary(a3strV, serial_PingV, serialV, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
                     binstr = RensaRelCommon.BitArray2BinaryString(gdtiba113);
                     byte[] byteepc113 = RensaRelCommon.BitArray2Bytes(gdtiba113);
                     epcstr = RensaRelCommon.BitArray2HexString(gdtiba113);
@@ -123,7 +123,7 @@ namespace BarCode
                     a3strV = str.Split(':')[4].Split('.')[1];
                     serial_PingV = str.Split(':')[4].Split('.')[2];
                     serialV = str.Split(':')[4].Split('.')[3];
-                    BitArray gdtiba96 = rensaRelEncoding.GDTI96ToBinary(a3strV, serial_PingV, serialV, (GDTIFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
+                    BitArray gdtiba96 = rensaRelEncoding.GDTI96ToBinary(a3strV, serial_PingV, serialV, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
                     binstr = RensaRelCommon.BitArray2BinaryString(gdtiba96);
                     byte[] byteepc96 = RensaRelCommon.BitArray2Bytes(gdtiba96);
                     epcstr = RensaRelCommon.BitArray2HexString(gdtiba96);
@@ -142,7 +142,7 @@ namespace BarCode
                     serial_PingV = str.Split(':')[4].Split('.')[2];
                     // Only parts 1 and 2 are read here. serialV keeps the value from crownTextBox7
                     // and is passed on unchanged.
-                    BitArray gsrnba = rensaRelEncoding.GSRN96ToBinary(a3strV, serial_PingV, serialV, (GSRNFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
+                    BitArray gsrnba = rensaRelEncoding.GSRN96ToBinary(a3strV, serial_PingV, serialV, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
                     binstr = RensaRelCommon.BitArray2BinaryString(gsrnba);
                     byte[] bytegsrn = RensaRelCommon.BitArray2Bytes(gsrnba);
                     epcstr = RensaRelCommon.BitArray2HexString(gsrnba);
@@ -158,7 +158,7 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(':')[4].Split('.')[0]);
                     a3strV = str.Split(':')[4].Split('.')[1];
                     serial_PingV = str.Split(':')[4].Split('.')[2];
-                    BitArray gsrnpba = rensaRelEncoding.GSRNPToBinary(a3strV, serial_PingV, serialV, (GSRNFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
+                    BitArray gsrnpba = rensaRelEncoding.GSRNPToBinary(a3strV, serial_PingV, serialV, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
                     binstr = RensaRelCommon.BitArray2BinaryString(gsrnpba);
                     byte[] bytegsrnp = RensaRelCommon.BitArray2Bytes(gsrnpba);
                     epcstr = RensaRelCommon.BitArray2HexString(gsrnpba);
@@ -193,7 +193,7 @@ namespace BarCode
                     serialV = str.Split(':')[4].Split('.')[3];
                     // The split digit is passed separately from the shortened reference. The
                     // encoder receives them as two arguments, not joined again.
-                    BitArray sgtinba96 = rensaRelEncoding.SGTIN96ToBinary(a3strV, serial_PingV, gs1company_prefix, serialV, (SGTINFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
+                    BitArray sgtinba96 = rensaRelEncoding.SGTIN96ToBinary(a3strV, serial_PingV, gs1company_prefix, serialV, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
                     binstr = RensaRelCommon.BitArray2BinaryString(sgtinba96);
                     byte[] bytesgtin = RensaRelCommon.BitArray2Bytes(sgtinba96);
                     epcstr = RensaRelCommon.BitArray2HexString(sgtinba96);
@@ -224,7 +224,7 @@ namespace BarCode
                     {
                         serial_PingV = "";
                     }
-                    BitArray sscc96ba = rensaRelEncoding.SSCC96ToBinary(a3strV, serial_PingV, gs1company_prefix, serialV, (SSCCFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
+                    BitArray sscc96ba = rensaRelEncoding.SSCC96ToBinary(a3strV, serial_PingV, gs1company_prefix, serialV, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
                     binstr = RensaRelCommon.BitArray2BinaryString(sscc96ba);
                     byte[] bytessccp = RensaRelCommon.BitArray2Bytes(sscc96ba);
                     epcstr = RensaRelCommon.BitArray2HexString(sscc96ba);
@@ -243,7 +243,7 @@ namespace BarCode
                     a3strV = str.Split(':')[4].Split('.')[1];
                     serial_PingV = str.Split(':')[4].Split('.')[2];
                     serialV = str.Split(':')[4].Split('.')[3];
-                    BitArray sgln195ba = rensaRelEncoding.SGLN195ToBinary(a3strV, serial_PingV, serialV, (SGLNFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
+                    BitArray sgln195ba = rensaRelEncoding.SGLN195ToBinary(a3strV, serial_PingV, serialV, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
                     binstr = RensaRelCommon.BitArray2BinaryString(sgln195ba);
                     byte[] bytesgln195ba = RensaRelCommon.BitArray2Bytes(sgln195ba);
                     epcstr = RensaRelCommon.BitArray2HexString(sgln195ba);
@@ -260,7 +260,7 @@ namespace BarCode
                     a3strV = str.Split(':')[4].Split('.')[1];
                     serial_PingV = str.Split(':')[4].Split('.')[2];
                     serialV = str.Split(':')[4].Split('.')[3];
-                    BitArray sgln96ba = rensaRelEncoding.SGLN96ToBinary(a3strV, serial_PingV, serialV, (SGLNFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
+                    BitArray sgln96ba = rensaRelEncoding.SGLN96ToBinary(a3strV, serial_PingV, serialV, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
                     binstr = RensaRelCommon.BitArray2BinaryString(sgln96ba);
                     byte[] bytesgln96ba = RensaRelCommon.BitArray2Bytes(sgln96ba);
                     epcstr = RensaRelCommon.BitArray2HexString(sgln96ba);
@@ -277,7 +277,7 @@ namespace BarCode
                     a3strV = str.Split(':')[4].Split('.')[1];
                     serial_PingV = str.Split(':')[4].Split('.')[2];
                     serialV = str.Split(':')[4].Split('.')[3];
-                    BitArray grai96ba = rensaRelEncoding.GRAI96ToBinary(a3strV, serial_PingV, serialV, (GRAIFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
+                    BitArray grai96ba = rensaRelEncoding.GRAI96ToBinary(a3strV, serial_PingV, serialV, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
                     binstr = RensaRelCommon.BitArray2BinaryString(grai96ba);
                     byte[] bytegrai96ba = RensaRelCommon.BitArray2Bytes(grai96ba);
                     epcstr = RensaRelCommon.BitArray2HexString(grai96ba);
@@ -294,7 +294,7 @@ namespace BarCode
                     a3strV = str.Split(':')[4].Split('.')[1];
                     serial_PingV = str.Split(':')[4].Split('.')[2];
                     serialV = str.Split(':')[4].Split('.')[3];
-                    BitArray grai170ba = rensaRelEncoding.GRAI170ToBinary(a3strV, serial_PingV, serialV, (GRAIFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
+                    BitArray grai170ba = rensaRelEncoding.GRAI170ToBinary(a3strV, serial_PingV, serialV, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
                     binstr = RensaRelCommon.BitArray2BinaryString(grai170ba);
                     byte[] bytegrai170ba = RensaRelCommon.BitArray2Bytes(grai170ba);
                     epcstr = RensaRelCommon.BitArray2HexString(grai170ba);
@@ -312,7 +312,7 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(':')[4].Split('.')[0]);
                     a3strV = str.Split(':')[4].Split('.')[1];
                     serial_PingV = str.Split(':')[4].Split('.')[2];
-                    BitArray GIAI202ba = rensaRelEncoding.GIAI202ToBinary(a3strV, serial_PingV, serialV, (GIAIFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
+                    BitArray GIAI202ba = rensaRelEncoding.GIAI202ToBinary(a3strV, serial_PingV, serialV, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
                     binstr = RensaRelCommon.BitArray2BinaryString(GIAI202ba);
                     byte[] bytegiai202ba = RensaRelCommon.BitArray2Bytes(GIAI202ba);
                     epcstr = RensaRelCommon.BitArray2HexString(GIAI202ba);
@@ -328,7 +328,7 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(':')[4].Split('.')[0]);
                     a3strV = str.Split(':')[4].Split('.')[1];
                     serial_PingV = str.Split(':')[4].Split('.')[2];
-                    BitArray GIAI96ba = rensaRelEncoding.GIAI96ToBinary(a3strV, serial_PingV, serialV, (GIAIFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
+                    BitArray GIAI96ba = rensaRelEncoding.GIAI96ToBinary(a3strV, serial_PingV, serialV, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
                     binstr = RensaRelCommon.BitArray2BinaryString(GIAI96ba);
                     byte[] bytegiai90ba = RensaRelCommon.BitArray2Bytes(GIAI96ba);
                     epcstr = RensaRelCommon.BitArray2HexString(GIAI96ba);
@@ -373,7 +373,7 @@ namespace BarCode
                         serial_PingV = "";
                     }
                     serialV = str.Split(':')[4].Split('.')[3];
-                    BitArray sgtin198ba = rensaRelEncoding.SGTIN198ToBinary(a3strV, serial_PingV, gs1company_prefix, serialV, (SGTINFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
+                    BitArray sgtin198ba = rensaRelEncoding.SGTIN198ToBinary(a3strV, serial_PingV, gs1company_prefix, serialV, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
                     binstr = RensaRelCommon.BitArray2BinaryString(sgtin198ba);
                     byte[] bytesgtin198ba = RensaRelCommon.BitArray2Bytes(sgtin198ba);
                     epcstr = RensaRelCommon.BitArray2HexString(sgtin198ba);
@@ -391,7 +391,7 @@ namespace BarCode
                     serial_PingV = str.Split(':')[4].Split('.')[2];
                     gs1company_prefix = "0";
                     serialV = str.Split(':')[4].Split('.')[3];
-                    BitArray cpivarba = rensaRelEncoding.CPI_varToBinary(a3strV, serial_PingV, serialV, (CPIFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
+                    BitArray cpivarba = rensaRelEncoding.CPI_varToBinary(a3strV, serial_PingV, serialV, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
                     binstr = RensaRelCommon.BitArray2BinaryString(cpivarba);
                     byte[] bytecpivarba = RensaRelCommon.BitArray2Bytes(cpivarba);
                     epcstr = RensaRelCommon.BitArray2HexString(cpivarba);
@@ -409,7 +409,7 @@ namespace BarCode
                     serial_PingV = str.Split(':')[4].Split('.')[2];
                     gs1company_prefix = "0";
                     serialV = str.Split(':')[4].Split('.')[3];
-                    BitArray cpi96ba = rensaRelEncoding.CPI96ToBinary(a3strV, serial_PingV, gs1company_prefix, serialV, (CPIFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
+                    BitArray cpi96ba = rensaRelEncoding.CPI96ToBinary(a3strV, serial_PingV, gs1company_prefix, serialV, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
                     binstr = RensaRelCommon.BitArray2BinaryString(cpi96ba);
                     byte[] bytecpi96ba = RensaRelCommon.BitArray2Bytes(cpi96ba);
                     epcstr = RensaRelCommon.BitArray2HexString(cpi96ba);
@@ -426,7 +426,7 @@ namespace BarCode
                     a3strV = str.Split(':')[4].Split('.')[1];
                     serial_PingV = str.Split(':')[4].Split('.')[2];
                     serialV = str.Split(':')[4].Split('.')[3];
-                    BitArray sgcn96ba = rensaRelEncoding.SGCN96ToBinary(a3strV, serial_PingV, serialV, (SGCNFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
+                    BitArray sgcn96ba = rensaRelEncoding.SGCN96ToBinary(a3strV, serial_PingV, serialV, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
                     binstr = RensaRelCommon.BitArray2BinaryString(sgcn96ba);
                     byte[] bytesgcn96ba = RensaRelCommon.BitArray2Bytes(sgcn96ba);
                     epcstr = RensaRelCommon.BitArray2HexString(sgcn96ba);
@@ -447,7 +447,7 @@ namespace BarCode
                     a3strV = str.Split(':')[4].Split('.')[1];
                     serial_PingV = str.Split(':')[4].Split('.')[2];
                     serialV = str.Split(':')[4].Split('.')[3];
-                    BitArray adiba = rensaRelEncoding.ADI_varToBinary(a3strV, serial_PingV, serialV, (ADIFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
+                    BitArray adiba = rensaRelEncoding.ADI_varToBinary(a3strV, serial_PingV, serialV, (ADIFilterValue)this.crownComboBox7.SelectedIndex);
                     binstr = RensaRelCommon.BitArray2BinaryString(adiba);
                     byte[] byteadiba = RensaRelCommon.BitArray2Bytes(adiba);
                     epcstr = RensaRelCommon.BitArray2HexString(adiba);
@@ -468,7 +468,7 @@ namespace BarCode
                     // positions.
                     serialV = str.Split(':')[4].Split('.')[4];
                     // The filter again comes from the combo index, not from the parsed part.
-                    BitArray itip110ba = rensaRelEncoding.ITIP110ToBinary(a3strV, serial_PingV, "0", "10", "25",serialV, (ITIPFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
+                    BitArray itip110ba = rensaRelEncoding.ITIP110ToBinary(a3strV, serial_PingV, "0", "10", "25",serialV, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
                     binstr = RensaRelCommon.BitArray2BinaryString(itip110ba);
                     byte[] byteitip110ba = RensaRelCommon.BitArray2Bytes(itip110ba);
                     epcstr = RensaRelCommon.BitArray2HexString(itip110ba);
@@ -485,7 +485,7 @@ namespace BarCode
                     a3strV = str.Split(':')[4].Split('.')[1];
                     serial_PingV = str.Split(':')[4].Split('.')[2];
                     serialV = str.Split(':')[4].Split('.')[4];
-                    BitArray itip212ba = rensaRelEncoding.ITIP212ToBinary(a3strV, serial_PingV, "0", "10", "25",serialV, (ITIPFilterValue)((ComboBox)this.crownComboBox7).SelectedIndex);
+                    BitArray itip212ba = rensaRelEncoding.ITIP212ToBinary(a3strV, serial_PingV, "0", "10", "25",serialV, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
                     binstr = RensaRelCommon.BitArray2BinaryString(itip212ba);
                     byte[] byteitip212ba = RensaRelCommon.BitArray2Bytes(itip212ba);
                     epcstr = RensaRelCommon.BitArray2HexString(itip212ba);
@@ -565,19 +565,19 @@ namespace BarCode
                     // In the SGTIN and SSCC id forms, the crownComboBox6 index is put straight in
                     // front of crownTextBox5 with no separator. This joins the split digit back
                     // onto the reference.
-                    str5 = "urn:epc:id:sgtin-96:" + this.crownTextBox4.Text + "." + ((ComboBox)this.crownComboBox6).SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    str5 = "urn:epc:id:sgtin-96:" + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 case 3:
-                    str5 = "urn:epc:id:sgtin-96:" + this.crownTextBox4.Text + "." + ((ComboBox)this.crownComboBox6).SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    str5 = "urn:epc:id:sgtin-96:" + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 case 14:
-                    str5 = "urn:epc:id:sgtin-198:" + this.crownTextBox4.Text + "." + ((ComboBox)this.crownComboBox6).SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    str5 = "urn:epc:id:sgtin-198:" + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 case 4:
-                    str5 = "urn:epc:id:sscc-96:" + this.crownTextBox4.Text + "." + ((ComboBox)this.crownComboBox6).SelectedIndex.ToString() + this.crownTextBox5.Text;
+                    str5 = "urn:epc:id:sscc-96:" + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text;
                     break;
                 case 5:
-                    str5 = "urn:epc:id:sscc-96:" + this.crownTextBox4.Text + "." + ((ComboBox)this.crownComboBox6).SelectedIndex.ToString() + this.crownTextBox5.Text;
+                    str5 = "urn:epc:id:sscc-96:" + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text;
                     break;
                 case 6:
                     str5 = "urn:epc:id:sgln-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
@@ -713,46 +713,46 @@ namespace BarCode
                     // parts as the id form. For example, filter 3, company "0614141", digit 0,
                     // reference "12345" and serial "400" give
                     // "urn:epc:tag:sgtin-96:3.0614141.012345.400".
-                    str7 = "urn:epc:tag:sgtin-96:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + ((ComboBox)this.crownComboBox6).SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    str7 = "urn:epc:tag:sgtin-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 case 3:
-                    str7 = "urn:epc:tag:sgtin-96:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + ((ComboBox)this.crownComboBox6).SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    str7 = "urn:epc:tag:sgtin-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 case 14:
-                    str7 = "urn:epc:tag:sgtin-198:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + ((ComboBox)this.crownComboBox6).SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    str7 = "urn:epc:tag:sgtin-198:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 case 4:
-                    str7 = "urn:epc:tag:sscc-96:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + ((ComboBox)this.crownComboBox6).SelectedIndex.ToString() + this.crownTextBox5.Text;
+                    str7 = "urn:epc:tag:sscc-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text;
                     break;
                 case 5:
-                    str7 = "urn:epc:tag:sscc-96:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + ((ComboBox)this.crownComboBox6).SelectedIndex.ToString() + this.crownTextBox5.Text;
+                    str7 = "urn:epc:tag:sscc-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text;
                     break;
                 case 6:
-                    str7 = "urn:epc:tag:sgln-96:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    str7 = "urn:epc:tag:sgln-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 case 7:
-                    str7 = "urn:epc:tag:sgln-96:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    str7 = "urn:epc:tag:sgln-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 case 15:
-                    str7 = "urn:epc:tag:sgln-195:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    str7 = "urn:epc:tag:sgln-195:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 case 8:
-                    str7 = "urn:epc:tag:grai-96:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    str7 = "urn:epc:tag:grai-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 case 9:
-                    str7 = "urn:epc:tag:grai-96:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    str7 = "urn:epc:tag:grai-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 case 16:
-                    str7 = "urn:epc:tag:grai-170:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    str7 = "urn:epc:tag:grai-170:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 case 10:
-                    str7 = "urn:epc:tag:giai-96:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text;
+                    str7 = "urn:epc:tag:giai-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text;
                     break;
                 case 11:
-                    str7 = "urn:epc:tag:giai-96:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text;
+                    str7 = "urn:epc:tag:giai-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text;
                     break;
                 case 17:
-                    str7 = "urn:epc:tag:giai-202:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text;
+                    str7 = "urn:epc:tag:giai-202:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text;
                     break;
                 case 12:
                     // usdod tag forms have no filter field, unlike the other tag templates.
@@ -762,25 +762,25 @@ namespace BarCode
                     str7 = "urn:epc:tag:usdod:" + this.crownTextBox4.Text + "." + this.crownTextBox7.Text;
                     break;
                 case 18:
-                    str7 = "urn:epc:tag:gdti-96:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    str7 = "urn:epc:tag:gdti-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 case 19:
-                    str7 = "urn:epc:tag:gdti-113:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    str7 = "urn:epc:tag:gdti-113:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 case 20:
-                    str7 = "urn:epc:tag:gdti-174:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    str7 = "urn:epc:tag:gdti-174:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 case 21:
-                    str7 = "urn:epc:tag:gsrn-96:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text;
+                    str7 = "urn:epc:tag:gsrn-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text;
                     break;
                 case 22:
-                    str7 = "urn:epc:tag:gsrnp-96:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text;
+                    str7 = "urn:epc:tag:gsrnp-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text;
                     break;
                 case 23:
-                    str7 = "urn:epc:tag:cpi-96:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    str7 = "urn:epc:tag:cpi-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 case 24:
-                    str7 = "urn:epc:tag:sgcn-96:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    str7 = "urn:epc:tag:sgcn-96:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 // For index 25, this switch puts str on the first line and str2 on the second.
                 // Every other Plus index keeps str2 first.
@@ -817,7 +817,7 @@ namespace BarCode
                     str7 = str;
                     break;
                 case 34:
-                    str7 = "urn:epc:tag:cpi-var:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    str7 = "urn:epc:tag:cpi-var:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 case 35:
                     str5 = str2;
@@ -828,17 +828,17 @@ namespace BarCode
                     str7 = str;
                     break;
                 case 37:
-                    str7 = "urn:epc:tag:itip-110:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    str7 = "urn:epc:tag:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                     break;
                 case 38:
-                    str7 = "urn:epc:tag:itip-212:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                    str7 = "urn:epc:tag:itip-212:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                     break;
                 case 39:
                     str5 = str2;
                     str7 = str;
                     break;
                 case 40:
-                    str7 = "urn:epc:tag:adi-var:" + ((ComboBox)this.crownComboBox7).SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                    str7 = "urn:epc:tag:adi-var:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                     break;
                 case 0:
                     break;

@@ -42,7 +42,7 @@ namespace BarCode
             s = s.Replace(" ", "");
             byte[] buffer = new byte[s.Length / 2];
             for (int i = 0; i < s.Length; i += 2)
-                buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2),16);
+                buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
             return buffer;
         }
 
@@ -599,11 +599,11 @@ namespace BarCode
                 // 16-digit two's-complement form in hex.
                 if (addOrDec == 0)
                 {
-                    i1 += (long)a;
+                    i1 += a;
                 }
                 else
                 {
-                    i1 -= (long)a;
+                    i1 -= a;
                 }
                 string content = "";
                 // The checkNum argument is overwritten on every row with the mod-10 digit over

@@ -345,7 +345,7 @@ namespace BarCode
             // The element is taken off the design panel and pushed onto Global.ControlStack as a
             // one-item list. This keeps the same object reachable through that stack after the
             // removal.
-            BarCodePrint.Global.panel1.Controls.Remove((Control)gbcl);
+            BarCodePrint.Global.panel1.Controls.Remove(gbcl);
             List<Control> ControlItem = new List<Control>();
             ControlItem.Add(gbcl);
             BarCodePrint.Global.ControlStack.Push(ControlItem);

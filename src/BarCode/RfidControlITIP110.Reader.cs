@@ -81,44 +81,44 @@ namespace BarCode
             {
                 // Firmware bytes are shown as two-digit decimal major.minor, e.g. {3, 7} gives
                 // "03.07".
-                this.Edit_Version.Text = Convert.ToString((int)((byte)(((byte)firmware[0]) & 0xff)), 10).PadLeft(2, '0') + "." + Convert.ToString((int)((byte)(((byte)firmware[1]) & 0xff)), 10).PadLeft(2, '0');
+                this.Edit_Version.Text = Convert.ToString((int)((byte)(firmware[0] & 0xff)), 10).PadLeft(2, '0') + "." + Convert.ToString((int)((byte)(firmware[1] & 0xff)), 10).PadLeft(2, '0');
                 // The address is shown in lowercase hex, e.g. 255 gives "ff".
-                this.Edit_ComAdr.Text = Convert.ToString((int)((byte)(((byte)this.fComAdr) & 0xff)), 0x10).PadLeft(2, '0');
+                this.Edit_ComAdr.Text = Convert.ToString((int)((byte)(this.fComAdr & 0xff)), 0x10).PadLeft(2, '0');
                 // Scan time is in 100 ms units, e.g. 10 means one second.
-                this.Edit_scantime.Text = Convert.ToString((int)((byte)(((byte)ScnTime) & 0xff)), 10).PadLeft(2, '0') + "*100ms";
-                this.Edit_powerdBm.Text = Convert.ToString((int)((byte)(((byte)powerdBm) & 0xff)), 10).PadLeft(2, '0');
+                this.Edit_scantime.Text = Convert.ToString((int)((byte)(ScnTime & 0xff)), 10).PadLeft(2, '0') + "*100ms";
+                this.Edit_powerdBm.Text = Convert.ToString((int)((byte)(powerdBm & 0xff)), 10).PadLeft(2, '0');
                 // The band code is split across both frequency bytes: bits 7-6 of dminfre become
                 // bits 3-2 and bits 7-6 of dmaxfre become bits 1-0. For example dminfre 0x05 and
                 // dmaxfre 0x43 give 0 | 1 = band 1.
-                byte band = Convert.ToByte((int)((((byte)((dminfre & 0xc0) >> 4)) | (byte)(((byte)dmaxfre) >> 6)) & 0xff));
+                byte band = Convert.ToByte((((byte)((dminfre & 0xc0) >> 4)) | (byte)(dmaxfre >> 6)) & 0xff);
                 switch (band)
                 {
                     case 0:
                         // The low six bits are channel indexes, with the minimum taken from
                         // dmaxfre and the maximum from dminfre. For example band 0 with channel 10
                         // gives 902.6 + 10 * 0.4 = 906.6 MHz.
-                        this.fdminfre = 902.6 + ((((byte)dmaxfre) & 0x3f) * 0.4);
-                        this.fdmaxfre = 902.6 + ((((byte)dminfre) & 0x3f) * 0.4);
+                        this.fdminfre = 902.6 + ((dmaxfre & 0x3f) * 0.4);
+                        this.fdmaxfre = 902.6 + ((dminfre & 0x3f) * 0.4);
                         break;
 
                     case 1:
-                        this.fdminfre = 920.125 + ((((byte)dmaxfre) & 0x3f) * 0.25);
-                        this.fdmaxfre = 920.125 + ((((byte)dminfre) & 0x3f) * 0.25);
+                        this.fdminfre = 920.125 + ((dmaxfre & 0x3f) * 0.25);
+                        this.fdmaxfre = 920.125 + ((dminfre & 0x3f) * 0.25);
                         break;
 
                     case 2:
-                        this.fdminfre = 902.75 + ((((byte)dmaxfre) & 0x3f) * 0.5);
-                        this.fdmaxfre = 902.75 + ((((byte)dminfre) & 0x3f) * 0.5);
+                        this.fdminfre = 902.75 + ((dmaxfre & 0x3f) * 0.5);
+                        this.fdmaxfre = 902.75 + ((dminfre & 0x3f) * 0.5);
                         break;
 
                     case 3:
-                        this.fdminfre = 917.1 + ((((byte)dmaxfre) & 0x3f) * 0.2);
-                        this.fdmaxfre = 917.1 + ((((byte)dminfre) & 0x3f) * 0.2);
+                        this.fdminfre = 917.1 + ((dmaxfre & 0x3f) * 0.2);
+                        this.fdmaxfre = 917.1 + ((dminfre & 0x3f) * 0.2);
                         break;
 
                     case 4:
-                        this.fdminfre = 865.1 + ((((byte)dmaxfre) & 0x3f) * 0.2);
-                        this.fdmaxfre = 865.1 + ((((byte)dminfre) & 0x3f) * 0.2);
+                        this.fdminfre = 865.1 + ((dmaxfre & 0x3f) * 0.2);
+                        this.fdmaxfre = 865.1 + ((dminfre & 0x3f) * 0.2);
                         break;
                 }
                 // Band codes above 4 match no case, so fdminfre and fdmaxfre keep their previous
@@ -387,8 +387,8 @@ namespace BarCode
                 return false;
             }
             // Length is in words, e.g. 24 hex digits give 6.
-            byte length = Convert.ToByte((int)(epc.Length / 4));
-            byte num2 = Convert.ToByte((int)(epc.Length / 2));
+            byte length = Convert.ToByte(epc.Length / 4);
+            byte num2 = Convert.ToByte(epc.Length / 2);
             byte[] epc2 = new byte[length];
             epc2 = this.HexStringToByteArray(epc);
             this.fPassWord = this.HexStringToByteArray(pwd);

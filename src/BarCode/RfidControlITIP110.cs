@@ -132,10 +132,10 @@ namespace BarCode
             // SelectedIndex is set after DataSource so the items exist; assigning these indexes
             // can raise the SelectedIndexChanged handlers, which write the current form values
             // back to the element while Load is still filling the form.
-            this.crownComboBox3.SelectedIndex = enumToInt((Enum)gbcl.RfidType);
-            this.crownComboBox1.SelectedIndex = enumToInt((Enum)gbcl.EPCType);
-            this.crownComboBox8.SelectedIndex = enumToInt((Enum)gbcl.dataType);
-            this.crownComboBox2.SelectedIndex = enumToInt((Enum)gbcl.RfidSeg);
+            this.crownComboBox3.SelectedIndex = enumToInt(gbcl.RfidType);
+            this.crownComboBox1.SelectedIndex = enumToInt(gbcl.EPCType);
+            this.crownComboBox8.SelectedIndex = enumToInt(gbcl.dataType);
+            this.crownComboBox2.SelectedIndex = enumToInt(gbcl.RfidSeg);
             // The password and EAS controls are filled after the combo boxes, so a handler raised
             // by the combo assignments can write the text boxes' designer values, not the stored
             // ones, into the element until these lines run.

@@ -24,8 +24,8 @@ namespace BarCode
 		{
 			// Both attr1 and gbcl take the trimmed text before PropertyChange and Invalidate
 			// redraw the preview.
-			this.attr1.RfidContent = ((Control)this.crownTextBox9).Text.Trim();
-			this.gbcl.RfidContent = ((Control)this.crownTextBox9).Text.Trim();
+			this.attr1.RfidContent = this.crownTextBox9.Text.Trim();
+			this.gbcl.RfidContent = this.crownTextBox9.Text.Trim();
 			this.gbcl.PropertyChange(this.attr1);
 			this.gbcl.Invalidate();
 		}
@@ -60,28 +60,28 @@ namespace BarCode
 			byte b4 = 0;
 			byte b5 = 0;
 			byte b6 = 0;
-			((Control)this.Edit_Version).Text = "";
-			((Control)this.Edit_ComAdr).Text = "";
-			((Control)this.Edit_scantime).Text = "";
-			((Control)this.Edit_Type).Text = "";
-			((CheckBox)this.ISO180006B).Checked = false;
-			((CheckBox)this.EPCC1G2).Checked = false;
-			((Control)this.Edit_powerdBm).Text = "";
-			((Control)this.Edit_dminfre).Text = "";
-			((Control)this.Edit_dmaxfre).Text = "";
+			this.Edit_Version.Text = "";
+			this.Edit_ComAdr.Text = "";
+			this.Edit_scantime.Text = "";
+			this.Edit_Type.Text = "";
+			this.ISO180006B.Checked = false;
+			this.EPCC1G2.Checked = false;
+			this.Edit_powerdBm.Text = "";
+			this.Edit_dminfre.Text = "";
+			this.Edit_dmaxfre.Text = "";
 			// fComAdr is filled by the reader. If the call fails, the fields cleared above stay
 			// empty.
 			this.fCmdRet = Global.g_fm.reader18.GetReaderInformation(ref this.fComAdr, array, ref b2, ref b, ref b4, ref b5, ref b6, ref b3);
 			if (this.fCmdRet == 0)
 			{
-				((Control)this.Edit_Version).Text = ((int)array[0]).ToString("D2") + "." + ((int)array[1]).ToString("D2");
-				((Control)this.Edit_ComAdr).Text = ((int)this.fComAdr).ToString("x2");
-				((Control)this.Edit_scantime).Text = ((int)b3).ToString("D2") + "*100ms";
-				((Control)this.Edit_powerdBm).Text = ((int)b6).ToString("D2");
+				this.Edit_Version.Text = ((int)array[0]).ToString("D2") + "." + ((int)array[1]).ToString("D2");
+				this.Edit_ComAdr.Text = ((int)this.fComAdr).ToString("x2");
+				this.Edit_scantime.Text = ((int)b3).ToString("D2") + "*100ms";
+				this.Edit_powerdBm.Text = ((int)b6).ToString("D2");
 				// Band code takes the top two bits of b4 as bits 3-2 and the top two bits of b5 as
 				// bits 1-0. For example, b4=0x40 and b5=0x80 give 4|2 = 6. Codes outside 0-4 match
 				// no branch and leave fdminfre/fdmaxfre at their previous values.
-				byte b8 = Convert.ToByte((int)((b4 & 0xC0) >> 4 | b5 >> 6));
+				byte b8 = Convert.ToByte((b4 & 0xC0) >> 4 | b5 >> 6);
 				byte b9 = b8;
 				if (b9 != 0)
 				{
@@ -93,60 +93,60 @@ namespace BarCode
 							{
 								if (b9 == 4)
 								{
-									this.fdminfre = 865.1 + (double)(b5 & 0x3F) * 0.2;
-									this.fdmaxfre = 865.1 + (double)(b4 & 0x3F) * 0.2;
+									this.fdminfre = 865.1 + (b5 & 0x3F) * 0.2;
+									this.fdmaxfre = 865.1 + (b4 & 0x3F) * 0.2;
 								}
 							}
 							else
 							{
-								this.fdminfre = 917.1 + (double)(b5 & 0x3F) * 0.2;
-								this.fdmaxfre = 917.1 + (double)(b4 & 0x3F) * 0.2;
+								this.fdminfre = 917.1 + (b5 & 0x3F) * 0.2;
+								this.fdmaxfre = 917.1 + (b4 & 0x3F) * 0.2;
 							}
 						}
 						else
 						{
 							// This band steps by 0.5 MHz, so index 10 gives 902.75 + 10*0.5 =
 							// 907.75 MHz.
-							this.fdminfre = 902.75 + (double)(b5 & 0x3F) * 0.5;
-							this.fdmaxfre = 902.75 + (double)(b4 & 0x3F) * 0.5;
+							this.fdminfre = 902.75 + (b5 & 0x3F) * 0.5;
+							this.fdmaxfre = 902.75 + (b4 & 0x3F) * 0.5;
 						}
 					}
 					else
 					{
-						this.fdminfre = 920.125 + (double)(b5 & 0x3F) * 0.25;
-						this.fdmaxfre = 920.125 + (double)(b4 & 0x3F) * 0.25;
+						this.fdminfre = 920.125 + (b5 & 0x3F) * 0.25;
+						this.fdmaxfre = 920.125 + (b4 & 0x3F) * 0.25;
 					}
 				}
 				else
 				{
 					// The low six bits of each byte are a channel index. For example, index 5
 					// gives 902.6 + 5*0.4 = 904.6 MHz.
-					this.fdminfre = 902.6 + (double)(b5 & 0x3F) * 0.4;
-					this.fdmaxfre = 902.6 + (double)(b4 & 0x3F) * 0.4;
+					this.fdminfre = 902.6 + (b5 & 0x3F) * 0.4;
+					this.fdmaxfre = 902.6 + (b4 & 0x3F) * 0.4;
 				}
-				((Control)this.Edit_dminfre).Text = Convert.ToString(this.fdminfre) + "MHz";
-				((Control)this.Edit_dmaxfre).Text = Convert.ToString(this.fdmaxfre) + "MHz";
+				this.Edit_dminfre.Text = Convert.ToString(this.fdminfre) + "MHz";
+				this.Edit_dmaxfre.Text = Convert.ToString(this.fdmaxfre) + "MHz";
 				if (b2 == 3)
 				{
-					((Control)this.Edit_Type).Text = "";
+					this.Edit_Type.Text = "";
 				}
 				if (b2 == 6)
 				{
-					((Control)this.Edit_Type).Text = "";
+					this.Edit_Type.Text = "";
 				}
 				if (b2 == 9)
 				{
-					((Control)this.Edit_Type).Text = "UHFReader18";
+					this.Edit_Type.Text = "UHFReader18";
 				}
 				if ((b & 2) == 2)
 				{
-					((CheckBox)this.ISO180006B).Checked = true;
-					((CheckBox)this.EPCC1G2).Checked = true;
+					this.ISO180006B.Checked = true;
+					this.EPCC1G2.Checked = true;
 				}
 				else
 				{
-					((CheckBox)this.ISO180006B).Checked = false;
-					((CheckBox)this.EPCC1G2).Checked = false;
+					this.ISO180006B.Checked = false;
+					this.EPCC1G2.Checked = false;
 				}
 			}
 			// Returns true whatever the reader answered; fCmdRet holds the real result.
@@ -214,7 +214,7 @@ namespace BarCode
 					byte b2 = Convert.ToByte(Baud);
 					if (b2 > 2)
 					{
-						b2 = Convert.ToByte((int)b2 + 2);
+						b2 = Convert.ToByte(b2 + 2);
 					}
 					num = Global.g_fm.reader18.OpenByCom(0, ref Addr, 0);
 					num2 = comport;
@@ -293,12 +293,12 @@ namespace BarCode
 					if (IsTID)
 					{
 						this.gbcl.RfidId = list[num3];
-						((Control)this.crownTextBox2).Text = this.gbcl.RfidId;
+						this.crownTextBox2.Text = this.gbcl.RfidId;
 					}
 					else
 					{
 						this.gbcl.RfidContent = list[num3];
-						((Control)this.crownTextBox9).Text = this.gbcl.RfidContent;
+						this.crownTextBox9.Text = this.gbcl.RfidContent;
 					}
 				}
 				list.Clear();
@@ -406,7 +406,7 @@ namespace BarCode
 		private void crownButton6_Click(object sender, EventArgs e)
 		{
 			this.Open();
-			if (this.WriteEpc(((Control)this.crownTextBox9).Text, ((Control)this.crownTextBox6).Text))
+			if (this.WriteEpc(this.crownTextBox9.Text, this.crownTextBox6.Text))
 			{
 				MessageBox.Show("写EPC成功");
 			}
@@ -441,7 +441,7 @@ namespace BarCode
 		private void crownButton8_Click(object sender, EventArgs e)
 		{
 			this.Open();
-			if (this.DestroyTag(((Control)this.crownTextBox9).Text, ((Control)this.crownTextBox1).Text))
+			if (this.DestroyTag(this.crownTextBox9.Text, this.crownTextBox1.Text))
 			{
 				MessageBox.Show("标签已销毁");
 			}
@@ -454,17 +454,17 @@ namespace BarCode
 
 		private void crownCheckBox2_CheckedChanged(object sender, EventArgs e)
 		{
-			if (((CheckBox)this.crownCheckBox2).Checked)
+			if (this.crownCheckBox2.Checked)
 			{
-				((TextBoxBase)this.crownTextBox13).ReadOnly = false;
-				((Control)this.crownComboBox10).Enabled = true;
-				((ListControl)this.crownComboBox1).SelectedIndex = 52;
+				this.crownTextBox13.ReadOnly = false;
+				this.crownComboBox10.Enabled = true;
+				this.crownComboBox1.SelectedIndex = 52;
 			}
 			else
 			{
-				((TextBoxBase)this.crownTextBox13).ReadOnly = true;
-				((Control)this.crownComboBox10).Enabled = false;
-				((ListControl)this.crownComboBox1).SelectedIndex = 39;
+				this.crownTextBox13.ReadOnly = true;
+				this.crownComboBox10.Enabled = false;
+				this.crownComboBox1.SelectedIndex = 39;
 			}
 		}
 
@@ -545,11 +545,11 @@ namespace BarCode
 				{
 					// The step is added when addOrDec is 0 and subtracted otherwise. A step of 0
 					// repeats the same serial on every row.
-					num += (long)a;
+					num += a;
 				}
 				else
 				{
-					num -= (long)a;
+					num -= a;
 				}
 				string item = "";
 				// The check digit is recomputed from indicator+prefix+item, so the checkNum
@@ -604,7 +604,7 @@ namespace BarCode
 			// Prefix+item must be 12 digits, and piece and total 2 digits each. Serial plus start
 			// may total at most 20 characters because the generated serial concatenates them. Only
 			// the prefix, item, piece and total fields are digit-checked.
-			if (!RensaRelGS1DigitalLinkComm.IsAllDigits(((Control)this.crownTextBox4).Text + ((Control)this.crownTextBox5).Text + ((Control)this.crownTextBox11).Text + ((Control)this.crownTextBox12).Text) || (((Control)this.crownTextBox4).Text + ((Control)this.crownTextBox5).Text).Length != 12 || ((Control)this.crownTextBox7).Text.Length + ((Control)this.crownTextBox15).Text.Length > 20 || ((Control)this.crownTextBox11).Text.Length != 2 || ((Control)this.crownTextBox12).Text.Length != 2)
+			if (!RensaRelGS1DigitalLinkComm.IsAllDigits(this.crownTextBox4.Text + this.crownTextBox5.Text + this.crownTextBox11.Text + this.crownTextBox12.Text) || (this.crownTextBox4.Text + this.crownTextBox5.Text).Length != 12 || this.crownTextBox7.Text.Length + this.crownTextBox15.Text.Length > 20 || this.crownTextBox11.Text.Length != 2 || this.crownTextBox12.Text.Length != 2)
 			{
 				MessageBox.Show("输入的参数有误,请检查厂商识别码、项目代码、Piece、Total、序列号是否符合GS1规范");
 				return;
@@ -619,7 +619,7 @@ namespace BarCode
 			this.clearData();
 			bool toggle = false;
 			// Index 0 means no toggle; any other selection sets it.
-			if (((ListControl)this.crownComboBox11).SelectedIndex == 0)
+			if (this.crownComboBox11.SelectedIndex == 0)
 			{
 				toggle = false;
 			}
@@ -627,46 +627,46 @@ namespace BarCode
 			{
 				toggle = true;
 			}
-			string prefix = ((Control)this.crownTextBox4).Text;
-			int indicat = ((ListControl)this.crownComboBox6).SelectedIndex;
-			string item = ((Control)this.crownTextBox5).Text;
+			string prefix = this.crownTextBox4.Text;
+			int indicat = this.crownComboBox6.SelectedIndex;
+			string item = this.crownTextBox5.Text;
 			string checkNum = "0";
-			string serial = ((Control)this.crownTextBox7).Text;
-			string piece = ((Control)this.crownTextBox11).Text;
-			string total = ((Control)this.crownTextBox12).Text;
-			EncodingIndicator encodingIndicator = (EncodingIndicator)((ListControl)this.crownComboBox9).SelectedIndex;
+			string serial = this.crownTextBox7.Text;
+			string piece = this.crownTextBox11.Text;
+			string total = this.crownTextBox12.Text;
+			EncodingIndicator encodingIndicator = (EncodingIndicator)this.crownComboBox9.SelectedIndex;
 			bool isPlusPlus = false;
-			if (((CheckBox)this.crownCheckBox2).Checked)
+			if (this.crownCheckBox2.Checked)
 			{
 				isPlusPlus = true;
 			}
-			string hostname = ((Control)this.crownTextBox13).Text;
-			HostNameEncodingIndicator hostNameEncodingIndicator = (HostNameEncodingIndicator)((ListControl)this.crownComboBox10).SelectedIndex;
-			int filter = ((ListControl)this.crownComboBox7).SelectedIndex;
-			string sn_start = ((Control)this.crownTextBox15).Text;
+			string hostname = this.crownTextBox13.Text;
+			HostNameEncodingIndicator hostNameEncodingIndicator = (HostNameEncodingIndicator)this.crownComboBox10.SelectedIndex;
+			int filter = this.crownComboBox7.SelectedIndex;
+			string sn_start = this.crownTextBox15.Text;
 			// The width comes from the typed start, so leading zeros persist: "0007" gives width
 			// 4.
-			int snlength = ((Control)this.crownTextBox15).Text.Length;
+			int snlength = this.crownTextBox15.Text.Length;
 			int sncount = (int)this.crownNumeric2.Value;
 			int addOrDec = 0;
-			if (((CheckBox)this.crownCheckBox3).Checked)
+			if (this.crownCheckBox3.Checked)
 			{
 				addOrDec = 0;
 			}
 			// If both boxes are checked, crownCheckBox4 wins and the counter decrements.
-			if (((CheckBox)this.crownCheckBox4).Checked)
+			if (this.crownCheckBox4.Checked)
 			{
 				addOrDec = 1;
 			}
-			int numberType = ((ListControl)this.crownComboBox12).SelectedIndex;
+			int numberType = this.crownComboBox12.SelectedIndex;
 			int a = (int)this.crownNumeric10.Value;
 			this.setDatabase(filter, indicat, prefix, item, checkNum, serial, piece, total, toggle, encodingIndicator, isPlusPlus, hostname, hostNameEncodingIndicator, sn_start, snlength, sncount, numberType, addOrDec, a);
-			((RadioButton)this.crownRadioButton2).Checked = false;
-			((RadioButton)this.crownRadioButton2).Checked = true;
-			if (((ComboBox)this.crownComboBox4).Items.Count > 0 && ((ComboBox)this.crownComboBox5).Items.Count > 0)
+			this.crownRadioButton2.Checked = false;
+			this.crownRadioButton2.Checked = true;
+			if (this.crownComboBox4.Items.Count > 0 && this.crownComboBox5.Items.Count > 0)
 			{
-				((ListControl)this.crownComboBox4).SelectedIndex = 0;
-				((ListControl)this.crownComboBox5).SelectedIndex = 0;
+				this.crownComboBox4.SelectedIndex = 0;
+				this.crownComboBox5.SelectedIndex = 0;
 			}
 		}
 
@@ -724,13 +724,13 @@ namespace BarCode
 
 		private void crownRadioButton1_CheckedChanged(object sender, EventArgs e)
 		{
-			if (((RadioButton)this.crownRadioButton1).Checked)
+			if (this.crownRadioButton1.Checked)
 			{
-				((RadioButton)this.crownRadioButton2).Checked = false;
-				((TextBoxBase)this.crownTextBox3).ReadOnly = false;
-				((Control)this.crownGroupBox1).Show();
-				((Control)this.crownTextBox3).Show();
-				((Control)this.crownGroupBox8).Hide();
+				this.crownRadioButton2.Checked = false;
+				this.crownTextBox3.ReadOnly = false;
+				this.crownGroupBox1.Show();
+				this.crownTextBox3.Show();
+				this.crownGroupBox8.Hide();
 				this.gbcl.IsVar = false;
 			}
 		}

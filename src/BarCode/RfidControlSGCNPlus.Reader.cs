@@ -145,11 +145,11 @@ namespace BarCode
                 Edit_dminfre.Text = Convert.ToString(fdminfre) + "MHz";
                 Edit_dmaxfre.Text = Convert.ToString(fdmaxfre) + "MHz";
 
-                if (ReaderType == (byte)0x03)
+                if (ReaderType == 0x03)
                     Edit_Type.Text = "";
-                if (ReaderType == (byte)0x06)
+                if (ReaderType == 0x06)
                     Edit_Type.Text = "";
-                if (ReaderType == (byte)0x09)
+                if (ReaderType == 0x09)
                     Edit_Type.Text = "UHFReader18";
 
                 // Bit 0x02 of TrType turns both protocol boxes on or off together.

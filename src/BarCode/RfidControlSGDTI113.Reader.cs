@@ -49,7 +49,7 @@ namespace BarCode
             s = s.Replace(" ", "");
             byte[] buffer = new byte[s.Length / 2];
             for (int i = 0; i < s.Length; i += 2)
-                buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 16);
+                buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
             return buffer;
         }
 
@@ -122,19 +122,19 @@ namespace BarCode
                 Edit_dminfre.Text = System.Convert.ToString(fdminfre) + "MHz";
                 Edit_dmaxfre.Text = System.Convert.ToString(fdmaxfre) + "MHz";
              
-                if (ReaderType == ((byte)0x03))
+                if (ReaderType == 0x03)
                 {
                     Edit_Type.Text = "";
                 }
 
 
-                if (ReaderType == ((byte)0x06))
+                if (ReaderType == 0x06)
                 {
                     Edit_Type.Text = "";
                 }
 
 
-                if (ReaderType == ((byte)0x09))
+                if (ReaderType == 0x09)
                 {
                     Edit_Type.Text = "UHFReader18";
                 }
@@ -236,7 +236,7 @@ namespace BarCode
                     rv = Global.g_fm.reader18.OpenByCom(comport, ref Addr, (byte)Baud);
                     // 0x35 is handled as an already-open port and returns true without further
                     // checks.
-                    if (rv == (int)(0x35))
+                    if (rv == 0x35)
                     {
                         MessageBox.Show("串口已打开", "信息提示");
                         return true;
@@ -356,7 +356,7 @@ namespace BarCode
             }
             byte Length = System.Convert.ToByte(epc.Length / 2);
             byte WordCnt1 = System.Convert.ToByte(epc.Length / 4);
-            byte[] WriteData1 = new byte[(int)Length];
+            byte[] WriteData1 = new byte[Length];
             try
             {
                 WriteData1 = HexStringToByteArray(epc);
@@ -418,7 +418,7 @@ namespace BarCode
             //判断当前销毁EPC长度
             byte Length = System.Convert.ToByte(epc.Length / 4);
             System.Convert.ToByte(epc.Length / 2);
-            byte[] WriteData1 = new byte[(int)Length];
+            byte[] WriteData1 = new byte[Length];
 
             try
             {

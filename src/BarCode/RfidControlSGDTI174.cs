@@ -117,21 +117,21 @@ namespace BarCode
         private void RfidControl_Load(object sender, EventArgs e)
         {
             this.crownTextBox2.Text = this.gbcl.RfidId;
-            this.crownComboBox3.DataSource = (object)System.Enum.GetNames(typeof(RfidT));
-            this.crownComboBox1.DataSource = (object)System.Enum.GetNames(typeof(EPCT));
-            this.crownComboBox8.DataSource = (object)System.Enum.GetNames(typeof(DataType));
+            this.crownComboBox3.DataSource = System.Enum.GetNames(typeof(RfidT));
+            this.crownComboBox1.DataSource = System.Enum.GetNames(typeof(EPCT));
+            this.crownComboBox8.DataSource = System.Enum.GetNames(typeof(DataType));
             // Selection by index assumes each enum's values run 0, 1, 2… in declaration order.
             // Enum.GetNames lists names by underlying value, and for an enum GetHashCode returns
             // that value. An enum with gaps or custom values would select the wrong entry.
-            this.crownComboBox3.SelectedIndex = this.enumToInt((System.Enum)this.gbcl.RfidType);
-            this.crownComboBox1.SelectedIndex = this.enumToInt((System.Enum)this.gbcl.EPCType);
-            this.crownComboBox8.SelectedIndex = this.enumToInt((System.Enum)this.gbcl.dataType);
+            this.crownComboBox3.SelectedIndex = this.enumToInt(this.gbcl.RfidType);
+            this.crownComboBox1.SelectedIndex = this.enumToInt(this.gbcl.EPCType);
+            this.crownComboBox8.SelectedIndex = this.enumToInt(this.gbcl.dataType);
             // crownComboBox2 gets no DataSource here, so its items must already hold one entry per
             // TagSegment value, in value order, for this index to line up.
-            this.crownComboBox2.SelectedIndex = this.enumToInt((System.Enum)this.gbcl.RfidSeg);
+            this.crownComboBox2.SelectedIndex = this.enumToInt(this.gbcl.RfidSeg);
             this.crownTextBox6.Text = this.gbcl.AccessPassword;
             this.crownTextBox1.Text = this.gbcl.KillPassword;
-            this.crownNumeric1.Value = (Decimal)this.gbcl.StartAddress;
+            this.crownNumeric1.Value = this.gbcl.StartAddress;
             this.crownCheckBox1.Checked = this.gbcl.EAS;
             // Indicator and filter start at the values stored on the element.
             this.crownComboBox6.SelectedIndex = this.gbcl.Indicator;
@@ -255,9 +255,9 @@ namespace BarCode
             // The element is detached first and then pushed as a one-item list onto the shared
             // undo stack. Undo can restore it from that list, so the same control instance must
             // stay on the stack rather than being disposed here.
-            Global.panel1.Controls.Remove((Control)this.gbcl);
+            Global.panel1.Controls.Remove(this.gbcl);
             List<Control> controlList = new List<Control>();
-            controlList.Add((Control)this.gbcl);
+            controlList.Add(this.gbcl);
             Global.ControlStack.Push(controlList);
             this.Close();
         }

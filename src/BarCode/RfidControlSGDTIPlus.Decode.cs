@@ -45,7 +45,7 @@ namespace BarCode
                     // "urn:epc:tag:sgtin-96:3.0614141.812345.6789" gives filter 3. Convert.ToInt16
                     // throws if that field is not numeric, and a filter beyond the combo box item
                     // count is rejected by the control.
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
                     // The company prefix is kept as text so leading zeros survive. For example,
                     // "0614141" stays seven characters.
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
@@ -67,7 +67,7 @@ namespace BarCode
                     break;
                 case 0x3A://GDTI113
                     crownComboBox1.SelectedIndex = 19; //choose GDTI113
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     tempSerial = decoding.Split(':')[4].Split('.')[3];
@@ -87,7 +87,7 @@ namespace BarCode
                     break;
                 case 0x2C://GDTI96
                     crownComboBox1.SelectedIndex = 18; //choose GDTI96
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     tempSerial = decoding.Split(':')[4].Split('.')[3];
@@ -107,7 +107,7 @@ namespace BarCode
                     break;
                 case 0x2D://GSRN-96
                     crownComboBox1.SelectedIndex = 21;  //choose GSRN-96
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
 
@@ -125,7 +125,7 @@ namespace BarCode
                     break;
                 case 0x2E://GSRNP-96
                     crownComboBox1.SelectedIndex = 22;  //choose GSRNP-96
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
 
@@ -143,7 +143,7 @@ namespace BarCode
                     break;
                 case 0x30://SGTIN96
                     crownComboBox1.SelectedIndex = 3;  //choose SGTIN96 
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     // The first digit of the decoded item reference is the indicator digit, and
@@ -178,7 +178,7 @@ namespace BarCode
                     break;
                 case 0x31://SSCC96
                     crownComboBox1.SelectedIndex = 5;  //choose SSCC96
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     // SSCC decoding takes the indicator the same way. The serial is not read from
@@ -206,7 +206,7 @@ namespace BarCode
                     break;
                 case 0x39://SGLN195
                     crownComboBox1.SelectedIndex = 15;  //choose SGLN195
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     tempSerial = decoding.Split(':')[4].Split('.')[3];
@@ -225,7 +225,7 @@ namespace BarCode
                     break;
                 case 0x32://SGLN96
                     crownComboBox1.SelectedIndex = 7;  //choose SGLN96
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     tempSerial = decoding.Split(':')[4].Split('.')[3];
@@ -244,7 +244,7 @@ namespace BarCode
                     break;
                 case 0x33://GRAI96
                     crownComboBox1.SelectedIndex = 9;  //choose GRAI96
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     tempSerial = decoding.Split(':')[4].Split('.')[3];
@@ -263,7 +263,7 @@ namespace BarCode
                     break;
                 case 0x37://GRAI170
                     crownComboBox1.SelectedIndex = 16;  //choose GRAI170
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     tempSerial = decoding.Split(':')[4].Split('.')[3];
@@ -282,7 +282,7 @@ namespace BarCode
                     break;
                 case 0x38://GIAI202
                     crownComboBox1.SelectedIndex = 17;  //choose GIAI202
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
 
@@ -300,7 +300,7 @@ namespace BarCode
                     break;
                 case 0x34://GIAI96
                     crownComboBox1.SelectedIndex = 11;  //choose GIAI96
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
 
@@ -339,7 +339,7 @@ namespace BarCode
                     break;
                 case 0x36://SGTIN198
                     crownComboBox1.SelectedIndex = 14;  //choose SGTIN198
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     tempIndicatorDigit = tempItemReference.Substring(0, 1);
@@ -367,7 +367,7 @@ namespace BarCode
                     break;
                 case 0x3D://CPI-var
                     crownComboBox1.SelectedIndex = 34;  //choose CPI-var
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     // The first digit goes to the indicator box, and the full part reference is
@@ -398,7 +398,7 @@ namespace BarCode
                     break;
                 case 0x3C://CPI-96
                     crownComboBox1.SelectedIndex = 23;  //choose CPI-96
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     tempIndicatorDigit = tempItemReference.Substring(0, 1);
@@ -426,7 +426,7 @@ namespace BarCode
                     break;
                 case 0x3F://SGCN-96
                     crownComboBox1.SelectedIndex = 24;  //choose SGCN-96
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     tempSerial = decoding.Split(':')[4].Split('.')[3];
@@ -445,7 +445,7 @@ namespace BarCode
                     break;
                 case 0x3B://ADI-var
                     crownComboBox1.SelectedIndex = 40;  //choose ADI-var
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
                     int filterIndex = Convert.ToInt32(decoding.Split(':')[4].Split('.')[0]);
                     crownComboBox7.SelectedIndex = filterIndex;
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
@@ -466,7 +466,7 @@ namespace BarCode
                     break;
                 case 0x40://ITIP-110
                     crownComboBox1.SelectedIndex = 37;  //choose ITIP-110
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     // The serial comes from field 4. Field 3 is passed over, and the fixed values
@@ -489,7 +489,7 @@ namespace BarCode
                     break;
                 case 0x41://ITIP-212
                     crownComboBox1.SelectedIndex = 38;  //choose ITIP-212
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decoding.Split(':')[4].Split('.')[0]);
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     tempSerial = decoding.Split(':')[4].Split('.')[4];

@@ -16,8 +16,8 @@ namespace BarCode
         /// </summary>
         private void crownTextBox9_TextChanged(object sender, EventArgs e)
         {
-            attr1.RfidContent = ((Control)crownTextBox9).Text.Trim();
-            gbcl.RfidContent = ((Control)crownTextBox9).Text.Trim();
+            attr1.RfidContent = crownTextBox9.Text.Trim();
+            gbcl.RfidContent = crownTextBox9.Text.Trim();
             gbcl.PropertyChange(attr1);
             gbcl.Invalidate();
         }
@@ -37,7 +37,7 @@ namespace BarCode
             byte[] buffer = new byte[s.Length / 2];
             for (int i = 0; i < s.Length; i += 2)
             {
-                buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 16);
+                buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
             }
 
             return buffer;

@@ -134,27 +134,27 @@ namespace BarCode
 
         private void RfidControl_Load(object sender, EventArgs e)
         {
-            ((Control)crownTextBox2).Text = gbcl.RfidId;
-            ((ComboBox)crownComboBox3).DataSource = (object)System.Enum.GetNames(typeof(RfidT));
-            ((ComboBox)crownComboBox1).DataSource = (object)System.Enum.GetNames(typeof(EPCT));
-            ((ComboBox)crownComboBox8).DataSource = (object)System.Enum.GetNames(typeof(DataType));
-            ((ListControl)crownComboBox3).SelectedIndex = enumToInt((Enum)(object)gbcl.RfidType);
-            ((ListControl)crownComboBox1).SelectedIndex = enumToInt((Enum)(object)gbcl.EPCType);
-            ((ListControl)crownComboBox8).SelectedIndex = enumToInt((Enum)(object)gbcl.dataType);
-            ((ListControl)crownComboBox2).SelectedIndex = enumToInt((Enum)(object)gbcl.RfidSeg);
-            ((Control)crownTextBox6).Text = gbcl.AccessPassword;
-            ((Control)crownTextBox1).Text = gbcl.KillPassword;
-            ((NumericUpDown)crownNumeric1).Value = gbcl.StartAddress;
-            ((CheckBox)crownCheckBox1).Checked = gbcl.EAS;
-            ((ListControl)crownComboBox6).SelectedIndex = gbcl.Indicator;
-            ((ListControl)crownComboBox7).SelectedIndex = gbcl.Filter;
-            ((Control)crownGroupBox8).Hide();
+            crownTextBox2.Text = gbcl.RfidId;
+            crownComboBox3.DataSource = System.Enum.GetNames(typeof(RfidT));
+            crownComboBox1.DataSource = System.Enum.GetNames(typeof(EPCT));
+            crownComboBox8.DataSource = System.Enum.GetNames(typeof(DataType));
+            crownComboBox3.SelectedIndex = enumToInt((Enum)(object)gbcl.RfidType);
+            crownComboBox1.SelectedIndex = enumToInt((Enum)(object)gbcl.EPCType);
+            crownComboBox8.SelectedIndex = enumToInt((Enum)(object)gbcl.dataType);
+            crownComboBox2.SelectedIndex = enumToInt((Enum)(object)gbcl.RfidSeg);
+            crownTextBox6.Text = gbcl.AccessPassword;
+            crownTextBox1.Text = gbcl.KillPassword;
+            crownNumeric1.Value = gbcl.StartAddress;
+            crownCheckBox1.Checked = gbcl.EAS;
+            crownComboBox6.SelectedIndex = gbcl.Indicator;
+            crownComboBox7.SelectedIndex = gbcl.Filter;
+            crownGroupBox8.Hide();
             // Index 0 of the EPC scheme list shows the stored content as is. Every other scheme
             // decodes the content back into its separate fields instead, and the raw content box
             // is left untouched.
-            if (((ListControl)crownComboBox1).SelectedIndex == 0)
+            if (crownComboBox1.SelectedIndex == 0)
             {
-                ((Control)crownTextBox9).Text = gbcl.RfidContent;
+                crownTextBox9.Text = gbcl.RfidContent;
                 return;
             }
             RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
@@ -244,16 +244,16 @@ namespace BarCode
         /// </summary>
         private void crownComboBox3_SelectedIndexChanged(object sender, EventArgs e)
         {
-            attr1.RfidType = (RfidT)((ListControl)crownComboBox3).SelectedIndex;
-            gbcl.RfidType = (RfidT)((ListControl)crownComboBox3).SelectedIndex;
-            attr1.EPCType = (EPCT)((ListControl)crownComboBox1).SelectedIndex;
-            gbcl.EPCType = (EPCT)((ListControl)crownComboBox1).SelectedIndex;
-            attr1.AccessPassword = ((Control)crownTextBox6).Text.Trim();
-            gbcl.AccessPassword = ((Control)crownTextBox6).Text.Trim();
-            attr1.KillPassword = ((Control)crownTextBox1).Text.Trim();
-            gbcl.KillPassword = ((Control)crownTextBox1).Text.Trim();
-            attr1.EAS = ((CheckBox)crownCheckBox1).Checked;
-            gbcl.EAS = ((CheckBox)crownCheckBox1).Checked;
+            attr1.RfidType = (RfidT)crownComboBox3.SelectedIndex;
+            gbcl.RfidType = (RfidT)crownComboBox3.SelectedIndex;
+            attr1.EPCType = (EPCT)crownComboBox1.SelectedIndex;
+            gbcl.EPCType = (EPCT)crownComboBox1.SelectedIndex;
+            attr1.AccessPassword = crownTextBox6.Text.Trim();
+            gbcl.AccessPassword = crownTextBox6.Text.Trim();
+            attr1.KillPassword = crownTextBox1.Text.Trim();
+            gbcl.KillPassword = crownTextBox1.Text.Trim();
+            attr1.EAS = crownCheckBox1.Checked;
+            gbcl.EAS = crownCheckBox1.Checked;
             gbcl.PropertyChange(attr1);
             ((Control)(object)gbcl).Invalidate();
         }
@@ -264,39 +264,39 @@ namespace BarCode
             // one-item list. Keeping it on the stack is what lets the removal be reversed later.
             Global.panel1.Controls.Remove(gbcl);
             List<Control> list = new List<Control>();
-            list.Add((Control)gbcl);
+            list.Add(gbcl);
             Global.ControlStack.Push(list);
             Close();
         }
 
         private void crownComboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            attr1.EPCType = (EPCT)((ListControl)crownComboBox1).SelectedIndex;
-            gbcl.EPCType = (EPCT)((ListControl)crownComboBox1).SelectedIndex;
+            attr1.EPCType = (EPCT)crownComboBox1.SelectedIndex;
+            gbcl.EPCType = (EPCT)crownComboBox1.SelectedIndex;
             gbcl.PropertyChange(attr1);
             ((Control)(object)gbcl).Invalidate();
         }
 
         private void crownTextBox6_TextChanged(object sender, EventArgs e)
         {
-            attr1.AccessPassword = ((Control)crownTextBox6).Text.Trim();
-            gbcl.AccessPassword = ((Control)crownTextBox6).Text.Trim();
+            attr1.AccessPassword = crownTextBox6.Text.Trim();
+            gbcl.AccessPassword = crownTextBox6.Text.Trim();
             gbcl.PropertyChange(attr1);
             ((Control)(object)gbcl).Invalidate();
         }
 
         private void crownTextBox1_TextChanged(object sender, EventArgs e)
         {
-            attr1.KillPassword = ((Control)crownTextBox1).Text.Trim();
-            gbcl.KillPassword = ((Control)crownTextBox1).Text.Trim();
+            attr1.KillPassword = crownTextBox1.Text.Trim();
+            gbcl.KillPassword = crownTextBox1.Text.Trim();
             gbcl.PropertyChange(attr1);
             ((Control)(object)gbcl).Invalidate();
         }
 
         private void crownCheckBox1_CheckedChanged(object sender, EventArgs e)
         {
-            attr1.EAS = ((CheckBox)crownCheckBox1).Checked;
-            gbcl.EAS = ((CheckBox)crownCheckBox1).Checked;
+            attr1.EAS = crownCheckBox1.Checked;
+            gbcl.EAS = crownCheckBox1.Checked;
             gbcl.PropertyChange(attr1);
             ((Control)(object)gbcl).Invalidate();
         }
@@ -304,8 +304,8 @@ namespace BarCode
         private void crownTextBox3_TextChanged(object sender, EventArgs e)
         {
             // The content is read from crownTextBox9, not from the box that raised this event.
-            attr1.RfidContent = ((Control)crownTextBox9).Text.Trim();
-            gbcl.RfidContent = ((Control)crownTextBox9).Text.Trim();
+            attr1.RfidContent = crownTextBox9.Text.Trim();
+            gbcl.RfidContent = crownTextBox9.Text.Trim();
             gbcl.PropertyChange(attr1);
             ((Control)(object)gbcl).Invalidate();
         }
@@ -315,7 +315,7 @@ namespace BarCode
             // Each case sets the captions of the three field labels to match the parts of the
             // selected EPC scheme. Schemes that share a field layout share a case. Index 0 and any
             // unlisted index show "/" for all three captions.
-            switch (((ListControl)crownComboBox1).SelectedIndex)
+            switch (crownComboBox1.SelectedIndex)
             {
                 case 0:
                     changeLabelName("/", "/", "/");
@@ -376,9 +376,9 @@ namespace BarCode
 
         private void changeLabelName(string name1, string name2, string name3)
         {
-            ((Control)crownLabel10).Text = name1;
-            ((Control)crownLabel11).Text = name2;
-            ((Control)crownLabel12).Text = name3;
+            crownLabel10.Text = name1;
+            crownLabel11.Text = name2;
+            crownLabel12.Text = name3;
         }
     }
 }

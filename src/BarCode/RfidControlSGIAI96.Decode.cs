@@ -45,7 +45,7 @@ namespace BarCode
 
             switch (header)
             {
-                case (byte)0x30:
+                case 0x30:
                     {
                         // SGTIN_96
                         crownComboBox1.SelectedIndex = 3;
@@ -99,7 +99,7 @@ namespace BarCode
 
                     }
                     break;
-                case (byte)0x31:
+                case 0x31:
                     {   // SSCC_96
                         // An SSCC has no serial field. p2 is not parsed here, so the encoder
                         // receives, and the form writes back, whatever crownTextBox7 held before.
@@ -134,7 +134,7 @@ namespace BarCode
                         crownTextBox10.Text = binText;
                     }
                     break;
-                case (byte)0x39:
+                case 0x39:
                     {
                         // This scheme uses the same prefix/location/extension layout as the 96-bit
                         // location case, so the fields map the same way and there is no indicator.
@@ -163,7 +163,7 @@ namespace BarCode
                         crownTextBox10.Text = binText;
                     }
                     break;
-                case (byte)0x32:
+                case 0x32:
                     {
                         //SGLN_96
                         crownComboBox1.SelectedIndex = 7;
@@ -191,7 +191,7 @@ namespace BarCode
                         crownTextBox10.Text = binText;
                     }
                     break;
-                case (byte)0x33:
+                case 0x33:
                     {
                         //GRAI_96
                         crownComboBox1.SelectedIndex = 9;
@@ -218,7 +218,7 @@ namespace BarCode
                         crownTextBox10.Text = binText;
                     }
                     break;
-                case (byte)0x37:
+                case 0x37:
                     {
                         //GRAI_170
                         crownComboBox1.SelectedIndex = 16;
@@ -246,7 +246,7 @@ namespace BarCode
                         crownTextBox10.Text = binText;
                     }
                     break;
-                case (byte)0x38:
+                case 0x38:
                     {
                         //GIAI_202
                         crownComboBox1.SelectedIndex = 17;
@@ -274,7 +274,7 @@ namespace BarCode
                         crownTextBox10.Text = binText;
                     }
                     break;
-                case (byte)0x34:
+                case 0x34:
                     {
                         //GIAI_96
                         crownComboBox1.SelectedIndex = 11;
@@ -301,7 +301,7 @@ namespace BarCode
                         crownTextBox10.Text = binText;
                     }
                     break;
-                case (byte)0x35:
+                case 0x35:
                     { 
                         //GID_96
                         crownComboBox1.SelectedIndex = 1; 
@@ -327,7 +327,7 @@ namespace BarCode
                         crownTextBox10.Text = binText;
                         break;
                     }
-                case (byte)0x36:
+                case 0x36:
                     {
                         //SGTIN_198
                         crownComboBox1.SelectedIndex = 14;
@@ -363,7 +363,7 @@ namespace BarCode
                         crownTextBox10.Text = binText;
                     }
                     break;
-                case (byte)0x3D:
+                case 0x3D:
                     {
                         //CPI_var
                         crownComboBox1.SelectedIndex = 34;
@@ -402,7 +402,7 @@ namespace BarCode
                         crownTextBox10.Text = binText;
                     }
                     break;
-                case (byte)0x3C:
+                case 0x3C:
                     {
                         //CPI
                         crownComboBox1.SelectedIndex = 23;
@@ -437,7 +437,7 @@ namespace BarCode
                         crownTextBox10.Text = binText;
                     }
                     break;
-                case (byte)0x3F:
+                case 0x3F:
                     {
                         //SGCN_96
                         crownComboBox1.SelectedIndex = 24;
@@ -464,7 +464,7 @@ namespace BarCode
                         crownTextBox10.Text = binText;
                     }
                     break;
-                case (byte)0x3B:
+                case 0x3B:
                     {
                         //ADI_var
                         crownComboBox1.SelectedIndex = 40;
@@ -494,7 +494,7 @@ namespace BarCode
                         crownTextBox10.Text = binText;
                     }
                     break;
-                case (byte)0x40:
+                case 0x40:
                     {
                         //ITIP_110
                         crownComboBox1.SelectedIndex = 37;
@@ -524,7 +524,7 @@ namespace BarCode
                         crownTextBox10.Text = binText;
                     }
                     break;
-                case (byte)0x41:
+                case 0x41:
                     {
                         //ITIP_212
                         crownComboBox1.SelectedIndex = 38;
@@ -551,7 +551,7 @@ namespace BarCode
                         crownTextBox10.Text = binText;
                     }
                     break;
-                case (byte)0x3E:
+                case 0x3E:
                     {
                         //GDTI_174
                         crownComboBox1.SelectedIndex = 20;
@@ -578,7 +578,7 @@ namespace BarCode
                         crownTextBox10.Text = binText;
                     }
                     break;
-                case (byte)0x3A:
+                case 0x3A:
                     {
                         //GDTI_113
                         crownComboBox1.SelectedIndex = 19;
@@ -604,7 +604,7 @@ namespace BarCode
                         crownTextBox10.Text = binText;
                     }
                     break;
-                case (byte)0x2C:
+                case 0x2C:
                     {
                         //GDTI_96
                         crownComboBox1.SelectedIndex = 18;
@@ -632,7 +632,7 @@ namespace BarCode
                         crownTextBox10.Text = binText;
                     }
                     break;
-                case (byte)0x2D:
+                case 0x2D:
                     {
                         //GSRN_96
                         crownComboBox1.SelectedIndex = 21;
@@ -658,7 +658,7 @@ namespace BarCode
                         crownTextBox10.Text = binText;
                     }
                     break;
-                case (byte)0x2E:
+                case 0x2E:
                     {
                         //GSRNP_96
                         crownComboBox1.SelectedIndex = 22;
@@ -687,67 +687,67 @@ namespace BarCode
                     }
                 // These recognised headers fall through with nothing parsed. The form keeps its
                 // fields, and the URIs below are built from the current selection.
-                case (byte)0x2F:
+                case 0x2F:
                     {
                         break;
                     }
-                case (byte)0xF0:
+                case 0xF0:
                     {
                         break;
                     }
-                case (byte)0xF1:
+                case 0xF1:
                     {
                         break;
                     }
-                case (byte)0xF2:
+                case 0xF2:
                     {
                         break;
                     }
-                case (byte)0xF3:
+                case 0xF3:
                     {
                         break;
                     }
-                case (byte)0xF4:
+                case 0xF4:
                     {
                         break;
                     }
-                case (byte)0xF5:
+                case 0xF5:
                     {
                         break;
                     }
-                case (byte)0xF6:
+                case 0xF6:
                     {
                         break;
                     }
-                case (byte)0xF7:
+                case 0xF7:
                     {
                         break;
                     } 
-                case (byte)0xF8:
+                case 0xF8:
                     { 
                         break; 
                     }
-                case (byte)0xF9:
+                case 0xF9:
                     { 
                         break;
                     }
-                case (byte)0xFA:
+                case 0xFA:
                     {
                         break;
                     }
-                case (byte)0xFB:
+                case 0xFB:
                     {
                         break;
                     }
-                case (byte)0xFC:
+                case 0xFC:
                     {
                         break;
                     }
-                case (byte)0xFD:
+                case 0xFD:
                     {
                         break;
                     }
-                case (byte)0xFE:
+                case 0xFE:
                     {
                         break;
                     }

@@ -37,7 +37,7 @@ namespace BarCode
             byte[] buffer = new byte[s.Length / 2];
             for (int i = 0; i < s.Length; i += 2)
             {
-                buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 16);
+                buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
             }
             return buffer;
         }
@@ -87,38 +87,38 @@ namespace BarCode
                     case 0x00:
                         // Each band is a base frequency plus channel times a step. For example,
                         // band 0, channel 5 gives 902.6 + 5 * 0.4 = 904.6 MHz.
-                        fdminfre = (double)(902.6 + (dminfre & 0x3f) * (double)(0.4));
-                        fdmaxfre = (double)(902.6 + (dmaxfre & 0x3f) * (double)(0.4));
+                        fdminfre = 902.6 + (dminfre & 0x3f) * (double)(0.4);
+                        fdmaxfre = 902.6 + (dmaxfre & 0x3f) * (double)(0.4);
                         break;
                     case 0x01:
-                        fdminfre = (double)(920.125 + (dminfre & 0x3f) * (double)(0.25));
-                        fdmaxfre = (double)(920.125 + (dmaxfre & 0x3f) * (double)(0.25));
+                        fdminfre = 920.125 + (dminfre & 0x3f) * (double)(0.25);
+                        fdmaxfre = 920.125 + (dmaxfre & 0x3f) * (double)(0.25);
                         break;
                     case 0x02:
-                        fdminfre = (double)(902.75 + (dminfre & 0x3f) * (double)(0.5));
-                        fdmaxfre = (double)(902.75 + (dmaxfre & 0x3f) * (double)(0.5));
+                        fdminfre = 902.75 + (dminfre & 0x3f) * (double)(0.5);
+                        fdmaxfre = 902.75 + (dmaxfre & 0x3f) * (double)(0.5);
                         break;
                     case 0x03:
-                        fdminfre = (double)(917.1 + (dminfre & 0x3f) * (double)(0.2));
-                        fdmaxfre = (double)(917.1 + (dmaxfre & 0x3f) * (double)(0.2));
+                        fdminfre = 917.1 + (dminfre & 0x3f) * (double)(0.2);
+                        fdmaxfre = 917.1 + (dmaxfre & 0x3f) * (double)(0.2);
                         break;
                     case 0x04:
                         // Band 4, channel 10 gives 865.1 + 10 * 0.2 = 867.1 MHz.
-                        fdminfre = (double)(865.1 + (dminfre & 0x3f) * (double)(0.2));
-                        fdmaxfre = (double)(865.1 + (dmaxfre & 0x3f) * (double)(0.2));
+                        fdminfre = 865.1 + (dminfre & 0x3f) * (double)(0.2);
+                        fdmaxfre = 865.1 + (dmaxfre & 0x3f) * (double)(0.2);
                         break;
                 }
                 Edit_dminfre.Text = Convert.ToString(fdminfre) + "MHz";
                 Edit_dmaxfre.Text = Convert.ToString(fdmaxfre) + "MHz";
-                if (ReaderType == (byte)0x03)
+                if (ReaderType == 0x03)
                 {
                     Edit_Type.Text = "UHFReader98";
                 }
-                if (ReaderType == (byte)0x06)
+                if (ReaderType == 0x06)
                 {
                     Edit_Type.Text = "UHFReader09";
                 }
-                if (ReaderType == (byte)0x09)
+                if (ReaderType == 0x09)
                 {
                     Edit_Type.Text = "UHFReader18";
                 }
@@ -283,15 +283,15 @@ namespace BarCode
         {
             int TagTotal = 0;
             int TagCount = 0;
-            byte Ant = (byte)1;
+            byte Ant = 1;
 
             // In EPC mode no extra read length is requested. TID mode switches the read type and
             // asks for a length of 6.
-            byte Inv_Qty = (byte)0, Read_Len = (byte)0x00, Readtype_TID = (byte)0x00;
+            byte Inv_Qty = 0, Read_Len = 0x00, Readtype_TID = 0x00;
             if (IsTID)
             {
-                Readtype_TID = (byte)0x01;
-                Read_Len = (byte)6;
+                Readtype_TID = 0x01;
+                Read_Len = 6;
 
             }
             List<string> epclist = new List<string>();

@@ -22,7 +22,7 @@ namespace BarCode
         }
         private RfidLayer gbcl;
         private RfidAttr attr1;
-        private byte fComAdr = (byte)1;
+        private byte fComAdr = 1;
         private int fCmdRet = 30;
         private int ferrorcode;
         private double fdminfre;

@@ -77,31 +77,31 @@ namespace BarCode
                 // The top two bits of dminfre become bits 3-2 and the top two bits of dmaxfre
                 // become bits 1-0, selecting a band. For example, dminfre 0x40 and dmaxfre 0x00
                 // give h = 4.
-                h = Convert.ToByte((int)((dminfre & 0xC0) >> 4 | dmaxfre >> 6));
+                h = Convert.ToByte((dminfre & 0xC0) >> 4 | dmaxfre >> 6);
                 // Each band edge is the band base plus its low six bits times the channel step. In
                 // case 0, index 5 gives 902.6 + 5 * 0.4 = 904.6 MHz. Any h above 4 leaves fdminfre
                 // and fdmaxfre at their earlier values.
                 switch (h)
                 {
                     case 0:
-                        fdminfre = 902.6 + (double)(dmaxfre & 0x3F) * 0.4;
-                        fdmaxfre = 902.6 + (double)(dminfre & 0x3F) * 0.4;
+                        fdminfre = 902.6 + (dmaxfre & 0x3F) * 0.4;
+                        fdmaxfre = 902.6 + (dminfre & 0x3F) * 0.4;
                         break;
                     case 1:
-                        fdminfre = 920.125 + (double)(dmaxfre & 0x3F) * 0.25;
-                        fdmaxfre = 920.125 + (double)(dminfre & 0x3F) * 0.25;
+                        fdminfre = 920.125 + (dmaxfre & 0x3F) * 0.25;
+                        fdmaxfre = 920.125 + (dminfre & 0x3F) * 0.25;
                         break;
                     case 2:
-                        fdminfre = 902.75 + (double)(dmaxfre & 0x3F) * 0.5;
-                        fdmaxfre = 902.75 + (double)(dminfre & 0x3F) * 0.5;
+                        fdminfre = 902.75 + (dmaxfre & 0x3F) * 0.5;
+                        fdmaxfre = 902.75 + (dminfre & 0x3F) * 0.5;
                         break;
                     case 3:
-                        fdminfre = 917.1 + (double)(dmaxfre & 0x3F) * 0.2;
-                        fdmaxfre = 917.1 + (double)(dminfre & 0x3F) * 0.2;
+                        fdminfre = 917.1 + (dmaxfre & 0x3F) * 0.2;
+                        fdmaxfre = 917.1 + (dminfre & 0x3F) * 0.2;
                         break;
                     case 4:
-                        fdminfre = 865.1 + (double)(dmaxfre & 0x3F) * 0.2;
-                        fdmaxfre = 865.1 + (double)(dminfre & 0x3F) * 0.2;
+                        fdminfre = 865.1 + (dmaxfre & 0x3F) * 0.2;
+                        fdmaxfre = 865.1 + (dminfre & 0x3F) * 0.2;
                         break;
                 }
                 Edit_dminfre.Text = Convert.ToString(fdminfre) + "MHz";

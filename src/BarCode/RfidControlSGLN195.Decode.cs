@@ -511,7 +511,7 @@ namespace BarCode
                     // This repeats the parse just above, so crownComboBox7 ends up with the same
                     // value.
                     int ls1100 = Convert.ToInt32(dcdeSREliststr.Split(':')[4].Split('.')[0]);
-                    this.crownComboBox7.SelectedIndex = (int)ls1100;
+                    this.crownComboBox7.SelectedIndex = ls1100;
                     gs1001 = dcdeSREliststr.Split(':')[4].Split('.')[1];
                     gs1002 = dcdeSREliststr.Split(':')[4].Split('.')[2];
                     serialVal = dcdeSREliststr.Split(':')[4].Split('.')[3];

@@ -628,7 +628,7 @@ namespace BarCode
             // This switch runs after the fields are filled in, so it reads the values just
             // written. It does not read the decoded parts directly, which means any change to the
             // text boxes must happen before this point.
-            int iCategory = (Int32)crownComboBox1.SelectedIndex;
+            int iCategory = crownComboBox1.SelectedIndex;
 
             switch (iCategory)
             {

@@ -51,7 +51,7 @@ namespace BarCode
 
             for (int i = 0; i < s.Length; i += 2)
 
-                buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 16);
+                buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
 
             return buffer;
 

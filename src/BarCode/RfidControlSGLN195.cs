@@ -183,7 +183,7 @@ namespace BarCode
             // while each enum's values run 0, 1, 2 ... in declaration order. Enum.GetNames lists
             // the names in value order, so a gap or a reordering would select the wrong row, and a
             // value past the end would throw.
-            return (int)e.GetHashCode();
+            return e.GetHashCode();
         }
         /// <summary>
         /// 保存RFID属性

@@ -219,14 +219,14 @@ namespace BarCode
                 {
                     byte compareBaud = Convert.ToByte(Baud);
 
-                    if (compareBaud > (int)2)
+                    if (compareBaud > 2)
                     {
                         compareBaud = Convert.ToByte(compareBaud + 2);
                     }
                     // In this branch port 0 and baud 0 are passed, not comport and Baud.
                     openresult = Global.g_fm.reader18.OpenByCom(0, ref Addr, 0);
                     port = comport;
-                    if ((openresult == 0) && ((tagproto == (byte)0x35) | tagproto == (byte)0x30))
+                    if ((openresult == 0) && ((tagproto == 0x35) | tagproto == 0x30))
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
                         Global.g_fm.reader18.CloseByCom();
@@ -240,14 +240,14 @@ namespace BarCode
 
                     openresult = Global.g_fm.reader18.OpenByCom(comport, ref Addr, (byte)Baud);
                     //端口已经打开
-                    if (openresult == (byte)0x35)
+                    if (openresult == 0x35)
                     {
                         MessageBox.Show("串口已打开", "信息提示");
                         return true;
                     }
                     if (openresult == 0)
                     {
-                        if ((tagproto == (byte)0x35) | (tagproto == 0x30))
+                        if ((tagproto == 0x35) | (tagproto == 0x30))
                         {
                             MessageBox.Show("串口通讯错误", "信息提示");
                             Global.g_fm.reader18.CloseByCom();
@@ -263,12 +263,12 @@ namespace BarCode
                 // The cursor is restored even if opening throws.
                 Cursor = Cursors.Default;
             }
-            if ((port == -1) && (openresult == (byte)0x30))
+            if ((port == -1) && (openresult == 0x30))
             {
                 MessageBox.Show("串口通讯错误", "信息提示");
             }
 
-            if (!(port == -1) && !(openresult == (byte)0x35) && !(openresult == (byte)0x30) && (tagproto == 0x00) && ports.Length > 4)
+            if (!(port == -1) && !(openresult == 0x35) && !(openresult == 0x30) && (tagproto == 0x00) && ports.Length > 4)
             {
                 int.TryParse(ports.Length > 4 ? ports.Substring(3, ports.Length - 4) : "", out comport);
 
@@ -286,16 +286,16 @@ namespace BarCode
         private void Inventory(Boolean IsTID)
         {
             int TagCount = 0;
-            byte AdrTagProc = (byte)0x01;
+            byte AdrTagProc = 0x01;
             byte[] epc = new byte[5000];
             int Totallen = 0;
-            byte TidAddr = (byte)0x00;
-            Byte TidLen = (byte)0x00;
-            byte TidFlag = (byte)0x00;
+            byte TidAddr = 0x00;
+            Byte TidLen = 0x00;
+            byte TidFlag = 0x00;
             if (IsTID)
             {
                 // TidFlag 1 switches the inventory to TID, read from TidAddr 0 with length TidLen.
-                TidFlag = (byte)(1);
+                TidFlag = 1;
                 TidLen = 6;
             }
             List<string> epclist = new List<string>();
@@ -746,7 +746,7 @@ namespace BarCode
         {
             // Prefix + Item must be exactly 12 digits, and the extension text plus the start
             // number may be at most 20 characters.
-            if (!(RensaRelG1DigitalLinkDrivers.RensaRelGS1DigitalLinkComm.IsAllDigits(this.crownTextBox4.Text + this.crownTextBox5.Text) == true) || !((this.crownTextBox4.Text + this.crownTextBox5.Text).Length == 12) || ((int)this.crownTextBox7.Text.Length + (int)this.crownTextBox15.Text.Length > 20))
+            if (!(RensaRelG1DigitalLinkDrivers.RensaRelGS1DigitalLinkComm.IsAllDigits(this.crownTextBox4.Text + this.crownTextBox5.Text) == true) || !((this.crownTextBox4.Text + this.crownTextBox5.Text).Length == 12) || (this.crownTextBox7.Text.Length + this.crownTextBox15.Text.Length > 20))
             {
 
                 MessageBox.Show("输入的参数有误,请检查厂商识别码、Location Reference、Extension 是否符合GS1规范");
@@ -771,22 +771,22 @@ namespace BarCode
                 Toggle = true;
             }
             string Prefix = this.crownTextBox4.Text;
-            int indicat = (int)this.crownComboBox6.SelectedIndex;
+            int indicat = this.crownComboBox6.SelectedIndex;
             string Item = this.crownTextBox5.Text;
             string checkNum = this.crownTextBox11.Text;
             string serial = this.crownTextBox7.Text;
             // The combo box indexes are cast straight to enum values, so their item order must
             // follow the enum order.
-            RensaRelRFIDrivers.EncodingIndicator eit = (RensaRelRFIDrivers.EncodingIndicator)((int)this.crownComboBox9.SelectedIndex);
+            RensaRelRFIDrivers.EncodingIndicator eit = (RensaRelRFIDrivers.EncodingIndicator)this.crownComboBox9.SelectedIndex;
             bool isPlusPlus = false;
             if (this.crownCheckBox2.Checked)
             {
                 isPlusPlus = true;
             }
             string hn = this.crownTextBox12.Text;
-            RensaRelRFIDrivers.HostNameEncodingIndicator HNEit = (RensaRelRFIDrivers.HostNameEncodingIndicator)((int)this.crownComboBox10.SelectedIndex);
+            RensaRelRFIDrivers.HostNameEncodingIndicator HNEit = (RensaRelRFIDrivers.HostNameEncodingIndicator)this.crownComboBox10.SelectedIndex;
 
-            int filter = (int)this.crownComboBox7.SelectedIndex;
+            int filter = this.crownComboBox7.SelectedIndex;
             string sn_start = this.crownTextBox15.Text;
             // The width comes from the typed start value, so leading zeros set it. For example,
             // 0007 gives width 4.
@@ -803,7 +803,7 @@ namespace BarCode
                 type = 1;
             }
 
-            int numberType = (int)this.crownComboBox12.SelectedIndex;
+            int numberType = this.crownComboBox12.SelectedIndex;
 
             int count = (int)this.crownNumeric10.Value;
 

@@ -56,7 +56,7 @@ namespace BarCode
                     // so it must lie inside the filter list's item range, or
                     // ArgumentOutOfRangeException is thrown. The same rule holds in every case
                     // that sets crownComboBox7 this way.
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
@@ -84,7 +84,7 @@ namespace BarCode
                     break;
                 case 0x3A:
                     crownComboBox1.SelectedIndex = 19;
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
@@ -104,7 +104,7 @@ namespace BarCode
                     break;
                 case 0x2C:
                     crownComboBox1.SelectedIndex = 18;
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
@@ -127,7 +127,7 @@ namespace BarCode
                 // box unchanged.
                 case 0x2D:
                     crownComboBox1.SelectedIndex = 21;
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     // The filter cast uses the GSRN filter enum, so the combo index must be a
@@ -150,7 +150,7 @@ namespace BarCode
                 // also reads no serial field from the tag.
                 case 0x2E:
                     crownComboBox1.SelectedIndex = 22;
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     var aa5 = Encoding.GSRNPToBinary(lastNode, rsNode, GID96serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
@@ -168,7 +168,7 @@ namespace BarCode
                     break;
                 case 0x30:
                     crownComboBox1.SelectedIndex = 3;
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     // The first character of the second identifier field is split off and kept as
@@ -208,7 +208,7 @@ namespace BarCode
                 case 0x31:
 
                     crownComboBox1.SelectedIndex = 5;
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     usdod_type = rsNode.Substring(0, 1);
@@ -237,7 +237,7 @@ namespace BarCode
                 // switches turn into an sgln-195 URI.
                 case 0x39:
                     crownComboBox1.SelectedIndex = 15;
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
@@ -255,7 +255,7 @@ namespace BarCode
                     break;
                 case 0x32:
                     crownComboBox1.SelectedIndex = 7;
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
@@ -274,7 +274,7 @@ namespace BarCode
                     break;
                 case 0x33:
                     crownComboBox1.SelectedIndex = 9;
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
@@ -295,7 +295,7 @@ namespace BarCode
                 // index 16.
                 case 0x37:
                     crownComboBox1.SelectedIndex = 16;
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
@@ -315,7 +315,7 @@ namespace BarCode
                 // GIAI-202 encoder is the current crownTextBox7 text.
                 case 0x38:
                     crownComboBox1.SelectedIndex = 17;
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     var aa12 = Encoding.GIAI202ToBinary(lastNode, rsNode, GID96serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
@@ -335,7 +335,7 @@ namespace BarCode
                 // index 11.
                 case 0x34:
                     crownComboBox1.SelectedIndex = 11;
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     var aa13 =Encoding.GIAI96ToBinary(lastNode, rsNode, GID96serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
@@ -378,7 +378,7 @@ namespace BarCode
                 // that index to sgtin-198 text, while the encoder called is SGTIN96ToBinary.
                 case 0x36:
                     crownComboBox1.SelectedIndex = 14;
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     usdod_type = rsNode.Substring(0, 1);
@@ -408,7 +408,7 @@ namespace BarCode
                 // remainder.
                 case 0x3D:
                     crownComboBox1.SelectedIndex = 34;
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     usdod_type = rsNode.Substring(0, 1);
@@ -439,7 +439,7 @@ namespace BarCode
                 // argument.
                 case 0x3C:
                     crownComboBox1.SelectedIndex = 23;
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     usdod_type = rsNode.Substring(0, 1);
@@ -466,7 +466,7 @@ namespace BarCode
                     break;
                 case 0x3F:
                     crownComboBox1.SelectedIndex = 24;
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
@@ -487,7 +487,7 @@ namespace BarCode
                 // once through Int32. Both parse the same text, so the final index is the same.
                 case 0x3B:
                     crownComboBox1.SelectedIndex = 40;
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     int ADI_var_filter = Convert.ToInt32(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     crownComboBox7.SelectedIndex = ADI_var_filter;
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
@@ -511,7 +511,7 @@ namespace BarCode
                 // skipped. Fewer than five pieces throws IndexOutOfRangeException.
                 case 0x40:
                     crownComboBox1.SelectedIndex = 37;
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     string in110Serial = _DeCodedEPC.Split(':')[4].Split('.')[4];
@@ -537,7 +537,7 @@ namespace BarCode
                 // The URI switches write "itip-110" for index 38 as well.
                 case 0x41:
                     crownComboBox1.SelectedIndex = 38;
-                    crownComboBox7.SelectedIndex = (Int16)Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     string in212Serial = _DeCodedEPC.Split(':')[4].Split('.')[4];

@@ -50,7 +50,7 @@ namespace BarCode
             // both URI switches below, so the case index and the URI switch index must agree.
             switch (bUII[0])
             {
-                case (byte)0x3E:
+                case 0x3E:
                     crownComboBox1.SelectedIndex = 20;
                     // Convert.ToInt16 throws on a non-numeric first field. SelectedIndex throws
                     // ArgumentOutOfRangeException when the value is at or beyond the combo's item
@@ -73,7 +73,7 @@ namespace BarCode
                     this.crownTextBox9.Text = strProduct;
                     this.crownTextBox10.Text = strCompany;
                     break;
-                case (byte)0x3A:
+                case 0x3A:
                     crownComboBox1.SelectedIndex = 19;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(g_unifiedCode.Split(':')[4].Split('.')[0]);
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
@@ -91,7 +91,7 @@ namespace BarCode
                     this.crownTextBox9.Text = strProduct;
                     this.crownTextBox10.Text = strCompany;
                     break;
-                case (byte)0x2C:
+                case 0x2C:
                     crownComboBox1.SelectedIndex = 18;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(g_unifiedCode.Split(':')[4].Split('.')[0]);
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
@@ -109,7 +109,7 @@ namespace BarCode
                     this.crownTextBox9.Text = strProduct;
                     this.crownTextBox10.Text = strCompany;
                     break;
-                case (byte)0x2D:
+                case 0x2D:
                     // crownComboBox1 is set only once here. The second assignment that other cases
                     // repeat is absent, and the result is the same.
                     crownComboBox1.SelectedIndex = 21;
@@ -129,7 +129,7 @@ namespace BarCode
                     this.crownTextBox9.Text = strProduct;
                     this.crownTextBox10.Text = strCompany;
                     break;
-                case (byte)0x2E:
+                case 0x2E:
                     crownComboBox1.SelectedIndex = 22;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(g_unifiedCode.Split(':')[4].Split('.')[0]);
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
@@ -145,7 +145,7 @@ namespace BarCode
                     this.crownTextBox9.Text = strProduct;
                     this.crownTextBox10.Text = strCompany;
                     break;
-                case (byte)0x30:
+                case 0x30:
                     crownComboBox1.SelectedIndex = 3;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(g_unifiedCode.Split(':')[4].Split('.')[0]);
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
@@ -179,7 +179,7 @@ namespace BarCode
                     crownTextBox9.Text = strProduct;
                     crownTextBox10.Text = strCompany;
                     break;
-                case (byte)0x31:
+                case 0x31:
                     crownComboBox1.SelectedIndex = 5;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(g_unifiedCode.Split(':')[4].Split('.')[0]);
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
@@ -206,7 +206,7 @@ namespace BarCode
                     crownTextBox9.Text = strProduct;
                     crownTextBox10.Text = strCompany;
                     break;
-                case (byte)0x39:
+                case 0x39:
                     crownComboBox1.SelectedIndex = 15;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(g_unifiedCode.Split(':')[4].Split('.')[0]);
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
@@ -223,7 +223,7 @@ namespace BarCode
                     crownTextBox9.Text = strProduct;
                     crownTextBox10.Text = strCompany;
                     break;
-                case (byte)0x32:
+                case 0x32:
                     crownComboBox1.SelectedIndex = 7;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(g_unifiedCode.Split(':')[4].Split('.')[0]);
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
@@ -240,7 +240,7 @@ namespace BarCode
                     crownTextBox9.Text = strProduct;
                     crownTextBox10.Text = strCompany;
                     break;
-                case (byte)0x33:
+                case 0x33:
                     crownComboBox1.SelectedIndex = 9;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(g_unifiedCode.Split(':')[4].Split('.')[0]);
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
@@ -257,7 +257,7 @@ namespace BarCode
                     crownTextBox9.Text = strProduct;
                     crownTextBox10.Text = strCompany;
                     break;
-                case (byte)0x37:
+                case 0x37:
                     crownComboBox1.SelectedIndex = 16;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(g_unifiedCode.Split(':')[4].Split('.')[0]);
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
@@ -274,7 +274,7 @@ namespace BarCode
                     crownTextBox9.Text = strProduct;
                     crownTextBox10.Text = strCompany;
                     break;
-                case (byte)0x38:
+                case 0x38:
                     crownComboBox1.SelectedIndex = 17;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(g_unifiedCode.Split(':')[4].Split('.')[0]);
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
@@ -292,7 +292,7 @@ namespace BarCode
                     this.crownTextBox9.Text = strProduct;
                     this.crownTextBox10.Text = strCompany;
                     break;
-                case (byte)0x34:
+                case 0x34:
                     crownComboBox1.SelectedIndex = 11;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(g_unifiedCode.Split(':')[4].Split('.')[0]);
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
@@ -308,7 +308,7 @@ namespace BarCode
                     this.crownTextBox9.Text = strProduct;
                     this.crownTextBox10.Text = strCompany;
                     break;
-                case (byte)0x35:
+                case 0x35:
                     crownComboBox1.SelectedIndex = 1;
                     // GID carries no filter field, so the dotted list starts with the first
                     // identity field at index 0. Below, the filter combo is forced to 0.
@@ -326,7 +326,7 @@ namespace BarCode
                     crownTextBox9.Text = strProduct;
                     crownTextBox10.Text = strCompany;
                     break;
-                case (byte)0x36:
+                case 0x36:
                     crownComboBox1.SelectedIndex = 14;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(g_unifiedCode.Split(':')[4].Split('.')[0]);
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
@@ -355,7 +355,7 @@ namespace BarCode
                     crownTextBox9.Text = strProduct;
                     crownTextBox10.Text = strCompany;
                     break;
-                case (byte)0x3D:
+                case 0x3D:
                     crownComboBox1.SelectedIndex = 34;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(g_unifiedCode.Split(':')[4].Split('.')[0]);
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
@@ -383,7 +383,7 @@ namespace BarCode
                     crownTextBox9.Text = strProduct;
                     crownTextBox10.Text = strCompany;
                     break;
-                case (byte)0x3C:
+                case 0x3C:
                     crownComboBox1.SelectedIndex = 23;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(g_unifiedCode.Split(':')[4].Split('.')[0]);
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
@@ -409,7 +409,7 @@ namespace BarCode
                     crownTextBox9.Text = strProduct;
                     crownTextBox10.Text = strCompany;
                     break;
-                case (byte)0x3F:
+                case 0x3F:
                     crownComboBox1.SelectedIndex = 24;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(g_unifiedCode.Split(':')[4].Split('.')[0]);
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
@@ -427,7 +427,7 @@ namespace BarCode
                     this.crownTextBox10.Text = strCompany;
                     break;
 
-                case (byte)0x3B:
+                case 0x3B:
                     crownComboBox1.SelectedIndex = 40;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(g_unifiedCode.Split(':')[4].Split('.')[0]);
                     // This recomputes the same first field that the previous line already applied,
@@ -449,7 +449,7 @@ namespace BarCode
                     this.crownTextBox10.Text = strCompany;
                     break;
 
-                case (byte)0x40:
+                case 0x40:
                     crownComboBox1.SelectedIndex = 37;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(g_unifiedCode.Split(':')[4].Split('.')[0]);
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
@@ -469,7 +469,7 @@ namespace BarCode
                     this.crownTextBox10.Text = strCompany;
                     break;
 
-                case (byte)0x41:
+                case 0x41:
                     crownComboBox1.SelectedIndex = 38;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(g_unifiedCode.Split(':')[4].Split('.')[0]);
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
@@ -489,37 +489,37 @@ namespace BarCode
                 // These first-byte values are recognised but leave the form untouched. Any byte
                 // not listed is also ignored, and the URI text is then rebuilt from the form's
                 // current contents.
-                case (byte)0x2F:
+                case 0x2F:
                     break;
-                case (byte)0xf0:
+                case 0xf0:
                     break;
-                case (byte)0xf1:
+                case 0xf1:
                     break;
-                case (byte)0xf2:
+                case 0xf2:
                     break;
-                case (byte)0xf3:
+                case 0xf3:
                     break;
-                case (byte)0xf4:
+                case 0xf4:
                     break;
-                case (byte)0xf5:
+                case 0xf5:
                     break;
-                case (byte)0xf6:
+                case 0xf6:
                     break;
-                case (byte)0xf7:
+                case 0xf7:
                     break;
-                case (byte)0xf8:
+                case 0xf8:
                     break;
-                case (byte)0xf9:
+                case 0xf9:
                     break;
-                case (byte)0xfa:
+                case 0xfa:
                     break;
-                case (byte)0xfb:
+                case 0xfb:
                     break;
-                case (byte)0xfc:
+                case 0xfc:
                     break;
-                case (byte)0xfd:
+                case 0xfd:
                     break;
-                case (byte)0xfe:
+                case 0xfe:
                     break;
             }
             //---------------------------------

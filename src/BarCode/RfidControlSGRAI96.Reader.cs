@@ -45,7 +45,7 @@ namespace BarCode
             s = s.Replace(" ", "");
             byte[] buffer = new byte[s.Length / 2];
             for (int i = 0; i < s.Length; i += 2)
-                buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 16);
+                buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
             return buffer;
         }
 
@@ -108,15 +108,15 @@ namespace BarCode
                 }
                 Edit_dminfre.Text = Convert.ToString(fdminfre) + "MHz";
                 Edit_dmaxfre.Text = Convert.ToString(fdmaxfre) + "MHz";
-                if (ReaderType == (byte)(0x03))
+                if (ReaderType == 0x03)
                 {
                     Edit_Type.Text = ("UHFReader09");
                 }
-                if (ReaderType == (byte)(0x06))
+                if (ReaderType == 0x06)
                 {
                     Edit_Type.Text = ("UHFReader288M");
                 }
-                if (ReaderType == ((byte)0x09))
+                if (ReaderType == 0x09)
                 {
                     Edit_Type.Text = ("UHFReader18");
                 }

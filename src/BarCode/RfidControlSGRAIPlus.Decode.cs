@@ -58,7 +58,7 @@ namespace BarCode
             // tag are then built from whatever crownComboBox1 already held.
             switch (bEpc[0])
             {
-                case (byte)0x3E:
+                case 0x3E:
                     crownComboBox1.SelectedIndex = 20;
                     // Field layout for this scheme, with ifo split on ':' then field 4 on '.': [0]
                     // filter value, [1] extension, [2] code, [3] serial. A decoded text with fewer
@@ -88,7 +88,7 @@ namespace BarCode
                     crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binStr;
                     break;
-                case (byte)0x3A:
+                case 0x3A:
                     crownComboBox1.SelectedIndex = 19;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     extension = ifo.Split(':')[4].Split('.')[1];
@@ -106,7 +106,7 @@ namespace BarCode
                     crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binStr;
                     break;
-                case (byte)0x2C:
+                case 0x2C:
                     crownComboBox1.SelectedIndex = 18;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     extension = ifo.Split(':')[4].Split('.')[1];
@@ -124,7 +124,7 @@ namespace BarCode
                     crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binStr;
                     break;
-                case (byte)0x2D:
+                case 0x2D:
                     crownComboBox1.SelectedIndex = 21;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     extension = ifo.Split(':')[4].Split('.')[1];
@@ -140,7 +140,7 @@ namespace BarCode
                     crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binStr;
                     break;
-                case (byte)0x2E:
+                case 0x2E:
                     crownComboBox1.SelectedIndex = 22;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     extension = ifo.Split(':')[4].Split('.')[1];
@@ -156,7 +156,7 @@ namespace BarCode
                     crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binStr;
                     break;
-                case (byte)0x30:
+                case 0x30:
                     crownComboBox1.SelectedIndex = 3;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     extension = ifo.Split(':')[4].Split('.')[1];
@@ -190,7 +190,7 @@ namespace BarCode
                     crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binStr;
                     break;
-                case (byte)0x31:
+                case 0x31:
                     crownComboBox1.SelectedIndex = 5;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     extension = ifo.Split(':')[4].Split('.')[1];
@@ -217,7 +217,7 @@ namespace BarCode
                     crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binStr;
                     break;
-                case (byte)0x39:
+                case 0x39:
                     crownComboBox1.SelectedIndex = 15;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     extension = ifo.Split(':')[4].Split('.')[1];
@@ -234,7 +234,7 @@ namespace BarCode
                     crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binStr;
                     break;
-                case (byte)0x32:
+                case 0x32:
                     crownComboBox1.SelectedIndex = 7;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     extension = ifo.Split(':')[4].Split('.')[1];
@@ -251,7 +251,7 @@ namespace BarCode
                     crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binStr;
                     break;
-                case (byte)0x33:
+                case 0x33:
                     crownComboBox1.SelectedIndex = 9;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     extension = ifo.Split(':')[4].Split('.')[1];
@@ -268,7 +268,7 @@ namespace BarCode
                     crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binStr;
                     break;
-                case (byte)0x37:
+                case 0x37:
                     crownComboBox1.SelectedIndex = 16;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     extension = ifo.Split(':')[4].Split('.')[1];
@@ -285,7 +285,7 @@ namespace BarCode
                     crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binStr;
                     break;
-                case (byte)0x38:
+                case 0x38:
                     crownComboBox1.SelectedIndex = 17;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     extension = ifo.Split(':')[4].Split('.')[1];
@@ -302,7 +302,7 @@ namespace BarCode
                     crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binStr;
                     break;
-                case (byte)0x34:
+                case 0x34:
                     crownComboBox1.SelectedIndex = 11;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     extension = ifo.Split(':')[4].Split('.')[1];
@@ -318,7 +318,7 @@ namespace BarCode
                     crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binStr;
                     break;
-                case (byte)0x35:
+                case 0x35:
                     crownComboBox1.SelectedIndex = 1;
                     // GID parts carry no filter value, so the layout starts one place earlier: [0]
                     // extension, [1] code. crownComboBox7 is reset to 0 below.
@@ -337,7 +337,7 @@ namespace BarCode
                     crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binStr;
                     break;
-                case (byte)0x36:
+                case 0x36:
                     crownComboBox1.SelectedIndex = 14;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     extension = ifo.Split(':')[4].Split('.')[1];
@@ -363,7 +363,7 @@ namespace BarCode
                     crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binStr;
                     break;
-                case (byte)0x3D:
+                case 0x3D:
                     crownComboBox1.SelectedIndex = 34;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     extension = ifo.Split(':')[4].Split('.')[1];
@@ -391,7 +391,7 @@ namespace BarCode
                     crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binStr;
                     break;
-                case (byte)0x3C:
+                case 0x3C:
                     crownComboBox1.SelectedIndex = 23;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     extension = ifo.Split(':')[4].Split('.')[1];
@@ -417,7 +417,7 @@ namespace BarCode
                     crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binStr;
                     break;
-                case (byte)0x3F:
+                case 0x3F:
                     crownComboBox1.SelectedIndex = 24;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     extension = ifo.Split(':')[4].Split('.')[1];
@@ -434,7 +434,7 @@ namespace BarCode
                     crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binStr;
                     break;
-                case (byte)0x3B:
+                case 0x3B:
                     crownComboBox1.SelectedIndex = 40;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     // The filter value is read into an int and assigned directly. It must be a
@@ -455,7 +455,7 @@ namespace BarCode
                     crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binStr;
                     break;
-                case (byte)0x40:
+                case 0x40:
                     crownComboBox1.SelectedIndex = 37;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     extension = ifo.Split(':')[4].Split('.')[1];
@@ -475,7 +475,7 @@ namespace BarCode
                     crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binStr;
                     break;
-                case (byte)0x41:
+                case 0x41:
                     crownComboBox1.SelectedIndex = 38;
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     extension = ifo.Split(':')[4].Split('.')[1];
@@ -494,37 +494,37 @@ namespace BarCode
                     break;
                 // These headers are recognised but leave the form as it is. The URN and tag are
                 // then rebuilt from the current selection.
-                case (byte)0x2F:
+                case 0x2F:
                     break;
-                case (byte)0xF0:
+                case 0xF0:
                     break;
-                case (byte)0xF1:
+                case 0xF1:
                     break;
-                case (byte)0xF2:
+                case 0xF2:
                     break;
-                case (byte)0xF3:
+                case 0xF3:
                     break;
-                case (byte)0xF4:
+                case 0xF4:
                     break;
-                case (byte)0xF5:
+                case 0xF5:
                     break;
-                case (byte)0xF6:
+                case 0xF6:
                     break;
-                case (byte)0xF7:
+                case 0xF7:
                     break;
-                case (byte)0xF8:
+                case 0xF8:
                     break;
-                case (byte)0xF9:
+                case 0xF9:
                     break;
-                case (byte)0xFA:
+                case 0xFA:
                     break;
-                case (byte)0xFB:
+                case 0xFB:
                     break;
-                case (byte)0xFC:
+                case 0xFC:
                     break;
-                case (byte)0xFD:
+                case 0xFD:
                     break;
-                case (byte)0xFE:
+                case 0xFE:
                     break;
             }
             // Both strings stay empty when crownComboBox1 has no matching case, including index 0.

@@ -67,7 +67,7 @@ namespace BarCode
 			s = s.Replace(" ", "");
 			byte[] buffer = new byte[s.Length / 2];
 			for (int i = 0; i < s.Length; i += 2)
-				buffer[i / 2] = (byte)Convert.ToByte(s.Substring(i, 2), 16);
+				buffer[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
 			return buffer;
 		}
 
@@ -137,15 +137,15 @@ namespace BarCode
 				}
 				Edit_dminfre.Text = Convert.ToString(fdminfre) + "MHz";
 				Edit_dmaxfre.Text = Convert.ToString(fdmaxfre) + "MHz";
-				if (ReaderType == (byte)(0x03))
+				if (ReaderType == 0x03)
 				{
 					Edit_Type.Text ="";
 				}
-				if (ReaderType == (byte)(0x06))
+				if (ReaderType == 0x06)
 				{
 					Edit_Type.Text = "";
 				}
-				if (ReaderType == (byte)(0x09))
+				if (ReaderType == 0x09)
 				{
 					Edit_Type.Text = "UHFReader18";
 				}
@@ -236,7 +236,7 @@ namespace BarCode
 						baud = Convert.ToByte(baud + 2);
 					}
 
-					fCmdRet = Global.g_fm.reader18.OpenByCom(0, ref Addr, (byte)0);
+					fCmdRet = Global.g_fm.reader18.OpenByCom(0, ref Addr, 0);
 					pos = comport;
 					if (fCmdRet == 0 && ((rdType == 0x35) | (rdType == 0x30)))
 					{

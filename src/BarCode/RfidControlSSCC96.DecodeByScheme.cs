@@ -47,7 +47,7 @@ namespace BarCode
                         // Setting SelectedIndex can raise the combo box's change events before the
                         // text boxes are filled. Any handler on crownComboBox1 therefore sees the
                         // values from before this decode.
-                        crownComboBox1.SelectedIndex = (ushort)20;
+                        crownComboBox1.SelectedIndex = 20;
                         // Convert.ToInt16 throws FormatException if the first field is not
                         // numeric. The combo box throws ArgumentOutOfRangeException if the filter
                         // value is past its last item.
@@ -65,7 +65,7 @@ namespace BarCode
                         str4 = RensaRelCommon.BitArray2HexString(bits);
                         // The index set here, not the one set at the top of the case, decides
                         // which URI templates the two switches below use.
-                        crownComboBox1.SelectedIndex = (ushort)19;
+                        crownComboBox1.SelectedIndex = 19;
                         crownTextBox4.Text = oneEPC;
                         crownTextBox5.Text = str6;
                         crownTextBox7.Text = str7;
@@ -78,7 +78,7 @@ namespace BarCode
                     }
                 case EPCT.GDTI113:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)19;
+                        crownComboBox1.SelectedIndex = 19;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
                         oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
                         str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
@@ -87,7 +87,7 @@ namespace BarCode
                         str3 = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
                         str4 = RensaRelCommon.BitArray2HexString(bits);
-                        crownComboBox1.SelectedIndex = (ushort)19;
+                        crownComboBox1.SelectedIndex = 19;
                         crownTextBox4.Text = oneEPC;
                         crownTextBox5.Text = str6;
                         crownTextBox7.Text = str7;
@@ -98,7 +98,7 @@ namespace BarCode
                     }
                 case EPCT.GDTI96:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)18;
+                        crownComboBox1.SelectedIndex = 18;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
                         oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
                         str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
@@ -107,7 +107,7 @@ namespace BarCode
                         str3 = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
                         str4 = RensaRelCommon.BitArray2HexString(bits);
-                        crownComboBox1.SelectedIndex = (ushort)19;
+                        crownComboBox1.SelectedIndex = 19;
                         crownTextBox4.Text = oneEPC;
                         crownTextBox5.Text = str6;
                         crownTextBox7.Text = str7;
@@ -118,7 +118,7 @@ namespace BarCode
                     }
                 case EPCT.GSRN96:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)21;
+                        crownComboBox1.SelectedIndex = 21;
                         // GSRN tag-format strings carry only filter, company prefix and service
                         // reference, so index 3 is not read and str7 keeps the on-screen serial
                         // text.
@@ -139,7 +139,7 @@ namespace BarCode
                     }
                 case EPCT.GSRNP96:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)22;
+                        crownComboBox1.SelectedIndex = 22;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
                         oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
                         str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
@@ -157,7 +157,7 @@ namespace BarCode
                     }
                 case EPCT.SGTIN96:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)3;
+                        crownComboBox1.SelectedIndex = 3;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
                         oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
                         str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
@@ -195,7 +195,7 @@ namespace BarCode
                     }
                 case EPCT.SSCC96:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)5;
+                        crownComboBox1.SelectedIndex = 5;
                         // For SSCC-96 the encoder receives str7 from the form, because only three
                         // fields are read from the tag-format string.
                         crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
@@ -226,7 +226,7 @@ namespace BarCode
                     }
                 case EPCT.SGLN195:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)15;
+                        crownComboBox1.SelectedIndex = 15;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
                         oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
                         str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
@@ -245,7 +245,7 @@ namespace BarCode
                     }
                 case EPCT.SGLN96:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)7;
+                        crownComboBox1.SelectedIndex = 7;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
                         oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
                         str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
@@ -264,7 +264,7 @@ namespace BarCode
                     }
                 case EPCT.GRAI96:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)9;
+                        crownComboBox1.SelectedIndex = 9;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
                         oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
                         str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
@@ -283,7 +283,7 @@ namespace BarCode
                     }
                 case EPCT.GRAI170:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)16;
+                        crownComboBox1.SelectedIndex = 16;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
                         oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
                         str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
@@ -302,7 +302,7 @@ namespace BarCode
                     }
                 case EPCT.GIAI202:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)17;
+                        crownComboBox1.SelectedIndex = 17;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
                         oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
                         str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
@@ -322,7 +322,7 @@ namespace BarCode
                     }
                 case EPCT.GIAI96:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)11;
+                        crownComboBox1.SelectedIndex = 11;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
                         oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
                         str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
@@ -340,7 +340,7 @@ namespace BarCode
                     }
                 case EPCT.GID96:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)1;
+                        crownComboBox1.SelectedIndex = 1;
                         // GID has no filter value, so its fields start at index 0 rather than 1,
                         // and crownComboBox7 is reset to 0 below.
                         oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[0];
@@ -362,7 +362,7 @@ namespace BarCode
                     }
                 case EPCT.SGTIN198:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)14;
+                        crownComboBox1.SelectedIndex = 14;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
                         oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
                         str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
@@ -390,7 +390,7 @@ namespace BarCode
                     }
                 case EPCT.CPIVar:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)34;
+                        crownComboBox1.SelectedIndex = 34;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
                         oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
                         str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
@@ -410,7 +410,7 @@ namespace BarCode
                     }
                 case EPCT.CPI96:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)23;
+                        crownComboBox1.SelectedIndex = 23;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
                         oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
                         str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
@@ -430,7 +430,7 @@ namespace BarCode
                     }
                 case EPCT.SGCN96:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)24;
+                        crownComboBox1.SelectedIndex = 24;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
                         oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
                         str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
@@ -449,7 +449,7 @@ namespace BarCode
                     }
                 case EPCT.SylaVan:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)40;
+                        crownComboBox1.SelectedIndex = 40;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
                         // The filter field is parsed a second time, as Int32, and assigned again.
                         // The result equals the earlier Int16 parse for any value that fits both.
@@ -472,7 +472,7 @@ namespace BarCode
                     }
                 case EPCT.ITIP110:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)37;
+                        crownComboBox1.SelectedIndex = 37;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
                         oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
                         str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
@@ -496,7 +496,7 @@ namespace BarCode
                     }
                 case EPCT.ITIP212:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)38;
+                        crownComboBox1.SelectedIndex = 38;
                         crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
                         oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
                         str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
@@ -515,7 +515,7 @@ namespace BarCode
                     }
                 case EPCT.CPIPlus:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)35;
+                        crownComboBox1.SelectedIndex = 35;
                         // For "Plus" schemes no fields are parsed or re-encoded. The input hex is
                         // shown directly, and the binary box and field boxes keep their previous
                         // contents.
@@ -524,67 +524,67 @@ namespace BarCode
                     }
                 case EPCT.GRAIPlus:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)29;
+                        crownComboBox1.SelectedIndex = 29;
                         crownTextBox9.Text = epc;
                         break;
                     }
                 case EPCT.SGLNPlus:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)28;
+                        crownComboBox1.SelectedIndex = 28;
                         crownTextBox9.Text = epc;
                         break;
                     }
                 case EPCT.ITIPPlus:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)39;
+                        crownComboBox1.SelectedIndex = 39;
                         crownTextBox9.Text = epc;
                         break;
                     }
                 case EPCT.GSRNPlus:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)31;
+                        crownComboBox1.SelectedIndex = 31;
                         crownTextBox9.Text = epc;
                         break;
                     }
                 case EPCT.GSRNPPlus:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)32;
+                        crownComboBox1.SelectedIndex = 32;
                         crownTextBox9.Text = epc;
                         break;
                     }
                 case EPCT.GDTIPlus:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)33;
+                        crownComboBox1.SelectedIndex = 33;
                         crownTextBox9.Text = epc;
                         break;
                     }
                 case EPCT.SGTINPlus:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)25;
+                        crownComboBox1.SelectedIndex = 25;
                         crownTextBox9.Text = epc;
                         break;
                     }
                 case EPCT.SGCNPlus:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)36;
+                        crownComboBox1.SelectedIndex = 36;
                         crownTextBox9.Text = epc;
                         break;
                     }
                 case EPCT.SSCCPlus:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)27;
+                        crownComboBox1.SelectedIndex = 27;
                         crownTextBox9.Text = epc;
                         break;
                     }
                 case EPCT.GIAIPlus:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)30;
+                        crownComboBox1.SelectedIndex = 30;
                         crownTextBox9.Text = epc;
                         break;
                     }
                 case EPCT.DSGTINPlus:
                     {
-                        crownComboBox1.SelectedIndex = (ushort)26;
+                        crownComboBox1.SelectedIndex = 26;
                         crownTextBox9.Text = epc;
                         break;
                     }

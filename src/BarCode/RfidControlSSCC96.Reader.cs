@@ -86,24 +86,24 @@ namespace BarCode
                 switch (num)
                 {
                     case 0:
-                        this.fdminfre = 902.6 + (((double)(maxFreq & 0x3f)) * 0.4);
-                        this.fdmaxfre = 902.6 + (((double)(minFreq & 0x3f)) * 0.4);
+                        this.fdminfre = 902.6 + ((maxFreq & 0x3f) * 0.4);
+                        this.fdmaxfre = 902.6 + ((minFreq & 0x3f) * 0.4);
                         break;
                     case 1:
-                        this.fdminfre = 920.125 + (((double)(maxFreq & 0x3f)) * 0.25);
-                        this.fdmaxfre = 920.125 + (((double)(minFreq & 0x3f)) * 0.25);
+                        this.fdminfre = 920.125 + ((maxFreq & 0x3f) * 0.25);
+                        this.fdmaxfre = 920.125 + ((minFreq & 0x3f) * 0.25);
                         break;
                     case 2:
-                        this.fdminfre = 902.75 + (((double)(maxFreq & 0x3f)) * 0.5);
-                        this.fdmaxfre = 902.75 + (((double)(minFreq & 0x3f)) * 0.5);
+                        this.fdminfre = 902.75 + ((maxFreq & 0x3f) * 0.5);
+                        this.fdmaxfre = 902.75 + ((minFreq & 0x3f) * 0.5);
                         break;
                     case 3:
-                        this.fdminfre = 917.1 + (((double)(maxFreq & 0x3f)) * 0.2);
-                        this.fdmaxfre = 917.1 + (((double)(minFreq & 0x3f)) * 0.2);
+                        this.fdminfre = 917.1 + ((maxFreq & 0x3f) * 0.2);
+                        this.fdmaxfre = 917.1 + ((minFreq & 0x3f) * 0.2);
                         break;
                     case 4:
-                        this.fdminfre = 865.1 + (((double)(maxFreq & 0x3f)) * 0.2);
-                        this.fdmaxfre = 865.1 + (((double)(minFreq & 0x3f)) * 0.2);
+                        this.fdminfre = 865.1 + ((maxFreq & 0x3f) * 0.2);
+                        this.fdmaxfre = 865.1 + ((minFreq & 0x3f) * 0.2);
                         break;
                 }
                 this.Edit_dminfre.Text = Convert.ToString(this.fdminfre) + "MHz";
@@ -202,7 +202,7 @@ namespace BarCode
                     num2 = Convert.ToByte(Baud);
                     if (num2 > 2)
                     {
-                        num2 = Convert.ToByte((int)(num2 + 2));
+                        num2 = Convert.ToByte(num2 + 2);
                     }
                     num = Global.g_fm.reader18.OpenByCom(0, ref Addr, 0);
                     num3 = comport;

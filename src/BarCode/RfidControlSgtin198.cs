@@ -40,7 +40,7 @@ namespace BarCode
             this.crownComboBox2.SelectedIndex = this.enumToInt(this.gbcl.RfidSeg);
             this.crownTextBox6.Text = this.gbcl.AccessPassword;
             this.crownTextBox1.Text = this.gbcl.KillPassword;
-            this.crownNumeric1.Value = (decimal)this.gbcl.StartAddress;
+            this.crownNumeric1.Value = this.gbcl.StartAddress;
             this.crownCheckBox1.Checked = this.gbcl.EAS;
             // The indicator and filter combos start at the values stored on the layer.
             this.crownComboBox6.SelectedIndex = this.gbcl.Indicator;
