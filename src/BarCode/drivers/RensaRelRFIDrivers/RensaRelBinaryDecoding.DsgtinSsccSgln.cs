@@ -119,11 +119,11 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // The 16-bit date is split 7/4/5 bits into year, month and day, each printed as two
             // digits. For example, JD = {0x30, 0x6F} gives year 0x30 >> 1 = 24, month ((0x30 & 1)
             // << 3) | (0x6F >> 5) = 3, and day 0x6F & 0x1F = 15, so the result is "240315".
-            string M1 = Convert.ToInt16((Byte)(((JD[0] >> 1))&(Byte)0x7F)).ToString("00");
+            string M1 = Convert.ToInt16((Byte)(((JD[0] >> 1))& 0x7F)).ToString("00");
             // The month spans a byte boundary: its top bit is the low bit of JD[0] and its lower
             // three bits are the top three bits of JD[1].
-            string M2 = Convert.ToInt16((Byte)((Byte)(((JD[0] & 1)) << 3) | ((JD[1] >> 5) & (Byte)0x07))).ToString("00");
-            string M3 = Convert.ToInt16((Byte)(JD[1] & (Byte)0x1F)).ToString("00");
+            string M2 = Convert.ToInt16((Byte)((Byte)(((JD[0] & 1)) << 3) | ((JD[1] >> 5) & 0x07))).ToString("00");
+            string M3 = Convert.ToInt16((Byte)(JD[1] & 0x1F)).ToString("00");
 
             switch ((EncodingIndicator)EncodingIndicatorData)
             {
@@ -147,7 +147,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 case EncodingIndicator.VariableLengthURNCode:
                     // URN Code 40 serials pack three characters into 16 bits. For example, 7
                     // characters gives ceil(7/3) × 16 = 48 bits.
-                    SerialNumIndicator = new BitArray((int)(Math.Ceiling((decimal)iLength / new decimal(3))) * 16);
+                    SerialNumIndicator = new BitArray((int)(Math.Ceiling(iLength / new decimal(3))) * 16);
                     break;
                 // The reserved indicator keeps the 1-bit array, so one bit is read as the serial
                 // and the host-name offsets assume a 1-bit serial.
@@ -193,7 +193,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 // With the indicator clear, the host name is URN Code 40, packed three characters
                 // per 16 bits. For example, 7 characters gives ceil(7/3) = 3 groups, or 48 bits.
                 // With it set, each character takes 7 bits.
-                CIFilter = new BitArray((int)Math.Ceiling((decimal)iCIFilterLength / new decimal(3)) * 16);
+                CIFilter = new BitArray((int)Math.Ceiling(iCIFilterLength / new decimal(3)) * 16);
             }
             else
             {
@@ -242,7 +242,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             }
 
             // 252 is 0b11111100, the same pattern the alignment loop searches for.
-            pluplus.EPCHeader = (byte)252;
+            pluplus.EPCHeader = 252;
             BitArray RInflTaggFrmtVrsn = new BitArray(1);
             BitArray SGTINFullGTinBCD = new BitArray(56);
             BitArray SerialNumIndicator = new BitArray(1);
@@ -262,7 +262,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     FilterValueData |= (byte)(1 << (2 - t));
                 }
             }
-            pluplus.sGTINFilterValue = (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)((SGTINFilterValue)FilterValueData);
+            pluplus.sGTINFilterValue = (SGTINFilterValue)FilterValueData;
             for (int t = 0; t < 3; t++)
             {
                 if (BArray.Get(88 + t))
@@ -324,9 +324,9 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             byte[] timeData = RensaRelCommon.BitArray2Bytes(DateValue);
             // Same 7/4/5 split as the string decoder: year from the top seven bits, month across
             // the byte boundary, day from the low five bits, each padded to two digits.
-            string M1 = Convert.ToInt16((Byte)(((timeData[0] >> 1))&(Byte)0x7F)).ToString("00");
-            string M2 = Convert.ToInt16((Byte)((Byte)(((timeData[0] & 1)) << 3) | ((timeData[1] >> 5) & (Byte)0x07))).ToString("00");
-            string M3 = Convert.ToInt16((Byte)(timeData[1] & (Byte)0x1F)).ToString("00");
+            string M1 = Convert.ToInt16((Byte)(((timeData[0] >> 1))& 0x7F)).ToString("00");
+            string M2 = Convert.ToInt16((Byte)((Byte)(((timeData[0] & 1)) << 3) | ((timeData[1] >> 5) & 0x07))).ToString("00");
+            string M3 = Convert.ToInt16((Byte)(timeData[1] & 0x1F)).ToString("00");
             pluplus.DateValue = M1+M2+M3;
             switch ((EncodingIndicator)EncodingIndicatorData)
             {
@@ -346,7 +346,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     SerialNumIndicator = new BitArray(iLength * 4);
                     break;
                 case EncodingIndicator.VariableLengthURNCode:
-                    SerialNumIndicator = new BitArray((int)(Math.Ceiling((decimal)iLength / new decimal(3))) * 16);
+                    SerialNumIndicator = new BitArray((int)(Math.Ceiling(iLength / new decimal(3))) * 16);
                     break;
                 case EncodingIndicator.ReservedForFutureUse:
                     break;
@@ -391,7 +391,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             BitArray CIFilter;
             if (CIFilterLngIndicator.Get(0) == false)
             {
-                CIFilter = new BitArray((int)Math.Ceiling((decimal)iCIFilterLength / new decimal(3)) * 16);
+                CIFilter = new BitArray((int)Math.Ceiling(iCIFilterLength / new decimal(3)) * 16);
             }
             else
             {
@@ -660,7 +660,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     FilterValueData |= (byte)(1 << (2 - t));
                 }
             }
-            sSCC.sCCFilterValue = (BarCode.drivers.RensaRelRFIDrivers.SSCCFilterValue)((SSCCFilterValue)FilterValueData);
+            sSCC.sCCFilterValue = (SSCCFilterValue)FilterValueData;
 
             for (int j = 0; j < SGTINFullGTinBCD.Count; j++)
             {
@@ -738,7 +738,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             BitArray CIFilter;
             if (CIFilterLngIndicator.Get(0) == false)
             {
-                CIFilter = new BitArray((int)Math.Ceiling((decimal)iCIFilterLength / new decimal(3)) * 16);
+                CIFilter = new BitArray((int)Math.Ceiling(iCIFilterLength / new decimal(3)) * 16);
             }
             else
             {
@@ -800,7 +800,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     FilterValueData |= (byte)(1 << (2 - t));
                 }
             }
-            sSCC.sCCFilterValue = (BarCode.drivers.RensaRelRFIDrivers.SSCCFilterValue)((SSCCFilterValue)FilterValueData);
+            sSCC.sCCFilterValue = (SSCCFilterValue)FilterValueData;
 
             for (int j = 0; j < SGTINFullGTinBCD.Count; j++)
             {
@@ -836,7 +836,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             BitArray CIFilter;
             if (CIFilterLngIndicator.Get(0) == false)
             {
-                CIFilter = new BitArray((int)Math.Ceiling((decimal)iCIFilterLength / new decimal(3)) * 16);
+                CIFilter = new BitArray((int)Math.Ceiling(iCIFilterLength / new decimal(3)) * 16);
             }
             else
             {

@@ -601,7 +601,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     }
                 case EncodingIndicator.VariableLengthInteger:
                     {
-                        SerialComponentBin = new BitArray((int)Math.Ceiling((double)identifiter_1 * Math.Log(10) / Math.Log(2)));
+                        SerialComponentBin = new BitArray((int)Math.Ceiling(identifiter_1 * Math.Log(10) / Math.Log(2)));
                         break;
                     }
                 case EncodingIndicator.VariableLengthLowerHexadecimal:
@@ -663,7 +663,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 zeroNum++;
             }
             // The header is written as the constant 0xF6 whether or not the search above found it.
-            result.EPCHeader = (byte)0b11110110;
+            result.EPCHeader = 0b11110110;
             var dataToggarBitArray = new BitArray(1);
             BitArray GIDGTIBitArray = new BitArray(52);
             dataToggarBitArray.Set(0, bitArray.Get(8));
@@ -716,7 +716,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     }
                 case EncodingIndicator.VariableLengthInteger:
                     {
-                        SerialComponentBitArray = new BitArray((int)Math.Ceiling((double)identifiter_1 * Math.Log(10) / Math.Log(2)));
+                        SerialComponentBitArray = new BitArray((int)Math.Ceiling(identifiter_1 * Math.Log(10) / Math.Log(2)));
                         break;
                     }
                 case EncodingIndicator.VariableLengthLowerHexadecimal:
@@ -834,7 +834,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     }
                 case EncodingIndicator.VariableLengthInteger:
                     {
-                        SerialComponentBin = new BitArray((int)Math.Ceiling((double)identifiter_1 * Math.Log(10) / Math.Log(2)));
+                        SerialComponentBin = new BitArray((int)Math.Ceiling(identifiter_1 * Math.Log(10) / Math.Log(2)));
                         break;
                     }
                 case EncodingIndicator.VariableLengthLowerHexadecimal:
@@ -926,7 +926,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 zeroNum++;
             }
             // The header is the constant 0xEA, set whether or not the search above matched.
-            result.EPCHeader = (byte)0b11101010;
+            result.EPCHeader = 0b11101010;
             BitArray dataToggle = new BitArray(1);
             BitArray GIDGTIBin = new BitArray(52);
             BitArray SerialComponentBin = new BitArray(1);
@@ -981,7 +981,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     }
                 case EncodingIndicator.VariableLengthInteger:
                     {
-                        SerialComponentBin = new BitArray((int)Math.Ceiling((double)identifiter_1 * Math.Log(10) / Math.Log(2)));
+                        SerialComponentBin = new BitArray((int)Math.Ceiling(identifiter_1 * Math.Log(10) / Math.Log(2)));
                         break;
                     }
                 case EncodingIndicator.VariableLengthLowerHexadecimal:

@@ -119,7 +119,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 case EncodingIndicator.VariableLengthURNCode:
                     // Every 3 characters are packed into 16 bits, rounded up: 7 characters give
                     // Ceiling(7/3) = 3, so 48 bits.
-                    Priority = new BitArray((int)Math.Ceiling((decimal)valueLength / new decimal(3)) * 16);
+                    Priority = new BitArray((int)Math.Ceiling(valueLength / new decimal(3)) * 16);
                     break;
                 case EncodingIndicator.ReservedForFutureUse:
                     // Priority keeps its 1-bit size here, so one bit is read and the host name
@@ -165,7 +165,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // 70 when set.
             if (!hostNameToggle.Get(0))
             {
-                hostNameBit = new BitArray((int)Math.Ceiling((decimal)RensaRelCommon.BitArray2Int(hostNameLengthBit) / new decimal(3)) * 16);
+                hostNameBit = new BitArray((int)Math.Ceiling(RensaRelCommon.BitArray2Int(hostNameLengthBit) / new decimal(3)) * 16);
             }
             else
             {
@@ -301,7 +301,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     Priority = new BitArray(valueLength * 4);
                     break;
                 case EncodingIndicator.VariableLengthURNCode:
-                    Priority = new BitArray((int)Math.Ceiling((decimal)valueLength / new decimal(3)) * 16);
+                    Priority = new BitArray((int)Math.Ceiling(valueLength / new decimal(3)) * 16);
                     break;
                 case EncodingIndicator.ReservedForFutureUse:
                     break;
@@ -347,7 +347,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             BitArray hostNameBit;
             if (!hostNameToggle.Get(0))
             {
-                hostNameBit = new BitArray((int)Math.Ceiling((decimal)RensaRelCommon.BitArray2Int(hostNameLengthBit) / new decimal(3)) * 16);
+                hostNameBit = new BitArray((int)Math.Ceiling(RensaRelCommon.BitArray2Int(hostNameLengthBit) / new decimal(3)) * 16);
             }
             else
             {
@@ -756,7 +756,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                         Priority = new BitArray(valueLength * 4);
                         break;
                     case EncodingIndicator.VariableLengthURNCode:
-                        Priority = new BitArray((int)Math.Ceiling((decimal)valueLength / new decimal(3)) * 16);
+                        Priority = new BitArray((int)Math.Ceiling(valueLength / new decimal(3)) * 16);
                         break;
                     case EncodingIndicator.ReservedForFutureUse:
                         break;
@@ -914,7 +914,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                         Priority = new BitArray(valueLength * 4);
                         break;
                     case EncodingIndicator.VariableLengthURNCode:
-                        Priority = new BitArray((int)Math.Ceiling((decimal)valueLength / new decimal(3)) * 16);
+                        Priority = new BitArray((int)Math.Ceiling(valueLength / new decimal(3)) * 16);
                         break;
                     case EncodingIndicator.ReservedForFutureUse:
                         break;
@@ -1086,7 +1086,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                         Priority = new BitArray(valueLength * 4);
                         break;
                     case EncodingIndicator.VariableLengthURNCode:
-                        Priority = new BitArray((int)Math.Ceiling((decimal)valueLength / new decimal(3)) * 16);
+                        Priority = new BitArray((int)Math.Ceiling(valueLength / new decimal(3)) * 16);
                         break;
                     case EncodingIndicator.ReservedForFutureUse:
                         break;
@@ -1129,7 +1129,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 BitArray hostNameBit;
                 if (!hostNameToggle.Get(0))
                 {
-                    hostNameBit = new BitArray((int)Math.Ceiling((decimal)RensaRelCommon.BitArray2Int(hostNameLengthBit) / new decimal(3)) * 16);
+                    hostNameBit = new BitArray((int)Math.Ceiling(RensaRelCommon.BitArray2Int(hostNameLengthBit) / new decimal(3)) * 16);
                 }
                 else
                 {
@@ -1189,7 +1189,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 BitArray hostNameBit;
                 if (!hostNameToggle.Get(0))
                 {
-                    hostNameBit = new BitArray((int)Math.Ceiling((decimal)RensaRelCommon.BitArray2Int(hostNameLengthBit) / new decimal(3)) * 16);
+                    hostNameBit = new BitArray((int)Math.Ceiling(RensaRelCommon.BitArray2Int(hostNameLengthBit) / new decimal(3)) * 16);
                 }
                 else
                 {

@@ -539,7 +539,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // The coupon is left-padded to as many digits as the partition value. Partition 0
             // therefore adds no padding, and partition 3 turns 7 into "007". The prefix is padded
             // to the remaining digits, and the serial drops the leading "1" of its encoding.
-            return "urn:epc:id:sgcn:" + @prefix.ToString().PadLeft(12 - tempPartition, '0') + "." + ((UInt64)coupon).ToString().PadLeft(tempPartition, '0') + "." + @serial.ToString().Substring(1);
+            return "urn:epc:id:sgcn:" + @prefix.ToString().PadLeft(12 - tempPartition, '0') + "." + coupon.ToString().PadLeft(tempPartition, '0') + "." + @serial.ToString().Substring(1);
         }
 
         //SGCNPlus解码

@@ -532,7 +532,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             }
             else
             {
-                data = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(dataBitArray1, (EncodingIndicator)EncodingIndicator.VariableLength7bitASCII, BitCount1);
+                data = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(dataBitArray1, EncodingIndicator.VariableLength7bitASCII, BitCount1);
             }
             // The decoded host replaces id.gs1.org. The rest of the link keeps the same
             // /01/{GTIN}/21/{serial} shape.
@@ -684,7 +684,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             }
             else
             {
-                data = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(dataBitArray1, (EncodingIndicator)EncodingIndicator.VariableLength7bitASCII, BitCount1);
+                data = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(dataBitArray1, EncodingIndicator.VariableLength7bitASCII, BitCount1);
             }
             ResultData.hostName = data;//域名
             string signData = "https://" + data + "/01/";

@@ -249,7 +249,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     SerialNumber = new BitArray(SerialLength * 4);
                     break;
                 case EncodingIndicator.VariableLengthURNCode:
-                    SerialNumber = new BitArray((int)(SerialLength / 3) * 16);
+                    SerialNumber = new BitArray(SerialLength / 3 * 16);
                     break;
                 // With the integer and reserved encodings, SerialNumber stays the 1-bit array set
                 // above.

@@ -599,7 +599,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                         mode = RensaRelCommon.URISafeBase2BitArray(Item, 6);
                         break;
                     case EncodingIndicator.VariableLength7bitASCII:
-                        mode = RensaRelCommon.CharArray2BitArray(Item.Select(x => (char)x).ToArray());
+                        mode = RensaRelCommon.CharArray2BitArray(Item.Select(x => x).ToArray());
                         break;
                     case EncodingIndicator.VariableLengthURNCode:
                         mode = RensaRelCommon.URNCode402BitArray(Item);
@@ -608,7 +608,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                         break;
 
                     default:
-                        mode = RensaRelCommon.CharArray2BitArray(Item.Select(x => (char)x).ToArray());
+                        mode = RensaRelCommon.CharArray2BitArray(Item.Select(x => x).ToArray());
                         break;
                 }
                 //Item合并开始
@@ -813,7 +813,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                         mode = RensaRelCommon.URISafeBase2BitArray(Item, 6);
                         break;
                     case EncodingIndicator.VariableLength7bitASCII:
-                        mode = RensaRelCommon.CharArray2BitArray(Item.Select(x => (char)x).ToArray());
+                        mode = RensaRelCommon.CharArray2BitArray(Item.Select(x => x).ToArray());
                         break;
                     case EncodingIndicator.VariableLengthURNCode:
                         mode = RensaRelCommon.URNCode402BitArray(Item);
@@ -822,7 +822,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                         break;
 
                     default:
-                        mode = RensaRelCommon.CharArray2BitArray(Item.Select(x => (char)x).ToArray());
+                        mode = RensaRelCommon.CharArray2BitArray(Item.Select(x => x).ToArray());
                         break;
                 }
                 //Item合并开始
@@ -889,7 +889,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 // Seven-bit ASCII uses 7 bits per character. For example, a 10-character host
                 // gives 70 bits.
                 case HostNameEncodingIndicator.ASCII7BIT:
-                    fs = RensaRelCommon.CharArray2BitArray(hostname.Select(x => (char)x).ToArray());
+                    fs = RensaRelCommon.CharArray2BitArray(hostname.Select(x => x).ToArray());
                     hostDataBitArray = new BitArray(hostNameLength*7);
                     break;
                 default:

@@ -27,7 +27,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             //最终要返回的二进制数组
             BitArray binaryTemp;
             //第1、2步和第6、7步的作用是一样的, 都是确定报头的值:0xF8
-            BitArray head = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray((byte)0xF8));
+            BitArray head = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0xF8));
 
             //第3步筛选码
             BitArray component_source = RensaRelCommon.Inter2BitArray((byte)sGCNFilterValue, 3);
@@ -172,7 +172,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             //最终要返回的二进制数组
             BitArray binaryTemp;
             //第1、2步和第6、7步的作用是一样的, 都是确定报头的值:0xEC
-            BitArray head = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray((byte)0xEC));
+            BitArray head = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0xEC));
 
             //第3步筛选码
             BitArray component_source = RensaRelCommon.Inter2BitArray((byte)sGCNFilterValue, 3);
@@ -371,7 +371,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // Fixed 96 bits: an 8-bit header, a 28-bit general manager number, a 24-bit object
             // class and a 36-bit serial (8 + 28 + 24 + 36 = 96).
             var GID96Bit = new BitArray(96);
-            var head = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray((byte)0x35));
+            var head = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0x35));
 
             // All three parts must parse as unsigned decimal numbers. Non-digits throw
             // FormatException, and values above the UInt64 maximum throw OverflowException.
@@ -506,7 +506,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // item together always take 44 bits, piece and total take 7 each, and the serial gets
             // the remaining 38 (14 + 44 + 14 + 38 = 110).
             var ITIP110 = new BitArray(110);
-            var head = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray((byte)0x40));
+            var head = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0x40));
 
             var filter = RensaRelCommon.Inter2BitArray((byte)iTIPFilterValue, 3);
             if (iTIPFilterValue == ITIPFilterValue.AmbiguousValueDepreciated)
@@ -721,7 +721,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // Fixed 212 bits. It has the same 72-bit front as the 110-bit form, and a 140-bit
             // serial tail holding the character encoding of Serial instead of a number.
             var ITIP212 = new BitArray(212);
-            var head = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray((byte)0x41));
+            var head = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0x41));
             var filter = RensaRelCommon.Inter2BitArray((byte)iTIPFilterValue, 3);
 
             if (iTIPFilterValue == ITIPFilterValue.AmbiguousValueDepreciated)
@@ -932,7 +932,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             // combined numeric field from 12, a 3-bit encoding indicator, a 5-bit length and then
             // the serial bits, whose width depends on the encoding.
             BitArray ITIP_;
-            var head = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray((byte)0xF3));
+            var head = RensaRelCommon.BigEndingChange(RensaRelCommon.Byte2BitArray(0xF3));
             var filter = RensaRelCommon.Inter2BitArray((byte)iTIPFilterValue, 3);
 
             if (iTIPFilterValue == ITIPFilterValue.AmbiguousValueDepreciated)
@@ -990,7 +990,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     // This is the bit count for a decimal string of that many digits: ceil(digits
                     // × log2 10). For example, 6 digits give ceil(19.93) = 20 bits.
                     int neededbitlength = (int)(Math.Ceiling(Serial.Length * Math.Log(10) / Math.Log(2)));
-                    itip_serial_variable_length_integer = RensaRelCommon.Long2BitArray((ulong)temp1, neededbitlength);
+                    itip_serial_variable_length_integer = RensaRelCommon.Long2BitArray(temp1, neededbitlength);
                     itip_serial_encoding_bitarray = new BitArray(neededbitlength);
                     break;
                 case EncodingIndicator.VariableLengthUpperHexadecimal:

@@ -411,7 +411,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.cpcl
                 stream = new MemoryStream(Bytes);
                 // The bitmap is copied before the stream is closed. A GDI+ Bitmap created from a
                 // stream needs that stream for its whole lifetime, and the copy does not.
-                return new Bitmap((Image)new Bitmap(stream));
+                return new Bitmap(new Bitmap(stream));
             }
             catch (ArgumentNullException ex)
             {
@@ -1169,8 +1169,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.cpcl
             labelConfig = cfg;
             //页面宽高为PC机分辨率下的物理宽高，不支持自定义页面
 
-            float height = (float)BarCodePrint.PagerSetting.PixelToMillimeter((float)cfg.DpiY, (float)cfg.PageHeight);
-            float width =  (float)BarCodePrint.PagerSetting.PixelToMillimeter((float)cfg.DpiX, (float)cfg.PageWidth);
+            float height = (float)BarCodePrint.PagerSetting.PixelToMillimeter(cfg.DpiY, cfg.PageHeight);
+            float width =  (float)BarCodePrint.PagerSetting.PixelToMillimeter(cfg.DpiX, cfg.PageWidth);
             RensaRelOpen(width, height);
 
             // Layers are emitted from the last to the first. The resulting script order is

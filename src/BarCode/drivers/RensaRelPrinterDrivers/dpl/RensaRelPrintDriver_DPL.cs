@@ -230,8 +230,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
             // Page size is rounded up to whole millimetres, for example 99.2 mm becomes 100. The
             // fields keep this rounded value because every y flip later computes pageHeight*10 - y
             // against it.
-            this.pageWidth = (float)(pageWidth = (int)Math.Ceiling(pageWidth));
-            this.pageHeight = (float)(pageHeight = (int)Math.Ceiling(pageHeight));
+            this.pageWidth = pageWidth = (int)Math.Ceiling(pageWidth);
+            this.pageHeight = pageHeight = (int)Math.Ceiling(pageHeight);
 
             int pixelHeight = RensaRelMillimeterToPixel(printerDPIY, this.pageHeight);
             int pixelWidth = RensaRelMillimeterToPixel(printerDPIX, this.pageWidth);
@@ -282,7 +282,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                         // Maps layer rotation 0..3 to DPL rotation digits 1..4; any other value
                         // falls back to 2. This digit is passed to RensaRelBarcode as the ratio
                         // argument, where it becomes the first character of the command.
-                        switch ((int)blc.Rotat)
+                        switch (blc.Rotat)
                         {
                             case 0:
                                 barcodetype = 1;
@@ -300,7 +300,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 barcodetype = 2;
                                 break;
                         }
-                        RensaRelBarcode(blc.CodeType, (float)(int)width, barcodetype, (float)height, (int)x, (int)y, blc.Content, "", true, blc);
+                        RensaRelBarcode(blc.CodeType, (int)width, barcodetype, (float)height, (int)x, (int)y, blc.Content, "", true, blc);
                         break;
                     case "ImageLayerConfig":
                         var ilc = (ImageLayerConfig)cfg.Layers[i];
@@ -317,7 +317,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                         }
                         // Rotation is applied to the loaded bitmap itself. A rotation outside 0..3
                         // leaves img null, and the layer is skipped.
-                        switch ((int)ilc.Rotat)
+                        switch (ilc.Rotat)
                         {
                             case 0:
                                 img = Image.FromFile(ilc.ImageFilePath);
@@ -589,8 +589,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
             float pageWidth = (float)PagerSetting.PixelToMillimeter(pcf.DpiX, pcf.PageWidth);
             double verSpc = PagerSetting.PixelToMillimeter(pcf.DpiX, pcf.PageVerticalSpacing);
             double horSpc = PagerSetting.PixelToMillimeter(pcf.DpiY, pcf.PageHorizontalSpacing);
-            this.pageWidth = (float)(pageWidth = (int)Math.Ceiling(pageWidth));
-            this.pageHeight = (float)(pageHeight = (int)Math.Ceiling(pageHeight));
+            this.pageWidth = pageWidth = (int)Math.Ceiling(pageWidth);
+            this.pageHeight = pageHeight = (int)Math.Ceiling(pageHeight);
 
             bool isF = true;
 

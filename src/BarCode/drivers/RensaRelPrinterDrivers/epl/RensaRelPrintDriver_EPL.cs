@@ -96,7 +96,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                 height = this.RensaRelDPIChange((int)cfg.DpiX, this.printerDPIX, (int)bc.Height);
                 width = this.RensaRelDPIChange((int)cfg.DpiY, this.printerDPIY, (int)bc.Width);
             }
-            this.RensaRelBarcode(bc, bc.CodeType, (float)width, bc.Rotat, (float)height, x, y, bc.Content, bc.supplementText);
+            this.RensaRelBarcode(bc, bc.CodeType, width, bc.Rotat, height, x, y, bc.Content, bc.supplementText);
 
         }
 
@@ -650,7 +650,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
 
                                 // The narrow-bar field is read as dots and stored in millimeters
                                 // as the X dimension.
-                                newth = (float)PagerSetting.PixelToMillimeter((float)UNIT_EPL_PRINTER_DPIX, xs1);
+                                newth = (float)PagerSetting.PixelToMillimeter(UNIT_EPL_PRINTER_DPIX, xs1);
                                 barcodeheight = c.Childs.Length >= 7 ? Convert.ToInt32(c.Childs[6].Data) : 1;
 
                                 ismutil = c.Childs.Length >= 8 ? ((c.Childs[7].Data == "B") ? true : false) : false;
@@ -1469,8 +1469,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
         /// </summary>
         public int RensaRelDPIChange(int dpi_old,int dpi_new,int pos)
         {
-            double x1 = PagerSetting.PixelToMillimeter((float)dpi_old,pos);
-            int x2 = (int)PagerSetting.MillimeterToPixel((float)dpi_new, x1);
+            double x1 = PagerSetting.PixelToMillimeter(dpi_old, pos);
+            int x2 = (int)PagerSetting.MillimeterToPixel(dpi_new, x1);
             return x2;
         }
 
@@ -1544,14 +1544,14 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
             height = pageHeight = (int)Math.Ceiling(height);
             RensaRelClearBuffer();
             RensaRelSetup();
-            double printerheight = PagerSetting.MillimeterToPixel(printerDPIY, (double)pageHeight);
-            double printerwidth = PagerSetting.MillimeterToPixel(printerDPIX, (double)pageWidth);
+            double printerheight = PagerSetting.MillimeterToPixel(printerDPIY, pageHeight);
+            double printerwidth = PagerSetting.MillimeterToPixel(printerDPIX, pageWidth);
 
 
             int PageVSpacing = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, PagerSetting.PageVerticalSpacing);
 
             int d = RensaRelDPIChange((int)cfg.DpiY,printerDPIY, PagerSetting.PagePadding);
-            RensaRelSetPageHeightAndGapAndOffset((float)printerheight, (float)PageVSpacing, d);
+            RensaRelSetPageHeightAndGapAndOffset((float)printerheight, PageVSpacing, d);
             RensaRelSetPageWidth((float)printerwidth);
             // Layers are walked from last to first, so the EPL commands come out in reverse of the
             // design's layer order.
@@ -1905,19 +1905,19 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                     ultimately = (int)(2.5 * before);
                     break;
                 case 2:
-                    ultimately = (int)(3 * before);
+                    ultimately = 3 * before;
                     break;
                 case 3:
                     ultimately = (int)(3.5 * before);
                     break;
                 case 4:
-                    ultimately = (int)(2 * before);
+                    ultimately = 2 * before;
                     break;
                 case 5:
                 case 6:
                 case 7:
                 case 8:
-                    ultimately = (int)(2 *before);
+                    ultimately = 2 * before;
                     break; 
                 case 9:
                 case 10:

@@ -33,7 +33,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
 
         public void addSelectErrorCorrectionLevelForQRCode(Byte n)
         {
-            byte[] SelectErrorCorrectionLevelForQRCodeComm = new byte[] { (byte)0x1d, (byte)0x28, (byte)0x6b, (byte)0x03, (byte)0x00, (byte)0x31, (byte)0x45, (byte)0x03 };
+            byte[] SelectErrorCorrectionLevelForQRCodeComm = new byte[] { 0x1d, 0x28, 0x6b, 0x03, 0x00, 0x31, 0x45, 0x03 };
             // Byte 7 of the template is replaced by n, with no range check.
             SelectErrorCorrectionLevelForQRCodeComm[7] = n;
             addArrayToCommand(SelectErrorCorrectionLevelForQRCodeComm);
@@ -41,15 +41,15 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
 
         public void addSelectSizeOfModuleForQRCode(Byte n)
         {
-            byte[] SelectSizeOfModuleForQRCodeComm = new byte[] { (byte)0x1d, (byte)0x28, (byte)0x6b, (byte)0x03,
-                (byte)0x00, (byte)0x31, (byte)0x43, (byte)0x03 };
+            byte[] SelectSizeOfModuleForQRCodeComm = new byte[] { 0x1d, 0x28, 0x6b, 0x03,
+                0x00, 0x31, 0x43, 0x03 };
             SelectSizeOfModuleForQRCodeComm[7] = n;
             addArrayToCommand(SelectSizeOfModuleForQRCodeComm);
         }
 
         public void addStoreQRCodeData(string content)
         {
-            byte[] StoreQRCodeDataCommHead = new byte[] { (byte)0x1d, (byte)0x28, (byte)0x6b, (byte)0x00, (byte)0x00, (byte)0x31, (byte)0x50, (byte)0x30 };
+            byte[] StoreQRCodeDataCommHead = new byte[] { 0x1d, 0x28, 0x6b, 0x00, 0x00, 0x31, 0x50, 0x30 };
             // Length is counted in GB2312 bytes so the header matches the bytes addStrToCommand
             // appends.
             int dataLength = Encoding.GetEncoding("GB2312").GetBytes(content).Length;
@@ -87,8 +87,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
 
         public void addPrintQRCode()
         {
-            byte[] PrintQRCodeComm = new byte[] { (byte)0x1d, (byte)0x28, (byte)0x6b, (byte)0x03,
-                (byte)0x00, (byte)0x31, (byte)0x51, (byte)0x30 };
+            byte[] PrintQRCodeComm = new byte[] { 0x1d, 0x28, 0x6b, 0x03,
+                0x00, 0x31, 0x51, 0x30 };
             addArrayToCommand(PrintQRCodeComm);
         }
 

@@ -765,8 +765,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
         /// </summary>
         public int RensaRelDPIChange(int dpi_old, int dpi_new, int pos)
         {
-            double dpomm_old = BarCodePrint.PagerSetting.PixelToMillimeter((float)dpi_old, pos);
-            int pos_dpi = (int)BarCodePrint.PagerSetting.MillimeterToPixel((float)dpi_new, dpomm_old);
+            double dpomm_old = BarCodePrint.PagerSetting.PixelToMillimeter(dpi_old, pos);
+            int pos_dpi = (int)BarCodePrint.PagerSetting.MillimeterToPixel(dpi_new, dpomm_old);
             return pos_dpi;
         }
         public void RensaRel2ESC(BarCodePrint.PrintConfig cfg)
@@ -806,15 +806,15 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             RensaRelClearBuffer();
             RensaRelSetup();
 
-            double height_pixel = (BarCodePrint.PagerSetting.MillimeterToPixel((float)printerDPIY, (double)page_height_mm));
-            double width_pixel = (BarCodePrint.PagerSetting.MillimeterToPixel((float)printerDPIX, (double)page_width_mm));
+            double height_pixel = (BarCodePrint.PagerSetting.MillimeterToPixel(printerDPIY, (double)page_height_mm));
+            double width_pixel = (BarCodePrint.PagerSetting.MillimeterToPixel(printerDPIX, (double)page_width_mm));
 
             // Gap and padding are converted using the Y DPI pair only.
             int offset = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, BarCodePrint.PagerSetting.PageVerticalSpacing);
             int padding = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, BarCodePrint.PagerSetting.PagePadding);
             RensaRelSetGap(offset);
             // Width passed to GS W is the page width minus the gap, in printer dots.
-            RensaRelSetPageSize((float)width_pixel - (int)offset, (float)height_pixel);
+            RensaRelSetPageSize((float)width_pixel - offset, (float)height_pixel);
 
             #region  从底层到上层的顺序快速打印
             List<Elements> elements = new List<Elements>();
@@ -918,13 +918,13 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                                 // CodeSize is divided by 100 as an integer when it is an integer
                                 // type, so values under 100 would divide by zero.
                                 float barcodeheight = (float)(blc.Height / (blc.CodeSize / 100)); 
-                                bartypeheight = (int)BarCodePrint.PagerSetting.MillimeterToPixel((float)printerDPIY, (double)barcodeheight);
+                                bartypeheight = (int)BarCodePrint.PagerSetting.MillimeterToPixel(printerDPIY, (double)barcodeheight);
                                 lineWidth = RensaRelDPIChange((int)cfg.DpiX, printerDPIX, (int)blc.Width);
                             }
                             else
                             {
                                 float barcodeheight = (float)(blc.Height / (blc.CodeSize / 100));
-                                bartypeheight = (int)BarCodePrint.PagerSetting.MillimeterToPixel((float)printerDPIY, (double)barcodeheight);
+                                bartypeheight = (int)BarCodePrint.PagerSetting.MillimeterToPixel(printerDPIY, (double)barcodeheight);
                                 lineWidth = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, (int)blc.Width);
                             }
                             RensaRelBarcode(blc.CodeType, lineWidth, blc.Rotat, bartypeheight, x, moveHeight_tempBarcode, blc.Content, blc);
@@ -1133,16 +1133,16 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             BarCodePrint.API.writeLog("创建ESC文档！");
             if (cfg == null || cfg.Layers == null || cfg.Layers.Count == 0)
                 return;
-            float page_height_mm = (float)BarCodePrint.PagerSetting.PixelToMillimeter((float)cfg.DpiY, (float)cfg.PageHeight);
-            float page_width_mm = (float)BarCodePrint.PagerSetting.PixelToMillimeter((float)cfg.DpiX, (float)cfg.PageWidth);
+            float page_height_mm = (float)BarCodePrint.PagerSetting.PixelToMillimeter(cfg.DpiY, cfg.PageHeight);
+            float page_width_mm = (float)BarCodePrint.PagerSetting.PixelToMillimeter(cfg.DpiX, cfg.PageWidth);
 
             page_width_mm = pageWidth = (int)Math.Ceiling(page_width_mm);
             page_height_mm = pageHeight = (int)Math.Ceiling(page_height_mm);
             RensaRelClearBuffer();
             RensaRelSetupPagerModel();
 
-            double height_pixel = (BarCodePrint.PagerSetting.MillimeterToPixel((float)printerDPIY, (double)page_height_mm));
-            double width_pixel = (BarCodePrint.PagerSetting.MillimeterToPixel((float)printerDPIX, (double)page_width_mm));
+            double height_pixel = (BarCodePrint.PagerSetting.MillimeterToPixel(printerDPIY, (double)page_height_mm));
+            double width_pixel = (BarCodePrint.PagerSetting.MillimeterToPixel(printerDPIX, (double)page_width_mm));
 
             int offset = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, BarCodePrint.PagerSetting.PageVerticalSpacing);
             int padding = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, BarCodePrint.PagerSetting.PagePadding);
@@ -1169,14 +1169,14 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                             if (blc.Rotat == 0 || blc.Rotat == 2)
                             {
                                 float barcodeheight = (float)(blc.Height / (blc.CodeSize / 100));//单位：毫米
-                                height = (int)BarCodePrint.PagerSetting.MillimeterToPixel((float)printerDPIY, (double)barcodeheight);
+                                height = (int)BarCodePrint.PagerSetting.MillimeterToPixel(printerDPIY, (double)barcodeheight);
                              
                             }
                             else
                             {
 
                                 float barcodeheight = (float)(blc.Height / (blc.CodeSize / 100));
-                                height = (int)BarCodePrint.PagerSetting.MillimeterToPixel((float)printerDPIY, (double)barcodeheight);
+                                height = (int)BarCodePrint.PagerSetting.MillimeterToPixel(printerDPIY, (double)barcodeheight);
 
                             }
                             RensaRelBarcodePagerModel(blc.CodeType, py, blc.Rotat, height, x, y, blc.Content, blc);                       
@@ -1233,8 +1233,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                             g.PageUnit = System.Drawing.GraphicsUnit.Pixel;
                             SizeF sizeOfStr = g.MeasureString(tlc.Content, font);
 
-                            int x_dpi_text = (int)RensaRelDPIChange((int)cfg.DpiX, printerDPIX, tlc.X);
-                            int y_dpi_text = (int)RensaRelDPIChange((int)cfg.DpiY, printerDPIY, tlc.Y);
+                            int x_dpi_text = RensaRelDPIChange((int)cfg.DpiX, printerDPIX, tlc.X);
+                            int y_dpi_text = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, tlc.Y);
                             if (tlc.Content.Contains(System.Environment.NewLine))
                             {
                                 string[] strArr = Regex.Replace(tlc.Content, @"[\n]", "").Split('\r');
@@ -1546,7 +1546,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             byte[] tempp1 = new byte[3];
             tempp1[0] = ESC;
             tempp1[1] = (byte)'T';
-            tempp1[2] = (byte)0;
+            tempp1[2] = 0;
             RensaRelAddArrayToCommand(tempp1);
 
             //GS(U）打印机设定单位命令打印机设定单位命令[格式]ASCII ：GS P xHex ：1D 50 xDecimal：29 80 x水平-垂直motion单位：x=0.125mm。其值一为0，标准…其值一定要通过物理和工程测试。[说明][范围]0 ≤ x（纵向） ≤ 25 5(水平）[缺省值]主扫描方向为1／ 1 80 英寸（ ，1／4 0 0 英寸（ ，1／6 0 0 英寸（ ，1／1 2 0 0 英寸（ 。辅助扫描方向为1／1 80 英寸（ ，1／4 0 0 英寸（ ，1／6 0 0 英寸（ ，1／1 2 0 英寸（ 。1 4 4 0 4 80 2 300
@@ -1992,7 +1992,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             int barcodeWidth = 2;
             int barcodeHRI = 2;
             // The result is not used. The module width comes from the thresholds below.
-            BarCodePrint.PagerSetting.MillimeterToPixel((float)printerDPIX, blc.XDimension);
+            BarCodePrint.PagerSetting.MillimeterToPixel(printerDPIX, blc.XDimension);
 
 
             // XDimension in mm mapped to the GS w module width. For example, 0.33 gives 3 and 0.5
@@ -2028,7 +2028,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             RensaRelAddArrayToCommand(temp1);
 
             //设置显示HRI字符,数字文字格式
-            if ((int)blc.Position == 0)
+            if (blc.Position == 0)
             {
                 barcodeHRI = 2;
             }
@@ -2054,7 +2054,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             byte[] temp3 = new byte[3];
             temp3[0] = GS;
             temp3[1] = (byte)'f';
-            temp3[2] = (byte)(0);
+            temp3[2] = 0;
             RensaRelAddArrayToCommand(temp3);
             //设置条码高度，单位xdots
             cmds += "GS h " + ((int)(height)).ToString() + System.Environment.NewLine;
@@ -2147,7 +2147,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             cmds += "ESC $ " + (x % 256).ToString() + " " + (x / 256).ToString() + System.Environment.NewLine;
             byte[] temp = new byte[4];
             temp[0] = ESC;
-            temp[1] = (byte)DollarMark;
+            temp[1] = DollarMark;
             temp[2] = (byte)(x % 256);
             temp[3] = (byte)(x / 256);
             RensaRelAddArrayToCommand(temp);
@@ -2163,8 +2163,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             cmds += "GS ( K " + 3 + " " + 0 + " " + 49 + " " + 67 + " " + (int)(barcodeWidth) + System.Environment.NewLine;
             byte[] temp1 = new byte[8];
             temp1[0] = GS;
-            temp1[1] = (byte)40;
-            temp1[2] = (byte)107;
+            temp1[1] = 40;
+            temp1[2] = 107;
             temp1[3] = 3;
             temp1[4] = 0;
             temp1[5] = 49;
@@ -2181,8 +2181,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             cmds += "GS ( K " + 3 + " " + 0 + " " + 49 + " " + 69 + " " + (blc.ErrorLevel + 48) + System.Environment.NewLine;
             byte[] temp2 = new byte[8];
             temp2[0] = GS;
-            temp2[1] = (byte)40;
-            temp2[2] = (byte)107;
+            temp2[1] = 40;
+            temp2[2] = 107;
             temp2[3] = 3;
             temp2[4] = 0;
             temp2[5] = 49;
@@ -2194,12 +2194,12 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             cmds += "GS ( K " + (length % 256).ToString() + " " + (length / 256).ToString() + " " + 49 + " " + 80 + " " + 48 + " " + blc.Content + System.Environment.NewLine;
             byte[] temp3 = new byte[8];
             temp3[0] = GS;
-            temp3[1] = (byte)40;
-            temp3[2] = (byte)107;
+            temp3[1] = 40;
+            temp3[2] = 107;
             temp3[3] = (byte)(length % 256);
             temp3[4] = (byte)(length / 256);
             temp3[5] = 49;
-            temp3[6] = (byte)80;
+            temp3[6] = 80;
             temp3[7] = 48;
             RensaRelAddArrayToCommand(temp3);
               RensaRelAddStrToCommand(blc.Content, blc.Content.Length);
@@ -2208,13 +2208,13 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             cmds += "GS ( K 3 0 49 81 48" + System.Environment.NewLine;
             byte[] temp4 = new byte[8];
             temp4[0] = GS;
-            temp4[1] = (byte)40;
-            temp4[2] = (byte)107;
+            temp4[1] = 40;
+            temp4[2] = 107;
             temp4[3] = 3;
             temp4[4] = 0;
             temp4[5] = 49;
             temp4[6] = 81;
-            temp4[7] = (byte)48;
+            temp4[7] = 48;
             RensaRelAddArrayToCommand(temp4);
         }
         /// <summary>
@@ -2259,7 +2259,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             byte[] temp1 = new byte[3];
             temp1[0] = ESC;
             temp1[1] = (byte)'3';
-            temp1[2] = (byte)0;
+            temp1[2] = 0;
             RensaRelAddArrayToCommand(temp1);
             // One band per 24 dots of y. Only the first y dots of the bands are set, so the line's
             // printed thickness is y dots.
@@ -2269,7 +2269,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                 byte[] temp2 = new byte[5];
                 temp2[0] = ESC;
                 temp2[1] = (byte)'*';
-                temp2[2] = (byte)33;
+                temp2[2] = 33;
                 temp2[3] = (byte)(x % 256);
                 temp2[4] = (byte)(x / 256);
                 RensaRelAddArrayToCommand(temp2);
@@ -2285,12 +2285,12 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                 cmds += System.Environment.NewLine;
                 cmds += "LF" + System.Environment.NewLine;
                 byte[] temp3 = new byte[1];
-                temp3[0] = (byte)LF;
+                temp3[0] = LF;
                 RensaRelAddArrayToCommand(temp3);
             }
             cmds += "LF" + System.Environment.NewLine;
             byte[] temp4 = new byte[1];
-            temp4[0] = (byte)LF;
+            temp4[0] = LF;
             RensaRelAddArrayToCommand(temp4);
         }
 
@@ -2527,7 +2527,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             cmds += "ESC J " + y.ToString() + System.Environment.NewLine;
             byte[] tem11 = new byte[3];
             tem11[0] = ESC;
-            tem11[1] = (byte)74;
+            tem11[1] = 74;
             tem11[2] = (byte)y;
             RensaRelAddArrayToCommand(tem11);
 
@@ -2541,7 +2541,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             RensaRelAddArrayToCommand(temp);
             int barcodeWidth = 2;
             int barcodeHRI = 2;
-            BarCodePrint.PagerSetting.MillimeterToPixel((float)printerDPIX, blc.XDimension);
+            BarCodePrint.PagerSetting.MillimeterToPixel(printerDPIX, blc.XDimension);
 
 
             if (blc.XDimension <= 0.3)
@@ -2575,7 +2575,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             RensaRelAddArrayToCommand(temp1);
 
             //设置显示HRI字符,数字文字格式
-            if ((int)blc.Position == 0)
+            if (blc.Position == 0)
             {
                 barcodeHRI = 2;
             }
@@ -2601,7 +2601,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             byte[] temp3 = new byte[3];
             temp3[0] = GS;
             temp3[1] = (byte)'f';
-            temp3[2] = (byte)(0);
+            temp3[2] = 0;
             RensaRelAddArrayToCommand(temp3);
             //设置条码高度，单位xdots
             cmds += "GS h " + ((int)(height)).ToString() + System.Environment.NewLine;
@@ -2712,8 +2712,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             cmds += "GS ( K " + 3 + " " + 0 + " " + 49 + " " + 67 + " " + barcodeWidth.ToString() + System.Environment.NewLine;
             byte[] temp1 = new byte[8];
             temp1[0] = GS;
-            temp1[1] = (byte)40;
-            temp1[2] = (byte)107;
+            temp1[1] = 40;
+            temp1[2] = 107;
             temp1[3] = 3;
             temp1[4] = 0;
             temp1[5] = 49;
@@ -2721,11 +2721,11 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             temp1[7] = (byte)barcodeWidth;
             RensaRelAddArrayToCommand(temp1);
             //设置QR code纠错等级
-            cmds += "GS ( K " + 3 + " " + 0 + " " + 49 + " " + 69 + " "  + ((int)blc.ErrorLevel + 48) + System.Environment.NewLine;
+            cmds += "GS ( K " + 3 + " " + 0 + " " + 49 + " " + 69 + " "  + (blc.ErrorLevel + 48) + System.Environment.NewLine;
             byte[] temp2 = new byte[8];
             temp2[0] = GS;
-            temp2[1] = (byte)40;
-            temp2[2] = (byte)107;
+            temp2[1] = 40;
+            temp2[2] = 107;
             temp2[3] = 3;
             temp2[4] = 0;
             temp2[5] = 49;
@@ -2738,11 +2738,11 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             byte[] temp3 = new byte[8];
             temp3[0] = GS;
             temp3[1] = 40;
-            temp3[2] = (byte)107;
+            temp3[2] = 107;
             temp3[3] = (byte)(length % 256);
             temp3[4] = (byte)(length / 256);
             temp3[5] = 49;
-            temp3[6] = (byte)80;
+            temp3[6] = 80;
             temp3[7] = 48;
             RensaRelAddArrayToCommand(temp3);
             RensaRelAddStrToCommand(blc.Content, blc.Content.Length);
@@ -2752,7 +2752,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             byte[] temp4 = new byte[8];
             temp4[0] = GS;
             temp4[1] = 40;
-            temp4[2] = (byte)107;
+            temp4[2] = 107;
             temp4[3] = 3;
             temp4[4] = 0;
             temp4[5] = 49;
@@ -2798,7 +2798,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             byte[] temp1 = new byte[3];
             temp1[0] = ESC;
             temp1[1] = (byte)'3';
-            temp1[2] = (byte)0;
+            temp1[2] = 0;
             RensaRelAddArrayToCommand(temp1);
             for (int i = 0; i < (y + 23) / 24; i++)
             {
@@ -2806,7 +2806,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                 byte[] temp2 = new byte[5];
                 temp2[0] = ESC;
                 temp2[1] = (byte)'*';
-                temp2[2] = (byte)33;
+                temp2[2] = 33;
                 temp2[3] = (byte)(x % 256);
                 temp2[4] = (byte)(x / 256);
                 RensaRelAddArrayToCommand(temp2);
@@ -2822,12 +2822,12 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                 cmds += System.Environment.NewLine;
                 cmds += "LF" + System.Environment.NewLine;
                 byte[] temp3 = new byte[1];
-                temp3[0] = (byte)LF;
+                temp3[0] = LF;
                 RensaRelAddArrayToCommand(temp3);
             }
             cmds += "LF" + System.Environment.NewLine;
             byte[] temp4 = new byte[1];
-            temp4[0] = (byte)LF;
+            temp4[0] = LF;
             RensaRelAddArrayToCommand(temp4);
         }
         public void RensaRelrRectangle(int x, int y, int width, int height, int lineWidth, Color color)
@@ -2843,7 +2843,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             cmds += "ESC J " + y.ToString() + System.Environment.NewLine;
             byte[] temp0 = new byte[3];
             temp0[0] = ESC;
-            temp0[1] = (byte)74;
+            temp0[1] = 74;
             temp0[2] = (byte)y;
             RensaRelAddArrayToCommand(temp0);
 
@@ -2866,7 +2866,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             byte[] temp1 = new byte[3];
             temp1[0] = ESC;
             temp1[1] = (byte)'3';
-            temp1[2] = (byte)0;
+            temp1[2] = 0;
             RensaRelAddArrayToCommand(temp1);
 
             Color a;
@@ -2877,7 +2877,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                 byte[] temp2 = new byte[5];
                 temp2[0] = ESC;
                 temp2[1] = (byte)'*';
-                temp2[2] = (byte)33;
+                temp2[2] = 33;
                 temp2[3] = (byte)(x_count % 256);
                 temp2[4] = (byte)(x_count / 256);
                 RensaRelAddArrayToCommand(temp2);
@@ -2908,12 +2908,12 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                 cmds += System.Environment.NewLine;
                 cmds += "LF" + System.Environment.NewLine;
                 byte[] temp4 = new byte[1];
-                temp4[0] = (byte)LF;
+                temp4[0] = LF;
                 RensaRelAddArrayToCommand(temp4);
             }
             cmds += "LF" + System.Environment.NewLine;
             byte[] temp5 = new byte[1];
-            temp5[0] = (byte)LF;
+            temp5[0] = LF;
             RensaRelAddArrayToCommand(temp5);
 
         }
@@ -2949,7 +2949,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             byte[] temp1 = new byte[3];
             temp1[0] = ESC;
             temp1[1] = (byte)'3';
-            temp1[2] = (byte)0;
+            temp1[2] = 0;
             RensaRelAddArrayToCommand(temp1);
 
             Color a;
@@ -2960,7 +2960,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                 byte[] temp2 = new byte[5];
                 temp2[0] = ESC;
                 temp2[1] = (byte)'*';
-                temp2[2] = (byte)33;
+                temp2[2] = 33;
                 temp2[3] = (byte)(x_count % 256);
                 temp2[4] = (byte)(x_count / 256);
                 RensaRelAddArrayToCommand(temp2);
@@ -2988,12 +2988,12 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                 cmds += System.Environment.NewLine;
                 cmds += "LF" + System.Environment.NewLine;
                 byte[] temp4 = new byte[1];
-                temp4[0] = (byte)LF;
+                temp4[0] = LF;
                 RensaRelAddArrayToCommand(temp4);
             }
             cmds += "LF" + System.Environment.NewLine;
             byte[] temp5 = new byte[1];
-            temp5[0] = (byte)LF;
+            temp5[0] = LF;
             RensaRelAddArrayToCommand(temp5);
 
 

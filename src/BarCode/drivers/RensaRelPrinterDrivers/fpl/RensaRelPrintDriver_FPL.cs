@@ -228,8 +228,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.fpl
         public int RensaRelDPIChange(int dpi_old, int dpi_new, int pos)
         {
 
-            double c = (double)PagerSetting.PixelToMillimeter((float)dpi_old, pos);
-            return (int)PagerSetting.MillimeterToPixel((float)dpi_new, c);
+            double c = (double)PagerSetting.PixelToMillimeter(dpi_old, pos);
+            return (int)PagerSetting.MillimeterToPixel(dpi_new, c);
         }
         #endregion
 
@@ -260,8 +260,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.fpl
             RensaRelSetup();
             // Printer-dot page size comes from the rounded millimetres. For example, 106 mm at 203
             // dpi is about 847 dots.
-            double printerPageHeight = PagerSetting.MillimeterToPixel((float)(printerDPIY), (double)(this.pageHeight));
-            double printerPageWidth = PagerSetting.MillimeterToPixel((float)(printerDPIX), (double)(this.pageWidth));
+            double printerPageHeight = PagerSetting.MillimeterToPixel(printerDPIY, this.pageHeight);
+            double printerPageWidth = PagerSetting.MillimeterToPixel(printerDPIX, this.pageWidth);
             // These two conversions are computed and their results discarded, so they add nothing
             // to the script.
             RensaRelDPIChange((int)cfg.DpiY, printerDPIY, PagerSetting.PageVerticalSpacing);

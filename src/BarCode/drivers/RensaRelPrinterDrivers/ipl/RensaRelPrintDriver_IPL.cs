@@ -1225,7 +1225,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.ipl
                         int cnt_Bc_Align = 0;
                         int cnt_Bc_Padding = 0;
 
-                        RensaRelBarcode(Conf_bc.CodeType, (float)cnt_Bc_Align, Conf_bc.Rotat, (float)cnt_Bc_Padding, cnt_Bc_X, cnt_Bc_Y, Conf_bc.Content);
+                        RensaRelBarcode(Conf_bc.CodeType, cnt_Bc_Align, Conf_bc.Rotat, cnt_Bc_Padding, cnt_Bc_X, cnt_Bc_Y, Conf_bc.Content);
                         break;
                     case "ImageLayerConfig":
                         ImageLayerConfig Conf_il = ((ImageLayerConfig)cfg.Layers[i]);
@@ -2379,13 +2379,13 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.ipl
                     }
                     else
                     {
-                        RensaRelNonStandardWrite(rlc.TagSeg, rlc.DataT, rlc.RfidContent, (int)(rlc.StartAddress));
+                        RensaRelNonStandardWrite(rlc.TagSeg, rlc.DataT, rlc.RfidContent, rlc.StartAddress);
                     }
                     return;
                 }
                 else
                 {
-                    RensaRelNonStandardWrite(rlc.TagSeg, rlc.DataT, rlc.RfidContent, (int)(rlc.StartAddress));
+                    RensaRelNonStandardWrite(rlc.TagSeg, rlc.DataT, rlc.RfidContent, rlc.StartAddress);
                     return;
                 }
             }

@@ -717,19 +717,19 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                             // height trade places.
                             if (_bcl.Rotat==0 || _bcl.Rotat== 2)
                             {
-                                Width = (int)PagerSetting.PixelToPound(cfg.DpiX, (float)symbolSize.Width);
-                                Height = (int)PagerSetting.PixelToPound(cfg.DpiY, (float)symbolSize.Height);
+                                Width = (int)PagerSetting.PixelToPound(cfg.DpiX, symbolSize.Width);
+                                Height = (int)PagerSetting.PixelToPound(cfg.DpiY, symbolSize.Height);
                             }
                             else
                             {
-                                Height = (int)PagerSetting.PixelToPound(cfg.DpiX, (float)symbolSize.Width);
-                                Width = (int)PagerSetting.PixelToPound(cfg.DpiY, (float)symbolSize.Height);
+                                Height = (int)PagerSetting.PixelToPound(cfg.DpiX, symbolSize.Width);
+                                Width = (int)PagerSetting.PixelToPound(cfg.DpiY, symbolSize.Height);
                             }
 
                             // CodeSize is a percentage, so 200 divides the size by 2. Y is flipped
                             // with pageHeight minus Y because design Y grows downward and
                             // PostScript Y grows upward.
-                            RensaRelrImagePostScript(image, (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_bcl.X), pageHeight- (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_bcl.Y), Width/ (_bcl.CodeSize / 100), Height /(_bcl.CodeSize / 100));
+                            RensaRelrImagePostScript(image, (float)PagerSetting.PixelToPound(cfg.DpiX, _bcl.X), pageHeight- (float)PagerSetting.PixelToPound(cfg.DpiY, _bcl.Y), Width/ (_bcl.CodeSize / 100), Height /(_bcl.CodeSize / 100));
 
 
 
@@ -778,7 +778,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                 continue;
                             }
                             Bitmap BP = new Bitmap(myImage);
-                            RensaRelrImage(BP, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ilc.X), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ilc.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ilc.Width), (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ilc.Height));
+                            RensaRelrImage(BP, (int)PagerSetting.PixelToPound(cfg.DpiX, _ilc.X), (int)PagerSetting.PixelToPound(cfg.DpiY, _ilc.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, _ilc.Width), (int)PagerSetting.PixelToPound(cfg.DpiX, _ilc.Height));
                         }
                         break;
                     case "TextLayerConfig":
@@ -799,7 +799,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                     case 0:
                                         // The baseline drops half the measured height below the
                                         // flipped Y. sf.Height is in screen pixels, not points.
-                                        RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X), pageHeight - (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y) - (float)sf.Height / 2);
+                                        RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (float)PagerSetting.PixelToPound(cfg.DpiX, _tlc.X), pageHeight - (float)PagerSetting.PixelToPound(cfg.DpiY, _tlc.Y) - (float)sf.Height / 2);
                                         break;
                                     case 3:
                                         RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X + (int)sf.Height / 2), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y + (int)sf.Width - 2 * (int)sf.Height),90);
@@ -808,7 +808,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                         RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (float)PagerSetting.PixelToPound(cfg.DpiX, (int)sf.Width + (float)_tlc.X - (int)sf.Height), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2),180);
                                         break;
                                     case 1:
-                                        RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y -(int)sf.Height / 2), 270);
+                                        RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (float)PagerSetting.PixelToPound(cfg.DpiX, _tlc.X), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y -(int)sf.Height / 2), 270);
                                         break;
                                     default:
                                         break;
@@ -822,7 +822,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                 string[] msgs = System.Text.RegularExpressions.Regex.Replace(_tlc.Content, @"[\n]", "").Split('\r');
                                 for (int j = 0; j < msgs.Length; j++)
                                 {
-                                    RensaRelText(msgs[j], _tlc.ContentFont, _tlc.ContentColor, (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X), pageHeight- (float)PagerSetting.PixelToPound(cfg.DpiY, (float)(_tlc.Y + (int)(_tlc.ContentFont.Size * j * 1.3))));
+                                    RensaRelText(msgs[j], _tlc.ContentFont, _tlc.ContentColor, (float)PagerSetting.PixelToPound(cfg.DpiX, _tlc.X), pageHeight- (float)PagerSetting.PixelToPound(cfg.DpiY, _tlc.Y + (int)(_tlc.ContentFont.Size * j * 1.3)));
                                 }
 
                             }
@@ -838,11 +838,11 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                 // runs vertically downward in design space.
                                 if (_ll.lineDirect == 1)
                                 {
-                                    RensaRelLine((float)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X), pageHeight - (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y), (float)PagerSetting.PixelToPound(cfg.DpiX, _ll.X + _ll.lineLength), pageHeight - (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y), (float)PagerSetting.PixelToPound(cfg.DpiX, _ll.lineWidth), _ll.ContentColor,_ll);
+                                    RensaRelLine((float)PagerSetting.PixelToPound(cfg.DpiX, _ll.X), pageHeight - (float)PagerSetting.PixelToPound(cfg.DpiY, _ll.Y), (float)PagerSetting.PixelToPound(cfg.DpiX, _ll.X + _ll.lineLength), pageHeight - (float)PagerSetting.PixelToPound(cfg.DpiY, _ll.Y), (float)PagerSetting.PixelToPound(cfg.DpiX, _ll.lineWidth), _ll.ContentColor,_ll);
                                 }
                                 else
                                 {
-                                    RensaRelLine((float)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X), pageHeight- (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X), pageHeight- (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y + _ll.lineLength), (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.lineWidth), _ll.ContentColor, _ll);
+                                    RensaRelLine((float)PagerSetting.PixelToPound(cfg.DpiX, _ll.X), pageHeight- (float)PagerSetting.PixelToPound(cfg.DpiY, _ll.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, _ll.X), pageHeight- (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y + _ll.lineLength), (float)PagerSetting.PixelToPound(cfg.DpiX, _ll.lineWidth), _ll.ContentColor, _ll);
                                 }
                             }
                         }
@@ -866,13 +866,13 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                             // fill.
                             if (_rl.LineWidth > 0)
                             {
-                                if ((float)PagerSetting.PixelToPound(cfg.DpiX, (float)_rl.LineWidth) == 0)
+                                if ((float)PagerSetting.PixelToPound(cfg.DpiX, _rl.LineWidth) == 0)
                                 {
                                     line_width = 1f;
                                 }
                                 else
                                 {
-                                    line_width = (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_rl.LineWidth);
+                                    line_width = (float)PagerSetting.PixelToPound(cfg.DpiX, _rl.LineWidth);
                                 }
                             }
                             else
@@ -881,7 +881,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                             }
                             // The Y passed is the bottom edge: pageHeight minus the top minus the
                             // height. That matches RensaRelrRectangle's bottom-left origin.
-                            RensaRelrRectangle((float)PagerSetting.PixelToPound(cfg.DpiX, (float)_rl.X), pageHeight -  (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_rl.Y)- (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_rl.RectangHeight), (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_rl.RectangWidth), (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_rl.RectangHeight), line_width, _rl.ContentColor);
+                            RensaRelrRectangle((float)PagerSetting.PixelToPound(cfg.DpiX, _rl.X), pageHeight -  (int)PagerSetting.PixelToPound(cfg.DpiY, _rl.Y) - (float)PagerSetting.PixelToPound(cfg.DpiY, _rl.RectangHeight), (float)PagerSetting.PixelToPound(cfg.DpiX, _rl.RectangWidth), (float)PagerSetting.PixelToPound(cfg.DpiY, _rl.RectangHeight), line_width, _rl.ContentColor);
                         }
                         break;
                     case "DiamondLayerConfig":
@@ -907,20 +907,20 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                             float line_width = 1f;
                             if (_dl.LineWidth > 0)
                             {
-                                if ((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_dl.LineWidth) == 0)
+                                if ((int)PagerSetting.PixelToPound(cfg.DpiX, _dl.LineWidth) == 0)
                                 {
                                     line_width = 1f;
                                 }
                                 else
                                 {
-                                    line_width = (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_dl.LineWidth);
+                                    line_width = (int)PagerSetting.PixelToPound(cfg.DpiX, _dl.LineWidth);
                                 }
                             }
                             else
                             {
                                 line_width = 0f;
                             }
-                            RensaRelrDiamond((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_dl.X), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_dl.Y), (int)PagerSetting.PixelToPound(cfg.DpiX,(float)_dl.DiamondWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_dl.DiamondHeight), line_width, _dl.ContentColor);
+                            RensaRelrDiamond((int)PagerSetting.PixelToPound(cfg.DpiX, _dl.X), (int)PagerSetting.PixelToPound(cfg.DpiY, _dl.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, _dl.DiamondWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _dl.DiamondHeight), line_width, _dl.ContentColor);
                         }
                         break;
                     case "EllipseLayerConfig":
@@ -937,7 +937,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                             float line_width = 1f;
                             if (_el.LineWidth > 0)
                             {
-                                if ((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_el.LineWidth) == 0)
+                                if ((int)PagerSetting.PixelToPound(cfg.DpiX, _el.LineWidth) == 0)
                                 {
                                     line_width = 1f;
                                 }
@@ -950,7 +950,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                             {
                                 line_width = 0f;
                             }
-                            RensaRelrEllipse((float)PagerSetting.PixelToPound(cfg.DpiX, (float)_el.X), pageHeight - (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_el.Y), (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_el.EllipseWidth), (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_el.EllipseHeight), line_width, _el.ContentColor);
+                            RensaRelrEllipse((float)PagerSetting.PixelToPound(cfg.DpiX, _el.X), pageHeight - (float)PagerSetting.PixelToPound(cfg.DpiY, _el.Y), (float)PagerSetting.PixelToPound(cfg.DpiX, _el.EllipseWidth), (float)PagerSetting.PixelToPound(cfg.DpiY, _el.EllipseHeight), line_width, _el.ContentColor);
                         }
                         break;
                     case "RoundRectangleLayerConfig":
@@ -967,7 +967,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                             float line_width;
                             if (_rrl.LineWidth > 0)
                             {
-                                if ((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_rrl.LineWidth) == 0)
+                                if ((int)PagerSetting.PixelToPound(cfg.DpiX, _rrl.LineWidth) == 0)
                                 {
                                     line_width = 1f;
                                 }
@@ -980,7 +980,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                             {
                                 line_width = 0f;
                             }
-                            RensaRelrRoundRectangle((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_rrl.X), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_rrl.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_rrl.RoundRectangleWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_rrl.RoundRectangleHeight), _rrl.RoundRectangRadius, line_width, _rrl.ContentColor);
+                            RensaRelrRoundRectangle((int)PagerSetting.PixelToPound(cfg.DpiX, _rrl.X), (int)PagerSetting.PixelToPound(cfg.DpiY, _rrl.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, _rrl.RoundRectangleWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _rrl.RoundRectangleHeight), _rrl.RoundRectangRadius, line_width, _rrl.ContentColor);
 
                         }
                         break;
@@ -998,9 +998,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
 
                             // Triangle vertices are inset by the line width, so the stroke stays
                             // within the box. They are not passed on.
-                            Point p1 = new Point(0, (int)_tl.TriangleHeight - (int)_tl.LineWidth);
-                            Point p2 = new Point((int)(_tl.TriangleWidth - (int)_tl.LineWidth) / 2, 0);
-                            Point p3 = new Point((int)_tl.TriangleWidth - (int)_tl.LineWidth, (int)_tl.TriangleHeight - (int)_tl.LineWidth);
+                            Point p1 = new Point(0, _tl.TriangleHeight - _tl.LineWidth);
+                            Point p2 = new Point((_tl.TriangleWidth - _tl.LineWidth) / 2, 0);
+                            Point p3 = new Point(_tl.TriangleWidth - _tl.LineWidth, _tl.TriangleHeight - _tl.LineWidth);
                             Point[] ps = { p1, p2, p3 };
                             using (Pen p = new Pen(Color.Black, _tl.LineWidth))
                             {
@@ -1009,7 +1009,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                             float line_width = 1f;
                             if (_tl.LineWidth > 0)
                             {
-                                if ((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tl.LineWidth) == 0)
+                                if ((int)PagerSetting.PixelToPound(cfg.DpiX, _tl.LineWidth) == 0)
                                 {
                                     line_width = 1f;
                                 }
@@ -1022,7 +1022,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                             {
                                 line_width = 0f;
                             }
-                            RensaRelrTriangle((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tl.X), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tl.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, _tl.TriangleWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _tl.TriangleHeight), line_width, _tl.ContentColor);
+                            RensaRelrTriangle((int)PagerSetting.PixelToPound(cfg.DpiX, _tl.X), (int)PagerSetting.PixelToPound(cfg.DpiY, _tl.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, _tl.TriangleWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _tl.TriangleHeight), line_width, _tl.ContentColor);
                         }
                         break;
                     case "PolylineLayerConfig":
@@ -1116,18 +1116,18 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                 int Width = 0, Height = 0;
                                 if (_bcl.Rotat == 0 || _bcl.Rotat== 2)
                                 {
-                                    Width = (int)PagerSetting.PixelToPound(cfg.DpiX, (float)symbolSize.Width);
-                                    Height = (int)PagerSetting.PixelToPound(cfg.DpiY, (float)symbolSize.Height);
+                                    Width = (int)PagerSetting.PixelToPound(cfg.DpiX, symbolSize.Width);
+                                    Height = (int)PagerSetting.PixelToPound(cfg.DpiY, symbolSize.Height);
                                 }
                                 else
                                 {
-                                    Height = (int)PagerSetting.PixelToPound(cfg.DpiX, (float)symbolSize.Width);
-                                    Width = (int)PagerSetting.PixelToPound(cfg.DpiY, (float)symbolSize.Height);
+                                    Height = (int)PagerSetting.PixelToPound(cfg.DpiX, symbolSize.Width);
+                                    Width = (int)PagerSetting.PixelToPound(cfg.DpiY, symbolSize.Height);
                                 }
 
                                 // As in the single-label path, this Y is flipped against
                                 // pageHeight.
-                                RensaRelrImagePostScript(image, (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_bcl.X), pageHeight - (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_bcl.Y), Width / (_bcl.CodeSize / 100), Height / (_bcl.CodeSize / 100));
+                                RensaRelrImagePostScript(image, (float)PagerSetting.PixelToPound(cfg.DpiX, _bcl.X), pageHeight - (float)PagerSetting.PixelToPound(cfg.DpiY, _bcl.Y), Width / (_bcl.CodeSize / 100), Height / (_bcl.CodeSize / 100));
 
                             }
                             break;
@@ -1169,7 +1169,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                     continue;
                                 }
                                 Bitmap BP = new Bitmap(myImage);
-                                RensaRelrImage(BP, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ilc.X), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ilc.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ilc.Width), (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ilc.Height));
+                                RensaRelrImage(BP, (int)PagerSetting.PixelToPound(cfg.DpiX, _ilc.X), (int)PagerSetting.PixelToPound(cfg.DpiY, _ilc.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, _ilc.Width), (int)PagerSetting.PixelToPound(cfg.DpiX, _ilc.Height));
                             }
                             break;
                         case "TextLayerConfig":
@@ -1186,7 +1186,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                         case 0:
                                             // Text here is placed at flipped, truncated point
                                             // coordinates.
-                                            RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y));
+                                            RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, _tlc.X), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, _tlc.Y));
                                             break;
                                         case 3:
                                             RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X + (int)sf.Height / 2), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y + (int)sf.Width - 2 * (int)sf.Height), 90);
@@ -1195,7 +1195,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                             RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (int)sf.Width + (float)_tlc.X - (int)sf.Height), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2), 180);
                                             break;
                                         case 1:
-                                            RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2), 270);
+                                            RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, _tlc.X), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2), 270);
                                             break;
                                         default:
                                             break;
@@ -1206,7 +1206,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                     string[] msgs = System.Text.RegularExpressions.Regex.Replace(_tlc.Content, @"[\n]", "").Split('\r');
                                     for (int j = 0; j < msgs.Length; j++)
                                     {
-                                        RensaRelText(msgs[j], _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)(_tlc.Y + (int)(_tlc.ContentFont.Size * j * 1.3))));
+                                        RensaRelText(msgs[j], _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, _tlc.X), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, _tlc.Y + (int)(_tlc.ContentFont.Size * j * 1.3)));
                                     }
 
                                 }
@@ -1220,11 +1220,11 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                 {
                                     if (_ll.lineDirect == 1)
                                     {
-                                        RensaRelLine((float)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X), pageHeight- (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X + _ll.lineLength), pageHeight- (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y), (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.lineWidth), _ll.ContentColor,_ll);
+                                        RensaRelLine((float)PagerSetting.PixelToPound(cfg.DpiX, _ll.X), pageHeight- (float)PagerSetting.PixelToPound(cfg.DpiY, _ll.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X + _ll.lineLength), pageHeight- (float)PagerSetting.PixelToPound(cfg.DpiY, _ll.Y), (float)PagerSetting.PixelToPound(cfg.DpiX, _ll.lineWidth), _ll.ContentColor,_ll);
                                     }
                                     else
                                     {
-                                        RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X), pageHeight - (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y), (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X), pageHeight - (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y + _ll.lineLength), (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.lineWidth), _ll.ContentColor, _ll);
+                                        RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, _ll.X), pageHeight - (float)PagerSetting.PixelToPound(cfg.DpiY, _ll.Y), (float)PagerSetting.PixelToPound(cfg.DpiX, _ll.X), pageHeight - (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y + _ll.lineLength), (float)PagerSetting.PixelToPound(cfg.DpiX, _ll.lineWidth), _ll.ContentColor, _ll);
                                     }
                                 }
                             }
@@ -1256,7 +1256,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                 {
                                     line_width = 0;
                                 }
-                                RensaRelrRectangle((int)PagerSetting.PixelToPound(cfg.DpiX, _rl.X), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_rl.Y) - (int)PagerSetting.PixelToPound(cfg.DpiY, _rl.RectangHeight), (int)PagerSetting.PixelToPound(cfg.DpiX, _rl.RectangWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _rl.RectangHeight), line_width, _rl.ContentColor);
+                                RensaRelrRectangle((int)PagerSetting.PixelToPound(cfg.DpiX, _rl.X), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, _rl.Y) - (int)PagerSetting.PixelToPound(cfg.DpiY, _rl.RectangHeight), (int)PagerSetting.PixelToPound(cfg.DpiX, _rl.RectangWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _rl.RectangHeight), line_width, _rl.ContentColor);
                             }
                             break;
                         case "DiamondLayerConfig":
@@ -1293,7 +1293,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                 {
                                     line_width = 0;
                                 }
-                                RensaRelrDiamond((int)PagerSetting.PixelToPound(cfg.DpiX, _dl.X), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_dl.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, _dl.DiamondWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _dl.DiamondHeight), line_width, _dl.ContentColor);
+                                RensaRelrDiamond((int)PagerSetting.PixelToPound(cfg.DpiX, _dl.X), (int)PagerSetting.PixelToPound(cfg.DpiY, _dl.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, _dl.DiamondWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _dl.DiamondHeight), line_width, _dl.ContentColor);
                             }
                             break;
                         case "EllipseLayerConfig":
@@ -1323,7 +1323,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                 {
                                     line_width = 0;
                                 }
-                                RensaRelrEllipse((int)PagerSetting.PixelToPound(cfg.DpiX, _el.X), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_el.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, _el.EllipseWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _el.EllipseHeight), line_width, _el.ContentColor);
+                                RensaRelrEllipse((int)PagerSetting.PixelToPound(cfg.DpiX, _el.X), pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, _el.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, _el.EllipseWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _el.EllipseHeight), line_width, _el.ContentColor);
                             }
                             break;
                         case "RoundRectangleLayerConfig":
@@ -1353,7 +1353,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                 {
                                     line_width = 0;
                                 }
-                                RensaRelrRoundRectangle((int)PagerSetting.PixelToPound(cfg.DpiX, _rrl.X), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_rrl.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, _rrl.RoundRectangleWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _rrl.RoundRectangleHeight), _rrl.RoundRectangRadius, line_width, _rrl.ContentColor);
+                                RensaRelrRoundRectangle((int)PagerSetting.PixelToPound(cfg.DpiX, _rrl.X), (int)PagerSetting.PixelToPound(cfg.DpiY, _rrl.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, _rrl.RoundRectangleWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _rrl.RoundRectangleHeight), _rrl.RoundRectangRadius, line_width, _rrl.ContentColor);
                             }
                             break;
                         case "TriangleLayerConfig":
@@ -1368,9 +1368,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                     _tl.TriangleHeight = 1;
                                 }
 
-                                Point p1 = new Point(0, (int)_tl.TriangleHeight - (int)_tl.LineWidth);
-                                Point p2 = new Point((int)(_tl.TriangleWidth - (int)_tl.LineWidth) / 2, 0);
-                                Point p3 = new Point((int)_tl.TriangleWidth - (int)_tl.LineWidth, (int)_tl.TriangleHeight - (int)_tl.LineWidth);
+                                Point p1 = new Point(0, _tl.TriangleHeight - _tl.LineWidth);
+                                Point p2 = new Point((_tl.TriangleWidth - _tl.LineWidth) / 2, 0);
+                                Point p3 = new Point(_tl.TriangleWidth - _tl.LineWidth, _tl.TriangleHeight - _tl.LineWidth);
                                 Point[] ps = { p1, p2, p3 };
                                 using (Pen p = new Pen(Color.Black, _tl.LineWidth))
                                 {
@@ -1392,7 +1392,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                 {
                                     line_width = 0;
                                 }
-                                RensaRelrTriangle((int)PagerSetting.PixelToPound(cfg.DpiX, _tl.X), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tl.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, _tl.TriangleWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _tl.TriangleHeight), line_width, _tl.ContentColor);
+                                RensaRelrTriangle((int)PagerSetting.PixelToPound(cfg.DpiX, _tl.X), (int)PagerSetting.PixelToPound(cfg.DpiY, _tl.Y), (int)PagerSetting.PixelToPound(cfg.DpiX, _tl.TriangleWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _tl.TriangleHeight), line_width, _tl.ContentColor);
                             }
                             break;
                         case "PolylineLayerConfig":
@@ -1506,7 +1506,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
 
                                     // Offsets are added after conversion to points, so every cell
                                     // keeps the same layout.
-                                    RensaRelrImagePostScript(image, (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_bcl.X) + j * pageWidth, paperHeight - (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_bcl.Y) - i * pageHeight, Width / (_bcl.CodeSize / 100), Height / (_bcl.CodeSize / 100));
+                                    RensaRelrImagePostScript(image, (float)PagerSetting.PixelToPound(cfg.DpiX, _bcl.X) + j * pageWidth, paperHeight - (float)PagerSetting.PixelToPound(cfg.DpiY, _bcl.Y) - i * pageHeight, Width / (_bcl.CodeSize / 100), Height / (_bcl.CodeSize / 100));
 
                                 }
                                 break;
@@ -1547,7 +1547,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                         continue;
                                     }
                                     Bitmap BP = new Bitmap(myImage);
-                                    RensaRelrImage(BP, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ilc.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ilc.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ilc.Width), (int)PagerSetting.PixelToPound(cfg.DpiX, _ilc.Height));
+                                    RensaRelrImage(BP, (int)PagerSetting.PixelToPound(cfg.DpiX, _ilc.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, _ilc.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, _ilc.Width), (int)PagerSetting.PixelToPound(cfg.DpiX, _ilc.Height));
 
                                 }
                                 break;
@@ -1563,7 +1563,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                         switch (_tlc.Angle)
                                         {
                                             case 0:
-                                                RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y) - i * pageHeight);
+                                                RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, _tlc.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, _tlc.Y) - i * pageHeight);
                                                 break;
                                             case 3:
                                                 RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X + (int)sf.Height / 2) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y + (int)sf.Width - 2 * (int)sf.Height) - i * pageHeight, 90);
@@ -1572,7 +1572,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                                 RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (int)sf.Width + (float)_tlc.X - (int)sf.Height) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2) - i * pageHeight, 180);
                                                 break;
                                             case 1:
-                                                RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2) - i * pageHeight, 270);
+                                                RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, _tlc.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2) - i * pageHeight, 270);
                                                 break;
                                             default:
                                                 break;
@@ -1583,7 +1583,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                         string[] msgs = System.Text.RegularExpressions.Regex.Replace(_tlc.Content, @"[\n]", "").Split('\r');
                                         for (int k = 0; k < msgs.Length; k++)
                                         {
-                                            RensaRelText(msgs[k], _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)(_tlc.Y + (int)(_tlc.ContentFont.Size * k * 1.3))) - i * pageHeight);
+                                            RensaRelText(msgs[k], _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, _tlc.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, _tlc.Y + (int)(_tlc.ContentFont.Size * k * 1.3)) - i * pageHeight);
                                         }
 
                                     }
@@ -1597,11 +1597,11 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                     {
                                         if (_ll.lineDirect == 1)
                                         {
-                                            RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X + _ll.lineLength) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.lineWidth), _ll.ContentColor, _ll);
+                                            RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, _ll.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, _ll.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X + _ll.lineLength) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, _ll.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, _ll.lineWidth), _ll.ContentColor, _ll);
                                         }
                                         else
                                         {
-                                            RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y + _ll.lineLength) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.lineWidth), _ll.ContentColor, _ll);
+                                            RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, _ll.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, _ll.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, _ll.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y + _ll.lineLength) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, _ll.lineWidth), _ll.ContentColor, _ll);
                                         }
                                     }
                                 }
@@ -1633,7 +1633,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                     {
                                         line_width = 0;
                                     }
-                                    RensaRelrRectangle((int)PagerSetting.PixelToPound(cfg.DpiX, _rl.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_rl.Y) - i * pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, _rl.RectangHeight), (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_rl.RectangWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _rl.RectangHeight), line_width, _rl.ContentColor);
+                                    RensaRelrRectangle((int)PagerSetting.PixelToPound(cfg.DpiX, _rl.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, _rl.Y) - i * pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, _rl.RectangHeight), (int)PagerSetting.PixelToPound(cfg.DpiX, _rl.RectangWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _rl.RectangHeight), line_width, _rl.ContentColor);
                                 }
                                 break;
                             case "DiamondLayerConfig":
@@ -1657,7 +1657,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                     int line_width = 1;
                                     if (_dl.LineWidth > 0)
                                     {
-                                        if ((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_dl.LineWidth) == 0)
+                                        if ((int)PagerSetting.PixelToPound(cfg.DpiX, _dl.LineWidth) == 0)
                                         {
                                             line_width = 1;
                                         }
@@ -1670,7 +1670,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                     {
                                         line_width = 0;
                                     }
-                                    RensaRelrDiamond((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_dl.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, _dl.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, _dl.DiamondWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_dl.DiamondHeight), line_width, _dl.ContentColor);
+                                    RensaRelrDiamond((int)PagerSetting.PixelToPound(cfg.DpiX, _dl.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, _dl.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, _dl.DiamondWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _dl.DiamondHeight), line_width, _dl.ContentColor);
                                 }
                                 break;
                             case "EllipseLayerConfig":
@@ -1687,20 +1687,20 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                     int line_width = 1;
                                     if (_el.LineWidth > 0)
                                     {
-                                        if ((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_el.LineWidth) == 0)
+                                        if ((int)PagerSetting.PixelToPound(cfg.DpiX, _el.LineWidth) == 0)
                                         {
                                             line_width = 1;
                                         }
                                         else
                                         {
-                                            line_width = (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_el.LineWidth);
+                                            line_width = (int)PagerSetting.PixelToPound(cfg.DpiX, _el.LineWidth);
                                         }
                                     }
                                     else
                                     {
                                         line_width = 0;
                                     }
-                                    RensaRelrEllipse((int)PagerSetting.PixelToPound(cfg.DpiX, _el.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_el.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_el.EllipseWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_el.EllipseHeight), line_width, _el.ContentColor);
+                                    RensaRelrEllipse((int)PagerSetting.PixelToPound(cfg.DpiX, _el.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, _el.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, _el.EllipseWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _el.EllipseHeight), line_width, _el.ContentColor);
                                 }
                                 break;
                             case "RoundRectangleLayerConfig":
@@ -1717,7 +1717,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                     int line_width;
                                     if (_rrl.LineWidth > 0)
                                     {
-                                        if ((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_rrl.LineWidth) == 0)
+                                        if ((int)PagerSetting.PixelToPound(cfg.DpiX, _rrl.LineWidth) == 0)
                                         {
                                             line_width = 1;
                                         }
@@ -1730,7 +1730,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                     {
                                         line_width = 0;
                                     }
-                                    RensaRelrRoundRectangle((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_rrl.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_rrl.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_rrl.RoundRectangleWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_rrl.RoundRectangleHeight), _rrl.RoundRectangRadius, line_width, _rrl.ContentColor);
+                                    RensaRelrRoundRectangle((int)PagerSetting.PixelToPound(cfg.DpiX, _rrl.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, _rrl.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, _rrl.RoundRectangleWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _rrl.RoundRectangleHeight), _rrl.RoundRectangRadius, line_width, _rrl.ContentColor);
                                 }
                                 break;
                             case "TriangleLayerConfig":
@@ -1745,9 +1745,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                         _tl.TriangleHeight = 1;
                                     }
 
-                                    Point p1 = new Point(0, (int)_tl.TriangleHeight - (int)_tl.LineWidth);
-                                    Point p2 = new Point((int)(_tl.TriangleWidth - (int)_tl.LineWidth) / 2, 0);
-                                    Point p3 = new Point((int)_tl.TriangleWidth - (int)_tl.LineWidth, (int)_tl.TriangleHeight - (int)_tl.LineWidth);
+                                    Point p1 = new Point(0, _tl.TriangleHeight - _tl.LineWidth);
+                                    Point p2 = new Point((_tl.TriangleWidth - _tl.LineWidth) / 2, 0);
+                                    Point p3 = new Point(_tl.TriangleWidth - _tl.LineWidth, _tl.TriangleHeight - _tl.LineWidth);
                                     Point[] ps = { p1, p2, p3 };
                                     using (Pen p = new Pen(Color.Black, _tl.LineWidth))
                                     {
@@ -1756,7 +1756,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                     int line_width = 1;
                                     if (_tl.LineWidth > 0)
                                     {
-                                        if ((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tl.LineWidth) == 0)
+                                        if ((int)PagerSetting.PixelToPound(cfg.DpiX, _tl.LineWidth) == 0)
                                         {
                                             line_width = 1;
                                         }
@@ -1769,7 +1769,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                     {
                                         line_width = 0;
                                     }
-                                    RensaRelrTriangle((int)PagerSetting.PixelToPound(cfg.DpiX, _tl.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, _tl.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tl.TriangleWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _tl.TriangleHeight), line_width, _tl.ContentColor);
+                                    RensaRelrTriangle((int)PagerSetting.PixelToPound(cfg.DpiX, _tl.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, _tl.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, _tl.TriangleWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _tl.TriangleHeight), line_width, _tl.ContentColor);
                                 }
                                 break;
                             case "PolylineLayerConfig":
@@ -1886,16 +1886,16 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                             int Width = 0, Height = 0;
                                             if (_bcl.Rotat==0 || _bcl.Rotat==2)
                                             {
-                                                Width = (int)PagerSetting.PixelToPound(cfg.DpiX, (float)symbolSize.Width);
-                                                Height = (int)PagerSetting.PixelToPound(cfg.DpiY, (float)symbolSize.Height);
+                                                Width = (int)PagerSetting.PixelToPound(cfg.DpiX, symbolSize.Width);
+                                                Height = (int)PagerSetting.PixelToPound(cfg.DpiY, symbolSize.Height);
                                             }
                                             else
                                             {
-                                                Height = (int)PagerSetting.PixelToPound(cfg.DpiX, (float)symbolSize.Width);
-                                                Width = (int)PagerSetting.PixelToPound(cfg.DpiY, (float)symbolSize.Height);
+                                                Height = (int)PagerSetting.PixelToPound(cfg.DpiX, symbolSize.Width);
+                                                Width = (int)PagerSetting.PixelToPound(cfg.DpiY, symbolSize.Height);
                                             }
 
-                                            RensaRelrImagePostScript(image, (float)PagerSetting.PixelToPound(cfg.DpiX, (float)_bcl.X) + j * pageWidth, paperHeight - (float)PagerSetting.PixelToPound(cfg.DpiY, (float)_bcl.Y) - i * pageHeight, Width / (_bcl.CodeSize / 100), Height / (_bcl.CodeSize / 100));
+                                            RensaRelrImagePostScript(image, (float)PagerSetting.PixelToPound(cfg.DpiX, _bcl.X) + j * pageWidth, paperHeight - (float)PagerSetting.PixelToPound(cfg.DpiY, _bcl.Y) - i * pageHeight, Width / (_bcl.CodeSize / 100), Height / (_bcl.CodeSize / 100));
 
                                         }
                                         break;
@@ -1936,7 +1936,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                                 continue;
                                             }
                                             Bitmap BP = new Bitmap(myImage);
-                                            RensaRelrImage(BP, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ilc.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ilc.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ilc.Width), (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ilc.Height));
+                                            RensaRelrImage(BP, (int)PagerSetting.PixelToPound(cfg.DpiX, _ilc.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, _ilc.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, _ilc.Width), (int)PagerSetting.PixelToPound(cfg.DpiX, _ilc.Height));
 
                                         }
                                         break;
@@ -1954,7 +1954,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                                 switch (_tlc.Angle)
                                                 {
                                                     case 0:
-                                                        RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y) - i * pageHeight);
+                                                        RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, _tlc.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, _tlc.Y) - i * pageHeight);
                                                         break;
                                                     case 3:
                                                         RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X + (int)sf.Height / 2) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y + (int)sf.Width - 2 * (int)sf.Height) - i * pageHeight, 90);
@@ -1963,7 +1963,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                                         RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (int)sf.Width + (float)_tlc.X - (int)sf.Height) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2) - i * pageHeight, 180);
                                                         break;
                                                     case 1:
-                                                        RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2) - i * pageHeight, 270);
+                                                        RensaRelText(_tlc.Content, _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, _tlc.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_tlc.Y - (int)sf.Height / 2) - i * pageHeight, 270);
                                                         break;
                                                     default:
                                                         break;
@@ -1974,7 +1974,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                                 string[] msgs = System.Text.RegularExpressions.Regex.Replace(_tlc.Content, @"[\n]", "").Split('\r');
                                                 for (int k = 0; k < msgs.Length; k++)
                                                 {
-                                                    RensaRelText(msgs[k], _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tlc.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)(_tlc.Y + (int)(_tlc.ContentFont.Size * k * 1.3))) - i * pageHeight);
+                                                    RensaRelText(msgs[k], _tlc.ContentFont, _tlc.ContentColor, (int)PagerSetting.PixelToPound(cfg.DpiX, _tlc.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, _tlc.Y + (int)(_tlc.ContentFont.Size * k * 1.3)) - i * pageHeight);
                                                 }
 
                                             }
@@ -1988,11 +1988,11 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                             {
                                                 if (_ll.lineDirect == 1)
                                                 {
-                                                    RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X + _ll.lineLength) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.lineWidth), _ll.ContentColor, _ll);
+                                                    RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, _ll.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, _ll.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X + _ll.lineLength) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, _ll.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, _ll.lineWidth), _ll.ContentColor, _ll);
                                                 }
                                                 else
                                                 {
-                                                    RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y + _ll.lineLength) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_ll.lineWidth), _ll.ContentColor, _ll);
+                                                    RensaRelLine((int)PagerSetting.PixelToPound(cfg.DpiX, _ll.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, _ll.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, _ll.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_ll.Y + _ll.lineLength) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, _ll.lineWidth), _ll.ContentColor, _ll);
                                                 }
                                             }
                                         }
@@ -2011,7 +2011,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                             int line_width = 1;
                                             if (_rl.LineWidth > 0)
                                             {
-                                                if ((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_rl.LineWidth) == 0)
+                                                if ((int)PagerSetting.PixelToPound(cfg.DpiX, _rl.LineWidth) == 0)
                                                 {
                                                     line_width = 1;
                                                 }
@@ -2024,7 +2024,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                             {
                                                 line_width = 0;
                                             }
-                                            RensaRelrRectangle((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_rl.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_rl.Y) - i * pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_rl.RectangHeight), (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_rl.RectangWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_rl.RectangHeight), line_width, _rl.ContentColor);
+                                            RensaRelrRectangle((int)PagerSetting.PixelToPound(cfg.DpiX, _rl.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, _rl.Y) - i * pageHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, _rl.RectangHeight), (int)PagerSetting.PixelToPound(cfg.DpiX, _rl.RectangWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _rl.RectangHeight), line_width, _rl.ContentColor);
                                         }
                                         break;
                                     case "DiamondLayerConfig":
@@ -2048,7 +2048,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                             int line_width = 1;
                                             if (_dl.LineWidth > 0)
                                             {
-                                                if ((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_dl.LineWidth) == 0)
+                                                if ((int)PagerSetting.PixelToPound(cfg.DpiX, _dl.LineWidth) == 0)
                                                 {
                                                     line_width = 1;
                                                 }
@@ -2061,7 +2061,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                             {
                                                 line_width = 0;
                                             }
-                                            RensaRelrDiamond((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_dl.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_dl.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, _dl.DiamondWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_dl.DiamondHeight), line_width, _dl.ContentColor);
+                                            RensaRelrDiamond((int)PagerSetting.PixelToPound(cfg.DpiX, _dl.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, _dl.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, _dl.DiamondWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _dl.DiamondHeight), line_width, _dl.ContentColor);
                                         }
                                         break;
                                     case "EllipseLayerConfig":
@@ -2078,20 +2078,20 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                             int line_width = 1;
                                             if (_el.LineWidth > 0)
                                             {
-                                                if ((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_el.LineWidth) == 0)
+                                                if ((int)PagerSetting.PixelToPound(cfg.DpiX, _el.LineWidth) == 0)
                                                 {
                                                     line_width = 1;
                                                 }
                                                 else
                                                 {
-                                                    line_width = (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_el.LineWidth);
+                                                    line_width = (int)PagerSetting.PixelToPound(cfg.DpiX, _el.LineWidth);
                                                 }
                                             }
                                             else
                                             {
                                                 line_width = 0;
                                             }
-                                            RensaRelrEllipse((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_el.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_el.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_el.EllipseWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_el.EllipseHeight), line_width, _el.ContentColor);
+                                            RensaRelrEllipse((int)PagerSetting.PixelToPound(cfg.DpiX, _el.X) + j * pageWidth, paperHeight - (int)PagerSetting.PixelToPound(cfg.DpiY, _el.Y) - i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, _el.EllipseWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _el.EllipseHeight), line_width, _el.ContentColor);
                                         }
                                         break;
                                     case "RoundRectangleLayerConfig":
@@ -2108,7 +2108,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                             int line_width;
                                             if (_rrl.LineWidth > 0)
                                             {
-                                                if ((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_rrl.LineWidth) == 0)
+                                                if ((int)PagerSetting.PixelToPound(cfg.DpiX, _rrl.LineWidth) == 0)
                                                 {
                                                     line_width = 1;
                                                 }
@@ -2121,7 +2121,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                             {
                                                 line_width = 0;
                                             }
-                                            RensaRelrRoundRectangle((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_rrl.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_rrl.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_rrl.RoundRectangleWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, (float)_rrl.RoundRectangleHeight), _rrl.RoundRectangRadius, line_width, _rrl.ContentColor);
+                                            RensaRelrRoundRectangle((int)PagerSetting.PixelToPound(cfg.DpiX, _rrl.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, _rrl.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, _rrl.RoundRectangleWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _rrl.RoundRectangleHeight), _rrl.RoundRectangRadius, line_width, _rrl.ContentColor);
                                         }
                                         break;
                                     case "TriangleLayerConfig":
@@ -2136,9 +2136,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                                 _tl.TriangleHeight = 1;
                                             }
 
-                                            Point p1 = new Point(0, (int)_tl.TriangleHeight - (int)_tl.LineWidth);
-                                            Point p2 = new Point((int)(_tl.TriangleWidth - (int)_tl.LineWidth) / 2, 0);
-                                            Point p3 = new Point((int)_tl.TriangleWidth - (int)_tl.LineWidth, (int)_tl.TriangleHeight - (int)_tl.LineWidth);
+                                            Point p1 = new Point(0, _tl.TriangleHeight - _tl.LineWidth);
+                                            Point p2 = new Point((_tl.TriangleWidth - _tl.LineWidth) / 2, 0);
+                                            Point p3 = new Point(_tl.TriangleWidth - _tl.LineWidth, _tl.TriangleHeight - _tl.LineWidth);
                                             Point[] ps = { p1, p2, p3 };
                                             using (Pen p = new Pen(Color.Black, _tl.LineWidth))
                                             {
@@ -2147,7 +2147,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                             int line_width = 1;
                                             if (_tl.LineWidth > 0)
                                             {
-                                                if ((int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tl.LineWidth) == 0)
+                                                if ((int)PagerSetting.PixelToPound(cfg.DpiX, _tl.LineWidth) == 0)
                                                 {
                                                     line_width = 1;
                                                 }
@@ -2160,7 +2160,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.postscript
                                             {
                                                 line_width = 0;
                                             }
-                                            RensaRelrTriangle((int)PagerSetting.PixelToPound(cfg.DpiX, _tl.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, _tl.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, (float)_tl.TriangleWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _tl.TriangleHeight), line_width, _tl.ContentColor);
+                                            RensaRelrTriangle((int)PagerSetting.PixelToPound(cfg.DpiX, _tl.X) + j * pageWidth, (int)PagerSetting.PixelToPound(cfg.DpiY, _tl.Y) + i * pageHeight, (int)PagerSetting.PixelToPound(cfg.DpiX, _tl.TriangleWidth), (int)PagerSetting.PixelToPound(cfg.DpiY, _tl.TriangleHeight), line_width, _tl.ContentColor);
                                         }
                                         break;
                                     case "PolylineLayerConfig":

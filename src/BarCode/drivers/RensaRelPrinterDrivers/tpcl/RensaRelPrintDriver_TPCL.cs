@@ -183,8 +183,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tpcl
         /// </summary>
         public int RensaRelDPIChange(int dpi_old,int dpi_new,int pos) 
         {
-            double pixel2mm = PagerSetting.PixelToMillimeter((float)dpi_old,pos);
-            return (int)PagerSetting.MillimeterToPixel((float)dpi_new, pixel2mm);
+            double pixel2mm = PagerSetting.PixelToMillimeter(dpi_old, pos);
+            return (int)PagerSetting.MillimeterToPixel(dpi_new, pixel2mm);
         }
 
         /// <summary>
@@ -233,8 +233,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tpcl
             // Must run before any RensaRelDPIChange call below, because those calls read
             // printerDPIX and printerDPIY.
             RensaRelSetup();//Dpi
-            int height2 = (int)PagerSetting.MillimeterToPixel((float)printerDPIY, (double)pageHeight);
-            int width2 = (int)PagerSetting.MillimeterToPixel((float)printerDPIX, (double)pageWidth);
+            int height2 = (int)PagerSetting.MillimeterToPixel(printerDPIY, pageHeight);
+            int width2 = (int)PagerSetting.MillimeterToPixel(printerDPIX, pageWidth);
             int rheight  = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, PagerSetting.PageVerticalSpacing);
             int rwidth =RensaRelDPIChange((int)cfg.DpiY, printerDPIY, PagerSetting.PagePadding);
 
@@ -602,8 +602,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tpcl
             // The int cast applies to the millimetre value before the multiply by 10, so
             // coordinates move in whole-millimetre steps. For example, 12.7 mm becomes 12, then
             // 120.
-            int X = (int)(float)PagerSetting.PixelToMillimeter((float)printerDPIX, (double)x)*10;
-            int Y = (int)(float)PagerSetting.PixelToMillimeter((float)printerDPIY, (double)y)*10;
+            int X = (int)(float)PagerSetting.PixelToMillimeter(printerDPIX, x) *10;
+            int Y = (int)(float)PagerSetting.PixelToMillimeter(printerDPIY, y) *10;
             cmds += "{PC"+string.Format("{0:000}", cnt).ToString()+";"
                 + string.Format("{0:0000}", X).ToString() + ","
                 + string.Format("{0:0000}", Y).ToString() + ","
@@ -616,8 +616,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tpcl
         public void RensaRelText(string content, System.Drawing.Font font, System.Drawing.Color color, int x, int y,int angle)
         {
             cnt++;
-            int X = (int)(float)PagerSetting.PixelToMillimeter((float)printerDPIX, (double)x) * 10;
-            int Y = (int)(float)PagerSetting.PixelToMillimeter((float)printerDPIY, (double)y) * 10;
+            int X = (int)(float)PagerSetting.PixelToMillimeter(printerDPIX, x) * 10;
+            int Y = (int)(float)PagerSetting.PixelToMillimeter(printerDPIY, y) * 10;
             // Font size divided by 10 and truncated. A 12 pt font gives 1, and any size under 10
             // gives 0 for both width and height.
             int iWidth = (int)(font.Size / 10f);
@@ -663,8 +663,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tpcl
             cnt++;
             // Truncated to whole millimetres before the multiply by 10, the same as in the text
             // command.
-            int X = (int)(float)PagerSetting.PixelToMillimeter((float)printerDPIX, (double)x) * 10;
-            int Y = (int)(float)PagerSetting.PixelToMillimeter((float)printerDPIY, (double)y) * 10;
+            int X = (int)(float)PagerSetting.PixelToMillimeter(printerDPIX, x) * 10;
+            int Y = (int)(float)PagerSetting.PixelToMillimeter(printerDPIY, y) * 10;
             string enc = "0";//编码宽度
             string wr = "0";//窄条宽度
             string ac = "0";//附加码方式
@@ -1394,11 +1394,11 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tpcl
         /// </summary>
         public void RensaRelLine(int start_x, int start_y, int end_x, int end_y, int linewidth, System.Drawing.Color color)
         {
-            start_x = (int)(float)PagerSetting.PixelToMillimeter((float)printerDPIX, (double)start_x) * 10;
-            start_y = (int)(float)PagerSetting.PixelToMillimeter((float)printerDPIY, (double)start_y) * 10;
-            end_x = (int)(float)PagerSetting.PixelToMillimeter((float)printerDPIX, (double)end_x) * 10;
-            end_y = (int)(float)PagerSetting.PixelToMillimeter((float)printerDPIY, (double)end_y) * 10;
-            linewidth = (int)(float)PagerSetting.PixelToMillimeter((float)printerDPIY, (double)linewidth) * 10;
+            start_x = (int)(float)PagerSetting.PixelToMillimeter(printerDPIX, start_x) * 10;
+            start_y = (int)(float)PagerSetting.PixelToMillimeter(printerDPIY, start_y) * 10;
+            end_x = (int)(float)PagerSetting.PixelToMillimeter(printerDPIX, end_x) * 10;
+            end_y = (int)(float)PagerSetting.PixelToMillimeter(printerDPIY, end_y) * 10;
+            linewidth = (int)(float)PagerSetting.PixelToMillimeter(printerDPIY, linewidth) * 10;
             // 0 selects a plain line in this command. The rectangle method writes 1 in the same
             // field.
             int clines = 0;
@@ -1417,11 +1417,11 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tpcl
         /// </summary>
         public void RensaRelrRectangle(int x, int y, int width, int height, int lineWidth, System.Drawing.Color color)
         {
-            int sx = (int)(float)PagerSetting.PixelToMillimeter((float)printerDPIX, (double)x) * 10;
-            int sy = (int)(float)PagerSetting.PixelToMillimeter((float)printerDPIY, (double)y) * 10;
-            int ex = (int)(float)PagerSetting.PixelToMillimeter((float)printerDPIX, (double)(x + width)) * 10;
-            int ey = (int)(float)PagerSetting.PixelToMillimeter((float)printerDPIY, (double)(y + height)) * 10;
-            lineWidth = (int)(float)PagerSetting.PixelToMillimeter((float)printerDPIY, (double)lineWidth) * 10;
+            int sx = (int)(float)PagerSetting.PixelToMillimeter(printerDPIX, x) * 10;
+            int sy = (int)(float)PagerSetting.PixelToMillimeter(printerDPIY, y) * 10;
+            int ex = (int)(float)PagerSetting.PixelToMillimeter(printerDPIX, x + width) * 10;
+            int ey = (int)(float)PagerSetting.PixelToMillimeter(printerDPIY, y + height) * 10;
+            lineWidth = (int)(float)PagerSetting.PixelToMillimeter(printerDPIY, lineWidth) * 10;
             int clines = 1;
             int dw = lineWidth;
             cmds += "{LC;"
@@ -1438,11 +1438,11 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tpcl
         /// </summary>
         public void RensaRelrRoundRectangle(int x, int y, int width, int height, float r, int lineWidth, System.Drawing.Color color)
         {
-            int sx = (int)(float)PagerSetting.PixelToMillimeter((float)printerDPIX, (double)x);
-            int sy = (int)(float)PagerSetting.PixelToMillimeter((float)printerDPIY, (double)y);
-            int ex = (int)(float)PagerSetting.PixelToMillimeter((float)printerDPIX, (double)(x + width));
-            int ey = (int)(float)PagerSetting.PixelToMillimeter((float)printerDPIY, (double)(y + height));
-            lineWidth = (int)(float)PagerSetting.PixelToMillimeter((float)printerDPIY, (double)lineWidth) * 10;
+            int sx = (int)(float)PagerSetting.PixelToMillimeter(printerDPIX, x);
+            int sy = (int)(float)PagerSetting.PixelToMillimeter(printerDPIY, y);
+            int ex = (int)(float)PagerSetting.PixelToMillimeter(printerDPIX, x + width);
+            int ey = (int)(float)PagerSetting.PixelToMillimeter(printerDPIY, y + height);
+            lineWidth = (int)(float)PagerSetting.PixelToMillimeter(printerDPIY, lineWidth) * 10;
             int clines = 1;
             int dw = lineWidth * 10;
             // The radius is scaled by 10 and padded to three digits. r = 2.5 gives 025.

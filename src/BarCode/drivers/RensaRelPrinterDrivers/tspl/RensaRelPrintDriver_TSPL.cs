@@ -1113,7 +1113,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 								// 10 mm; with a factor of 1500 this gives 10 × 15 = 150. The
 								// factor is divided by 100 as an integer, so 1500 becomes 15 and
 								// 1200 becomes 12.
-								num16 = (int)(PagerSetting.PixelToMillimeter(num2, Convert.ToInt32(array10[3])) * (double)(num21 / 100));
+								num16 = (int)(PagerSetting.PixelToMillimeter(num2, Convert.ToInt32(array10[3])) * (num21 / 100));
 								num17 = Convert.ToInt32(array10[5]);
 								xDimension = (float)PagerSetting.PixelToMillimeter(num2, Convert.ToInt32(array10[6]));
 								switch (array10[2].Replace("\"", ""))
@@ -2523,7 +2523,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 				{
 					blc.ErrorLevel = 0;
 				}
-				cmds = cmds + "QRCODE " + x + "," + y + "," + array[blc.ErrorLevel] + "," + (int)num3 + "," + array2[(int)blc.ExtAttr[1]] + "," + ratio + ",\"" + data + "\"" + Environment.NewLine;
+				cmds = cmds + "QRCODE " + x + "," + y + "," + array[blc.ErrorLevel] + "," + (int)num3 + "," + array2[blc.ExtAttr[1]] + "," + ratio + ",\"" + data + "\"" + Environment.NewLine;
 				break;
 			}
 			case 8:

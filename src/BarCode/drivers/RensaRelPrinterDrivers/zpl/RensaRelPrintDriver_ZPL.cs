@@ -299,7 +299,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
                 stream = new MemoryStream(Bytes);
                 // A second Bitmap copies the one read from the stream, so the result does not need
                 // the stream, which is closed afterwards.
-                return new Bitmap((Image)new Bitmap(stream));
+                return new Bitmap(new Bitmap(stream));
             }
             catch (ArgumentNullException ex)
             {
@@ -2612,7 +2612,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
                                     // continue moves on to the next child without any other
                                     // handling.
                                     fXDimension = ss.Childs[j].Childs.Length >= 1 && ss.Childs[j].Childs[0].Data.Length >= 3 ? Convert.ToInt32(ss.Childs[j].Childs[0].Data.Substring(2, ss.Childs[j].Childs[0].Data.Length - 2)) : 1;
-                                    fXDimension = (float)PagerSetting.PixelToMillimeter((float)dpiX, (int)fXDimension);
+                                    fXDimension = (float)PagerSetting.PixelToMillimeter(dpiX, (int)fXDimension);
                                     nExtAttr[0] = ss.Childs[j].Childs.Length >= 2 ? Convert.ToByte(ss.Childs[j].Childs[1].Data) : (byte)0;
                                     nBarHeight = ss.Childs[j].Childs.Length >= 3 ? Convert.ToInt32(ss.Childs[j].Childs[2].Data) : nBarHeight;
                                 }
@@ -2994,8 +2994,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
             // Converts a length in dots from one resolution to another by going through
             // millimetres. For example, 203 dots at 203 dpi is about 25.4 mm, which becomes about
             // 96 at 96 dpi. The cast to int truncates, so small values can come out as 0.
-            double val = PagerSetting.PixelToMillimeter((float)dpi_old, pos);
-            return (int)PagerSetting.MillimeterToPixel((float)dpi_new, val);
+            double val = PagerSetting.PixelToMillimeter(dpi_old, pos);
+            return (int)PagerSetting.MillimeterToPixel(dpi_new, val);
 
         }
         public void RensaRel2ZPL(PrintConfig cfg)
@@ -3019,8 +3019,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
             RensaRelClearBuffer();
             RensaRelSetup();
             //将毫米单位转化成点单位
-            double pageheight2 = PagerSetting.MillimeterToPixel((float)printerDPIY, (double)pageHeight);
-            double pagewidth2 = PagerSetting.MillimeterToPixel((float)printerDPIX, (double)pageWidth);
+            double pageheight2 = PagerSetting.MillimeterToPixel(printerDPIY, pageHeight);
+            double pagewidth2 = PagerSetting.MillimeterToPixel(printerDPIX, pageWidth);
             //按照相对比率转化页间距
             int pageVerticalSpacing2 = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, PagerSetting.PageVerticalSpacing);
             int pagePadding = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, PagerSetting.PagePadding);
@@ -3051,12 +3051,12 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
                             if (blc.Rotat == 0 || blc.Rotat == 2)
                             {
                                 float barheight = blc.Height / (blc.CodeSize / 100);
-                                barCodeHeight = (int)PagerSetting.MillimeterToPixel((float)printerDPIY, (double)barheight);
+                                barCodeHeight = (int)PagerSetting.MillimeterToPixel(printerDPIY, (double)barheight);
                             }
                             else
                             {
                                 float barheight = blc.Height / (blc.CodeSize / 100);
-                                barCodeHeight = (int)PagerSetting.MillimeterToPixel((float)printerDPIY, (double)barheight);
+                                barCodeHeight = (int)PagerSetting.MillimeterToPixel(printerDPIY, (double)barheight);
                             }
                             // The barcode width argument is always 0 here. The module width comes
                             // from blc.XDimension inside RensaRelBarcode.
@@ -3668,7 +3668,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
             // The module width is blc.XDimension in millimetres, turned into printer dots and
             // truncated for ^BY. This line reads blc before any null check, so blc must not be
             // null.
-            float xdemensionPiexl = (float)PagerSetting.MillimeterToPixel((float)printerDPIX, (double)blc.XDimension);
+            float xdemensionPiexl = (float)PagerSetting.MillimeterToPixel(printerDPIX, blc.XDimension);
             switch (ratio)
             {
                 case 0:
@@ -4705,7 +4705,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
           
             // The bitmap is resized to the target size in printer dots before it is encoded.
             bp = new Bitmap(BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.ResizeImage(bp, width, height));
-            float tp = (float)pageHeight / 10;
+            float tp = pageHeight / 10;
             System.IO.MemoryStream stream = new System.IO.MemoryStream();
             bp.Save(stream, System.Drawing.Imaging.ImageFormat.Bmp);
             stream.Seek(0, System.IO.SeekOrigin.Begin);
