@@ -136,7 +136,7 @@ namespace BarCode
                 BarCodePrint.Global.panel1.Controls.Add(b);
                 // The text layer is shifted right by this width to sit beside the barcode; without
                 // a barcode x stays 0.
-                x = (int)b.Width;
+                x = b.Width;
                 b.BringToFront();
             }
             //如果生成文字则添加文字

@@ -227,12 +227,12 @@ namespace BarCode
             // index, 1 is the check algorithm index, 2 is the check flag, and 3 and 4 are the
             // start and stop symbol indexes. Each stored byte must be a valid index into its combo
             // box, or setting SelectedIndex throws.
-            this.crownComboBox6.SelectedIndex = (int)this.gbcl.ExtAttr[0];
+            this.crownComboBox6.SelectedIndex = this.gbcl.ExtAttr[0];
             // The check box is still unchecked at this point, so the crownComboBox7 handler only
             // stores the index and does not rewrite Content.
-            this.crownComboBox7.SelectedIndex = (int)this.gbcl.ExtAttr[1];
-            this.crownComboBox8.SelectedIndex = (int)this.gbcl.ExtAttr[3];
-            this.crownComboBox9.SelectedIndex = (int)this.gbcl.ExtAttr[4];
+            this.crownComboBox7.SelectedIndex = this.gbcl.ExtAttr[1];
+            this.crownComboBox8.SelectedIndex = this.gbcl.ExtAttr[3];
+            this.crownComboBox9.SelectedIndex = this.gbcl.ExtAttr[4];
             // Checking the box raises checkBox1_CheckedChanged. When ExtAttr[2] is already set and
             // an algorithm is chosen, that handler strips the last character of Content and
             // recomputes it. update() is still held back because updateFlag is false.

@@ -200,8 +200,8 @@ namespace BarCode
             crownNumeric2.Value = (decimal)(gbcl.XDimension / (float)(25.4 / graphics.DpiX));
             // ExtAttr holds the start mode index (0 to 6) in slot 0 and the interpretation print
             // position (0 to 2) in slot 1, in the order of the two lists.
-            crownComboBox9.SelectedIndex = (int)(gbcl.ExtAttr[0]);
-            crownComboBox6.SelectedIndex = (int)(gbcl.ExtAttr[1]);
+            crownComboBox9.SelectedIndex = gbcl.ExtAttr[0];
+            crownComboBox6.SelectedIndex = gbcl.ExtAttr[1];
             // Set last, so the handlers fired by the assignments above never reach update().
             // Handlers that call gbcl.Update directly still run during Load.
             updateFlag = true;

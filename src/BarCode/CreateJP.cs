@@ -366,7 +366,7 @@ namespace BarCode
                 crownComboBox4.Show();
                 // Setting SelectedIndex raises crownComboBox4_SelectedIndexChanged, which redraws
                 // the barcode.
-                crownComboBox4.SelectedIndex = (int)gdt.Head;
+                crownComboBox4.SelectedIndex = gdt.Head;
             }
         }
 

@@ -199,8 +199,8 @@ namespace BarCode
             // standard, 3 symbol size, 4 shape style. The matching SelectedIndexChanged handlers
             // write back to the same slots, so each stored value must stay within its box's item
             // count.
-            this.crownComboBox8.SelectedIndex = (int)gbcl.ExtAttr[0];
-            this.crownComboBox7.SelectedIndex = (int)gbcl.ExtAttr[1];
+            this.crownComboBox8.SelectedIndex = gbcl.ExtAttr[0];
+            this.crownComboBox7.SelectedIndex = gbcl.ExtAttr[1];
             Graphics g = Graphics.FromHwnd(BarCodePrint.Global.panel1.Handle);
 
 
@@ -211,9 +211,9 @@ namespace BarCode
             // SelectedIndex is set, since the box has no items until then. The stored index must
             // be below the number of names.
             this.crownComboBox9.DataSource = Enum.GetNames(typeof(DataMatrixSize));
-            this.crownComboBox9.SelectedIndex = (int)b;
-            this.crownComboBox6.SelectedIndex = (int)gbcl.ExtAttr[2];
-            this.crownComboBox12.SelectedIndex = (int)gbcl.ExtAttr[4];
+            this.crownComboBox9.SelectedIndex = b;
+            this.crownComboBox6.SelectedIndex = gbcl.ExtAttr[2];
+            this.crownComboBox12.SelectedIndex = gbcl.ExtAttr[4];
             
             updateFlag = true;
         }

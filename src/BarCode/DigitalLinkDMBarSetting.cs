@@ -580,7 +580,7 @@ namespace BarCode
             {
                 // Ratio of compressed to original length. Example: 40 of 100 characters shows
                 // "40%". The float is printed unrounded.
-                float p = (float)crownTextBox11.Text.Length / (float)crownTextBox3.Text.Length;
+                float p = crownTextBox11.Text.Length / (float)crownTextBox3.Text.Length;
                 crownLabel28.Text = (p * 100).ToString() + "%";
             }
         }

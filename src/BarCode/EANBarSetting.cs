@@ -1062,7 +1062,7 @@ namespace BarCode
         {
             foreach (object control in BarCodePrint.Global.panel1.Controls)
             {
-                if (control != (object)gbcl && ((BarCodePrint.ImageLayerBase)control).layerName == crownTextBox4.Text)
+                if (control != gbcl && ((BarCodePrint.ImageLayerBase)control).layerName == crownTextBox4.Text)
                 {
                     MessageBox.Show("图层重命名重复，请重新命名");
                     return;

@@ -86,7 +86,7 @@ namespace BarCode
             crownNumeric1.Value = (decimal)(attr.height / (attr.CodeSize / 100f));
             crownNumeric2.Value = (decimal)attr.XDimension;
             crownNumeric4.Value = (decimal)attr.BWR;
-            if ((bool)attr.IsCYMK)
+            if (attr.IsCYMK)
             {
                 crownComboBox10.SelectedIndex = 1;
             }

@@ -123,8 +123,8 @@ namespace BarCode
         #region 文本方向
         private void crownComboBox3_SelectedIndexChanged(object sender, EventArgs e)
         {
-            gbcl.Angle = (int)crownComboBox3.SelectedIndex;
-            attr1.angle = (int)crownComboBox3.SelectedIndex;
+            gbcl.Angle = crownComboBox3.SelectedIndex;
+            attr1.angle = crownComboBox3.SelectedIndex;
             gbcl.PropertyChange(attr1);
             gbcl.Invalidate();
         }

@@ -1827,7 +1827,7 @@ namespace BarCode
         {
             int index = 0;
             index = this.crownComboBox1.SelectedIndex;
-            gbcl.CodeType = (int)index;
+            gbcl.CodeType = index;
 
             gbcl.IsPaint = true;
 

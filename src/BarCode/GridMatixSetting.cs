@@ -932,7 +932,7 @@ namespace BarCode
                     }
                 case "PDF":
                     {
-                        var barcode = Barcoder.Pdf417.Pdf417Encoder.Encode(crownTextBox3.Text, (byte)1);
+                        var barcode = Barcoder.Pdf417.Pdf417Encoder.Encode(crownTextBox3.Text, 1);
 
                         var renderer = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
 

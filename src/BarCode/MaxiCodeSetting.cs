@@ -1042,7 +1042,7 @@ namespace BarCode
             // The hidden width box is in millimetres. The pixel result is truncated to int and
             // written to both the attribute and the layer width.
             width = (int)PagerSetting.MillimeterToPixel(Global.panel1.Handle, (double)this.crownNumeric3.Value, 1);
-            ((BarCodeAttr)gbcl.attr).width = (int)width;
+            ((BarCodeAttr)gbcl.attr).width = width;
             gbcl.Width = width;
             update();
         }

@@ -1919,7 +1919,7 @@ namespace BarCode
 			// compared case-sensitively. On rejection the old layer name stays.
 			foreach (Control ctl in Global.panel1.Controls)
 			{
-				if (ctl == (Control)gbcl)
+				if (ctl == gbcl)
 					continue;
 				ImageLayerBase temp = ctl as ImageLayerBase;
 				if (temp.layerName == crownTextBox4.Text)

@@ -106,7 +106,7 @@ namespace BarCode
 			{
 				crownNumeric1.Value = 1m;
 			}
-			if ((decimal)(Global.currentPage + 1) > crownNumeric1.Maximum)
+			if (Global.currentPage + 1 > crownNumeric1.Maximum)
 			{
 				crownNumeric1.Value = crownNumeric1.Maximum;
 			}
@@ -306,7 +306,7 @@ namespace BarCode
 				create_image((int)crownNumeric1.Value);
 				// Scales a fresh render to the last shown size, so repeated zooms resample only
 				// once per step.
-				printImg = ResizeImage(printImg, (int)((double)mWidth * 0.9), (int)((double)mHeight * 0.9));
+				printImg = ResizeImage(printImg, (int)(mWidth * 0.9), (int)(mHeight * 0.9));
 				Control control = new Control();
 				control.Width = printImg.Width;
 				control.Height = printImg.Height;
@@ -327,7 +327,7 @@ namespace BarCode
 			if (Global.g_fm.m_printConfig != null && mWidth <= 2000 && mHeight <= 2000)
 			{
 				create_image((int)crownNumeric1.Value);
-				printImg = ResizeImage(printImg, (int)((double)mWidth * 1.1), (int)((double)mHeight * 1.1));
+				printImg = ResizeImage(printImg, (int)(mWidth * 1.1), (int)(mHeight * 1.1));
 				Control control = new Control();
 				control.Width = printImg.Width;
 				control.Height = printImg.Height;
@@ -381,7 +381,7 @@ namespace BarCode
 				}
 				else
 				{
-					printImg = ResizeImage(printImg, (int)((double)mWidth * 1.0), (int)((double)mHeight * 1.0));
+					printImg = ResizeImage(printImg, (int)(mWidth * 1.0), (int)(mHeight * 1.0));
 				}
 				Control control = new Control();
 				control.Width = printImg.Width;
@@ -446,16 +446,16 @@ namespace BarCode
 				switch (crownComboBox1.SelectedIndex)
 				{
 				case 0:
-					printImg = ResizeImage(printImg, (int)((double)printImg.Width * 0.1), (int)((double)printImg.Height * 0.1));
+					printImg = ResizeImage(printImg, (int)(printImg.Width * 0.1), (int)(printImg.Height * 0.1));
 					break;
 				case 1:
-					printImg = ResizeImage(printImg, (int)((double)printImg.Width * 0.5), (int)((double)printImg.Height * 0.5));
+					printImg = ResizeImage(printImg, (int)(printImg.Width * 0.5), (int)(printImg.Height * 0.5));
 					break;
 				case 2:
 					printImg = ResizeImage(printImg, printImg.Width, printImg.Height);
 					break;
 				case 3:
-					printImg = ResizeImage(printImg, (int)((double)printImg.Width * 1.5), (int)((double)printImg.Height * 1.5));
+					printImg = ResizeImage(printImg, (int)(printImg.Width * 1.5), (int)(printImg.Height * 1.5));
 					break;
 				case 4:
 					printImg = ResizeImage(printImg, printImg.Width * 2, printImg.Height * 2);
@@ -466,7 +466,7 @@ namespace BarCode
 				}
 				// Every preset gets a further 10%. For example, "100%" on a 400 px render gives
 				// 440 px.
-				printImg = ResizeImage(printImg, (int)((double)printImg.Width * 1.1), (int)((double)printImg.Height * 1.1));
+				printImg = ResizeImage(printImg, (int)(printImg.Width * 1.1), (int)(printImg.Height * 1.1));
 				Control control = new Control();
 				control.Width = printImg.Width;
 				control.Height = printImg.Height;

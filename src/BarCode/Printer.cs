@@ -71,7 +71,7 @@ namespace BarCode
                 int num = Convert.ToInt32(value);
                 // Accepts 0 to 999. Non-numeric or overflowing text returns false instead of
                 // throwing.
-                if (num >= 0 && num < (int)1000) return true;
+                if (num >= 0 && num < 1000) return true;
                 else return false;
             }
             catch (Exception)

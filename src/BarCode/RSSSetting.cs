@@ -293,7 +293,7 @@ namespace BarCode
             {
                 return "";
             }
-            ((BarCodePrint.BarCodeLayer)gbcl).createEpsFile(path);
+            gbcl.createEpsFile(path);
 
             return gbcl.createSvgFile(path);
         }
@@ -352,7 +352,7 @@ namespace BarCode
                 // 二维码
                 case "tdbarcode":
                     {
-                        var tdcode = Barcoder.Qr.QrEncoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString(), Barcoder.Qr.ErrorCorrectionLevel.L,
+                        var tdcode = Barcoder.Qr.QrEncoder.Encode(crownTextBox3.Text.ToString(), Barcoder.Qr.ErrorCorrectionLevel.L,
                             Barcoder.Qr.Encoding.Unicode);
 
                         var render = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
@@ -388,17 +388,17 @@ namespace BarCode
                 // 一维码
                 case "barcode":
                     {
-                        var tdcode = Barcoder.Code128.Code128Encoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString(), true, false);
+                        var tdcode = Barcoder.Code128.Code128Encoder.Encode(crownTextBox3.Text.ToString(), true, false);
                         var render1 = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         StreamReader sr;
                         using (var ms = new MemoryStream())
                         {
                             using (sr = new StreamReader(ms))
                             {
-                                render1.Render((Barcoder.IBarcode)tdcode, ms);
+                                render1.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string svgText = sr.ReadToEnd();
-                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(svgText);
@@ -415,17 +415,17 @@ namespace BarCode
                         // EAN13, EAN8, UPCA and UPCE make the same call, so only the content
                         // decides which symbol results. ISBN and ISSN differ from them only by
                         // passing true as the second argument.
-                        var tdcode = Barcoder.Ean.EanEncoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString(), false);
+                        var tdcode = Barcoder.Ean.EanEncoder.Encode(crownTextBox3.Text.ToString(), false);
                         var render1 = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         StreamReader sr;
                         using (var ms = new MemoryStream())
                         {
                             using (sr = new StreamReader(ms))
                             {
-                                render1.Render((Barcoder.IBarcode)tdcode, ms);
+                                render1.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string svgText = sr.ReadToEnd();
-                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(svgText);
@@ -438,17 +438,17 @@ namespace BarCode
                     }
                 case "EAN8":
                     {
-                        var tdcode = Barcoder.Ean.EanEncoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString(), false);
+                        var tdcode = Barcoder.Ean.EanEncoder.Encode(crownTextBox3.Text.ToString(), false);
                         var render1 = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         StreamReader sr;
                         using (var ms = new MemoryStream())
                         {
                             using (sr = new StreamReader(ms))
                             {
-                                render1.Render((Barcoder.IBarcode)tdcode, ms);
+                                render1.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string svgText = sr.ReadToEnd();
-                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(svgText);
@@ -461,17 +461,17 @@ namespace BarCode
                     }
                 case "UPCA":
                     {
-                        var tdcode = Barcoder.Ean.EanEncoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString(), false);
+                        var tdcode = Barcoder.Ean.EanEncoder.Encode(crownTextBox3.Text.ToString(), false);
                         var render1 = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         StreamReader sr;
                         using (var ms = new MemoryStream())
                         {
                             using (sr = new StreamReader(ms))
                             {
-                                render1.Render((Barcoder.IBarcode)tdcode, ms);
+                                render1.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string svgText = sr.ReadToEnd();
-                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(svgText);
@@ -484,17 +484,17 @@ namespace BarCode
                     }
                 case "UPCE":
                     {
-                        var tdcode = Barcoder.Ean.EanEncoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString(), false);
+                        var tdcode = Barcoder.Ean.EanEncoder.Encode(crownTextBox3.Text.ToString(), false);
                         var render1 = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         StreamReader sr;
                         using (var ms = new MemoryStream())
                         {
                             using (sr = new StreamReader(ms))
                             {
-                                render1.Render((Barcoder.IBarcode)tdcode, ms);
+                                render1.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string svgText = sr.ReadToEnd();
-                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(svgText);
@@ -507,7 +507,7 @@ namespace BarCode
                     }
                 case "ITF14":
                     {
-                        var tdcode = Barcoder.TwoToFive.TwoToFiveEncoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString(), true, false);
+                        var tdcode = Barcoder.TwoToFive.TwoToFiveEncoder.Encode(crownTextBox3.Text.ToString(), true, false);
                         // ITF14 passes IsShowText for both renderer flags. Every other case passes
                         // it for exactly one flag and false for the other.
                         var render1 = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, gbcl.IsShowText);
@@ -516,10 +516,10 @@ namespace BarCode
                         {
                             using (sr = new StreamReader(ms))
                             {
-                                render1.Render((Barcoder.IBarcode)tdcode, ms);
+                                render1.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string svgText = sr.ReadToEnd();
-                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(svgText);
@@ -532,17 +532,17 @@ namespace BarCode
                     }
                 case "ISBN":
                     {
-                        var tdcode = Barcoder.Ean.EanEncoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString(), true);
+                        var tdcode = Barcoder.Ean.EanEncoder.Encode(crownTextBox3.Text.ToString(), true);
                         var render1 = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         StreamReader sr;
                         using (var ms = new MemoryStream())
                         {
                             using (sr = new StreamReader(ms))
                             {
-                                render1.Render((Barcoder.IBarcode)tdcode, ms);
+                                render1.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string svgText = sr.ReadToEnd();
-                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(svgText);
@@ -555,17 +555,17 @@ namespace BarCode
                     }
                 case "ISSN":
                     {
-                        var tdcode = Barcoder.Ean.EanEncoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString(), true);
+                        var tdcode = Barcoder.Ean.EanEncoder.Encode(crownTextBox3.Text.ToString(), true);
                         var render1 = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         StreamReader sr;
                         using (var ms = new MemoryStream())
                         {
                             using (sr = new StreamReader(ms))
                             {
-                                render1.Render((Barcoder.IBarcode)tdcode, ms);
+                                render1.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string svgText = sr.ReadToEnd();
-                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(svgText);
@@ -580,17 +580,17 @@ namespace BarCode
                     {
                         // GS128 passes true as the third encoder argument, where the other Code128
                         // cases pass false.
-                        var tdcode = Barcoder.Code128.Code128Encoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString(), true, true);
+                        var tdcode = Barcoder.Code128.Code128Encoder.Encode(crownTextBox3.Text.ToString(), true, true);
                         var render1 = new Barcoder.Renderer.Svg.SvgRenderer(false, gbcl.IsShowText);
                         StreamReader sr;
                         using (var ms = new MemoryStream())
                         {
                             using (sr = new StreamReader(ms))
                             {
-                                render1.Render((Barcoder.IBarcode)tdcode, ms);
+                                render1.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string svgText = sr.ReadToEnd();
-                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(svgText);
@@ -603,7 +603,7 @@ namespace BarCode
                     }
                 case "GS1DM":
                     {
-                        var tdcode = Barcoder.DataMatrix.DataMatrixEncoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString(), null, true);
+                        var tdcode = Barcoder.DataMatrix.DataMatrixEncoder.Encode(crownTextBox3.Text.ToString(), null, true);
                         var render1 = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         StreamReader sr;
                         using (var ms = new MemoryStream())
@@ -626,7 +626,7 @@ namespace BarCode
                     }
                 case "CODE93":
                     {
-                        var tdcode = Barcoder.Code93.Code93Encoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString(), false, true);
+                        var tdcode = Barcoder.Code93.Code93Encoder.Encode(crownTextBox3.Text.ToString(), false, true);
                         var render1 = new Barcoder.Renderer.Svg.SvgRenderer(false, gbcl.IsShowText);
                         StreamReader sr;
                         using (var ms = new MemoryStream())
@@ -649,17 +649,17 @@ namespace BarCode
                     }
                 case "TWOFIVE":
                     {
-                        var tdcode = Barcoder.TwoToFive.TwoToFiveEncoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString(), false, true);
+                        var tdcode = Barcoder.TwoToFive.TwoToFiveEncoder.Encode(crownTextBox3.Text.ToString(), false, true);
                         var render1 = new Barcoder.Renderer.Svg.SvgRenderer(false, gbcl.IsShowText);
                         StreamReader sr;
                         using (var ms = new MemoryStream())
                         {
                             using (sr = new StreamReader(ms))
                             {
-                                render1.Render((Barcoder.IBarcode)tdcode, ms);
+                                render1.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string svgText = sr.ReadToEnd();
-                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(svgText);
@@ -672,17 +672,17 @@ namespace BarCode
                     }
                 case "CODE39":
                     {
-                        var tdcode = Barcoder.Code39.Code39Encoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString(), false, true);
+                        var tdcode = Barcoder.Code39.Code39Encoder.Encode(crownTextBox3.Text.ToString(), false, true);
                         var render1 = new Barcoder.Renderer.Svg.SvgRenderer(false, gbcl.IsShowText);
                         StreamReader sr;
                         using (var ms = new MemoryStream())
                         {
                             using (sr = new StreamReader(ms))
                             {
-                                render1.Render((Barcoder.IBarcode)tdcode, ms);
+                                render1.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string svgText = sr.ReadToEnd();
-                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(svgText);
@@ -697,17 +697,17 @@ namespace BarCode
                     {
                         // CODE128A, CODE128B and CODE128C call the encoder with identical
                         // arguments, so the letter does not change the symbol produced here.
-                        var tdcode = Barcoder.Code128.Code128Encoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString(), false, false);
+                        var tdcode = Barcoder.Code128.Code128Encoder.Encode(crownTextBox3.Text.ToString(), false, false);
                         var render1 = new Barcoder.Renderer.Svg.SvgRenderer(false, gbcl.IsShowText);
                         StreamReader sr;
                         using (var ms = new MemoryStream())
                         {
                             using (sr = new StreamReader(ms))
                             {
-                                render1.Render((Barcoder.IBarcode)tdcode, ms);
+                                render1.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string svgText = sr.ReadToEnd();
-                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(svgText);
@@ -720,17 +720,17 @@ namespace BarCode
                     }
                 case "CODE128B":
                     {
-                        var tdcode = Barcoder.Code128.Code128Encoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString(), false, false);
+                        var tdcode = Barcoder.Code128.Code128Encoder.Encode(crownTextBox3.Text.ToString(), false, false);
                         var render1 = new Barcoder.Renderer.Svg.SvgRenderer(false, gbcl.IsShowText);
                         StreamReader sr;
                         using (var ms = new MemoryStream())
                         {
                             using (sr = new StreamReader(ms))
                             {
-                                render1.Render((Barcoder.IBarcode)tdcode, ms);
+                                render1.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string svgText = sr.ReadToEnd();
-                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(svgText);
@@ -743,17 +743,17 @@ namespace BarCode
                     }
                 case "CODE128C":
                     {
-                        var tdcode = Barcoder.Code128.Code128Encoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString(), false, false);
+                        var tdcode = Barcoder.Code128.Code128Encoder.Encode(crownTextBox3.Text.ToString(), false, false);
                         var render1 = new Barcoder.Renderer.Svg.SvgRenderer(false, gbcl.IsShowText);
                         StreamReader sr;
                         using (var ms = new MemoryStream())
                         {
                             using (sr = new StreamReader(ms))
                             {
-                                render1.Render((Barcoder.IBarcode)tdcode, ms);
+                                render1.Render(tdcode, ms);
                                 ms.Position = 0;
                                 string svgText = sr.ReadToEnd();
-                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(((Barcoder.IBarcode)tdcode).Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
+                                string file_svg = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(tdcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                                 file_file = path + file_svg;
                                 StreamWriter sw = File.AppendText(path + file_svg);
                                 sw.Write(svgText);
@@ -766,7 +766,7 @@ namespace BarCode
                     }
                 case "KIX":
                     {
-                        var tdcode = Barcoder.Kix.KixEncoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString());
+                        var tdcode = Barcoder.Kix.KixEncoder.Encode(crownTextBox3.Text.ToString());
                         var render1 = new Barcoder.Renderer.Svg.SvgRenderer(false, gbcl.IsShowText);
                         StreamReader sr;
                         using (var ms = new MemoryStream())
@@ -789,7 +789,7 @@ namespace BarCode
                     }
                 case "QR":
                     {
-                        var tdcode = Barcoder.Qr.QrEncoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString(), Barcoder.Qr.ErrorCorrectionLevel.L,
+                        var tdcode = Barcoder.Qr.QrEncoder.Encode(crownTextBox3.Text.ToString(), Barcoder.Qr.ErrorCorrectionLevel.L,
                             Barcoder.Qr.Encoding.Unicode);
                         var render = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         StreamReader sr;
@@ -813,7 +813,7 @@ namespace BarCode
                     }
                 case "AZTEC":
                     {
-                        var tdcode = Barcoder.Aztec.AztecEncoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString(), 23, 0);
+                        var tdcode = Barcoder.Aztec.AztecEncoder.Encode(crownTextBox3.Text.ToString(), 23, 0);
                         var render = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         StreamReader sr;
                         using (var ms = new MemoryStream())
@@ -835,7 +835,7 @@ namespace BarCode
                     }
                 case "Codabar":
                     {
-                        var tdcode = Barcoder.Codebar.CodabarEncoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString());
+                        var tdcode = Barcoder.Codebar.CodabarEncoder.Encode(crownTextBox3.Text.ToString());
                         var render = new Barcoder.Renderer.Svg.SvgRenderer(false, gbcl.IsShowText);
                         StreamReader sr;
                         using (var ms = new MemoryStream())
@@ -857,7 +857,7 @@ namespace BarCode
                     }
                 case "RoyalMail":
                     {
-                        var tdcode = Barcoder.RoyalMail.RoyalMailFourStateCodeEncoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString());
+                        var tdcode = Barcoder.RoyalMail.RoyalMailFourStateCodeEncoder.Encode(crownTextBox3.Text.ToString());
                         var render = new Barcoder.Renderer.Svg.SvgRenderer(false, gbcl.IsShowText);
                         StreamReader sr;
                         using (var ms = new MemoryStream())
@@ -879,7 +879,7 @@ namespace BarCode
                     }
                 case "DM":
                     {
-                        var tdcode = Barcoder.DataMatrix.DataMatrixEncoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString(), null, false);
+                        var tdcode = Barcoder.DataMatrix.DataMatrixEncoder.Encode(crownTextBox3.Text.ToString(), null, false);
                         var render = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         StreamReader sr;
                         using (var ms = new MemoryStream())
@@ -901,7 +901,7 @@ namespace BarCode
                     }
                 case "PDF":
                     {
-                        var tdcode = Barcoder.Pdf417.Pdf417Encoder.Encode(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString(), 1);
+                        var tdcode = Barcoder.Pdf417.Pdf417Encoder.Encode(crownTextBox3.Text.ToString(), 1);
                         var render = new Barcoder.Renderer.Svg.SvgRenderer(gbcl.IsShowText, false);
                         StreamReader sr;
                         using (var ms = new MemoryStream())
@@ -968,7 +968,7 @@ namespace BarCode
 
             // The item text is compared with the first designer item, so the two strings must stay
             // identical. Any other item hides the text.
-            if (((ReaLTaiizor.Controls.CrownComboBox)crownComboBox2).Items[((ReaLTaiizor.Controls.CrownComboBox)crownComboBox2).SelectedIndex].ToString() == "显示文字")
+            if (crownComboBox2.Items[crownComboBox2.SelectedIndex].ToString() == "显示文字")
             {
                 gbcl.IsShowText = true;
             }
@@ -992,12 +992,12 @@ namespace BarCode
             // Invalid or out-of-range text is ignored silently: the layer keeps its old width and
             // the box keeps the rejected text. Update and Invalidate are called directly, so this
             // path does not wait for updateFlag.
-            if (CheckValue(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox1).Text.ToString()) == false)
+            if (CheckValue(crownTextBox1.Text.ToString()) == false)
             {
                 return;
             }
 
-            region = Convert.ToInt32(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox1).Text.ToString());
+            region = Convert.ToInt32(crownTextBox1.Text.ToString());
             gbcl.Width = region;
             gbcl.Update();
             gbcl.Invalidate();
@@ -1011,12 +1011,12 @@ namespace BarCode
         private void crownTextBox2_Leave(object sender, EventArgs e)
         {
             int region = 0;
-            if (CheckValue(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox2).Text.ToString()) == false)
+            if (CheckValue(crownTextBox2.Text.ToString()) == false)
             {
                 return;
             }
 
-            region = Convert.ToInt32(((ReaLTaiizor.Controls.CrownTextBox)crownTextBox2).Text.ToString());
+            region = Convert.ToInt32(crownTextBox2.Text.ToString());
             gbcl.Height = region;
             gbcl.Update();
             gbcl.Invalidate();
@@ -1031,8 +1031,8 @@ namespace BarCode
         {
             // Content and VarContent receive the text only when the box loses focus.
             // crownTextBox3_TextChanged already copies every keystroke into attr.value.
-            gbcl.Content = ((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString();
-            ((BarCodePrint.BarCodeLayer)gbcl).VarContent = ((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString();
+            gbcl.Content = crownTextBox3.Text.ToString();
+            gbcl.VarContent = crownTextBox3.Text.ToString();
             gbcl.Update();
             gbcl.Invalidate();
         }
@@ -1059,9 +1059,9 @@ namespace BarCode
         {
             // The layer is removed from the panel but not disposed. It is pushed onto
             // Global.ControlStack as a one-item list.
-            BarCodePrint.Global.panel1.Controls.Remove(((BarCodePrint.BarCodeLayer)gbcl));
+            BarCodePrint.Global.panel1.Controls.Remove(gbcl);
             List<Control> c = new List<Control>();
-            c.Add(((BarCodePrint.BarCodeLayer)gbcl));
+            c.Add(gbcl);
             BarCodePrint.Global.ControlStack.Push(c);
             this.Close();
 
@@ -1075,7 +1075,7 @@ namespace BarCode
 
         private void crownComboBox3_SelectedIndexChanged(object sender, EventArgs e)
         {
-            gbcl.Rotat = ((ReaLTaiizor.Controls.CrownComboBox)crownComboBox3).SelectedIndex;
+            gbcl.Rotat = crownComboBox3.SelectedIndex;
             gbcl.IsPaint = true;
             this.update();
         }
@@ -1096,20 +1096,20 @@ namespace BarCode
             // match the message is shown and layerName keeps its old value.
             foreach (var childControl in BarCodePrint.Global.panel1.Controls)
             {
-                if (!ReferenceEquals(childControl, gbcl) && ((BarCodePrint.ImageLayerBase)(Control)childControl).layerName == ((ReaLTaiizor.Controls.CrownTextBox)crownTextBox4).Text.ToString())
+                if (!ReferenceEquals(childControl, gbcl) && ((BarCodePrint.ImageLayerBase)(Control)childControl).layerName == crownTextBox4.Text.ToString())
                 {
                     MessageBox.Show("图层重命名重复，请重新命名");
                     return;
                 }
             }
-            gbcl.layerName = ((ReaLTaiizor.Controls.CrownTextBox)crownTextBox4).Text.ToString();
+            gbcl.layerName = crownTextBox4.Text.ToString();
 
 
         }
 
         private void crownTextBox3_TextChanged(object sender, EventArgs e)
         {
-            ((BarCodePrint.BarCodeAttr)gbcl.attr).value = ((ReaLTaiizor.Controls.CrownTextBox)crownTextBox3).Text.ToString();
+            ((BarCodePrint.BarCodeAttr)gbcl.attr).value = crownTextBox3.Text.ToString();
         }
 
         /// <summary>

@@ -375,12 +375,12 @@ namespace BarCode
                     switch (index)
                     {
                         case 0:
-                            v += ((long)(intStart)).ToString().PadLeft(numlength, '0') + sufStr;
+                            v += intStart.ToString().PadLeft(numlength, '0') + sufStr;
                             break;
                         case 1:
                             // Convert.ToString with base 16 gives lowercase letters, hence
                             // ToUpper: 255 at width 4 becomes "00FF".
-                            v += Convert.ToString(((long)(intStart)), 16).ToUpper().PadLeft(numlength, '0') + sufStr;
+                            v += Convert.ToString(intStart, 16).ToUpper().PadLeft(numlength, '0') + sufStr;
                             break;
                     }
                 }
@@ -389,10 +389,10 @@ namespace BarCode
                     switch (index)
                     {
                         case 0:
-                            v += ((long)(intStart)).ToString() + sufStr;
+                            v += intStart.ToString() + sufStr;
                             break;
                         case 1:
-                            v += Convert.ToString(((long)(intStart)), 16).ToUpper() + sufStr;
+                            v += Convert.ToString(intStart, 16).ToUpper() + sufStr;
                             break;
                     }
                 }

@@ -391,7 +391,7 @@ namespace BarCode
 		{
 			// Start must lie in 0..Count-1, while the end check below allows up to Count. Writing
 			// Value back raises ValueChanged again.
-			if (crownNumeric1.Value >= (decimal)g_fm.contentList.Count || crownNumeric1.Value < 0m)
+			if (crownNumeric1.Value >= g_fm.contentList.Count || crownNumeric1.Value < 0m)
 			{
 				MessageBox.Show("输入数据范围0~" + g_fm.contentList.Count + "之间");
 				crownNumeric1.Value = 0m;
@@ -404,7 +404,7 @@ namespace BarCode
 
 		private void crownNumeric2_ValueChanged(object sender, EventArgs e)
 		{
-			if (crownNumeric2.Value > (decimal)g_fm.contentList.Count || crownNumeric2.Value < 0m)
+			if (crownNumeric2.Value > g_fm.contentList.Count || crownNumeric2.Value < 0m)
 			{
 				MessageBox.Show("输入数据范围0~" + g_fm.contentList.Count + "之间");
 				crownNumeric2.Value = g_fm.contentList.Count;

@@ -79,7 +79,7 @@ namespace BarCode
 		{
 			this.crownTextBox3.Text = this.attr1.value;
 			this.crownTextBox4.Text = this.gbcl.layerName;
-			this.crownComboBox3.SelectedIndex = (int)this.gbcl.Angle;
+			this.crownComboBox3.SelectedIndex = this.gbcl.Angle;
 			this.crownLabel3.Text = this.attr1.font.FontFamily.Name.ToString() + "," + this.attr1.font.Size.ToString() + "(重选)";
 			this.crownLabel6.ForeColor = this.attr1.foreColor;
 			this.crownTextBox3.Show();
@@ -94,7 +94,7 @@ namespace BarCode
 			{
 				this.checkBox5.Checked = true;
 				this.crownNumeric1.Visible = true;
-				this.crownNumeric1.Value = (decimal)this.gbcl.LineChange;
+				this.crownNumeric1.Value = this.gbcl.LineChange;
 			}
 			else
 			{
@@ -367,12 +367,12 @@ namespace BarCode
 			{
 				// Setting Value raises crownNumeric1_ValueChanged, which pushes LineChange to the
 				// layer.
-				this.crownNumeric1.Value = (decimal)this.attr1.LineChange;
+				this.crownNumeric1.Value = this.attr1.LineChange;
 				this.crownNumeric1.Visible = true;
 				return;
 			}
 			this.attr1.LineChange = 0;
-			this.crownNumeric1.Value = (decimal)this.attr1.LineChange;
+			this.crownNumeric1.Value = this.attr1.LineChange;
 			// With wrapping off, the fixed text is made single-line. Changing the text re-renders
 			// the layer.
 			this.crownTextBox3.Text = this.crownTextBox3.Text.Replace("\r", "").Replace("\n", "");

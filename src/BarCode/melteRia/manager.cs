@@ -94,7 +94,7 @@ namespace BarCode.melteRia
         }
         private BarCodePrint.PrintConfig process_payload(string payload)
         {
-            Object objUes = (Object)deserialize(payload, typeof(BarCodePrint.PrintConfig));
+            Object objUes = deserialize(payload, typeof(BarCodePrint.PrintConfig));
             if(objUes == null)
             {
                 return null;

@@ -86,8 +86,8 @@ namespace BraraTra.melteRia
 
             // These are label values only, scaled by fdxs as a percentage; Barwidth and the digits
             // do not change them. With fdxs 100, x = 122.43 and y = 122.43 + 20.32 + 9.6 = 152.35.
-            float x = 122.428f * ((float)fdxs * 1.0f / 100.0f);
-            float y = (x + 20 * mm * ((float)fdxs * 1.0f / 100.0f) + 9.6f);
+            float x = 122.428f * (fdxs * 1.0f / 100.0f);
+            float y = (x + 20 * mm * (fdxs * 1.0f / 100.0f) + 9.6f);
 
             float a = 31.8f; ; // 条码的高度
             // With a at 31.8 this is 41.4.
