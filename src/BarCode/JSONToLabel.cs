@@ -51,13 +51,11 @@ namespace BarCode
                 ImageLayerBase imageLayerBase = (ImageLayerBase)control;
                 // The paper layer is hidden. Only barcode, text and RFID layers become link
                 // targets.
-                bool flag = imageLayerBase.layerType == LayerType.Paper;
-                if (flag)
+                if (imageLayerBase.layerType == LayerType.Paper)
                 {
                     imageLayerBase.Hide();
                 }
-                bool flag2 = imageLayerBase.layerType == LayerType.BarCode || imageLayerBase.layerType == LayerType.Text || imageLayerBase.layerType == LayerType.Rfid;
-                if (flag2)
+                if (imageLayerBase.layerType == LayerType.BarCode || imageLayerBase.layerType == LayerType.Text || imageLayerBase.layerType == LayerType.Rfid)
                 {
                     tagObj.Add(imageLayerBase);
                 }
@@ -84,8 +82,7 @@ namespace BarCode
                 {
                     // A file field whose name equals a label layer name is linked automatically
                     // with the current pen. This also records the pair in Global.layerTable.
-                    bool flag = imageLayerBase.layerName == imageLayerBase2.layerName;
-                    if (flag)
+                    if (imageLayerBase.layerName == imageLayerBase2.layerName)
                     {
                         ObjLink(imageLayerBase, imageLayerBase2, pen);
                     }
@@ -97,8 +94,7 @@ namespace BarCode
 
         private void TraverseJson(JToken token, string parentPath = "")
         {
-            bool flag = token is JObject;
-            if (flag)
+            if (token is JObject)
             {
                 foreach (JProperty jproperty in ((JObject)token).Properties())
                 {
@@ -111,8 +107,7 @@ namespace BarCode
             }
             else
             {
-                bool flag2 = token is JArray;
-                if (flag2)
+                if (token is JArray)
                 {
                     for (int i = 0; i < ((JArray)token).Count; i++)
                     {
@@ -163,14 +158,12 @@ namespace BarCode
                 // Links whose source or target name is absent from the current fields are skipped
                 // but stay in the table.
                 ImageLayerBase imageLayerBase = GetImageLayerBase(fileObj, netLayer.ilb);
-                bool flag = imageLayerBase != null;
-                if (flag)
+                if (imageLayerBase != null)
                 {
                     foreach (string layerName in netLayer.libList)
                     {
                         ImageLayerBase imageLayerBase2 = GetImageLayerBase(tagObj, layerName);
-                        bool flag2 = imageLayerBase2 != null;
-                        if (flag2)
+                        if (imageLayerBase2 != null)
                         {
                             // This changes the shared pen. Afterwards pen.Color holds the color of
                             // the last link drawn, and that is the color Ctrl+C then uses.
@@ -186,8 +179,7 @@ namespace BarCode
         {
             foreach (ImageLayerBase imageLayerBase in IBList)
             {
-                bool flag = imageLayerBase.layerName == layerName;
-                if (flag)
+                if (imageLayerBase.layerName == layerName)
                 {
                     return imageLayerBase;
                 }
@@ -233,12 +225,10 @@ namespace BarCode
         {
             // Color.Empty means the user is asked for a color. If the dialog is cancelled, the
             // previous pen color is kept and the link still goes ahead.
-            bool flag = c == Color.Empty;
-            if (flag)
+            if (c == Color.Empty)
             {
                 ColorDialog colorDialog = new ColorDialog();
-                bool flag2 = colorDialog.ShowDialog() == DialogResult.OK;
-                if (flag2)
+                if (colorDialog.ShowDialog() == DialogResult.OK)
                 {
                     Color color = colorDialog.Color;
                     pen.Color = color;
@@ -254,22 +244,19 @@ namespace BarCode
             {
                 // A field counts as selected when both bCanSelect and isActive are set. Exactly
                 // one file field must be selected as the source.
-                bool flag3 = imageLayerBase2.bCanSelect && imageLayerBase2.isActive;
-                if (flag3)
+                if (imageLayerBase2.bCanSelect && imageLayerBase2.isActive)
                 {
                     num++;
                     imageLayerBase = imageLayerBase2;
                 }
             }
-            bool flag4 = imageLayerBase == null;
-            if (flag4)
+            if (imageLayerBase == null)
             {
                 MessageBox.Show("映射文件字段尚未选择");
             }
             else
             {
-                bool flag5 = num > 1;
-                if (flag5)
+                if (num > 1)
                 {
                     MessageBox.Show("映射文件字段不能多选，只能选择一个");
                 }
@@ -278,13 +265,11 @@ namespace BarCode
                     int num2 = 0;
                     foreach (ImageLayerBase imageLayerBase3 in tagObj)
                     {
-                        bool flag6 = imageLayerBase3.layerType == LayerType.Paper;
-                        if (flag6)
+                        if (imageLayerBase3.layerType == LayerType.Paper)
                         {
                             imageLayerBase3.Hide();
                         }
-                        bool flag7 = imageLayerBase3.bCanSelect && imageLayerBase3.isActive;
-                        if (flag7)
+                        if (imageLayerBase3.bCanSelect && imageLayerBase3.isActive)
                         {
                             num2++;
                             ObjLink(imageLayerBase, imageLayerBase3, pen);
@@ -292,8 +277,7 @@ namespace BarCode
                     }
                     // With no label field selected, only a message appears. The selection is still
                     // cleared and links are redrawn.
-                    bool flag8 = num2 == 0;
-                    if (flag8)
+                    if (num2 == 0)
                     {
                         MessageBox.Show("请选择至少一个标签的字段");
                     }
@@ -313,8 +297,7 @@ namespace BarCode
         private void crownButton4_Click(object sender, EventArgs e)
         {
             ColorDialog colorDialog = new ColorDialog();
-            bool flag = colorDialog.ShowDialog() == DialogResult.OK;
-            if (flag)
+            if (colorDialog.ShowDialog() == DialogResult.OK)
             {
                 Color color = colorDialog.Color;
                 pen.Color = color;
@@ -323,22 +306,19 @@ namespace BarCode
             int num = 0;
             foreach (ImageLayerBase imageLayerBase2 in fileObj)
             {
-                bool flag2 = imageLayerBase2.bCanSelect && imageLayerBase2.isActive;
-                if (flag2)
+                if (imageLayerBase2.bCanSelect && imageLayerBase2.isActive)
                 {
                     num++;
                     imageLayerBase = imageLayerBase2;
                 }
             }
-            bool flag3 = imageLayerBase == null;
-            if (flag3)
+            if (imageLayerBase == null)
             {
                 MessageBox.Show("请选择一个要映射XML字段");
             }
             else
             {
-                bool flag4 = num > 1;
-                if (flag4)
+                if (num > 1)
                 {
                     MessageBox.Show("只能选择一个要映射XML字段，不能多选");
                 }
@@ -347,20 +327,17 @@ namespace BarCode
                     int num2 = 0;
                     foreach (ImageLayerBase imageLayerBase3 in tagObj)
                     {
-                        bool flag5 = imageLayerBase3.layerType == LayerType.Paper;
-                        if (flag5)
+                        if (imageLayerBase3.layerType == LayerType.Paper)
                         {
                             imageLayerBase3.Hide();
                         }
-                        bool flag6 = imageLayerBase3.bCanSelect && imageLayerBase3.isActive;
-                        if (flag6)
+                        if (imageLayerBase3.bCanSelect && imageLayerBase3.isActive)
                         {
                             num2++;
                             ObjLink(imageLayerBase, imageLayerBase3, pen);
                         }
                     }
-                    bool flag7 = num2 == 0;
-                    if (flag7)
+                    if (num2 == 0)
                     {
                         MessageBox.Show("请选择至少一个标签的字段");
                     }
@@ -393,8 +370,7 @@ namespace BarCode
             // One NetLayer per source name, holding a list of target names with no repeats. A link
             // to an existing source only appends the target. The entry keeps the color it was
             // first given, even if this pen differs.
-            bool flag = Global.layerTable.Count == 0;
-            if (flag)
+            if (Global.layerTable.Count == 0)
             {
                 Global.layerTable.Add(new NetLayer
                 {
@@ -413,13 +389,11 @@ namespace BarCode
                     while (enumerator.MoveNext())
                     {
                         NetLayer netLayer = enumerator.Current;
-                        bool flag2 = netLayer.ilb == obj_source.layerName;
-                        if (flag2)
+                        if (netLayer.ilb == obj_source.layerName)
                         {
                             foreach (string strB in netLayer.libList)
                             {
-                                bool flag3 = strB == obj_desc.layerName;
-                                if (flag3)
+                                if (strB == obj_desc.layerName)
                                 {
                                     // The pair is already stored, so the table is left as it is.
                                     return;
@@ -450,21 +424,18 @@ namespace BarCode
             for (int i = 0; i < Global.layerTable.Count; i++)
             {
                 netLayer = Global.layerTable[i];
-                bool flag = netLayer.ilb == obj_source.layerName;
-                if (flag)
+                if (netLayer.ilb == obj_source.layerName)
                 {
                     string strB = "";
                     for (int j = 0; j < netLayer.libList.Count; j++)
                     {
                         strB = netLayer.libList[j];
-                        bool flag2 = strB == obj_desc.layerName;
-                        if (flag2)
+                        if (strB == obj_desc.layerName)
                         {
                             netLayer.libList.Remove(strB);
                         }
                     }
-                    bool flag3 = netLayer.libList.Count == 0;
-                    if (flag3)
+                    if (netLayer.libList.Count == 0)
                     {
                         Global.layerTable.Remove(netLayer);
                     }
@@ -483,8 +454,7 @@ namespace BarCode
         private void crownButton7_Click(object sender, EventArgs e)
         {
             ColorDialog colorDialog = new ColorDialog();
-            bool flag = colorDialog.ShowDialog() == DialogResult.OK;
-            if (flag)
+            if (colorDialog.ShowDialog() == DialogResult.OK)
             {
                 Color color = colorDialog.Color;
                 pen.Color = color;
@@ -497,15 +467,13 @@ namespace BarCode
             int num = 0;
             foreach (ImageLayerBase imageLayerBase2 in fileObj)
             {
-                bool flag = imageLayerBase2.bCanSelect && imageLayerBase2.isActive;
-                if (flag)
+                if (imageLayerBase2.bCanSelect && imageLayerBase2.isActive)
                 {
                     num++;
                     imageLayerBase = imageLayerBase2;
                 }
             }
-            bool flag2 = imageLayerBase == null || num > 1;
-            if (flag2)
+            if (imageLayerBase == null || num > 1)
             {
                 MessageBox.Show("请选择一个要断开映射文件字段");
             }
@@ -514,20 +482,17 @@ namespace BarCode
                 int num2 = 0;
                 foreach (ImageLayerBase imageLayerBase3 in tagObj)
                 {
-                    bool flag3 = imageLayerBase3.layerType == LayerType.Paper;
-                    if (flag3)
+                    if (imageLayerBase3.layerType == LayerType.Paper)
                     {
                         imageLayerBase3.Hide();
                     }
-                    bool flag4 = imageLayerBase3.bCanSelect && imageLayerBase3.isActive;
-                    if (flag4)
+                    if (imageLayerBase3.bCanSelect && imageLayerBase3.isActive)
                     {
                         num2++;
                         ObjUnLink(imageLayerBase, imageLayerBase3);
                     }
                 }
-                bool flag5 = num2 == 0;
-                if (flag5)
+                if (num2 == 0)
                 {
                     MessageBox.Show("请选择至少一个标签的字段");
                 }
@@ -571,8 +536,7 @@ namespace BarCode
 
         private void panel1_MouseDown(object sender, MouseEventArgs e)
         {
-            bool flag = e.Button == MouseButtons.Right;
-            if (flag)
+            if (e.Button == MouseButtons.Right)
             {
                 // The context menu is attached on the first right-button press on the panel.
                 panel1.ContextMenuStrip = crownContextMenuStrip1;
@@ -612,8 +576,7 @@ namespace BarCode
         {
             foreach (ImageLayerBase imageLayerBase in tagObj)
             {
-                bool flag = imageLayerBase.bCanSelect && imageLayerBase.isActive;
-                if (flag)
+                if (imageLayerBase.bCanSelect && imageLayerBase.isActive)
                 {
                     Global.chooseLay.Remove(imageLayerBase);
                     imageLayerBase.isActive = false;
@@ -621,8 +584,7 @@ namespace BarCode
             }
             foreach (ImageLayerBase imageLayerBase2 in fileObj)
             {
-                bool flag2 = imageLayerBase2.bCanSelect && imageLayerBase2.isActive;
-                if (flag2)
+                if (imageLayerBase2.bCanSelect && imageLayerBase2.isActive)
                 {
                     Global.chooseLay.Remove(imageLayerBase2);
                     imageLayerBase2.isActive = false;
@@ -699,8 +661,7 @@ namespace BarCode
             FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
             folderBrowserDialog.Description = "请选择文件路径";
             folderBrowserDialog.SelectedPath = "C:\\\\";
-            bool flag = folderBrowserDialog.ShowDialog() == DialogResult.OK;
-            if (flag)
+            if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
                 text = folderBrowserDialog.SelectedPath;
             }
@@ -777,8 +738,7 @@ namespace BarCode
             // Re-reads the chosen file and hands the parsed token to the main window. Any failure
             // shows a message, and the dialog closes in every case. With no file chosen, it closes
             // without handing over data.
-            bool flag = G_filepath != "";
-            if (flag)
+            if (G_filepath != "")
             {
                 try
                 {
@@ -800,8 +760,7 @@ namespace BarCode
         /// </summary>
         private void JSONToLabel_KeyDown(object sender, KeyEventArgs e)
         {
-            bool cTRL = Global.CTRL;
-            if (cTRL)
+            if (Global.CTRL)
             {
                 switch (e.KeyCode)
                 {
@@ -825,8 +784,7 @@ namespace BarCode
 
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && components != null;
-            if (flag)
+            if (disposing && components != null)
             {
                 components.Dispose();
             }
@@ -836,8 +794,7 @@ namespace BarCode
         private void 颜色设置ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ColorDialog colorDialog = new ColorDialog();
-            bool flag = colorDialog.ShowDialog() == DialogResult.OK;
-            if (flag)
+            if (colorDialog.ShowDialog() == DialogResult.OK)
             {
                 Color color = colorDialog.Color;
                 pen.Color = color;

@@ -183,8 +183,7 @@ public partial class RfidControlSGIAIPlus : LostForm
 		catch
 		{
 		}
-		bool DC = OpenReader(comport, ibaud, Addr);
-		if (DC)
+		if (OpenReader(comport, ibaud, Addr))
 		{
 			byte ComAdr = 0;
 			byte Trtype = 0;

@@ -24,8 +24,7 @@ namespace BarCode
             // empty but no longer than 20 characters. Since the 12-digit check runs before the
             // empty-field defaults further down, an empty prefix or reference never reaches them
             // in a valid run unless the other field alone supplies all 12 digits.
-            bool flag2 = !RensaRelGS1DigitalLinkComm.IsAllDigits(this.crownTextBox4.Text + this.crownTextBox5.Text) || (this.crownTextBox4.Text + this.crownTextBox5.Text).Length != 12 || this.crownTextBox7.Text.Length > 20;
-            if (flag2)
+            if (!RensaRelGS1DigitalLinkComm.IsAllDigits(this.crownTextBox4.Text + this.crownTextBox5.Text) || (this.crownTextBox4.Text + this.crownTextBox5.Text).Length != 12 || this.crownTextBox7.Text.Length > 20)
             {
                 // Shown on any validation failure; the method then ends without contacting the
                 // account service.
@@ -779,18 +778,15 @@ namespace BarCode
                     // Empty fields are swapped for fixed defaults so the encoders always receive
                     // non-empty input. The URIs above were already built from the raw, possibly
                     // empty, text.
-                    bool flag12 = this.crownTextBox4.Text == "";
-                    if (flag12)
+                    if (this.crownTextBox4.Text == "")
                     {
                         gs1prefix = "999999999999";
                     }
-                    bool flag13 = this.crownTextBox5.Text == "";
-                    if (flag13)
+                    if (this.crownTextBox5.Text == "")
                     {
                         serailnumer = "0";
                     }
-                    bool flag14 = this.crownTextBox7.Text == "";
-                    if (flag14)
+                    if (this.crownTextBox7.Text == "")
                     {
                         serialnum = "12345";
                     }
