@@ -97,8 +97,7 @@ namespace BarCode
             var dialogResult = openFileDialog.ShowDialog();
             // Only Cancel returns empty; any other result returns the chosen path.
             if (dialogResult == DialogResult.Cancel) return "";
-            var filePath = openFileDialog.FileName;
-            return filePath;
+            return openFileDialog.FileName;
         }
 
         /// <summary>

@@ -298,8 +298,7 @@ namespace BarCode
 		{
 			string jsonstring = Request_Api.HttpGetApiData(Account.cloud_url + "/lot/GetLot?AccessKeyId=" + QueryValue(Account.syn.AccessKeyId)
 					+ "&AccessSecret=" + QueryValue(Account.syn.AccessSecret) + "&LotId=" + QueryValue(lotid));
-			Gs1_lot getlot = JsonConvert.DeserializeObject<Gs1_lot>(jsonstring);
-			return getlot;
+			return JsonConvert.DeserializeObject<Gs1_lot>(jsonstring);
 		}
 		private void crownButton2_Click(object sender, EventArgs e)
 		{

@@ -126,8 +126,7 @@ namespace BarCode
             folder.SelectedPath = "C:\\\\";
             if (folder.ShowDialog() == DialogResult.OK)
             {
-                string path = folder.SelectedPath;
-                return path;
+                return folder.SelectedPath;
             }
             else
             {

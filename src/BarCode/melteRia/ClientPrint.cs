@@ -75,8 +75,7 @@ namespace BarCode.melteRia
             {
                 return null;
             }
-            BarCodePrint.PrintConfig printConfig = (BarCodePrint.PrintConfig)objUes;
-            return printConfig;
+            return (BarCodePrint.PrintConfig)objUes;
         }
 
         private void process_bytes(ref StringBuilder buffer, string payload)

@@ -48,8 +48,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
             // Compression. Its value is not used in the result.
             string header = GetHeader(url);
             string gs1Str = RensaRelGS1DigitalLinkComm.ParseGS1Format(url);
-            string compressionBinary = EncodingBinary(gs1Str, compressionType, gS1DigitalLinkEncodingIndicator);
-            return compressionBinary;
+            return EncodingBinary(gs1Str, compressionType, gS1DigitalLinkEncodingIndicator);
         }
 
         public string GetHeader(string url)

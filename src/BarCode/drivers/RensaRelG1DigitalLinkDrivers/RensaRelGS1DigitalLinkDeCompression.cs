@@ -33,8 +33,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
             string outPutCompression = UnCompressionAlgorithm(inputCompression);
             // The rest of the link without the compressed segment (the primary key of a partial
             // link) gives the leading element string; the decoded segment follows it.
-            string outPutGS1 = ParseGS1Format(url.Replace("/" + inputCompression, "")) + outPutCompression;
-            return outPutGS1;
+            return ParseGS1Format(url.Replace("/" + inputCompression, "")) + outPutCompression;
         }
 
         /// <summary>

@@ -491,8 +491,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             string prefixItipplus = RensaRelCommon.BitArray_FixedLengthNumeric2GTINString(bitArray1);
             string suffixitipplus = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(bitArrayCount, (EncodingIndicator)encodingIndicator, LengthIndicator);
 
-            string URIData = "https://id.gs1.org/8006/" + prefixItipplus + "/21/" + suffixitipplus;
-            return URIData;
+            return "https://id.gs1.org/8006/" + prefixItipplus + "/21/" + suffixitipplus;
         }
 
         /// <summary>

@@ -257,8 +257,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
         {
 
 
-            System.Collections.BitArray Result = new System.Collections.BitArray(96);
-            return Result;
+            return new System.Collections.BitArray(96);
         }
 
         /// <summary>

@@ -146,8 +146,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             }
 
             //转换为BitArray，返回
-            BitArray ba1 = new BitArray(data1);
-            return ba1;
+            return new BitArray(data1);
 
         }
 
@@ -172,8 +171,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             }
 
             //转换为BitArray，返回
-            BitArray ba1 = new BitArray(data1);
-            return ba1;
+            return new BitArray(data1);
 
         }
 

@@ -1470,8 +1470,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
         public int RensaRelDPIChange(int dpi_old,int dpi_new,int pos)
         {
             double x1 = PagerSetting.PixelToMillimeter(dpi_old, pos);
-            int x2 = (int)PagerSetting.MillimeterToPixel(dpi_new, x1);
-            return x2;
+            return (int)PagerSetting.MillimeterToPixel(dpi_new, x1);
         }
 
         /// <summary>

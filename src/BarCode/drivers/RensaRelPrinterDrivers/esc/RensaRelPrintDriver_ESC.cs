@@ -766,8 +766,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
         public int RensaRelDPIChange(int dpi_old, int dpi_new, int pos)
         {
             double dpomm_old = BarCodePrint.PagerSetting.PixelToMillimeter(dpi_old, pos);
-            int pos_dpi = (int)BarCodePrint.PagerSetting.MillimeterToPixel(dpi_new, dpomm_old);
-            return pos_dpi;
+            return (int)BarCodePrint.PagerSetting.MillimeterToPixel(dpi_new, dpomm_old);
         }
         public void RensaRel2ESC(BarCodePrint.PrintConfig cfg)
         {
