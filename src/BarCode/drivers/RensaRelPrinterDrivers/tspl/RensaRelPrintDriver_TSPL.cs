@@ -486,10 +486,10 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 			RensaRelSetup();
 			pcf = new PrintConfig();
 			err_msg = "";
-			// num is the unit mode shared by SIZE, GAP and OFFSET: 0 is mm, 1 is inches (plain
+			// unitMode is the unit shared by SIZE, GAP and OFFSET: 0 is mm, 1 is inches (plain
 			// numbers), 2 is dots. It keeps its value across lines, so a GAP or OFFSET line
 			// without a recognised unit reuses the mode from the previous line.
-			int num = 0;
+			int unitMode = 0;
 			pcf.PageRows = 1;
 			pcf.PageShape = 0;
 			pcf.PageHorizontalSpacing = 0;
@@ -509,143 +509,143 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 			// isHumanReadable is shared across lines. It is set only by plain BARCODE lines, so 2D
 			// codes take whatever value the last 1D barcode left.
 			bool isHumanReadable = true;
-			List<string> list = new List<string>();
+			List<string> lines = new List<string>();
 			// The script is split on '\n' only, so a trailing '\r' stays on each line and is left
 			// to the pretreatment helper. Empty fragments are dropped, which makes line numbers
 			// count only non-empty lines.
-			string[] array = cmd_script.Split('\n');
-			foreach (string item in array)
+			string[] scriptLines = cmd_script.Split('\n');
+			foreach (string item in scriptLines)
 			{
 				if (!(item == Environment.NewLine) && !(item == "\r\n") && !(item == "\r") && !(item == "\n") && !(item == ""))
 				{
-					list.Add(item);
+					lines.Add(item);
 				}
 			}
-			// num2 and num3 hold the printer DPI. They are set only by a SIZE line. Any command
+			// scriptDpiX and scriptDpiY hold the printer DPI. They are set only by a SIZE line. Any command
 			// before SIZE converts with a DPI of 0.
-			int num2 = 0;
-			int num3 = 0;
+			int scriptDpiX = 0;
+			int scriptDpiY = 0;
 			int j = 0;
-			while (j < list.Count)
+			while (j < lines.Count)
 			{
 				try
 				{
 					string command_out;
-					RensaRelCommandPaserHelper.RensaRelCommandPretreatment(list[j++], null, out command_out);
-					string[] array2 = command_out.Split(' ');
-					if (array2[0] == "" || array2[0] == null)
+					RensaRelCommandPaserHelper.RensaRelCommandPretreatment(lines[j++], null, out command_out);
+					string[] tokens = command_out.Split(' ');
+					if (tokens[0] == "" || tokens[0] == null)
 					{
 						continue;
 					}
-					array2[0] = array2[0].ToUpper();
-					if (array2[0] == "SIZE")
+					tokens[0] = tokens[0].ToUpper();
+					if (tokens[0] == "SIZE")
 					{
 						try
 						{
 							Graphics graphics = Graphics.FromHwnd(Global.panel1.Handle);
 							pcf.DpiX = (int)graphics.DpiX;
 							pcf.DpiY = (int)graphics.DpiY;
-							num2 = printerDPIX;
-							num3 = printerDPIY;
-							double num4 = 0.0;
-							double num5 = 0.0;
+							scriptDpiX = printerDPIX;
+							scriptDpiY = printerDPIY;
+							double sizeWidth = 0.0;
+							double sizeHeight = 0.0;
 							// The 4-token form is "SIZE w mm,h mm" after splitting on spaces:
 							// token 1 is the width, and the part of token 2 after the comma is the
 							// height. The unit is taken from token 3.
-							if (array2.Length == 4)
+							if (tokens.Length == 4)
 							{
-								num4 = Convert.ToDouble(array2[1]);
-								string[] array3 = array2[2].Split(',');
-								num5 = Convert.ToDouble(array3[1]);
-								if (array2[3] == "mm")
+								sizeWidth = Convert.ToDouble(tokens[1]);
+								string[] unitAndHeight = tokens[2].Split(',');
+								sizeHeight = Convert.ToDouble(unitAndHeight[1]);
+								if (tokens[3] == "mm")
 								{
-									num = 0;
+									unitMode = 0;
 								}
-								if (array2[3] == "dot")
+								if (tokens[3] == "dot")
 								{
-									num = 2;
+									unitMode = 2;
 								}
 							}
 							// The 2-token form has no unit, so the values are read as inches. Note
 							// that the height is taken from element 2 of the comma split, not
 							// element 1.
-							if (array2.Length == 2)
+							if (tokens.Length == 2)
 							{
-								string[] array4 = array2[1].Split(',');
-								num4 = Convert.ToDouble(array4[0]);
-								num5 = Convert.ToDouble(array4[2]);
-								num = 1;
+								string[] sizeValues = tokens[1].Split(',');
+								sizeWidth = Convert.ToDouble(sizeValues[0]);
+								sizeHeight = Convert.ToDouble(sizeValues[2]);
+								unitMode = 1;
 							}
-							double num6 = 0.0;
-							double num7 = 0.0;
-							switch (num)
+							double widthDots = 0.0;
+							double heightDots = 0.0;
+							switch (unitMode)
 							{
 							case 0:
-								num6 = PagerSetting.MillimeterToPixel(num2, num4);
-								num7 = PagerSetting.MillimeterToPixel(num3, num5);
+								widthDots = PagerSetting.MillimeterToPixel(scriptDpiX, sizeWidth);
+								heightDots = PagerSetting.MillimeterToPixel(scriptDpiY, sizeHeight);
 								break;
 							case 1:
 								// Inch values are multiplied by 25.4 to get millimetres before
 								// converting to printer dots. Example: 2 in is 50.8 mm, which is
 								// about 406 dots at 203 DPI.
-								num6 = PagerSetting.MillimeterToPixel(num2, num4 * 25.4);
-								num7 = PagerSetting.MillimeterToPixel(num3, num5 * 25.4);
+								widthDots = PagerSetting.MillimeterToPixel(scriptDpiX, sizeWidth * 25.4);
+								heightDots = PagerSetting.MillimeterToPixel(scriptDpiY, sizeHeight * 25.4);
 								break;
 							case 2:
-								num6 = num4;
-								num7 = num5;
+								widthDots = sizeWidth;
+								heightDots = sizeHeight;
 								break;
 							}
 							// The page size is stored in screen pixels. Printer dots are converted
 							// to the DPI of the panel's Graphics, which must already have a window
 							// handle.
-							pcf.PageWidth = RensaRelDPIChange(num2, (int)graphics.DpiX, (int)num6);
-							pcf.PageHeight = RensaRelDPIChange(num3, (int)graphics.DpiY, (int)num7);
+							pcf.PageWidth = RensaRelDPIChange(scriptDpiX, (int)graphics.DpiX, (int)widthDots);
+							pcf.PageHeight = RensaRelDPIChange(scriptDpiY, (int)graphics.DpiY, (int)heightDots);
 						}
 						catch (Exception ex)
 						{
 							err_msg = err_msg + "第" + j + "行的" + command_out + "指令错误页面初始化，错误原因：" + ex.Message + Environment.NewLine;
 						}
 					}
-					if (array2[0] == "GAP")
+					if (tokens[0] == "GAP")
 					{
 						try
 						{
 							Graphics graphics2 = Graphics.FromHwnd(Global.panel1.Handle);
 							pcf.DpiX = (int)graphics2.DpiX;
 							pcf.DpiY = (int)graphics2.DpiY;
-							double num8 = 0.0;
-							double num9 = 0.0;
-							if (array2.Length == 4)
+							double verticalSpacing = 0.0;
+							double horizontalSpacing = 0.0;
+							if (tokens.Length == 4)
 							{
-								num8 = Convert.ToDouble(array2[1]);
-								string[] array5 = array2[2].Split(',');
-								num9 = Convert.ToDouble(array5[1]);
-								if (array2[3] == "mm")
+								verticalSpacing = Convert.ToDouble(tokens[1]);
+								string[] unitAndSpacing = tokens[2].Split(',');
+								horizontalSpacing = Convert.ToDouble(unitAndSpacing[1]);
+								if (tokens[3] == "mm")
 								{
-									num = 0;
+									unitMode = 0;
 								}
-								if (array2[3] == "dot")
+								if (tokens[3] == "dot")
 								{
-									num = 2;
+									unitMode = 2;
 								}
 							}
-							if (array2.Length == 2)
+							if (tokens.Length == 2)
 							{
-								string[] array6 = array2[1].Split(',');
-								num8 = Convert.ToDouble(array6[0]);
-								num9 = Convert.ToDouble(array6[1]);
-								num = 1;
+								string[] gapValues = tokens[1].Split(',');
+								verticalSpacing = Convert.ToDouble(gapValues[0]);
+								horizontalSpacing = Convert.ToDouble(gapValues[1]);
+								unitMode = 1;
 							}
-							switch (num)
+							switch (unitMode)
 							{
 							case 0:
-								num8 = PagerSetting.MillimeterToPixel(num2, num8);
-								num9 = PagerSetting.MillimeterToPixel(num3, num9);
+								verticalSpacing = PagerSetting.MillimeterToPixel(scriptDpiX, verticalSpacing);
+								horizontalSpacing = PagerSetting.MillimeterToPixel(scriptDpiY, horizontalSpacing);
 								break;
 							case 1:
-								num8 = PagerSetting.MillimeterToPixel(num2, num8 * 25.4);
-								num9 = PagerSetting.MillimeterToPixel(num3, num9 * 25.4);
+								verticalSpacing = PagerSetting.MillimeterToPixel(scriptDpiX, verticalSpacing * 25.4);
+								horizontalSpacing = PagerSetting.MillimeterToPixel(scriptDpiY, horizontalSpacing * 25.4);
 								break;
 							case 2:
 								break;
@@ -653,118 +653,118 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 							// The first GAP value becomes the vertical spacing and the second the
 							// horizontal spacing. This matches the order in which RensaRel2TSPL
 							// writes GAP.
-							pcf.PageVerticalSpacing = RensaRelDPIChange(num3, (int)graphics2.DpiY, (int)num8);
-							pcf.PageHorizontalSpacing = RensaRelDPIChange(num2, (int)graphics2.DpiX, (int)num9);
+							pcf.PageVerticalSpacing = RensaRelDPIChange(scriptDpiY, (int)graphics2.DpiY, (int)verticalSpacing);
+							pcf.PageHorizontalSpacing = RensaRelDPIChange(scriptDpiX, (int)graphics2.DpiX, (int)horizontalSpacing);
 						}
 						catch (Exception ex2)
 						{
 							err_msg = err_msg + "第" + j + "行的" + command_out + "指令注释格式错误，错误原因：" + ex2.Message + Environment.NewLine;
 						}
 					}
-					if (array2[0] == "OFFSET")
+					if (tokens[0] == "OFFSET")
 					{
 						try
 						{
 							Graphics graphics3 = Graphics.FromHwnd(Global.panel1.Handle);
 							pcf.DpiX = (int)graphics3.DpiX;
 							pcf.DpiY = (int)graphics3.DpiY;
-							double num10 = 0.0;
-							if (array2.Length == 3)
+							double offset = 0.0;
+							if (tokens.Length == 3)
 							{
-								num10 = Convert.ToDouble(array2[1]);
-								if (array2[2] == "mm")
+								offset = Convert.ToDouble(tokens[1]);
+								if (tokens[2] == "mm")
 								{
-									num = 0;
+									unitMode = 0;
 								}
-								if (array2[2] == "dot")
+								if (tokens[2] == "dot")
 								{
-									num = 2;
+									unitMode = 2;
 								}
 							}
-							if (array2.Length == 2)
+							if (tokens.Length == 2)
 							{
-								num10 = Convert.ToDouble(array2[1]);
-								num = 1;
+								offset = Convert.ToDouble(tokens[1]);
+								unitMode = 1;
 							}
-							switch (num)
+							switch (unitMode)
 							{
 							case 0:
-								num10 = PagerSetting.MillimeterToPixel(num2, num10);
+								offset = PagerSetting.MillimeterToPixel(scriptDpiX, offset);
 								break;
 							case 1:
-								num10 = PagerSetting.MillimeterToPixel(num2, num10 * 25.4);
+								offset = PagerSetting.MillimeterToPixel(scriptDpiX, offset * 25.4);
 								break;
 							case 2:
 								break;
 							}
 							// OFFSET is converted with the X DPI for millimetres but with the Y
 							// DPI when moved to screen units.
-							pcf.PagePadding = RensaRelDPIChange(num3, (int)graphics3.DpiY, (int)num10);
+							pcf.PagePadding = RensaRelDPIChange(scriptDpiY, (int)graphics3.DpiY, (int)offset);
 						}
 						catch (Exception ex3)
 						{
 							err_msg = err_msg + "第" + j + "行的" + command_out + "指令注释格式错误，错误原因：" + ex3.Message + Environment.NewLine;
 						}
 					}
-					if (array2[0] == "TEXT")
+					if (tokens[0] == "TEXT")
 					{
 						try
 						{
-							int num11 = 0;
-							string[] array7 = array2[1].Split(',');
-							string text = "";
+							int angle = 0;
+							string[] textParams = tokens[1].Split(',');
+							string content = "";
 							// Scans backward from the end of the line to find the last quoted
 							// string and takes it as the text content. This keeps spaces inside
 							// the quotes, which the space split above would cut apart.
-							int num12 = command_out.Length - 1;
-							bool flag = false;
-							for (; num12 > 0; num12--)
+							int position = command_out.Length - 1;
+							bool inQuotes = false;
+							for (; position > 0; position--)
 							{
-								if (command_out[num12] == '"' && !flag)
+								if (command_out[position] == '"' && !inQuotes)
 								{
-									flag = true;
+									inQuotes = true;
 								}
-								else if (command_out[num12] == '"' && flag)
+								else if (command_out[position] == '"' && inQuotes)
 								{
 									break;
 								}
-								if (command_out[num12] != '"' && flag)
+								if (command_out[position] != '"' && inQuotes)
 								{
-									char value = command_out[num12];
-									text = value + text;
+									char value = command_out[position];
+									content = value + content;
 								}
 							}
 							// The TSPL rotation in degrees is mapped to the layer's index 0..3.
 							// Any other value leaves 0.
-							switch (array7[3])
+							switch (textParams[3])
 							{
 							case "0":
-								num11 = 0;
+								angle = 0;
 								break;
 							case "90":
-								num11 = 1;
+								angle = 1;
 								break;
 							case "180":
-								num11 = 2;
+								angle = 2;
 								break;
 							case "270":
-								num11 = 3;
+								angle = 3;
 								break;
 							}
-							TextLayer textLayer = new TextLayer(text);
+							TextLayer textLayer = new TextLayer(content);
 							int count = pcf.Layers.Count;
 							textLayer.layerName = textLayer.layerType.ToString() + count;
-							textLayer.Top = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array7[1]));
-							textLayer.Left = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array7[0]));
-							int num13 = Convert.ToInt32(array7[4]);
-							int num14 = Convert.ToInt32(array7[5]);
+							textLayer.Top = RensaRelDPIChange(scriptDpiY, (int)pcf.DpiY, Convert.ToInt32(textParams[1]));
+							textLayer.Left = RensaRelDPIChange(scriptDpiX, (int)pcf.DpiX, Convert.ToInt32(textParams[0]));
+							int xMultiplier = Convert.ToInt32(textParams[4]);
+							int yMultiplier = Convert.ToInt32(textParams[5]);
 							// The font size is the average of the X and Y multipliers times 10.
 							// Example: multipliers 2 and 3 give (5/2)*10 = 20, because the integer
 							// division truncates 2.5 to 2. This is the inverse of RensaRelText,
 							// which divides the font size by 10.
-							int num15 = (num13 + num14) / 2 * 10;
-							textLayer.Font = new Font("OCRB", num15, FontStyle.Regular);
-							textLayer.Angle = num11;
+							int fontSize = (xMultiplier + yMultiplier) / 2 * 10;
+							textLayer.Font = new Font("OCRB", fontSize, FontStyle.Regular);
+							textLayer.Angle = angle;
 							pcf.Layers.Add(textLayer);
 						}
 						catch (Exception ex4)
@@ -772,237 +772,237 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 							err_msg = err_msg + "第" + j + "行的" + command_out + "指令错误行文本输入，错误原因：" + ex4.Message + Environment.NewLine;
 						}
 					}
-					if (array2[0] == "BARCODE" || array2[0] == "DMATRIX" || array2[0] == "CODABLOCK" || array2[0] == "MAXICODE" || array2[0] == "PDF417" || array2[0] == "AZTEC" || array2[0] == "MPDF417" || array2[0] == "QRCODE")
+					if (tokens[0] == "BARCODE" || tokens[0] == "DMATRIX" || tokens[0] == "CODABLOCK" || tokens[0] == "MAXICODE" || tokens[0] == "PDF417" || tokens[0] == "AZTEC" || tokens[0] == "MPDF417" || tokens[0] == "QRCODE")
 					{
 						try
 						{
-							string empty = string.Empty;
+							string barcodeData = string.Empty;
 							int width = 120;
-							int num16 = 0;
+							int height = 0;
 							float xDimension = 1f;
-							int num17 = 0;
-							int num18 = 0;
+							int rotation = 0;
+							int codeType = 0;
 							string supplementText = "";
 							// 2D symbol commands keep their parameters in the comma list of token
 							// 1, with x and y in elements 0 and 1 and the data last. Data that
 							// contains spaces is cut at the first space by the earlier split.
-							if (array2[0] == "DMATRIX" || array2[0] == "CODABLOCK" || array2[0] == "MAXICODE" || array2[0] == "PDF417" || array2[0] == "AZTEC" || array2[0] == "MPDF417" || array2[0] == "QRCODE")
+							if (tokens[0] == "DMATRIX" || tokens[0] == "CODABLOCK" || tokens[0] == "MAXICODE" || tokens[0] == "PDF417" || tokens[0] == "AZTEC" || tokens[0] == "MPDF417" || tokens[0] == "QRCODE")
 							{
-								string[] array8 = array2[1].Split(',');
-								switch (array2[0])
+								string[] symbolParams = tokens[1].Split(',');
+								switch (tokens[0])
 								{
 								case "DMATRIX":
 									{
-										empty = array8[array8.Length - 1];
-										num18 = 20;
-										if (array8.Length > 5)
+										barcodeData = symbolParams[symbolParams.Length - 1];
+										codeType = 20;
+										if (symbolParams.Length > 5)
 										{
 											// Only options between element 4 and the one before
 											// the data are searched for an "r" rotation prefix.
 											// Short DMATRIX lines keep rotation 0.
-											for (int num19 = 4; num19 <= array8.Length - 2; num19++)
+											for (int optionIndex = 4; optionIndex <= symbolParams.Length - 2; optionIndex++)
 											{
-												if (array8[num19][0] == 'r')
+												if (symbolParams[optionIndex][0] == 'r')
 												{
-													num17 = Convert.ToInt32(array8[num19].Substring(1, array8[num19].Length - 1));
+													rotation = Convert.ToInt32(symbolParams[optionIndex].Substring(1, symbolParams[optionIndex].Length - 1));
 												}
 											}
 										}
 										else
 										{
-											num17 = 0;
+											rotation = 0;
 										}
-										switch (num17)
+										switch (rotation)
 										{
 										case 0:
-											num17 = 0;
+											rotation = 0;
 											break;
 										case 90:
-											num17 = 1;
+											rotation = 1;
 											break;
 										case 180:
-											num17 = 2;
+											rotation = 2;
 											break;
 										case 270:
-											num17 = 3;
+											rotation = 3;
 											break;
 										}
-										num16 = width;
-										foreach (string text2 in array8)
+										height = width;
+										foreach (string option in symbolParams)
 										{
 											// Every option that starts with 'X' sets the module
 											// size. Substring(0, 1) throws on an empty element,
 											// which is caught as a barcode error for the whole
 											// line.
-											if (text2.Substring(0, 1) == "X")
+											if (option.Substring(0, 1) == "X")
 											{
-												xDimension = (float)PagerSetting.PixelToMillimeter(num2, Convert.ToInt32(text2.Substring(1, text2.Length - 1)));
+												xDimension = (float)PagerSetting.PixelToMillimeter(scriptDpiX, Convert.ToInt32(option.Substring(1, option.Length - 1)));
 											}
 										}
 										break;
 									}
 								case "CODABLOCK":
 									{
-										num16 = 100;
-										empty = array8[array8.Length - 1];
-										num18 = 38;
-										num17 = Convert.ToInt32(array8[2]);
-										switch (num17)
+										height = 100;
+										barcodeData = symbolParams[symbolParams.Length - 1];
+										codeType = 38;
+										rotation = Convert.ToInt32(symbolParams[2]);
+										switch (rotation)
 										{
 										case 0:
-											num17 = 0;
+											rotation = 0;
 											break;
 										case 90:
-											num17 = 1;
+											rotation = 1;
 											break;
 										case 180:
-											num17 = 2;
+											rotation = 2;
 											break;
 										case 270:
-											num17 = 3;
+											rotation = 3;
 											break;
 										}
-										if (array8.Length == 6)
+										if (symbolParams.Length == 6)
 										{
-											xDimension = (float)PagerSetting.PixelToMillimeter(num2, Convert.ToInt32(array8[4]));
+											xDimension = (float)PagerSetting.PixelToMillimeter(scriptDpiX, Convert.ToInt32(symbolParams[4]));
 										}
 										break;
 									}
 								case "MAXICODE":
-									num16 = width;
-									num18 = 29;
-									empty = array8[array8.Length - 1];
-									num17 = 0;
+									height = width;
+									codeType = 29;
+									barcodeData = symbolParams[symbolParams.Length - 1];
+									rotation = 0;
 									break;
 								case "MPDF417":
 									{
-										num18 = 68;
-										num16 = 100;
-										num17 = Convert.ToInt32(array8[2]);
-										empty = array8[array8.Length - 1];
+										codeType = 68;
+										height = 100;
+										rotation = Convert.ToInt32(symbolParams[2]);
+										barcodeData = symbolParams[symbolParams.Length - 1];
 										// This chain maps 0/90/180/270 to 0..3. Values in between
 										// are left unchanged.
-										if (num17 <= 90)
+										if (rotation <= 90)
 										{
-											if (num17 != 0)
+											if (rotation != 0)
 											{
-												if (num17 == 90)
+												if (rotation == 90)
 												{
-													num17 = 1;
+													rotation = 1;
 												}
 											}
 											else
 											{
-												num17 = 0;
+												rotation = 0;
 											}
 										}
-										else if (num17 == 180)
+										else if (rotation == 180)
 										{
-											num17 = 2;
+											rotation = 2;
 										}
-										else if (num17 == 270)
+										else if (rotation == 270)
 										{
-											num17 = 3;
+											rotation = 3;
 										}
-										foreach (string text3 in array8)
+										foreach (string option in symbolParams)
 										{
-											if (text3.Substring(0, 1) == "W")
+											if (option.Substring(0, 1) == "W")
 											{
-												xDimension = (float)PagerSetting.PixelToMillimeter(num2, Convert.ToInt32(text3.Substring(1, text3.Length - 1)));
+												xDimension = (float)PagerSetting.PixelToMillimeter(scriptDpiX, Convert.ToInt32(option.Substring(1, option.Length - 1)));
 											}
 										}
 										break;
 									}
 								case "PDF417":
-									num18 = 21;
-									if (num17 == 90 || num17 == 270)
+									codeType = 21;
+									if (rotation == 90 || rotation == 270)
 									{
-										width = Convert.ToInt32(array8[3]);
-										num16 = Convert.ToInt32(array8[2]);
+										width = Convert.ToInt32(symbolParams[3]);
+										height = Convert.ToInt32(symbolParams[2]);
 									}
 									else
 									{
-										num16 = Convert.ToInt32(array8[3]);
-										width = Convert.ToInt32(array8[2]);
+										height = Convert.ToInt32(symbolParams[3]);
+										width = Convert.ToInt32(symbolParams[2]);
 									}
-									empty = array8[array8.Length - 1];
-									num17 = Convert.ToInt32(array8[4]);
-									switch (num17)
+									barcodeData = symbolParams[symbolParams.Length - 1];
+									rotation = Convert.ToInt32(symbolParams[4]);
+									switch (rotation)
 									{
 									case 0:
-										num17 = 0;
+										rotation = 0;
 										break;
 									case 90:
-										num17 = 1;
+										rotation = 1;
 										break;
 									case 180:
-										num17 = 2;
+										rotation = 2;
 										break;
 									case 270:
-										num17 = 3;
+										rotation = 3;
 										break;
 									}
-									foreach (string text4 in array8)
+									foreach (string option in symbolParams)
 									{
-										if (text4.Substring(0, 1) == "W")
+										if (option.Substring(0, 1) == "W")
 										{
-											xDimension = (float)PagerSetting.PixelToMillimeter(num2, Convert.ToInt32(text4.Substring(1, text4.Length - 1)));
+											xDimension = (float)PagerSetting.PixelToMillimeter(scriptDpiX, Convert.ToInt32(option.Substring(1, option.Length - 1)));
 										}
 									}
 									break;
 								case "AZTEC":
 									{
-										num18 = 17;
-										num17 = Convert.ToInt32(array8[2]);
-										empty = array8[array8.Length - 1];
-										num16 = width;
-										switch (num17)
+										codeType = 17;
+										rotation = Convert.ToInt32(symbolParams[2]);
+										barcodeData = symbolParams[symbolParams.Length - 1];
+										height = width;
+										switch (rotation)
 										{
 										case 0:
-											num17 = 0;
+											rotation = 0;
 											break;
 										case 90:
-											num17 = 1;
+											rotation = 1;
 											break;
 										case 180:
-											num17 = 2;
+											rotation = 2;
 											break;
 										case 270:
-											num17 = 3;
+											rotation = 3;
 											break;
 										}
-										int num20;
-										if (array8.Length >= 4)
+										int moduleDots;
+										if (symbolParams.Length >= 4)
 										{
-											num20 = Convert.ToInt32(array8[3]);
-											xDimension = (float)PagerSetting.PixelToMillimeter(num2, num20);
+											moduleDots = Convert.ToInt32(symbolParams[3]);
+											xDimension = (float)PagerSetting.PixelToMillimeter(scriptDpiX, moduleDots);
 										}
 										break;
 									}
 								case "QRCODE":
 									{
-										num18 = 16;
-										num17 = Convert.ToInt32(array8[5]);
-										num16 = width;
-										empty = array8[array8.Length - 1];
-										switch (num17)
+										codeType = 16;
+										rotation = Convert.ToInt32(symbolParams[5]);
+										height = width;
+										barcodeData = symbolParams[symbolParams.Length - 1];
+										switch (rotation)
 										{
 										case 0:
-											num17 = 0;
+											rotation = 0;
 											break;
 										case 90:
-											num17 = 1;
+											rotation = 1;
 											break;
 										case 180:
-											num17 = 2;
+											rotation = 2;
 											break;
 										case 270:
-											num17 = 3;
+											rotation = 3;
 											break;
 										}
-										if (array8.Length >= 4)
+										if (symbolParams.Length >= 4)
 										{
-											xDimension = (float)PagerSetting.PixelToMillimeter(num2, Convert.ToInt32(array8[3]));
+											xDimension = (float)PagerSetting.PixelToMillimeter(scriptDpiX, Convert.ToInt32(symbolParams[3]));
 										}
 										break;
 									}
@@ -1010,7 +1010,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 								// Both the initializer and the attr object receive XDimension, so
 								// the value held by the layer and by its attributes are kept the
 								// same.
-								BarCodeLayer barCodeLayer = new BarCodeLayer(empty.Replace("\"", ""), width, num16, num18, isHumanReadable, num17, TextAlignment.Center, TextPosition.UnderBarcode, 1500, -1, -1, ITF14BearerStyle.Rectangle, EncodingMode.Standard, 0.33f)
+								BarCodeLayer barCodeLayer = new BarCodeLayer(barcodeData.Replace("\"", ""), width, height, codeType, isHumanReadable, rotation, TextAlignment.Center, TextPosition.UnderBarcode, 1500, -1, -1, ITF14BearerStyle.Rectangle, EncodingMode.Standard, 0.33f)
 								{
 									XDimension = xDimension
 								};
@@ -1018,14 +1018,14 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 								int count2 = pcf.Layers.Count;
 								barCodeLayer.layerName = barCodeLayer.layerType.ToString() + count2;
 								barCodeLayer.supplementText = supplementText;
-								barCodeLayer.Top = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array8[1]));
-								barCodeLayer.Left = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array8[0]));
+								barCodeLayer.Top = RensaRelDPIChange(scriptDpiY, (int)pcf.DpiY, Convert.ToInt32(symbolParams[1]));
+								barCodeLayer.Left = RensaRelDPIChange(scriptDpiX, (int)pcf.DpiX, Convert.ToInt32(symbolParams[0]));
 								pcf.Layers.Add(barCodeLayer);
 							}
 							else
 							{
-								string[] array10 = array2[1].Split(',');
-								if (array10[4] == "0")
+								string[] barcodeParams = tokens[1].Split(',');
+								if (barcodeParams[4] == "0")
 								{
 									isHumanReadable = false;
 								}
@@ -1033,12 +1033,12 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 								{
 									isHumanReadable = true;
 								}
-								empty = array10[array10.Length - 1].Replace("\"", "");
-								int num21;
-								// The code-size factor is chosen from num18, which is still 0 at
+								barcodeData = barcodeParams[barcodeParams.Length - 1].Replace("\"", "");
+								int codeSize;
+								// The code-size factor is chosen from codeType, which is still 0 at
 								// this point for every plain BARCODE line. The symbology mapping
-								// further down sets num18 only after this switch has run.
-								switch (num18)
+								// further down sets codeType only after this switch has run.
+								switch (codeType)
 								{
 								case 0:
 								case 2:
@@ -1050,7 +1050,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 								case 95:
 								case 96:
 								case 97:
-									num21 = 1200;
+									codeSize = 1200;
 									break;
 								case 1:
 								case 3:
@@ -1092,19 +1092,19 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 								case 87:
 								case 88:
 								case 89:
-									num21 = 1500;
+									codeSize = 1500;
 									break;
 								case 4:
-									num21 = 200;
+									codeSize = 200;
 									break;
 								case 15:
 								case 18:
 								case 39:
 								case 46:
-									num21 = 500;
+									codeSize = 500;
 									break;
 								default:
-									num21 = 300;
+									codeSize = 300;
 									break;
 								}
 								// The bar height is the dot height from the script, converted to
@@ -1113,192 +1113,192 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 								// 10 mm; with a factor of 1500 this gives 10 × 15 = 150. The
 								// factor is divided by 100 as an integer, so 1500 becomes 15 and
 								// 1200 becomes 12.
-								num16 = (int)(PagerSetting.PixelToMillimeter(num2, Convert.ToInt32(array10[3])) * (num21 / 100));
-								num17 = Convert.ToInt32(array10[5]);
-								xDimension = (float)PagerSetting.PixelToMillimeter(num2, Convert.ToInt32(array10[6]));
-								switch (array10[2].Replace("\"", ""))
+								height = (int)(PagerSetting.PixelToMillimeter(scriptDpiX, Convert.ToInt32(barcodeParams[3])) * (codeSize / 100));
+								rotation = Convert.ToInt32(barcodeParams[5]);
+								xDimension = (float)PagerSetting.PixelToMillimeter(scriptDpiX, Convert.ToInt32(barcodeParams[6]));
+								switch (barcodeParams[2].Replace("\"", ""))
 								{
 								case "UPCA":
-									num18 = 2;
+									codeType = 2;
 									break;
 								case "UPCE":
-									num18 = 3;
+									codeType = 3;
 									break;
 								case "EAN8":
-									num18 = 1;
+									codeType = 1;
 									break;
 								case "EAN13":
-									num18 = 0;
+									codeType = 0;
 									break;
 								case "EAN14":
-									num18 = 63;
+									codeType = 63;
 									break;
 								case "ITF14":
-									num18 = 4;
+									codeType = 4;
 									break;
 								case "UPCA+2":
-									num18 = 2;
+									codeType = 2;
 									// For "+2" and "+5" types, the last 2 or 5 characters of the
 									// data are split off as the supplement. Data shorter than that
 									// makes Substring throw, which is reported as a barcode error.
-									supplementText = empty.Substring(empty.Length - 2, 2);
-									empty = empty.Substring(0, empty.Length - 2);
+									supplementText = barcodeData.Substring(barcodeData.Length - 2, 2);
+									barcodeData = barcodeData.Substring(0, barcodeData.Length - 2);
 									break;
 								case "UPCE+2":
-									supplementText = empty.Substring(empty.Length - 2, 2);
-									empty = empty.Substring(0, empty.Length - 2);
-									num18 = 3;
+									supplementText = barcodeData.Substring(barcodeData.Length - 2, 2);
+									barcodeData = barcodeData.Substring(0, barcodeData.Length - 2);
+									codeType = 3;
 									break;
 								case "EAN8+2":
-									num18 = 1;
-									supplementText = empty.Substring(empty.Length - 2, 2);
-									empty = empty.Substring(0, empty.Length - 2);
+									codeType = 1;
+									supplementText = barcodeData.Substring(barcodeData.Length - 2, 2);
+									barcodeData = barcodeData.Substring(0, barcodeData.Length - 2);
 									break;
 								case "EAN13+2":
-									num18 = 0;
-									supplementText = empty.Substring(empty.Length - 2, 2);
-									empty = empty.Substring(0, empty.Length - 2);
+									codeType = 0;
+									supplementText = barcodeData.Substring(barcodeData.Length - 2, 2);
+									barcodeData = barcodeData.Substring(0, barcodeData.Length - 2);
 									break;
 								case "UPCA+5":
-									num18 = 2;
-									supplementText = empty.Substring(empty.Length - 5, 5);
-									empty = empty.Substring(0, empty.Length - 5);
+									codeType = 2;
+									supplementText = barcodeData.Substring(barcodeData.Length - 5, 5);
+									barcodeData = barcodeData.Substring(0, barcodeData.Length - 5);
 									break;
 								case "UPCE+5":
-									supplementText = empty.Substring(empty.Length - 5, 5);
-									empty = empty.Substring(0, empty.Length - 5);
-									num18 = 3;
+									supplementText = barcodeData.Substring(barcodeData.Length - 5, 5);
+									barcodeData = barcodeData.Substring(0, barcodeData.Length - 5);
+									codeType = 3;
 									break;
 								case "EAN8+5":
-									num18 = 1;
-									supplementText = empty.Substring(empty.Length - 5, 5);
-									empty = empty.Substring(0, empty.Length - 5);
+									codeType = 1;
+									supplementText = barcodeData.Substring(barcodeData.Length - 5, 5);
+									barcodeData = barcodeData.Substring(0, barcodeData.Length - 5);
 									break;
 								case "EAN13+5":
-									num18 = 0;
-									supplementText = empty.Substring(empty.Length - 5, 5);
-									empty = empty.Substring(0, empty.Length - 5);
+									codeType = 0;
+									supplementText = barcodeData.Substring(barcodeData.Length - 5, 5);
+									barcodeData = barcodeData.Substring(0, barcodeData.Length - 5);
 									break;
 								case "EAN128":
 								case "EAN128M":
-									num18 = 7;
+									codeType = 7;
 									break;
 								case "128":
 								case "128M":
 									width = 360;
-									num18 = 13;
+									codeType = 13;
 									break;
 								case "CODA":
-									num18 = 18;
+									codeType = 18;
 									break;
 								case "MSI":
 								case "MSIC":
 								case "POSTNET":
 								case "PLESSEY":
-									num18 = 70;
+									codeType = 70;
 									break;
 								case "POST":
 								case "CPOST":
-									num18 = 73;
+									codeType = 73;
 									break;
 								case "PLANET":
-									num18 = 72;
+									codeType = 72;
 									break;
 								case "CODE49":
 								case "DPI":
-									num18 = 25;
+									codeType = 25;
 									break;
 								case "DPL":
-									num18 = 62;
+									codeType = 62;
 									break;
 								case "LOGMARS":
-									num18 = 45;
+									codeType = 45;
 									break;
 								case "TELEPEN":
-									num18 = 31;
+									codeType = 31;
 									break;
 								case "TELEPENN":
-									num18 = 32;
+									codeType = 32;
 									break;
 								case "39":
 								case "39C":
-									num18 = 11;
+									codeType = 11;
 									break;
 								case "93":
 								case "93C":
-									num18 = 9;
+									codeType = 9;
 									break;
 								case "25":
-									num18 = 42;
+									codeType = 42;
 									break;
 								case "25C":
-									num18 = 44;
+									codeType = 44;
 									break;
 								case "11":
-									num18 = 39;
+									codeType = 39;
 									break;
 								case "FIM":
-									num18 = 64;
+									codeType = 64;
 									break;
 								case "AZTEC":
-									num18 = 17;
+									codeType = 17;
 									// For these types the data runs over the following script
 									// lines up to the END marker, and each of those lines is
 									// appended raw to the content. j is advanced past them, so the
 									// outer loop resumes after the block. The END line itself is
 									// not consumed here and is skipped later as an unknown
 									// command.
-									while (j < list.Count)
+									while (j < lines.Count)
 									{
 										string blockLine;
-										RensaRelCommandPaserHelper.RensaRelCommandPretreatment(list[j], null, out blockLine);
+										RensaRelCommandPaserHelper.RensaRelCommandPretreatment(lines[j], null, out blockLine);
 										if (blockLine == "ENDAZTEC")
 										{
 											break;
 										}
-										empty += list[j];
+										barcodeData += lines[j];
 										j++;
 									}
 									break;
 								case "PDF-417":
-									num18 = 21;
-									while (j < list.Count)
+									codeType = 21;
+									while (j < lines.Count)
 									{
 										string blockLine;
-										RensaRelCommandPaserHelper.RensaRelCommandPretreatment(list[j], null, out blockLine);
+										RensaRelCommandPaserHelper.RensaRelCommandPretreatment(lines[j], null, out blockLine);
 										if (blockLine == "ENDPDF")
 										{
 											break;
 										}
-										empty += list[j];
+										barcodeData += lines[j];
 										j++;
 									}
 									break;
 								case "QR":
-									num18 = 16;
-									while (j < list.Count)
+									codeType = 16;
+									while (j < lines.Count)
 									{
 										string blockLine;
-										RensaRelCommandPaserHelper.RensaRelCommandPretreatment(list[j], null, out blockLine);
+										RensaRelCommandPaserHelper.RensaRelCommandPretreatment(lines[j], null, out blockLine);
 										if (blockLine == "ENDQR")
 										{
 											break;
 										}
-										empty += list[j];
+										barcodeData += lines[j];
 										j++;
 									}
 									break;
 								case "MAXICODE":
-									num18 = 29;
-									while (j < list.Count)
+									codeType = 29;
+									while (j < lines.Count)
 									{
 										string blockLine;
-										RensaRelCommandPaserHelper.RensaRelCommandPretreatment(list[j], null, out blockLine);
+										RensaRelCommandPaserHelper.RensaRelCommandPretreatment(lines[j], null, out blockLine);
 										if (blockLine == "ENDMAXICODE")
 										{
 											break;
 										}
-										empty += list[j];
+										barcodeData += lines[j];
 										j++;
 									}
 									break;
@@ -1306,35 +1306,35 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 								// 360.
 								default:
 									width = 360;
-									num18 = 13;
+									codeType = 13;
 									break;
 								}
-								switch (num17)
+								switch (rotation)
 								{
 								case 0:
-									num17 = 0;
+									rotation = 0;
 									break;
 								case 90:
-									num17 = 1;
+									rotation = 1;
 									break;
 								case 180:
-									num17 = 2;
+									rotation = 2;
 									break;
 								case 270:
-									num17 = 3;
+									rotation = 3;
 									break;
 								}
-								BarCodeLayer barCodeLayer2 = new BarCodeLayer(empty.Replace("\"", ""), width, num16, num18, isHumanReadable, num17, TextAlignment.Center, TextPosition.UnderBarcode, 1500, -1, -1, ITF14BearerStyle.Rectangle, EncodingMode.Standard, 0.33f)
+								BarCodeLayer barCodeLayer2 = new BarCodeLayer(barcodeData.Replace("\"", ""), width, height, codeType, isHumanReadable, rotation, TextAlignment.Center, TextPosition.UnderBarcode, 1500, -1, -1, ITF14BearerStyle.Rectangle, EncodingMode.Standard, 0.33f)
 								{
 									XDimension = xDimension
 								};
-								barCodeLayer2.CodeSize = num21;
+								barCodeLayer2.CodeSize = codeSize;
 								((BarCodeAttr)barCodeLayer2.attr).XDimension = xDimension;
 								int count3 = pcf.Layers.Count;
 								barCodeLayer2.layerName = barCodeLayer2.layerType.ToString() + count3;
 								barCodeLayer2.supplementText = supplementText;
-								barCodeLayer2.Top = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array10[1]));
-								barCodeLayer2.Left = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array10[0]));
+								barCodeLayer2.Top = RensaRelDPIChange(scriptDpiY, (int)pcf.DpiY, Convert.ToInt32(barcodeParams[1]));
+								barCodeLayer2.Left = RensaRelDPIChange(scriptDpiX, (int)pcf.DpiX, Convert.ToInt32(barcodeParams[0]));
 								pcf.Layers.Add(barCodeLayer2);
 							}
 						}
@@ -1343,39 +1343,39 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 							err_msg = err_msg + "第" + j + "行的" + command_out + "指令错误条码参数，错误原因：" + ex5.Message + Environment.NewLine;
 						}
 					}
-					if (array2[0] == "BAR")
+					if (tokens[0] == "BAR")
 					{
 						try
 						{
-							string[] array11 = array2[1].Split(',');
-							int val = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array11[3]));
+							string[] barParams = tokens[1].Split(',');
+							int thickness = RensaRelDPIChange(scriptDpiY, (int)pcf.DpiY, Convert.ToInt32(barParams[3]));
 							// A thickness that rounds down to 0 screen pixels is raised to 1, so
 							// the shape is still drawn.
-							if (val == 0)
+							if (thickness == 0)
 							{
-								val = 1;
+								thickness = 1;
 							}
-							int num22 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array11[0]));
-							int num23 = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array11[1]));
+							int left = RensaRelDPIChange(scriptDpiX, (int)pcf.DpiX, Convert.ToInt32(barParams[0]));
+							int top = RensaRelDPIChange(scriptDpiY, (int)pcf.DpiY, Convert.ToInt32(barParams[1]));
 							int lineDirect = 1;
-							int num24 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array11[2]));
+							int length = RensaRelDPIChange(scriptDpiX, (int)pcf.DpiX, Convert.ToInt32(barParams[2]));
 							// BAR has only a width and a height. When the height is more than
 							// twice the width the bar is taken as vertical: lineDirect is set to 0
 							// and the two values are swapped, so the layer always holds the length
-							// in num24. Example: width 4, height 100 becomes a vertical line of
+							// in length. Example: width 4, height 100 becomes a vertical line of
 							// length 100 and thickness 4.
-							if (2 * num24 < val)
+							if (2 * length < thickness)
 							{
-								int num43 = num24;
+								int oldLength = length;
 								lineDirect = 0;
-								num24 = val;
-								val = num43;
+								length = thickness;
+								thickness = oldLength;
 							}
-							LineLayer lineLayer = new LineLayer(val, num24, lineDirect, Color.Black);
+							LineLayer lineLayer = new LineLayer(thickness, length, lineDirect, Color.Black);
 							int count4 = pcf.Layers.Count;
 							lineLayer.layerName = lineLayer.layerType.ToString() + count4;
-							lineLayer.Top = num23;
-							lineLayer.Left = num22;
+							lineLayer.Top = top;
+							lineLayer.Left = left;
 							pcf.Layers.Add(lineLayer);
 						}
 						catch (Exception ex6)
@@ -1383,42 +1383,42 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 							err_msg = err_msg + "第" + j + "行的" + command_out + "指令错误直线绘制，错误原因：" + ex6.Message + Environment.NewLine;
 						}
 					}
-					if (array2[0] == "BOX")
+					if (tokens[0] == "BOX")
 					{
 						try
 						{
 							// BOX fields are separated by commas ("BOX 10,10,771,454,4") or
 							// spaces. Six tokens make a plain rectangle; a seventh token, the
 							// radius, makes a rounded one.
-							array2 = command_out.Replace(',', ' ').Split(' ');
-							int num25 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array2[5]));
-							if (num25 == 0)
+							tokens = command_out.Replace(',', ' ').Split(' ');
+							int lineWidth = RensaRelDPIChange(scriptDpiX, (int)pcf.DpiX, Convert.ToInt32(tokens[5]));
+							if (lineWidth == 0)
 							{
-								num25 = 1;
+								lineWidth = 1;
 							}
-							int num26 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array2[1]));
-							int num27 = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array2[2]));
-							int num28 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array2[3]));
-							int num29 = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array2[4]));
-							if (array2.Length == 6)
+							int left = RensaRelDPIChange(scriptDpiX, (int)pcf.DpiX, Convert.ToInt32(tokens[1]));
+							int top = RensaRelDPIChange(scriptDpiY, (int)pcf.DpiY, Convert.ToInt32(tokens[2]));
+							int right = RensaRelDPIChange(scriptDpiX, (int)pcf.DpiX, Convert.ToInt32(tokens[3]));
+							int bottom = RensaRelDPIChange(scriptDpiY, (int)pcf.DpiY, Convert.ToInt32(tokens[4]));
+							if (tokens.Length == 6)
 							{
 								// The width and height are the end corner minus the start corner,
 								// already converted to screen pixels.
-								RectangleLayer rectangleLayer = new RectangleLayer(num28 - num26, num29 - num27, num25, Color.Black, 1, 1);
+								RectangleLayer rectangleLayer = new RectangleLayer(right - left, bottom - top, lineWidth, Color.Black, 1, 1);
 								int count5 = pcf.Layers.Count;
 								rectangleLayer.layerName = rectangleLayer.layerType.ToString() + count5;
-								rectangleLayer.Top = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array2[2]));
-								rectangleLayer.Left = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array2[1]));
+								rectangleLayer.Top = RensaRelDPIChange(scriptDpiY, (int)pcf.DpiY, Convert.ToInt32(tokens[2]));
+								rectangleLayer.Left = RensaRelDPIChange(scriptDpiX, (int)pcf.DpiX, Convert.ToInt32(tokens[1]));
 								pcf.Layers.Add(rectangleLayer);
 							}
-							if (array2.Length == 7)
+							if (tokens.Length == 7)
 							{
-								int num30 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array2[6]));
-								RoundRectangleLayer roundRectangleLayer = new RoundRectangleLayer(num28 - num26, num29 - num27, num25, num30, Color.Black);
+								int radius = RensaRelDPIChange(scriptDpiX, (int)pcf.DpiX, Convert.ToInt32(tokens[6]));
+								RoundRectangleLayer roundRectangleLayer = new RoundRectangleLayer(right - left, bottom - top, lineWidth, radius, Color.Black);
 								int count6 = pcf.Layers.Count;
 								roundRectangleLayer.layerName = roundRectangleLayer.layerType.ToString() + count6;
-								roundRectangleLayer.Top = num27;
-								roundRectangleLayer.Left = num26;
+								roundRectangleLayer.Top = top;
+								roundRectangleLayer.Left = left;
 								pcf.Layers.Add(roundRectangleLayer);
 							}
 						}
@@ -1427,26 +1427,26 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 							err_msg = err_msg + "第" + j + "行的" + command_out + "指令错误矩形框绘制，错误原因：" + ex7.Message + Environment.NewLine;
 						}
 					}
-					if (array2[0] == "CIRCLE")
+					if (tokens[0] == "CIRCLE")
 					{
 						try
 						{
-							string[] array12 = array2[1].Split(',');
-							int num31 = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array12[3]));
-							if (num31 == 0)
+							string[] circleParams = tokens[1].Split(',');
+							int lineWidth = RensaRelDPIChange(scriptDpiY, (int)pcf.DpiY, Convert.ToInt32(circleParams[3]));
+							if (lineWidth == 0)
 							{
-								num31 = 1;
+								lineWidth = 1;
 							}
-							int num32 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array12[0]));
-							int num33 = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array12[1]));
-							int num34 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array12[2]));
+							int left = RensaRelDPIChange(scriptDpiX, (int)pcf.DpiX, Convert.ToInt32(circleParams[0]));
+							int top = RensaRelDPIChange(scriptDpiY, (int)pcf.DpiY, Convert.ToInt32(circleParams[1]));
+							int diameter = RensaRelDPIChange(scriptDpiX, (int)pcf.DpiX, Convert.ToInt32(circleParams[2]));
 							// A circle becomes an ellipse whose width and height both equal the
 							// given diameter.
-							EllipseLayer ellipseLayer = new EllipseLayer(num34, num34, num31, Color.Black);
+							EllipseLayer ellipseLayer = new EllipseLayer(diameter, diameter, lineWidth, Color.Black);
 							int count7 = pcf.Layers.Count;
 							ellipseLayer.layerName = ellipseLayer.layerType.ToString() + count7;
-							ellipseLayer.Top = num33;
-							ellipseLayer.Left = num32;
+							ellipseLayer.Top = top;
+							ellipseLayer.Left = left;
 							pcf.Layers.Add(ellipseLayer);
 						}
 						catch (Exception ex8)
@@ -1454,25 +1454,25 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 							err_msg = err_msg + "第" + j + "行的" + command_out + "指令错误圆形绘制，错误原因：" + ex8.Message + Environment.NewLine;
 						}
 					}
-					if (array2[0] == "ELLIPSE")
+					if (tokens[0] == "ELLIPSE")
 					{
 						try
 						{
-							string[] array13 = array2[1].Split(',');
-							int num35 = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array13[4]));
-							if (num35 == 0)
+							string[] ellipseParams = tokens[1].Split(',');
+							int lineWidth = RensaRelDPIChange(scriptDpiY, (int)pcf.DpiY, Convert.ToInt32(ellipseParams[4]));
+							if (lineWidth == 0)
 							{
-								num35 = 1;
+								lineWidth = 1;
 							}
-							int num36 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array13[0]));
-							int num37 = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array13[1]));
-							int x2 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array13[2]));
-							int num38 = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array13[3]));
-							EllipseLayer ellipseLayer2 = new EllipseLayer(x2, num38, num35, Color.Black);
+							int left = RensaRelDPIChange(scriptDpiX, (int)pcf.DpiX, Convert.ToInt32(ellipseParams[0]));
+							int top = RensaRelDPIChange(scriptDpiY, (int)pcf.DpiY, Convert.ToInt32(ellipseParams[1]));
+							int ellipseWidth = RensaRelDPIChange(scriptDpiX, (int)pcf.DpiX, Convert.ToInt32(ellipseParams[2]));
+							int ellipseHeight = RensaRelDPIChange(scriptDpiY, (int)pcf.DpiY, Convert.ToInt32(ellipseParams[3]));
+							EllipseLayer ellipseLayer2 = new EllipseLayer(ellipseWidth, ellipseHeight, lineWidth, Color.Black);
 							int count8 = pcf.Layers.Count;
 							ellipseLayer2.layerName = ellipseLayer2.layerType.ToString() + count8;
-							ellipseLayer2.Top = num37;
-							ellipseLayer2.Left = num36;
+							ellipseLayer2.Top = top;
+							ellipseLayer2.Left = left;
 							pcf.Layers.Add(ellipseLayer2);
 						}
 						catch (Exception ex9)
@@ -1482,32 +1482,32 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 					}
 					// Any command whose name contains BITMAP reaches this block; every other
 					// command moves on to the next line.
-					if (!array2[0].Contains("BITMAP"))
+					if (!tokens[0].Contains("BITMAP"))
 					{
 						continue;
 					}
 					try
 					{
-						string[] array14 = array2[1].Split(',');
-						int x3 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array14[0]));
-						int y2 = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array14[1]));
-						_ = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array14[2]));
-						_ = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array14[3]));
-						_ = Convert.ToInt32(array14[4]);
-						byte[] bytes = ConvertHexStringToBytes(array14[5]);
-						int num39 = Convert.ToInt32(array14[2]);
-						int num40 = Convert.ToInt32(array14[3]);
+						string[] bitmapParams = tokens[1].Split(',');
+						int left = RensaRelDPIChange(scriptDpiX, (int)pcf.DpiX, Convert.ToInt32(bitmapParams[0]));
+						int top = RensaRelDPIChange(scriptDpiY, (int)pcf.DpiY, Convert.ToInt32(bitmapParams[1]));
+						_ = RensaRelDPIChange(scriptDpiX, (int)pcf.DpiX, Convert.ToInt32(bitmapParams[2]));
+						_ = RensaRelDPIChange(scriptDpiY, (int)pcf.DpiY, Convert.ToInt32(bitmapParams[3]));
+						_ = Convert.ToInt32(bitmapParams[4]);
+						byte[] bytes = ConvertHexStringToBytes(bitmapParams[5]);
+						int widthBytes = Convert.ToInt32(bitmapParams[2]);
+						int bitmapHeight = Convert.ToInt32(bitmapParams[3]);
 						// The BITMAP width is given in bytes, so it is multiplied by 8 to get
 						// pixels. Example: width 10 gives an image 80 pixels wide. The bitmap is
 						// saved under the user's images folder and the layer refers to that file.
-						string path = BytesToBitmap(bytes, num39 * 8, num40);
-						int num41 = RensaRelDPIChange(num2, (int)pcf.DpiX, Convert.ToInt32(array14[2]) * 8);
-						int num42 = RensaRelDPIChange(num3, (int)pcf.DpiY, Convert.ToInt32(array14[3]));
-						ImageLayer imageLayer = new ImageLayer(path, num41, num42, 0, false, "");
+						string path = BytesToBitmap(bytes, widthBytes * 8, bitmapHeight);
+						int imageWidth = RensaRelDPIChange(scriptDpiX, (int)pcf.DpiX, Convert.ToInt32(bitmapParams[2]) * 8);
+						int imageHeight = RensaRelDPIChange(scriptDpiY, (int)pcf.DpiY, Convert.ToInt32(bitmapParams[3]));
+						ImageLayer imageLayer = new ImageLayer(path, imageWidth, imageHeight, 0, false, "");
 						int count9 = pcf.Layers.Count;
 						imageLayer.layerName = imageLayer.layerType.ToString() + count9;
-						imageLayer.Top = y2;
-						imageLayer.Left = x3;
+						imageLayer.Top = top;
+						imageLayer.Left = left;
 						pcf.Layers.Add(imageLayer);
 					}
 					catch (Exception ex10)
@@ -1517,7 +1517,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 				}
 				catch (Exception ex11)
 				{
-					err_msg = err_msg + "第" + j + "行的" + list[j - 1] + "指令错误，错误原因：" + ex11.Message + Environment.NewLine;
+					err_msg = err_msg + "第" + j + "行的" + lines[j - 1] + "指令错误，错误原因：" + ex11.Message + Environment.NewLine;
 				}
 			}
 		}
