@@ -80,36 +80,36 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 		/// </summary>
 		public void RensaRelEPCWrite(RfidLayerConfig rlc)
 		{
-			string text = "WRITE";
-			string text2;
+			string operation = "WRITE";
+			string password;
 			if (rlc.AccessPassword == "00000000")
 			{
-				text2 = "0";
+				password = "0";
 			}
 			else
 			{
-				text2 = rlc.AccessPassword;
+				password = rlc.AccessPassword;
 				RensaRelRFID_RFLOCK(rlc, isLock: true, isPermanently: false, isHex: true);
 			}
-			string text3;
+			string dataFormat;
 			switch (rlc.DataT)
 			{
 			// Decimal and hex content are both sent in hex mode H; ASCII and any other type use A.
 			case DataType.NUM:
 			case DataType.HEX:
-				text3 = "H";
+				dataFormat = "H";
 				break;
 			case DataType.ASCII:
-				text3 = "A";
+				dataFormat = "A";
 				break;
 			default:
-				text3 = "A";
+				dataFormat = "A";
 				break;
 			}
-			string text4 = rlc.StartAddress.ToString();
+			string startAddress = rlc.StartAddress.ToString();
 			_ = rlc.RfidContent.Length;
 			// Maps the tag segment to its TSPL memory bank keyword. Unknown values default to EPC.
-			string text5 = rlc.TagSeg switch
+			string memoryBank = rlc.TagSeg switch
 			{
 				TagSegment.TID => "TID", 
 				TagSegment.EPC => "EPC", 
@@ -119,7 +119,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 				TagSegment.PC => "PC", 
 				_ => "EPC", 
 			};
-			cmds = cmds + "RFID " + text + " " + text2 + " " + text3 + " " + text4 + " " + text5 + " \"" + rlc.RfidContent + "\" " + Environment.NewLine;
+			cmds = cmds + "RFID " + operation + " " + password + " " + dataFormat + " " + startAddress + " " + memoryBank + " \"" + rlc.RfidContent + "\" " + Environment.NewLine;
 		}
 
 		public void RensaRelNFCWrite(RfidLayerConfig rlc)
@@ -130,33 +130,33 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 
 		public void RensaRelEPCRead(RfidLayerConfig rlc)
 		{
-			string text = "READ";
-			string text2;
+			string operation = "READ";
+			string password;
 			if (rlc.AccessPassword == "00000000")
 			{
-				text2 = "0";
+				password = "0";
 			}
 			else
 			{
-				text2 = rlc.AccessPassword;
+				password = rlc.AccessPassword;
 			}
-			string text3;
+			string dataFormat;
 			switch (rlc.DataT)
 			{
 			case DataType.NUM:
 			case DataType.HEX:
-				text3 = "H";
+				dataFormat = "H";
 				break;
 			case DataType.ASCII:
-				text3 = "A";
+				dataFormat = "A";
 				break;
 			default:
-				text3 = "A";
+				dataFormat = "A";
 				break;
 			}
-			string text4 = rlc.StartAddress.ToString();
+			string startAddress = rlc.StartAddress.ToString();
 			_ = rlc.RfidContent.Length;
-			string text5 = rlc.TagSeg switch
+			string memoryBank = rlc.TagSeg switch
 			{
 				TagSegment.TID => "TID", 
 				TagSegment.EPC => "EPC", 
@@ -166,7 +166,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 				TagSegment.PC => "PC", 
 				_ => "EPC", 
 			};
-			cmds = cmds + "RFID " + text + " " + text2 + " " + text3 + " " + text4 + " " + text5 + " \"" + rlc.RfidContent + "\" " + Environment.NewLine;
+			cmds = cmds + "RFID " + operation + " " + password + " " + dataFormat + " " + startAddress + " " + memoryBank + " \"" + rlc.RfidContent + "\" " + Environment.NewLine;
 		}
 
 		public void RensaRelRFID_ON_OFF(bool status)
@@ -260,32 +260,32 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 
 		public void RensaRelRFID_RFLOCK(RfidLayerConfig rlc, bool isLock, bool isPermanently, bool isHex)
 		{
-			string text = "";
-			string text2 = "";
+			string lockMode = "";
+			string dataFormat = "";
 			// The two flags select one of four lock verbs: LOCK, PERMALOCK, UNLOCK or PERMAUNLOCK.
 			if (isLock && !isPermanently)
 			{
-				text = "LOCK";
+				lockMode = "LOCK";
 			}
 			if (isLock & isPermanently)
 			{
-				text = "PERMALOCK";
+				lockMode = "PERMALOCK";
 			}
 			if (!isLock && !isPermanently)
 			{
-				text = "UNLOCK";
+				lockMode = "UNLOCK";
 			}
 			if (!isLock && isPermanently)
 			{
-				text = "PERMAUNLOCK";
+				lockMode = "PERMAUNLOCK";
 			}
 			if (isHex)
 			{
-				text2 = "H";
+				dataFormat = "H";
 			}
 			else
 			{
-				text2 = "A";
+				dataFormat = "A";
 			}
 			// The bank keyword sits in a fixed comma position: EPC, USR, ACS, KIL. Unused
 			// positions stay empty. EPC is locked only with a non-zero password, and TID and PC
@@ -295,20 +295,20 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 			case TagSegment.EPC:
 				if (rlc.AccessPassword != "00000000")
 				{
-					cmds = cmds + "RFID RFLOCK," + text + ",EPC,,,," + text2 + "," + rlc.AccessPassword + Environment.NewLine;
+					cmds = cmds + "RFID RFLOCK," + lockMode + ",EPC,,,," + dataFormat + "," + rlc.AccessPassword + Environment.NewLine;
 				}
 				break;
 			case TagSegment.User:
-				cmds = cmds + "RFID RFLOCK," + text + ",,USR,,," + text2 + "," + rlc.AccessPassword + Environment.NewLine;
+				cmds = cmds + "RFID RFLOCK," + lockMode + ",,USR,,," + dataFormat + "," + rlc.AccessPassword + Environment.NewLine;
 				break;
 			case TagSegment.Access:
-				cmds = cmds + "RFID RFLOCK," + text + ",,,ACS,," + text2 + "," + rlc.AccessPassword + Environment.NewLine;
+				cmds = cmds + "RFID RFLOCK," + lockMode + ",,,ACS,," + dataFormat + "," + rlc.AccessPassword + Environment.NewLine;
 				break;
 			case TagSegment.Kill:
-				cmds = cmds + "RFID RFLOCK," + text + ",,,,KIL," + text2 + "," + rlc.AccessPassword + Environment.NewLine;
+				cmds = cmds + "RFID RFLOCK," + lockMode + ",,,,KIL," + dataFormat + "," + rlc.AccessPassword + Environment.NewLine;
 				break;
 			case TagSegment.All:
-				cmds = cmds + "RFID RFLOCK," + text + ",EPC,USR,ACS,KIL," + text2 + "," + rlc.AccessPassword + Environment.NewLine;
+				cmds = cmds + "RFID RFLOCK," + lockMode + ",EPC,USR,ACS,KIL," + dataFormat + "," + rlc.AccessPassword + Environment.NewLine;
 				break;
 			}
 		}
@@ -355,20 +355,20 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 
 		public void RensaRelDownloadImage2Printer(string filename, byte[] data, int MemoryType)
 		{
-			string text = "N";
+			string memoryCode = "N";
 			switch (MemoryType)
 			{
 			case 0:
-				text = "N";
+				memoryCode = "N";
 				break;
 			case 1:
-				text = "F";
+				memoryCode = "F";
 				break;
 			case 2:
-				text = "E";
+				memoryCode = "E";
 				break;
 			}
-			cmds = cmds + "DOWNLOAD" + text + "\"temp.pcx\"," + data.Length + "," + data + Environment.NewLine;
+			cmds = cmds + "DOWNLOAD" + memoryCode + "\"temp.pcx\"," + data.Length + "," + data + Environment.NewLine;
 		}
 
 		/// <summary>
@@ -387,11 +387,11 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 			{
 				BarCode.drivers.RensaRelPrinterDrivers.RensaRelImage.Convent2Pcx(image, "temp.pcx");
 				FileStream fileStream = new FileStream("temp.pcx", FileMode.Open);
-				byte[] array = new byte[fileStream.Length];
-				fileStream.Read(array, 0, array.Length);
+				byte[] pcxBytes = new byte[fileStream.Length];
+				fileStream.Read(pcxBytes, 0, pcxBytes.Length);
 				fileStream.Close();
 				RensaRelSetup();
-				RensaRelDownloadImage2Printer("temp.pcx", array, 0);
+				RensaRelDownloadImage2Printer("temp.pcx", pcxBytes, 0);
 				cmds = "PUTPCX " + x + "," + y + ",\"temp.pcx\"" + Environment.NewLine;
 				RensaRelPrint(1);
 				RensaRelPrintHelper.PrintCommand(cmds);
@@ -418,12 +418,12 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 			{
 				throw new ArgumentException("参数长度不正确");
 			}
-			byte[] array = new byte[hexString.Length / 2];
-			for (int i = 0; i < array.Length; i++)
+			byte[] bytes = new byte[hexString.Length / 2];
+			for (int i = 0; i < bytes.Length; i++)
 			{
-				array[i] = Convert.ToByte(hexString.Substring(i * 2, 2), 16);
+				bytes[i] = Convert.ToByte(hexString.Substring(i * 2, 2), 16);
 			}
-			return array;
+			return bytes;
 		}
 
 		private Bitmap BytesToBitmap(byte[] Bytes)
@@ -1554,13 +1554,13 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 				return;
 			}
 			float height = (float)PagerSetting.PixelToMillimeter(cfg.DpiY, cfg.PageHeight);
-			float num = (float)PagerSetting.PixelToMillimeter(cfg.DpiX, cfg.PageWidth);
+			float labelWidth = (float)PagerSetting.PixelToMillimeter(cfg.DpiX, cfg.PageWidth);
 			float spacing_y = (float)PagerSetting.PixelToMillimeter(cfg.DpiX, cfg.PageVerticalSpacing);
 			float spacing_x = (float)PagerSetting.PixelToMillimeter(cfg.DpiY, cfg.PageHorizontalSpacing);
 			// The page size is rounded up to whole millimetres before SIZE is written. Example:
 			// 50.2 mm becomes 51 mm. The rounded values are also stored in pageWidth and
 			// pageHeight.
-			pageWidth = (num = (int)Math.Ceiling(num));
+			pageWidth = (labelWidth = (int)Math.Ceiling(labelWidth));
 			pageHeight = (height = (int)Math.Ceiling(height));
 			// The order is fixed: CLS, then the DPI setup, DENSITY 8, SIZE and GAP, and only then
 			// the layer commands. RensaRelSetup must run before any RensaRelDPIChange call that
@@ -1568,21 +1568,21 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 			RensaRelClearBuffer();
 			RensaRelSetup();
 			RensaRelDensity(8);
-			RensaRelSize(0, (int)num, (int)height);
+			RensaRelSize(0, (int)labelWidth, (int)height);
 			RensaRelGap(0, (int)Math.Ceiling(spacing_y), (int)Math.Ceiling(spacing_x));
 			// Layers are emitted from last to first, so the layer at index 0 is written to the
 			// script last.
-			for (int num2 = cfg.Layers.Count - 1; num2 >= 0; num2--)
+			for (int layerIndex = cfg.Layers.Count - 1; layerIndex >= 0; layerIndex--)
 			{
-				string text = cfg.Layers[num2].GetType().ToString();
-				switch (text.Substring(text.LastIndexOf(".") + 1))
+				string typeName = cfg.Layers[layerIndex].GetType().ToString();
+				switch (typeName.Substring(typeName.LastIndexOf(".") + 1))
 				{
 				case "BarCodeLayerConfig":
 				{
-					BarCodeLayerConfig barCodeLayerConfig = (BarCodeLayerConfig)cfg.Layers[num2];
+					BarCodeLayerConfig barCodeLayerConfig = (BarCodeLayerConfig)cfg.Layers[layerIndex];
 					int x = RensaRelDPIChange((int)cfg.DpiX, printerDPIX, barCodeLayerConfig.X);
-					int y2 = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, barCodeLayerConfig.Y);
-					int height2 = 0;
+					int y = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, barCodeLayerConfig.Y);
+					int barHeight = 0;
 					int width = 0;
 					if (barCodeLayerConfig.Rotat == 0 || barCodeLayerConfig.Rotat == 2)
 					{
@@ -1590,13 +1590,13 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 						// divided by 100 in integer arithmetic, so 1500 gives 15 and a stored
 						// height of 150 mm becomes 10 mm. This reverses the scaling the parser
 						// applies when it reads a script.
-						float num3 = barCodeLayerConfig.Height / (barCodeLayerConfig.CodeSize / 100);
-						height2 = (int)PagerSetting.MillimeterToPixel(printerDPIY, num3);
+						float heightMm = barCodeLayerConfig.Height / (barCodeLayerConfig.CodeSize / 100);
+						barHeight = (int)PagerSetting.MillimeterToPixel(printerDPIY, heightMm);
 					}
 					else
 					{
-						float num4 = barCodeLayerConfig.Height / (barCodeLayerConfig.CodeSize / 100);
-						height2 = (int)PagerSetting.MillimeterToPixel(printerDPIY, num4);
+						float heightMm = barCodeLayerConfig.Height / (barCodeLayerConfig.CodeSize / 100);
+						barHeight = (int)PagerSetting.MillimeterToPixel(printerDPIY, heightMm);
 					}
 					int alignment = 0;
 					switch (barCodeLayerConfig.Rotat)
@@ -1617,12 +1617,12 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 						alignment = 0;
 						break;
 					}
-					RensaRelBarcode(barCodeLayerConfig.CodeType, width, alignment, height2, x, y2, barCodeLayerConfig.Content, barCodeLayerConfig.supplementText, barCodeLayerConfig);
+					RensaRelBarcode(barCodeLayerConfig.CodeType, width, alignment, barHeight, x, y, barCodeLayerConfig.Content, barCodeLayerConfig.supplementText, barCodeLayerConfig);
 					break;
 				}
 				case "ImageLayerConfig":
 				{
-					ImageLayerConfig imageLayerConfig = (ImageLayerConfig)cfg.Layers[num2];
+					ImageLayerConfig imageLayerConfig = (ImageLayerConfig)cfg.Layers[layerIndex];
 					Image image = null;
 					// IsFlag chooses the shared image store instead of the user's or a variable
 					// image. The resolved path is written back into the layer config.
@@ -1664,39 +1664,39 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 				}
 				case "TextLayerConfig":
 				{
-					TextLayerConfig textLayerConfig = (TextLayerConfig)cfg.Layers[num2];
-					int x2 = RensaRelDPIChange((int)cfg.DpiX, printerDPIX, textLayerConfig.X);
-					int y3 = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, textLayerConfig.Y);
+					TextLayerConfig textLayerConfig = (TextLayerConfig)cfg.Layers[layerIndex];
+					int x = RensaRelDPIChange((int)cfg.DpiX, printerDPIX, textLayerConfig.X);
+					int y = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, textLayerConfig.Y);
 					if (textLayerConfig.Content.Contains(Environment.NewLine))
 					{
-						string[] array = Regex.Replace(textLayerConfig.Content, "[\\n]", "").Split('\r');
-						for (int i = 0; i < array.Length; i++)
+						string[] textLines = Regex.Replace(textLayerConfig.Content, "[\\n]", "").Split('\r');
+						for (int i = 0; i < textLines.Length; i++)
 						{
 							// Multi-line text removes '\n' and splits on '\r'. Each line is moved
 							// down by 1.3 × the font size, so a 20 pt font gives a step of 26 dots
 							// per line.
-							RensaRelText(x2, y3 + (int)(textLayerConfig.ContentFont.Size * i * 1.3), textLayerConfig.ContentFont, textLayerConfig.Angle, 1, 1, array[i]);
+							RensaRelText(x, y + (int)(textLayerConfig.ContentFont.Size * i * 1.3), textLayerConfig.ContentFont, textLayerConfig.Angle, 1, 1, textLines[i]);
 						}
 					}
 					else
 					{
-						RensaRelText(x2, y3, textLayerConfig.ContentFont, textLayerConfig.Angle, 1, 1, textLayerConfig.Content);
+						RensaRelText(x, y, textLayerConfig.ContentFont, textLayerConfig.Angle, 1, 1, textLayerConfig.Content);
 					}
 					break;
 				}
 				case "LineLayerConfig":
 				{
-					LineLayerConfig lineLayerConfig = (LineLayerConfig)cfg.Layers[num2];
-					int num5 = RensaRelDPIChange((int)cfg.DpiX, printerDPIX, lineLayerConfig.X);
-					int num6 = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, lineLayerConfig.Y);
-					int num7 = RensaRelDPIChange((int)cfg.DpiX, printerDPIX, lineLayerConfig.lineLength);
-					int num8 = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, lineLayerConfig.lineWidth);
-					RensaRelLine(num5, num6, num7, num8, lineLayerConfig.lineDirect);
+					LineLayerConfig lineLayerConfig = (LineLayerConfig)cfg.Layers[layerIndex];
+					int x = RensaRelDPIChange((int)cfg.DpiX, printerDPIX, lineLayerConfig.X);
+					int y = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, lineLayerConfig.Y);
+					int length = RensaRelDPIChange((int)cfg.DpiX, printerDPIX, lineLayerConfig.lineLength);
+					int thickness = RensaRelDPIChange((int)cfg.DpiY, printerDPIY, lineLayerConfig.lineWidth);
+					RensaRelLine(x, y, length, thickness, lineLayerConfig.lineDirect);
 					break;
 				}
 				case "RectangleLayerConfig":
 				{
-					RectangleLayerConfig rectangleLayerConfig = (RectangleLayerConfig)cfg.Layers[num2];
+					RectangleLayerConfig rectangleLayerConfig = (RectangleLayerConfig)cfg.Layers[layerIndex];
 					if (rectangleLayerConfig.RectangHeight == 0)
 					{
 						rectangleLayerConfig.RectangHeight = 1;
@@ -1710,7 +1710,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 				}
 				case "DiamondLayerConfig":
 				{
-					DiamondLayerConfig diamondLayerConfig = (DiamondLayerConfig)cfg.Layers[num2];
+					DiamondLayerConfig diamondLayerConfig = (DiamondLayerConfig)cfg.Layers[layerIndex];
 					if (diamondLayerConfig.DiamondHeight == 0)
 					{
 						diamondLayerConfig.DiamondHeight = 1;
@@ -1726,7 +1726,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 				}
 				case "EllipseLayerConfig":
 				{
-					EllipseLayerConfig ellipseLayerConfig = (EllipseLayerConfig)cfg.Layers[num2];
+					EllipseLayerConfig ellipseLayerConfig = (EllipseLayerConfig)cfg.Layers[layerIndex];
 					if (ellipseLayerConfig.EllipseWidth == 0)
 					{
 						ellipseLayerConfig.EllipseWidth = 1;
@@ -1740,7 +1740,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 				}
 				case "RoundRectangleLayerConfig":
 				{
-					RoundRectangleLayerConfig roundRectangleLayerConfig = (RoundRectangleLayerConfig)cfg.Layers[num2];
+					RoundRectangleLayerConfig roundRectangleLayerConfig = (RoundRectangleLayerConfig)cfg.Layers[layerIndex];
 					if (roundRectangleLayerConfig.RoundRectangleWidth == 0)
 					{
 						roundRectangleLayerConfig.RoundRectangleWidth = 1;
@@ -1754,7 +1754,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 				}
 				case "TriangleLayerConfig":
 				{
-					TriangleLayerConfig triangleLayerConfig = (TriangleLayerConfig)cfg.Layers[num2];
+					TriangleLayerConfig triangleLayerConfig = (TriangleLayerConfig)cfg.Layers[layerIndex];
 					if (triangleLayerConfig.TriangleWidth == 0)
 					{
 						triangleLayerConfig.TriangleWidth = 1;
@@ -1767,7 +1767,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 				}
 				case "PolylineLayerConfig":
 				{
-					PolylineLayerConfig polylineLayerConfig = (PolylineLayerConfig)cfg.Layers[num2];
+					PolylineLayerConfig polylineLayerConfig = (PolylineLayerConfig)cfg.Layers[layerIndex];
 					if (polylineLayerConfig.PolylineWidth == 0)
 					{
 						polylineLayerConfig.PolylineWidth = 1;
@@ -1780,7 +1780,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 				}
 				case "RfidLayerConfig":
 				{
-					RfidLayerConfig rlc = (RfidLayerConfig)cfg.Layers[num2];
+					RfidLayerConfig rlc = (RfidLayerConfig)cfg.Layers[layerIndex];
 					// Only EPC Class 1 Gen 2 tags and ISO 14443 NFC tags produce commands; other
 					// RFID types are skipped.
 					if (rlc.RfidType == RfidT.EPCClass1G2)
@@ -2117,18 +2117,18 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 			// The font size divided by 10 becomes the integer X and Y multiplier, with a minimum
 			// of 1. Example: size 24 gives 2 and size 9 gives 1. The first configured printer font
 			// name is always used.
-			int num = (int)(font.Size / 10f);
-			if (num == 0)
+			int multiplier = (int)(font.Size / 10f);
+			if (multiplier == 0)
 			{
 				xmul = 1;
 				ymul = 1;
 			}
 			else
 			{
-				xmul = num;
-				ymul = num;
+				xmul = multiplier;
+				ymul = multiplier;
 			}
-			string text = num.ToString();
+			string fontName = multiplier.ToString();
 			switch (rotation)
 			{
 			case 0:
@@ -2144,8 +2144,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 				rotation = 270;
 				break;
 			}
-			text = Global.fontName[0];
-			cmds = cmds + "TEXT " + x + "," + y + ",\"" + text + "\"," + rotation + "," + xmul + "," + ymul + ",\"" + content + "\"" + Environment.NewLine;
+			fontName = Global.fontName[0];
+			cmds = cmds + "TEXT " + x + "," + y + ",\"" + fontName + "\"," + rotation + "," + xmul + "," + ymul + ",\"" + content + "\"" + Environment.NewLine;
 		}
 
 		public void RensaRelBarcode()
@@ -2159,8 +2159,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 		/// </summary>
 		public char CalculateHibcCheckDigit2(string code)
 		{
-			int num = 0;
-			char[] array = new char[43]
+			int sum = 0;
+			char[] charset = new char[43]
 			{
 				'0',
 				'1',
@@ -2209,30 +2209,30 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 			string text = code;
 			foreach (char c in text)
 			{
-				for (int j = 0; j < array.Length; j++)
+				for (int j = 0; j < charset.Length; j++)
 				{
-					if (array[j] == c)
+					if (charset[j] == c)
 					{
-						num += j;
+						sum += j;
 						break;
 					}
 				}
 			}
-			int num2 = num % 43;
-			return array[num2];
+			int checkIndex = sum % 43;
+			return charset[checkIndex];
 		}
 
 		/// <summary>
 		/// Maps the layer's internal code type number to a TSPL BARCODE type name or a 2D command.
-		/// num3 is the module width in printer dots, derived from XDimension in millimetres. blc is
+		/// moduleDots is the module width in printer dots, derived from XDimension in millimetres. blc is
 		/// dereferenced before its null check, so a caller must pass it.
 		/// </summary>
 		public void RensaRelBarcode(int type, float width, int ratio, float height, int x, int y, string data, string supplementText, BarCodeLayerConfig blc = null)
 		{
 			int humanreadable = 2;
-			int num = 2;
-			int num2 = 2;
-			float num3 = (float)PagerSetting.MillimeterToPixel(printerDPIX, blc.XDimension);
+			int narrow = 2;
+			int wide = 2;
+			float moduleDots = (float)PagerSetting.MillimeterToPixel(printerDPIX, blc.XDimension);
 			if (blc != null)
 			{
 				if (blc.IsShowText)
@@ -2258,16 +2258,16 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 					switch (blc.ExtAttr[0])
 					{
 					case 0:
-						num = (int)Math.Ceiling(num3);
-						num2 = (int)Math.Ceiling(num3);
+						narrow = (int)Math.Ceiling(moduleDots);
+						wide = (int)Math.Ceiling(moduleDots);
 						break;
 					case 1:
-						num = (int)Math.Ceiling(num3);
-						num2 = (int)Math.Ceiling(2.5 * num3);
+						narrow = (int)Math.Ceiling(moduleDots);
+						wide = (int)Math.Ceiling(2.5 * moduleDots);
 						break;
 					case 2:
-						num = (int)Math.Ceiling(num3);
-						num2 = (int)Math.Ceiling(3f * num3);
+						narrow = (int)Math.Ceiling(moduleDots);
+						wide = (int)Math.Ceiling(3f * moduleDots);
 						break;
 					case 3:
 					case 5:
@@ -2282,12 +2282,12 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 					case 14:
 						break;
 					case 4:
-						num = (int)Math.Ceiling(num3);
-						num2 = (int)Math.Ceiling(2f * num3);
+						narrow = (int)Math.Ceiling(moduleDots);
+						wide = (int)Math.Ceiling(2f * moduleDots);
 						break;
 					default:
-						num = (int)Math.Ceiling(num3);
-						num2 = (int)Math.Ceiling(num3);
+						narrow = (int)Math.Ceiling(moduleDots);
+						wide = (int)Math.Ceiling(moduleDots);
 						break;
 					}
 				}
@@ -2303,156 +2303,156 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 			case 0:
 				if (supplementText == "" || supplementText == null)
 				{
-					RensaRelBarcode(x, y, "EAN13", (int)height, humanreadable, ratio, num, num2, data, 0);
+					RensaRelBarcode(x, y, "EAN13", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				}
 				else if (supplementText.Length == 2)
 				{
-					RensaRelBarcode(x, y, "EAN13+2", (int)height, humanreadable, ratio, num, num2, data + supplementText, 0);
+					RensaRelBarcode(x, y, "EAN13+2", (int)height, humanreadable, ratio, narrow, wide, data + supplementText, 0);
 				}
 				else if (supplementText.Length == 5)
 				{
-					RensaRelBarcode(x, y, "EAN13+5", (int)height, humanreadable, ratio, num, num2, data + supplementText, 0);
+					RensaRelBarcode(x, y, "EAN13+5", (int)height, humanreadable, ratio, narrow, wide, data + supplementText, 0);
 				}
 				break;
 			case 2:
 				if (supplementText == "" || supplementText == null)
 				{
-					RensaRelBarcode(x, y, "UPCA", (int)height, humanreadable, ratio, num, num2, data, 0);
+					RensaRelBarcode(x, y, "UPCA", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				}
 				else if (supplementText.Length == 2)
 				{
-					RensaRelBarcode(x, y, "UPCA+2", (int)height, humanreadable, ratio, num, num2, data + supplementText, 0);
+					RensaRelBarcode(x, y, "UPCA+2", (int)height, humanreadable, ratio, narrow, wide, data + supplementText, 0);
 				}
 				else if (supplementText.Length == 5)
 				{
-					RensaRelBarcode(x, y, "UPCA+5", (int)height, humanreadable, ratio, num, num2, data + supplementText, 0);
+					RensaRelBarcode(x, y, "UPCA+5", (int)height, humanreadable, ratio, narrow, wide, data + supplementText, 0);
 				}
 				break;
 			case 3:
 				if (supplementText == "" || supplementText == null)
 				{
-					RensaRelBarcode(x, y, "UPCE", (int)height, humanreadable, ratio, num, num2, data, 0);
+					RensaRelBarcode(x, y, "UPCE", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				}
 				else if (supplementText.Length == 2)
 				{
-					RensaRelBarcode(x, y, "UPCE+2", (int)height, humanreadable, ratio, num, num2, data + supplementText, 0);
+					RensaRelBarcode(x, y, "UPCE+2", (int)height, humanreadable, ratio, narrow, wide, data + supplementText, 0);
 				}
 				else if (supplementText.Length == 5)
 				{
-					RensaRelBarcode(x, y, "UPCE+5", (int)height, humanreadable, ratio, num, num2, data + supplementText, 0);
+					RensaRelBarcode(x, y, "UPCE+5", (int)height, humanreadable, ratio, narrow, wide, data + supplementText, 0);
 				}
 				break;
 			case 1:
 				if (supplementText == "" || supplementText == null)
 				{
-					RensaRelBarcode(x, y, "EAN8", (int)height, humanreadable, ratio, num, num2, data, 0);
+					RensaRelBarcode(x, y, "EAN8", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				}
 				else if (supplementText.Length == 2)
 				{
-					RensaRelBarcode(x, y, "EAN8+2", (int)height, humanreadable, ratio, num, num2, data + supplementText, 0);
+					RensaRelBarcode(x, y, "EAN8+2", (int)height, humanreadable, ratio, narrow, wide, data + supplementText, 0);
 				}
 				else if (supplementText.Length == 5)
 				{
-					RensaRelBarcode(x, y, "EAN8+5", (int)height, humanreadable, ratio, num, num2, data + supplementText, 0);
+					RensaRelBarcode(x, y, "EAN8+5", (int)height, humanreadable, ratio, narrow, wide, data + supplementText, 0);
 				}
 				break;
 			case 4:
 				// These symbologies need a wide bar that differs from the narrow one. When the two
 				// are still equal they default to 2:1, or 3:1 for MSI.
-				if (num == num2)
+				if (narrow == wide)
 				{
-					num2 = 2 * num;
+					wide = 2 * narrow;
 				}
-				RensaRelBarcode(x, y, "ITF14", (int)height, humanreadable, ratio, num, num2, data, 0);
+				RensaRelBarcode(x, y, "ITF14", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				break;
 			case 11:
-				if (num == num2)
+				if (narrow == wide)
 				{
-					num2 = 2 * num;
+					wide = 2 * narrow;
 				}
 				if (blc.ExtAttr[0] == 1)
 				{
-					RensaRelBarcode(x, y, "39C", (int)height, humanreadable, ratio, num, num2, data, 0);
+					RensaRelBarcode(x, y, "39C", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				}
 				else
 				{
-					RensaRelBarcode(x, y, "39", (int)height, humanreadable, ratio, num, num2, data, 0);
+					RensaRelBarcode(x, y, "39", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				}
 				break;
 			case 31:
-				RensaRelBarcode(x, y, "TELEPEN", (int)height, humanreadable, ratio, num, num2, data, 0);
+				RensaRelBarcode(x, y, "TELEPEN", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				break;
 			case 32:
-				RensaRelBarcode(x, y, "TELEPENN", (int)height, humanreadable, ratio, num, num2, data, 0);
+				RensaRelBarcode(x, y, "TELEPENN", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				break;
 			case 72:
-				RensaRelBarcode(x, y, "PLANET", (int)height, humanreadable, ratio, num, num2, data, 0);
+				RensaRelBarcode(x, y, "PLANET", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				break;
 			case 39:
-				RensaRelBarcode(x, y, "11", (int)height, humanreadable, ratio, num, num2, data, 0);
+				RensaRelBarcode(x, y, "11", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				break;
 			case 9:
-				RensaRelBarcode(x, y, "93", (int)height, humanreadable, ratio, num, num2, data, 0);
+				RensaRelBarcode(x, y, "93", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				break;
 			case 7:
 			case 86:
 				// Parentheses around application identifiers are removed, because the printer
 				// expects the raw GS1 data.
-				RensaRelBarcode(x, y, "EAN128", (int)height, humanreadable, ratio, num, num2, data.Replace("(", "").Replace(")", ""));
+				RensaRelBarcode(x, y, "EAN128", (int)height, humanreadable, ratio, narrow, wide, data.Replace("(", "").Replace(")", ""));
 				break;
 			case 10:
 			case 42:
-				if (num == num2)
+				if (narrow == wide)
 				{
-					num2 = 2 * num;
+					wide = 2 * narrow;
 				}
 				if (blc.ExtAttr[0] == 1)
 				{
-					RensaRelBarcode(x, y, "25C", (int)height, humanreadable, ratio, num, num2, data, 0);
+					RensaRelBarcode(x, y, "25C", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				}
 				else
 				{
-					RensaRelBarcode(x, y, "25", (int)height, humanreadable, ratio, num, num2, data, 0);
+					RensaRelBarcode(x, y, "25", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				}
 				break;
 			case 25:
-				RensaRelBarcode(x, y, "CODE49", (int)height, humanreadable, ratio, num, num2, data, 0);
+				RensaRelBarcode(x, y, "CODE49", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				break;
 			case 44:
-				RensaRelBarcode(x, y, "25C", (int)height, humanreadable, ratio, num, num2, data, 0);
+				RensaRelBarcode(x, y, "25C", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				break;
 			case 62:
-				RensaRelBarcode(x, y, "DPI", (int)height, humanreadable, ratio, num, num2, data, 0);
+				RensaRelBarcode(x, y, "DPI", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				break;
 			case 63:
-				RensaRelBarcode(x, y, "DPL", (int)height, humanreadable, ratio, num, num2, data, 0);
+				RensaRelBarcode(x, y, "DPL", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				break;
 			case 12:
 			case 13:
 			case 14:
-				RensaRelBarcode(x, y, "128", (int)height, humanreadable, ratio, num, num2, data, 0);
+				RensaRelBarcode(x, y, "128", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				break;
 			case 80:
 				// This type is written as Code 128 with the mod-43 check character appended to the
 				// data.
-				RensaRelBarcode(x, y, "128", (int)height, humanreadable, ratio, num, num2, data + CalculateHibcCheckDigit2(data), 0);
+				RensaRelBarcode(x, y, "128", (int)height, humanreadable, ratio, narrow, wide, data + CalculateHibcCheckDigit2(data), 0);
 				break;
 			case 18:
-				if (num == num2)
+				if (narrow == wide)
 				{
-					num2 = 2 * num;
+					wide = 2 * narrow;
 				}
-				RensaRelBarcode(x, y, "CODA", (int)height, humanreadable, ratio, num, num2, data, 0);
+				RensaRelBarcode(x, y, "CODA", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				break;
 			case 73:
-				RensaRelBarcode(x, y, "POST", (int)height, humanreadable, ratio, num, num2, data, 0);
+				RensaRelBarcode(x, y, "POST", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				break;
 			case 70:
-				if (num == num2)
+				if (narrow == wide)
 				{
-					num2 = 3 * num;
+					wide = 3 * narrow;
 				}
-				RensaRelBarcode(x, y, "MSI", (int)height, humanreadable, ratio, num, num2, data, 0);
+				RensaRelBarcode(x, y, "MSI", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				break;
 			case 21:
 				RensaRelPdf417(x, y, (int)width, (int)height, ratio, data, blc);
@@ -2461,12 +2461,12 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 				RensaRelMaxicode(x, y, data);
 				break;
 			case 45:
-				RensaRelBarcode(x, y, "LOGMARS", (int)height, humanreadable, ratio, num, num2, data, 0);
+				RensaRelBarcode(x, y, "LOGMARS", (int)height, humanreadable, ratio, narrow, wide, data, 0);
 				break;
 			case 68:
 			{
-				int value = (int)num3;
-				int value2 = (int)num3;
+				int value = (int)moduleDots;
+				int value2 = (int)moduleDots;
 				int value3 = blc.ExtAttr[0];
 				cmds = cmds + "MPDF417 " + x + "," + y + "," + ratio + "," + value + "," + value2 + "," + value3 + ",\"" + data + "\"" + Environment.NewLine;
 				break;
@@ -2480,7 +2480,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 				break;
 			case 17:
 			{
-				int value4 = (int)num3;
+				int value4 = (int)moduleDots;
 				int num5 = 0;
 				int value5 = blc.ExtAttr[2];
 				int value6 = blc.ExtAttr[0];
@@ -2491,8 +2491,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 			}
 			case 38:
 			{
-				int value4 = (int)num3;
-				int value9 = (int)num3;
+				int value4 = (int)moduleDots;
+				int value9 = (int)moduleDots;
 				cmds = cmds + "CODABLOCK " + x + "," + y + "," + ratio + "," + value4 + "," + value9 + ",\"" + data + "\"" + Environment.NewLine;
 				break;
 			}
@@ -2505,14 +2505,14 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 			case 84:
 			case 87:
 			{
-				string[] array = new string[4]
+				string[] errorLevels = new string[4]
 				{
 					"L",
 					"M",
 					"Q",
 					"H"
 				};
-				string[] array2 = new string[2]
+				string[] modes = new string[2]
 				{
 					"M",
 					"A"
@@ -2523,7 +2523,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 				{
 					blc.ErrorLevel = 0;
 				}
-				cmds = cmds + "QRCODE " + x + "," + y + "," + array[blc.ErrorLevel] + "," + (int)num3 + "," + array2[blc.ExtAttr[1]] + "," + ratio + ",\"" + data + "\"" + Environment.NewLine;
+				cmds = cmds + "QRCODE " + x + "," + y + "," + errorLevels[blc.ErrorLevel] + "," + (int)moduleDots + "," + modes[blc.ExtAttr[1]] + "," + ratio + ",\"" + data + "\"" + Environment.NewLine;
 				break;
 			}
 			case 8:
@@ -2573,20 +2573,20 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 		/// </summary>
 		public void RensaRelrRectangle(int x, int y, int width, int height, int lineWidth, System.Drawing.Color color)
 		{
-			int num = x;
-			int num2 = x + width;
-			int num3 = y;
-			int num4 = y + height;
-			cmds = cmds + "BOX " + num + "," + num3 + "," + num2 + "," + num4 + "," + lineWidth + Environment.NewLine;
+			int left = x;
+			int right = x + width;
+			int top = y;
+			int bottom = y + height;
+			cmds = cmds + "BOX " + left + "," + top + "," + right + "," + bottom + "," + lineWidth + Environment.NewLine;
 		}
 
 		public void RensaRelrRectangle(int x, int y, int width, int height, int lineWidth, int radius, System.Drawing.Color color)
 		{
-			int num = x;
-			int num2 = x + width;
-			int num3 = y;
-			int num4 = y + height;
-			cmds = cmds + "BOX " + num + "," + num3 + "," + num2 + "," + num4 + "," + lineWidth + "," + radius + Environment.NewLine;
+			int left = x;
+			int right = x + width;
+			int top = y;
+			int bottom = y + height;
+			cmds = cmds + "BOX " + left + "," + top + "," + right + "," + bottom + "," + lineWidth + "," + radius + Environment.NewLine;
 		}
 
 		public void RensaRelErase(int start_x, int start_y, int end_x, int end_y)
@@ -2598,30 +2598,30 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 		{
 			if (blc != null)
 			{
-				float num = (float)PagerSetting.MillimeterToPixel(printerDPIX, blc.XDimension);
-				string text = "a0";
+				float moduleDots = (float)PagerSetting.MillimeterToPixel(printerDPIX, blc.XDimension);
+				string shape = "a0";
 				if (blc.ExtAttr[0] == 1)
 				{
-					text = "a1";
+					shape = "a1";
 				}
-				string text2 = "r0";
+				string rotation = "r0";
 				switch (blc.Rotat)
 				{
 				case 0:
-					text2 = "r0";
+					rotation = "r0";
 					break;
 				case 90:
-					text2 = "r90";
+					rotation = "r90";
 					break;
 				case 180:
-					text2 = "r180";
+					rotation = "r180";
 					break;
 				case 270:
-					text2 = "r270";
+					rotation = "r270";
 					break;
 				}
-				int num2 = 48;
-				int num3 = 48;
+				int rows = 48;
+				int columns = 48;
 				// ExtAttr[3] picks a fixed symbol size as rows by columns. 0 keeps 48×48, 1 to 24
 				// are square sizes, 25 to 30 are rectangular, and anything else gives 80×80.
 				switch (blc.ExtAttr[3])
@@ -2629,131 +2629,131 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 				case 0:
 					break;
 				case 1:
-					num2 = 10;
-					num3 = 10;
+					rows = 10;
+					columns = 10;
 					break;
 				case 2:
-					num2 = 12;
-					num3 = 12;
+					rows = 12;
+					columns = 12;
 					break;
 				case 3:
-					num2 = 14;
-					num3 = 14;
+					rows = 14;
+					columns = 14;
 					break;
 				case 4:
-					num2 = 16;
-					num3 = 16;
+					rows = 16;
+					columns = 16;
 					break;
 				case 5:
-					num2 = 18;
-					num3 = 18;
+					rows = 18;
+					columns = 18;
 					break;
 				case 6:
-					num2 = 20;
-					num3 = 20;
+					rows = 20;
+					columns = 20;
 					break;
 				case 7:
-					num2 = 22;
-					num3 = 22;
+					rows = 22;
+					columns = 22;
 					break;
 				case 8:
-					num2 = 24;
-					num3 = 24;
+					rows = 24;
+					columns = 24;
 					break;
 				case 9:
-					num2 = 26;
-					num3 = 26;
+					rows = 26;
+					columns = 26;
 					break;
 				case 10:
-					num2 = 32;
-					num3 = 32;
+					rows = 32;
+					columns = 32;
 					break;
 				case 11:
-					num2 = 36;
-					num3 = 36;
+					rows = 36;
+					columns = 36;
 					break;
 				case 12:
-					num2 = 40;
-					num3 = 40;
+					rows = 40;
+					columns = 40;
 					break;
 				case 13:
-					num2 = 44;
-					num3 = 44;
+					rows = 44;
+					columns = 44;
 					break;
 				case 14:
-					num2 = 48;
-					num3 = 48;
+					rows = 48;
+					columns = 48;
 					break;
 				case 15:
-					num2 = 52;
-					num3 = 52;
+					rows = 52;
+					columns = 52;
 					break;
 				case 16:
-					num2 = 64;
-					num3 = 64;
+					rows = 64;
+					columns = 64;
 					break;
 				case 17:
-					num2 = 72;
-					num3 = 72;
+					rows = 72;
+					columns = 72;
 					break;
 				case 18:
-					num2 = 80;
-					num3 = 80;
+					rows = 80;
+					columns = 80;
 					break;
 				case 19:
-					num2 = 88;
-					num3 = 88;
+					rows = 88;
+					columns = 88;
 					break;
 				case 20:
-					num2 = 96;
-					num3 = 96;
+					rows = 96;
+					columns = 96;
 					break;
 				case 21:
-					num2 = 104;
-					num3 = 104;
+					rows = 104;
+					columns = 104;
 					break;
 				case 22:
-					num2 = 120;
-					num3 = 120;
+					rows = 120;
+					columns = 120;
 					break;
 				case 23:
-					num2 = 132;
-					num3 = 132;
+					rows = 132;
+					columns = 132;
 					break;
 				case 24:
-					num2 = 144;
-					num3 = 144;
+					rows = 144;
+					columns = 144;
 					break;
 				case 25:
-					num2 = 8;
-					num3 = 18;
+					rows = 8;
+					columns = 18;
 					break;
 				case 26:
-					num2 = 8;
-					num3 = 32;
+					rows = 8;
+					columns = 32;
 					break;
 				case 27:
-					num2 = 12;
-					num3 = 26;
+					rows = 12;
+					columns = 26;
 					break;
 				case 28:
-					num2 = 12;
-					num3 = 36;
+					rows = 12;
+					columns = 36;
 					break;
 				case 29:
-					num2 = 16;
-					num3 = 36;
+					rows = 16;
+					columns = 36;
 					break;
 				case 30:
-					num2 = 16;
-					num3 = 48;
+					rows = 16;
+					columns = 48;
 					break;
 				default:
-					num2 = 80;
-					num3 = 80;
+					rows = 80;
+					columns = 80;
 					break;
 				}
-				cmds = cmds + "DMATRIX " + x + "," + y + "," + width + "," + height + "," + (int)num + "," + text2 + "," + text + "," + num2 + "," + num3 + ",\"" + data + "\"" + Environment.NewLine;
+				cmds = cmds + "DMATRIX " + x + "," + y + "," + width + "," + height + "," + (int)moduleDots + "," + rotation + "," + shape + "," + rows + "," + columns + ",\"" + data + "\"" + Environment.NewLine;
 			}
 			else
 			{
@@ -2768,18 +2768,18 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 
 		public void RensaRelPdf417(int x, int y, int width, int height, int rotate, string data, BarCodeLayerConfig blc = null)
 		{
-			float num = (float)PagerSetting.MillimeterToPixel(printerDPIX, blc.XDimension);
+			float moduleDots = (float)PagerSetting.MillimeterToPixel(printerDPIX, blc.XDimension);
 			// PDF417 options are written as letter-prefixed fields: error level E, module width W
 			// and height H (both equal to the module dots), rows R, columns C, and truncation T,
 			// taken from ExtAttr.
-			string text = "E" + blc.ErrorLevel;
-			string text2 = "P0";
-			string text3 = "W" + (int)num;
-			string text4 = "H" + (int)num;
-			string text5 = "R" + blc.ExtAttr[1];
-			string text6 = "C" + blc.ExtAttr[0];
-			string text7 = "T" + blc.ExtAttr[3];
-			cmds = cmds + "PDF417 " + x + "," + y + "," + width + "," + height + "," + rotate + "," + text2 + "," + text + "," + text3 + "," + text4 + "," + text5 + "," + text6 + "," + text7 + ",\"" + data + "\"" + Environment.NewLine;
+			string errorLevel = "E" + blc.ErrorLevel;
+			string compression = "P0";
+			string moduleWidth = "W" + (int)moduleDots;
+			string barHeight = "H" + (int)moduleDots;
+			string rows = "R" + blc.ExtAttr[1];
+			string columns = "C" + blc.ExtAttr[0];
+			string truncation = "T" + blc.ExtAttr[3];
+			cmds = cmds + "PDF417 " + x + "," + y + "," + width + "," + height + "," + rotate + "," + compression + "," + errorLevel + "," + moduleWidth + "," + barHeight + "," + rows + "," + columns + "," + truncation + ",\"" + data + "\"" + Environment.NewLine;
 		}
 
 		public void RensaRelPutpcx(int x, int y, string filename)
@@ -2792,10 +2792,10 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 			MemoryStream memoryStream = new MemoryStream();
 			bitmap.Save(memoryStream, ImageFormat.Bmp);
 			memoryStream.Seek(0L, SeekOrigin.Begin);
-			byte[] array = new byte[memoryStream.Length];
-			memoryStream.Read(array, 0, array.Length);
+			byte[] bmpBytes = new byte[memoryStream.Length];
+			memoryStream.Read(bmpBytes, 0, bmpBytes.Length);
 			memoryStream.Dispose();
-			cmds += RensaRelPrintHelper.CreateGraphics(array, x, y);
+			cmds += RensaRelPrintHelper.CreateGraphics(bmpBytes, x, y);
 		}
 
 		/// <summary>
@@ -2808,10 +2808,10 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 			MemoryStream memoryStream = new MemoryStream();
 			image.Save(memoryStream, ImageFormat.Bmp);
 			memoryStream.Seek(0L, SeekOrigin.Begin);
-			byte[] array = new byte[memoryStream.Length];
-			memoryStream.Read(array, 0, array.Length);
+			byte[] bmpBytes = new byte[memoryStream.Length];
+			memoryStream.Read(bmpBytes, 0, bmpBytes.Length);
 			memoryStream.Dispose();
-			cmds += RensaRelPrintHelper.CreateGraphics(array, x, y);
+			cmds += RensaRelPrintHelper.CreateGraphics(bmpBytes, x, y);
 		}
 
 		public byte[] RensaRelImageGray2Bytes(Bitmap bitmap)
@@ -2819,27 +2819,27 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 			// Packs pixels into 1-bit rows of width/8 bytes, MSB first. Pixels whose average RGB
 			// is above 150 set their bit; trailing pixels past a multiple of 8 are dropped.
 			// Example: a width of 20 gives 2 bytes per row, covering 16 pixels.
-			int num = bitmap.Width / 8;
-			byte[] array = new byte[num * bitmap.Height];
-			Bitmap bitmap2 = bitmap.Clone() as Bitmap;
-			for (int i = 0; i < num * 8; i++)
+			int bytesPerRow = bitmap.Width / 8;
+			byte[] packed = new byte[bytesPerRow * bitmap.Height];
+			Bitmap monochrome = bitmap.Clone() as Bitmap;
+			for (int i = 0; i < bytesPerRow * 8; i++)
 			{
 				for (int j = 0; j < bitmap.Height; j++)
 				{
 					System.Drawing.Color pixel = bitmap.GetPixel(i, j);
 					if ((pixel.R + pixel.G + pixel.B) / 3 > 150)
 					{
-						bitmap2.SetPixel(i, j, System.Drawing.Color.FromArgb(255, 255, 255));
-						array[i / 8 + j * num] |= (byte)(128 >> i % 8);
+						monochrome.SetPixel(i, j, System.Drawing.Color.FromArgb(255, 255, 255));
+						packed[i / 8 + j * bytesPerRow] |= (byte)(128 >> i % 8);
 					}
 					else
 					{
-						bitmap2.SetPixel(i, j, System.Drawing.Color.FromArgb(0, 0, 0));
-						array[i / 8 + j * num] |= (byte)(0 >> i % 8);
+						monochrome.SetPixel(i, j, System.Drawing.Color.FromArgb(0, 0, 0));
+						packed[i / 8 + j * bytesPerRow] |= (byte)(0 >> i % 8);
 					}
 				}
 			}
-			return array;
+			return packed;
 		}
 
 		public void RensaRelrCircular(int x, int y, float r, float lineWidth, System.Drawing.Color color)
