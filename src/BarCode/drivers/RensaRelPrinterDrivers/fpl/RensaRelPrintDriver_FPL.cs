@@ -2010,10 +2010,10 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.fpl
                 // decoded by the selected EPC type into URN form before the check below.
                 if (!rlc.RfidContent.Contains("urn:epc:id:"))
                 {
-                    BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding HBD = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+                    BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
                     byte[] bt;
                     bt = RensaRelCommon.HexString2Bytes(rlc.RfidContent);
-                    rlc.RfidContent = HBD.DeCoding(bt, rlc.EPCType);
+                    rlc.RfidContent = rensaRelBinaryDecoding.DeCoding(bt, rlc.EPCType);
                 }
                 // If decoding still yields no URN, nothing is written for this layer and no error
                 // is reported.

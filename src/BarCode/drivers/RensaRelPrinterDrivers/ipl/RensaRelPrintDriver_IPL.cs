@@ -2393,9 +2393,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.ipl
             // the given EPC type.
             if (!rlc.RfidContent.Contains("urn:epc:id:"))
             {
-                RensaRelBinaryDecoding binDeco = new RensaRelBinaryDecoding();
+                RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
                 byte[] tid = RensaRelCommon.HexString2Bytes(rlc.RfidContent);
-                rlc.RfidContent = binDeco.DeCoding(tid, rlc.EPCType);
+                rlc.RfidContent = rensaRelBinaryDecoding.DeCoding(tid, rlc.EPCType);
             }
             // If decoding still gives no URN, nothing is written for this layer.
             if (!rlc.RfidContent.Contains("urn:epc:id:"))

@@ -1883,9 +1883,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tpcl
             if(!rlc.RfidContent.Contains("urn:epc:id:"))
             {
                 //传入过来的是hex字符串
-                BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding dBinaryDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+                BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
                 Byte[] dBytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.HexString2Bytes(rlc.RfidContent);
-                rlc.RfidContent = dBinaryDecoding.DeCoding(dBytes, rlc.EPCType);
+                rlc.RfidContent = rensaRelBinaryDecoding.DeCoding(dBytes, rlc.EPCType);
             }
             // If the content is still not a URI after decoding, the method returns and no tag
             // command is emitted.

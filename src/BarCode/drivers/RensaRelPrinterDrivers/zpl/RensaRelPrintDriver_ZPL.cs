@@ -76,9 +76,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
                 // rt2 empty and goes to the raw write below.
                 if (!rlc.RfidContent.Contains("urn:epc:id:"))
                 {
-                    RensaRelBinaryDecoding sRensaRelBinaryDecoding = new RensaRelBinaryDecoding();
+                    RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
                     byte[] Data = RensaRelCommon.HexString2Bytes(rlc.RfidContent);
-                    rt2 = sRensaRelBinaryDecoding.DeCoding(Data, rlc.EPCType);
+                    rt2 = rensaRelBinaryDecoding.DeCoding(Data, rlc.EPCType);
                 }
                 if (rt2.Contains("urn:epc:id:"))
                 {
