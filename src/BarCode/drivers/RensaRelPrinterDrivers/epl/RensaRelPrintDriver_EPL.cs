@@ -550,11 +550,11 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                 ssq_child.EnQueue(cmd_a);
             }
 
-            // lc goes up only after a command has been fully handled. The number in error messages
+            // commandCount goes up only after a command has been fully handled. The number in error messages
             // is therefore the count of commands that succeeded before it, not the position in the
             // file.
-            int lc = 0;
-            Graphics gp = Graphics.FromHwnd(Global.panel1.Handle);
+            int commandCount = 0;
+            Graphics graphics = Graphics.FromHwnd(Global.panel1.Handle);
             while (!ssq_child.IsEmpty())
             {
                 MLNode<string> c = ssq_child.DeQueue();
@@ -578,16 +578,16 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                 int textpos = 0;
                 int textalign = 0;
                 bool reverseText = false;
-                int wz = 1;
-                int LX = 0;
-                int wzp = 0;
+                int lineWidth = 1;
+                int lineDirect = 0;
+                int lineLength = 0;
                 int roundradius = 0;
                 int ellipsesize = 0;
-                // R1 selects which kind of layer is built after the command switch. Its default of
+                // layerKind selects which kind of layer is built after the command switch. Its default of
                 // 255 matches no case, so commands that do not set it add no layer.
-                byte R1 = 255;
+                byte layerKind = 255;
                 string pathorcontent = "";
-                Color c1 = Color.Black;
+                Color lineColor = Color.Black;
 
                 try
                 {
@@ -601,7 +601,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
 
                         case "A":
                         case "a":
-                            R1 = 0;
+                            layerKind = 0;
                             try
                             {
                                 // The first field holds the letter and the X value together, such
@@ -615,13 +615,13 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                                     string fontname = c.Childs[3].Data;
                                 }
 
-                                int xs = c.Childs.Length >= 5 ? Convert.ToInt32(c.Childs[4].Data) : 1;
-                                int hs = c.Childs.Length >= 6 ? Convert.ToInt32(c.Childs[5].Data) : 1;
+                                int xMultiplier = c.Childs.Length >= 5 ? Convert.ToInt32(c.Childs[4].Data) : 1;
+                                int yMultiplier = c.Childs.Length >= 6 ? Convert.ToInt32(c.Childs[5].Data) : 1;
                                 // EPL gives separate horizontal and vertical multipliers, but the
                                 // layer has only one size, so their integer average is used. For
                                 // example, 2 and 3 give 2.
-                                int qz = (xs + hs) / 2;
-                                charable = qz.ToString();
+                                int multiplier = (xMultiplier + yMultiplier) / 2;
+                                charable = multiplier.ToString();
 
 
                                 // "R" in the reverse field means white text on black. This matches
@@ -631,7 +631,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                             }
                             catch (Exception e)
                             {
-                                err_msg += "第" + lc.ToString() + "行"
+                                err_msg += "第" + commandCount.ToString() + "行"
                                     + c.Data + "指令错误，错误原因：" + e.Message + System.Environment.NewLine;
                             }
 
@@ -639,18 +639,18 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                         #endregion
                         #region 打印条码B  用于打印水平方向条形码
                         case "B":
-                            R1 = 1;
+                            layerKind = 1;
                             try
                             {
                                 X = c.Childs.Length >= 1 ? c.Childs[0].Data.Substring(1, c.Childs[0].Data.Length - 1).Trim() : "0";
                                 Y = c.Childs.Length >= 2 ? c.Childs[1].Data : "0";
                                 rotar = c.Childs.Length >= 3 ? Convert.ToInt32(c.Childs[2].Data) : 0;
-                                int xs1 = c.Childs.Length >= 5 ? Convert.ToInt32(c.Childs[4].Data) : 1;
-                                int hs1 = c.Childs.Length >= 6 ? Convert.ToInt32(c.Childs[5].Data) : 1;
+                                int narrowBar = c.Childs.Length >= 5 ? Convert.ToInt32(c.Childs[4].Data) : 1;
+                                int wideBar = c.Childs.Length >= 6 ? Convert.ToInt32(c.Childs[5].Data) : 1;
 
                                 // The narrow-bar field is read as dots and stored in millimeters
                                 // as the X dimension.
-                                newth = (float)PagerSetting.PixelToMillimeter(UNIT_EPL_PRINTER_DPIX, xs1);
+                                newth = (float)PagerSetting.PixelToMillimeter(UNIT_EPL_PRINTER_DPIX, narrowBar);
                                 barcodeheight = c.Childs.Length >= 7 ? Convert.ToInt32(c.Childs[6].Data) : 1;
 
                                 ismutil = c.Childs.Length >= 8 ? ((c.Childs[7].Data == "B") ? true : false) : false;
@@ -805,7 +805,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                             }
                             catch (Exception e)
                             {
-                                err_msg += "第" + lc.ToString() + "行的"
+                                err_msg += "第" + commandCount.ToString() + "行的"
                                     + c.Data + "指令错误，错误原因：" + e.Message + System.Environment.NewLine;
                             }
 
@@ -813,7 +813,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                         #endregion
                         #region 打印条码b 打印二维码
                         case "b":
-                            R1 = 1;
+                            layerKind = 1;
                             try
                             {
                                 X = c.Childs.Length >= 1 ? c.Childs[0].Data.Substring(1, c.Childs[0].Data.Length - 1).Trim() : "0";
@@ -1077,7 +1077,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                             }
                             catch (Exception e)
                             {
-                                err_msg += "第" + lc.ToString() + "行的"
+                                err_msg += "第" + commandCount.ToString() + "行的"
                                     + c.Data + "指令错误，错误原因：" + e.Message + System.Environment.NewLine;
                             }
                             break;
@@ -1093,7 +1093,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                             }
                             if (cmdslP3 == "LE")       // 绘制竖线
                             {
-                                R1 = 3;
+                                layerKind = 3;
                                 try
                                 {
                                     X = c.Childs.Length >= 1 ? c.Childs[0].Data.Substring(2, c.Childs[0].Data.Length - 2).Trim() : "0";
@@ -1102,32 +1102,32 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                                     int linewidth = c.Childs.Length >= 4 ? Convert.ToInt32(c.Childs[3].Data) : 5;
                                     // EPL gives a box's horizontal and vertical size in that
                                     // order. If the second is more than twice the first, the line
-                                    // is taken as vertical (LX 0). Otherwise it is horizontal (LX
-                                    // 1), and the two values swap roles in wz and wzp. For
+                                    // is taken as vertical (lineDirect 0). Otherwise it is horizontal (lineDirect
+                                    // 1), and the two values swap roles in lineWidth and lineLength. For
                                     // example, 100,250 gives a vertical line.
                                     if (linewidth > 2 * linelength)
                                     {
-                                        wz = linelength;
-                                        wzp = linewidth;
-                                        LX = 0;
+                                        lineWidth = linelength;
+                                        lineLength = linewidth;
+                                        lineDirect = 0;
 
-                                        wz = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(wz));
-                                        wzp = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(wzp));
+                                        lineWidth = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(lineWidth));
+                                        lineLength = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(lineLength));
                                     }
                                     else
                                     {
-                                        wz = linewidth;
-                                        wzp = linelength;
-                                        LX = 1;
+                                        lineWidth = linewidth;
+                                        lineLength = linelength;
+                                        lineDirect = 1;
 
-                                        wzp = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(wzp));
-                                        wz = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(wz));
+                                        lineLength = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(lineLength));
+                                        lineWidth = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(lineWidth));
                                     }
 
                                 }
                                 catch (Exception e)
                                 {
-                                    err_msg += "第" + lc.ToString() + "行的"
+                                    err_msg += "第" + commandCount.ToString() + "行的"
                                         + c.Data + "指令错误，错误原因：" + e.Message + System.Environment.NewLine;
 
                                 }
@@ -1137,7 +1137,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                             }
                             else if (cmdslP3 == "LO")        // 绘制横线
                             {
-                                R1 = 3;
+                                layerKind = 3;
                                 try
                                 {
                                     X = c.Childs.Length >= 1 ? c.Childs[0].Data.Substring(2, c.Childs[0].Data.Length - 2).Trim() : "0";
@@ -1146,26 +1146,26 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                                     int linewidth = c.Childs.Length >= 4 ? Convert.ToInt32(c.Childs[3].Data) : 5;        // 线宽
                                     if (linewidth > 2 * linelength)
                                     {
-                                        wz = linelength;
-                                        wzp = linewidth;
-                                        LX = 0;
+                                        lineWidth = linelength;
+                                        lineLength = linewidth;
+                                        lineDirect = 0;
 
-                                        wz = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(wz));
-                                        wzp = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(wzp));
+                                        lineWidth = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(lineWidth));
+                                        lineLength = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(lineLength));
                                     }
                                     else
                                     {
-                                        wz = linewidth;
-                                        wzp = linelength;
-                                        LX = 1;
-                                        wzp = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(wzp));
-                                        wz = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(wz));
+                                        lineWidth = linewidth;
+                                        lineLength = linelength;
+                                        lineDirect = 1;
+                                        lineLength = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(lineLength));
+                                        lineWidth = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(lineWidth));
                                     }
 
                                 }
                                 catch (Exception e)
                                 {
-                                    err_msg += "第" + lc.ToString() + "行的"
+                                    err_msg += "第" + commandCount.ToString() + "行的"
                                         + c.Data + "指令错误，错误原因：" + e.Message + System.Environment.NewLine;
 
                                 }
@@ -1175,19 +1175,19 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                         #endregion
                         #region 绘制矩形 X
                         case "X":
-                            R1 = 6;
+                            layerKind = 6;
                             try
                             {
                                 // X起点x,起点y,线宽,终点x,终点y
                                 X = c.Childs[0].Data.Substring(1, c.Childs[0].Data.Length - 1).Trim();
                                 Y = c.Childs[1].Data;
-                                wz = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(c.Childs[2].Data));
+                                lineWidth = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(c.Childs[2].Data));
                                 barcodewidth = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(c.Childs[3].Data) - Convert.ToInt32(X));
                                 barcodeheight = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(c.Childs[4].Data) - Convert.ToInt32(Y));
                             }
                             catch (Exception e)
                             {
-                                err_msg += "第" + lc.ToString() + "行的"
+                                err_msg += "第" + commandCount.ToString() + "行的"
                                     + c.Data + "指令错误，错误原因：" + e.Message + System.Environment.NewLine;
                             }
                             break;
@@ -1221,7 +1221,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                             else if (str_G == "GW")
                             {
                                 // 十六进制图片打印对象
-                                R1 = 2;
+                                layerKind = 2;
                                 X = c.Childs.Length >= 1 ? c.Childs[0].Data.Substring(2, c.Childs[0].Data.Length - 2).Trim() : "0";
                                 Y = c.Childs.Length >= 2 ? c.Childs[1].Data : "0";
                                 // GW gives its width in bytes, and each byte carries 8 pixels, so
@@ -1229,10 +1229,10 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                                 int width = c.Childs.Length >= 3 ? Convert.ToInt32(c.Childs[2].Data) : 0;
                                 int height = c.Childs.Length >= 4 ? Convert.ToInt32(c.Childs[3].Data) : 0;
                                 text = c.Childs.Length >= 5 ? c.Childs[4].Data : "0";
-                                byte[] BBB = ConvertHexStringToBytes(text);
+                                byte[] bitmapBytes = ConvertHexStringToBytes(text);
                                 // The hex data is written to a .bmp file under the user's images
                                 // folder. The layer then refers to that file by its path.
-                                pathorcontent = BytesToBitmap(BBB, width * 8, height);
+                                pathorcontent = BytesToBitmap(bitmapBytes, width * 8, height);
                                 barcodewidth = width * 8;
                                 break;
                             }
@@ -1258,32 +1258,32 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                             string mm = c.Childs[0].Data.Substring(0, 2);
                             break;
                         #endregion
-                        #region q  设置打印宽度
+                        #region textLayer  设置打印宽度
                         case "q":
                             // Label width is given in printer dots. It becomes page width in
                             // display pixels, using the DPI of the panel's Graphics and the
                             // printer DPI chosen in RensaRelSetup.
-                            int TT1 = c.Childs.Length >= 1 ? Convert.ToInt32(c.Childs[0].Data.Substring(1, c.Childs[0].Data.Length - 1)) : 0;
-                            gp = Graphics.FromHwnd(Global.panel1.Handle);
+                            int labelWidth = c.Childs.Length >= 1 ? Convert.ToInt32(c.Childs[0].Data.Substring(1, c.Childs[0].Data.Length - 1)) : 0;
+                            graphics = Graphics.FromHwnd(Global.panel1.Handle);
 
-                            pcf.DpiX = (int)gp.DpiX;
-                            pcf.DpiY = (int)gp.DpiY;
+                            pcf.DpiX = (int)graphics.DpiX;
+                            pcf.DpiY = (int)graphics.DpiY;
                             UNIT_EPL_PRINTER_DPIX = printerDPIX;
                             UNIT_EPL_PRINTER_DPIY = printerDPIY;
-                            pcf.PageWidth = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)gp.DpiX, TT1);
+                            pcf.PageWidth = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)graphics.DpiX, labelWidth);
                             break;
                         #endregion
                         #region Q  设置打印标距
                         case "Q":
                             // Only the first field of Q, the label length, is read. Gap and offset
                             // are ignored.
-                            int TT = c.Childs.Length >= 1 ? Convert.ToInt32(c.Childs[0].Data.Substring(1, c.Childs[0].Data.Length - 1)) : 0;
-                            gp = Graphics.FromHwnd(Global.panel1.Handle);
-                            pcf.DpiX = (int)gp.DpiX;
-                            pcf.DpiY = (int)gp.DpiY;
+                            int labelLength = c.Childs.Length >= 1 ? Convert.ToInt32(c.Childs[0].Data.Substring(1, c.Childs[0].Data.Length - 1)) : 0;
+                            graphics = Graphics.FromHwnd(Global.panel1.Handle);
+                            pcf.DpiX = (int)graphics.DpiX;
+                            pcf.DpiY = (int)graphics.DpiY;
                             UNIT_EPL_PRINTER_DPIX = printerDPIX;
                             UNIT_EPL_PRINTER_DPIY = printerDPIY;
-                            pcf.PageHeight = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)gp.DpiY, TT);
+                            pcf.PageHeight = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)graphics.DpiY, labelLength);
                             break;
                         #endregion
                         #region T 指令
@@ -1315,15 +1315,15 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                             break;
                     }
 
-                    switch (R1)
+                    switch (layerKind)
                     {
                         case 0:                     //打印文字
-                            ImageLayerBase q = new TextLayer(text.Replace(@"""", ""));
+                            ImageLayerBase textLayer = new TextLayer(text.Replace(@"""", ""));
                             int Layerls = pcf.Layers.Count;
-                            q.layerName = q.layerType.ToString() + Layerls.ToString();
+                            textLayer.layerName = textLayer.layerType.ToString() + Layerls.ToString();
 
-                            ((TextLayer)q).Top = this.RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(Y));
-                            ((TextLayer)q).Left = this.RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(X));
+                            ((TextLayer)textLayer).Top = this.RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(Y));
+                            ((TextLayer)textLayer).Left = this.RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(X));
 
                             // The text size becomes a font of 10 points per multiplier, with a
                             // minimum of 1. This is the inverse of the division by 10 in
@@ -1333,22 +1333,22 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                             {
                                 textMultiplier = 1;
                             }
-                            ((TextLayer)q).Font = new Font("OCRB", textMultiplier * 10, FontStyle.Regular);
-                            ((TextLayer)q).Angle = rotar;
+                            ((TextLayer)textLayer).Font = new Font("OCRB", textMultiplier * 10, FontStyle.Regular);
+                            ((TextLayer)textLayer).Angle = rotar;
                             if (reverseText)
                             {
-                                ((TextLayer)q).BackColor = Color.Black;
-                                ((TextLayer)q).ForeColor = Color.White;
+                                ((TextLayer)textLayer).BackColor = Color.Black;
+                                ((TextLayer)textLayer).ForeColor = Color.White;
 
-                                ((TextLayer)q).attr.backColor = Color.Black;
-                                ((TextLayer)q).attr.foreColor = Color.White;
+                                ((TextLayer)textLayer).attr.backColor = Color.Black;
+                                ((TextLayer)textLayer).attr.foreColor = Color.White;
 
                             }
                             else
                             {
-                                ((TextLayer)q).attr.backColor = Color.White;
+                                ((TextLayer)textLayer).attr.backColor = Color.White;
                             }
-                            pcf.Layers.Add(q);
+                            pcf.Layers.Add(textLayer);
                             break;
 
                         case 1:                     //打印条码
@@ -1378,19 +1378,19 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
 
                             break;
                         case 2:                             //打印图片
-                            System.Drawing.Bitmap bt = new System.Drawing.Bitmap(pathorcontent);
-                            int Wid = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, bt.Width);
-                            int HEI = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, bt.Height);
-                            ImageLayer imgtest = new ImageLayer(pathorcontent, Wid, HEI, 0, false, "");
+                            System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(pathorcontent);
+                            int imageWidth = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, bitmap.Width);
+                            int imageHeight = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, bitmap.Height);
+                            ImageLayer imageLayer = new ImageLayer(pathorcontent, imageWidth, imageHeight, 0, false, "");
                             int I = pcf.Layers.Count;
-                            imgtest.layerName = imgtest.layerType.ToString() + I.ToString();
-                            imgtest.Top = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(Y));
-                            imgtest.Left = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(X));
-                            pcf.Layers.Add(imgtest);
+                            imageLayer.layerName = imageLayer.layerType.ToString() + I.ToString();
+                            imageLayer.Top = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(Y));
+                            imageLayer.Left = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(X));
+                            pcf.Layers.Add(imageLayer);
 
                             break;
                         case 3:                             //绘制线条
-                            LineLayer line = new LineLayer(wz, wzp, LX, c1);
+                            LineLayer line = new LineLayer(lineWidth, lineLength, lineDirect, lineColor);
                             int Layers = pcf.Layers.Count;
                             line.layerName = line.layerType.ToString() + Layers.ToString();
                             line.Top = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(Y));
@@ -1398,23 +1398,23 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                             pcf.Layers.Add(line);
                             break;
                         case 4:
-                            RoundRectangleLayer rdsa = new RoundRectangleLayer(barcodewidth, barcodeheight, wz, roundradius, c1);
+                            RoundRectangleLayer roundRectangle = new RoundRectangleLayer(barcodewidth, barcodeheight, lineWidth, roundradius, lineColor);
                             int Layersre = pcf.Layers.Count;
-                            rdsa.layerName = rdsa.layerType.ToString() + Layersre.ToString();
-                            rdsa.Top = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(Y));
-                            rdsa.Left = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(X));
-                            pcf.Layers.Add(rdsa);
+                            roundRectangle.layerName = roundRectangle.layerType.ToString() + Layersre.ToString();
+                            roundRectangle.Top = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(Y));
+                            roundRectangle.Left = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(X));
+                            pcf.Layers.Add(roundRectangle);
                             break;
                         case 5:
-                            EllipseLayer EL = new EllipseLayer(ellipsesize, ellipsesize, wz, Color.Black);
+                            EllipseLayer circle = new EllipseLayer(ellipsesize, ellipsesize, lineWidth, Color.Black);
                             int Layersed = pcf.Layers.Count;
-                            EL.layerName = EL.layerType.ToString() + Layersed.ToString();
-                            EL.Top = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(Y));
-                            EL.Left = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(X));
-                            pcf.Layers.Add(EL);
+                            circle.layerName = circle.layerType.ToString() + Layersed.ToString();
+                            circle.Top = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(Y));
+                            circle.Left = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(X));
+                            pcf.Layers.Add(circle);
                             break;
                         case 6:
-                            RectangleLayer  Rects = new RectangleLayer(barcodewidth, barcodeheight, wz, c1, 1, 1 );
+                            RectangleLayer  Rects = new RectangleLayer(barcodewidth, barcodeheight, lineWidth, lineColor, 1, 1 );
                             int Layersed2 = pcf.Layers.Count;
                             Rects.layerName = Rects.layerType.ToString() + Layersed2.ToString();
                             Rects.Top = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(Y));
@@ -1422,22 +1422,22 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.epl
                             pcf.Layers.Add(Rects);
                             break;
                         case 7:
-                            EllipseLayer EL1 = new EllipseLayer(barcodewidth, barcodeheight, wz, Color.Black);
+                            EllipseLayer ellipse = new EllipseLayer(barcodewidth, barcodeheight, lineWidth, Color.Black);
                             int Layersed1 = pcf.Layers.Count;
-                            EL1.layerName = EL1.layerType.ToString() + Layersed1.ToString();
-                            EL1.Top = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(Y));
-                            EL1.Left = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(X));
-                            pcf.Layers.Add(EL1);
+                            ellipse.layerName = ellipse.layerType.ToString() + Layersed1.ToString();
+                            ellipse.Top = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIY, (int)pcf.DpiY, Convert.ToInt32(Y));
+                            ellipse.Left = RensaRelDPIChange(UNIT_EPL_PRINTER_DPIX, (int)pcf.DpiX, Convert.ToInt32(X));
+                            pcf.Layers.Add(ellipse);
                             break;
                         default:
                             break;
 
                     }
-                    lc++;
+                    commandCount++;
                 }
                 catch (Exception ex)
                 {
-                    err_msg += "第" + lc.ToString() + "行的"
+                    err_msg += "第" + commandCount.ToString() + "行的"
                         + c.Data + "指令错误，错误原因：" + ex.Message + System.Environment.NewLine;
                 }
 
