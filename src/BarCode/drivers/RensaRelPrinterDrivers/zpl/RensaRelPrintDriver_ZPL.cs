@@ -3692,158 +3692,158 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
                     return;
                 case 0:
                     {
-                        string s = "Y";
-                        string c = "N";
+                        string printLine = "Y";
+                        string lineAbove = "N";
                         if (blc != null)
                         {
                             if (!blc.IsShowText)
                             {
-                                s = "N";
+                                printLine = "N";
                             }
                             if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                             {
-                                c = "Y";
+                                lineAbove = "Y";
                             }
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^BE" + cAngle + "," + height.ToString() + "," + s + "," + c + "^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^BE" + cAngle + "," + height.ToString() + "," + printLine + "," + lineAbove + "^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 2:
                     {
-                        string s = "Y";
-                        string c = "N";
-                        string a = "Y";
+                        string printLine = "Y";
+                        string lineAbove = "N";
+                        string checkDigit = "Y";
                         if (blc != null)
                         {
                             if (!blc.IsShowText)
                             {
-                                s = "N";
+                                printLine = "N";
                             }
                             if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                             {
-                                c = "Y";
+                                lineAbove = "Y";
                             }
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^BU" + cAngle + "," + height.ToString() + "," + s + "," + c + "," + a + "^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^BU" + cAngle + "," + height.ToString() + "," + printLine + "," + lineAbove + "," + checkDigit + "^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 3:
                     {
-                        string s = "Y";
-                        string c = "N";
-                        string a = "Y";
+                        string printLine = "Y";
+                        string lineAbove = "N";
+                        string checkDigit = "Y";
                         if (blc != null)
                         {
                             if (!blc.IsShowText)
                             {
-                                s = "N";
+                                printLine = "N";
                             }
                             if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                             {
-                                c = "Y";
+                                lineAbove = "Y";
                             }
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^B9" + cAngle + "," + height.ToString() + "," + s + "," + c + "," + a + "^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^B9" + cAngle + "," + height.ToString() + "," + printLine + "," + lineAbove + "," + checkDigit + "^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 1:
                     {
-                        string s = "Y";
-                        string c = "N";
+                        string printLine = "Y";
+                        string lineAbove = "N";
                         if (blc != null)
                         {
                             if (!blc.IsShowText)
                             {
-                                s = "N";
+                                printLine = "N";
                             }
                             if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                             {
-                                c = "Y";
+                                lineAbove = "Y";
                             }
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^B8" + cAngle + "," + height.ToString() + "," + s + "," + c + "^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^B8" + cAngle + "," + height.ToString() + "," + printLine + "," + lineAbove + "^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 11:
                 case 53:
                     {
-                        string s = "Y";
-                        string c = "N";
-                        string a = "Y";
+                        string printLine = "Y";
+                        string lineAbove = "N";
+                        string checkDigit = "Y";
                         if (blc != null)
                         {
                             if (!blc.IsShowText)
                             {
-                                s = "N";
+                                printLine = "N";
                             }
                             if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                             {
-                                c = "Y";
+                                lineAbove = "Y";
                             }
                             if (blc.ExtAttr[2] == 0)
                             {
-                                a = "N";
+                                checkDigit = "N";
                             }
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^B3" + cAngle + "," + a + "," + height.ToString() + "," + s + "," + c + "^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^B3" + cAngle + "," + checkDigit + "," + height.ToString() + "," + printLine + "," + lineAbove + "^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 18:
                     {
-                        string s = "Y";
-                        string c = "N";
-                        string b = "Y";
-                        string e = "A";
-                        string f = "A";
+                        string printLine = "Y";
+                        string lineAbove = "N";
+                        string checkDigit = "Y";
+                        string startChar = "A";
+                        string stopChar = "A";
                         if (blc != null)
                         {
                             if (!blc.IsShowText)
                             {
-                                s = "N";
+                                printLine = "N";
                             }
                             if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                             {
-                                c = "Y";
+                                lineAbove = "Y";
                             }
                             if (blc.ExtAttr[2] == 0)
                             {
-                                b = "N";
+                                checkDigit = "N";
                             }
                             // ExtAttr[3] and [4] select the start and stop characters, where 0–3
                             // stand for A–D.
                             switch (blc.ExtAttr[3])
                             {
                                 case 0:
-                                    e = "A";
+                                    startChar = "A";
                                     break;
                                 case 1:
-                                    e = "B";
+                                    startChar = "B";
                                     break;
                                 case 2:
-                                    e = "C";
+                                    startChar = "C";
                                     break;
                                 case 3:
-                                    e = "D";
+                                    startChar = "D";
                                     break;
                             }
                             switch (blc.ExtAttr[4])
                             {
                                 case 0:
-                                    f = "A";
+                                    stopChar = "A";
                                     break;
                                 case 1:
-                                    f = "B";
+                                    stopChar = "B";
                                     break;
                                 case 2:
-                                    f = "C";
+                                    stopChar = "C";
                                     break;
                                 case 3:
-                                    f = "D";
+                                    stopChar = "D";
                                     break;
                             }
                         }
@@ -3851,38 +3851,38 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
                         // The first and last characters of the data are removed before ^FD,
                         // because they hold the start and stop letters that the parser wraps
                         // around type 18 data.
-                        cmds = cmds + "^BK" + cAngle + "," + b + "," + height.ToString() + "," + s + "," + c + "," + e + "," + f + "^FD" + data.Substring(1, data.Length - 2) + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^BK" + cAngle + "," + checkDigit + "," + height.ToString() + "," + printLine + "," + lineAbove + "," + startChar + "," + stopChar + "^FD" + data.Substring(1, data.Length - 2) + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 20:
                 case 85:
                     {
-                        int vs = 0;
-                        int hs = 0;
-                        int h1 = 0;
-                        int ec = 1;
-                        int uk = 0;
+                        int columns = 0;
+                        int quality = 0;
+                        int rows = 0;
+                        int formatId = 1;
+                        int escapeChar = 0;
                         // ExtAttr[1] maps index 0–5 to the quality values 0, 50, 80, 100, 140 and
                         // 200. The parser uses the same table in reverse.
                         switch (blc.ExtAttr[1])
                         {
                             case 1:
-                                hs = 50;
+                                quality = 50;
                                 break;
                             case 2:
-                                hs = 80;
+                                quality = 80;
                                 break;
                             case 3:
-                                hs = 100;
+                                quality = 100;
                                 break;
                             case 4:
-                                hs = 140;
+                                quality = 140;
                                 break;
                             case 5:
-                                hs = 200;
+                                quality = 200;
                                 break;
                             case 0:
-                                hs = 0;
+                                quality = 0;
                                 break;
                         }
                         // ExtAttr[3] is a symbol-size index. 1–24 are square sizes and 25–30 are
@@ -3891,137 +3891,137 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
                         switch (blc.ExtAttr[3])
                         {
                             case 1:
-                                h1 = 10;
-                                vs = 10;
+                                rows = 10;
+                                columns = 10;
                                 break;
                             case 2:
-                                h1 = 12;
-                                vs = 12;
+                                rows = 12;
+                                columns = 12;
                                 break;
                             case 3:
-                                h1 = 14;
-                                vs = 14;
+                                rows = 14;
+                                columns = 14;
                                 break;
                             case 4:
-                                h1 = 16;
-                                vs = 16;
+                                rows = 16;
+                                columns = 16;
                                 break;
                             case 5:
-                                h1 = 18;
-                                vs = 18;
+                                rows = 18;
+                                columns = 18;
                                 break;
                             case 6:
-                                h1 = 20;
-                                vs = 20;
+                                rows = 20;
+                                columns = 20;
                                 break;
                             case 7:
-                                h1 = 22;
-                                vs = 22;
+                                rows = 22;
+                                columns = 22;
                                 break;
                             case 8:
-                                h1 = 24;
-                                vs = 24;
+                                rows = 24;
+                                columns = 24;
                                 break;
                             case 9:
-                                h1 = 26;
-                                vs = 26;
+                                rows = 26;
+                                columns = 26;
                                 break;
                             case 10:
-                                h1 = 32;
-                                vs = 32;
+                                rows = 32;
+                                columns = 32;
                                 break;
                             case 11:
-                                h1 = 36;
-                                vs = 36;
+                                rows = 36;
+                                columns = 36;
                                 break;
                             case 12:
-                                h1 = 40;
-                                vs = 40;
+                                rows = 40;
+                                columns = 40;
                                 break;
                             case 13:
-                                h1 = 44;
-                                vs = 44;
+                                rows = 44;
+                                columns = 44;
                                 break;
                             case 14:
-                                h1 = 48;
-                                vs = 48;
+                                rows = 48;
+                                columns = 48;
                                 break;
                             case 15:
-                                h1 = 52;
-                                vs = 52;
+                                rows = 52;
+                                columns = 52;
                                 break;
                             case 16:
-                                h1 = 64;
-                                vs = 64;
+                                rows = 64;
+                                columns = 64;
                                 break;
                             case 17:
-                                h1 = 72;
-                                vs = 72;
+                                rows = 72;
+                                columns = 72;
                                 break;
                             case 18:
-                                h1 = 80;
-                                vs = 80;
+                                rows = 80;
+                                columns = 80;
                                 break;
                             case 19:
-                                h1 = 88;
-                                vs = 88;
+                                rows = 88;
+                                columns = 88;
                                 break;
                             case 20:
-                                h1 = 96;
-                                vs = 96;
+                                rows = 96;
+                                columns = 96;
                                 break;
                             case 21:
-                                h1 = 104;
-                                vs = 104;
+                                rows = 104;
+                                columns = 104;
                                 break;
                             case 22:
-                                h1 = 120;
-                                vs = 120;
+                                rows = 120;
+                                columns = 120;
                                 break;
                             case 23:
-                                h1 = 132;
-                                vs = 132;
+                                rows = 132;
+                                columns = 132;
                                 break;
                             case 24:
-                                h1 = 144;
-                                vs = 144;
+                                rows = 144;
+                                columns = 144;
                                 break;
                             case 25:
-                                h1 = 8;
-                                vs = 18;
+                                rows = 8;
+                                columns = 18;
                                 break;
                             case 26:
-                                h1 = 8;
-                                vs = 32;
+                                rows = 8;
+                                columns = 32;
                                 break;
                             case 27:
-                                h1 = 12;
-                                vs = 26;
+                                rows = 12;
+                                columns = 26;
                                 break;
                             case 28:
-                                h1 = 12;
-                                vs = 36;
+                                rows = 12;
+                                columns = 36;
                                 break;
                             case 29:
-                                h1 = 16;
-                                vs = 36;
+                                rows = 16;
+                                columns = 36;
                                 break;
                             case 30:
-                                h1 = 16;
-                                vs = 48;
+                                rows = 16;
+                                columns = 48;
                                 break;
                             case 0:
                                 break;
                             default:
-                                h1 = 80;
-                                vs = 80;
+                                rows = 80;
+                                columns = 80;
                                 break;
 
                         }
                         // The error-correction field is the stored index plus 1, so 0 becomes 1.
-                        ec = blc.ExtAttr[2] + 1;
+                        formatId = blc.ExtAttr[2] + 1;
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^BX" + cAngle + "," + height.ToString() + "," + hs.ToString() + "," + vs.ToString() + "," + h1.ToString() + "," + ec.ToString() + "," + uk.ToString() + "^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^BX" + cAngle + "," + height.ToString() + "," + quality.ToString() + "," + columns.ToString() + "," + rows.ToString() + "," + formatId.ToString() + "," + escapeChar.ToString() + "^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 25:
@@ -4057,205 +4057,205 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
                     break;
                 case 45:
                     {
-                        string c = "N";
+                        string lineAbove = "N";
                         if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                         {
-                            c = "Y";
+                            lineAbove = "Y";
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^BL" + cAngle + "," + height.ToString() + "," + c + "^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^BL" + cAngle + "," + height.ToString() + "," + lineAbove + "^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 70:
                     {
-                        string s = "Y";
-                        string c = "N";
+                        string printLine = "Y";
+                        string lineAbove = "N";
                         if (!blc.IsShowText)
                         {
-                            s = "N";
+                            printLine = "N";
                         }
                         if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                         {
-                            c = "Y";
+                            lineAbove = "Y";
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^BM" + cAngle + ",B," + height.ToString() + "," + s + "," + c + "^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^BM" + cAngle + ",B," + height.ToString() + "," + printLine + "," + lineAbove + "^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 34:
                     {
-                        string e1 = "N";
-                        string tvs = "Y";
-                        string s = "N";
+                        string checkDigit = "N";
+                        string printLine = "Y";
+                        string lineAbove = "N";
                         if (!blc.IsShowText)
                         {
-                            tvs = "N";
+                            printLine = "N";
                         }
                         if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                         {
-                            s = "Y";
+                            lineAbove = "Y";
                         }
                         if (blc.ExtAttr[2] == 1)
                         {
-                            e1 = "Y";
+                            checkDigit = "Y";
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^BP" + cAngle + "," + e1 + "," + height.ToString() + "," + tvs + "," + s + ",^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^BP" + cAngle + "," + checkDigit + "," + height.ToString() + "," + printLine + "," + lineAbove + ",^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 9:
                     {
-                        string d = "N";
-                        string e = "Y";
-                        string s = "N";
+                        string checkDigit = "N";
+                        string printLine = "Y";
+                        string lineAbove = "N";
                         if (!blc.IsShowText)
                         {
-                            e = "N";
+                            printLine = "N";
                         }
                         if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                         {
-                            s = "Y";
+                            lineAbove = "Y";
                         }
                         if (blc.ExtAttr[2] == 1)
                         {
-                            d = "Y";
+                            checkDigit = "Y";
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^BA" + cAngle + "," + height.ToString() + "," + e + "," + s + "," + d + "^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^BA" + cAngle + "," + height.ToString() + "," + printLine + "," + lineAbove + "," + checkDigit + "^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 10:
                 case 42:
                     {
-                        string e1 = "N";
-                        string v = "Y";
-                        string s = "N";
+                        string checkDigit = "N";
+                        string printLine = "Y";
+                        string lineAbove = "N";
                         if (!blc.IsShowText)
                         {
-                            v = "N";
+                            printLine = "N";
                         }
                         if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                         {
-                            s = "Y";
+                            lineAbove = "Y";
                         }
                         if (blc.ExtAttr[2] == 1)
                         {
-                            e1 = "Y";
+                            checkDigit = "Y";
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^B2" + cAngle + "," + height.ToString() + "," + v + "," + s + "," + e1 + "^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^B2" + cAngle + "," + height.ToString() + "," + printLine + "," + lineAbove + "," + checkDigit + "^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 7:
                 case 30:
                 case 86:
                     {
-                        string d = "N";
-                        string f = "Y";
-                        string s = "N";
-                        string e = "D";
+                        string checkDigit = "N";
+                        string printLine = "Y";
+                        string lineAbove = "N";
+                        string mode = "D";
                         if (!blc.IsShowText)
                         {
-                            f = "N";
+                            printLine = "N";
                         }
                         if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                         {
-                            s = "Y";
+                            lineAbove = "Y";
                         }
                         if (blc.ExtAttr[2] == 1)
                         {
-                            d = "Y";
+                            checkDigit = "Y";
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^BC" + cAngle + "," + height.ToString() + "," + f + "," + s + "," + d + "," + e + "^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^BC" + cAngle + "," + height.ToString() + "," + printLine + "," + lineAbove + "," + checkDigit + "," + mode + "^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 33:
                     {
-                        string d = "N";
-                        string e = "Y";
-                        string s = "N";
-                        string i6 = "D";
+                        string checkDigit = "N";
+                        string printLine = "Y";
+                        string lineAbove = "N";
+                        string mode = "D";
                         if (!blc.IsShowText)
                         {
-                            e = "N";
+                            printLine = "N";
                         }
                         if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                         {
-                            s = "Y";
+                            lineAbove = "Y";
                         }
                         if (blc.ExtAttr[2] == 1)
                         {
-                            d = "Y";
+                            checkDigit = "Y";
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^BC" + cAngle + "," + height.ToString() + "," + e + "," + s + "," + d + "," + i6 + "^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^BC" + cAngle + "," + height.ToString() + "," + printLine + "," + lineAbove + "," + checkDigit + "," + mode + "^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 12:
                     {
-                        string n = "N";
-                        string c = "Y";
-                        string s = "N";
-                        string q5 = "N";
+                        string checkDigit = "N";
+                        string printLine = "Y";
+                        string lineAbove = "N";
+                        string mode = "N";
                         if (!blc.IsShowText)
                         {
-                            c = "N";
+                            printLine = "N";
                         }
                         if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                         {
-                            s = "Y";
+                            lineAbove = "Y";
                         }
                         if (blc.ExtAttr[2] == 1)
                         {
-                            n = "Y";
+                            checkDigit = "Y";
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^BC" + cAngle + "," + height.ToString() + "," + c + "," + s + "," + n + "," + q5 + "^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^BC" + cAngle + "," + height.ToString() + "," + printLine + "," + lineAbove + "," + checkDigit + "," + mode + "^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 13:
                     {
-                        string n = "N";
-                        string c = "Y";
-                        string s = "N";
-                        string q5 = "N";
+                        string checkDigit = "N";
+                        string printLine = "Y";
+                        string lineAbove = "N";
+                        string mode = "N";
                         if (!blc.IsShowText)
                         {
-                            c = "N";
+                            printLine = "N";
                         }
                         if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                         {
-                            s = "Y";
+                            lineAbove = "Y";
                         }
                         if (blc.ExtAttr[2] == 1)
                         {
-                            n = "Y";
+                            checkDigit = "Y";
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^BC" + cAngle + "," + height.ToString() + "," + c + "," + s + "," + n + "," + q5 + "^FD>:" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^BC" + cAngle + "," + height.ToString() + "," + printLine + "," + lineAbove + "," + checkDigit + "," + mode + "^FD>:" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 14:
                     {
-                        string n = "N";
-                        string c = "Y";
-                        string s = "N";
-                        string q5 = "N";
+                        string checkDigit = "N";
+                        string printLine = "Y";
+                        string lineAbove = "N";
+                        string mode = "N";
                         if (!blc.IsShowText)
                         {
-                            c = "N";
+                            printLine = "N";
                         }
                         if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                         {
-                            s = "Y";
+                            lineAbove = "Y";
                         }
                         if (blc.ExtAttr[2] == 1)
                         {
-                            n = "Y";
+                            checkDigit = "Y";
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^BC" + cAngle + "," + height.ToString() + "," + c + "," + s + "," + n + "," + q5 + "^FD>;" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^BC" + cAngle + "," + height.ToString() + "," + printLine + "," + lineAbove + "," + checkDigit + "," + mode + "^FD>;" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 80://HIBC，code 128
@@ -4266,82 +4266,82 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
                     break;
                 case 38:
                     {
-                        string e2 = "Y";
-                        string n = "2";
-                        string s = "2";
-                        string d2 = "F";
+                        string security = "Y";
+                        string charactersPerRow = "2";
+                        string rows = "2";
+                        string mode = "F";
                         if (blc.ExtAttr[1] == 1)
                         {
-                            e2 = "N";
+                            security = "N";
                         }
                         if (blc.ExtAttr[2] != 0)
                         {
-                            s = blc.ExtAttr[2].ToString();
+                            rows = blc.ExtAttr[2].ToString();
                         }
-                        n = blc.ExtAttr[1].ToString();
+                        charactersPerRow = blc.ExtAttr[1].ToString();
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^BB" + cAngle + "," + height.ToString() + "," + e2 + "," + n + "," + s + "," + d2 + "^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^BB" + cAngle + "," + height.ToString() + "," + security + "," + charactersPerRow + "," + rows + "," + mode + "^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 39:
                     {
-                        string d = "N";
-                        string f = "Y";
-                        string s = "N";
+                        string checkDigit = "N";
+                        string printLine = "Y";
+                        string lineAbove = "N";
                         if (!blc.IsShowText)
                         {
-                            f = "N";
+                            printLine = "N";
                         }
                         if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                         {
-                            s = "Y";
+                            lineAbove = "Y";
                         }
                         if (blc.ExtAttr[2] == 1)
                         {
-                            d = "Y";
+                            checkDigit = "Y";
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^B1" + cAngle + "," + d + "," + height.ToString() + "," + f + "," + s + "^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^B1" + cAngle + "," + checkDigit + "," + height.ToString() + "," + printLine + "," + lineAbove + "^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 44:
                     {
-                        string e = "Y";
-                        string s = "N";
+                        string printLine = "Y";
+                        string lineAbove = "N";
                         if (!blc.IsShowText)
                         {
-                            e = "N";
+                            printLine = "N";
                         }
                         if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                         {
-                            s = "Y";
+                            lineAbove = "Y";
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^BJ" + cAngle + "," + height.ToString() + "," + e + "," + s + "^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^BJ" + cAngle + "," + height.ToString() + "," + printLine + "," + lineAbove + "^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 68:
                     {
-                        int k = (int)height;
-                        int i2 = blc.ExtAttr[4];
+                        int barHeight = (int)height;
+                        int mode = blc.ExtAttr[4];
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^BF" + cAngle + "," + k.ToString() + "," + i2.ToString() + "^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^BF" + cAngle + "," + barHeight.ToString() + "," + mode.ToString() + "^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 21:
                 case 71:
                     {
-                        int k = (int)height;
-                        int j1 = blc.ErrorLevel;
-                        int i3 = blc.ExtAttr[1];
-                        int r = blc.ExtAttr[0];
-                        string o4 = "N";
+                        int rowHeight = (int)height;
+                        int securityLevel = blc.ErrorLevel;
+                        int rows = blc.ExtAttr[1];
+                        int columns = blc.ExtAttr[0];
+                        string truncate = "N";
                         if (blc.ExtAttr[3] == 1)
                         {
-                            o4 = "Y";
+                            truncate = "Y";
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^B7" + cAngle + "," + k.ToString() + "," + j1.ToString() + "," + r.ToString() + "," + i3.ToString() + "," + o4 + "^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^B7" + cAngle + "," + rowHeight.ToString() + "," + securityLevel.ToString() + "," + columns.ToString() + "," + rows.ToString() + "," + truncate + "^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 47:
@@ -4350,66 +4350,66 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
                 case 50:
                     {
 
-                        string it = "Y";
-                        string i5 = "N";
+                        string printLine = "Y";
+                        string lineAbove = "N";
                         if (!blc.IsShowText)
                         {
-                            it = "N";
+                            printLine = "N";
                         }
                         if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                         {
-                            i5 = "Y";
+                            lineAbove = "Y";
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^BZ" + cAngle + "," + height.ToString() + "," + it + "," + i5 + ",0^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^BZ" + cAngle + "," + height.ToString() + "," + printLine + "," + lineAbove + ",0^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 77:
                     {
-                        string e3 = "Y";
-                        string t4 = "N";
+                        string printLine = "Y";
+                        string lineAbove = "N";
                         if (!blc.IsShowText)
                         {
-                            e3 = "N";
+                            printLine = "N";
                         }
                         if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                         {
-                            t4 = "Y";
+                            lineAbove = "Y";
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^BZ" + cAngle + "," + height.ToString() + "," + e3 + "," + t4 + ",3^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^BZ" + cAngle + "," + height.ToString() + "," + printLine + "," + lineAbove + ",3^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 73:
                     {
-                        string it = "Y";
-                        string i5 = "N";
+                        string printLine = "Y";
+                        string lineAbove = "N";
                         if (!blc.IsShowText)
                         {
-                            it = "N";
+                            printLine = "N";
                         }
                         if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                         {
-                            i5 = "Y";
+                            lineAbove = "Y";
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^BZ" + cAngle + "," + height.ToString() + "," + it + "," + i5 + ",0^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^BZ" + cAngle + "," + height.ToString() + "," + printLine + "," + lineAbove + ",0^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 75:
                     {
-                        string e3 = "Y";
-                        string t4 = "N";
+                        string printLine = "Y";
+                        string lineAbove = "N";
                         if (!blc.IsShowText)
                         {
-                            e3 = "N";
+                            printLine = "N";
                         }
                         if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                         {
-                            t4 = "Y";
+                            lineAbove = "Y";
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^B1" + cAngle + "," + height.ToString() + "," + e3 + "," + t4 + ",3^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^B1" + cAngle + "," + height.ToString() + "," + printLine + "," + lineAbove + ",3^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 17:
@@ -4419,44 +4419,44 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
                 case 83:
                 case 89:
                     {
-                        int j1 = 1;
+                        int magnification = 1;
                         // Size is CodeSize divided by 150 and truncated, with a minimum of 1. For
                         // example, 500 gives 3.
                         if (blc.CodeSize > 150)
                         {
-                            j1 = blc.CodeSize / 150;
+                            magnification = blc.CodeSize / 150;
                         }
-                        string u = "N";
+                        string eci = "N";
                         if (blc.ECIMode == 1)
                         {
-                            u = "Y";
+                            eci = "Y";
                         }
-                        int g1 = blc.ErrorLevel;
-                        string p4 = "N";
+                        int errorControl = blc.ErrorLevel;
+                        string menuSymbol = "N";
                         if (blc.ExtAttr[0] == 1)
                         {
-                            p4 = "Y";
+                            menuSymbol = "Y";
                         }
-                        int i3 = blc.ExtAttr[3];
-                        int st = 0;
+                        int appendCount = blc.ExtAttr[3];
+                        int appendId = 0;
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^B0" + cAngle + "," + j1.ToString() + "," + u + "," + g1.ToString() + "," + p4 + "," + i3.ToString() + "," + st.ToString() + "^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^B0" + cAngle + "," + magnification.ToString() + "," + eci + "," + errorControl.ToString() + "," + menuSymbol + "," + appendCount.ToString() + "," + appendId.ToString() + "^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 72:
                     {
-                        string e4 = "Y";
-                        string u1 = "N";
+                        string printLine = "Y";
+                        string lineAbove = "N";
                         if (!blc.IsShowText)
                         {
-                            e4 = "N";
+                            printLine = "N";
                         }
                         if (blc.Position == ZintNet.TextPosition.AboveBarcode)
                         {
-                            u1 = "Y";
+                            lineAbove = "Y";
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^B5" + cAngle + "," + height.ToString() + "," + e4 + "," + u1 + "^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^B5" + cAngle + "," + height.ToString() + "," + printLine + "," + lineAbove + "^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 16:
@@ -4468,58 +4468,58 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
                 case 84:
                 case 87:
                     {
-                        int m = 1;
+                        int model = 1;
                         // ExtAttr[3] set to 1 selects model 2. Every other value selects model 1.
                         if (blc.ExtAttr[3] == 1)
                         {
-                            m = 2;
+                            model = 2;
                         }
-                        int k = 0;
+                        int magnification = 0;
                         // The QR magnification is CodeSize/150, or 0 when CodeSize is 150 or less.
                         // For example, 1200 gives 8.
                         if (blc.CodeSize > 150)
                         {
-                            k = blc.CodeSize / 150;
+                            magnification = blc.CodeSize / 150;
                         }
-                        string j1 = "L";
-                        int l1 = blc.ErrorLevel;
+                        string errorCorrection = "L";
+                        int errorLevel = blc.ErrorLevel;
                         // Error levels 0–3 map to L, M, Q and H. Other values keep L.
-                        switch (l1)
+                        switch (errorLevel)
                         {
                             case 0:
-                                j1 = "L";
+                                errorCorrection = "L";
                                 break;
                             case 1:
-                                j1 = "M";
+                                errorCorrection = "M";
                                 break;
                             case 2:
-                                j1 = "Q";
+                                errorCorrection = "Q";
                                 break;
                             case 3:
-                                j1 = "H";
+                                errorCorrection = "H";
                                 break;
                         }
-                        int i3 = 7;
+                        int mask = 7;
                         // A mask value of 8 is replaced with 7. Every other ExtAttr[0] value is
                         // passed on unchanged.
                         if (blc.ExtAttr[0] != 8)
                         {
-                            i3 = blc.ExtAttr[0];
+                            mask = blc.ExtAttr[0];
                         }
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
-                        cmds = cmds + "^BQ" + cAngle + "," + m.ToString() + "," + k.ToString() + "," + j1 + "," + i3.ToString() + "^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^BQ" + cAngle + "," + model.ToString() + "," + magnification.ToString() + "," + errorCorrection + "," + mask.ToString() + "^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
                 case 29:
                     {
 
-                        int i4 = blc.ExtAttr[0];
-                        int e = 1;
-                        int w = 1;
+                        int mode = blc.ExtAttr[0];
+                        int symbolNumber = 1;
+                        int symbolCount = 1;
                         cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^BY" + ((int)xdemensionPiexl).ToString() + System.Environment.NewLine;
                         // ^BD takes no ^FO orientation letter. Its first field is the mode taken
                         // from ExtAttr[0].
-                        cmds = cmds + "^BD" + i4.ToString() + "," + e.ToString() + "," + w.ToString() + "^FD" + data + "^FS" + System.Environment.NewLine;
+                        cmds = cmds + "^BD" + mode.ToString() + "," + symbolNumber.ToString() + "," + symbolCount.ToString() + "^FD" + data + "^FS" + System.Environment.NewLine;
                     }
                     break;
             }
