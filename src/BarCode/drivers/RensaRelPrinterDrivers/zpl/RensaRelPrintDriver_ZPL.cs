@@ -4552,14 +4552,14 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
                 w = end_x - start_x;
                 h = 0;
             }
-            int c = 0;
-            string d = "B";
+            int rounding = 0;
+            string lineColor = "B";
             // Only exactly Color.White is drawn white. Every other colour is drawn black.
             if (color == System.Drawing.Color.White)
             {
-                d = "W";
+                lineColor = "W";
             }
-            cmds = cmds + "^FO" + start_x.ToString() + "," + start_y.ToString() + "^GB" + w.ToString() + "," + h.ToString() + "," + linewidth.ToString() + "," + d + "," + c.ToString() + "^FS" + System.Environment.NewLine;
+            cmds = cmds + "^FO" + start_x.ToString() + "," + start_y.ToString() + "^GB" + w.ToString() + "," + h.ToString() + "," + linewidth.ToString() + "," + lineColor + "," + rounding.ToString() + "^FS" + System.Environment.NewLine;
         }
         /// <summary>
         /// 创建圆角矩形
@@ -4575,13 +4575,13 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
             int m1 = height;
             // The radius is divided by 10 and truncated to give the ^GB rounding field. For
             // example, 35 gives 3. The parser multiplies by 10 on the way back in.
-            int n = (int)r / 10;
-            string c = "B";
+            int rounding = (int)r / 10;
+            string lineColor = "B";
             if (color == System.Drawing.Color.White)
             {
-                c = "W";
+                lineColor = "W";
             }
-            cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^GB" + width.ToString() + "," + height.ToString() + "," + lineWidth.ToString() + "," + c + "," + n.ToString() + "^FS" + System.Environment.NewLine;
+            cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^GB" + width.ToString() + "," + height.ToString() + "," + lineWidth.ToString() + "," + lineColor + "," + rounding.ToString() + "^FS" + System.Environment.NewLine;
         }
         /// <summary>
         /// 创建直角矩形
@@ -4592,13 +4592,13 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
         /// <param name="height"></param>
         public void RensaRelrRectangle(int x, int y, int width, int height, int lineWidth, System.Drawing.Color color)
         {
-            int n = 0;
-            string c = "B";
+            int rounding = 0;
+            string lineColor = "B";
             if (color == System.Drawing.Color.White)
             {
-                c = "W";
+                lineColor = "W";
             }
-            cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^GB" + width.ToString() + "," + height.ToString() + "," + lineWidth.ToString() + "," + c + "," + n.ToString() + "^FS" + System.Environment.NewLine;
+            cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^GB" + width.ToString() + "," + height.ToString() + "," + lineWidth.ToString() + "," + lineColor + "," + rounding.ToString() + "^FS" + System.Environment.NewLine;
         }
         /// <summary>
         /// 创建矩形对角线
@@ -4612,24 +4612,24 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
         {
             // Orientation 0 draws the right-leaning diagonal (R), and any other value draws the
             // left one (L). The box outline is written before the diagonal.
-            string s = "R";
+            string diagonal = "R";
             if (orientation == 0)
             {
                 //R表示右斜对角线，左对角线是L.
-                s = "R";
+                diagonal = "R";
             }
             else
             {
-                s = "L";
+                diagonal = "L";
             }
-            int n = 0;
-            string c = "B";
+            int rounding = 0;
+            string lineColor = "B";
             if (color == System.Drawing.Color.White)
             {
-                c = "W";
+                lineColor = "W";
             }
-            cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^GB" + width.ToString() + "," + height.ToString() + "," + lineWidth.ToString() + "," + c + "," + n.ToString() + "^FS" + System.Environment.NewLine;
-            cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^GD" + width.ToString() + "," + height.ToString() + "," + lineWidth.ToString() + "," + c + "," + s + "^FS" + System.Environment.NewLine;
+            cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^GB" + width.ToString() + "," + height.ToString() + "," + lineWidth.ToString() + "," + lineColor + "," + rounding.ToString() + "^FS" + System.Environment.NewLine;
+            cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^GD" + width.ToString() + "," + height.ToString() + "," + lineWidth.ToString() + "," + lineColor + "," + diagonal + "^FS" + System.Environment.NewLine;
         }
         /// <summary>
         /// 将图片转换成带位置的图形指令
@@ -4731,12 +4731,12 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
             {
                 lineWidth = 1;
             }
-            string c = "B";
+            string lineColor = "B";
             if (color == System.Drawing.Color.White)
             {
-                c = "W";
+                lineColor = "W";
             }
-            cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^GC" + r.ToString() + "," + lineWidth.ToString() + "," + c + "^FS" + System.Environment.NewLine;
+            cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^GC" + r.ToString() + "," + lineWidth.ToString() + "," + lineColor + "^FS" + System.Environment.NewLine;
         }
         /// <summary>
         /// 创建空心椭圆
@@ -4751,12 +4751,12 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
             {
                 lineWidth = 1;
             }
-            string c = "B";
+            string lineColor = "B";
             if (color == System.Drawing.Color.White)
             {
-                c = "W";
+                lineColor = "W";
             }
-            cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^GE" + width.ToString() + "," + height.ToString() + "," + lineWidth.ToString() + "," + c + "^FS" + System.Environment.NewLine;
+            cmds = cmds + "^FO" + x.ToString() + "," + y.ToString() + "^GE" + width.ToString() + "," + height.ToString() + "," + lineWidth.ToString() + "," + lineColor + "^FS" + System.Environment.NewLine;
         }
         public void RensaRelrDiamond(int x, int y, int width, int height, float lineWidth, System.Drawing.Color color)
         {
@@ -4769,11 +4769,11 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
             int cp_end = 3;
             int cp_length = 0;
             int partition = 0;
-            int x = Prefix.Length;
+            int prefixLength = Prefix.Length;
             // The prefix digit count selects the partition and the company-prefix bit length. For
             // example, 7 digits gives partition 5 and 24 bits, and 12 digits gives partition 0 and
             // 40 bits.
-            switch (x)
+            switch (prefixLength)
             {
                 case 12:
                     cp_length = 40;
