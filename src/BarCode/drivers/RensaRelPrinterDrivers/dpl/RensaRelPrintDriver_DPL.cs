@@ -592,7 +592,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
             this.pageWidth = pageWidth = (int)Math.Ceiling(pageWidth);
             this.pageHeight = pageHeight = (int)Math.Ceiling(pageHeight);
 
-            bool isF = true;
+            bool showText = true;
 
             // Every "<CR>" token becomes a line break, so scripts produced by this class, which
             // end lines with both "<CR>" and a newline, yield empty lines that the filter below
@@ -600,19 +600,19 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
             cmd_script = cmd_script.Replace("<CR>", "\n");
             List<string> ls = new List<string>();
             string[] _ls = cmd_script.Split(new char[] { '\n' });
-            Queue<string> que = new Queue<string>();
+            Queue<string> lineQueue = new Queue<string>();
             foreach (string item in _ls)
             {
                 // Only non-empty lines are kept, trimmed; whitespace-only lines survive as empty
                 // strings after Trim.
                 if (item != Environment.NewLine && item != "\r\n" && item != "\r" && item != "\n" && item != "")
                 {
-                    que.Enqueue(item.Trim());
+                    lineQueue.Enqueue(item.Trim());
                 }
             }
-            while (que.Count != 0)
+            while (lineQueue.Count != 0)
             {
-                string element = que.Dequeue();
+                string element = lineQueue.Dequeue();
                 ls.Add(element);
             }
             // width and height later hold the printer DPI, set when a KW or Kc command is read.
@@ -972,7 +972,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                     err_msg += "第" + index + "行的" + completeCmd + "指令错误，错误原因：" + ex.Message + Environment.NewLine;
                 }
             }
-            // Second pass: the defaults below apply when a command does not set them. l selects
+            // Second pass: the defaults below apply when a command does not set them. layerKind selects
             // the layer kind to create (0 text, 1 barcode, 2 image, 3 line, 5 circle, 6 box); 255
             // creates nothing.
             int cindex = 0;
@@ -982,8 +982,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                 string px2 = "0";
                 string py2 = "0";
                 string data = "";
-                int ww = 120;
-                int mll = 0;
+                int objectWidth = 120;
+                int objectHeight = 0;
                 int angle = 0;
                 int xdim = 1;
                 int bar_height = 0;
@@ -998,10 +998,10 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                 bool thin = false;
                 int line_width = 1;
                 int direct = 0;
-                int hh = 0;
+                int lineLength = 0;
                 int radius = 0;
                 int diameter = 0;
-                int l = 255;
+                int layerKind = 255;
                 string imagePath = "";
                 Color color = Color.Black;
                 try
@@ -1090,7 +1090,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "8":
                                 case "9":
                                     {
-                                        l = 0;
+                                        layerKind = 0;
                                         // Converts the DPL rotation digit 1..4 back to the
                                         // designer's 0..3.
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
@@ -1120,9 +1120,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "a":
                                     {
                                         codeType = 11;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1143,9 +1143,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "b":
                                     {
                                         codeType = 2;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1166,9 +1166,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "c":
                                     {
                                         codeType = 3;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1189,9 +1189,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "d":
                                     {
                                         codeType = 42;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1212,9 +1212,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "e":
                                     {
                                         codeType = 12;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1235,9 +1235,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "f":
                                     {
                                         codeType = 0;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1258,9 +1258,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "g":
                                     {
                                         codeType = 1;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1281,9 +1281,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "h":
                                     {
                                         codeType = 80;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1304,9 +1304,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "i":
                                     {
                                         codeType = 18;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1327,9 +1327,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "j":
                                     {
                                         codeType = 42;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1351,9 +1351,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "k":
                                     {
                                         codeType = 34;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1374,9 +1374,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "l":
                                     {
                                         codeType = 4;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1397,9 +1397,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "m":
                                     {
                                         codeType = 1;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1426,9 +1426,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "n":
                                     {
                                         codeType = 1;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1452,9 +1452,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "o":
                                     {
                                         codeType = 9;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1474,9 +1474,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "p":
                                     {
                                         codeType = 73;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1497,9 +1497,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "q":
                                     {
                                         codeType = 89;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1520,9 +1520,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "r":
                                     {
                                         codeType = 89;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1543,9 +1543,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "s":
                                     {
                                         codeType = 89;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1566,9 +1566,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "t":
                                     {
                                         codeType = 31;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1589,11 +1589,11 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "u":
                                     {
                                         codeType = 29;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
                                         // This type uses the default height of 120 instead of the
                                         // height field.
-                                        mll = ww;
+                                        objectHeight = objectWidth;
                                         ExtAttr[0] = 2;
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
@@ -1614,9 +1614,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "v":
                                     {
                                         codeType = 64;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1637,9 +1637,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "Z":
                                     {
                                         codeType = 21;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1672,7 +1672,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                     }
                                 case "X":
                                     {
-                                        l = 0;
+                                        layerKind = 0;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
                                         scode = mn.Childs[1].Data;
                                         px2 = mn.Childs[5].Data;
@@ -1695,24 +1695,24 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                                 int lw = Convert.ToInt32(mn.Childs[8].Data);
                                                 int lh = Convert.ToInt32(mn.Childs[9].Data);
                                                 direct = 1;
-                                                l = 3;
+                                                layerKind = 3;
                                                 // The longer side is taken as the length. If it is
                                                 // the horizontal side the line is horizontal (direct
                                                 // 1); otherwise it is vertical (direct 0).
                                                 if (lw > lh)
                                                 {
                                                     direct = 1;
-                                                    hh = lw;
+                                                    lineLength = lw;
                                                     line_width = lh;
-                                                    hh = RensaRelMillimeterToPixel(width, Convert.ToDouble(hh) / 10);
+                                                    lineLength = RensaRelMillimeterToPixel(width, Convert.ToDouble(lineLength) / 10);
                                                     line_width = RensaRelMillimeterToPixel(height, Convert.ToDouble(line_width) / 10);
                                                 }
                                                 else
                                                 {
                                                     direct = 0;
-                                                    hh = lh;
+                                                    lineLength = lh;
                                                     line_width = lw;
-                                                    hh = RensaRelMillimeterToPixel(height, Convert.ToDouble(hh) / 10);
+                                                    lineLength = RensaRelMillimeterToPixel(height, Convert.ToDouble(lineLength) / 10);
                                                     line_width = RensaRelMillimeterToPixel(width, Convert.ToDouble(line_width) / 10);
                                                 }
                                                 break;
@@ -1722,17 +1722,17 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                                 int vv = Convert.ToInt32(mn.Childs[9].Data);
                                                 int ttt = Convert.ToInt32(mn.Childs[10].Data);
                                                 int sss = Convert.ToInt32(mn.Childs[11].Data);
-                                                l = 6;
-                                                ww = uu;
-                                                mll = vv;
+                                                layerKind = 6;
+                                                objectWidth = uu;
+                                                objectHeight = vv;
                                                 line_width = ttt;
-                                                ww = RensaRelMillimeterToPixel(width, Convert.ToDouble(ww) / 10);
-                                                mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mll) / 10);
+                                                objectWidth = RensaRelMillimeterToPixel(width, Convert.ToDouble(objectWidth) / 10);
+                                                objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(objectHeight) / 10);
                                                 line_width = RensaRelMillimeterToPixel(height, Convert.ToDouble(line_width) / 10);
                                                 break;
                                             case "C":
                                                 int ww3 = Convert.ToInt32(mn.Childs[8].Data);
-                                                l = 5;
+                                                layerKind = 5;
                                                 diameter = RensaRelMillimeterToPixel(width, Convert.ToDouble(ww3) / 10);
                                                 break;
                                         }
@@ -1742,11 +1742,11 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "W1C":
                                     {
                                         codeType = 20;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
                                         xdim = Convert.ToInt32(mn.Childs[2].Data);
                                         xdim = Convert.ToInt32(mn.Childs[3].Data);
-                                        mll = ww;
+                                        objectHeight = objectWidth;
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1825,9 +1825,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                     {
                                         codeType = 16;
                                         ExtAttr[1] = 1;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = ww;
+                                        objectHeight = objectWidth;
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1847,10 +1847,10 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "W1D":
                                     {
                                         codeType = 16;
-                                        l = 1;
+                                        layerKind = 1;
                                         ExtAttr[1] = 0;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = ww;
+                                        objectHeight = objectWidth;
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1871,10 +1871,10 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "W1F":
                                     {
                                         codeType = 17;
-                                        l = 1;
+                                        layerKind = 1;
                                         ExtAttr[1] = 0;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = ww;
+                                        objectHeight = objectWidth;
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1895,9 +1895,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "W1I":
                                     {
                                         codeType = 86;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1917,9 +1917,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "W1J":
                                     {
                                         codeType = 13;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1939,9 +1939,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "W1L":
                                     {
                                         codeType = 72;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1962,9 +1962,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "W1n":
                                     {
                                         codeType = 41;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -1984,9 +1984,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "W1p":
                                     {
                                         codeType = 75;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -2007,9 +2007,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "W1s":
                                     {
                                         codeType = 44;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -2030,9 +2030,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "W1y":
                                     {
                                         codeType = 24;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -2053,9 +2053,9 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                                 case "W1Z":
                                     {
                                         codeType = 68;
-                                        l = 1;
+                                        layerKind = 1;
                                         angle = Convert.ToInt32(mn.Childs[0].Data) - 1;
-                                        mll = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
+                                        objectHeight = RensaRelMillimeterToPixel(height, Convert.ToDouble(mn.Childs[4].Data) / 10);
                                         px2 = mn.Childs[5].Data;
                                         py2 = mn.Childs[6].Data;
                                         py2 = (this.pageHeight * 10 - Convert.ToDouble(py2)).ToString();
@@ -2081,7 +2081,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                     }
                     // Builds the layer chosen by l. Each layer name is its type followed by the
                     // current layer count, for example "Text3".
-                    switch (l)
+                    switch (layerKind)
                     {
                         case 0:
                             {
@@ -2118,16 +2118,16 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                             {
                                 // Height and width go from printer dots back to screen pixels at
                                 // the config's DPI.
-                                mll = RensaRelDPIChange(height, (int)pcf.DpiY, Convert.ToInt32(mll));
-                                ww = RensaRelDPIChange(width, (int)pcf.DpiX, Convert.ToInt32(ww));
-                                BarCodeLayer extLayer = new BarCodeLayer(data, ww, mll, codeType,
-                                    isF, bar_height, ZintNet.TextAlignment.Center, ZintNet.TextPosition.UnderBarcode, 1500, -1, -1, ZintNet.ITF14BearerStyle.Rectangle, ZintNet.EncodingMode.Standard, 0.33f);
+                                objectHeight = RensaRelDPIChange(height, (int)pcf.DpiY, Convert.ToInt32(objectHeight));
+                                objectWidth = RensaRelDPIChange(width, (int)pcf.DpiX, Convert.ToInt32(objectWidth));
+                                BarCodeLayer extLayer = new BarCodeLayer(data, objectWidth, objectHeight, codeType,
+                                    showText, bar_height, ZintNet.TextAlignment.Center, ZintNet.TextPosition.UnderBarcode, 1500, -1, -1, ZintNet.ITF14BearerStyle.Rectangle, ZintNet.EncodingMode.Standard, 0.33f);
 
                                 int i = pcf.Layers.Count;
                                 extLayer.layerName = extLayer.layerType.ToString() + i.ToString();
                                 extLayer.Rotat = angle;
                                 extLayer.supplementText = stext;
-                                extLayer.IsShowText = isF;
+                                extLayer.IsShowText = showText;
                                 extLayer.ErrorLevel = errorlevel;
                                 extLayer.CodeSize = code_height;
                                 extLayer.XDimension = xdim;
@@ -2147,57 +2147,57 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.dpl
                             Bitmap bit = new Bitmap(imagePath);
                             int w = this.RensaRelDPIChange(width, (int)pcf.DpiX, bit.Width);
                             int h = this.RensaRelDPIChange(height, (int)pcf.DpiY, bit.Height);
-                            ImageLayer extLayer2 = new ImageLayer(imagePath, w, h, 0, false, "");
+                            ImageLayer imageLayer = new ImageLayer(imagePath, w, h, 0, false, "");
                             int i2 = pcf.Layers.Count;
-                            extLayer2.layerName = extLayer2.layerType.ToString() + i2.ToString();
-                            extLayer2.Top = this.RensaRelDPIChange(height, (int)pcf.DpiY, Convert.ToInt32(py2));
-                            extLayer2.Left = this.RensaRelDPIChange(width, (int)pcf.DpiX, Convert.ToInt32(px2));
-                            pcf.Layers.Add(extLayer2);
+                            imageLayer.layerName = imageLayer.layerType.ToString() + i2.ToString();
+                            imageLayer.Top = this.RensaRelDPIChange(height, (int)pcf.DpiY, Convert.ToInt32(py2));
+                            imageLayer.Left = this.RensaRelDPIChange(width, (int)pcf.DpiX, Convert.ToInt32(px2));
+                            pcf.Layers.Add(imageLayer);
                             break;
                         case 3:
-                            hh = RensaRelDPIChange(height, (int)pcf.DpiY, Convert.ToInt32(hh));
+                            lineLength = RensaRelDPIChange(height, (int)pcf.DpiY, Convert.ToInt32(lineLength));
                             line_width = RensaRelDPIChange(width, (int)pcf.DpiX, Convert.ToInt32(line_width));
-                            LineLayer extLayer3 = new LineLayer(line_width, hh, direct, color);
+                            LineLayer lineLayer = new LineLayer(line_width, lineLength, direct, color);
                             int i3 = pcf.Layers.Count;
-                            extLayer3.layerName = extLayer3.layerType.ToString() + i3.ToString();
-                            extLayer3.Top = this.RensaRelDPIChange(height, (int)pcf.DpiY, Convert.ToInt32(py2));
-                            extLayer3.Left = this.RensaRelDPIChange(width, (int)pcf.DpiX, Convert.ToInt32(px2));
-                            pcf.Layers.Add(extLayer3);
+                            lineLayer.layerName = lineLayer.layerType.ToString() + i3.ToString();
+                            lineLayer.Top = this.RensaRelDPIChange(height, (int)pcf.DpiY, Convert.ToInt32(py2));
+                            lineLayer.Left = this.RensaRelDPIChange(width, (int)pcf.DpiX, Convert.ToInt32(px2));
+                            pcf.Layers.Add(lineLayer);
                             break;
                         case 4:
-                            RoundRectangleLayer extLayer4 = new RoundRectangleLayer(ww, mll, line_width, radius, color);
+                            RoundRectangleLayer roundRectangleLayer = new RoundRectangleLayer(objectWidth, objectHeight, line_width, radius, color);
                             int i4 = pcf.Layers.Count;
-                            extLayer4.layerName = extLayer4.layerType.ToString() + i4.ToString();
-                            extLayer4.Top = this.RensaRelDPIChange(height, (int)pcf.DpiY, Convert.ToInt32(py2));
-                            extLayer4.Left = this.RensaRelDPIChange(width, (int)pcf.DpiX, Convert.ToInt32(px2));
-                            pcf.Layers.Add(extLayer4);
+                            roundRectangleLayer.layerName = roundRectangleLayer.layerType.ToString() + i4.ToString();
+                            roundRectangleLayer.Top = this.RensaRelDPIChange(height, (int)pcf.DpiY, Convert.ToInt32(py2));
+                            roundRectangleLayer.Left = this.RensaRelDPIChange(width, (int)pcf.DpiX, Convert.ToInt32(px2));
+                            pcf.Layers.Add(roundRectangleLayer);
                             break;
                         case 5:
                             diameter = RensaRelDPIChange(width, (int)pcf.DpiX, Convert.ToInt32(diameter));
-                            EllipseLayer extLayer5 = new EllipseLayer(diameter, diameter, line_width, Color.Black);
+                            EllipseLayer circleLayer = new EllipseLayer(diameter, diameter, line_width, Color.Black);
                             int i5 = pcf.Layers.Count;
-                            extLayer5.layerName = extLayer5.layerType.ToString() + i5.ToString();
-                            extLayer5.Top = this.RensaRelDPIChange(height, (int)pcf.DpiY, Convert.ToInt32(py2));
-                            extLayer5.Left = this.RensaRelDPIChange(width, (int)pcf.DpiX, Convert.ToInt32(px2));
-                            pcf.Layers.Add(extLayer5);
+                            circleLayer.layerName = circleLayer.layerType.ToString() + i5.ToString();
+                            circleLayer.Top = this.RensaRelDPIChange(height, (int)pcf.DpiY, Convert.ToInt32(py2));
+                            circleLayer.Left = this.RensaRelDPIChange(width, (int)pcf.DpiX, Convert.ToInt32(px2));
+                            pcf.Layers.Add(circleLayer);
                             break;
                         case 6:
-                            mll = RensaRelDPIChange(height, (int)pcf.DpiY, Convert.ToInt32(mll));
-                            ww = RensaRelDPIChange(width, (int)pcf.DpiX, Convert.ToInt32(ww));
-                            RectangleLayer extLayer6 = new RectangleLayer(ww, mll, line_width, color, 1, 1);
+                            objectHeight = RensaRelDPIChange(height, (int)pcf.DpiY, Convert.ToInt32(objectHeight));
+                            objectWidth = RensaRelDPIChange(width, (int)pcf.DpiX, Convert.ToInt32(objectWidth));
+                            RectangleLayer rectangleLayer = new RectangleLayer(objectWidth, objectHeight, line_width, color, 1, 1);
                             int i6 = pcf.Layers.Count;
-                            extLayer6.layerName = extLayer6.layerType.ToString() + i6.ToString();
-                            extLayer6.Top = this.RensaRelDPIChange(height, (int)pcf.DpiY, Convert.ToInt32(py2));
-                            extLayer6.Left = this.RensaRelDPIChange(width, (int)pcf.DpiX, Convert.ToInt32(px2));
-                            pcf.Layers.Add(extLayer6);
+                            rectangleLayer.layerName = rectangleLayer.layerType.ToString() + i6.ToString();
+                            rectangleLayer.Top = this.RensaRelDPIChange(height, (int)pcf.DpiY, Convert.ToInt32(py2));
+                            rectangleLayer.Left = this.RensaRelDPIChange(width, (int)pcf.DpiX, Convert.ToInt32(px2));
+                            pcf.Layers.Add(rectangleLayer);
                             break;
                         case 7:
-                            EllipseLayer extLayer7 = new EllipseLayer(ww, mll, line_width, Color.Black);
+                            EllipseLayer ellipseLayer = new EllipseLayer(objectWidth, objectHeight, line_width, Color.Black);
                             int i7 = pcf.Layers.Count;
-                            extLayer7.layerName = extLayer7.layerType.ToString() + i7.ToString();
-                            extLayer7.Top = this.RensaRelDPIChange(height, (int)pcf.DpiY, Convert.ToInt32(py2));
-                            extLayer7.Left = this.RensaRelDPIChange(width, (int)pcf.DpiX, Convert.ToInt32(px2));
-                            pcf.Layers.Add(extLayer7);
+                            ellipseLayer.layerName = ellipseLayer.layerType.ToString() + i7.ToString();
+                            ellipseLayer.Top = this.RensaRelDPIChange(height, (int)pcf.DpiY, Convert.ToInt32(py2));
+                            ellipseLayer.Left = this.RensaRelDPIChange(width, (int)pcf.DpiX, Convert.ToInt32(px2));
+                            pcf.Layers.Add(ellipseLayer);
                             break;
                     }
                     // cindex counts successfully processed commands only, so the number in the
