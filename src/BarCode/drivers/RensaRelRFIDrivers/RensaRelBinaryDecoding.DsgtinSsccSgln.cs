@@ -85,11 +85,11 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 DateValue.Set(k, BArray.Get(k + 16));
             }
 
-            Byte[] TK = RensaRelCommon.BitArray2Bytes(DateTypeIdentifier);
+            Byte[] dateTypeBytes = RensaRelCommon.BitArray2Bytes(DateTypeIdentifier);
             string rDateTypeIndicator = "";
             // The date type maps to a GS1 application identifier. An unrecognised code leaves the
             // key empty, producing "?=" followed by the date.
-            switch ((DateTypeIndicator)TK[0])
+            switch ((DateTypeIndicator)dateTypeBytes[0])
             {
                 case DateTypeIndicator.BestBeforeDate:
                     rDateTypeIndicator = "15";
@@ -115,15 +115,15 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 default:
                     break;
             }
-            byte[] JD = RensaRelCommon.BitArray2Bytes(DateValue);
+            byte[] dateBytes = RensaRelCommon.BitArray2Bytes(DateValue);
             // The 16-bit date is split 7/4/5 bits into year, month and day, each printed as two
-            // digits. For example, JD = {0x30, 0x6F} gives year 0x30 >> 1 = 24, month ((0x30 & 1)
+            // digits. For example, dateBytes = {0x30, 0x6F} gives year 0x30 >> 1 = 24, month ((0x30 & 1)
             // << 3) | (0x6F >> 5) = 3, and day 0x6F & 0x1F = 15, so the result is "240315".
-            string M1 = Convert.ToInt16((Byte)(((JD[0] >> 1))& 0x7F)).ToString("00");
-            // The month spans a byte boundary: its top bit is the low bit of JD[0] and its lower
-            // three bits are the top three bits of JD[1].
-            string M2 = Convert.ToInt16((Byte)((Byte)(((JD[0] & 1)) << 3) | ((JD[1] >> 5) & 0x07))).ToString("00");
-            string M3 = Convert.ToInt16((Byte)(JD[1] & 0x1F)).ToString("00");
+            string year = Convert.ToInt16((Byte)(((dateBytes[0] >> 1))& 0x7F)).ToString("00");
+            // The month spans a byte boundary: its top bit is the low bit of dateBytes[0] and its lower
+            // three bits are the top three bits of dateBytes[1].
+            string month = Convert.ToInt16((Byte)((Byte)(((dateBytes[0] & 1)) << 3) | ((dateBytes[1] >> 5) & 0x07))).ToString("00");
+            string day = Convert.ToInt16((Byte)(dateBytes[1] & 0x1F)).ToString("00");
 
             switch ((EncodingIndicator)EncodingIndicatorData)
             {
@@ -174,7 +174,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
             BitArray CIFilterLngIndicator = new BitArray(1);
             BitArray CIFilterLength = new BitArray(6);
-            string ASCII;
+            string hostName;
 
             // 32 + 56 + 8 equals the 12 + 20 used below, so the host-name indicator bit sits right
             // after the serial, at 96 + serial bits. The following 6-bit length and the characters
@@ -206,14 +206,14 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
             if (CIFilterLngIndicator.Get(0) == false)
             {
-                ASCII = RensaRelCommon.BitArray2URNCode40(CIFilter);
+                hostName = RensaRelCommon.BitArray2URNCode40(CIFilter);
             }
             else
             {
-                ASCII = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(CIFilter, EncodingIndicator.VariableLength7bitASCII, iCIFilterLength);
+                hostName = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(CIFilter, EncodingIndicator.VariableLength7bitASCII, iCIFilterLength);
             }
 
-            return "https://" + ASCII + "/01/" + GS1GTIN + "/21/" + SerialString + "?" + rDateTypeIndicator + "=" + M1 + M2 + M3;
+            return "https://" + hostName + "/01/" + GS1GTIN + "/21/" + SerialString + "?" + rDateTypeIndicator + "=" + year + month + day;
 
         }
         /// <summary>
@@ -324,10 +324,10 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             byte[] timeData = RensaRelCommon.BitArray2Bytes(DateValue);
             // Same 7/4/5 split as the string decoder: year from the top seven bits, month across
             // the byte boundary, day from the low five bits, each padded to two digits.
-            string M1 = Convert.ToInt16((Byte)(((timeData[0] >> 1))& 0x7F)).ToString("00");
-            string M2 = Convert.ToInt16((Byte)((Byte)(((timeData[0] & 1)) << 3) | ((timeData[1] >> 5) & 0x07))).ToString("00");
-            string M3 = Convert.ToInt16((Byte)(timeData[1] & 0x1F)).ToString("00");
-            pluplus.DateValue = M1+M2+M3;
+            string year = Convert.ToInt16((Byte)(((timeData[0] >> 1))& 0x7F)).ToString("00");
+            string month = Convert.ToInt16((Byte)((Byte)(((timeData[0] & 1)) << 3) | ((timeData[1] >> 5) & 0x07))).ToString("00");
+            string day = Convert.ToInt16((Byte)(timeData[1] & 0x1F)).ToString("00");
+            pluplus.DateValue = year+month+day;
             switch ((EncodingIndicator)EncodingIndicatorData)
             {
                 case EncodingIndicator.VariableLength7bitASCII:
@@ -401,24 +401,24 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             {
                 CIFilter.Set(p, BArray.Get(p + 12 + 20 + SGTINFullGTinBCD.Count + 8 + SerialNumIndicator.Count + CIFilterLngIndicator.Count + CIFilterLength.Count));
             }
-            string ASCII;
+            string hostName;
             pluplus.hostNameLength= iCIFilterLength;
             if (CIFilterLngIndicator.Get(0) == false)
             {
-                ASCII = RensaRelCommon.BitArray2URNCode40(CIFilter);
+                hostName = RensaRelCommon.BitArray2URNCode40(CIFilter);
             }
             else
             {
-                ASCII = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(CIFilter, EncodingIndicator.VariableLength7bitASCII, iCIFilterLength);
+                hostName = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(CIFilter, EncodingIndicator.VariableLength7bitASCII, iCIFilterLength);
             }
-            pluplus.hostName=ASCII;
-            string ss = "https://" + ASCII + "/01/";
-            ss += GS1GTIN + "/";
-            ss += "21/";
-            ss += SerialString + "?";
-            ss += rDateTypeIndicator + "=";
-            ss += M1 + M2 + M3;
-            pluplus.Gs1DigitalLink= ss;
+            pluplus.hostName=hostName;
+            string digitalLink = "https://" + hostName + "/01/";
+            digitalLink += GS1GTIN + "/";
+            digitalLink += "21/";
+            digitalLink += SerialString + "?";
+            digitalLink += rDateTypeIndicator + "=";
+            digitalLink += year + month + day;
+            pluplus.Gs1DigitalLink= digitalLink;
             return pluplus;
         }
         public string DeCodingSSCC96(byte[] EpcData)
@@ -485,92 +485,92 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 prefix.Set(i, BArray.Get(i +14));
             }
 
-            Byte[] prefix1 = RensaRelCommon.BitArray2Bytes(prefix);
-            ulong prefix11;
+            Byte[] prefixBytes = RensaRelCommon.BitArray2Bytes(prefix);
+            ulong prefixValue;
             {
-                // This block right-aligns prefix1 into eight bytes and reverses it, so
+                // This block right-aligns prefixBytes into eight bytes and reverses it, so
                 // BitConverter.ToUInt64 reads it as a big-endian number. For example, {0x01, 0x02}
                 // becomes 0x0102 = 258. If there are more than eight bytes, only the last eight
                 // are kept.
-                byte[] ga = new Byte[8];
-                int inde2 = ga.Length-1 ;
-                if (ga.Length >= prefix1.Length)
+                byte[] wordBytes = new Byte[8];
+                int writeIndex = wordBytes.Length-1 ;
+                if (wordBytes.Length >= prefixBytes.Length)
                 {
-                    for (int i = (prefix1.Length-1); i >= 0; i--)
+                    for (int i = (prefixBytes.Length-1); i >= 0; i--)
                     {
-                        ga[inde2--] = prefix1[i];
+                        wordBytes[writeIndex--] = prefixBytes[i];
                     }
                 }
                 else
                 {
-                    // Only reached when prefix1 is longer than eight bytes; the leading bytes are
+                    // Only reached when prefixBytes is longer than eight bytes; the leading bytes are
                     // dropped so the value still fits a ulong.
-                    for (int i = (prefix1.Length-1); i >= (prefix1.Length - ga.Length); i--)
+                    for (int i = (prefixBytes.Length-1); i >= (prefixBytes.Length - wordBytes.Length); i--)
                     {
-                        ga[inde2--] = prefix1[i];
+                        wordBytes[writeIndex--] = prefixBytes[i];
                     }
                 }
-                Array.Reverse(ga);
-                prefix11 = BitConverter.ToUInt64(ga, 0);
+                Array.Reverse(wordBytes);
+                prefixValue = BitConverter.ToUInt64(wordBytes, 0);
             }
             for (int i = 0; i < item.Count; i++)
             {
                 item.Set(i, BArray.Get(i +14+prefix.Count));
             }
 
-            Byte[] item1 = RensaRelCommon.BitArray2Bytes(item);
-            ulong item11;
+            Byte[] itemBytes = RensaRelCommon.BitArray2Bytes(item);
+            ulong itemValue;
             {
-                byte[] ga = new Byte[8];
-                int inde2 = ga.Length-1 ;
-                if (ga.Length >= item1.Length)
+                byte[] wordBytes = new Byte[8];
+                int writeIndex = wordBytes.Length-1 ;
+                if (wordBytes.Length >= itemBytes.Length)
                 {
-                    for (int i = (item1.Length-1); i >= 0; i--)
+                    for (int i = (itemBytes.Length-1); i >= 0; i--)
                     {
-                        ga[inde2--] = item1[i];
+                        wordBytes[writeIndex--] = itemBytes[i];
                     }
                 }
                 else
                 {
-                    for (int i = (item1.Length-1); i >= (item1.Length - ga.Length); i--)
+                    for (int i = (itemBytes.Length-1); i >= (itemBytes.Length - wordBytes.Length); i--)
                     {
-                        ga[inde2--] = item1[i];
+                        wordBytes[writeIndex--] = itemBytes[i];
                     }
                 }
-                Array.Reverse(ga);
-                item11 = BitConverter.ToUInt64(ga, 0);
+                Array.Reverse(wordBytes);
+                itemValue = BitConverter.ToUInt64(wordBytes, 0);
             }
             for (int i = 0; i < serialNumber.Count; i++)
             {
                 serialNumber.Set(i, BArray.Get(i +14+item.Count+prefix.Count));
             }
 
-            Byte[] serialNumber1 = RensaRelCommon.BitArray2Bytes(serialNumber);
-            ulong serialNumber11;
+            Byte[] serialNumberBytes = RensaRelCommon.BitArray2Bytes(serialNumber);
+            ulong serialNumberValue;
             {
-                byte[] ga = new Byte[8];
-                int inde2 = ga.Length-1 ;
-                if (ga.Length >= serialNumber1.Length)
+                byte[] wordBytes = new Byte[8];
+                int writeIndex = wordBytes.Length-1 ;
+                if (wordBytes.Length >= serialNumberBytes.Length)
                 {
-                    for (int i = (serialNumber1.Length-1); i >= 0; i--)
+                    for (int i = (serialNumberBytes.Length-1); i >= 0; i--)
                     {
-                        ga[inde2--] = serialNumber1[i];
+                        wordBytes[writeIndex--] = serialNumberBytes[i];
                     }
                 }
                 else
                 {
-                    for (int i = (serialNumber1.Length-1); i >= (serialNumber1.Length - ga.Length); i--)
+                    for (int i = (serialNumberBytes.Length-1); i >= (serialNumberBytes.Length - wordBytes.Length); i--)
                     {
-                        ga[inde2--] = serialNumber1[i];
+                        wordBytes[writeIndex--] = serialNumberBytes[i];
                     }
                 }
-                Array.Reverse(ga);
-                serialNumber11 = BitConverter.ToUInt64(ga, 0);
+                Array.Reverse(wordBytes);
+                serialNumberValue = BitConverter.ToUInt64(wordBytes, 0);
             }
 
             // The item is zero-padded to partition + 5 digits. For example, partition 5 gives 10
             // digits.
-            return "urn:epc:id:sscc:"+ prefix11.ToString().PadLeft(12 - RLenthBitFlage, '0')+"."+ item11.ToString().PadLeft(RLenthBitFlage+5,'0');
+            return "urn:epc:id:sscc:"+ prefixValue.ToString().PadLeft(12 - RLenthBitFlage, '0')+"."+ itemValue.ToString().PadLeft(RLenthBitFlage+5,'0');
 
         }
 
@@ -674,9 +674,9 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             sSCC.Prefx = GS1GTIN.Substring(1, 8); ;
             sSCC.Item= GS1GTIN.Substring(9, 8); ;
             sSCC.CheckNum= GS1GTIN.Substring(17, 1); ;
-            string ss = "https://id.gs1.org/00/";
-            ss += GS1GTIN;
-            sSCC.Gs1DigitalLink= ss;
+            string digitalLink = "https://id.gs1.org/00/";
+            digitalLink += GS1GTIN;
+            sSCC.Gs1DigitalLink= digitalLink;
             return sSCC;
         }
         /// <summary>
@@ -725,7 +725,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
  
             BitArray CIFilterLngIndicator = new BitArray(1);
             BitArray CIFilterLength = new BitArray(6);
-            string ASCII = "";
+            string hostName = "";
 
             // Host-name data follows the 72-bit code directly: the indicator at bit 84, the length
             // at 85..90, and the characters from 91.
@@ -751,15 +751,15 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
             if (CIFilterLngIndicator.Get(0) == false)
             {
-                ASCII = RensaRelCommon.BitArray2URNCode40(CIFilter);
+                hostName = RensaRelCommon.BitArray2URNCode40(CIFilter);
             }
             else
             {
-                ASCII = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(CIFilter, EncodingIndicator.VariableLength7bitASCII, iCIFilterLength);
+                hostName = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(CIFilter, EncodingIndicator.VariableLength7bitASCII, iCIFilterLength);
             }
 
             // AI 00 is placed in front of the decoded 18-digit value.
-            return "https://" + ASCII + "/00/"+GS1GTIN;
+            return "https://" + hostName + "/00/"+GS1GTIN;
         }
         /// <summary>
         /// SSCCPlusPlus解编码方法
@@ -815,7 +815,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
             BitArray CIFilterLngIndicator = new BitArray(1);
             BitArray CIFilterLength = new BitArray(6);
-            string ASCII = "";
+            string hostName = "";
 
             // Indicator set means 7-bit ASCII; otherwise URN Code 40. Sizing and decoding below
             // follow the same rule.
@@ -850,16 +850,16 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
             if (CIFilterLngIndicator.Get(0) == false)
             {
-                ASCII = RensaRelCommon.BitArray2URNCode40(CIFilter);
+                hostName = RensaRelCommon.BitArray2URNCode40(CIFilter);
             }
             else
             {
-                ASCII = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(CIFilter, EncodingIndicator.VariableLength7bitASCII, iCIFilterLength);
+                hostName = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(CIFilter, EncodingIndicator.VariableLength7bitASCII, iCIFilterLength);
             }
-            sSCC.hostName = ASCII;
-            string ss = "https://" + ASCII + "/00/";
-            ss += GS1GTIN;
-            sSCC.Gs1DigitalLink= ss;
+            sSCC.hostName = hostName;
+            string digitalLink = "https://" + hostName + "/00/";
+            digitalLink += GS1GTIN;
+            sSCC.Gs1DigitalLink= digitalLink;
             return sSCC;
         }
         public string DeCodingSGLN96(byte[] EpcData)
@@ -922,54 +922,54 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 prefix.Set(i, BArray.Get(i +14));
             }
 
-            Byte[] prefix1 = RensaRelCommon.BitArray2Bytes(prefix);
-            ulong prefix11;
+            Byte[] prefixBytes = RensaRelCommon.BitArray2Bytes(prefix);
+            ulong prefixValue;
             {
-                byte[] ga = new Byte[8];
-                int inde2 = ga.Length-1 ;
-                if (ga.Length >= prefix1.Length)
+                byte[] wordBytes = new Byte[8];
+                int writeIndex = wordBytes.Length-1 ;
+                if (wordBytes.Length >= prefixBytes.Length)
                 {
-                    for (int i = (prefix1.Length-1); i >= 0; i--)
+                    for (int i = (prefixBytes.Length-1); i >= 0; i--)
                     {
-                        ga[inde2--] = prefix1[i];
+                        wordBytes[writeIndex--] = prefixBytes[i];
                     }
                 }
                 else
                 {
-                    for (int i = (prefix1.Length-1); i >= (prefix1.Length - ga.Length); i--)
+                    for (int i = (prefixBytes.Length-1); i >= (prefixBytes.Length - wordBytes.Length); i--)
                     {
-                        ga[inde2--] = prefix1[i];
+                        wordBytes[writeIndex--] = prefixBytes[i];
                     }
                 }
-                Array.Reverse(ga);
-                prefix11 = BitConverter.ToUInt64(ga, 0);
+                Array.Reverse(wordBytes);
+                prefixValue = BitConverter.ToUInt64(wordBytes, 0);
             }
             for (int i = 0; i < locationReference.Count; i++)
             {
                 locationReference.Set(i, BArray.Get(i +14+prefix.Count));
             }
 
-            Byte[] locationReference1 = RensaRelCommon.BitArray2Bytes(locationReference);
-            ulong locationReference11;
+            Byte[] locationReferenceBytes = RensaRelCommon.BitArray2Bytes(locationReference);
+            ulong locationReferenceValue;
             {
-                byte[] ga = new Byte[8];
-                int inde2 = ga.Length-1 ;
-                if (ga.Length >= locationReference1.Length)
+                byte[] wordBytes = new Byte[8];
+                int writeIndex = wordBytes.Length-1 ;
+                if (wordBytes.Length >= locationReferenceBytes.Length)
                 {
-                    for (int i = (locationReference1.Length-1); i >= 0; i--)
+                    for (int i = (locationReferenceBytes.Length-1); i >= 0; i--)
                     {
-                        ga[inde2--] = locationReference1[i];
+                        wordBytes[writeIndex--] = locationReferenceBytes[i];
                     }
                 }
                 else
                 {
-                    for (int i = (locationReference1.Length-1); i >= (locationReference1.Length - ga.Length); i--)
+                    for (int i = (locationReferenceBytes.Length-1); i >= (locationReferenceBytes.Length - wordBytes.Length); i--)
                     {
-                        ga[inde2--] = locationReference1[i];
+                        wordBytes[writeIndex--] = locationReferenceBytes[i];
                     }
                 }
-                Array.Reverse(ga);
-                locationReference11 = BitConverter.ToUInt64(ga, 0);
+                Array.Reverse(wordBytes);
+                locationReferenceValue = BitConverter.ToUInt64(wordBytes, 0);
             }
 
             for (int i = 0; i < serialNumber.Count; i++)
@@ -977,32 +977,32 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 serialNumber.Set(i, BArray.Get(i +14+locationReference.Count+prefix.Count));
             }
 
-            Byte[] serialNumber1 = RensaRelCommon.BitArray2Bytes(serialNumber);
-            ulong serialNumber11;
+            Byte[] serialNumberBytes = RensaRelCommon.BitArray2Bytes(serialNumber);
+            ulong serialNumberValue;
             {
-                byte[] ga = new Byte[8];
-                int inde2 = ga.Length-1 ;
-                if (ga.Length >= serialNumber1.Length)
+                byte[] wordBytes = new Byte[8];
+                int writeIndex = wordBytes.Length-1 ;
+                if (wordBytes.Length >= serialNumberBytes.Length)
                 {
-                    for (int i = (serialNumber1.Length-1); i >= 0; i--)
+                    for (int i = (serialNumberBytes.Length-1); i >= 0; i--)
                     {
-                        ga[inde2--] = serialNumber1[i];
+                        wordBytes[writeIndex--] = serialNumberBytes[i];
                     }
                 }
                 else
                 {
-                    for (int i = (serialNumber1.Length-1); i >= (serialNumber1.Length - ga.Length); i--)
+                    for (int i = (serialNumberBytes.Length-1); i >= (serialNumberBytes.Length - wordBytes.Length); i--)
                     {
-                        ga[inde2--] = serialNumber1[i];
+                        wordBytes[writeIndex--] = serialNumberBytes[i];
                     }
                 }
-                Array.Reverse(ga);
-                serialNumber11 = BitConverter.ToUInt64(ga, 0);
+                Array.Reverse(wordBytes);
+                serialNumberValue = BitConverter.ToUInt64(wordBytes, 0);
             }
 
             // The location reference is zero-padded to as many digits as the partition value. For
             // example, partition 3 pads to 3 digits.
-            return "urn:epc:id:sgln:"+ prefix11.ToString().PadLeft(12 - RLenthBitFlage, '0')+"."+ locationReference11.ToString().PadLeft(RLenthBitFlage, '0')+ "." + serialNumber11.ToString();
+            return "urn:epc:id:sgln:"+ prefixValue.ToString().PadLeft(12 - RLenthBitFlage, '0')+"."+ locationReferenceValue.ToString().PadLeft(RLenthBitFlage, '0')+ "." + serialNumberValue.ToString();
 
         }
         public string DeCodingSGLN195(byte[] EpcData)
@@ -1099,54 +1099,54 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 prefix.Set(i, BArray.Get(i +14));
             }
 
-            Byte[] prefix1 = RensaRelCommon.BitArray2Bytes(prefix);
-            ulong prefix11;
+            Byte[] prefixBytes = RensaRelCommon.BitArray2Bytes(prefix);
+            ulong prefixValue;
             {
-                byte[] ga = new Byte[8];
-                int inde2 = ga.Length-1 ;
-                if (ga.Length >= prefix1.Length)
+                byte[] wordBytes = new Byte[8];
+                int writeIndex = wordBytes.Length-1 ;
+                if (wordBytes.Length >= prefixBytes.Length)
                 {
-                    for (int i = (prefix1.Length-1); i >= 0; i--)
+                    for (int i = (prefixBytes.Length-1); i >= 0; i--)
                     {
-                        ga[inde2--] = prefix1[i];
+                        wordBytes[writeIndex--] = prefixBytes[i];
                     }
                 }
                 else
                 {
-                    for (int i = (prefix1.Length-1); i >= (prefix1.Length - ga.Length); i--)
+                    for (int i = (prefixBytes.Length-1); i >= (prefixBytes.Length - wordBytes.Length); i--)
                     {
-                        ga[inde2--] = prefix1[i];
+                        wordBytes[writeIndex--] = prefixBytes[i];
                     }
                 }
-                Array.Reverse(ga);
-                prefix11 = BitConverter.ToUInt64(ga, 0);
+                Array.Reverse(wordBytes);
+                prefixValue = BitConverter.ToUInt64(wordBytes, 0);
             }
             for (int i = 0; i < locationReference.Count; i++)
             {
                 locationReference.Set(i, BArray.Get(i +14+prefix.Count));
             }
 
-            Byte[] locationReference1 = RensaRelCommon.BitArray2Bytes(locationReference);
-            ulong locationReference11;
+            Byte[] locationReferenceBytes = RensaRelCommon.BitArray2Bytes(locationReference);
+            ulong locationReferenceValue;
             {
-                byte[] ga = new Byte[8];
-                int inde2 = ga.Length-1 ;
-                if (ga.Length >= locationReference1.Length)
+                byte[] wordBytes = new Byte[8];
+                int writeIndex = wordBytes.Length-1 ;
+                if (wordBytes.Length >= locationReferenceBytes.Length)
                 {
-                    for (int i = (locationReference1.Length-1); i >= 0; i--)
+                    for (int i = (locationReferenceBytes.Length-1); i >= 0; i--)
                     {
-                        ga[inde2--] = locationReference1[i];
+                        wordBytes[writeIndex--] = locationReferenceBytes[i];
                     }
                 }
                 else
                 {
-                    for (int i = (locationReference1.Length-1); i >= (locationReference1.Length - ga.Length); i--)
+                    for (int i = (locationReferenceBytes.Length-1); i >= (locationReferenceBytes.Length - wordBytes.Length); i--)
                     {
-                        ga[inde2--] = locationReference1[i];
+                        wordBytes[writeIndex--] = locationReferenceBytes[i];
                     }
                 }
-                Array.Reverse(ga);
-                locationReference11 = BitConverter.ToUInt64(ga, 0);
+                Array.Reverse(wordBytes);
+                locationReferenceValue = BitConverter.ToUInt64(wordBytes, 0);
             }
             // The 140-bit serial is read directly after the location reference, 14 + 41 bits in,
             // and converted as a character array.
@@ -1154,10 +1154,10 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             {
                 serialNumber.Set(i, BArray.Get(i +14+locationReference.Count+prefix.Count));
             }
-            string serialNumber11 = RensaRelCommon.CharArray2String(RensaRelCommon.BitArray2CharArray(serialNumber));
+            string serialNumberValue = RensaRelCommon.CharArray2String(RensaRelCommon.BitArray2CharArray(serialNumber));
             // The location reference is padded to the partition value's digit count, as in the
             // 96-bit form.
-            return "urn:epc:id:sgln:" + prefix11.ToString().PadLeft(12 - TheLBitFlageData, '0') + "." + locationReference11.ToString().PadLeft(TheLBitFlageData, '0') + "." + serialNumber11.ToString();
+            return "urn:epc:id:sgln:" + prefixValue.ToString().PadLeft(12 - TheLBitFlageData, '0') + "." + locationReferenceValue.ToString().PadLeft(TheLBitFlageData, '0') + "." + serialNumberValue.ToString();
 
         }
     }
