@@ -12,7 +12,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             BitArray epcDataBit = RensaRelCommon.BigEndingChange(RensaRelCommon.Bytes2BitArray(EpcData));
 
             //卡1比特
-            BitArray EPC = new BitArray(1);
+            BitArray dataToggle = new BitArray(1);
 
             int Filter = 0;
 
@@ -43,7 +43,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
 
             //1 bit
-            EPC.Set(0, epcDataBit.Get(8));
+            dataToggle.Set(0, epcDataBit.Get(8));
 
             //3 bit
             Filter = 0;
@@ -59,7 +59,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
 
             // 设置截取起点位置和需要截取的长度
-            byte edi = 0;
+            byte encodingIndicatorByte = 0;
             byte valueLength = 0;
             //3 bit
             for (int b = 0; b < 3; b++)
@@ -69,7 +69,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 // copied out.
                 if (epcDataBit.Get(68 + b))
                 {
-                    edi |= (byte)(1 << 2 - b);
+                    encodingIndicatorByte |= (byte)(1 << 2 - b);
                 }
             }
             //5bit
@@ -96,7 +96,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
             // The variable field's bit width depends on the indicator; a mistake here moves every
             // later offset, including the host name.
-            EncodingIndicator encodingIndicatorValue = (EncodingIndicator)edi;
+            EncodingIndicator encodingIndicatorValue = (EncodingIndicator)encodingIndicatorByte;
             switch (encodingIndicatorValue)
             {
                 case EncodingIndicator.VariableLength7bitASCII:
@@ -138,8 +138,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 Priority.Set(i, epcDataBit.Get(i + 12 + 56 + 8));
             }
 
-            string value1 = RensaRelCommon.BitArray_FixedLengthNumeric2GTINString(value);
-            string value2 = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(Priority, (EncodingIndicator)edi, valueLength);
+            string graiNumeric = RensaRelCommon.BitArray_FixedLengthNumeric2GTINString(value);
+            string serialComponent = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(Priority, (EncodingIndicator)encodingIndicatorByte, valueLength);
 
 
             //hostName
@@ -156,7 +156,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             {
                 hostNameLengthBit.Set(i, epcDataBit.Get(i + 12 + value.Count + 8 + Priority.Count + hostNameToggle.Count));
             }
-            var hmm = RensaRelCommon.BitArray2Int(hostNameLengthBit);
+            var hostNameLength = RensaRelCommon.BitArray2Int(hostNameLengthBit);
 
 
             BitArray hostNameBit;
@@ -183,12 +183,12 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             }
             else
             {
-                hostName = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(hostNameBit, EncodingIndicator.VariableLength7bitASCII, hmm);
+                hostName = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(hostNameBit, EncodingIndicator.VariableLength7bitASCII, hostNameLength);
             }
 
 
             // Both parts are joined with no separator after the 8003 segment.
-            return "https://" + hostName + "/8003/" + value1 + value2;
+            return "https://" + hostName + "/8003/" + graiNumeric + serialComponent;
 
         }
 
@@ -204,7 +204,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             BitArray epcDataBit = RensaRelCommon.BigEndingChange(RensaRelCommon.Bytes2BitArray(EpcData));
 
             //卡1比特
-            BitArray EPC = new BitArray(1);
+            BitArray dataToggle = new BitArray(1);
 
             int Filter = 0;
 
@@ -235,8 +235,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
 
             //1 bit
-            EPC.Set(0, epcDataBit.Get(8));
-            grGRAIPlusPlus.DataToggle = EPC.Get(0);
+            dataToggle.Set(0, epcDataBit.Get(8));
+            grGRAIPlusPlus.DataToggle = dataToggle.Get(0);
 
             //3 bit
             Filter = 0;
@@ -251,14 +251,14 @@ namespace BarCode.drivers.RensaRelRFIDrivers
 
 
             // 设置截取起点位置和需要截取的长度
-            byte edi = 0;
+            byte encodingIndicatorByte = 0;
             byte valueLength = 0;
             //3 bit
             for (int b = 0; b < 3; b++)
             {
                 if (epcDataBit.Get(68 + b))
                 {
-                    edi |= (byte)(1 << 2 - b);
+                    encodingIndicatorByte |= (byte)(1 << 2 - b);
                 }
             }
             //5bit
@@ -269,7 +269,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                     valueLength |= (byte)(1 << 4 - b);
                 }
             }
-            grGRAIPlusPlus.encodingIndicator = (EncodingIndicator)edi;
+            grGRAIPlusPlus.encodingIndicator = (EncodingIndicator)encodingIndicatorByte;
             grGRAIPlusPlus.Length = valueLength;
 
 
@@ -282,7 +282,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             }
 
 
-            EncodingIndicator encodingIndicatorValue = (EncodingIndicator)edi;
+            EncodingIndicator encodingIndicatorValue = (EncodingIndicator)encodingIndicatorByte;
             switch (encodingIndicatorValue)
             {
                 case EncodingIndicator.VariableLength7bitASCII:
@@ -316,15 +316,15 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 Priority.Set(i, epcDataBit.Get(i + 12 + 56 + 8));
             }
 
-            string value1 = RensaRelCommon.BitArray_FixedLengthNumeric2GTINString(value);
-            string value2 = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(Priority, (EncodingIndicator)edi, valueLength);
+            string graiNumeric = RensaRelCommon.BitArray_FixedLengthNumeric2GTINString(value);
+            string serialComponent = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(Priority, (EncodingIndicator)encodingIndicatorByte, valueLength);
             // Splits the fixed numeric string by position: index 0 is skipped, 1..9 go to the
             // prefix, 10..12 to the item and 13 to the check digit. The string needs at least 14
             // characters or Substring throws.
-            grGRAIPlusPlus.Prefx = value1.Substring(1, 9);
-            grGRAIPlusPlus.Item = value1.Substring(10, 3);
-            grGRAIPlusPlus.CheckNum = value1.Substring(13, 1);
-            grGRAIPlusPlus.SerialComponent = value2;
+            grGRAIPlusPlus.Prefx = graiNumeric.Substring(1, 9);
+            grGRAIPlusPlus.Item = graiNumeric.Substring(10, 3);
+            grGRAIPlusPlus.CheckNum = graiNumeric.Substring(13, 1);
+            grGRAIPlusPlus.SerialComponent = serialComponent;
 
 
             //hostName
@@ -341,7 +341,7 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             {
                 hostNameLengthBit.Set(i, epcDataBit.Get(i + 12 + value.Count + 8 + Priority.Count + hostNameToggle.Count));
             }
-            var hmm = RensaRelCommon.BitArray2Int(hostNameLengthBit);
+            var hostNameLength = RensaRelCommon.BitArray2Int(hostNameLengthBit);
 
 
             BitArray hostNameBit;
@@ -365,11 +365,11 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             }
             else
             {
-                hostName = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(hostNameBit, EncodingIndicator.VariableLength7bitASCII, hmm);
+                hostName = RensaRelCommon.BitArray_VariableLengthAlphanumeric2SerialString(hostNameBit, EncodingIndicator.VariableLength7bitASCII, hostNameLength);
             }
 
             // The host name length counts characters, not bits.
-            grGRAIPlusPlus.hostNameLength = hmm;
+            grGRAIPlusPlus.hostNameLength = hostNameLength;
             if (hostNameToggle.Get(0))
             {
                 grGRAIPlusPlus.hostNameEncodingIndicator = HostNameEncodingIndicator.ASCII7BIT;
@@ -380,8 +380,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             }
             grGRAIPlusPlus.hostName = hostName;
             string temp = "https://" + hostName + "/8003/";
-            temp += value1;
-            temp += value2;
+            temp += graiNumeric;
+            temp += serialComponent;
             grGRAIPlusPlus.Gs1DigitalLink = temp;
             return grGRAIPlusPlus;
         }
@@ -455,23 +455,23 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 // bits.
                 GS1CompanyPrefix.Set(i, epcDataBit.Get(i + 14));
             }
-            var GS1CompanyPrefix1 = RensaRelCommon.BitArray2Bytes(GS1CompanyPrefix);
+            var companyPrefixBytes = RensaRelCommon.BitArray2Bytes(GS1CompanyPrefix);
             var endpoint = new byte[8];
             int writeIndex = endpoint.Length - 1;
             // Right-aligns the bytes into an 8-byte buffer so the value can be read as a ulong; if
             // there are more than 8 bytes, only the lowest 8 are kept.
-            if (endpoint.Length >= GS1CompanyPrefix1.Length)
+            if (endpoint.Length >= companyPrefixBytes.Length)
             {
-                for (int i = GS1CompanyPrefix1.Length - 1; i >= 0; i--)
+                for (int i = companyPrefixBytes.Length - 1; i >= 0; i--)
                 {
-                    endpoint[writeIndex--] = GS1CompanyPrefix1[i];
+                    endpoint[writeIndex--] = companyPrefixBytes[i];
                 }
             }
             else              //不足丢弃高位字节
             {
-                for (int i = GS1CompanyPrefix1.Length - 1; i >= GS1CompanyPrefix1.Length - endpoint.Length; i--)
+                for (int i = companyPrefixBytes.Length - 1; i >= companyPrefixBytes.Length - endpoint.Length; i--)
                 {
-                    endpoint[writeIndex--] = GS1CompanyPrefix1[i];
+                    endpoint[writeIndex--] = companyPrefixBytes[i];
                 }
             }
             // Reverses the buffer so that BitConverter on a little-endian machine reads it as a
@@ -489,26 +489,26 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 // partition.
                 IndividualAssetReference.Set(i, epcDataBit.Get(i + 14 + GS1CompanyPrefix.Count));
             }
-            var IndividualAssetReference1 = RensaRelCommon.BitArray2Bytes(IndividualAssetReference);
+            var assetReferenceBytes = RensaRelCommon.BitArray2Bytes(IndividualAssetReference);
             endpoint = new byte[8];
              writeIndex = endpoint.Length - 1;
-            if (endpoint.Length >= IndividualAssetReference1.Length)
+            if (endpoint.Length >= assetReferenceBytes.Length)
             {
-                for (int i = IndividualAssetReference1.Length - 1; i >= 0; i--)
+                for (int i = assetReferenceBytes.Length - 1; i >= 0; i--)
                 {
-                    endpoint[writeIndex--] = IndividualAssetReference1[i];
+                    endpoint[writeIndex--] = assetReferenceBytes[i];
                 }
             }
             else              //不足丢弃高位字节
             {
-                for (int i = IndividualAssetReference1.Length - 1; i >= IndividualAssetReference1.Length - endpoint.Length; i--)
+                for (int i = assetReferenceBytes.Length - 1; i >= assetReferenceBytes.Length - endpoint.Length; i--)
                 {
-                    endpoint[writeIndex--] = IndividualAssetReference1[i];
+                    endpoint[writeIndex--] = assetReferenceBytes[i];
                 }
             }
             Array.Reverse(endpoint);
-            UInt64 IndividualAssetReference2 = BitConverter.ToUInt64(endpoint, 0);
-            return "urn:epc:id:giai:" + ll.ToString().PadLeft(12 - partitionValueBit, '0') + "." + IndividualAssetReference2.ToString();
+            UInt64 assetReferenceValue = BitConverter.ToUInt64(endpoint, 0);
+            return "urn:epc:id:giai:" + ll.ToString().PadLeft(12 - partitionValueBit, '0') + "." + assetReferenceValue.ToString();
         }
 
 
@@ -604,21 +604,21 @@ namespace BarCode.drivers.RensaRelRFIDrivers
             {
                 GS1CompanyPrefix.Set(i, epcDataBit.Get(i + 14));
             }
-            var GS1CompanyPrefix1 = RensaRelCommon.BitArray2Bytes(GS1CompanyPrefix);
+            var companyPrefixBytes = RensaRelCommon.BitArray2Bytes(GS1CompanyPrefix);
             var endpoint = new byte[8];
             int writeIndex = endpoint.Length - 1;
-            if (endpoint.Length >= GS1CompanyPrefix1.Length)
+            if (endpoint.Length >= companyPrefixBytes.Length)
             {
-                for (int i = GS1CompanyPrefix1.Length - 1; i >= 0; i--)
+                for (int i = companyPrefixBytes.Length - 1; i >= 0; i--)
                 {
-                    endpoint[writeIndex--] = GS1CompanyPrefix1[i];
+                    endpoint[writeIndex--] = companyPrefixBytes[i];
                 }
             }
             else              //不足丢弃高位字节
             {
-                for (int i = GS1CompanyPrefix1.Length - 1; i >= GS1CompanyPrefix1.Length - endpoint.Length; i--)
+                for (int i = companyPrefixBytes.Length - 1; i >= companyPrefixBytes.Length - endpoint.Length; i--)
                 {
-                    endpoint[writeIndex--] = GS1CompanyPrefix1[i];
+                    endpoint[writeIndex--] = companyPrefixBytes[i];
                 }
             }
             Array.Reverse(endpoint);
@@ -633,8 +633,8 @@ namespace BarCode.drivers.RensaRelRFIDrivers
                 IndividualAssetReference.Set(i, epcDataBit.Get(i + 14 + GS1CompanyPrefix.Count));
             }
             // The reference is turned into characters from its bits as one string.
-            var IndividualAssetReference1 = RensaRelCommon.CharArray2String(RensaRelCommon.BitArray2CharArrayNotFix(IndividualAssetReference));
-            return "urn:epc:id:giai:" + ll.ToString().PadLeft(12 - partitionValue, '0') + "." + IndividualAssetReference1.ToString();
+            var assetReferenceText = RensaRelCommon.CharArray2String(RensaRelCommon.BitArray2CharArrayNotFix(IndividualAssetReference));
+            return "urn:epc:id:giai:" + ll.ToString().PadLeft(12 - partitionValue, '0') + "." + assetReferenceText.ToString();
         }
 
         /// <summary>
