@@ -175,8 +175,8 @@ namespace BarCode
         {
             try
             {
-                int num = Convert.ToInt32(value);
-                return (num <= 0 || num >= 5000) ? false : true;
+                int size = Convert.ToInt32(value);
+                return (size <= 0 || size >= 5000) ? false : true;
             }
             catch (Exception)
             {
@@ -406,9 +406,9 @@ namespace BarCode
 
         public string create_svg()
         {
-            string text = "";
-            string text2 = choosefolder();
-            if (text2 == "")
+            string svgPath = "";
+            string folder = choosefolder();
+            if (folder == "")
             {
                 return "";
             }
@@ -426,9 +426,9 @@ namespace BarCode
                                 svgRenderer3.Render(barcode2, stream2);
                                 stream2.Position = 0L;
                                 string value2 = streamReader2.ReadToEnd();
-                                string text18 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode2.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text18;
-                                System.IO.StreamWriter streamWriter2 = System.IO.File.AppendText(text2 + text18);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode2.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter2 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter2.Write(value2);
                                 streamWriter2.Flush();
                                 streamWriter2.Close();
@@ -447,9 +447,9 @@ namespace BarCode
                                 svgRenderer2.Render(code128Barcode, stream);
                                 stream.Position = 0L;
                                 string value = streamReader.ReadToEnd();
-                                string text16 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128Barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text16;
-                                System.IO.StreamWriter streamWriter = System.IO.File.AppendText(text2 + text16);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128Barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter = System.IO.File.AppendText(folder + fileName);
                                 streamWriter.Write(value);
                                 streamWriter.Flush();
                                 streamWriter.Close();
@@ -468,9 +468,9 @@ namespace BarCode
                                 svgRenderer22.Render(eanBarcode22, stream4);
                                 stream4.Position = 0L;
                                 string value4 = streamReader4.ReadToEnd();
-                                string text20 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(eanBarcode22.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text20;
-                                System.IO.StreamWriter streamWriter4 = System.IO.File.AppendText(text2 + text20);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(eanBarcode22.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter4 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter4.Write(value4);
                                 streamWriter4.Flush();
                                 streamWriter4.Close();
@@ -490,9 +490,9 @@ namespace BarCode
                                 svgRenderer21.Render(eanBarcode21, stream3);
                                 stream3.Position = 0L;
                                 string value3 = streamReader3.ReadToEnd();
-                                string text19 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(eanBarcode21.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text19;
-                                System.IO.StreamWriter streamWriter3 = System.IO.File.AppendText(text2 + text19);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(eanBarcode21.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter3 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter3.Write(value3);
                                 streamWriter3.Flush();
                                 streamWriter3.Close();
@@ -512,9 +512,9 @@ namespace BarCode
                                 svgRenderer20.Render(eanBarcode20, stream13);
                                 stream13.Position = 0L;
                                 string value13 = streamReader13.ReadToEnd();
-                                string text29 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(eanBarcode20.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text29;
-                                System.IO.StreamWriter streamWriter13 = System.IO.File.AppendText(text2 + text29);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(eanBarcode20.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter13 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter13.Write(value13);
                                 streamWriter13.Flush();
                                 streamWriter13.Close();
@@ -534,9 +534,9 @@ namespace BarCode
                                 svgRenderer19.Render(eanBarcode19, stream12);
                                 stream12.Position = 0L;
                                 string value12 = streamReader12.ReadToEnd();
-                                string text28 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(eanBarcode19.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text28;
-                                System.IO.StreamWriter streamWriter12 = System.IO.File.AppendText(text2 + text28);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(eanBarcode19.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter12 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter12.Write(value12);
                                 streamWriter12.Flush();
                                 streamWriter12.Close();
@@ -556,9 +556,9 @@ namespace BarCode
                                 svgRenderer18.Render(twoToFiveBarcode, stream9);
                                 stream9.Position = 0L;
                                 string value9 = streamReader9.ReadToEnd();
-                                string text25 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(twoToFiveBarcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text25;
-                                System.IO.StreamWriter streamWriter9 = System.IO.File.AppendText(text2 + text25);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(twoToFiveBarcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter9 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter9.Write(value9);
                                 streamWriter9.Flush();
                                 streamWriter9.Close();
@@ -578,9 +578,9 @@ namespace BarCode
                                 svgRenderer17.Render(eanBarcode18, stream8);
                                 stream8.Position = 0L;
                                 string value8 = streamReader8.ReadToEnd();
-                                string text24 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(eanBarcode18.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text24;
-                                System.IO.StreamWriter streamWriter8 = System.IO.File.AppendText(text2 + text24);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(eanBarcode18.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter8 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter8.Write(value8);
                                 streamWriter8.Flush();
                                 streamWriter8.Close();
@@ -600,9 +600,9 @@ namespace BarCode
                                 svgRenderer16.Render(eanBarcode17, stream7);
                                 stream7.Position = 0L;
                                 string value7 = streamReader7.ReadToEnd();
-                                string text23 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(eanBarcode17.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text23;
-                                System.IO.StreamWriter streamWriter7 = System.IO.File.AppendText(text2 + text23);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(eanBarcode17.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter7 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter7.Write(value7);
                                 streamWriter7.Flush();
                                 streamWriter7.Close();
@@ -622,9 +622,9 @@ namespace BarCode
                                 svgRenderer15.Render(code128Barcode9, stream6);
                                 stream6.Position = 0L;
                                 string value6 = streamReader6.ReadToEnd();
-                                string text22 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128Barcode9.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text22;
-                                System.IO.StreamWriter streamWriter6 = System.IO.File.AppendText(text2 + text22);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128Barcode9.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter6 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter6.Write(value6);
                                 streamWriter6.Flush();
                                 streamWriter6.Close();
@@ -644,9 +644,9 @@ namespace BarCode
                                 svgRenderer12.Render(barcode13, stream5);
                                 stream5.Position = 0L;
                                 string value5 = streamReader5.ReadToEnd();
-                                string text21 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode13.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text21;
-                                System.IO.StreamWriter streamWriter5 = System.IO.File.AppendText(text2 + text21);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode13.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter5 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter5.Write(value5);
                                 streamWriter5.Flush();
                                 streamWriter5.Close();
@@ -666,9 +666,9 @@ namespace BarCode
                                 svgRenderer11.Render(barcode12, stream11);
                                 stream11.Position = 0L;
                                 string value11 = streamReader11.ReadToEnd();
-                                string text27 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode12.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text27;
-                                System.IO.StreamWriter streamWriter11 = System.IO.File.AppendText(text2 + text27);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode12.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter11 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter11.Write(value11);
                                 streamWriter11.Flush();
                                 streamWriter11.Close();
@@ -688,9 +688,9 @@ namespace BarCode
                                 svgRenderer10.Render(twoToFiveBarcode3, stream10);
                                 stream10.Position = 0L;
                                 string value10 = streamReader10.ReadToEnd();
-                                string text26 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(twoToFiveBarcode3.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text26;
-                                System.IO.StreamWriter streamWriter10 = System.IO.File.AppendText(text2 + text26);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(twoToFiveBarcode3.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter10 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter10.Write(value10);
                                 streamWriter10.Flush();
                                 streamWriter10.Close();
@@ -710,9 +710,9 @@ namespace BarCode
                                 svgRenderer9.Render(barcode11, stream14);
                                 stream14.Position = 0L;
                                 string value14 = streamReader14.ReadToEnd();
-                                string text30 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode11.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text30;
-                                System.IO.StreamWriter streamWriter14 = System.IO.File.AppendText(text2 + text30);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode11.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter14 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter14.Write(value14);
                                 streamWriter14.Flush();
                                 streamWriter14.Close();
@@ -732,9 +732,9 @@ namespace BarCode
                                 svgRenderer8.Render(code128Barcode8, stream15);
                                 stream15.Position = 0L;
                                 string value15 = streamReader15.ReadToEnd();
-                                string text31 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128Barcode8.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text31;
-                                System.IO.StreamWriter streamWriter15 = System.IO.File.AppendText(text2 + text31);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128Barcode8.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter15 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter15.Write(value15);
                                 streamWriter15.Flush();
                                 streamWriter15.Close();
@@ -754,9 +754,9 @@ namespace BarCode
                                 svgRenderer7.Render(code128Barcode7, stream17);
                                 stream17.Position = 0L;
                                 string value17 = streamReader17.ReadToEnd();
-                                string text33 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128Barcode7.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text33;
-                                System.IO.StreamWriter streamWriter17 = System.IO.File.AppendText(text2 + text33);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128Barcode7.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter17 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter17.Write(value17);
                                 streamWriter17.Flush();
                                 streamWriter17.Close();
@@ -776,9 +776,9 @@ namespace BarCode
                                 svgRenderer6.Render(code128Barcode6, stream18);
                                 stream18.Position = 0L;
                                 string value18 = streamReader18.ReadToEnd();
-                                string text34 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128Barcode6.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text34;
-                                System.IO.StreamWriter streamWriter18 = System.IO.File.AppendText(text2 + text34);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128Barcode6.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter18 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter18.Write(value18);
                                 streamWriter18.Flush();
                                 streamWriter18.Close();
@@ -798,9 +798,9 @@ namespace BarCode
                                 svgRenderer5.Render(barcode6, stream16);
                                 stream16.Position = 0L;
                                 string value16 = streamReader16.ReadToEnd();
-                                string text32 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode6.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text32;
-                                System.IO.StreamWriter streamWriter16 = System.IO.File.AppendText(text2 + text32);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode6.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter16 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter16.Write(value16);
                                 streamWriter16.Flush();
                                 streamWriter16.Close();
@@ -820,9 +820,9 @@ namespace BarCode
                                 svgRenderer4.Render(barcode5, stream19);
                                 stream19.Position = 0L;
                                 string value19 = streamReader19.ReadToEnd();
-                                string text35 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode5.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text35;
-                                System.IO.StreamWriter streamWriter19 = System.IO.File.AppendText(text2 + text35);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode5.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter19 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter19.Write(value19);
                                 streamWriter19.Flush();
                                 streamWriter19.Close();
@@ -841,9 +841,9 @@ namespace BarCode
                                 svgRenderer3.Render(barcode4, stream20);
                                 stream20.Position = 0L;
                                 string value20 = streamReader20.ReadToEnd();
-                                string text36 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode4.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text36;
-                                System.IO.StreamWriter streamWriter20 = System.IO.File.AppendText(text2 + text36);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode4.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter20 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter20.Write(value20);
                                 streamWriter20.Flush();
                                 streamWriter20.Close();
@@ -862,9 +862,9 @@ namespace BarCode
                                 svgRenderer2.Render(barcode3, stream21);
                                 stream21.Position = 0L;
                                 string value21 = streamReader21.ReadToEnd();
-                                string text37 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode3.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text37;
-                                System.IO.StreamWriter streamWriter21 = System.IO.File.AppendText(text2 + text37);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode3.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter21 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter21.Write(value21);
                                 streamWriter21.Flush();
                                 streamWriter21.Close();
@@ -883,9 +883,9 @@ namespace BarCode
                                 svgRenderer.Render(barcode2, stream22);
                                 stream22.Position = 0L;
                                 string value22 = streamReader22.ReadToEnd();
-                                string text38 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode2.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text38;
-                                System.IO.StreamWriter streamWriter22 = System.IO.File.AppendText(text2 + text38);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode2.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter22 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter22.Write(value22);
                                 streamWriter22.Flush();
                                 streamWriter22.Close();
@@ -904,9 +904,9 @@ namespace BarCode
                                 svgRenderer13.Render(barcode, stream23);
                                 stream23.Position = 0L;
                                 string value23 = streamReader23.ReadToEnd();
-                                string text39 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text39;
-                                System.IO.StreamWriter streamWriter23 = System.IO.File.AppendText(text2 + text39);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter23 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter23.Write(value23);
                                 streamWriter23.Flush();
                                 streamWriter23.Close();
@@ -925,9 +925,9 @@ namespace BarCode
                                 svgRenderer6.Render(barcode7, stream24);
                                 stream24.Position = 0L;
                                 string value24 = streamReader24.ReadToEnd();
-                                string text40 = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode7.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
-                                text = text2 + text40;
-                                System.IO.StreamWriter streamWriter24 = System.IO.File.AppendText(text2 + text40);
+                                string fileName = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode7.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime() + ".svg";
+                                svgPath = folder + fileName;
+                                System.IO.StreamWriter streamWriter24 = System.IO.File.AppendText(folder + fileName);
                                 streamWriter24.Write(value24);
                                 streamWriter24.Flush();
                                 streamWriter24.Close();
@@ -936,18 +936,18 @@ namespace BarCode
                         break;
                     }
             }
-            return text;
+            return svgPath;
         }
 
         public string create_eps()
         {
-            string text = choosefolder();
-            if (text == "")
+            string folder = choosefolder();
+            if (folder == "")
             {
                 return "";
             }
-            gbcl.createEpsFile(text);
-            return gbcl.createSvgFile(text);
+            gbcl.createEpsFile(folder);
+            return gbcl.createSvgFile(folder);
         }
 
         private void crownButton1_Click(object sender, EventArgs e)
@@ -993,9 +993,9 @@ namespace BarCode
         {
             if (CheckValue(crownTextBox1.Text))
             {
-                int num = 0;
-                num = Convert.ToInt32(crownTextBox1.Text);
-                gbcl.Width = num;
+                int width = 0;
+                width = Convert.ToInt32(crownTextBox1.Text);
+                gbcl.Width = width;
                 gbcl.Update();
                 gbcl.Invalidate();
             }
@@ -1005,9 +1005,9 @@ namespace BarCode
         {
             if (CheckValue(crownTextBox2.Text))
             {
-                int num = 0;
-                num = Convert.ToInt32(crownTextBox2.Text);
-                gbcl.Height = num;
+                int height = 0;
+                height = Convert.ToInt32(crownTextBox2.Text);
+                gbcl.Height = height;
                 gbcl.Update();
                 gbcl.Invalidate();
             }
@@ -1163,20 +1163,20 @@ namespace BarCode
             }
             if (crownTextBox6.Text.Trim().Length >= 3)
             {
-                string text = crownTextBox5.Text.Trim() + crownTextBox6.Text.Trim();
-                if (text.Length != 12 || comm.cfunc.IsNumeric(text))
+                string first12Digits = crownTextBox5.Text.Trim() + crownTextBox6.Text.Trim();
+                if (first12Digits.Length != 12 || comm.cfunc.IsNumeric(first12Digits))
                 {
                     crownTextBox3.Text = "输入的条码号长度不满足12~13位，或者不是纯数字，请检查后再查询";
                     return;
                 }
-                string text2 = BarCodeHelper.EAN13_CRC_TEST(text);
-                if (text2.Length != 13)
+                string ean13 = BarCodeHelper.EAN13_CRC_TEST(first12Digits);
+                if (ean13.Length != 13)
                 {
                     crownTextBox7.Text = "-";
                     return;
                 }
-                crownTextBox7.Text = text2.Substring(12, 1);
-                crownTextBox3.Text = text2;
+                crownTextBox7.Text = ean13.Substring(12, 1);
+                crownTextBox3.Text = ean13;
                 createbar();
             }
         }
@@ -1190,20 +1190,20 @@ namespace BarCode
             }
             if (crownTextBox5.Text.Trim().Length >= 3)
             {
-                string text = crownTextBox5.Text.Trim() + crownTextBox6.Text.Trim();
-                if (text.Length != 12 || comm.cfunc.IsNumeric(text))
+                string first12Digits = crownTextBox5.Text.Trim() + crownTextBox6.Text.Trim();
+                if (first12Digits.Length != 12 || comm.cfunc.IsNumeric(first12Digits))
                 {
                     crownTextBox3.Text = "输入的条码号长度不满足12~13位，或者不是纯数字，请检查后再查询";
                     return;
                 }
-                string text2 = BarCodeHelper.EAN13_CRC_TEST(text);
-                if (text2.Length != 13)
+                string ean13 = BarCodeHelper.EAN13_CRC_TEST(first12Digits);
+                if (ean13.Length != 13)
                 {
                     crownTextBox7.Text = "-";
                     return;
                 }
-                crownTextBox7.Text = text2.Substring(12, 1);
-                crownTextBox3.Text = text2;
+                crownTextBox7.Text = ean13.Substring(12, 1);
+                crownTextBox3.Text = ean13;
                 createbar();
             }
         }
@@ -1405,20 +1405,20 @@ namespace BarCode
             }
             if (crownTextBox6.Text.Trim().Length >= 3)
             {
-                string text = crownTextBox5.Text.Trim() + crownTextBox6.Text.Trim();
-                if (text.Length != 12 || comm.cfunc.IsNumeric(text))
+                string first12Digits = crownTextBox5.Text.Trim() + crownTextBox6.Text.Trim();
+                if (first12Digits.Length != 12 || comm.cfunc.IsNumeric(first12Digits))
                 {
                     MessageBox.Show("输入的条码号长度不满足12~13位，或者不是纯数字，请检查后再查询");
                     return;
                 }
-                string text2 = BarCodeHelper.EAN13_CRC_TEST(text);
-                if (text2.Length != 13)
+                string ean13 = BarCodeHelper.EAN13_CRC_TEST(first12Digits);
+                if (ean13.Length != 13)
                 {
                     crownTextBox7.Text = "-";
                     return;
                 }
-                crownTextBox7.Text = text2.Substring(12, 1);
-                crownTextBox3.Text = text2;
+                crownTextBox7.Text = ean13.Substring(12, 1);
+                crownTextBox3.Text = ean13;
             }
         }
 
@@ -1431,20 +1431,20 @@ namespace BarCode
             }
             if (crownTextBox5.Text.Trim().Length >= 3)
             {
-                string text = crownTextBox5.Text.Trim() + crownTextBox6.Text.Trim();
-                if (text.Length != 12 || comm.cfunc.IsNumeric(text))
+                string first12Digits = crownTextBox5.Text.Trim() + crownTextBox6.Text.Trim();
+                if (first12Digits.Length != 12 || comm.cfunc.IsNumeric(first12Digits))
                 {
                     MessageBox.Show("输入的条码号长度不满足12~13位，或者不是纯数字，请检查后再查询");
                     return;
                 }
-                string text2 = BarCodeHelper.EAN13_CRC_TEST(text);
-                if (text2.Length != 13)
+                string ean13 = BarCodeHelper.EAN13_CRC_TEST(first12Digits);
+                if (ean13.Length != 13)
                 {
                     crownTextBox7.Text = "-";
                     return;
                 }
-                crownTextBox7.Text = text2.Substring(12, 1);
-                crownTextBox3.Text = text2;
+                crownTextBox7.Text = ean13.Substring(12, 1);
+                crownTextBox3.Text = ean13;
             }
         }
 
@@ -1536,27 +1536,27 @@ namespace BarCode
 
         private void crownNumeric1_ValueChanged(object sender, EventArgs e)
         {
-            float num = 0f;
-            num = (float)crownNumeric1.Value * (((BarCodePrint.BarCodeAttr)gbcl.attr).CodeSize / 100f);
-            ((BarCodePrint.BarCodeAttr)(object)gbcl.attr).height = num;
+            float height = 0f;
+            height = (float)crownNumeric1.Value * (((BarCodePrint.BarCodeAttr)gbcl.attr).CodeSize / 100f);
+            ((BarCodePrint.BarCodeAttr)(object)gbcl.attr).height = height;
             update();
         }
 
         private void crownNumeric3_ValueChanged(object sender, EventArgs e)
         {
-            int num = 0;
-            num = (int)BarCodePrint.PagerSetting.MillimeterToPixel(BarCodePrint.Global.panel1.Handle, (double)crownNumeric3.Value, 1d);
-            ((BarCodePrint.BarCodeAttr)(object)gbcl.attr).width = num;
-            gbcl.Width = num;
+            int width = 0;
+            width = (int)BarCodePrint.PagerSetting.MillimeterToPixel(BarCodePrint.Global.panel1.Handle, (double)crownNumeric3.Value, 1d);
+            ((BarCodePrint.BarCodeAttr)(object)gbcl.attr).width = width;
+            gbcl.Width = width;
             gbcl.Update();
             gbcl.Invalidate();
         }
 
         private void crownNumeric2_ValueChanged(object sender, EventArgs e)
         {
-            float num = 0f;
-            num = (float)crownNumeric2.Value;
-            ((BarCodePrint.BarCodeAttr)(object)gbcl.attr).XDimension = num;
+            float xDimension = 0f;
+            xDimension = (float)crownNumeric2.Value;
+            ((BarCodePrint.BarCodeAttr)(object)gbcl.attr).XDimension = xDimension;
             update();
         }
 
@@ -1570,9 +1570,9 @@ namespace BarCode
 
         private void crownNumeric4_ValueChanged(object sender, EventArgs e)
         {
-            float num = 0f;
-            num = (float)crownNumeric4.Value;
-            ((BarCodePrint.BarCodeAttr)(object)gbcl.attr).BWR = num;
+            float bwr = 0f;
+            bwr = (float)crownNumeric4.Value;
+            ((BarCodePrint.BarCodeAttr)(object)gbcl.attr).BWR = bwr;
             update();
         }
 
