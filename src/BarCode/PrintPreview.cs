@@ -78,31 +78,31 @@ namespace BarCode
 
 		private void PageCountInit()
 		{
-			int num = 1;
+			int pageCount = 1;
 			if (crownNumeric1.Value < 1m)
 			{
 				crownNumeric1.Value = 1m;
 			}
-			int num2 = (int)crownNumeric1.Value - 1;
+			int pageIndex = (int)crownNumeric1.Value - 1;
 			_ = Global.PageRows;
 			_ = Global.PageCols;
 			// Page count is the ceiling of labels / (rows × cols), with a minimum of 1. For
 			// example, 10 labels at 2×3 give 10/6 = 1, and the remainder raises it to 2. An empty
 			// list gives 1.
-			num = Global.g_fm.m_printConfig_list.Count / (Global.PageRows * Global.PageCols);
-			if (num == 0)
+			pageCount = Global.g_fm.m_printConfig_list.Count / (Global.PageRows * Global.PageCols);
+			if (pageCount == 0)
 			{
-				num = 1;
+				pageCount = 1;
 			}
-			if (Global.g_fm.m_printConfig_list.Count > num * (Global.PageRows * Global.PageCols))
+			if (Global.g_fm.m_printConfig_list.Count > pageCount * (Global.PageRows * Global.PageCols))
 			{
-				num++;
+				pageCount++;
 			}
-			crownLabel3.Text = "总计" + num + "页";
+			crownLabel3.Text = "总计" + pageCount + "页";
 			// Maximum is set before Value so the assignments below stay in range. Assigning Value
 			// can raise ValueChanged, which renders the page.
-			crownNumeric1.Maximum = num;
-			if (num2 > num - 1 && Global.g_fm.m_printConfig_list.Count <= num * (Global.PageRows * Global.PageCols))
+			crownNumeric1.Maximum = pageCount;
+			if (pageIndex > pageCount - 1 && Global.g_fm.m_printConfig_list.Count <= pageCount * (Global.PageRows * Global.PageCols))
 			{
 				crownNumeric1.Value = 1m;
 			}
@@ -118,70 +118,70 @@ namespace BarCode
 
 		private void scale_image()
 		{
-			int num = 96;
-			int num2 = 96;
+			int dpiX = 96;
+			int dpiY = 96;
 			// Maps the Global.PrinterDPI index to dots per inch. An index outside 0–13 keeps 96.
 			switch (Global.PrinterDPI)
 			{
 			case 0:
-				num = 200;
-				num2 = 200;
+				dpiX = 200;
+				dpiY = 200;
 				break;
 			case 1:
-				num = 203;
-				num2 = 203;
+				dpiX = 203;
+				dpiY = 203;
 				break;
 			case 2:
-				num = 300;
-				num2 = 300;
+				dpiX = 300;
+				dpiY = 300;
 				break;
 			case 3:
-				num = 400;
-				num2 = 400;
+				dpiX = 400;
+				dpiY = 400;
 				break;
 			case 4:
-				num = 600;
-				num2 = 600;
+				dpiX = 600;
+				dpiY = 600;
 				break;
 			case 5:
-				num = 1200;
-				num2 = 1200;
+				dpiX = 1200;
+				dpiY = 1200;
 				break;
 			case 6:
-				num = 120;
-				num2 = 120;
+				dpiX = 120;
+				dpiY = 120;
 				break;
 			case 7:
-				num = 150;
-				num2 = 150;
+				dpiX = 150;
+				dpiY = 150;
 				break;
 			case 8:
-				num = 180;
-				num2 = 180;
+				dpiX = 180;
+				dpiY = 180;
 				break;
 			case 9:
-				num = 240;
-				num2 = 240;
+				dpiX = 240;
+				dpiY = 240;
 				break;
 			case 10:
-				num = 360;
-				num2 = 360;
+				dpiX = 360;
+				dpiY = 360;
 				break;
 			case 11:
-				num = 720;
-				num2 = 720;
+				dpiX = 720;
+				dpiY = 720;
 				break;
 			case 12:
-				num = 1440;
-				num2 = 1440;
+				dpiX = 1440;
+				dpiY = 1440;
 				break;
 			case 13:
-				num = 96;
-				num2 = 96;
+				dpiX = 96;
+				dpiY = 96;
 				break;
 			}
-			_ = num / Global.g_fm.m_printConfig.DpiX;
-			_ = num2 / Global.g_fm.m_printConfig.DpiY;
+			_ = dpiX / Global.g_fm.m_printConfig.DpiX;
+			_ = dpiY / Global.g_fm.m_printConfig.DpiY;
 			// Redraws at the image's own size, so the result is a fresh bitmap with the same
 			// dimensions.
 			printImg = ResizeImage(printImg, printImg.Width, printImg.Height);
@@ -215,22 +215,22 @@ namespace BarCode
 			// page.
 			if (Global.g_fm.m_printConfig.IsVar)
 			{
-				int num = 1;
+				int pageCount = 1;
 				_ = Global.PageRows;
 				_ = Global.PageCols;
-				num = Global.g_fm.m_printConfig_list.Count / (Global.PageRows * Global.PageCols);
-				if (num == 0)
+				pageCount = Global.g_fm.m_printConfig_list.Count / (Global.PageRows * Global.PageCols);
+				if (pageCount == 0)
 				{
-					num = 1;
+					pageCount = 1;
 				}
-				if (Global.g_fm.m_printConfig_list.Count > num * (Global.PageRows * Global.PageCols))
+				if (Global.g_fm.m_printConfig_list.Count > pageCount * (Global.PageRows * Global.PageCols))
 				{
-					num++;
+					pageCount++;
 				}
-				Global.totalPage = num;
-				for (int num2 = 0; num2 < num; num2++)
+				Global.totalPage = pageCount;
+				for (int pageIndex = 0; pageIndex < pageCount; pageIndex++)
 				{
-					if (icnt - 1 == num2)
+					if (icnt - 1 == pageIndex)
 					{
 						// With no variable entries, the current config is drawn as the single
 						// page.
@@ -246,14 +246,14 @@ namespace BarCode
 							}
 							continue;
 						}
-						Global.g_fm.m_printConfig = Global.g_fm.m_printConfig_list[num2];
+						Global.g_fm.m_printConfig = Global.g_fm.m_printConfig_list[pageIndex];
 						if (Global.g_fm.m_printConfig != null && !Global.IsPaper)
 						{
 							printImg = PrintConfigDraw.Draw(Global.g_fm.m_printConfig);
 						}
 						if (Global.g_fm.m_printConfig != null && Global.IsPaper)
 						{
-							printImg = PrintConfigDraw.Draw(Global.g_fm.m_printConfig, num2);
+							printImg = PrintConfigDraw.Draw(Global.g_fm.m_printConfig, pageIndex);
 						}
 						if (printImg == null)
 						{
