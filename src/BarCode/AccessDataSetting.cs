@@ -115,10 +115,10 @@ namespace BarCode
             if (dataFromExcelByConn == null) return false;
             for (var i = 0; i < dataFromExcelByConn.Rows.Count; i++)
             {
-                var text = "";
+                var row = "";
                 for (var j = 0; j < dataFromExcelByConn.Columns.Count; j++)
-                    text = text + dataFromExcelByConn.Rows[i].ItemArray[j] + g_fm.sp;
-                g_fm.contentList.Add(text);
+                    row = row + dataFromExcelByConn.Rows[i].ItemArray[j] + g_fm.sp;
+                g_fm.contentList.Add(row);
             }
 
             return true;
@@ -196,21 +196,21 @@ namespace BarCode
                 listView1.Columns.Add("ID", 60, HorizontalAlignment.Left);
                 listView1.Columns.Add("字段0", 80, HorizontalAlignment.Left);
                 listView1.BeginUpdate();
-                var num = 0;
-                var contentList = g_fm.contentList.Count;
+                var start = 0;
+                var end = g_fm.contentList.Count;
                 if (crownRadioButton7.Checked)
                 {
-                    num = 0;
-                    contentList = g_fm.contentList.Count;
+                    start = 0;
+                    end = g_fm.contentList.Count;
                 }
 
                 if (crownRadioButton8.Checked)
                 {
-                    num = (int)crownNumeric1.Value;
-                    contentList = (int)crownNumeric2.Value;
+                    start = (int)crownNumeric1.Value;
+                    end = (int)crownNumeric2.Value;
                 }
 
-                for (var i = num; i < contentList; i++)
+                for (var i = start; i < end; i++)
                 {
                     var listViewItem = new ListViewItem();
                     listViewItem.ImageIndex = i;
@@ -268,33 +268,33 @@ namespace BarCode
                 listView1.Columns.Add("序号", 60, HorizontalAlignment.Left);
                 // Header columns are taken from the first row; with the trailing separator there
                 // is one more column than the table has.
-                var array = g_fm.contentList[0].Split(new[] { sp });
-                for (var i = 0; i < array.Length; i++)
+                var fields = g_fm.contentList[0].Split(new[] { sp });
+                for (var i = 0; i < fields.Length; i++)
                     listView1.Columns.Add("字段" + i, 80, HorizontalAlignment.Left);
                 listView1.BeginUpdate();
-                var num = 0;
-                var contentList = g_fm.contentList.Count;
+                var start = 0;
+                var end = g_fm.contentList.Count;
                 if (crownRadioButton7.Checked)
                 {
-                    num = 0;
-                    contentList = g_fm.contentList.Count;
+                    start = 0;
+                    end = g_fm.contentList.Count;
                 }
 
                 if (crownRadioButton8.Checked)
                 {
-                    num = (int)crownNumeric1.Value;
-                    contentList = (int)crownNumeric2.Value;
+                    start = (int)crownNumeric1.Value;
+                    end = (int)crownNumeric2.Value;
                 }
 
                 // Same end-exclusive range as registration: from 2 to 5 shows rows 2, 3 and 4,
                 // labelled with their zero-based index.
-                for (var j = num; j < contentList; j++)
+                for (var j = start; j < end; j++)
                 {
                     var listViewItem = new ListViewItem();
                     listViewItem.ImageIndex = j;
                     listViewItem.Text = j.ToString();
-                    array = g_fm.contentList[j].Split(sp);
-                    for (var k = 0; k < array.Length; k++) listViewItem.SubItems.Add(array[k]);
+                    fields = g_fm.contentList[j].Split(sp);
+                    for (var k = 0; k < fields.Length; k++) listViewItem.SubItems.Add(fields[k]);
                     listView1.Items.Add(listViewItem);
                 }
 
@@ -345,18 +345,18 @@ namespace BarCode
 
             try
             {
-                var num = 0;
-                var contentList = g_fm.contentList.Count;
+                var start = 0;
+                var end = g_fm.contentList.Count;
                 if (crownRadioButton7.Checked)
                 {
-                    num = 0;
-                    contentList = g_fm.contentList.Count;
+                    start = 0;
+                    end = g_fm.contentList.Count;
                 }
 
                 if (crownRadioButton8.Checked)
                 {
-                    num = (int)crownNumeric1.Value;
-                    contentList = (int)crownNumeric2.Value;
+                    start = (int)crownNumeric1.Value;
+                    end = (int)crownNumeric2.Value;
                 }
 
                 // Removing an entry with the same name first makes registering a table again
@@ -372,13 +372,13 @@ namespace BarCode
                 dataSource.dataSourceName = tablelist[tableIndex];
                 // The range is end-exclusive: start 2 and end 5 register rows 2, 3 and 4, so
                 // dataRows is 3.
-                dataSource.dataRows = contentList - num;
+                dataSource.dataRows = end - start;
                 // Column count comes from the first row only; with no rows this index throws and
                 // the catch below shows the message. The name registered is the selected table's,
                 // even when the rows came from a custom SQL query.
                 dataSource.dataCols = g_fm.contentList[0].Split(Convert.ToChar(g_fm.sp)).Length;
                 dataSource.dataConent = new List<string>();
-                for (var j = num; j < contentList; j++) dataSource.dataConent.Add(g_fm.contentList[j]);
+                for (var j = start; j < end; j++) dataSource.dataConent.Add(g_fm.contentList[j]);
                 dataSource.sp = g_fm.sp;
                 g_fm.datalist.Add(dataSource);
                 g_fm.loadDataTree();

@@ -140,14 +140,14 @@ namespace BarCode
 			}
 			for (int i = 0; i < dataTable.Rows.Count; i++)
 			{
-				string text = "";
+				string row = "";
 				for (int j = 0; j < dataTable.Columns.Count; j++)
 				{
 					// Every value is followed by the separator, so a row A, B is stored as "A#B#",
 					// with a trailing separator.
-					text = text + dataTable.Rows[i].ItemArray[j].ToString() + g_fm.sp;
+					row = row + dataTable.Rows[i].ItemArray[j].ToString() + g_fm.sp;
 				}
-				g_fm.contentList.Add(text);
+				g_fm.contentList.Add(row);
 			}
 			return true;
 		}
@@ -228,19 +228,19 @@ namespace BarCode
 				listView1.Columns.Add("ID", 60, HorizontalAlignment.Left);
 				listView1.Columns.Add("字段0", 80, HorizontalAlignment.Left);
 				listView1.BeginUpdate();
-				int num = 0;
+				int start = 0;
 				int count = g_fm.contentList.Count;
 				if (crownRadioButton7.Checked)
 				{
-					num = 0;
+					start = 0;
 					count = g_fm.contentList.Count;
 				}
 				if (crownRadioButton8.Checked)
 				{
-					num = (int)crownNumeric1.Value;
+					start = (int)crownNumeric1.Value;
 					count = (int)crownNumeric2.Value;
 				}
-				for (int i = num; i < count; i++)
+				for (int i = start; i < count; i++)
 				{
 					ListViewItem listViewItem = new ListViewItem();
 					listViewItem.ImageIndex = i;
@@ -298,34 +298,34 @@ namespace BarCode
 			listView1.Columns.Add("序号", 60, HorizontalAlignment.Left);
 			// The header count comes from the first row only. Rows that split into more pieces
 			// still add all of their sub-items.
-			string[] array = g_fm.contentList[0].Split(sp);
-			for (int i = 0; i < array.Length; i++)
+			string[] fields = g_fm.contentList[0].Split(sp);
+			for (int i = 0; i < fields.Length; i++)
 			{
 				listView1.Columns.Add("字段" + i, 80, HorizontalAlignment.Left);
 			}
 			listView1.BeginUpdate();
-			int num = 0;
+			int start = 0;
 			int count = g_fm.contentList.Count;
 			if (crownRadioButton7.Checked)
 			{
-				num = 0;
+				start = 0;
 				count = g_fm.contentList.Count;
 			}
 			if (crownRadioButton8.Checked)
 			{
 				// Start is inclusive and end is exclusive. Choosing 2 to 5 shows rows 2, 3 and 4.
-				num = (int)crownNumeric1.Value;
+				start = (int)crownNumeric1.Value;
 				count = (int)crownNumeric2.Value;
 			}
-			for (int j = num; j < count; j++)
+			for (int j = start; j < count; j++)
 			{
 				ListViewItem listViewItem = new ListViewItem();
 				listViewItem.ImageIndex = j;
 				listViewItem.Text = j.ToString();
-				array = g_fm.contentList[j].Split(sp);
-				for (int k = 0; k < array.Length; k++)
+				fields = g_fm.contentList[j].Split(sp);
+				for (int k = 0; k < fields.Length; k++)
 				{
-					listViewItem.SubItems.Add(array[k]);
+					listViewItem.SubItems.Add(fields[k]);
 				}
 				listView1.Items.Add(listViewItem);
 			}
@@ -341,16 +341,16 @@ namespace BarCode
 		{
 			try
 			{
-				int num = 0;
+				int start = 0;
 				int count = g_fm.contentList.Count;
 				if (crownRadioButton7.Checked)
 				{
-					num = 0;
+					start = 0;
 					count = g_fm.contentList.Count;
 				}
 				if (crownRadioButton8.Checked)
 				{
-					num = (int)crownNumeric1.Value;
+					start = (int)crownNumeric1.Value;
 					count = (int)crownNumeric2.Value;
 				}
 				// Only the first entry with the same name is removed, so saving again replaces
@@ -366,12 +366,12 @@ namespace BarCode
 				BarCode.melteRia.DataSource dataSource = new BarCode.melteRia.DataSource();
 				dataSource.dataSourceName = tablelist[tableIndex];
 				// For the range 2 to 5, this gives 5 - 2 = 3 rows.
-				dataSource.dataRows = count - num;
+				dataSource.dataRows = count - start;
 				// The column count is taken from the first row. An empty list throws here, and the
 				// catch below reports it as a database problem.
 				dataSource.dataCols = g_fm.contentList[0].Split(Convert.ToChar(g_fm.sp)).Length;
 				dataSource.dataConent = new List<string>();
-				for (int j = num; j < count; j++)
+				for (int j = start; j < count; j++)
 				{
 					dataSource.dataConent.Add(g_fm.contentList[j]);
 				}
@@ -499,19 +499,19 @@ namespace BarCode
 		{
 			try
 			{
-				string text = crownTextBox1.Text.Trim();
-				string text2 = crownTextBox4.Text.Trim();
-				string text3 = crownTextBox5.Text.Trim();
-				string text4 = crownTextBox6.Text.Trim();
+				string server = crownTextBox1.Text.Trim();
+				string database = crownTextBox4.Text.Trim();
+				string userId = crownTextBox5.Text.Trim();
+				string password = crownTextBox6.Text.Trim();
 				// Reset so that the first listed table is loaded right after login.
 				tableIndex = 0;
 				crownNumeric2.Value = g_fm.contentList.Count;
 				crownLabel4.Text = "共 " + g_fm.contentList.Count + " 条记录";
 				SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
-				builder.DataSource = text + (crownTextBox2.Text.Trim() == "" ? "" : "," + crownTextBox2.Text.Trim());
-				builder.UserID = text3;
-				builder.Password = text4;
-				builder.InitialCatalog = text2;
+				builder.DataSource = server + (crownTextBox2.Text.Trim() == "" ? "" : "," + crownTextBox2.Text.Trim());
+				builder.UserID = userId;
+				builder.Password = password;
+				builder.InitialCatalog = database;
 				connectionString = builder.ConnectionString;
 				GetTableName(connectionString);
 				readSQLSERVER(connectionString);
