@@ -289,12 +289,12 @@ namespace BarCode
 
 
             ImageLayerBase file = null;
-            int num = 0;
+            int selectedCount = 0;
             foreach (ImageLayerBase imageLayerBase in this.fileObj)
             {
                 if (imageLayerBase.bCanSelect && imageLayerBase.isActive)
                 {
-                    num++;
+                    selectedCount++;
                     file = imageLayerBase;
                 }
             }
@@ -305,12 +305,12 @@ namespace BarCode
             }
             // Exactly one cell must be selected as the source; any number of fields may be
             // targets.
-            if (num > 1)
+            if (selectedCount > 1)
             {
                 MessageBox.Show("映射XML字段不能多选，只能选择一个");
                 return;
             }
-            int num2 = 0;
+            int linkedCount = 0;
             foreach (ImageLayerBase imageLayerBase2 in tagObj)
             {
                 if (imageLayerBase2.layerType == LayerType.Paper)
@@ -319,11 +319,11 @@ namespace BarCode
                 }
                 if (imageLayerBase2.bCanSelect && imageLayerBase2.isActive)
                 {
-                    num2++;
+                    linkedCount++;
                     this.ObjLink(file, imageLayerBase2, pen);
                 }
             }
-            if (num2 == 0)
+            if (linkedCount == 0)
             {
                 MessageBox.Show("请选择至少一个标签的字段");
             }
@@ -347,12 +347,12 @@ namespace BarCode
             }
 
             ImageLayerBase file = null;
-            int num = 0;
+            int selectedCount = 0;
             foreach (ImageLayerBase imageLayerBase in this.fileObj)
             {
                 if (imageLayerBase.bCanSelect && imageLayerBase.isActive)
                 {
-                    num++;
+                    selectedCount++;
                     file = imageLayerBase;
                 }
             }
@@ -361,12 +361,12 @@ namespace BarCode
                 MessageBox.Show("请选择一个要映射XML字段");
                 return;
             }
-            if (num > 1)
+            if (selectedCount > 1)
             {
                 MessageBox.Show("只能选择一个要映射XML字段，不能多选");
                 return;
             }
-            int num2 = 0;
+            int linkedCount = 0;
             foreach (ImageLayerBase imageLayerBase2 in tagObj)
             {
                 if (imageLayerBase2.layerType == LayerType.Paper)
@@ -375,11 +375,11 @@ namespace BarCode
                 }
                 if (imageLayerBase2.bCanSelect && imageLayerBase2.isActive)
                 {
-                    num2++;
+                    linkedCount++;
                     this.ObjLink(file, imageLayerBase2, pen);
                 }
             }
-            if (num2 == 0)
+            if (linkedCount == 0)
             {
                 MessageBox.Show("请选择至少一个标签的字段");
             }
@@ -506,22 +506,22 @@ namespace BarCode
         private void unConnectObj()
         {
             ImageLayerBase file = null;
-            int num = 0;
+            int selectedCount = 0;
             foreach (ImageLayerBase imageLayerBase in this.fileObj)
             {
                 if (imageLayerBase.bCanSelect && imageLayerBase.isActive)
                 {
-                    num++;
+                    selectedCount++;
                     file = imageLayerBase;
                 }
             }
             // Zero selected cells and several selected cells get the same message.
-            if (file == null || num > 1)
+            if (file == null || selectedCount > 1)
             {
                 MessageBox.Show("请选择一个要断开映射XML字段");
                 return;
             }
-            int num2 = 0;
+            int linkedCount = 0;
             foreach (ImageLayerBase imageLayerBase2 in tagObj)
             {
                 if (imageLayerBase2.layerType == LayerType.Paper)
@@ -530,11 +530,11 @@ namespace BarCode
                 }
                 if (imageLayerBase2.bCanSelect && imageLayerBase2.isActive)
                 {
-                    num2++;
+                    linkedCount++;
                     this.ObjUnLink(file, imageLayerBase2);
                 }
             }
-            if (num2 == 0)
+            if (linkedCount == 0)
             {
                 MessageBox.Show("请选择至少一个标签的字段");
             }

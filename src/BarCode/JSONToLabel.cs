@@ -72,9 +72,9 @@ namespace BarCode
                 panel1.Controls.Remove(item);
             }
             fileObj.Clear();
-            foreach (string text in elementList)
+            foreach (string elementPath in elementList)
             {
-                createFileText(text, text);
+                createFileText(elementPath, elementPath);
             }
             foreach (ImageLayerBase imageLayerBase in fileObj)
             {
@@ -101,8 +101,8 @@ namespace BarCode
                     // Builds dotted paths for object members and indexed paths for array items.
                     // For example {"a":{"b":1},"x":[5,6]} yields "a.b", "x[0]", "x[1]". A root
                     // array gives "[0]", "[1]", and so on.
-                    string text = bool.Equals(parentPath == "", true) ? jproperty.Name : (parentPath + "." + jproperty.Name);
-                    TraverseJson(jproperty.Value, text);
+                    string childPath = bool.Equals(parentPath == "", true) ? jproperty.Name : (parentPath + "." + jproperty.Name);
+                    TraverseJson(jproperty.Value, childPath);
                 }
             }
             else
@@ -111,8 +111,8 @@ namespace BarCode
                 {
                     for (int i = 0; i < ((JArray)token).Count; i++)
                     {
-                        string parentPath2 = string.Format("{0}[{1}]", parentPath, i);
-                        TraverseJson(((JArray)token)[i], parentPath2);
+                        string itemPath = string.Format("{0}[{1}]", parentPath, i);
+                        TraverseJson(((JArray)token)[i], itemPath);
                     }
                 }
                 else
@@ -130,8 +130,8 @@ namespace BarCode
             // Cancelling keeps the loaded file and its fields. The list is cleared once a file is
             // chosen.
             string strFile = choosefile();
-            bool flag = strFile == "";
-            if (!flag)
+            bool noFile = strFile == "";
+            if (!noFile)
             {
                 elementList.Clear();
                 G_filepath = strFile;
@@ -239,14 +239,14 @@ namespace BarCode
                 pen.Color = c;
             }
             ImageLayerBase imageLayerBase = null;
-            int num = 0;
+            int selectedCount = 0;
             foreach (ImageLayerBase imageLayerBase2 in fileObj)
             {
                 // A field counts as selected when both bCanSelect and isActive are set. Exactly
                 // one file field must be selected as the source.
                 if (imageLayerBase2.bCanSelect && imageLayerBase2.isActive)
                 {
-                    num++;
+                    selectedCount++;
                     imageLayerBase = imageLayerBase2;
                 }
             }
@@ -256,13 +256,13 @@ namespace BarCode
             }
             else
             {
-                if (num > 1)
+                if (selectedCount > 1)
                 {
                     MessageBox.Show("映射文件字段不能多选，只能选择一个");
                 }
                 else
                 {
-                    int num2 = 0;
+                    int linkedCount = 0;
                     foreach (ImageLayerBase imageLayerBase3 in tagObj)
                     {
                         if (imageLayerBase3.layerType == LayerType.Paper)
@@ -271,13 +271,13 @@ namespace BarCode
                         }
                         if (imageLayerBase3.bCanSelect && imageLayerBase3.isActive)
                         {
-                            num2++;
+                            linkedCount++;
                             ObjLink(imageLayerBase, imageLayerBase3, pen);
                         }
                     }
                     // With no label field selected, only a message appears. The selection is still
                     // cleared and links are redrawn.
-                    if (num2 == 0)
+                    if (linkedCount == 0)
                     {
                         MessageBox.Show("请选择至少一个标签的字段");
                     }
@@ -303,12 +303,12 @@ namespace BarCode
                 pen.Color = color;
             }
             ImageLayerBase imageLayerBase = null;
-            int num = 0;
+            int selectedCount = 0;
             foreach (ImageLayerBase imageLayerBase2 in fileObj)
             {
                 if (imageLayerBase2.bCanSelect && imageLayerBase2.isActive)
                 {
-                    num++;
+                    selectedCount++;
                     imageLayerBase = imageLayerBase2;
                 }
             }
@@ -318,13 +318,13 @@ namespace BarCode
             }
             else
             {
-                if (num > 1)
+                if (selectedCount > 1)
                 {
                     MessageBox.Show("只能选择一个要映射XML字段，不能多选");
                 }
                 else
                 {
-                    int num2 = 0;
+                    int linkedCount = 0;
                     foreach (ImageLayerBase imageLayerBase3 in tagObj)
                     {
                         if (imageLayerBase3.layerType == LayerType.Paper)
@@ -333,11 +333,11 @@ namespace BarCode
                         }
                         if (imageLayerBase3.bCanSelect && imageLayerBase3.isActive)
                         {
-                            num2++;
+                            linkedCount++;
                             ObjLink(imageLayerBase, imageLayerBase3, pen);
                         }
                     }
-                    if (num2 == 0)
+                    if (linkedCount == 0)
                     {
                         MessageBox.Show("请选择至少一个标签的字段");
                     }
@@ -464,22 +464,22 @@ namespace BarCode
         private void unConnectObj()
         {
             ImageLayerBase imageLayerBase = null;
-            int num = 0;
+            int selectedCount = 0;
             foreach (ImageLayerBase imageLayerBase2 in fileObj)
             {
                 if (imageLayerBase2.bCanSelect && imageLayerBase2.isActive)
                 {
-                    num++;
+                    selectedCount++;
                     imageLayerBase = imageLayerBase2;
                 }
             }
-            if (imageLayerBase == null || num > 1)
+            if (imageLayerBase == null || selectedCount > 1)
             {
                 MessageBox.Show("请选择一个要断开映射文件字段");
             }
             else
             {
-                int num2 = 0;
+                int linkedCount = 0;
                 foreach (ImageLayerBase imageLayerBase3 in tagObj)
                 {
                     if (imageLayerBase3.layerType == LayerType.Paper)
@@ -488,11 +488,11 @@ namespace BarCode
                     }
                     if (imageLayerBase3.bCanSelect && imageLayerBase3.isActive)
                     {
-                        num2++;
+                        linkedCount++;
                         ObjUnLink(imageLayerBase, imageLayerBase3);
                     }
                 }
-                if (num2 == 0)
+                if (linkedCount == 0)
                 {
                     MessageBox.Show("请选择至少一个标签的字段");
                 }
@@ -642,9 +642,9 @@ namespace BarCode
         {
             openFileDialog.Filter = "json文件|*.json|文本文件|*.txt|所有文件|*.*";
             DialogResult dialogResult = openFileDialog.ShowDialog();
-            bool flag = dialogResult == DialogResult.Cancel;
+            bool cancelled = dialogResult == DialogResult.Cancel;
             string result;
-            if (flag)
+            if (cancelled)
             {
                 result = "";
             }
@@ -657,28 +657,28 @@ namespace BarCode
 
         private string choosefolder()
         {
-            string text = "";
+            string dirPath = "";
             FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
             folderBrowserDialog.Description = "请选择文件路径";
             folderBrowserDialog.SelectedPath = "C:\\\\";
             if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
-                text = folderBrowserDialog.SelectedPath;
+                dirPath = folderBrowserDialog.SelectedPath;
             }
-            return text;
+            return dirPath;
         }
 
         private void outMapFile()
         {
             // The whole link table is written. The file name is DateTime.Now.ToFileTime(), so each
             // export gets a new file.
-            string text = JsonConvert.SerializeObject(Global.layerTable);
+            string mapJson = JsonConvert.SerializeObject(Global.layerTable);
             string path = choosefolder();
-            bool flag = path == "";
-            if (!flag)
+            bool noFolder = path == "";
+            if (!noFolder)
             {
                 path = Path.Combine(path, DateTime.Now.ToFileTime() + ".json");
-                File.WriteAllText(path,text);
+                File.WriteAllText(path,mapJson);
                 _ = MessageBox.Show("映射关系已导出" + path);
             }
         }
@@ -686,12 +686,12 @@ namespace BarCode
         private void loadMapFile()
         {
             // Cancelling keeps the current links. A file that fails to parse leaves no links.
-            string text = choosefile();
-            bool flag = text == "";
-            if (!flag)
+            string path = choosefile();
+            bool noFile = path == "";
+            if (!noFile)
             {
                 Global.layerTable.Clear();
-                string value = File.ReadAllText(text);
+                string value = File.ReadAllText(path);
                 try
                 {
                     // Replaces the list object itself, so any code holding the old list reference
