@@ -48,1292 +48,1292 @@ namespace BarCode
         {
             // Each entry gets a new aistruct before its fields are set, so no two list items share
             // one instance.
-            aistruct tmd = new aistruct();
-            tmd.AI = "(00)";
-            tmd.Descript = "物流单元标识SSCC";
-            tmd.data = "069012345600000152";
-            list.Add(tmd);
+            aistruct entry = new aistruct();
+            entry.AI = "(00)";
+            entry.Descript = "物流单元标识SSCC";
+            entry.data = "069012345600000152";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(01)";
-            tmd.Descript = "贸易项目标识GTIN";
-            tmd.data = "06901234560015";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(01)";
+            entry.Descript = "贸易项目标识GTIN";
+            entry.data = "06901234560015";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(02)";
-            tmd.Descript = "物流中包含贸易项目标识GTIN";
-            tmd.data = "06901234560015";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(02)";
+            entry.Descript = "物流中包含贸易项目标识GTIN";
+            entry.data = "06901234560015";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(10)";
-            tmd.Descript = "批号LOT";
-            tmd.data = "abc0123";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(10)";
+            entry.Descript = "批号LOT";
+            entry.data = "abc0123";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(11)";
-            tmd.Descript = "生产日期YYMMDD";
-            tmd.data = GetDateStr_YYMMDD();
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(11)";
+            entry.Descript = "生产日期YYMMDD";
+            entry.data = GetDateStr_YYMMDD();
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(12)";
-            tmd.Descript = "付款单金额到期日期YYMMDD";
-            tmd.data = GetDateStr_YYMMDD();
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(12)";
+            entry.Descript = "付款单金额到期日期YYMMDD";
+            entry.data = GetDateStr_YYMMDD();
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(13)";
-            tmd.Descript = "包装日期YYMMDD";
-            tmd.data = GetDateStr_YYMMDD();
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(13)";
+            entry.Descript = "包装日期YYMMDD";
+            entry.data = GetDateStr_YYMMDD();
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(15)";
-            tmd.Descript = "保质期截至日期YYMMDD";
-            tmd.data = GetDateStr_YYMMDD();
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(15)";
+            entry.Descript = "保质期截至日期YYMMDD";
+            entry.data = GetDateStr_YYMMDD();
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(16)";
-            tmd.Descript = "最迟销售日期YYMMDD";
-            tmd.data = GetDateStr_YYMMDD();
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(16)";
+            entry.Descript = "最迟销售日期YYMMDD";
+            entry.data = GetDateStr_YYMMDD();
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(17)";
-            tmd.Descript = "到期日期YYMMDD";
-            tmd.data = GetDateStr_YYMMDD();
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(17)";
+            entry.Descript = "到期日期YYMMDD";
+            entry.data = GetDateStr_YYMMDD();
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(20)";
-            tmd.Descript = "内部产品变型";
-            tmd.data = "12";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(20)";
+            entry.Descript = "内部产品变型";
+            entry.data = "12";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(21)";
-            tmd.Descript = "序列号";
-            tmd.data = "ABC001";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(21)";
+            entry.Descript = "序列号";
+            entry.data = "ABC001";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(22)";
-            tmd.Descript = "消费产品变型";
-            tmd.data = "12345678";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(22)";
+            entry.Descript = "消费产品变型";
+            entry.data = "12345678";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(235)";
-            tmd.Descript = "第三方控制的GTIN序列化扩展TPX";
-            tmd.data = "3PAZlF%!<B;?oa%";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(235)";
+            entry.Descript = "第三方控制的GTIN序列化扩展TPX";
+            entry.data = "3PAZlF%!<B;?oa%";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(240)";
-            tmd.Descript = "制造商指定的其它产品标识";
-            tmd.data = "12345678";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(240)";
+            entry.Descript = "制造商指定的其它产品标识";
+            entry.data = "12345678";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(241)";
-            tmd.Descript = "用户部件号";
-            tmd.data = "12345678";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(241)";
+            entry.Descript = "用户部件号";
+            entry.data = "12345678";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(242)";
-            tmd.Descript = "自定义变量编号";
-            tmd.data = "123456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(242)";
+            entry.Descript = "自定义变量编号";
+            entry.data = "123456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(243)";
-            tmd.Descript = "包装组件编号";
-            tmd.data = "12345678";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(243)";
+            entry.Descript = "包装组件编号";
+            entry.data = "12345678";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(250)";
-            tmd.Descript = "辅助序列号";
-            tmd.data = "12345678";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(250)";
+            entry.Descript = "辅助序列号";
+            entry.data = "12345678";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(251)";
-            tmd.Descript = "引用源实体";
-            tmd.data = "12345678";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(251)";
+            entry.Descript = "引用源实体";
+            entry.data = "12345678";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(253)";
-            tmd.Descript = "全球文档类型标识GDTI";
-            tmd.data = "69012341234545678";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(253)";
+            entry.Descript = "全球文档类型标识GDTI";
+            entry.data = "69012341234545678";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(254)";
-            tmd.Descript = "GLN扩展组件";
-            tmd.data = "12345678";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(254)";
+            entry.Descript = "GLN扩展组件";
+            entry.data = "12345678";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(255)";
-            tmd.Descript = "全球优惠券编号";
-            tmd.data = "952114167890904711";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(255)";
+            entry.Descript = "全球优惠券编号";
+            entry.data = "952114167890904711";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(30)";
-            tmd.Descript = "项目变量计数";
-            tmd.data = "1";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(30)";
+            entry.Descript = "项目变量计数";
+            entry.data = "1";
+            list.Add(entry);
 
-            tmd = new aistruct();
+            entry = new aistruct();
             // The lowercase "n" is what both handlers look for to apply the decimal-place digit
             // and six-digit value.
-            tmd.AI = "(310n)";
-            tmd.Descript = "净重（KG）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry.AI = "(310n)";
+            entry.Descript = "净重（KG）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(311n)";
-            tmd.Descript = "长度或第一个尺寸（米）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(311n)";
+            entry.Descript = "长度或第一个尺寸（米）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(312n)";
-            tmd.Descript = "宽度、直径或第二个尺寸（米）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(312n)";
+            entry.Descript = "宽度、直径或第二个尺寸（米）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(313n)";
-            tmd.Descript = "宽度、厚度、高度或第三个尺寸（米）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(313n)";
+            entry.Descript = "宽度、厚度、高度或第三个尺寸（米）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(314n)";
-            tmd.Descript = "面积（平方米）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(314n)";
+            entry.Descript = "面积（平方米）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(315n)";
-            tmd.Descript = "净体积（升）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(315n)";
+            entry.Descript = "净体积（升）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(316n)";
-            tmd.Descript = "净体积（立方米）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(316n)";
+            entry.Descript = "净体积（立方米）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(320n)";
-            tmd.Descript = "净重（磅）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(320n)";
+            entry.Descript = "净重（磅）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(321n)";
-            tmd.Descript = "长度或第一个尺寸（英寸）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(321n)";
+            entry.Descript = "长度或第一个尺寸（英寸）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(322n)";
-            tmd.Descript = "长度或第一个尺寸（英尺）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(322n)";
+            entry.Descript = "长度或第一个尺寸（英尺）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(323n)";
-            tmd.Descript = "长度或第一个尺寸（码）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(323n)";
+            entry.Descript = "长度或第一个尺寸（码）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(324n)";
-            tmd.Descript = "宽度、直径或第二个尺寸（英寸）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(324n)";
+            entry.Descript = "宽度、直径或第二个尺寸（英寸）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(325n)";
-            tmd.Descript = "宽度、直径或第二个尺寸（英尺）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(325n)";
+            entry.Descript = "宽度、直径或第二个尺寸（英尺）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(326n)";
-            tmd.Descript = "宽度、直径或第二个尺寸（码）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(326n)";
+            entry.Descript = "宽度、直径或第二个尺寸（码）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(327n)";
-            tmd.Descript = "深度、厚度、高度或第三个尺寸（英寸）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(327n)";
+            entry.Descript = "深度、厚度、高度或第三个尺寸（英寸）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(328n)";
-            tmd.Descript = "深度、厚度、高度或第三个尺寸（英尺）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(328n)";
+            entry.Descript = "深度、厚度、高度或第三个尺寸（英尺）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(329n)";
-            tmd.Descript = "深度、厚度、高度或第三个尺寸（码）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(329n)";
+            entry.Descript = "深度、厚度、高度或第三个尺寸（码）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(330n)";
-            tmd.Descript = "物流重量（千克）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(330n)";
+            entry.Descript = "物流重量（千克）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(331n)";
-            tmd.Descript = "长度或第一个尺寸（米）（物流）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(331n)";
+            entry.Descript = "长度或第一个尺寸（米）（物流）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(332n)";
-            tmd.Descript = "宽度、直径或第二个尺寸（米）（物流）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(332n)";
+            entry.Descript = "宽度、直径或第二个尺寸（米）（物流）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(333n)";
-            tmd.Descript = "深度、厚度、高度或第三个尺寸（米）（物流）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(333n)";
+            entry.Descript = "深度、厚度、高度或第三个尺寸（米）（物流）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(334n)";
-            tmd.Descript = "面积（平方米）（物流）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(334n)";
+            entry.Descript = "面积（平方米）（物流）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(335n)";
-            tmd.Descript = "物流体积（升）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(335n)";
+            entry.Descript = "物流体积（升）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(336n)";
-            tmd.Descript = "物流体积（平方米）n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(336n)";
+            entry.Descript = "物流体积（平方米）n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(337n)";
-            tmd.Descript = "每平方米千克数，n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(337n)";
+            entry.Descript = "每平方米千克数，n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(340n)";
-            tmd.Descript = "物流重量（磅），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(340n)";
+            entry.Descript = "物流重量（磅），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(341n)";
-            tmd.Descript = "长度或第一个尺寸（英寸），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(341n)";
+            entry.Descript = "长度或第一个尺寸（英寸），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(342n)";
-            tmd.Descript = "长度或第一个尺寸（英尺），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(342n)";
+            entry.Descript = "长度或第一个尺寸（英尺），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(343n)";
-            tmd.Descript = "长度或第一个尺寸（码），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(343n)";
+            entry.Descript = "长度或第一个尺寸（码），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(344n)";
-            tmd.Descript = "宽度、直径或第二个尺寸（英寸）（物流），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(344n)";
+            entry.Descript = "宽度、直径或第二个尺寸（英寸）（物流），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(345n)";
-            tmd.Descript = "宽度、直径或第二个尺寸（英尺）（物流），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(345n)";
+            entry.Descript = "宽度、直径或第二个尺寸（英尺）（物流），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(346n)";
-            tmd.Descript = "宽度、直径或第二个尺寸（码）（物流），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(346n)";
+            entry.Descript = "宽度、直径或第二个尺寸（码）（物流），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(347n)";
-            tmd.Descript = "深度、厚度、高度或第三个尺寸（英寸）（物流），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(347n)";
+            entry.Descript = "深度、厚度、高度或第三个尺寸（英寸）（物流），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(348n)";
-            tmd.Descript = "深度、厚度、高度或第三个尺寸（英尺）（物流），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(348n)";
+            entry.Descript = "深度、厚度、高度或第三个尺寸（英尺）（物流），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(349n)";
-            tmd.Descript = "深度、厚度、高度或第三个尺寸（码）（物流），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(349n)";
+            entry.Descript = "深度、厚度、高度或第三个尺寸（码）（物流），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(350n)";
-            tmd.Descript = "面积（平方英寸），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(350n)";
+            entry.Descript = "面积（平方英寸），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(351n)";
-            tmd.Descript = "面积（平方英尺），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(351n)";
+            entry.Descript = "面积（平方英尺），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(352n)";
-            tmd.Descript = "面积（平方码），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(352n)";
+            entry.Descript = "面积（平方码），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(353n)";
-            tmd.Descript = "面积（平方英寸）（物流），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(353n)";
+            entry.Descript = "面积（平方英寸）（物流），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(354n)";
-            tmd.Descript = "面积（平方英尺）（物流），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(354n)";
+            entry.Descript = "面积（平方英尺）（物流），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(355n)";
-            tmd.Descript = "面积（平方英码）（物流），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(355n)";
+            entry.Descript = "面积（平方英码）（物流），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(356n)";
-            tmd.Descript = "净重（金衡制盎司），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(356n)";
+            entry.Descript = "净重（金衡制盎司），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(357n)";
-            tmd.Descript = "净重或体积（盎司），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(357n)";
+            entry.Descript = "净重或体积（盎司），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(360n)";
-            tmd.Descript = "净体积（夸脱），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(360n)";
+            entry.Descript = "净体积（夸脱），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(361n)";
-            tmd.Descript = "净体积（加仑），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(361n)";
+            entry.Descript = "净体积（加仑），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(362n)";
-            tmd.Descript = "物流体积（夸脱），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(362n)";
+            entry.Descript = "物流体积（夸脱），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(363n)";
-            tmd.Descript = "物流体积（加仑），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(363n)";
+            entry.Descript = "物流体积（加仑），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(364n)";
-            tmd.Descript = "净体积（立方英寸），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(364n)";
+            entry.Descript = "净体积（立方英寸），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(365n)";
-            tmd.Descript = "净体积（立方英尺），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(365n)";
+            entry.Descript = "净体积（立方英尺），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(366n)";
-            tmd.Descript = "净体积（立方码），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(366n)";
+            entry.Descript = "净体积（立方码），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(367n)";
-            tmd.Descript = "物流体积（立方英寸），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(367n)";
+            entry.Descript = "物流体积（立方英寸），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(368n)";
-            tmd.Descript = "物流体积（立方英尺），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(368n)";
+            entry.Descript = "物流体积（立方英尺），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(369n)";
-            tmd.Descript = "物流体积（立方码），n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(369n)";
+            entry.Descript = "物流体积（立方码），n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
+            entry = new aistruct();
             // "(37)" has no "n", so its sample is used as it stands, dot included.
-            tmd.AI = "(37)";
-            tmd.Descript = "物流单元中所含项目贸易项目数或贸易项目部件数";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry.AI = "(37)";
+            entry.Descript = "物流单元中所含项目贸易项目数或贸易项目部件数";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(390n)";
-            tmd.Descript = "应付金额或优惠券值(单一货币区)，n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(390n)";
+            entry.Descript = "应付金额或优惠券值(单一货币区)，n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(391n)";
-            tmd.Descript = "应付金额或ISO货币代码，n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(391n)";
+            entry.Descript = "应付金额或ISO货币代码，n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(392n)";
-            tmd.Descript = "可变计量贸易项目的应付金额(单一货币区)，n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(392n)";
+            entry.Descript = "可变计量贸易项目的应付金额(单一货币区)，n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(393n)";
-            tmd.Descript = "可变计量贸易项目的应付金额或ISO货币代码，n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(393n)";
+            entry.Descript = "可变计量贸易项目的应付金额或ISO货币代码，n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(394n)";
-            tmd.Descript = "优惠券折扣百分比，n为小数点位置";
+            entry = new aistruct();
+            entry.AI = "(394n)";
+            entry.Descript = "优惠券折扣百分比，n为小数点位置";
             // This sample has no dot, so selecting it leaves n at 0.
-            tmd.data = "0100";
-            list.Add(tmd);
+            entry.data = "0100";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(395n)";
-            tmd.Descript = "每个度量单位的应付金额(单一货币区)，n为小数点位置";
-            tmd.data = "123.456";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(395n)";
+            entry.Descript = "每个度量单位的应付金额(单一货币区)，n为小数点位置";
+            entry.data = "123.456";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(400)";
-            tmd.Descript = "用户订单号";
-            tmd.data = "PO1234";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(400)";
+            entry.Descript = "用户订单号";
+            entry.data = "PO1234";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(401)";
-            tmd.Descript = "全球货物托运标识代码GINC";
-            tmd.data = "01234567001";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(401)";
+            entry.Descript = "全球货物托运标识代码GINC";
+            entry.data = "01234567001";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(402)";
-            tmd.Descript = "全球货物装运标识代码GSIN";
-            tmd.data = "0123456700001234";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(402)";
+            entry.Descript = "全球货物装运标识代码GSIN";
+            entry.data = "0123456700001234";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(403)";
-            tmd.Descript = "工艺路线代码";
-            tmd.data = "12345678";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(403)";
+            entry.Descript = "工艺路线代码";
+            entry.data = "12345678";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(410)";
-            tmd.Descript = "发运目的地-发运到全球位置码GLN";
-            tmd.data = "6901234560015";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(410)";
+            entry.Descript = "发运目的地-发运到全球位置码GLN";
+            entry.data = "6901234560015";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(411)";
-            tmd.Descript = "开账单（发票）到全球位置码GLN";
-            tmd.data = "6901234560015";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(411)";
+            entry.Descript = "开账单（发票）到全球位置码GLN";
+            entry.data = "6901234560015";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(412)";
-            tmd.Descript = "从全球位置码GLN购买";
-            tmd.data = "6901234560015";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(412)";
+            entry.Descript = "从全球位置码GLN购买";
+            entry.data = "6901234560015";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(413)";
-            tmd.Descript = "运输中转目的地-转至全球位置码";
-            tmd.data = "6901234560015";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(413)";
+            entry.Descript = "运输中转目的地-转至全球位置码";
+            entry.data = "6901234560015";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(414)";
-            tmd.Descript = "实际位置标识-全球位置码GLN";
-            tmd.data = "6901234560015";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(414)";
+            entry.Descript = "实际位置标识-全球位置码GLN";
+            entry.data = "6901234560015";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(415)";
-            tmd.Descript = "GLN of the Invoicing Party";
-            tmd.data = "6901234560015";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(415)";
+            entry.Descript = "GLN of the Invoicing Party";
+            entry.data = "6901234560015";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(416)";
-            tmd.Descript = "生产或服务地点的GLN";
-            tmd.data = "6901234560015";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(416)";
+            entry.Descript = "生产或服务地点的GLN";
+            entry.data = "6901234560015";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(417)";
-            tmd.Descript = "当事方GLN";
-            tmd.data = "6901234560015";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(417)";
+            entry.Descript = "当事方GLN";
+            entry.data = "6901234560015";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(420)";
-            tmd.Descript = "发货/交货目的地邮政编码（单一邮局）";
-            tmd.data = "980076848";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(420)";
+            entry.Descript = "发货/交货目的地邮政编码（单一邮局）";
+            entry.data = "980076848";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(421)";
-            tmd.Descript = "发货/交货目的地邮政编码（3位ISO国家/地区代码）";
-            tmd.data = "840980076848";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(421)";
+            entry.Descript = "发货/交货目的地邮政编码（3位ISO国家/地区代码）";
+            entry.data = "840980076848";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(422)";
-            tmd.Descript = "贸易项目原产国（3位ISO国家/地区代码）";
-            tmd.data = "840";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(422)";
+            entry.Descript = "贸易项目原产国（3位ISO国家/地区代码）";
+            entry.data = "840";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(423)";
-            tmd.Descript = "初始加工国（3位ISO国家/地区代码）";
-            tmd.data = "840999";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(423)";
+            entry.Descript = "初始加工国（3位ISO国家/地区代码）";
+            entry.data = "840999";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(424)";
-            tmd.Descript = "加工国（3位ISO国家/地区代码）";
-            tmd.data = "840";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(424)";
+            entry.Descript = "加工国（3位ISO国家/地区代码）";
+            entry.data = "840";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(425)";
-            tmd.Descript = "拆解国（3位ISO国家/地区代码）";
-            tmd.data = "840999";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(425)";
+            entry.Descript = "拆解国（3位ISO国家/地区代码）";
+            entry.data = "840999";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(426)";
-            tmd.Descript = "涵盖完整加工链的国家（3位ISO国家/地区代码）";
-            tmd.data = "840";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(426)";
+            entry.Descript = "涵盖完整加工链的国家（3位ISO国家/地区代码）";
+            entry.data = "840";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(427)";
-            tmd.Descript = "贸易项目原产地国家/地区细分代码";
-            tmd.data = "WA";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(427)";
+            entry.Descript = "贸易项目原产地国家/地区细分代码";
+            entry.data = "WA";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4300)";
-            tmd.Descript = "发货/交货目的地公司名称";
-            tmd.data = "Company Name";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4300)";
+            entry.Descript = "发货/交货目的地公司名称";
+            entry.data = "Company Name";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4301)";
-            tmd.Descript = "发货/交货目的地联系人姓名";
-            tmd.data = "Name";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4301)";
+            entry.Descript = "发货/交货目的地联系人姓名";
+            entry.data = "Name";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4302)";
-            tmd.Descript = "发货/交货目的地地址行1";
-            tmd.data = "Address1";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4302)";
+            entry.Descript = "发货/交货目的地地址行1";
+            entry.data = "Address1";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4303)";
-            tmd.Descript = "发货/交货目的地地址行2";
-            tmd.data = "Address2";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4303)";
+            entry.Descript = "发货/交货目的地地址行2";
+            entry.data = "Address2";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4304)";
-            tmd.Descript = "发货/交货目的地市/县/镇/乡";
-            tmd.data = "Address";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4304)";
+            entry.Descript = "发货/交货目的地市/县/镇/乡";
+            entry.data = "Address";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4305)";
-            tmd.Descript = "发货/交货目的地省/自治区/直辖市";
-            tmd.data = "Address";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4305)";
+            entry.Descript = "发货/交货目的地省/自治区/直辖市";
+            entry.data = "Address";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4306)";
-            tmd.Descript = "发货/交货目的地区域";
-            tmd.data = "Address";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4306)";
+            entry.Descript = "发货/交货目的地区域";
+            entry.data = "Address";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4307)";
-            tmd.Descript = "发货/交货目的地国家/地区代码";
-            tmd.data = "Address";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4307)";
+            entry.Descript = "发货/交货目的地国家/地区代码";
+            entry.data = "Address";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4308)";
-            tmd.Descript = "发货/交货目的地电话号码";
-            tmd.data = "Address";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4308)";
+            entry.Descript = "发货/交货目的地电话号码";
+            entry.data = "Address";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4310)";
-            tmd.Descript = "退货目的地公司名称";
-            tmd.data = "Company Name";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4310)";
+            entry.Descript = "退货目的地公司名称";
+            entry.data = "Company Name";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4311)";
-            tmd.Descript = "退货目的地联系人姓名";
-            tmd.data = "Name";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4311)";
+            entry.Descript = "退货目的地联系人姓名";
+            entry.data = "Name";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4312)";
-            tmd.Descript = "退货目的地地址行1";
-            tmd.data = "Address1";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4312)";
+            entry.Descript = "退货目的地地址行1";
+            entry.data = "Address1";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4313)";
-            tmd.Descript = "退货目的地地址行2";
-            tmd.data = "Address2";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4313)";
+            entry.Descript = "退货目的地地址行2";
+            entry.data = "Address2";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4314)";
-            tmd.Descript = "退货目的地市/县/镇/乡";
-            tmd.data = "Address";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4314)";
+            entry.Descript = "退货目的地市/县/镇/乡";
+            entry.data = "Address";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4315)";
-            tmd.Descript = "退货目的地省/自治区/直辖市";
-            tmd.data = "Address";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4315)";
+            entry.Descript = "退货目的地省/自治区/直辖市";
+            entry.data = "Address";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4316)";
-            tmd.Descript = "退货目的地区域";
-            tmd.data = "Address";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4316)";
+            entry.Descript = "退货目的地区域";
+            entry.data = "Address";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4317)";
-            tmd.Descript = "退货目的地国家/地区代码";
-            tmd.data = "CN";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4317)";
+            entry.Descript = "退货目的地国家/地区代码";
+            entry.data = "CN";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4318)";
-            tmd.Descript = "退货目的地邮政编码";
-            tmd.data = "230001";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4318)";
+            entry.Descript = "退货目的地邮政编码";
+            entry.data = "230001";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4319)";
-            tmd.Descript = "退货目的地电话号码";
-            tmd.data = "+86-0-000-00-00";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4319)";
+            entry.Descript = "退货目的地电话号码";
+            entry.data = "+86-0-000-00-00";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4320)";
-            tmd.Descript = "服务代码描述";
-            tmd.data = "DES";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4320)";
+            entry.Descript = "服务代码描述";
+            entry.data = "DES";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4321)";
-            tmd.Descript = "危险品标识";
-            tmd.data = "0";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4321)";
+            entry.Descript = "危险品标识";
+            entry.data = "0";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4322)";
-            tmd.Descript = "不需要签收标识";
-            tmd.data = "1";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4322)";
+            entry.Descript = "不需要签收标识";
+            entry.data = "1";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(4323)";
-            tmd.Descript = "需要签名标识";
-            tmd.data = "0";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(4323)";
+            entry.Descript = "需要签名标识";
+            entry.data = "0";
+            list.Add(entry);
 
             // These two entries use the ten-digit date and time; the entry after them uses the
             // six-digit date.
-            tmd = new aistruct();
-            tmd.AI = "(4324)";
-            tmd.Descript = "不得在交货日期/时间之前";
-            tmd.data = GetDateStr_YYMMDDHHmm();
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(4325)";
-            tmd.Descript = "不得在交货日期/时间之后";
-            tmd.data = GetDateStr_YYMMDDHHmm();
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(4326)";
-            tmd.Descript = "发布日期";
-            tmd.data = GetDateStr_YYMMDD();
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(4330)";
-            tmd.Descript = "最高温度(华氏度)";
-            tmd.data = "0";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(4331)";
-            tmd.Descript = "最高温度(摄氏度)";
-            tmd.data = "0";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(4332)";
-            tmd.Descript = "最低温度(华氏度)";
-            tmd.data = "0";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(4333)";
-            tmd.Descript = "最低温度(摄氏度)";
-            tmd.data = "0";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7001)";
-            tmd.Descript = "NATO卷编号NSN";
-            tmd.data = "4444220000001";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7002)";
-            tmd.Descript = "UN/ECE";
-            tmd.data = "12345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7003)";
-            tmd.Descript = "到期日期和时间";
-            tmd.data = GetDateStr_YYMMDDHHmm();
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7004)";
-            tmd.Descript = "有效能力";
-            tmd.data = "1234";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7005)";
-            tmd.Descript = "捕捉区域";
-            tmd.data = "1234";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7006)";
-            tmd.Descript = "第一次冻结日期";
-            tmd.data = GetDateStr_YYMMDD();
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7007)";
-            tmd.Descript = "收获日期";
-            tmd.data = GetDateStr_YYMMDD();
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7008)";
-            tmd.Descript = "渔业用途的种类";
-            tmd.data = "123";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7009)";
-            tmd.Descript = "渔具类型";
-            tmd.data = "123";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7010)";
-            tmd.Descript = "生产方法";
-            tmd.data = "12";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7020)";
-            tmd.Descript = "翻新批ID";
-            tmd.data = "12345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7021)";
-            tmd.Descript = "功能状态";
-            tmd.data = "12345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7022)";
-            tmd.Descript = "修订状态";
-            tmd.data = "12345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7023)";
-            tmd.Descript = "组合件的GIAI";
-            tmd.data = "0001ABC";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7030)";
-            tmd.Descript = "3位ISO国家/地区代码的处理器编码";
-            tmd.data = "84012345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7031)";
-            tmd.Descript = "3位ISO国家/地区代码的处理器编码";
-            tmd.data = "84012345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7032)";
-            tmd.Descript = "3位ISO国家/地区代码的处理器编码";
-            tmd.data = "84012345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7033)";
-            tmd.Descript = "3位ISO国家/地区代码的处理器编码";
-            tmd.data = "84012345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7034)";
-            tmd.Descript = "3位ISO国家/地区代码的处理器编码";
-            tmd.data = "84012345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7035)";
-            tmd.Descript = "3位ISO国家/地区代码的处理器编码";
-            tmd.data = "84012345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7036)";
-            tmd.Descript = "3位ISO国家/地区代码的处理器编码";
-            tmd.data = "84012345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7037)";
-            tmd.Descript = "3位ISO国家/地区代码的处理器编码";
-            tmd.data = "84012345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7038)";
-            tmd.Descript = "3位ISO国家/地区代码的处理器编码";
-            tmd.data = "84012345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7039)";
-            tmd.Descript = "3位ISO国家/地区代码的处理器编码";
-            tmd.data = "84012345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7040)";
-            tmd.Descript = "GS1 UIC带有扩展1和进口商索引";
-            tmd.data = "3PA_";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7041)";
-            tmd.Descript = "UN/CEFACT货运单元类型";
-            tmd.data = "0";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(710)";
-            tmd.Descript = "国家医保报销NHRN-德国IFA";
-            tmd.data = "12345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(711)";
-            tmd.Descript = "国家医保报销NHRN-法国CIP";
-            tmd.data = "12345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(712)";
-            tmd.Descript = "国家医保报销NHRN-Spain National Code";
-            tmd.data = "12345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(713)";
-            tmd.Descript = "国家医保报销NHRN-巴西ANVISA";
-            tmd.data = "12345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(714)";
-            tmd.Descript = "国家医保报销NHRN-葡萄牙 INFARMED";
-            tmd.data = "12345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(715)";
-            tmd.Descript = "国家医保报销NHRN-美国FDA";
-            tmd.data = "12345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(716)";
-            tmd.Descript = "意大利国家医保报销NHRN";
-            tmd.data = "12345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(723)";
-            tmd.Descript = "认证参考";
-            tmd.data = "0EM12345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7240)";
-            tmd.Descript = "协议ID";
-            tmd.data = "12345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7250)";
-            tmd.Descript = "出生日期(YYYYMMDD)";
-            tmd.data = "20250910";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7251)";
-            tmd.Descript = "出生日期和时间(YYYYMMDDhhmm)";
-            tmd.data = "202509102359";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7252)";
-            tmd.Descript = "生理性别";
-            tmd.data = "male";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7253)";
-            tmd.Descript = "人员姓氏";
-            tmd.data = "Doe";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7254)";
-            tmd.Descript = "人员名称";
-            tmd.data = "Jane";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7255)";
-            tmd.Descript = "人员名称后缀";
-            tmd.data = "s";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7256)";
-            tmd.Descript = "人员全名";
-            tmd.data = "Jane Doe";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7257)";
-            tmd.Descript = "人员地址";
-            tmd.data = "Shanghai China";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7258)";
-            tmd.Descript = "婴儿出生顺序";
-            tmd.data = "1/3";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(7259)";
-            tmd.Descript = "婴儿所属家庭姓氏";
-            tmd.data = "Doe";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(8001)";
-            tmd.Descript = "轧制产品-宽度、长度、芯直径、方向和拼接";
-            tmd.data = "44445555512311";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(8002)";
-            tmd.Descript = "蜂窝移动电话标识符";
-            tmd.data = "ESN:12345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(8003)";
-            tmd.Descript = "全球可回收资产GRAI";
-            tmd.data = "095211411234545678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(8004)";
-            tmd.Descript = "GIAI";
-            tmd.data = "69123455678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(8005)";
-            tmd.Descript = "计量单价";
-            tmd.data = "123456";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(8006)";
-            tmd.Descript = "单个贸易项目部件的标识";
-            tmd.data = "095211411234540102";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(8007)";
-            tmd.Descript = "国际银行账号IBAN";
-            tmd.data = "12345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(8008)";
-            tmd.Descript = "生产日期和时间";
-            tmd.data = "231227172515";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(8009)";
-            tmd.Descript = "光学可读传感器指示器";
-            tmd.data = "12345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(8010)";
-            tmd.Descript = "组件/部件标识符CPID";
-            tmd.data = "6901234PQ7/Z43";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(8011)";
-            tmd.Descript = "组件/部件标识符序列号";
-            tmd.data = "12345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(8012)";
-            tmd.Descript = "软件版本";
-            tmd.data = "12345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(8013)";
-            tmd.Descript = "全球型号GMN";
-            tmd.data = "0123450123456789RB";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(8017)";
-            tmd.Descript = "全球服务关系代码GSRN-供应商";
-            tmd.data = "690123412345678906";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(8018)";
-            tmd.Descript = "全球服务关系代码GSRN-Recipient";
-            tmd.data = "690123412345678906";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(8019)";
-            tmd.Descript = "服务关系实列编号SRIN";
-            tmd.data = "12345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(8020)";
-            tmd.Descript = "支付传票参考代码";
-            tmd.data = "12345678";
-            list.Add(tmd);
-
-            tmd = new aistruct();
-            tmd.AI = "(8026)";
-            tmd.Descript = "物流单元中所含贸易项目部件的标识ITIP";
-            tmd.data = "069012345600150101";
-            list.Add(tmd);
-
-            tmd = new aistruct();
+            entry = new aistruct();
+            entry.AI = "(4324)";
+            entry.Descript = "不得在交货日期/时间之前";
+            entry.data = GetDateStr_YYMMDDHHmm();
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(4325)";
+            entry.Descript = "不得在交货日期/时间之后";
+            entry.data = GetDateStr_YYMMDDHHmm();
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(4326)";
+            entry.Descript = "发布日期";
+            entry.data = GetDateStr_YYMMDD();
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(4330)";
+            entry.Descript = "最高温度(华氏度)";
+            entry.data = "0";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(4331)";
+            entry.Descript = "最高温度(摄氏度)";
+            entry.data = "0";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(4332)";
+            entry.Descript = "最低温度(华氏度)";
+            entry.data = "0";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(4333)";
+            entry.Descript = "最低温度(摄氏度)";
+            entry.data = "0";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7001)";
+            entry.Descript = "NATO卷编号NSN";
+            entry.data = "4444220000001";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7002)";
+            entry.Descript = "UN/ECE";
+            entry.data = "12345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7003)";
+            entry.Descript = "到期日期和时间";
+            entry.data = GetDateStr_YYMMDDHHmm();
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7004)";
+            entry.Descript = "有效能力";
+            entry.data = "1234";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7005)";
+            entry.Descript = "捕捉区域";
+            entry.data = "1234";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7006)";
+            entry.Descript = "第一次冻结日期";
+            entry.data = GetDateStr_YYMMDD();
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7007)";
+            entry.Descript = "收获日期";
+            entry.data = GetDateStr_YYMMDD();
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7008)";
+            entry.Descript = "渔业用途的种类";
+            entry.data = "123";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7009)";
+            entry.Descript = "渔具类型";
+            entry.data = "123";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7010)";
+            entry.Descript = "生产方法";
+            entry.data = "12";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7020)";
+            entry.Descript = "翻新批ID";
+            entry.data = "12345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7021)";
+            entry.Descript = "功能状态";
+            entry.data = "12345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7022)";
+            entry.Descript = "修订状态";
+            entry.data = "12345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7023)";
+            entry.Descript = "组合件的GIAI";
+            entry.data = "0001ABC";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7030)";
+            entry.Descript = "3位ISO国家/地区代码的处理器编码";
+            entry.data = "84012345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7031)";
+            entry.Descript = "3位ISO国家/地区代码的处理器编码";
+            entry.data = "84012345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7032)";
+            entry.Descript = "3位ISO国家/地区代码的处理器编码";
+            entry.data = "84012345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7033)";
+            entry.Descript = "3位ISO国家/地区代码的处理器编码";
+            entry.data = "84012345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7034)";
+            entry.Descript = "3位ISO国家/地区代码的处理器编码";
+            entry.data = "84012345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7035)";
+            entry.Descript = "3位ISO国家/地区代码的处理器编码";
+            entry.data = "84012345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7036)";
+            entry.Descript = "3位ISO国家/地区代码的处理器编码";
+            entry.data = "84012345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7037)";
+            entry.Descript = "3位ISO国家/地区代码的处理器编码";
+            entry.data = "84012345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7038)";
+            entry.Descript = "3位ISO国家/地区代码的处理器编码";
+            entry.data = "84012345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7039)";
+            entry.Descript = "3位ISO国家/地区代码的处理器编码";
+            entry.data = "84012345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7040)";
+            entry.Descript = "GS1 UIC带有扩展1和进口商索引";
+            entry.data = "3PA_";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7041)";
+            entry.Descript = "UN/CEFACT货运单元类型";
+            entry.data = "0";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(710)";
+            entry.Descript = "国家医保报销NHRN-德国IFA";
+            entry.data = "12345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(711)";
+            entry.Descript = "国家医保报销NHRN-法国CIP";
+            entry.data = "12345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(712)";
+            entry.Descript = "国家医保报销NHRN-Spain National Code";
+            entry.data = "12345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(713)";
+            entry.Descript = "国家医保报销NHRN-巴西ANVISA";
+            entry.data = "12345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(714)";
+            entry.Descript = "国家医保报销NHRN-葡萄牙 INFARMED";
+            entry.data = "12345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(715)";
+            entry.Descript = "国家医保报销NHRN-美国FDA";
+            entry.data = "12345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(716)";
+            entry.Descript = "意大利国家医保报销NHRN";
+            entry.data = "12345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(723)";
+            entry.Descript = "认证参考";
+            entry.data = "0EM12345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7240)";
+            entry.Descript = "协议ID";
+            entry.data = "12345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7250)";
+            entry.Descript = "出生日期(YYYYMMDD)";
+            entry.data = "20250910";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7251)";
+            entry.Descript = "出生日期和时间(YYYYMMDDhhmm)";
+            entry.data = "202509102359";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7252)";
+            entry.Descript = "生理性别";
+            entry.data = "male";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7253)";
+            entry.Descript = "人员姓氏";
+            entry.data = "Doe";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7254)";
+            entry.Descript = "人员名称";
+            entry.data = "Jane";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7255)";
+            entry.Descript = "人员名称后缀";
+            entry.data = "s";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7256)";
+            entry.Descript = "人员全名";
+            entry.data = "Jane Doe";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7257)";
+            entry.Descript = "人员地址";
+            entry.data = "Shanghai China";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7258)";
+            entry.Descript = "婴儿出生顺序";
+            entry.data = "1/3";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(7259)";
+            entry.Descript = "婴儿所属家庭姓氏";
+            entry.data = "Doe";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(8001)";
+            entry.Descript = "轧制产品-宽度、长度、芯直径、方向和拼接";
+            entry.data = "44445555512311";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(8002)";
+            entry.Descript = "蜂窝移动电话标识符";
+            entry.data = "ESN:12345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(8003)";
+            entry.Descript = "全球可回收资产GRAI";
+            entry.data = "095211411234545678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(8004)";
+            entry.Descript = "GIAI";
+            entry.data = "69123455678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(8005)";
+            entry.Descript = "计量单价";
+            entry.data = "123456";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(8006)";
+            entry.Descript = "单个贸易项目部件的标识";
+            entry.data = "095211411234540102";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(8007)";
+            entry.Descript = "国际银行账号IBAN";
+            entry.data = "12345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(8008)";
+            entry.Descript = "生产日期和时间";
+            entry.data = "231227172515";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(8009)";
+            entry.Descript = "光学可读传感器指示器";
+            entry.data = "12345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(8010)";
+            entry.Descript = "组件/部件标识符CPID";
+            entry.data = "6901234PQ7/Z43";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(8011)";
+            entry.Descript = "组件/部件标识符序列号";
+            entry.data = "12345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(8012)";
+            entry.Descript = "软件版本";
+            entry.data = "12345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(8013)";
+            entry.Descript = "全球型号GMN";
+            entry.data = "0123450123456789RB";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(8017)";
+            entry.Descript = "全球服务关系代码GSRN-供应商";
+            entry.data = "690123412345678906";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(8018)";
+            entry.Descript = "全球服务关系代码GSRN-Recipient";
+            entry.data = "690123412345678906";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(8019)";
+            entry.Descript = "服务关系实列编号SRIN";
+            entry.data = "12345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(8020)";
+            entry.Descript = "支付传票参考代码";
+            entry.data = "12345678";
+            list.Add(entry);
+
+            entry = new aistruct();
+            entry.AI = "(8026)";
+            entry.Descript = "物流单元中所含贸易项目部件的标识ITIP";
+            entry.data = "069012345600150101";
+            list.Add(entry);
+
+            entry = new aistruct();
             // With an empty sample, selecting this entry shows only the identifier in the label.
-            tmd.AI = "(8110)";
-            tmd.Descript = "北美所用的优惠券标识";
-            tmd.data = "";
-            list.Add(tmd);
+            entry.AI = "(8110)";
+            entry.Descript = "北美所用的优惠券标识";
+            entry.data = "";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(8111)";
-            tmd.Descript = "优惠券忠诚点数";
-            tmd.data = "1234";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(8111)";
+            entry.Descript = "优惠券忠诚点数";
+            entry.data = "1234";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(8112)";
-            tmd.Descript = "北美所用的正数优惠券文件优惠券代码标识";
-            tmd.data = "";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(8112)";
+            entry.Descript = "北美所用的正数优惠券文件优惠券代码标识";
+            entry.data = "";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(8200)";
-            tmd.Descript = "衍生性产品包装咨询网址";
-            tmd.data = "http://www.shop.example";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(8200)";
+            entry.Descript = "衍生性产品包装咨询网址";
+            entry.data = "http://www.shop.example";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(90)";
-            tmd.Descript = "贸易伙伴达成的一致信息";
-            tmd.data = "12345678";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(90)";
+            entry.Descript = "贸易伙伴达成的一致信息";
+            entry.data = "12345678";
+            list.Add(entry);
 
-            tmd = new aistruct();
+            entry = new aistruct();
             // The capital K does not count as the "n" placeholder, so this entry gets no decimal
             // handling.
-            tmd.AI = "(9012K)";
-            tmd.Descript = "SCAC/PRO格式";
-            tmd.data = "SCAC12345678901234567890";
-            list.Add(tmd);
+            entry.AI = "(9012K)";
+            entry.Descript = "SCAC/PRO格式";
+            entry.data = "SCAC12345678901234567890";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(9012Q)";
-            tmd.Descript = "保费";
-            tmd.data = "12345USD";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(9012Q)";
+            entry.Descript = "保费";
+            entry.data = "12345USD";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(91)";
-            tmd.Descript = "公司内部信息";
-            tmd.data = "ABC123";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(91)";
+            entry.Descript = "公司内部信息";
+            entry.data = "ABC123";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(92)";
-            tmd.Descript = "公司内部信息";
-            tmd.data = "ABC123";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(92)";
+            entry.Descript = "公司内部信息";
+            entry.data = "ABC123";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(93)";
-            tmd.Descript = "公司内部信息";
-            tmd.data = "ABC123";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(93)";
+            entry.Descript = "公司内部信息";
+            entry.data = "ABC123";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(94)";
-            tmd.Descript = "公司内部信息";
-            tmd.data = "ABC123";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(94)";
+            entry.Descript = "公司内部信息";
+            entry.data = "ABC123";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(95)";
-            tmd.Descript = "公司内部信息";
-            tmd.data = "ABC123";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(95)";
+            entry.Descript = "公司内部信息";
+            entry.data = "ABC123";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(96)";
-            tmd.Descript = "公司内部信息";
-            tmd.data = "ABC123";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(96)";
+            entry.Descript = "公司内部信息";
+            entry.data = "ABC123";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(97)";
-            tmd.Descript = "公司内部信息";
-            tmd.data = "ABC123";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(97)";
+            entry.Descript = "公司内部信息";
+            entry.data = "ABC123";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(98)";
-            tmd.Descript = "公司内部信息";
-            tmd.data = "ABC123";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(98)";
+            entry.Descript = "公司内部信息";
+            entry.data = "ABC123";
+            list.Add(entry);
 
-            tmd = new aistruct();
-            tmd.AI = "(99)";
-            tmd.Descript = "公司内部信息";
-            tmd.data = "ABC123";
-            list.Add(tmd);
+            entry = new aistruct();
+            entry.AI = "(99)";
+            entry.Descript = "公司内部信息";
+            entry.data = "ABC123";
+            list.Add(entry);
 
         }
 
