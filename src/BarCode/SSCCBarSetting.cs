@@ -653,9 +653,9 @@ namespace BarCode
 
                 char c = ZintNet.CheckSum.Mod10CheckDigit(s.ToCharArray());
 
-                string cc = s + c.ToString();
+                string sscc = s + c.ToString();
 
-                if (cc.Length != 18)
+                if (sscc.Length != 18)
                 {
                     crownTextBox7.Text = "-";
                     return;
@@ -663,7 +663,7 @@ namespace BarCode
 
                 crownTextBox7.Text = c.ToString();
 
-                crownTextBox3.Text = "(00)" + cc;
+                crownTextBox3.Text = "(00)" + sscc;
 
             }
 
@@ -692,9 +692,9 @@ namespace BarCode
 
                 char c = ZintNet.CheckSum.Mod10CheckDigit(s.ToCharArray());
 
-                string cc = s + c.ToString();
+                string sscc = s + c.ToString();
 
-                if (cc.Length != 18)
+                if (sscc.Length != 18)
                 {
                     crownTextBox7.Text = "-";
                     return;
@@ -702,7 +702,7 @@ namespace BarCode
 
                 crownTextBox7.Text = c.ToString();
 
-                crownTextBox3.Text = "(00)" + cc;
+                crownTextBox3.Text = "(00)" + sscc;
 
             }
         }
@@ -729,9 +729,9 @@ namespace BarCode
 
                 char c = ZintNet.CheckSum.Mod10CheckDigit(s.ToCharArray());
 
-                string cc = s + c.ToString();
+                string sscc = s + c.ToString();
 
-                if (cc.Length != 18)
+                if (sscc.Length != 18)
                 {
                     crownTextBox7.Text = "-";
                     return;
@@ -739,7 +739,7 @@ namespace BarCode
 
                 crownTextBox7.Text = c.ToString();
 
-                crownTextBox3.Text = "(00)" + cc;
+                crownTextBox3.Text = "(00)" + sscc;
 
             }
         }
@@ -768,9 +768,9 @@ namespace BarCode
 
                 char c = ZintNet.CheckSum.Mod10CheckDigit(s.ToCharArray());
 
-                string cc = s + c.ToString();
+                string sscc = s + c.ToString();
 
-                if (cc.Length != 18)
+                if (sscc.Length != 18)
                 {
                     crownTextBox7.Text = "-";
                     return;
@@ -778,7 +778,7 @@ namespace BarCode
 
                 crownTextBox7.Text = c.ToString();
 
-                crownTextBox3.Text = "(00)" + cc;
+                crownTextBox3.Text = "(00)" + sscc;
 
             }
         }
@@ -969,9 +969,9 @@ namespace BarCode
 
                 char c = ZintNet.CheckSum.Mod10CheckDigit(s.ToCharArray());
 
-                string cc = s + c.ToString();
+                string sscc = s + c.ToString();
 
-                if (cc.Length != 18)
+                if (sscc.Length != 18)
                 {
                     crownTextBox7.Text = "-";
                     return;
@@ -979,7 +979,7 @@ namespace BarCode
 
                 crownTextBox7.Text = c.ToString();
 
-                crownTextBox3.Text = "(00)" + cc;
+                crownTextBox3.Text = "(00)" + sscc;
 
             }
         }
