@@ -436,29 +436,29 @@ namespace BarCode
                 }
                 if (needcheckCode)
                 {
-                    char cc = '_';
+                    char checkChar = '_';
                     //检验位设置
                     switch (checktype)
                     {
                         case 0:
-                            cc = ZintNet.CheckSum.Mod10CheckDigit(sn.ToCharArray());
-                            sn = sn + cc;
+                            checkChar = ZintNet.CheckSum.Mod10CheckDigit(sn.ToCharArray());
+                            sn = sn + checkChar;
                             break;
                         case 1:
-                            cc = ZintNet.CheckSum.Mod11CheckDigit(sn.ToCharArray());
-                            sn = sn + cc;
+                            checkChar = ZintNet.CheckSum.Mod11CheckDigit(sn.ToCharArray());
+                            sn = sn + checkChar;
                             break;
                         case 2:
-                            cc = ZintNet.CheckSum.Mod43CheckDigit(sn.ToCharArray());
-                            sn = sn + cc;
+                            checkChar = ZintNet.CheckSum.Mod43CheckDigit(sn.ToCharArray());
+                            sn = sn + checkChar;
                             break;
                         case 3:
-                            cc = ZintNet.CheckSum.OPCCCheckDigit(sn.ToCharArray());
-                            sn = sn + cc;
+                            checkChar = ZintNet.CheckSum.OPCCCheckDigit(sn.ToCharArray());
+                            sn = sn + checkChar;
                             break;
                         case 4:
-                            cc = ZintNet.CheckSum.ModPOCN(sn);
-                            sn = sn + "(" + cc + ")";
+                            checkChar = ZintNet.CheckSum.ModPOCN(sn);
+                            sn = sn + "(" + checkChar + ")";
                             break;
                     }
                 }
@@ -518,29 +518,29 @@ namespace BarCode
                 }
                 if (needcheckCode)
                 {
-                    char cc = '_';
+                    char checkChar = '_';
                     //检验位设置
                     switch (crownComboBox2.SelectedIndex)
                     {
                         case 0:
-                            cc = ZintNet.CheckSum.Mod10CheckDigit(sn.ToCharArray());
-                            sn = sn + cc;
+                            checkChar = ZintNet.CheckSum.Mod10CheckDigit(sn.ToCharArray());
+                            sn = sn + checkChar;
                             break;
                         case 1:
-                            cc = ZintNet.CheckSum.Mod11CheckDigit(sn.ToCharArray());
-                            sn = sn + cc;
+                            checkChar = ZintNet.CheckSum.Mod11CheckDigit(sn.ToCharArray());
+                            sn = sn + checkChar;
                             break;
                         case 2:
-                            cc = ZintNet.CheckSum.Mod43CheckDigit(sn.ToCharArray());
-                            sn = sn + cc;
+                            checkChar = ZintNet.CheckSum.Mod43CheckDigit(sn.ToCharArray());
+                            sn = sn + checkChar;
                             break;
                         case 3:
-                            cc = ZintNet.CheckSum.OPCCCheckDigit(sn.ToCharArray());
-                            sn = sn + cc;
+                            checkChar = ZintNet.CheckSum.OPCCCheckDigit(sn.ToCharArray());
+                            sn = sn + checkChar;
                             break;
                         case 4:
-                            cc = ZintNet.CheckSum.ModPOCN(sn);
-                            sn = sn + "(" + cc + ")";
+                            checkChar = ZintNet.CheckSum.ModPOCN(sn);
+                            sn = sn + "(" + checkChar + ")";
                             break;
                     }
                 }
