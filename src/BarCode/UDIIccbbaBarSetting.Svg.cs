@@ -25,13 +25,13 @@ namespace BarCode
         {
             // Holds the full path of the written SVG file. It stays "" when attr1.type matches no
             // case below, so the caller gets the same empty result as a cancelled folder choice.
-            string mg = "";
+            string svgPath = "";
             // choosefolder returns "" when no folder is chosen. Every file path below is built by
             // appending to this value.
-            string filetoozt = choosefolder();
+            string folder = choosefolder();
             // Stop before any encoding or file work when there is no target folder, so nothing is
             // written and "" is returned.
-            if (filetoozt == "")
+            if (folder == "")
             {
                 return "";
             }
@@ -68,12 +68,12 @@ namespace BarCode
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
                         // The path is recorded before the file is opened. If AppendText throws,
                         // the exception leaves the method, so the caller never sees this value.
-                        mg = Path.Combine(filetoozt, filename);
+                        svgPath = Path.Combine(folder, filename);
                         // AppendText appends to an existing file of the same name. The file-time
                         // stamp in the name is meant to keep names distinct. The name also
                         // contains the encoded Content, with characters that are invalid in a
                         // file name replaced by '_'.
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_tdbarcode);
 
@@ -111,8 +111,8 @@ namespace BarCode
                         string t_str_svg_bar = t_reader_bar.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(code128.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_bar);
 
@@ -144,8 +144,8 @@ namespace BarCode
                         string t_str_svg_EAN13 = t_reader_EAN13.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(ean13.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_EAN13);
 
@@ -176,8 +176,8 @@ namespace BarCode
                         string t_str_svg_EAN8_ = t_reader_EAN8_.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(ean8.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_EAN8_);
 
@@ -206,8 +206,8 @@ namespace BarCode
                         string t_str_svg_UPCA_ = t_reader_UPCA_.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(uPCA.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_UPCA_);
 
@@ -236,8 +236,8 @@ namespace BarCode
                         string t_str_svg_UPCE_ = t_reader_UPCE_.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(uPCE.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_UPCE_);
 
@@ -271,8 +271,8 @@ namespace BarCode
                         string t_str_svg_ITF14_ = t_reader_ITF14_.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(itF14.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_ITF14_);
 
@@ -302,8 +302,8 @@ namespace BarCode
                         string t_str_svg_ISBN_ = t_reader_ISBN_.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(isBN.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_ISBN_);
 
@@ -333,8 +333,8 @@ namespace BarCode
                         string t_str_svg_ISSN_ = t_reader_ISSN_.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(iSSN.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_ISSN_);
 
@@ -364,8 +364,8 @@ namespace BarCode
                         string t_str_svg_GS128_ = t_reader_GS128_.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(gS128.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_GS128_);
 
@@ -395,8 +395,8 @@ namespace BarCode
                         string t_str_svg_GS1DM_ = t_reader_GS1DM_.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode1.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_GS1DM_);
 
@@ -426,8 +426,8 @@ namespace BarCode
                         string t_str_svg_Code93_ = t_reader_Code93_.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode2.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_Code93_);
 
@@ -456,8 +456,8 @@ namespace BarCode
                         string t_str_svg_2_5_ = t_reader_2_5_.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(twoFive.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_2_5_);
 
@@ -486,8 +486,8 @@ namespace BarCode
                         string t_str_svg_code39_ = t_reader_code39_.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(code39.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_code39_);
 
@@ -517,8 +517,8 @@ namespace BarCode
                         string t_str_svg_Code128A_ = t_reader_Code128A_.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(code128a.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_Code128A_);
 
@@ -547,8 +547,8 @@ namespace BarCode
                         string t_str_svg_Code128B_ = t_reader_Code128B_.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(code128b.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_Code128B_);
 
@@ -576,8 +576,8 @@ namespace BarCode
                         string t_str_svg_Code128C_ = t_reader_Code128C_.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(code128c.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_Code128C_);
 
@@ -605,8 +605,8 @@ namespace BarCode
                         string t_str_svg_KIX_ = t_reader_KIX_.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(kIX.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_KIX_);
 
@@ -636,8 +636,8 @@ namespace BarCode
                         string t_str_svg_Qr_ = t_reader_Qr_.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(QR.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_Qr_);
 
@@ -666,8 +666,8 @@ namespace BarCode
                         string t_str_svg_AZTEC = t_reader_AZTEC.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(aztec.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_AZTEC);
 
@@ -695,8 +695,8 @@ namespace BarCode
                         string t_str_svg_codeBar = t_reader_codeBar.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(codeBar.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_codeBar);
 
@@ -724,8 +724,8 @@ namespace BarCode
                         string t_str_svg_roy = t_reader_roy.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(roy.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_roy);
 
@@ -753,8 +753,8 @@ namespace BarCode
                         string t_str_svg_dm_ = t_reader_dm_.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(barcode3.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_dm_);
 
@@ -781,8 +781,8 @@ namespace BarCode
                         string t_str_svg_pdf_ = t_reader_pdf_.ReadToEnd();
                         //创建本地文件
                         string filename = BraraTra.melteRia.BarCodeHelper.SafeFileName(pdf.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                        mg = Path.Combine(filetoozt, filename);
-                        StreamWriter sw3 = File.AppendText(Path.Combine(filetoozt, filename));
+                        svgPath = Path.Combine(folder, filename);
+                        StreamWriter sw3 = File.AppendText(Path.Combine(folder, filename));
                         //将SVG字符串写入本地文件
                         sw3.Write(t_str_svg_pdf_);
 
@@ -794,7 +794,7 @@ namespace BarCode
             }
 
             // Returns the last path written, or "" when the type matched no case.
-            return mg;
+            return svgPath;
         }
         #endregion
 
