@@ -92,14 +92,14 @@ namespace BarCode
             crownNumeric4.Value = length;
             crownCheckBox1.Checked = true;
             string codes = "0123456789";
-            string iwantTofliter = crownTextBox2.Text;
-            if (iwantTofliter != "" || iwantTofliter != null)
+            string excluded = crownTextBox2.Text;
+            if (excluded != "" || excluded != null)
             {
-                for (int i = 0; i < iwantTofliter.Length; i++)
+                for (int i = 0; i < excluded.Length; i++)
                 {
                     // Removes every occurrence of each excluded character. Excluding "13" from
                     // digits leaves "02456789".
-                    codes = codes.Replace(iwantTofliter[i].ToString(), "");
+                    codes = codes.Replace(excluded[i].ToString(), "");
                 }
             }
             if (crownCheckBox1.Checked)
@@ -608,12 +608,12 @@ namespace BarCode
         private void crownCheckBox2_CheckedChanged(object sender, EventArgs e)
         {
             string codes = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
-            string iwantTofliter = crownTextBox1.Text;
-            if (iwantTofliter != "" || iwantTofliter != null)
+            string excluded = crownTextBox1.Text;
+            if (excluded != "" || excluded != null)
             {
-                for (int i = 0; i < iwantTofliter.Length; i++)
+                for (int i = 0; i < excluded.Length; i++)
                 {
-                    codes = codes.Replace(iwantTofliter[i].ToString(), "");
+                    codes = codes.Replace(excluded[i].ToString(), "");
                 }
             }
             if (crownCheckBox2.Checked)
@@ -638,12 +638,12 @@ namespace BarCode
         private void crownCheckBox1_CheckedChanged(object sender, EventArgs e)
         {
             string codes = "0123456789";
-            string iwantTofliter = crownTextBox2.Text;
-            if (iwantTofliter != "" || iwantTofliter != null)
+            string excluded = crownTextBox2.Text;
+            if (excluded != "" || excluded != null)
             {
-                for (int i = 0; i < iwantTofliter.Length; i++)
+                for (int i = 0; i < excluded.Length; i++)
                 {
-                    codes = codes.Replace(iwantTofliter[i].ToString(), "");
+                    codes = codes.Replace(excluded[i].ToString(), "");
                 }
             }
             if (crownCheckBox1.Checked)
@@ -700,12 +700,12 @@ namespace BarCode
         private void crownCheckBox3_CheckedChanged(object sender, EventArgs e)
         {
             string codes = "abcdefghijklmnopqrstuvwxyz";
-            string iwantTofliter = crownTextBox3.Text;
-            if (iwantTofliter != "" || iwantTofliter != null)
+            string excluded = crownTextBox3.Text;
+            if (excluded != "" || excluded != null)
             {
-                for (int i = 0; i < iwantTofliter.Length; i++)
+                for (int i = 0; i < excluded.Length; i++)
                 {
-                    codes = codes.Replace(iwantTofliter[i].ToString(), "");
+                    codes = codes.Replace(excluded[i].ToString(), "");
                 }
             }
             if (crownCheckBox3.Checked)
@@ -770,12 +770,12 @@ namespace BarCode
         private void crownCheckBox4_CheckedChanged(object sender, EventArgs e)
         {
             string codes = "~@#$%^&*()_+{}/,.—";
-            string iwantTofliter = crownTextBox7.Text;
-            if (iwantTofliter != "" || iwantTofliter != null)
+            string excluded = crownTextBox7.Text;
+            if (excluded != "" || excluded != null)
             {
-                for (int i = 0; i < iwantTofliter.Length; i++)
+                for (int i = 0; i < excluded.Length; i++)
                 {
-                    codes = codes.Replace(iwantTofliter[i].ToString(), "");
+                    codes = codes.Replace(excluded[i].ToString(), "");
                 }
             }
             if (crownCheckBox4.Checked)
