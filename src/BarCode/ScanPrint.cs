@@ -77,15 +77,15 @@ namespace BarCode
                 
                         if (((ImageLayerBase)Global.panel1.Controls[i]).layerType == LayerType.Text)
                         {
-                            TextLayer tll = (TextLayer)Global.panel1.Controls[i];
-                            if (tll.layerName == "ProductFirmName") t++;
-                            if (tll.layerName == "ProductAddress") t++;
-                            if (tll.layerName == "ProductName") t++;
-                            if (tll.layerName == "ProductSpecifications") t++;
-                            if (tll.layerName == "ProductBrand") t++;
-                            if (tll.layerName == "GoodsPrice") t++;
-                            if (tll.layerName == "ProductCode") t++;
-                            if (tll.layerName == "ProductFirmName") t++;
+                            TextLayer textLayer = (TextLayer)Global.panel1.Controls[i];
+                            if (textLayer.layerName == "ProductFirmName") t++;
+                            if (textLayer.layerName == "ProductAddress") t++;
+                            if (textLayer.layerName == "ProductName") t++;
+                            if (textLayer.layerName == "ProductSpecifications") t++;
+                            if (textLayer.layerName == "ProductBrand") t++;
+                            if (textLayer.layerName == "GoodsPrice") t++;
+                            if (textLayer.layerName == "ProductCode") t++;
+                            if (textLayer.layerName == "ProductFirmName") t++;
                         }
                         else if (((ImageLayerBase)Global.panel1.Controls[i]).layerType == LayerType.BarCode)
                         {
@@ -111,8 +111,8 @@ namespace BarCode
             
                         if (((ImageLayerBase)Global.panel1.Controls[i]).layerType == LayerType.BarCode)
                         {
-                            BarCodeLayer tll = (BarCodeLayer)Global.panel1.Controls[i];
-                            if (tll.layerName.Contains("AutoPrint"))
+                            BarCodeLayer barCodeLayer = (BarCodeLayer)Global.panel1.Controls[i];
+                            if (barCodeLayer.layerName.Contains("AutoPrint"))
                             {
                                 ((BarCodeLayer)Global.panel1.Controls[i]).Content = data;
                                 ((BarCodeLayer)Global.panel1.Controls[i]).VarContent = data;
@@ -122,8 +122,8 @@ namespace BarCode
                         }
                         else if (((ImageLayerBase)Global.panel1.Controls[i]).layerType == LayerType.Text)
                         {
-                            TextLayer tll = (TextLayer)Global.panel1.Controls[i];
-                            if (tll.layerName.Contains("AutoPrint"))
+                            TextLayer textLayer = (TextLayer)Global.panel1.Controls[i];
+                            if (textLayer.layerName.Contains("AutoPrint"))
                             {
                                 ((TextLayer)Global.panel1.Controls[i]).Content = data;
                                 ((TextLayer)Global.panel1.Controls[i]).VarContent = data;
@@ -155,10 +155,10 @@ namespace BarCode
            
                     if (((ImageLayerBase)Global.panel1.Controls[i]).layerType == LayerType.BarCode)
                     {
-                        BarCodeLayer tll = (BarCodeLayer)Global.panel1.Controls[i];
+                        BarCodeLayer barCodeLayer = (BarCodeLayer)Global.panel1.Controls[i];
                         // The "GoodsCode" barcode layer takes ProductCode. IsPaint is set only on
                         // barcode layers.
-                        if (tll.layerName.Contains("GoodsCode"))
+                        if (barCodeLayer.layerName.Contains("GoodsCode"))
                         {
                             ((BarCodeLayer)Global.panel1.Controls[i]).Content = qre.ProductCode;
                             ((BarCodeLayer)Global.panel1.Controls[i]).VarContent = qre.ProductCode;
@@ -168,51 +168,51 @@ namespace BarCode
                     }
                     else if (((ImageLayerBase)Global.panel1.Controls[i]).layerType == LayerType.Text)
                     {
-                        TextLayer tll = (TextLayer)Global.panel1.Controls[i];
-                        if (tll.layerName.Contains("ProductFirmName"))
+                        TextLayer textLayer = (TextLayer)Global.panel1.Controls[i];
+                        if (textLayer.layerName.Contains("ProductFirmName"))
                         {
                             ((TextLayer)Global.panel1.Controls[i]).Content = qre.ProductFirmName;
                             ((TextLayer)Global.panel1.Controls[i]).VarContent = qre.ProductFirmName;
                             ((TextLayer)Global.panel1.Controls[i]).Invalidate();
                         }
-                        if (tll.layerName.Contains("ProductAddress"))
+                        if (textLayer.layerName.Contains("ProductAddress"))
                         {
                             ((TextLayer)Global.panel1.Controls[i]).Content = qre.ProductAddress;
                             ((TextLayer)Global.panel1.Controls[i]).VarContent = qre.ProductAddress;
                             ((TextLayer)Global.panel1.Controls[i]).Invalidate();
                         }
-                        if (tll.layerName.Contains("ProductName"))
+                        if (textLayer.layerName.Contains("ProductName"))
                         {
                             ((TextLayer)Global.panel1.Controls[i]).Content = qre.ProductName;
                             ((TextLayer)Global.panel1.Controls[i]).VarContent = qre.ProductName;
                             ((TextLayer)Global.panel1.Controls[i]).Invalidate();
                         }
-                        if (tll.layerName.Contains("ProductSpecifications"))
+                        if (textLayer.layerName.Contains("ProductSpecifications"))
                         {
                             ((TextLayer)Global.panel1.Controls[i]).Content = qre.ProductSpecifications;
                             ((TextLayer)Global.panel1.Controls[i]).VarContent = qre.ProductSpecifications;
                             ((TextLayer)Global.panel1.Controls[i]).Invalidate();
                         }
-                        if (tll.layerName.Contains("ProductBrand"))
+                        if (textLayer.layerName.Contains("ProductBrand"))
                         {
                             ((TextLayer)Global.panel1.Controls[i]).Content = qre.ProductBrand;
                             ((TextLayer)Global.panel1.Controls[i]).VarContent = qre.ProductBrand;
                             ((TextLayer)Global.panel1.Controls[i]).Invalidate();
                         }
 
-                        if (tll.layerName.Contains("GoodsPrice"))
+                        if (textLayer.layerName.Contains("GoodsPrice"))
                         {
                             ((TextLayer)Global.panel1.Controls[i]).Content = qre.ProductPrice;
                             ((TextLayer)Global.panel1.Controls[i]).VarContent = qre.ProductPrice;
                             ((TextLayer)Global.panel1.Controls[i]).Invalidate();
                         }
-                        if (tll.layerName.Contains("ProductCode"))
+                        if (textLayer.layerName.Contains("ProductCode"))
                         {
                             ((TextLayer)Global.panel1.Controls[i]).Content = qre.ProductCode;
                             ((TextLayer)Global.panel1.Controls[i]).VarContent = qre.ProductCode;
                             ((TextLayer)Global.panel1.Controls[i]).Invalidate();
                         }
-                        if (tll.layerName.Contains("ProductFirmName"))
+                        if (textLayer.layerName.Contains("ProductFirmName"))
                         {
                             ((TextLayer)Global.panel1.Controls[i]).Content = qre.ProductFirmName;
                             ((TextLayer)Global.panel1.Controls[i]).VarContent = qre.ProductFirmName;
