@@ -13,7 +13,7 @@ namespace BarCode
     public partial class CreateJP : LostForm
     {
         Form1 p_fm;
-        Gs1_detail gdt;
+        Gs1_detail gs1Detail;
         string firmcode;
         public CreateJP(Form1 fm, string code)
         {
@@ -23,46 +23,46 @@ namespace BarCode
             // changeBar builds its storage key the same way.
             if (code.Length == 13)
             {
-                p_fm.jp_res_dic.TryGetValue("0" + code, out gdt);
+                p_fm.jp_res_dic.TryGetValue("0" + code, out gs1Detail);
             }
             else
             {
-                p_fm.jp_res_dic.TryGetValue(code, out gdt);
+                p_fm.jp_res_dic.TryGetValue(code, out gs1Detail);
             }
             firmcode = code;
             // Entries in jp_res_dic take precedence. jp_dic is searched only when jp_res_dic has
             // no entry for the key.
-            if (gdt == null)
+            if (gs1Detail == null)
             {
                 if (code.Length == 13)
                 {
-                    p_fm.jp_dic.TryGetValue("0" + code, out gdt);
+                    p_fm.jp_dic.TryGetValue("0" + code, out gs1Detail);
                 }
                 else
                 {
-                    p_fm.jp_dic.TryGetValue(code, out gdt);
+                    p_fm.jp_dic.TryGetValue(code, out gs1Detail);
                 }
             }
             // A code with no stored film settings starts from the code itself: the first twelve
             // digits of an EAN-13 and its check digit, or the indicator and the next twelve digits
             // of an ITF-14 (changeBar adds its check digit again).
-            if (gdt == null && (code.Length == 13 || code.Length == 14))
+            if (gs1Detail == null && (code.Length == 13 || code.Length == 14))
             {
                 int head = code.Length == 14 ? 1 : 0;
-                gdt = new Gs1_detail() { OrderType = (byte)head, Head = (byte)(code[0] - '0'), DetailCode = code.Substring(head, 12 - head), DetailProductCode = "", DetailCheckPosition = code[12] - '0', CodeSize = 100 };
+                gs1Detail = new Gs1_detail() { OrderType = (byte)head, Head = (byte)(code[0] - '0'), DetailCode = code.Substring(head, 12 - head), DetailProductCode = "", DetailCheckPosition = code[12] - '0', CodeSize = 100 };
             }
-            if (gdt != null)
+            if (gs1Detail != null)
             {
                 // These assignments raise the TextChanged and SelectedIndexChanged handlers wired
                 // in InitializeComponent. crownTextBox2 therefore reparses the reduction, and
                 // selecting crownComboBox4 runs changeBar.
-                crownTextBox1.Text = gdt.DetailProductCode;
-                crownTextBox4.Text = gdt.DetailCheckPosition.ToString();
-                crownTextBox3.Text = gdt.DetailCode;
-                crownTextBox2.Text = gdt.HorizontalBarReduction.ToString();
+                crownTextBox1.Text = gs1Detail.DetailProductCode;
+                crownTextBox4.Text = gs1Detail.DetailCheckPosition.ToString();
+                crownTextBox3.Text = gs1Detail.DetailCode;
+                crownTextBox2.Text = gs1Detail.HorizontalBarReduction.ToString();
             
-                crownComboBox3.SelectedIndex = gdt.OrderType;
-                if (gdt.OrderType == 0)
+                crownComboBox3.SelectedIndex = gs1Detail.OrderType;
+                if (gs1Detail.OrderType == 0)
                 {
                     crownLabel8.Hide();
                     crownComboBox4.Hide();
@@ -71,20 +71,20 @@ namespace BarCode
                 {
                     crownLabel8.Show();
                     crownComboBox4.Show();
-                    crownComboBox4.SelectedIndex = gdt.Head;
+                    crownComboBox4.SelectedIndex = gs1Detail.Head;
                 }
-                if (gdt.FileType>=1)
+                if (gs1Detail.FileType>=1)
                 {
                     crownComboBox1.SelectedIndex = 0;
                 }
                 else
                 {
-                    crownComboBox1.SelectedIndex = gdt.FileType;
+                    crownComboBox1.SelectedIndex = gs1Detail.FileType;
                 }
                 // This mapping must mirror the crownComboBox2 items and the switch in
                 // crownComboBox2_SelectedIndexChanged. A CodeSize not listed leaves the selection
                 // unchanged.
-                switch (gdt.CodeSize)
+                switch (gs1Detail.CodeSize)
                 {
                     case 60:
                         crownComboBox2.SelectedIndex = 0;
@@ -187,7 +187,7 @@ namespace BarCode
         /// </summary>
         private void changeBar()
         {
-            if (gdt != null)
+            if (gs1Detail != null)
             {
                 int btop = 0;
                 int bleft = 0;
@@ -212,23 +212,23 @@ namespace BarCode
                 int bodyHeight = (int)PagerSetting.MillimeterToPixel(BarCodePrint.Global.panel1.Handle, 1, 2);
                 float bw = 37.29F;
                 float bh = 25.93F;
-                int width = (int)(bw * bodyWidth * gdt.CodeSize) / 100;
-                int height = (int)(bh * bodyHeight * gdt.CodeSize) / 100;
+                int width = (int)(bw * bodyWidth * gs1Detail.CodeSize) / 100;
+                int height = (int)(bh * bodyHeight * gs1Detail.CodeSize) / 100;
                 // For ITF-14, an indicator of 0 is stored as 1 before the code is built. The
                 // result is Head + DetailCode + DetailProductCode + DetailCheckPosition, passed
                 // through Get_CRC.
-                if (gdt.OrderType == 1)
+                if (gs1Detail.OrderType == 1)
                 {
-                    if (gdt.Head == 0)
+                    if (gs1Detail.Head == 0)
                     {
-                        gdt.Head = 1;
+                        gs1Detail.Head = 1;
                     }
 
-                    firmcode = gdt.Head.ToString() + gdt.DetailCode + gdt.DetailProductCode + gdt.DetailCheckPosition.ToString();
+                    firmcode = gs1Detail.Head.ToString() + gs1Detail.DetailCode + gs1Detail.DetailProductCode + gs1Detail.DetailCheckPosition.ToString();
                     firmcode = BarCodeHelper.Get_CRC(firmcode);
                 }
                 // Width and height are passed doubled, so 164 from the example becomes 328.
-                BarCodePrint.Global.g_fm.createJP(firmcode, gdt.OrderType, width * 2, height * 2, btop, bleft, gdt.CodeSize);
+                BarCodePrint.Global.g_fm.createJP(firmcode, gs1Detail.OrderType, width * 2, height * 2, btop, bleft, gs1Detail.CodeSize);
                 string s;
                 if (firmcode.Length == 13)
                 {
@@ -245,18 +245,18 @@ namespace BarCode
                 if (!p_fm.jp_dic.Remove(s))
                 {
                     p_fm.jp_res_dic.Remove(s);
-                    p_fm.jp_res_dic.Add(s, gdt);
+                    p_fm.jp_res_dic.Add(s, gs1Detail);
                 }
                 else
                 {
-                    p_fm.jp_dic.Add(s, gdt);
+                    p_fm.jp_dic.Add(s, gs1Detail);
                 }
 
             }
           
         }
         /// <summary>
-        /// Saving redraws the barcode and stores gdt before the dialog closes.
+        /// Saving redraws the barcode and stores gs1Detail before the dialog closes.
         /// </summary>
         private void crownButton2_Click(object sender, EventArgs e)
         {
@@ -286,64 +286,64 @@ namespace BarCode
             switch (crownComboBox2.SelectedIndex)
             {
                 case 0:
-                    gdt.CodeSize = 60;
+                    gs1Detail.CodeSize = 60;
                     break;
                 case 1:
-                    gdt.CodeSize = 65;
+                    gs1Detail.CodeSize = 65;
                     break;
                 case 2:
-                    gdt.CodeSize = 70;
+                    gs1Detail.CodeSize = 70;
                     break;
                 case 3:
-                    gdt.CodeSize = 75;
+                    gs1Detail.CodeSize = 75;
                     break;
                 case 4:
-                    gdt.CodeSize = 80;
+                    gs1Detail.CodeSize = 80;
                     break;
                 case 5:
-                    gdt.CodeSize = 85;
+                    gs1Detail.CodeSize = 85;
                     break;
                 case 6:
-                    gdt.CodeSize = 90;
+                    gs1Detail.CodeSize = 90;
                     break;
                 case 7:
-                    gdt.CodeSize = 95;
+                    gs1Detail.CodeSize = 95;
                     break;
                 case 8:
-                    gdt.CodeSize = 100;
+                    gs1Detail.CodeSize = 100;
                     break;
                 case 9:
-                    gdt.CodeSize = 110;
+                    gs1Detail.CodeSize = 110;
                     break;
                 case 10:
-                    gdt.CodeSize = 120;
+                    gs1Detail.CodeSize = 120;
                     break;
                 case 11:
-                    gdt.CodeSize = 130;
+                    gs1Detail.CodeSize = 130;
                     break;
                 case 12:
-                    gdt.CodeSize = 140;
+                    gs1Detail.CodeSize = 140;
                     break;
                 case 13:
-                    gdt.CodeSize = 150;
+                    gs1Detail.CodeSize = 150;
                     break;
                 case 14:
-                    gdt.CodeSize = 160;
+                    gs1Detail.CodeSize = 160;
                     break;
                 case 15:
-                    gdt.CodeSize = 170;
+                    gs1Detail.CodeSize = 170;
                     break;
                 case 16:
-                    gdt.CodeSize = 180;
+                    gs1Detail.CodeSize = 180;
                     break;
                 case 17:
-                    gdt.CodeSize = 190;
+                    gs1Detail.CodeSize = 190;
                     break;
                 case 18:
-                    gdt.CodeSize = 200;
+                    gs1Detail.CodeSize = 200;
                     break;
                 default:
-                    gdt.CodeSize = 110;
+                    gs1Detail.CodeSize = 110;
                     break;
             }
         }
@@ -352,12 +352,12 @@ namespace BarCode
         {
             // For EAN-13, firmcode is rebuilt without the indicator digit so changeBar finds and
             // redraws the matching layer.
-            gdt.OrderType = (byte)crownComboBox3.SelectedIndex;
-            if (gdt.OrderType == 0)
+            gs1Detail.OrderType = (byte)crownComboBox3.SelectedIndex;
+            if (gs1Detail.OrderType == 0)
             {
                 crownLabel8.Hide();
                 crownComboBox4.Hide();
-                firmcode= gdt.DetailCode + gdt.DetailProductCode + gdt.DetailCheckPosition.ToString();
+                firmcode= gs1Detail.DetailCode + gs1Detail.DetailProductCode + gs1Detail.DetailCheckPosition.ToString();
 
             }
             else
@@ -366,13 +366,13 @@ namespace BarCode
                 crownComboBox4.Show();
                 // Setting SelectedIndex raises crownComboBox4_SelectedIndexChanged, which redraws
                 // the barcode.
-                crownComboBox4.SelectedIndex = gdt.Head;
+                crownComboBox4.SelectedIndex = gs1Detail.Head;
             }
         }
 
         private void crownComboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            gdt.FileType = (byte)crownComboBox1.SelectedIndex;
+            gs1Detail.FileType = (byte)crownComboBox1.SelectedIndex;
         }
 
         private void crownTextBox2_TextChanged_1(object sender, EventArgs e)
@@ -382,17 +382,17 @@ namespace BarCode
                // The text is parsed with the current culture. Empty or non-numeric text throws,
                // and the catch stores a reduction of 0.
                decimal x= Convert.ToDecimal(crownTextBox2.Text);
-               gdt.HorizontalBarReduction = (float)x;
+               gs1Detail.HorizontalBarReduction = (float)x;
             }
             catch
             {
-                gdt.HorizontalBarReduction = 0;
+                gs1Detail.HorizontalBarReduction = 0;
             }
         }
 
         private void crownComboBox4_SelectedIndexChanged(object sender, EventArgs e)
         {
-            gdt.Head = (byte)crownComboBox4.SelectedIndex;
+            gs1Detail.Head = (byte)crownComboBox4.SelectedIndex;
             changeBar();
         }
     }
