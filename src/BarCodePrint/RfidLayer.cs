@@ -285,8 +285,8 @@ namespace BarCodePrint
             try
             {
                 System.Drawing.Image sourceImage = bitmap;
-                int imagnaledWidth;
-                int imagnaledHeight;
+                int scaledWidth;
+                int scaledHeight;
                 int sourceWidth = sourceImage.Width;
                 int sourceHeight = sourceImage.Height;
                 // Scaling happens only when the source is larger than the target in at least one
@@ -298,19 +298,19 @@ namespace BarCodePrint
                     // limit and the result is 100x50.
                     if ((sourceWidth * destHeight) > (sourceHeight * destWidth))
                     {
-                        imagnaledWidth = destWidth;
-                        imagnaledHeight = (destWidth * sourceHeight) / sourceWidth;
+                        scaledWidth = destWidth;
+                        scaledHeight = (destWidth * sourceHeight) / sourceWidth;
                     }
                     else
                     {
-                        imagnaledHeight = destHeight;
-                        imagnaledWidth = (sourceWidth * destHeight) / sourceHeight;
+                        scaledHeight = destHeight;
+                        scaledWidth = (sourceWidth * destHeight) / sourceHeight;
                     }
                 }
                 else
                 {
-                    imagnaledWidth = sourceWidth;
-                    imagnaledHeight = sourceHeight;
+                    scaledWidth = sourceWidth;
+                    scaledHeight = sourceHeight;
                 }              
                 System.Drawing.Image newImage = new Bitmap(destWidth, destHeight);
                 System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(newImage);
@@ -320,7 +320,7 @@ namespace BarCodePrint
                 g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 // The image is centred: the leftover space is split evenly. For example, 100x50
                 // inside 100x100 is placed at (0,25).
-                g.DrawImage(sourceImage, new System.Drawing.Rectangle((destWidth - imagnaledWidth) / 2, (destHeight - imagnaledHeight) / 2, imagnaledWidth, imagnaledHeight), 0, 0, sourceImage.Width, sourceImage.Height, System.Drawing.GraphicsUnit.Pixel);
+                g.DrawImage(sourceImage, new System.Drawing.Rectangle((destWidth - scaledWidth) / 2, (destHeight - scaledHeight) / 2, scaledWidth, scaledHeight), 0, 0, sourceImage.Width, sourceImage.Height, System.Drawing.GraphicsUnit.Pixel);
                 g.Dispose();
                 System.Drawing.Imaging.EncoderParameters ePara = new System.Drawing.Imaging.EncoderParameters();
                 long[] qualityValues = new long[1];
