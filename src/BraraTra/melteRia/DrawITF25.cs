@@ -104,8 +104,8 @@ namespace BraraTra.melteRia
             float xStart9 = xStart;
 
             int step = 0;
-            int num1 = 0;
-            int num2 = 0;
+            int barIndex = 0;
+            int spaceIndex = 0;
 
             // Start pattern is narrow bar, narrow space, narrow bar, narrow space.
             for (int i = 0; i < 4; i++)
@@ -126,13 +126,13 @@ namespace BraraTra.melteRia
                 }
             }
 
-            // Even steps draw a bar from the first digit of the pair (num1), odd steps a space
-            // from the second digit five characters later (num2 + 5).
+            // Even steps draw a bar from the first digit of the pair (barIndex), odd steps a space
+            // from the second digit five characters later (spaceIndex + 5).
             for (int i = 0; i < strLen; i++)
             {
                 if (step % 2 == 0)
                 {
-                    if (barString.Substring(num1, 1) == "0")
+                    if (barString.Substring(barIndex, 1) == "0")
                     {
                         xStart = xStart + Barwidth / 2;
                         intervalX = intervalX + Barwidth / 2;
@@ -149,11 +149,11 @@ namespace BraraTra.melteRia
                         intervalX = intervalX + Barwidth * R / 2;
                     }
 
-                    num1++;
+                    barIndex++;
                 }
                 else
                 {
-                    if (barString.Substring(num2 + 5, 1) == "0")
+                    if (barString.Substring(spaceIndex + 5, 1) == "0")
                     {
                         xStart = xStart + Barwidth;
                         intervalX = intervalX + Barwidth;
@@ -164,17 +164,17 @@ namespace BraraTra.melteRia
                         intervalX = intervalX + Barwidth * R;
                     }
 
-                    num2++;
+                    spaceIndex++;
                 }
 
                 step++;
 
                 // Both counters are multiples of five only after a full pair of ten elements; then
                 // each skips past the other digit's five characters.
-                if (num1 % 5 == 0 && num2 % 5 == 0)
+                if (barIndex % 5 == 0 && spaceIndex % 5 == 0)
                 {
-                    num1 = num1 + 5;
-                    num2 = num2 + 5;
+                    barIndex = barIndex + 5;
+                    spaceIndex = spaceIndex + 5;
                 }
             }
 
@@ -190,7 +190,7 @@ namespace BraraTra.melteRia
             g.DrawString(NumCode.Substring(0), drawFont, Brushes.Black, xStart - intervalX, yStart + Barheight + BarFontInterval + Barwidth * R);
 
             float xlen = intervalX;
-            float heg = Barheight;
+            float height = Barheight;
             float xpos1 = xStart;
 
             if (Barrent == 0)
@@ -198,9 +198,9 @@ namespace BraraTra.melteRia
                 // The frame pen is two wide widths thick and reaches six wide widths past the bars
                 // on each side.
                 g.DrawLine(new Pen(Color.Black, Barwidth * 2 * R), xStart9 - Barwidth * 6 * R, ylen - Barwidth * R, xStart9 + xlen + Barwidth * 6 * R, ylen - Barwidth * R);
-                g.DrawLine(new Pen(Color.Black, Barwidth * 2 * R), xStart9 - Barwidth * 6 * R, ylen - Barwidth * 2 * R, xStart9 - Barwidth * 6 * R, ylen + heg);
-                g.DrawLine(new Pen(Color.Black, Barwidth * 2 * R), xStart9 + xlen + Barwidth * 6 * R, ylen - Barwidth * 2 * R, xStart9 + xlen + Barwidth * 6 * R, ylen + heg);
-                g.DrawLine(new Pen(Color.Black, Barwidth * 2 * R), xStart9 - Barwidth * 6 * R, ylen + heg - Barwidth * R, xStart9 + xlen + Barwidth * 6 * R, ylen + heg - Barwidth * R);
+                g.DrawLine(new Pen(Color.Black, Barwidth * 2 * R), xStart9 - Barwidth * 6 * R, ylen - Barwidth * 2 * R, xStart9 - Barwidth * 6 * R, ylen + height);
+                g.DrawLine(new Pen(Color.Black, Barwidth * 2 * R), xStart9 + xlen + Barwidth * 6 * R, ylen - Barwidth * 2 * R, xStart9 + xlen + Barwidth * 6 * R, ylen + height);
+                g.DrawLine(new Pen(Color.Black, Barwidth * 2 * R), xStart9 - Barwidth * 6 * R, ylen + height - Barwidth * R, xStart9 + xlen + Barwidth * 6 * R, ylen + height - Barwidth * R);
             }
 
             if (Barflag == 0)
@@ -214,25 +214,25 @@ namespace BraraTra.melteRia
                 g.DrawLine(new Pen(Color.Black, Barwidth), xpos1, ylen - 50, xpos1, ylen - 20);
 
                 //绘制水平第二条线
-                g.DrawLine(new Pen(Color.Black, Barwidth), xStart9 - Barwidth * 6 * R, ylen + heg + 2 * Barwidth * 2 * R, xStart9 - Barwidth * 6 * R, ylen + heg + 2 * Barwidth * 2 * R + 40);
-                g.DrawLine(new Pen(Color.Black, Barwidth), xStart9 - Barwidth * 6 * R, ylen + heg + 2 * Barwidth * 2 * R + 20, xpos1 / 2 - Barwidth * 6, ylen + heg + 2 * Barwidth * 2 * R + 20);
-                g.DrawString(string.Format("{0:F}", y) + "mm", drawFont1, Brushes.Black, xpos1 / 2 - 10, ylen + heg + 2 * Barwidth * 2 * R + 10);
-                g.DrawLine(new Pen(Color.Black, Barwidth), xpos1 / 2 + Barwidth * 10 * R, ylen + heg + 2 * Barwidth * 2 * R + 20, xpos1 + Barwidth * 6 * R, ylen + heg + 2 * Barwidth * 2 * R + 20);
-                g.DrawLine(new Pen(Color.Black, Barwidth), xpos1 + Barwidth * 6 * R, ylen + heg + 2 * Barwidth * 2 * R, xpos1 + Barwidth * 6 * R, ylen + heg + 2 * Barwidth * 2 * R + 40);
+                g.DrawLine(new Pen(Color.Black, Barwidth), xStart9 - Barwidth * 6 * R, ylen + height + 2 * Barwidth * 2 * R, xStart9 - Barwidth * 6 * R, ylen + height + 2 * Barwidth * 2 * R + 40);
+                g.DrawLine(new Pen(Color.Black, Barwidth), xStart9 - Barwidth * 6 * R, ylen + height + 2 * Barwidth * 2 * R + 20, xpos1 / 2 - Barwidth * 6, ylen + height + 2 * Barwidth * 2 * R + 20);
+                g.DrawString(string.Format("{0:F}", y) + "mm", drawFont1, Brushes.Black, xpos1 / 2 - 10, ylen + height + 2 * Barwidth * 2 * R + 10);
+                g.DrawLine(new Pen(Color.Black, Barwidth), xpos1 / 2 + Barwidth * 10 * R, ylen + height + 2 * Barwidth * 2 * R + 20, xpos1 + Barwidth * 6 * R, ylen + height + 2 * Barwidth * 2 * R + 20);
+                g.DrawLine(new Pen(Color.Black, Barwidth), xpos1 + Barwidth * 6 * R, ylen + height + 2 * Barwidth * 2 * R, xpos1 + Barwidth * 6 * R, ylen + height + 2 * Barwidth * 2 * R + 40);
 
                 //绘制垂直第一条线
                 g.DrawLine(new Pen(Color.Black, Barwidth), xStart9 - Barwidth * 6 * R - 40, ylen - Barwidth * 2 * R, xStart9 - Barwidth * 6 * R - 10, ylen - Barwidth * 2 * R);
-                g.DrawLine(new Pen(Color.Black, Barwidth), xStart9 - Barwidth * 6 * R - 25, ylen - Barwidth * 2 * R, xStart9 - Barwidth * 6 * R - 25, ylen + (heg + 2 * Barwidth * R) / 2 - 10);
-                g.DrawString(string.Format("{0:F}", b) + "mm", drawFont1, Brushes.Black, xStart9 - Barwidth * 6 * R - 40, ylen + (heg + 2 * Barwidth * R) / 2 - 10);
-                g.DrawLine(new Pen(Color.Black, Barwidth), xStart9 - Barwidth * 6 * R - 25, ylen + (heg + 2 * Barwidth * R) / 2 + 10, xStart9 - Barwidth * 6 * R - 25, ylen + (heg + 1 * Barwidth));
-                g.DrawLine(new Pen(Color.Black, Barwidth), xStart9 - Barwidth * 6 * R - 40, ylen + (heg + 1 * Barwidth), xStart9 - Barwidth * 6 * R - 10, ylen + (heg + 1 * Barwidth));
+                g.DrawLine(new Pen(Color.Black, Barwidth), xStart9 - Barwidth * 6 * R - 25, ylen - Barwidth * 2 * R, xStart9 - Barwidth * 6 * R - 25, ylen + (height + 2 * Barwidth * R) / 2 - 10);
+                g.DrawString(string.Format("{0:F}", b) + "mm", drawFont1, Brushes.Black, xStart9 - Barwidth * 6 * R - 40, ylen + (height + 2 * Barwidth * R) / 2 - 10);
+                g.DrawLine(new Pen(Color.Black, Barwidth), xStart9 - Barwidth * 6 * R - 25, ylen + (height + 2 * Barwidth * R) / 2 + 10, xStart9 - Barwidth * 6 * R - 25, ylen + (height + 1 * Barwidth));
+                g.DrawLine(new Pen(Color.Black, Barwidth), xStart9 - Barwidth * 6 * R - 40, ylen + (height + 1 * Barwidth), xStart9 - Barwidth * 6 * R - 10, ylen + (height + 1 * Barwidth));
 
                 //绘制垂直第二条线
                 g.DrawLine(new Pen(Color.Black, Barwidth), xStart9 + xlen + Barwidth * 6 * R, ylen, xStart9 + xlen + Barwidth * 6 * R + 30, ylen);
-                g.DrawLine(new Pen(Color.Black, Barwidth), xStart9 + xlen + Barwidth * 6 * R + 15, ylen, xStart9 + xlen + Barwidth * 6 * R + 15, ylen + heg / 2 - 10);
-                g.DrawString(string.Format("{0:F}", a) + "mm", drawFont1, Brushes.Black, xStart9 + xlen + Barwidth * 6 * R + 10, ylen + heg / 2 - 10);
-                g.DrawLine(new Pen(Color.Black, Barwidth), xStart9 + xlen + Barwidth * 6 * R + 15, ylen + heg / 2 + 10, xStart9 + xlen + Barwidth * 6 * R + 15, ylen + heg - Barwidth * 2 * R);
-                g.DrawLine(new Pen(Color.Black, Barwidth), xStart9 + xlen + Barwidth * 6 * R, ylen + heg - Barwidth * 2 * R, xStart9 + xlen + Barwidth * 6 * R + 30, ylen + heg - Barwidth * 2 * R);
+                g.DrawLine(new Pen(Color.Black, Barwidth), xStart9 + xlen + Barwidth * 6 * R + 15, ylen, xStart9 + xlen + Barwidth * 6 * R + 15, ylen + height / 2 - 10);
+                g.DrawString(string.Format("{0:F}", a) + "mm", drawFont1, Brushes.Black, xStart9 + xlen + Barwidth * 6 * R + 10, ylen + height / 2 - 10);
+                g.DrawLine(new Pen(Color.Black, Barwidth), xStart9 + xlen + Barwidth * 6 * R + 15, ylen + height / 2 + 10, xStart9 + xlen + Barwidth * 6 * R + 15, ylen + height - Barwidth * 2 * R);
+                g.DrawLine(new Pen(Color.Black, Barwidth), xStart9 + xlen + Barwidth * 6 * R, ylen + height - Barwidth * 2 * R, xStart9 + xlen + Barwidth * 6 * R + 30, ylen + height - Barwidth * 2 * R);
 
             }
 
