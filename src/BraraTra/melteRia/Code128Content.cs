@@ -27,18 +27,18 @@ namespace BraraTra.melteRia
       arrayList.Add((object) Code128Code.StartCodeForCodeSet(startSet1));
       for (int index = 0; index < bytes.Length; ++index)
       {
-        int num1 = (int) bytes[index];
+        int charCode = (int) bytes[index];
         // Minus one tells CodesForChar there is no following character.
-        int num2 = bytes.Length <= index + 1 ? -1 : (int) bytes[index + 1];
-        arrayList.AddRange((ICollection) Code128Code.CodesForChar(num1, num2, ref startSet2));
+        int nextCharCode = bytes.Length <= index + 1 ? -1 : (int) bytes[index + 1];
+        arrayList.AddRange((ICollection) Code128Code.CodesForChar(charCode, nextCharCode, ref startSet2));
       }
       // The start symbol has weight 1 and each later symbol is weighted by its position, mod 103.
       // For example, 104, 33, 34 gives 104 + 33 + 68 = 205, and 205 % 103 = 102. This must run
       // before the check and stop are appended.
-      int num3 = (int) arrayList[0];
+      int checksum = (int) arrayList[0];
       for (int index = 1; index < arrayList.Count; ++index)
-        num3 += index * (int) arrayList[index];
-      arrayList.Add((object) (num3 % 103));
+        checksum += index * (int) arrayList[index];
+      arrayList.Add((object) (checksum % 103));
       arrayList.Add((object) Code128Code.StopCode());
       return arrayList.ToArray(typeof (int)) as int[];
     }
