@@ -211,8 +211,8 @@ namespace BarCode {
             // both combos and selects the first source and field, and the combo handlers then
             // write 0 into gbcl.DataSource and gbcl.Var. The saved values are put back at the end
             // of Load.
-            int num = gbcl.DataSource;
-            int num2 = gbcl.Var;
+            int dataSourceIndex = gbcl.DataSource;
+            int fieldIndex = gbcl.Var;
             crownRadioButton2.Checked = true;
             crownTextBox3.ReadOnly = true;
             crownGroupBox1.Show();
@@ -228,8 +228,8 @@ namespace BarCode {
             // Keep this before the field assignment. Selecting a source raises
             // crownComboBox4_SelectedIndexChanged, which rebuilds the field list and selects field
             // 0, so the saved field index has to be restored after it.
-            crownComboBox4.SelectedIndex = num;
-            crownComboBox5.SelectedIndex = num2;
+            crownComboBox4.SelectedIndex = dataSourceIndex;
+            crownComboBox5.SelectedIndex = fieldIndex;
         }
 
         /// <summary>
@@ -302,13 +302,13 @@ namespace BarCode {
         /// reaches the caller.
         /// </summary>
         public string create_eps() {
-            string text = choosefolder();
-            if (text == "") {
+            string folder = choosefolder();
+            if (folder == "") {
                 return "";
             }
 
-            gbcl.createEpsFile(text);
-            return gbcl.createSvgFile(text);
+            gbcl.createEpsFile(folder);
+            return gbcl.createSvgFile(folder);
         }
 
         private void crownButton2_Click(object sender, EventArgs e) {
@@ -345,9 +345,9 @@ namespace BarCode {
         /// </summary>
         public string create_svg() {
             string tip = "";
-            string text = choosefolder();
+            string folder = choosefolder();
 
-            if (text == "") {
+            if (folder == "") {
                 return "";
             }
 
@@ -371,11 +371,11 @@ namespace BarCode {
                                 // 100-ns ticks. For example, folder D:\out, content 123 and type
                                 // QR give D:\out\123-QR-<ticks>.svg.
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(qr.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
+                                tip = folder + filename;
                                 // AppendText creates the file, or appends to it if the name
                                 // already exists. Characters that are not valid in a file name
                                 // are replaced with '_' in the content part.
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -394,8 +394,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -414,8 +414,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(ean13.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -435,8 +435,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(ean8.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -456,8 +456,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(upca.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -477,8 +477,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(upce.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -498,8 +498,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(itf14.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -519,8 +519,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(isbn.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -540,8 +540,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(issn.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -561,8 +561,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(gs128.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -582,8 +582,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(gs1dm.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -603,8 +603,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code93.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -624,8 +624,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(twofive.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -645,8 +645,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code39.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -666,8 +666,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128a.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -687,8 +687,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128b.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -708,8 +708,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(code128c.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -729,8 +729,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(kix.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -750,8 +750,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(qr.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -770,8 +770,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(aztec.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -790,8 +790,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(codabar.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -810,8 +810,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(royalmail.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -830,8 +830,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(dm.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
@@ -850,8 +850,8 @@ namespace BarCode {
                                 memoryStream.Position = 0;
                                 ReadText = streamReader.ReadToEnd();
                                 var filename = "\\" + BraraTra.melteRia.BarCodeHelper.SafeFileName(pdf.Content) + "-" + attr1.type + "-" + DateTime.Now.ToFileTime().ToString() + ".svg";
-                                tip = text + filename;
-                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(text + filename);
+                                tip = folder + filename;
+                                System.IO.StreamWriter sw1 = System.IO.File.AppendText(folder + filename);
                                 sw1.Write(ReadText);
                                 sw1.Flush();
                                 sw1.Close();
