@@ -329,32 +329,32 @@ namespace BarCode
 
 		private string CreateContent()
 		{
-			string text = "";
+			string content = "";
 			foreach (TextElement textElement in this.gbcl.textList)
 			{
 				if (!textElement.IsVar)
 				{
-					text += textElement.DataValue;
+					content += textElement.DataValue;
 				}
 				else
 				{
-					string text2 = Global.datalist[textElement.DataSource].dataConent[0];
+					string firstRow = Global.datalist[textElement.DataSource].dataConent[0];
 					string sp = Global.datalist[textElement.DataSource].sp;
 					if (sp == null)
 					{
-						textElement.DataValue = text2;
+						textElement.DataValue = firstRow;
 					}
 					else
 					{
-						textElement.DataValue = text2.Split(new char[]
+						textElement.DataValue = firstRow.Split(new char[]
 						{
 							Convert.ToChar(sp)
 						})[textElement.DataCol];
 					}
-					text += textElement.DataValue;
+					content += textElement.DataValue;
 				}
 			}
-			return text;
+			return content;
 		}
 
 		private void TextSetting_FormClosed(object sender, FormClosedEventArgs e)
