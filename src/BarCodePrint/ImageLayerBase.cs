@@ -536,10 +536,10 @@ namespace BarCodePrint
                     toolTip.Show("图层名称:" + ilb.layerName + "\r\n" + "位置X:" + ilb.attr.left.ToString() + "," + "位置Y:" + ilb.attr.top.ToString() + "\r\n" + "宽度:" + w.ToString("0.00") + "mm," + "高度:" + h.ToString("0.00") + "mm", this, p2.X + 10, p2.Y + height, 2000);
                     break;
                 case LayerType.Line:
-                    int num = ((LineLayer)ilb).lineLength;
+                    int lineLength = ((LineLayer)ilb).lineLength;
                     // lineDirect is passed as the axis number, so a line with lineDirect 1 is
                     // measured horizontally and one with 2 vertically.
-                    decimal d = (decimal)PagerSetting.PixelToMillimeter(Global.panel1.Handle, num, ((LineLayer)ilb).lineDirect);
+                    decimal d = (decimal)PagerSetting.PixelToMillimeter(Global.panel1.Handle, lineLength, ((LineLayer)ilb).lineDirect);
                     toolTip.Show("图层名称:" + ilb.layerName + "\r\n" + "位置X:" + ilb.attr.left.ToString() + "," + "位置Y:" + ilb.attr.top.ToString() + "\r\n" + "长度:" + d.ToString("0.00") + "mm", this, p2.X + 10, p2.Y + height, 2000);
                     break;
             }
