@@ -2183,9 +2183,9 @@ namespace BarCode
                 {
                     for (int i = 0; i < this.treeView1.Nodes[0].Nodes.Count; i++)
                     {
-                        string hao = this.treeView1.Nodes[0].Nodes[i].Nodes[0].Text;
-                        string neibai = this.treeView1.Nodes[0].Nodes[i].Nodes[1].Text;
-                        codes += hao + neibai;
+                        string ais = this.treeView1.Nodes[0].Nodes[i].Nodes[0].Text;
+                        string payload = this.treeView1.Nodes[0].Nodes[i].Nodes[1].Text;
+                        codes += ais + payload;
                     }
                 }
             }
