@@ -366,12 +366,12 @@ namespace BarCode
         /// </summary>
         public string create_eps()
         {
-            string foderpath = choosefolder();
+            string folder = choosefolder();
 
-            if (foderpath == "")
+            if (folder == "")
                 return "";
-            gbcl.createEpsFile(foderpath);
-            return gbcl.createSvgFile(foderpath);
+            gbcl.createEpsFile(folder);
+            return gbcl.createSvgFile(folder);
         }
 
         private void crownButton2_Click(object sender, EventArgs e)
