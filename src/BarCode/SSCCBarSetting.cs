@@ -31,9 +31,9 @@ namespace BarCode
         {
             try
             {
-                int tzs = Convert.ToInt32(value);
+                int size = Convert.ToInt32(value);
 
-                if (tzs > 0 && tzs < 5000)
+                if (size > 0 && size < 5000)
                 {
                     return true;
                 }
@@ -396,9 +396,9 @@ namespace BarCode
                 return;
             }
 
-            int wh = 0;
-            wh = Convert.ToInt32(crownTextBox1.Text);
-            gbcl.Width = wh;
+            int width = 0;
+            width = Convert.ToInt32(crownTextBox1.Text);
+            gbcl.Width = width;
             gbcl.Update();
             gbcl.Invalidate();
         }
@@ -411,10 +411,10 @@ namespace BarCode
             {
                 return;
             }
-            int wh = 0;
+            int height = 0;
 
-            wh = Convert.ToInt32(crownTextBox2.Text);
-            gbcl.Height = wh;
+            height = Convert.ToInt32(crownTextBox2.Text);
+            gbcl.Height = height;
 
             gbcl.Update();
             gbcl.Invalidate();
