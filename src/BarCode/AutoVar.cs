@@ -66,28 +66,28 @@ namespace BarCode
             }
             for (int i = 0; i < ds.dataRows; i++)
             {
-                string cent = "";
+                string serial = "";
                 switch (numberType)
                 {
                     case 0:
                         // PadLeft only pads, so values wider than snlength keep every digit.
-                        cent = cent + number.ToString().PadLeft(snlength, '0');
+                        serial = serial + number.ToString().PadLeft(snlength, '0');
                         break;
                     case 1:
                         // Hex output is uppercased and padded to the start text's width, e.g.
                         // start "00FF", step 1 gives "00FF", "0100".
-                        cent = cent + Convert.ToString(number, 16).ToUpper().PadLeft(snlength, '0');
+                        serial = serial + Convert.ToString(number, 16).ToUpper().PadLeft(snlength, '0');
                         break;
                 }
                 string r = "";
                 r = head;
-                r = r + cent;
+                r = r + serial;
                 r = r + tail;
                 // Each row holds four comma-separated columns, matching dataCols: full value,
                 // head, number, tail. Example: head "A", start "01", tail "Z" gives "A01Z,A,01,Z".
                 r = r + BarCodePrint.Global.g_fm.sp + head;
-                if (cent.Length > 0)
-                    r = r + BarCodePrint.Global.g_fm.sp + cent;
+                if (serial.Length > 0)
+                    r = r + BarCodePrint.Global.g_fm.sp + serial;
                 else
                     r = r + BarCodePrint.Global.g_fm.sp + "null";
                 r = r + BarCodePrint.Global.g_fm.sp + tail;

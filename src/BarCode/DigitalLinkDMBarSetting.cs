@@ -1278,9 +1278,9 @@ namespace BarCode
 
         private void crownNumeric6_ValueChanged(object sender, EventArgs e)
         {
-            float xx = 0;
-            xx = (float)(float)crownNumeric6.Value;
-            attr1.XDimension = xx;            
+            float xDimension = 0;
+            xDimension = (float)(float)crownNumeric6.Value;
+            attr1.XDimension = xDimension;            
             update();
         }
 

@@ -428,15 +428,15 @@ namespace BarCode
                 netObject = Global.layerTable[i];
                 if (netObject.ilb == obj_source.layerName)
                 {
-                    string sla1 = "";
+                    string targetName = "";
                     // ObjLink never stores a target name twice under one source, so at most one
                     // entry matches here.
                     for (int j = 0; j < netObject.libList.Count; j++)
                     {
-                        sla1 = netObject.libList[j];
-                        if (sla1 == obj_desc.layerName)
+                        targetName = netObject.libList[j];
+                        if (targetName == obj_desc.layerName)
                         {
-                            netObject.libList.Remove(sla1);
+                            netObject.libList.Remove(targetName);
                         }
                     }
                     // Unlinking never leaves a source with an empty target list.

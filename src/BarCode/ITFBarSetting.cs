@@ -237,10 +237,10 @@ namespace BarCode
 
         private void doSVGWork()
         {
-            string waymsg = "";
+            string svgPath = "";
             try
             {
-                waymsg = create_svg();
+                svgPath = create_svg();
             }
             catch
             {
@@ -248,8 +248,8 @@ namespace BarCode
             }
             finally
             {
-                if (waymsg != "")
-                    MessageBox.Show("矢量图已成功导出" + waymsg);
+                if (svgPath != "")
+                    MessageBox.Show("矢量图已成功导出" + svgPath);
                 this.Close();
             }
         }

@@ -128,13 +128,13 @@ namespace BarCode
         {
             string localFilePath = "";
             //打开一个对话框
-            FolderBrowserDialog dilog = new FolderBrowserDialog();
-            dilog.Description = "请选择文件路径";
-            dilog.SelectedPath = "C:\\\\";
+            FolderBrowserDialog dialog = new FolderBrowserDialog();
+            dialog.Description = "请选择文件路径";
+            dialog.SelectedPath = "C:\\\\";
             //判断按钮是否被点击
-            if (dilog.ShowDialog() == DialogResult.OK)
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
-                localFilePath = dilog.SelectedPath;
+                localFilePath = dialog.SelectedPath;
             }
             return localFilePath;
         }

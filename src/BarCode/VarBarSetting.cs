@@ -45,8 +45,8 @@ namespace BarCode
         {
             try
             {
-                int wt = Convert.ToInt32(value);
-                if (wt > 0 && wt < 5000) return true;
+                int size = Convert.ToInt32(value);
+                if (size > 0 && size < 5000) return true;
                 return false;
             }
             catch (Exception)
@@ -178,9 +178,9 @@ namespace BarCode
         {
             // Invalid text is ignored and the layer keeps its current size.
             if (!CheckValue(this.crownTextBox1.Text)) return;
-            int wt = 0;
-            wt = Convert.ToInt32(this.crownTextBox1.Text);
-            gbcl.Width = wt;
+            int width = 0;
+            width = Convert.ToInt32(this.crownTextBox1.Text);
+            gbcl.Width = width;
             gbcl.Update();
             gbcl.Invalidate();
         }
