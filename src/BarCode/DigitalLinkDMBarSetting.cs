@@ -280,10 +280,10 @@ namespace BarCode
             byte size = gbcl.ExtAttr[3];
             crownComboBox8.SelectedIndex = gbcl.ExtAttr[0];
             crownComboBox10.SelectedIndex = gbcl.ExtAttr[1];
-            Graphics wg = Graphics.FromHwnd(Global.panel1.Handle);
+            Graphics graphics = Graphics.FromHwnd(Global.panel1.Handle);
             // Converts mm to screen pixels: one pixel is 25.4 / DpiX mm. Example: at 96 dpi a
             // pixel is about 0.2646 mm, so 0.5 mm shows as about 1.89.
-            crownNumeric2.Value = (decimal)(gbcl.XDimension / (float)(25.4 / wg.DpiX));
+            crownNumeric2.Value = (decimal)(gbcl.XDimension / (float)(25.4 / graphics.DpiX));
 
             // Enum.GetNames lists names in ascending value order. ExtAttr[3] stores the position
             // in that list, not the enum value.
@@ -971,10 +971,10 @@ namespace BarCode
 
         private void crownNumeric2_ValueChanged_1(object sender, EventArgs e)
         {
-            Graphics wg = Graphics.FromHwnd(Global.panel1.Handle);
+            Graphics graphics = Graphics.FromHwnd(Global.panel1.Handle);
             // Inverse of the conversion in Load. Example: 4 px at 96 dpi gives about 1.058 mm. The
             // layer and its attribute get the same value.
-            gbcl.XDimension = (float)(25.4 / wg.DpiX) * (float)crownNumeric2.Value;
+            gbcl.XDimension = (float)(25.4 / graphics.DpiX) * (float)crownNumeric2.Value;
             ((BarCodeAttr)gbcl.attr).XDimension = gbcl.XDimension;
             gbcl.IsPaint = true;
             update();

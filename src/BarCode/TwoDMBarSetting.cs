@@ -285,10 +285,10 @@ namespace BarCode
             crownComboBox8.SelectedIndex = gbcl.ExtAttr[0];
             crownComboBox10.SelectedIndex = gbcl.ExtAttr[1];
 
-            Graphics mgp = Graphics.FromHwnd(Global.panel1.Handle);
+            Graphics graphics = Graphics.FromHwnd(Global.panel1.Handle);
             // XDimension is in millimetres and 25.4/DpiX is millimetres per screen pixel, so the
             // box shows pixels. At 96 DPI one pixel is 0.2646 mm, and 0.53 mm shows as about 2.
-            crownNumeric2.Value = (decimal)(gbcl.XDimension / (float)(25.4 / mgp.DpiX));
+            crownNumeric2.Value = (decimal)(gbcl.XDimension / (float)(25.4 / graphics.DpiX));
             crownComboBox9.DataSource = Enum.GetNames(typeof(DataMatrixSize));
             // consAttr must be a valid index into the DataMatrixSize names bound above.
             crownComboBox9.SelectedIndex = consAttr;
@@ -1695,8 +1695,8 @@ namespace BarCode
 
         private void crownNumeric2_ValueChanged(object sender, EventArgs e)
         {
-            Graphics mgp = Graphics.FromHwnd(Global.panel1.Handle);
-            gbcl.XDimension = (float)(25.4 / mgp.DpiX) * (float)crownNumeric2.Value;
+            Graphics graphics = Graphics.FromHwnd(Global.panel1.Handle);
+            gbcl.XDimension = (float)(25.4 / graphics.DpiX) * (float)crownNumeric2.Value;
             ((BarCodePrint.BarCodeAttr)gbcl.attr).XDimension = gbcl.XDimension;
             gbcl.IsPaint = true;
             update();
@@ -1727,10 +1727,10 @@ namespace BarCode
 
         private void crownNumeric2_ValueChanged_1(object sender, EventArgs e)
         {
-            Graphics mgp = Graphics.FromHwnd(Global.panel1.Handle);
+            Graphics graphics = Graphics.FromHwnd(Global.panel1.Handle);
             // Pixels to millimetres, the inverse of Load: at 96 DPI, 4 gives 1.058 mm. The
             // attribute and the layer get the same value.
-            gbcl.XDimension = (float)(25.4 / mgp.DpiX) * (float)crownNumeric2.Value;
+            gbcl.XDimension = (float)(25.4 / graphics.DpiX) * (float)crownNumeric2.Value;
             ((BarCodePrint.BarCodeAttr)gbcl.attr).XDimension = gbcl.XDimension;
             gbcl.IsPaint = true;
             update();
