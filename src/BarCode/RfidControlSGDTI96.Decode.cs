@@ -11,378 +11,378 @@ public partial class RfidControlSGDTI96 : LostForm
     private void DeCoding(string epc)
     {
         RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
-        byte[] array = HexString2Bytes(epc);
-        string text = rensaRelBinaryDecoding.DeCoding2TagFormat(array);
+        byte[] epcBytes = HexString2Bytes(epc);
+        string tagFormat = rensaRelBinaryDecoding.DeCoding2TagFormat(epcBytes);
         RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
-        string text2 = "";
+        string binaryStr = "";
         string memoryContents = "";
-        string text3 = this.crownTextBox4.Text;
-        string text4 = this.crownTextBox5.Text;
-        string text5 = this.crownTextBox7.Text;
-        int num = this.crownComboBox6.SelectedIndex;
-        string text6 = num.ToString();
+        string company = this.crownTextBox4.Text;
+        string item = this.crownTextBox5.Text;
+        string serNo = this.crownTextBox7.Text;
+        int comboIndex = this.crownComboBox6.SelectedIndex;
+        string indicator = comboIndex.ToString();
         BitArray binary;
-        switch (array[0])
+        switch (epcBytes[0])
         {
             case 62:
                 this.crownComboBox1.SelectedIndex = 20;
-                this.crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
-                text3 = text.Split(':')[4].Split('.')[1];
-                text4 = text.Split(':')[4].Split('.')[2];
-                text5 = text.Split(':')[4].Split('.')[3];
-                binary = rensaRelBinaryEncoding.GDTI174ToBinary(text3, text4, text5, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
+                this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                company = tagFormat.Split(':')[4].Split('.')[1];
+                item = tagFormat.Split(':')[4].Split('.')[2];
+                serNo = tagFormat.Split(':')[4].Split('.')[3];
+                binary = rensaRelBinaryEncoding.GDTI174ToBinary(company, item, serNo, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
                 this.crownComboBox1.SelectedIndex = 20;
-                this.crownTextBox4.Text = text3;
-                this.crownTextBox5.Text = text4;
-                this.crownTextBox7.Text = text5;
+                this.crownTextBox4.Text = company;
+                this.crownTextBox5.Text = item;
+                this.crownTextBox7.Text = serNo;
                 this.crownComboBox6.SelectedIndex = 0;
                 this.crownTextBox9.Text = memoryContents;
-                this.crownTextBox10.Text = text2;
+                this.crownTextBox10.Text = binaryStr;
                 break;
             case 58:
                 this.crownComboBox1.SelectedIndex = 19;
-                this.crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
-                text3 = text.Split(':')[4].Split('.')[1];
-                text4 = text.Split(':')[4].Split('.')[2];
-                text5 = text.Split(':')[4].Split('.')[3];
-                binary = rensaRelBinaryEncoding.GDTI113ToBinary(text3, text4, text5, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
+                this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                company = tagFormat.Split(':')[4].Split('.')[1];
+                item = tagFormat.Split(':')[4].Split('.')[2];
+                serNo = tagFormat.Split(':')[4].Split('.')[3];
+                binary = rensaRelBinaryEncoding.GDTI113ToBinary(company, item, serNo, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
                 this.crownComboBox1.SelectedIndex = 19;
-                this.crownTextBox4.Text = text3;
-                this.crownTextBox5.Text = text4;
-                this.crownTextBox7.Text = text5;
+                this.crownTextBox4.Text = company;
+                this.crownTextBox5.Text = item;
+                this.crownTextBox7.Text = serNo;
                 this.crownComboBox6.SelectedIndex = 0;
                 this.crownTextBox9.Text = memoryContents;
-                this.crownTextBox10.Text = text2;
+                this.crownTextBox10.Text = binaryStr;
                 break;
             case 44:
                 this.crownComboBox1.SelectedIndex = 18;
-                this.crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
-                text3 = text.Split(':')[4].Split('.')[1];
-                text4 = text.Split(':')[4].Split('.')[2];
-                text5 = text.Split(':')[4].Split('.')[3];
-                binary = rensaRelBinaryEncoding.GDTI96ToBinary(text3, text4, text5, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
+                this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                company = tagFormat.Split(':')[4].Split('.')[1];
+                item = tagFormat.Split(':')[4].Split('.')[2];
+                serNo = tagFormat.Split(':')[4].Split('.')[3];
+                binary = rensaRelBinaryEncoding.GDTI96ToBinary(company, item, serNo, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
                 this.crownComboBox1.SelectedIndex = 18;
-                this.crownTextBox4.Text = text3;
-                this.crownTextBox5.Text = text4;
-                this.crownTextBox7.Text = text5;
+                this.crownTextBox4.Text = company;
+                this.crownTextBox5.Text = item;
+                this.crownTextBox7.Text = serNo;
                 this.crownComboBox6.SelectedIndex = 0;
                 this.crownTextBox9.Text = memoryContents;
-                this.crownTextBox10.Text = text2;
+                this.crownTextBox10.Text = binaryStr;
                 break;
             case 45:
                 this.crownComboBox1.SelectedIndex = 21;
-                this.crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
-                text3 = text.Split(':')[4].Split('.')[1];
-                text4 = text.Split(':')[4].Split('.')[2];
-                binary = rensaRelBinaryEncoding.GSRNPToBinary(text3, text4, text5, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
+                this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                company = tagFormat.Split(':')[4].Split('.')[1];
+                item = tagFormat.Split(':')[4].Split('.')[2];
+                binary = rensaRelBinaryEncoding.GSRNPToBinary(company, item, serNo, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
-                this.crownTextBox4.Text = text3;
-                this.crownTextBox5.Text = text4;
-                this.crownTextBox7.Text = text5;
+                this.crownTextBox4.Text = company;
+                this.crownTextBox5.Text = item;
+                this.crownTextBox7.Text = serNo;
                 this.crownComboBox6.SelectedIndex = 0;
                 this.crownTextBox9.Text = memoryContents;
-                this.crownTextBox10.Text = text2;
+                this.crownTextBox10.Text = binaryStr;
                 break;
             case 46:
                 this.crownComboBox1.SelectedIndex = 22;
-                this.crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
-                text3 = text.Split(':')[4].Split('.')[1];
-                text4 = text.Split(':')[4].Split('.')[2];
-                binary = rensaRelBinaryEncoding.GSRNPToBinary(text3, text4, text5, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
+                this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                company = tagFormat.Split(':')[4].Split('.')[1];
+                item = tagFormat.Split(':')[4].Split('.')[2];
+                binary = rensaRelBinaryEncoding.GSRNPToBinary(company, item, serNo, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
-                this.crownTextBox4.Text = text3;
-                this.crownTextBox5.Text = text4;
-                this.crownTextBox7.Text = text5;
+                this.crownTextBox4.Text = company;
+                this.crownTextBox5.Text = item;
+                this.crownTextBox7.Text = serNo;
                 this.crownComboBox6.SelectedIndex = 0;
                 this.crownTextBox9.Text = memoryContents;
-                this.crownTextBox10.Text = text2;
+                this.crownTextBox10.Text = binaryStr;
                 break;
             case 48:
                 this.crownComboBox1.SelectedIndex = 3;
-                this.crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
-                text3 = text.Split(':')[4].Split('.')[1];
-                text6 = text.Split(':')[4].Split('.')[2].Substring(0, 1);
-                text4 = ((text.Split(':')[4].Split('.')[2].Length > 1) ? text.Split(':')[4].Split('.')[2].Substring(1, text.Split(':')[4].Split('.')[2].Length - 1) : "");
-                text5 = text.Split(':')[4].Split('.')[3];
-                binary = rensaRelBinaryEncoding.SGTIN96ToBinary(text3, text4, text6, text5, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
+                this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                company = tagFormat.Split(':')[4].Split('.')[1];
+                indicator = tagFormat.Split(':')[4].Split('.')[2].Substring(0, 1);
+                item = ((tagFormat.Split(':')[4].Split('.')[2].Length > 1) ? tagFormat.Split(':')[4].Split('.')[2].Substring(1, tagFormat.Split(':')[4].Split('.')[2].Length - 1) : "");
+                serNo = tagFormat.Split(':')[4].Split('.')[3];
+                binary = rensaRelBinaryEncoding.SGTIN96ToBinary(company, item, indicator, serNo, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
-                this.crownTextBox4.Text = text3;
-                this.crownTextBox5.Text = text4;
-                this.crownTextBox7.Text = text5;
-                this.crownComboBox6.SelectedIndex = Convert.ToInt32(text6);
+                this.crownTextBox4.Text = company;
+                this.crownTextBox5.Text = item;
+                this.crownTextBox7.Text = serNo;
+                this.crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
                 this.crownTextBox9.Text = memoryContents;
-                this.crownTextBox10.Text = text2;
+                this.crownTextBox10.Text = binaryStr;
                 break;
             case 49:
                 this.crownComboBox1.SelectedIndex = 5;
-                this.crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
-                text3 = text.Split(':')[4].Split('.')[1];
-                text6 = text.Split(':')[4].Split('.')[2].Substring(0, 1);
-                text4 = ((text.Split(':')[4].Split('.')[2].Length > 1) ? text.Split(':')[4].Split('.')[2].Substring(1, text.Split(':')[4].Split('.')[2].Length - 1) : "");
-                binary = rensaRelBinaryEncoding.SSCC96ToBinary(text3, text4, text6, text5, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
+                this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                company = tagFormat.Split(':')[4].Split('.')[1];
+                indicator = tagFormat.Split(':')[4].Split('.')[2].Substring(0, 1);
+                item = ((tagFormat.Split(':')[4].Split('.')[2].Length > 1) ? tagFormat.Split(':')[4].Split('.')[2].Substring(1, tagFormat.Split(':')[4].Split('.')[2].Length - 1) : "");
+                binary = rensaRelBinaryEncoding.SSCC96ToBinary(company, item, indicator, serNo, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
-                this.crownTextBox4.Text = text3;
-                this.crownTextBox5.Text = text4;
-                this.crownTextBox7.Text = text5;
-                this.crownComboBox6.SelectedIndex = Convert.ToInt32(text6);
+                this.crownTextBox4.Text = company;
+                this.crownTextBox5.Text = item;
+                this.crownTextBox7.Text = serNo;
+                this.crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
                 this.crownTextBox9.Text = memoryContents;
-                this.crownTextBox10.Text = text2;
+                this.crownTextBox10.Text = binaryStr;
                 break;
             case 57:
                 this.crownComboBox1.SelectedIndex = 15;
-                this.crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
-                text3 = text.Split(':')[4].Split('.')[1];
-                text4 = text.Split(':')[4].Split('.')[2];
-                text5 = text.Split(':')[4].Split('.')[3];
-                binary = rensaRelBinaryEncoding.SGLN195ToBinary(text3, text4, text5, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
+                this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                company = tagFormat.Split(':')[4].Split('.')[1];
+                item = tagFormat.Split(':')[4].Split('.')[2];
+                serNo = tagFormat.Split(':')[4].Split('.')[3];
+                binary = rensaRelBinaryEncoding.SGLN195ToBinary(company, item, serNo, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
-                this.crownTextBox4.Text = text3;
-                this.crownTextBox5.Text = text4;
-                this.crownTextBox7.Text = text5;
+                this.crownTextBox4.Text = company;
+                this.crownTextBox5.Text = item;
+                this.crownTextBox7.Text = serNo;
                 this.crownComboBox6.SelectedIndex = 0;
                 this.crownTextBox9.Text = memoryContents;
-                this.crownTextBox10.Text = text2;
+                this.crownTextBox10.Text = binaryStr;
                 break;
             case 50:
                 this.crownComboBox1.SelectedIndex = 7;
-                this.crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
-                text3 = text.Split(':')[4].Split('.')[1];
-                text4 = text.Split(':')[4].Split('.')[2];
-                text5 = text.Split(':')[4].Split('.')[3];
-                binary = rensaRelBinaryEncoding.SGLN96ToBinary(text3, text4, text5, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
+                this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                company = tagFormat.Split(':')[4].Split('.')[1];
+                item = tagFormat.Split(':')[4].Split('.')[2];
+                serNo = tagFormat.Split(':')[4].Split('.')[3];
+                binary = rensaRelBinaryEncoding.SGLN96ToBinary(company, item, serNo, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
-                this.crownTextBox4.Text = text3;
-                this.crownTextBox5.Text = text4;
-                this.crownTextBox7.Text = text5;
+                this.crownTextBox4.Text = company;
+                this.crownTextBox5.Text = item;
+                this.crownTextBox7.Text = serNo;
                 this.crownComboBox6.SelectedIndex = 0;
                 this.crownTextBox9.Text = memoryContents;
-                this.crownTextBox10.Text = text2;
+                this.crownTextBox10.Text = binaryStr;
                 break;
             case 51:
                 this.crownComboBox1.SelectedIndex = 9;
-                this.crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
-                text3 = text.Split(':')[4].Split('.')[1];
-                text4 = text.Split(':')[4].Split('.')[2];
-                text5 = text.Split(':')[4].Split('.')[3];
-                binary = rensaRelBinaryEncoding.GRAI96ToBinary(text3, text4, text5, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
+                this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                company = tagFormat.Split(':')[4].Split('.')[1];
+                item = tagFormat.Split(':')[4].Split('.')[2];
+                serNo = tagFormat.Split(':')[4].Split('.')[3];
+                binary = rensaRelBinaryEncoding.GRAI96ToBinary(company, item, serNo, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
-                this.crownTextBox4.Text = text3;
-                this.crownTextBox5.Text = text4;
-                this.crownTextBox7.Text = text5;
+                this.crownTextBox4.Text = company;
+                this.crownTextBox5.Text = item;
+                this.crownTextBox7.Text = serNo;
                 this.crownComboBox6.SelectedIndex = 0;
                 this.crownTextBox9.Text = memoryContents;
-                this.crownTextBox10.Text = text2;
+                this.crownTextBox10.Text = binaryStr;
                 break;
             case 55:
                 this.crownComboBox1.SelectedIndex = 16;
-                this.crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
-                text3 = text.Split(':')[4].Split('.')[1];
-                text4 = text.Split(':')[4].Split('.')[2];
-                text5 = text.Split(':')[4].Split('.')[3];
-                binary = rensaRelBinaryEncoding.GRAI170ToBinary(text3, text4, text5, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
+                this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                company = tagFormat.Split(':')[4].Split('.')[1];
+                item = tagFormat.Split(':')[4].Split('.')[2];
+                serNo = tagFormat.Split(':')[4].Split('.')[3];
+                binary = rensaRelBinaryEncoding.GRAI170ToBinary(company, item, serNo, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
-                this.crownTextBox4.Text = text3;
-                this.crownTextBox5.Text = text4;
-                this.crownTextBox7.Text = text5;
+                this.crownTextBox4.Text = company;
+                this.crownTextBox5.Text = item;
+                this.crownTextBox7.Text = serNo;
                 this.crownComboBox6.SelectedIndex = 0;
                 this.crownTextBox9.Text = memoryContents;
-                this.crownTextBox10.Text = text2;
+                this.crownTextBox10.Text = binaryStr;
                 break;
             case 56:
                 this.crownComboBox1.SelectedIndex = 17;
-                this.crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
-                text3 = text.Split(':')[4].Split('.')[1];
-                text4 = text.Split(':')[4].Split('.')[2];
-                binary = rensaRelBinaryEncoding.GIAI202ToBinary(text3, text4, text5, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
+                this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                company = tagFormat.Split(':')[4].Split('.')[1];
+                item = tagFormat.Split(':')[4].Split('.')[2];
+                binary = rensaRelBinaryEncoding.GIAI202ToBinary(company, item, serNo, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
-                this.crownTextBox4.Text = text3;
-                this.crownTextBox5.Text = text4;
-                this.crownTextBox7.Text = text5;
+                this.crownTextBox4.Text = company;
+                this.crownTextBox5.Text = item;
+                this.crownTextBox7.Text = serNo;
                 this.crownComboBox6.SelectedIndex = 0;
                 this.crownTextBox9.Text = memoryContents;
-                this.crownTextBox10.Text = text2;
+                this.crownTextBox10.Text = binaryStr;
                 break;
             case 52:
                 this.crownComboBox1.SelectedIndex = 11;
-                this.crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
-                text3 = text.Split(':')[4].Split('.')[1];
-                text4 = text.Split(':')[4].Split('.')[2];
-                binary = rensaRelBinaryEncoding.GIAI96ToBinary(text3, text4, text5, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
+                this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                company = tagFormat.Split(':')[4].Split('.')[1];
+                item = tagFormat.Split(':')[4].Split('.')[2];
+                binary = rensaRelBinaryEncoding.GIAI96ToBinary(company, item, serNo, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
-                this.crownTextBox4.Text = text3;
-                this.crownTextBox5.Text = text4;
-                this.crownTextBox7.Text = text5;
+                this.crownTextBox4.Text = company;
+                this.crownTextBox5.Text = item;
+                this.crownTextBox7.Text = serNo;
                 this.crownComboBox6.SelectedIndex = 0;
                 this.crownTextBox9.Text = memoryContents;
-                this.crownTextBox10.Text = text2;
+                this.crownTextBox10.Text = binaryStr;
                 break;
             case 53:
                 this.crownComboBox1.SelectedIndex = 1;
-                text3 = text.Split(':')[4].Split('.')[0];
-                text4 = text.Split(':')[4].Split('.')[1];
-                binary = rensaRelBinaryEncoding.GID96ToBinary(text3, text4, text5);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
+                company = tagFormat.Split(':')[4].Split('.')[0];
+                item = tagFormat.Split(':')[4].Split('.')[1];
+                binary = rensaRelBinaryEncoding.GID96ToBinary(company, item, serNo);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
-                this.crownTextBox4.Text = text3;
-                this.crownTextBox5.Text = text4;
-                this.crownTextBox7.Text = text5;
+                this.crownTextBox4.Text = company;
+                this.crownTextBox5.Text = item;
+                this.crownTextBox7.Text = serNo;
                 this.crownComboBox7.SelectedIndex = 0;
                 this.crownComboBox6.SelectedIndex = 0;
                 this.crownTextBox9.Text = memoryContents;
-                this.crownTextBox10.Text = text2;
+                this.crownTextBox10.Text = binaryStr;
                 break;
             case 54:
                 this.crownComboBox1.SelectedIndex = 14;
-                this.crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
-                text3 = text.Split(':')[4].Split('.')[1];
-                text6 = text.Split(':')[4].Split('.')[2].Substring(0, 1);
-                text4 = ((text.Split(':')[4].Split('.')[2].Length > 1) ? text.Split(':')[4].Split('.')[2].Substring(1, text.Split(':')[4].Split('.')[2].Length - 1) : "");
-                text5 = text.Split(':')[4].Split('.')[3];
-                binary = rensaRelBinaryEncoding.SGTIN96ToBinary(text3, text4, text6, text5, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
+                this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                company = tagFormat.Split(':')[4].Split('.')[1];
+                indicator = tagFormat.Split(':')[4].Split('.')[2].Substring(0, 1);
+                item = ((tagFormat.Split(':')[4].Split('.')[2].Length > 1) ? tagFormat.Split(':')[4].Split('.')[2].Substring(1, tagFormat.Split(':')[4].Split('.')[2].Length - 1) : "");
+                serNo = tagFormat.Split(':')[4].Split('.')[3];
+                binary = rensaRelBinaryEncoding.SGTIN96ToBinary(company, item, indicator, serNo, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
-                this.crownTextBox4.Text = text3;
-                this.crownTextBox5.Text = text4;
-                this.crownTextBox7.Text = text5;
-                this.crownComboBox6.SelectedIndex = Convert.ToInt32(text6);
+                this.crownTextBox4.Text = company;
+                this.crownTextBox5.Text = item;
+                this.crownTextBox7.Text = serNo;
+                this.crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
                 this.crownTextBox9.Text = memoryContents;
-                this.crownTextBox10.Text = text2;
+                this.crownTextBox10.Text = binaryStr;
                 break;
             case 61:
                 this.crownComboBox1.SelectedIndex = 34;
-                this.crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
-                text3 = text.Split(':')[4].Split('.')[1];
-                text6 = text.Split(':')[4].Split('.')[2].Substring(0, 1);
-                text4 = ((text.Split(':')[4].Split('.')[2].Length > 1) ? text.Split(':')[4].Split('.')[2].Substring(1, text.Split(':')[4].Split('.')[2].Length - 1) : "");
-                text5 = text.Split(':')[4].Split('.')[3];
-                binary = rensaRelBinaryEncoding.CPI_varToBinary(text3, text4, text5, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
+                this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                company = tagFormat.Split(':')[4].Split('.')[1];
+                indicator = tagFormat.Split(':')[4].Split('.')[2].Substring(0, 1);
+                item = ((tagFormat.Split(':')[4].Split('.')[2].Length > 1) ? tagFormat.Split(':')[4].Split('.')[2].Substring(1, tagFormat.Split(':')[4].Split('.')[2].Length - 1) : "");
+                serNo = tagFormat.Split(':')[4].Split('.')[3];
+                binary = rensaRelBinaryEncoding.CPI_varToBinary(company, item, serNo, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
-                this.crownTextBox4.Text = text3;
-                this.crownTextBox5.Text = text4;
-                this.crownTextBox7.Text = text5;
-                this.crownComboBox6.SelectedIndex = Convert.ToInt32(text6);
+                this.crownTextBox4.Text = company;
+                this.crownTextBox5.Text = item;
+                this.crownTextBox7.Text = serNo;
+                this.crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
                 this.crownTextBox9.Text = memoryContents;
-                this.crownTextBox10.Text = text2;
+                this.crownTextBox10.Text = binaryStr;
                 break;
             case 60:
                 this.crownComboBox1.SelectedIndex = 23;
-                this.crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
-                text3 = text.Split(':')[4].Split('.')[1];
-                text6 = text.Split(':')[4].Split('.')[2].Substring(0, 1);
-                text4 = ((text.Split(':')[4].Split('.')[2].Length > 1) ? text.Split(':')[4].Split('.')[2].Substring(1, text.Split(':')[4].Split('.')[2].Length - 1) : "");
-                text5 = text.Split(':')[4].Split('.')[3];
-                binary = rensaRelBinaryEncoding.CPI96ToBinary(text3, text4, text6, text5, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
+                this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                company = tagFormat.Split(':')[4].Split('.')[1];
+                indicator = tagFormat.Split(':')[4].Split('.')[2].Substring(0, 1);
+                item = ((tagFormat.Split(':')[4].Split('.')[2].Length > 1) ? tagFormat.Split(':')[4].Split('.')[2].Substring(1, tagFormat.Split(':')[4].Split('.')[2].Length - 1) : "");
+                serNo = tagFormat.Split(':')[4].Split('.')[3];
+                binary = rensaRelBinaryEncoding.CPI96ToBinary(company, item, indicator, serNo, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
-                this.crownTextBox4.Text = text3;
-                this.crownTextBox5.Text = text4;
-                this.crownTextBox7.Text = text5;
-                this.crownComboBox6.SelectedIndex = Convert.ToInt32(text6);
+                this.crownTextBox4.Text = company;
+                this.crownTextBox5.Text = item;
+                this.crownTextBox7.Text = serNo;
+                this.crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
                 this.crownTextBox9.Text = memoryContents;
-                this.crownTextBox10.Text = text2;
+                this.crownTextBox10.Text = binaryStr;
                 break;
             case 63:
                 this.crownComboBox1.SelectedIndex = 24;
-                this.crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
-                text3 = text.Split(':')[4].Split('.')[1];
-                text4 = text.Split(':')[4].Split('.')[2];
-                text5 = text.Split(':')[4].Split('.')[3];
-                binary = rensaRelBinaryEncoding.SGCN96ToBinary(text3, text4, text5, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
+                this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                company = tagFormat.Split(':')[4].Split('.')[1];
+                item = tagFormat.Split(':')[4].Split('.')[2];
+                serNo = tagFormat.Split(':')[4].Split('.')[3];
+                binary = rensaRelBinaryEncoding.SGCN96ToBinary(company, item, serNo, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
-                this.crownTextBox4.Text = text3;
-                this.crownTextBox5.Text = text4;
-                this.crownTextBox7.Text = text5;
+                this.crownTextBox4.Text = company;
+                this.crownTextBox5.Text = item;
+                this.crownTextBox7.Text = serNo;
                 this.crownComboBox6.SelectedIndex = 0;
                 this.crownTextBox9.Text = memoryContents;
-                this.crownTextBox10.Text = text2;
+                this.crownTextBox10.Text = binaryStr;
                 break;
             case 59:
                 this.crownComboBox1.SelectedIndex = 40;
-                this.crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
-                this.crownComboBox7.SelectedIndex = Convert.ToInt32(text.Split(':')[4].Split('.')[0]);
-                text3 = text.Split(':')[4].Split('.')[1];
-                text4 = text.Split(':')[4].Split('.')[2];
-                text5 = text.Split(':')[4].Split('.')[3];
-                binary = rensaRelBinaryEncoding.ADI_varToBinary(text3, text4, text5, (ADIFilterValue)this.crownComboBox7.SelectedIndex);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
+                this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                this.crownComboBox7.SelectedIndex = Convert.ToInt32(tagFormat.Split(':')[4].Split('.')[0]);
+                company = tagFormat.Split(':')[4].Split('.')[1];
+                item = tagFormat.Split(':')[4].Split('.')[2];
+                serNo = tagFormat.Split(':')[4].Split('.')[3];
+                binary = rensaRelBinaryEncoding.ADI_varToBinary(company, item, serNo, (ADIFilterValue)this.crownComboBox7.SelectedIndex);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
-                this.crownTextBox4.Text = text3;
-                this.crownTextBox5.Text = text4;
-                this.crownTextBox7.Text = text5;
+                this.crownTextBox4.Text = company;
+                this.crownTextBox5.Text = item;
+                this.crownTextBox7.Text = serNo;
                 this.crownComboBox6.SelectedIndex = 0;
                 this.crownTextBox9.Text = memoryContents;
-                this.crownTextBox10.Text = text2;
+                this.crownTextBox10.Text = binaryStr;
                 break;
             case 64:
                 this.crownComboBox1.SelectedIndex = 37;
-                this.crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
-                text3 = text.Split(':')[4].Split('.')[1];
-                text4 = text.Split(':')[4].Split('.')[2];
-                text5 = text.Split(':')[4].Split('.')[4];
-                binary = rensaRelBinaryEncoding.ITIP110ToBinary(text3, text4, "0", "10", "25", text5, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
+                this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                company = tagFormat.Split(':')[4].Split('.')[1];
+                item = tagFormat.Split(':')[4].Split('.')[2];
+                serNo = tagFormat.Split(':')[4].Split('.')[4];
+                binary = rensaRelBinaryEncoding.ITIP110ToBinary(company, item, "0", "10", "25", serNo, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
-                this.crownTextBox4.Text = text3;
-                this.crownTextBox5.Text = text4;
-                this.crownTextBox7.Text = text5;
+                this.crownTextBox4.Text = company;
+                this.crownTextBox5.Text = item;
+                this.crownTextBox7.Text = serNo;
                 this.crownComboBox6.SelectedIndex = 0;
                 this.crownTextBox9.Text = memoryContents;
-                this.crownTextBox10.Text = text2;
+                this.crownTextBox10.Text = binaryStr;
                 break;
             case 65:
                 this.crownComboBox1.SelectedIndex = 38;
-                this.crownComboBox7.SelectedIndex = Convert.ToInt16(text.Split(':')[4].Split('.')[0]);
-                text3 = text.Split(':')[4].Split('.')[1];
-                text4 = text.Split(':')[4].Split('.')[2];
-                text5 = text.Split(':')[4].Split('.')[4];
-                binary = rensaRelBinaryEncoding.ITIP212ToBinary(text3, text4, "0", "10", "25", text5, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
+                this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                company = tagFormat.Split(':')[4].Split('.')[1];
+                item = tagFormat.Split(':')[4].Split('.')[2];
+                serNo = tagFormat.Split(':')[4].Split('.')[4];
+                binary = rensaRelBinaryEncoding.ITIP212ToBinary(company, item, "0", "10", "25", serNo, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binary);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binary);
                 memoryContents = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binary);
-                this.crownTextBox4.Text = text3;
-                this.crownTextBox5.Text = text4;
-                this.crownTextBox7.Text = text5;
+                this.crownTextBox4.Text = company;
+                this.crownTextBox5.Text = item;
+                this.crownTextBox7.Text = serNo;
                 this.crownComboBox6.SelectedIndex = 0;
                 this.crownTextBox9.Text = memoryContents;
-                this.crownTextBox10.Text = text2;
+                this.crownTextBox10.Text = binaryStr;
                 break;
             case 47:
             case 240:
@@ -402,155 +402,155 @@ public partial class RfidControlSGDTI96 : LostForm
             case 254:
                 break;
         }
-        string text7 = "";
+        string idUri = "";
         string humanContents = "";
-        num = this.crownComboBox1.SelectedIndex;
-        switch (num)
+        comboIndex = this.crownComboBox1.SelectedIndex;
+        switch (comboIndex)
         {
             case 1:
-                text7 = "urn:epc:id:gid:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                idUri = "urn:epc:id:gid:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                 break;
             case 2:
-                text7 = "urn:epc:id:sgtin-96:" + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                idUri = "urn:epc:id:sgtin-96:" + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                 break;
             case 3:
-                text7 = "urn:epc:id:sgtin-96:" + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                idUri = "urn:epc:id:sgtin-96:" + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                 break;
             case 14:
-                text7 = "urn:epc:id:sgtin-198:" + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                idUri = "urn:epc:id:sgtin-198:" + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                 break;
             case 4:
-                text7 = "urn:epc:id:sscc-96:" + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text;
+                idUri = "urn:epc:id:sscc-96:" + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text;
                 break;
             case 5:
-                text7 = "urn:epc:id:sscc-96:" + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text;
+                idUri = "urn:epc:id:sscc-96:" + this.crownTextBox4.Text + "." + this.crownComboBox6.SelectedIndex.ToString() + this.crownTextBox5.Text;
                 break;
             case 6:
-                text7 = "urn:epc:id:sgln-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                idUri = "urn:epc:id:sgln-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                 break;
             case 7:
-                text7 = "urn:epc:id:sgln-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                idUri = "urn:epc:id:sgln-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                 break;
             case 15:
-                text7 = "urn:epc:id:sgln-195:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                idUri = "urn:epc:id:sgln-195:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                 break;
             case 8:
-                text7 = "urn:epc:id:grai-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                idUri = "urn:epc:id:grai-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                 break;
             case 9:
-                text7 = "urn:epc:id:grai-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                idUri = "urn:epc:id:grai-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                 break;
             case 16:
-                text7 = "urn:epc:id:grai-170:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                idUri = "urn:epc:id:grai-170:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                 break;
             case 10:
-                text7 = "urn:epc:id:giai-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text;
+                idUri = "urn:epc:id:giai-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text;
                 break;
             case 11:
-                text7 = "urn:epc:id:giai-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text;
+                idUri = "urn:epc:id:giai-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text;
                 break;
             case 17:
-                text7 = "urn:epc:id:giai-202:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text;
+                idUri = "urn:epc:id:giai-202:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text;
                 break;
             case 12:
-                text7 = "urn:epc:id:usdod:" + this.crownTextBox4.Text + "." + this.crownTextBox7.Text;
+                idUri = "urn:epc:id:usdod:" + this.crownTextBox4.Text + "." + this.crownTextBox7.Text;
                 break;
             case 13:
-                text7 = "urn:epc:id:usdod:" + this.crownTextBox4.Text + "." + this.crownTextBox7.Text;
+                idUri = "urn:epc:id:usdod:" + this.crownTextBox4.Text + "." + this.crownTextBox7.Text;
                 break;
             case 18:
-                text7 = "urn:epc:id:gdti-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                idUri = "urn:epc:id:gdti-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                 break;
             case 19:
-                text7 = "urn:epc:id:gdti-113:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                idUri = "urn:epc:id:gdti-113:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                 break;
             case 20:
-                text7 = "urn:epc:id:gdti-174:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                idUri = "urn:epc:id:gdti-174:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                 break;
             case 21:
-                text7 = "urn:epc:id:gsrn-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text;
+                idUri = "urn:epc:id:gsrn-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text;
                 break;
             case 22:
-                text7 = "urn:epc:id:gsrnp-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text;
+                idUri = "urn:epc:id:gsrnp-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text;
                 break;
             case 23:
-                text7 = "urn:epc:id:cpi-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                idUri = "urn:epc:id:cpi-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                 break;
             case 24:
-                text7 = "urn:epc:id:sgcn-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                idUri = "urn:epc:id:sgcn-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                 break;
             case 25:
             {
                 string gtin2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                text7 = "https://id.gs1.org/01/0" + gtin2 + "/21/" + this.crownTextBox7.Text;
+                idUri = "https://id.gs1.org/01/0" + gtin2 + "/21/" + this.crownTextBox7.Text;
                 break;
             }
             case 26:
             {
                 string gtin2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                text7 = "https://id.gs1.org/01/0" + gtin2 + "/21/" + this.crownTextBox7.Text;
+                idUri = "https://id.gs1.org/01/0" + gtin2 + "/21/" + this.crownTextBox7.Text;
                 break;
             }
             case 27:
-                text7 = "https://id.gs1.org/00/0" + this.crownTextBox4.Text + this.crownTextBox5.Text;
+                idUri = "https://id.gs1.org/00/0" + this.crownTextBox4.Text + this.crownTextBox5.Text;
                 break;
             case 28:
             {
                 string gtin2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                text7 = "https://id.gs1.org/414/" + gtin2 + "/254/" + this.crownTextBox7.Text;
+                idUri = "https://id.gs1.org/414/" + gtin2 + "/254/" + this.crownTextBox7.Text;
                 break;
             }
             case 29:
             {
                 string gtin2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                text7 = "https://id.gs1.org/8003/0" + gtin2 + this.crownTextBox7.Text;
+                idUri = "https://id.gs1.org/8003/0" + gtin2 + this.crownTextBox7.Text;
                 break;
             }
             case 30:
-                text7 = "https://id.gs1.org/8004/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
+                idUri = "https://id.gs1.org/8004/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
                 break;
             case 31:
-                text7 = "https://id.gs1.org/8018/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
+                idUri = "https://id.gs1.org/8018/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
                 break;
             case 32:
-                text7 = "https://id.gs1.org/8017/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
+                idUri = "https://id.gs1.org/8017/" + this.crownTextBox4.Text + this.crownTextBox5.Text;
                 break;
             case 33:
             {
                 string gtin2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                text7 = "https://id.gs1.org/253/" + gtin2 + this.crownTextBox7.Text;
+                idUri = "https://id.gs1.org/253/" + gtin2 + this.crownTextBox7.Text;
                 break;
             }
             case 34:
-                text7 = "urn:epc:id:cpi-var:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                idUri = "urn:epc:id:cpi-var:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                 break;
             case 35:
-                text7 = "https://id.gs1.org/8010/" + this.crownTextBox4.Text + this.crownTextBox5.Text + "/8011/" + this.crownTextBox7.Text;
+                idUri = "https://id.gs1.org/8010/" + this.crownTextBox4.Text + this.crownTextBox5.Text + "/8011/" + this.crownTextBox7.Text;
                 break;
             case 36:
             {
                 string gtin2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(this.crownTextBox4.Text + this.crownTextBox5.Text);
-                text7 = "https://id.gs1.org/8010/" + gtin2 + this.crownTextBox7.Text;
+                idUri = "https://id.gs1.org/8010/" + gtin2 + this.crownTextBox7.Text;
                 break;
             }
             case 37:
-                text7 = "urn:epc:id:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                idUri = "urn:epc:id:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                 break;
             case 38:
-                text7 = "urn:epc:id:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
+                idUri = "urn:epc:id:itip-110:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "1025" + this.crownTextBox7.Text;
                 break;
             case 39:
             {
                 string gtin2 = this.crownComboBox7.SelectedIndex.ToString() + this.crownTextBox4.Text + this.crownTextBox5.Text + "1025";
-                text7 = "https://id.gs1.org/8006/" + gtin2 + "/21/" + this.crownTextBox7.Text;
+                idUri = "https://id.gs1.org/8006/" + gtin2 + "/21/" + this.crownTextBox7.Text;
                 break;
             }
             case 40:
-                text7 = "urn:epc:id:adi-var:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
+                idUri = "urn:epc:id:adi-var:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                 break;
         }
-        num = this.crownComboBox1.SelectedIndex;
-        switch (num)
+        comboIndex = this.crownComboBox1.SelectedIndex;
+        switch (comboIndex)
         {
             case 1:
                 humanContents = "urn:epc:tag:gid-96:" + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
@@ -694,6 +694,6 @@ public partial class RfidControlSGDTI96 : LostForm
                 humanContents = "urn:epc:tag:adi-var:" + this.crownComboBox7.SelectedIndex.ToString() + "." + this.crownTextBox4.Text + "." + this.crownTextBox5.Text + "." + this.crownTextBox7.Text;
                 break;
         }
-        this.crownTextBox3.Text = text7 + Environment.NewLine + humanContents;
+        this.crownTextBox3.Text = idUri + Environment.NewLine + humanContents;
     }
 }
