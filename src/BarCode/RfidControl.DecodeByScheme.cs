@@ -24,14 +24,14 @@ namespace BarCode
             // (epcUri); the typed cases below then re-encode the parsed fields, so the binary and
             // hex boxes show what this form's encoder produces for those fields rather than the
             // raw bytes read.
-            var b = new RensaRelBinaryDecoding();
+            var rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
             // The whole decode rests on this byte array; the typed cases below then index into the
             // split tag URI without checking its length, so an EPC the decoder cannot split into
             // the expected segments throws out of this method.
             var sourceData=HexString2Bytes(epc);
-            var tagFormat = b.DeCoding2TagFormat(sourceData, ePCT);
-            var epcUri = b.DeCoding(sourceData, ePCT);
-            var hb = new RensaRelBinaryEncoding();
+            var tagFormat = rensaRelBinaryDecoding.DeCoding2TagFormat(sourceData, ePCT);
+            var epcUri = rensaRelBinaryDecoding.DeCoding(sourceData, ePCT);
+            var rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             var binaryStr = "";
             var hextStr = "";
             // The fields start from the current form values, so any field a case does not parse
@@ -64,7 +64,7 @@ namespace BarCode
                     serNo = tagFormat.Split(':')[4].Split('.')[3];
                     // Re-encodes from the parsed fields so that the hex and binary boxes stay
                     // consistent with the fields now in the form.
-                    var BitArray3 = hb.GDTI174ToBinary(company, item, serNo,
+                    var BitArray3 = rensaRelBinaryEncoding.GDTI174ToBinary(company, item, serNo,
                         (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(BitArray3);
                     var bytearray3 = RensaRelCommon.BitArray2Bytes(BitArray3);
@@ -87,7 +87,7 @@ namespace BarCode
                     item = tagFormat.Split(':')[4].Split('.')[2];
                     serNo = tagFormat.Split(':')[4].Split('.')[3];
 
-                    var BitArray2 = hb.GDTI113ToBinary(company, item, serNo,
+                    var BitArray2 = rensaRelBinaryEncoding.GDTI113ToBinary(company, item, serNo,
                         (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(BitArray2);
                     var bytearray2 = RensaRelCommon.BitArray2Bytes(BitArray2);
@@ -108,7 +108,7 @@ namespace BarCode
                     company = tagFormat.Split(':')[4].Split('.')[1];
                     item = tagFormat.Split(':')[4].Split('.')[2];
                     serNo = tagFormat.Split(':')[4].Split('.')[3];
-                    var BitArray1 = hb.GDTI96ToBinary(company, item, serNo,
+                    var BitArray1 = rensaRelBinaryEncoding.GDTI96ToBinary(company, item, serNo,
                         (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(BitArray1);
                     var bytearray1 = RensaRelCommon.BitArray2Bytes(BitArray1);
@@ -126,7 +126,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
                     company = tagFormat.Split(':')[4].Split('.')[1];
                     item = tagFormat.Split(':')[4].Split('.')[2];
-                    var BitArray22 = hb.GSRN96ToBinary(company, item, serNo,
+                    var BitArray22 = rensaRelBinaryEncoding.GSRN96ToBinary(company, item, serNo,
                         (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(BitArray22);
                     var bytearray22 = RensaRelCommon.BitArray2Bytes(BitArray22);
@@ -145,7 +145,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
                     company = tagFormat.Split(':')[4].Split('.')[1];
                     item = tagFormat.Split(':')[4].Split('.')[2];
-                    var BitArray23 = hb.GSRNPToBinary(company, item, serNo,
+                    var BitArray23 = rensaRelBinaryEncoding.GSRNPToBinary(company, item, serNo,
                         (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(BitArray23);
                     var bytearray23 = RensaRelCommon.BitArray2Bytes(BitArray23);
@@ -180,7 +180,7 @@ namespace BarCode
                         item = "";
                     }
                     serNo = tagFormat.Split(':')[4].Split('.')[3];
-                    var BitArray4 = hb.SGTIN96ToBinary(company, item,
+                    var BitArray4 = rensaRelBinaryEncoding.SGTIN96ToBinary(company, item,
                         fv, serNo, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(BitArray4);
                     var bytearray4 = RensaRelCommon.BitArray2Bytes(BitArray4);
@@ -214,7 +214,7 @@ namespace BarCode
                     }
                     // SSCC has no separate serial field, so serNo is not parsed and the form's
                     // existing serial box value is passed through and shown again.
-                    var BitArray5 = hb.SSCC96ToBinary(company, item, fv, serNo,
+                    var BitArray5 = rensaRelBinaryEncoding.SSCC96ToBinary(company, item, fv, serNo,
                         (SSCCFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(BitArray5);
                     var bytearray5 = RensaRelCommon.BitArray2Bytes(BitArray5);
@@ -234,7 +234,7 @@ namespace BarCode
                     company = tagFormat.Split(':')[4].Split('.')[1];
                     item = tagFormat.Split(':')[4].Split('.')[2];
                     serNo = tagFormat.Split(':')[4].Split('.')[3];
-                    var BitArray10 = hb.SGLN195ToBinary(company, item, serNo,
+                    var BitArray10 = rensaRelBinaryEncoding.SGLN195ToBinary(company, item, serNo,
                         (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(BitArray10);
                     var bytearray10 = RensaRelCommon.BitArray2Bytes(BitArray10);
@@ -254,7 +254,7 @@ namespace BarCode
                     company = tagFormat.Split(':')[4].Split('.')[1];
                     item = tagFormat.Split(':')[4].Split('.')[2];
                     serNo = tagFormat.Split(':')[4].Split('.')[3];
-                    var BitArray11 = hb.SGLN96ToBinary(company, item, serNo,
+                    var BitArray11 = rensaRelBinaryEncoding.SGLN96ToBinary(company, item, serNo,
                         (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(BitArray11);
                     var bytearray11 = RensaRelCommon.BitArray2Bytes(BitArray11);
@@ -274,7 +274,7 @@ namespace BarCode
                     company = tagFormat.Split(':')[4].Split('.')[1];
                     item = tagFormat.Split(':')[4].Split('.')[2];
                     serNo = tagFormat.Split(':')[4].Split('.')[3];
-                    var BitArray20 = hb.GRAI96ToBinary(company, item, serNo,
+                    var BitArray20 = rensaRelBinaryEncoding.GRAI96ToBinary(company, item, serNo,
                         (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(BitArray20);
                     var bytearray20 = RensaRelCommon.BitArray2Bytes(BitArray20);
@@ -293,7 +293,7 @@ namespace BarCode
                     company = tagFormat.Split(':')[4].Split('.')[1];
                     item = tagFormat.Split(':')[4].Split('.')[2];
                     serNo = tagFormat.Split(':')[4].Split('.')[3];
-                    var Barc5 = hb.GRAI170ToBinary(company, item, serNo,
+                    var Barc5 = rensaRelBinaryEncoding.GRAI170ToBinary(company, item, serNo,
                         (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(Barc5);
                     var bytearray15 = RensaRelCommon.BitArray2Bytes(Barc5);
@@ -314,7 +314,7 @@ namespace BarCode
                     item = tagFormat.Split(':')[4].Split('.')[2];
                     // GIAI has only filter, company and asset reference; serNo keeps the form's
                     // previous value, and the second switch builds the URI without it.
-                    var Barc6 = hb.GIAI202ToBinary(company, item, serNo,
+                    var Barc6 = rensaRelBinaryEncoding.GIAI202ToBinary(company, item, serNo,
                         (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(Barc6);
                     var bytearray16 = RensaRelCommon.BitArray2Bytes(Barc6);
@@ -333,7 +333,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
                     company = tagFormat.Split(':')[4].Split('.')[1];
                     item = tagFormat.Split(':')[4].Split('.')[2];
-                    var BitArray25 = hb.GIAI96ToBinary(company, item, serNo,
+                    var BitArray25 = rensaRelBinaryEncoding.GIAI96ToBinary(company, item, serNo,
                         (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(BitArray25);
                     var bytearray25 = RensaRelCommon.BitArray2Bytes(BitArray25);
@@ -354,7 +354,7 @@ namespace BarCode
                     item = tagFormat.Split(':')[4].Split('.')[1];
                     serNo = tagFormat.Split(':')[4].Split('.')[2];
 
-                    var BitArray18 = hb.GID96ToBinary(company, item, serNo);
+                    var BitArray18 = rensaRelBinaryEncoding.GID96ToBinary(company, item, serNo);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(BitArray18);
                     var bytearray18 = RensaRelCommon.BitArray2Bytes(BitArray18);
                     hextStr = RensaRelCommon.BitArray2HexString(BitArray18);
@@ -385,7 +385,7 @@ namespace BarCode
                         item = "";
                     }
                     serNo = tagFormat.Split(':')[4].Split('.')[3];
-                    var Barc7 = hb.SGTIN198ToBinary(company, item,
+                    var Barc7 = rensaRelBinaryEncoding.SGTIN198ToBinary(company, item,
                         fv, serNo, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(Barc7);
                     var bytearray17 = RensaRelCommon.BitArray2Bytes(Barc7);
@@ -406,7 +406,7 @@ namespace BarCode
                     item = tagFormat.Split(':')[4].Split('.')[2];
                     fv = "0";
                     serNo = tagFormat.Split(':')[4].Split('.')[3];
-                    var Barc8 = hb.CPI_varToBinary(company, item,
+                    var Barc8 = rensaRelBinaryEncoding.CPI_varToBinary(company, item,
                         serNo, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(Barc8);
                     var bytearray28 = RensaRelCommon.BitArray2Bytes(Barc8);
@@ -426,7 +426,7 @@ namespace BarCode
                     item = tagFormat.Split(':')[4].Split('.')[2];
                     fv = "0";
                     serNo = tagFormat.Split(':')[4].Split('.')[3];
-                    var Barc9 = hb.CPI96ToBinary(company, item, fv,
+                    var Barc9 = rensaRelBinaryEncoding.CPI96ToBinary(company, item, fv,
                         serNo, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(Barc9);
                     var bytearray19 = RensaRelCommon.BitArray2Bytes(Barc9);
@@ -446,7 +446,7 @@ namespace BarCode
                     company = tagFormat.Split(':')[4].Split('.')[1];
                     item = tagFormat.Split(':')[4].Split('.')[2];
                     serNo = tagFormat.Split(':')[4].Split('.')[3];
-                    var BitArray6 = hb.SGCN96ToBinary(company, item,
+                    var BitArray6 = rensaRelBinaryEncoding.SGCN96ToBinary(company, item,
                         serNo, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(BitArray6);
                     var bytearray6 = RensaRelCommon.BitArray2Bytes(BitArray6);
@@ -474,7 +474,7 @@ namespace BarCode
                     // The serial is passed to the encoder with a "#" in front, while the serial
                     // box shows it without the "#".
                     serNo1 = "#" + serNo;
-                    var BitArray13 = hb.ADI_varToBinary(company, item,
+                    var BitArray13 = rensaRelBinaryEncoding.ADI_varToBinary(company, item,
                         serNo1, (ADIFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(BitArray13);
                     var bytearray29 = RensaRelCommon.BitArray2Bytes(BitArray13);
@@ -498,7 +498,7 @@ namespace BarCode
                     // the three fixed arguments "0", "10" and "25" are passed in place of any
                     // parsed values.
                     serNo = tagFormat.Split(':')[4].Split('.')[4];
-                    var BitArray19 = hb.ITIP110ToBinary(company, item,
+                    var BitArray19 = rensaRelBinaryEncoding.ITIP110ToBinary(company, item,
                         "0", "10", "25", serNo, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(BitArray19);
                     var bytearray39 = RensaRelCommon.BitArray2Bytes(BitArray19);
@@ -517,7 +517,7 @@ namespace BarCode
                     company = tagFormat.Split(':')[4].Split('.')[1];
                     item = tagFormat.Split(':')[4].Split('.')[2];
                     serNo = tagFormat.Split(':')[4].Split('.')[4];
-                    var BitArray21 = hb.ITIP212ToBinary(company, item,
+                    var BitArray21 = rensaRelBinaryEncoding.ITIP212ToBinary(company, item,
                         "0", "10", "25", serNo, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(BitArray21);
                     var bytearray40 = RensaRelCommon.BitArray2Bytes(BitArray21);

@@ -21,16 +21,16 @@ namespace BarCode
             // Both decoded strings are built up front, whatever the scheme. The "Plus" schemes and
             // several URI branches show them as they are, without rebuilding anything from the
             // form fields.
-            RensaRelBinaryDecoding hcbd = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
             var bytes = HexString2Bytes(epc);
             // The tag-format string is the source for every field parsed below. Its fifth
             // colon-separated segment (index 4) holds the dot-separated values. Any exception
             // thrown by the decoder leaves the form unchanged, because no control has been written
             // yet.
-            var tagUriFormat = hcbd.DeCoding2TagFormat(bytes, ePCT);
-            var opurUriFormat = hcbd.DeCoding(bytes, ePCT);
+            var tagUriFormat = rensaRelBinaryDecoding.DeCoding2TagFormat(bytes, ePCT);
+            var opurUriFormat = rensaRelBinaryDecoding.DeCoding(bytes, ePCT);
 
-            RensaRelBinaryEncoding hcbe = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             // These stay empty for the "Plus" schemes, which copy the raw hex instead of
             // re-encoding.
             string binarys = "";
@@ -64,7 +64,7 @@ namespace BarCode
 
                         // The encoder reads the filter back from the combo, so crownComboBox7 must
                         // be set before this call.
-                        var afterBa = hcbe.GDTI174ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        var afterBa = rensaRelBinaryEncoding.GDTI174ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
                         newEpcs = RensaRelCommon.BitArray2HexString(afterBa);
@@ -91,7 +91,7 @@ namespace BarCode
                         itemRefAndIndicator = tagUriFormat.Split(':')[4].Split('.')[2];
                         serialSerialNumber = tagUriFormat.Split(':')[4].Split('.')[3];
 
-                        var afterBa = hcbe.GDTI113ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        var afterBa = rensaRelBinaryEncoding.GDTI113ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
                         newEpcs = RensaRelCommon.BitArray2HexString(afterBa);
@@ -114,7 +114,7 @@ namespace BarCode
                         itemRefAndIndicator = tagUriFormat.Split(':')[4].Split('.')[2];
                         serialSerialNumber = tagUriFormat.Split(':')[4].Split('.')[3];
 
-                        var afterBa = hcbe.GDTI96ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        var afterBa = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
                         newEpcs = RensaRelCommon.BitArray2HexString(afterBa);
@@ -138,7 +138,7 @@ namespace BarCode
                         companyPrefix = tagUriFormat.Split(':')[4].Split('.')[1];
                         itemRefAndIndicator = tagUriFormat.Split(':')[4].Split('.')[2];
 
-                        var afterBa = hcbe.GSRN96ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        var afterBa = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
                         newEpcs = RensaRelCommon.BitArray2HexString(afterBa);
@@ -160,7 +160,7 @@ namespace BarCode
                         companyPrefix = tagUriFormat.Split(':')[4].Split('.')[1];
                         itemRefAndIndicator = tagUriFormat.Split(':')[4].Split('.')[2];
 
-                        var afterBa = hcbe.GSRNPToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        var afterBa = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
                         newEpcs = RensaRelCommon.BitArray2HexString(afterBa);
@@ -199,7 +199,7 @@ namespace BarCode
 
 
                         serialSerialNumber = tagUriFormat.Split(':')[4].Split('.')[3];
-                        var afterBa = hcbe.SGTIN96ToBinary(companyPrefix, itemRefAndIndicator, indicator, serialSerialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        var afterBa = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemRefAndIndicator, indicator, serialSerialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
@@ -237,7 +237,7 @@ namespace BarCode
                             itemRefAndIndicator = "";
                         }
 
-                        var afterBa = hcbe.SSCC96ToBinary(companyPrefix, itemRefAndIndicator, indicator, serialSerialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        var afterBa = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemRefAndIndicator, indicator, serialSerialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
                         newEpcs = RensaRelCommon.BitArray2HexString(afterBa);
@@ -259,7 +259,7 @@ namespace BarCode
                         itemRefAndIndicator = tagUriFormat.Split(':')[4].Split('.')[2];
                         serialSerialNumber = tagUriFormat.Split(':')[4].Split('.')[3];
 
-                        var afterBa = hcbe.SGLN195ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        var afterBa = rensaRelBinaryEncoding.SGLN195ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
                         newEpcs = RensaRelCommon.BitArray2HexString(afterBa);
@@ -282,7 +282,7 @@ namespace BarCode
                         itemRefAndIndicator = tagUriFormat.Split(':')[4].Split('.')[2];
                         serialSerialNumber = tagUriFormat.Split(':')[4].Split('.')[3];
 
-                        var afterBa = hcbe.SGLN96ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        var afterBa = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
                         newEpcs = RensaRelCommon.BitArray2HexString(afterBa);
@@ -305,7 +305,7 @@ namespace BarCode
                         itemRefAndIndicator = tagUriFormat.Split(':')[4].Split('.')[2];
                         serialSerialNumber = tagUriFormat.Split(':')[4].Split('.')[3];
 
-                        var afterBa = hcbe.GRAI96ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        var afterBa = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
                         newEpcs = RensaRelCommon.BitArray2HexString(afterBa);
@@ -328,7 +328,7 @@ namespace BarCode
                         itemRefAndIndicator = tagUriFormat.Split(':')[4].Split('.')[2];
                         serialSerialNumber = tagUriFormat.Split(':')[4].Split('.')[3];
 
-                        var afterBa = hcbe.GRAI170ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        var afterBa = rensaRelBinaryEncoding.GRAI170ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
                         newEpcs = RensaRelCommon.BitArray2HexString(afterBa);
@@ -352,7 +352,7 @@ namespace BarCode
 
                         // GIAI segments carry filter, prefix and asset reference. The serial
                         // argument is whatever crownTextBox7 holds.
-                        var afterBa = hcbe.GIAI202ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        var afterBa = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
                         newEpcs = RensaRelCommon.BitArray2HexString(afterBa);
@@ -373,7 +373,7 @@ namespace BarCode
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagUriFormat.Split(':')[4].Split('.')[0]);
                         companyPrefix = tagUriFormat.Split(':')[4].Split('.')[1];
                         itemRefAndIndicator = tagUriFormat.Split(':')[4].Split('.')[2];
-                        var afterBa = hcbe.GIAI96ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        var afterBa = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
                         newEpcs = RensaRelCommon.BitArray2HexString(afterBa);
@@ -396,7 +396,7 @@ namespace BarCode
                         companyPrefix = tagUriFormat.Split(':')[4].Split('.')[0];
                         itemRefAndIndicator = tagUriFormat.Split(':')[4].Split('.')[1];
                         serialSerialNumber = tagUriFormat.Split(':')[4].Split('.')[2];
-                        var afterBa = hcbe.GID96ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber);
+                        var afterBa = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber);
 
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
@@ -434,7 +434,7 @@ namespace BarCode
 
 
                         serialSerialNumber = tagUriFormat.Split(':')[4].Split('.')[3];
-                        var afterBa = hcbe.SGTIN198ToBinary(companyPrefix, itemRefAndIndicator, indicator, serialSerialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        var afterBa = rensaRelBinaryEncoding.SGTIN198ToBinary(companyPrefix, itemRefAndIndicator, indicator, serialSerialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
@@ -465,7 +465,7 @@ namespace BarCode
 
                         // The filter cast to CPIFilterValue is taken from the combo index set
                         // above, so the combo order must match the enum order.
-                        var afterBa = hcbe.CPI_varToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                        var afterBa = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
                         newEpcs = RensaRelCommon.BitArray2HexString(afterBa);
@@ -493,7 +493,7 @@ namespace BarCode
 
                         serialSerialNumber = tagUriFormat.Split(':')[4].Split('.')[3];
 
-                        var afterBa = hcbe.CPI96ToBinary(companyPrefix, itemRefAndIndicator, indicator, serialSerialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                        var afterBa = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemRefAndIndicator, indicator, serialSerialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
                         newEpcs = RensaRelCommon.BitArray2HexString(afterBa);
@@ -515,7 +515,7 @@ namespace BarCode
                         itemRefAndIndicator = tagUriFormat.Split(':')[4].Split('.')[2];
                         serialSerialNumber = tagUriFormat.Split(':')[4].Split('.')[3];
 
-                        var afterBa = hcbe.SGCN96ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                        var afterBa = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
                         newEpcs = RensaRelCommon.BitArray2HexString(afterBa);
@@ -546,7 +546,7 @@ namespace BarCode
                         itemRefAndIndicator = tagUriFormat.Split(':')[4].Split('.')[2];
                         serialSerialNumber = tagUriFormat.Split(':')[4].Split('.')[3];
 
-                        var afterBa = hcbe.ADI_varToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                        var afterBa = rensaRelBinaryEncoding.ADI_varToBinary(companyPrefix, itemRefAndIndicator, serialSerialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
                         newEpcs = RensaRelCommon.BitArray2HexString(afterBa);
@@ -574,7 +574,7 @@ namespace BarCode
 
                         // The three string literals are fixed arguments to the encoder. They are
                         // the same for ITIP-110 and ITIP-212.
-                        var afterBa = hcbe.ITIP110ToBinary(companyPrefix, itemRefAndIndicator, "0", "10", "25", itemPackagingType, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        var afterBa = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, itemRefAndIndicator, "0", "10", "25", itemPackagingType, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
                         newEpcs = RensaRelCommon.BitArray2HexString(afterBa);
@@ -597,7 +597,7 @@ namespace BarCode
                         itemRefAndIndicator = tagUriFormat.Split(':')[4].Split('.')[2];
                         var itemPackagingType = tagUriFormat.Split(':')[4].Split('.')[4];
 
-                        var afterBa = hcbe.ITIP212ToBinary(companyPrefix, itemRefAndIndicator, "0", "10", "25", itemPackagingType, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        var afterBa = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, itemRefAndIndicator, "0", "10", "25", itemPackagingType, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                         binarys = RensaRelCommon.BitArray2BinaryString(afterBa);
                         var tempBytes = RensaRelCommon.BitArray2Bytes(afterBa);
                         newEpcs = RensaRelCommon.BitArray2HexString(afterBa);

@@ -15,18 +15,18 @@ namespace BarCode
         {
             // Decoding runs once and yields two strings. The tag URN feeds every field parse
             // below, and the pure identity URN is used as is for the "Plus" schemes.
-            RensaRelBinaryDecoding hd = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
 
             // The hex text is turned into raw bytes because both decoder calls take the bytes, not
             // the hex string.
             byte[] _epc = HexString2Bytes(epc);
             //DeCoding (TAG Uri)。
-            string epcTUrn = hd.DeCoding2TagFormat(_epc, ePCT);
+            string epcTUrn = rensaRelBinaryDecoding.DeCoding2TagFormat(_epc, ePCT);
 
             //DeCoding (Pure Identity Uri)。
-            string epcUrn = hd.DeCoding(_epc, ePCT);
+            string epcUrn = rensaRelBinaryDecoding.DeCoding(_epc, ePCT);
 
-            RensaRelBinaryEncoding he = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
 
             // These start empty so that schemes which only copy the raw hex leave no binary text
             // behind. Both are overwritten by the re-encoding in each structured case.
@@ -66,7 +66,7 @@ namespace BarCode
                     // The filter is read back from the combo box rather than from the parsed
                     // string, so an invalid value has already thrown above before any encoding
                     // happens.
-                    System.Collections.BitArray ba6 = he.GDTI174ToBinary(companyPrefix, itemReference, xlh, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba6 = rensaRelBinaryEncoding.GDTI174ToBinary(companyPrefix, itemReference, xlh, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 
 
                     // The same BitArray gives both the binary-digit text and the hex text, so the
@@ -94,7 +94,7 @@ namespace BarCode
                     companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
                     itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
-                    System.Collections.BitArray ba5 = he.GDTI113ToBinary(companyPrefix, itemReference, xlh, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba5 = rensaRelBinaryEncoding.GDTI113ToBinary(companyPrefix, itemReference, xlh, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba5);
                     byte[] Bytes5 = RensaRelCommon.BitArray2Bytes(ba5);
@@ -116,7 +116,7 @@ namespace BarCode
                     companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
                     itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
-                    System.Collections.BitArray ba4 = he.GDTI96ToBinary(companyPrefix, itemReference, xlh, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba4 = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, xlh, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba4);
                     byte[] Bytes4 = RensaRelCommon.BitArray2Bytes(ba4);
@@ -141,7 +141,7 @@ namespace BarCode
                     companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
                     itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
 
-                    System.Collections.BitArray ba1 = he.GSRN96ToBinary(companyPrefix, itemReference, xlh, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba1 = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, itemReference, xlh, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba1);
                     byte[] Bytes1 = RensaRelCommon.BitArray2Bytes(ba1);
                     strEPC = RensaRelCommon.BitArray2HexString(ba1);
@@ -162,7 +162,7 @@ namespace BarCode
                     companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
                     itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
 
-                    System.Collections.BitArray ba2 = he.GSRNPToBinary(companyPrefix, itemReference, xlh, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba2 = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, xlh, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba2);
                     byte[] Bytes2= RensaRelCommon.BitArray2Bytes(ba2);
                     strEPC = RensaRelCommon.BitArray2HexString(ba2);
@@ -200,7 +200,7 @@ namespace BarCode
                     }
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
 
-                    System.Collections.BitArray ba7 = he.SGTIN96ToBinary(companyPrefix, itemReference, Partition, xlh, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba7 = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, Partition, xlh, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba7);
                     byte[] Bytes7 = RensaRelCommon.BitArray2Bytes(ba7);
@@ -237,7 +237,7 @@ namespace BarCode
                     }
                     // The SSCC encoder takes the partition separately from the item field. Passing
                     // the field with its leading digit still attached would shift every later bit.
-                    System.Collections.BitArray ba8 = he.SSCC96ToBinary(companyPrefix, itemReference, Partition, xlh, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba8 = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemReference, Partition, xlh, (SSCCFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba8);
                     byte[] Bytes8 = RensaRelCommon.BitArray2Bytes(ba8);
@@ -259,7 +259,7 @@ namespace BarCode
                     companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
                     itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
-                    System.Collections.BitArray ba9 = he.SGLN195ToBinary(companyPrefix, itemReference, xlh, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba9 = rensaRelBinaryEncoding.SGLN195ToBinary(companyPrefix, itemReference, xlh, (SGLNFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba9);
                     byte[] Bytes9 = RensaRelCommon.BitArray2Bytes(ba9);
@@ -280,7 +280,7 @@ namespace BarCode
                     companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
                     itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
-                    System.Collections.BitArray ba10 = he.SGLN96ToBinary(companyPrefix, itemReference, xlh, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba10 = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemReference, xlh, (SGLNFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba10);
                     byte[] Bytes10 = RensaRelCommon.BitArray2Bytes(ba10);
@@ -300,7 +300,7 @@ namespace BarCode
                     companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
                     itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
-                    System.Collections.BitArray ba11 = he.GRAI96ToBinary(companyPrefix, itemReference, xlh, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba11 = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemReference, xlh, (GRAIFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba11);
                     byte[] Bytes11 = RensaRelCommon.BitArray2Bytes(ba11);
@@ -321,7 +321,7 @@ namespace BarCode
                     companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
                     itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
-                    System.Collections.BitArray ba12 = he.GRAI170ToBinary(companyPrefix, itemReference, xlh, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba12 = rensaRelBinaryEncoding.GRAI170ToBinary(companyPrefix, itemReference, xlh, (GRAIFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba12);
                     byte[] Bytes12 = RensaRelCommon.BitArray2Bytes(ba12);
@@ -341,7 +341,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16((epcTUrn.Split(':')[4].Split('.')[0]));
                     companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
                     itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
-                    System.Collections.BitArray ba13 = he.GIAI202ToBinary(companyPrefix, itemReference, xlh, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba13 = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemReference, xlh, (GIAIFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba13);
                     byte[] Bytes13 = RensaRelCommon.BitArray2Bytes(ba13);
@@ -361,7 +361,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16((epcTUrn.Split(':')[4].Split('.')[0]));
                     companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
                     itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
-                    System.Collections.BitArray ba14 = he.GIAI96ToBinary(companyPrefix, itemReference, xlh, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba14 = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemReference, xlh, (GIAIFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba14);
                     byte[] Bytes14 = RensaRelCommon.BitArray2Bytes(ba14);
@@ -386,7 +386,7 @@ namespace BarCode
                   
                     // No filter argument is passed for GID; the filter combo is reset to its first
                     // entry further down.
-                    System.Collections.BitArray ba15 = he.GID96ToBinary(companyPrefix, itemReference, xlh);
+                    System.Collections.BitArray ba15 = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemReference, xlh);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba15);
                     byte[] Bytes15 = RensaRelCommon.BitArray2Bytes(ba15);
@@ -424,7 +424,7 @@ namespace BarCode
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
                     
 
-                    System.Collections.BitArray ba16 = he.SGTIN198ToBinary(companyPrefix, itemReference, Partition, xlh, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba16 = rensaRelBinaryEncoding.SGTIN198ToBinary(companyPrefix, itemReference, Partition, xlh, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba16);
                     byte[] Bytes16 = RensaRelCommon.BitArray2Bytes(ba16);
@@ -448,7 +448,7 @@ namespace BarCode
 
                     Partition = "0";
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
-                    System.Collections.BitArray ba17 = he.CPI_varToBinary(companyPrefix, itemReference, xlh, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba17 = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, itemReference, xlh, (CPIFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba17);
                     byte[] Bytes17 = RensaRelCommon.BitArray2Bytes(ba17);
@@ -472,7 +472,7 @@ namespace BarCode
 
                     Partition = "0";
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
-                    System.Collections.BitArray ba18 = he.CPI96ToBinary(companyPrefix, itemReference, Partition, xlh, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba18 = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemReference, Partition, xlh, (CPIFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba18);
                     byte[] Bytes18 = RensaRelCommon.BitArray2Bytes(ba18);
@@ -494,7 +494,7 @@ namespace BarCode
                     companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
                     itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];                    
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
-                    System.Collections.BitArray ba19 = he.SGCN96ToBinary(companyPrefix, itemReference, xlh, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba19 = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemReference, xlh, (SGCNFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba19);
                     byte[] Bytes19 = RensaRelCommon.BitArray2Bytes(ba19);
@@ -520,7 +520,7 @@ namespace BarCode
                     companyPrefix = (epcTUrn.Split(':')[4].Split('.'))[1];
                     itemReference = (epcTUrn.Split(':')[4].Split('.'))[2];
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[3];
-                    System.Collections.BitArray ba20 = he.ADI_varToBinary(companyPrefix, itemReference, xlh, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba20 = rensaRelBinaryEncoding.ADI_varToBinary(companyPrefix, itemReference, xlh, (ADIFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba20);
                     byte[] Bytes20 = RensaRelCommon.BitArray2Bytes(ba20);
@@ -547,7 +547,7 @@ namespace BarCode
                     // The literal arguments "0", "10" and "25" are passed on every ITIP encode
                     // instead of values from the URN. Any part value between index 3 and the
                     // serial is not carried into the new bits.
-                    System.Collections.BitArray ba21 = he.ITIP110ToBinary(companyPrefix, itemReference, "0", "10","25", xlh, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba21 = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, itemReference, "0", "10","25", xlh, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba21);
                     byte[] Bytes21 = RensaRelCommon.BitArray2Bytes(ba21);
@@ -571,7 +571,7 @@ namespace BarCode
                     xlh = (epcTUrn.Split(':')[4].Split('.'))[4];
                     // The ITIP-212 path uses the same fixed literal arguments and the same index 4
                     // serial as ITIP-110.
-                    System.Collections.BitArray ba222 = he.ITIP212ToBinary(companyPrefix, itemReference, "0", "10", "25", xlh, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray ba222 = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, itemReference, "0", "10", "25", xlh, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 
                     strBinary = RensaRelCommon.BitArray2BinaryString(ba222);
                     byte[] Bytes22 = RensaRelCommon.BitArray2Bytes(ba222);

@@ -12,15 +12,15 @@ namespace BarCode
 
         private void DeCoding(string epc, BarCodePrint.EPCT ePCT)
         {
-            drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding hcb=
+            drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding=
                 new drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
 
             byte[] epcb = HexString2Bytes(epc);
 
-            var barcode1 = hcb.DeCoding2TagFormat(epcb, ePCT);
-            var barcode2 = hcb.DeCoding(epcb, ePCT);
+            var barcode1 = rensaRelBinaryDecoding.DeCoding2TagFormat(epcb, ePCT);
+            var barcode2 = rensaRelBinaryDecoding.DeCoding(epcb, ePCT);
 
-            drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding hcbe =
+            drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding =
                 new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
 
             string sBinarycode="";
@@ -42,7 +42,7 @@ namespace BarCode
                     pduct = barcode1.Split(':')[4].Split('.')[2];
                     sn = barcode1.Split(':')[4].Split('.')[3];
 
-                    BitArray ashGDTI174 = hcbe.GDTI174ToBinary(company, pduct,
+                    BitArray ashGDTI174 = rensaRelBinaryEncoding.GDTI174ToBinary(company, pduct,
                         sn, (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(ashGDTI174);
                     RensaRelCommon.BitArray2Bytes(ashGDTI174);
@@ -64,7 +64,7 @@ namespace BarCode
                     pduct = barcode1.Split(':')[4].Split('.')[2];
                     sn = barcode1.Split(':')[4].Split('.')[3];
 
-                    BitArray ashGDTI113 = hcbe.GDTI113ToBinary(company, pduct,
+                    BitArray ashGDTI113 = rensaRelBinaryEncoding.GDTI113ToBinary(company, pduct,
                         sn, (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(ashGDTI113);
                     RensaRelCommon.BitArray2Bytes(ashGDTI113);
@@ -86,7 +86,7 @@ namespace BarCode
                     pduct = barcode1.Split(':')[4].Split('.')[2];
                     sn = barcode1.Split(':')[4].Split('.')[3];
 
-                    BitArray ashGDTI96 = hcbe.GDTI96ToBinary(company, pduct,
+                    BitArray ashGDTI96 = rensaRelBinaryEncoding.GDTI96ToBinary(company, pduct,
                         sn, (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(ashGDTI96);
                     RensaRelCommon.BitArray2Bytes(ashGDTI96);
@@ -107,7 +107,7 @@ namespace BarCode
                     company = barcode1.Split(':')[4].Split('.')[1];
                     pduct = barcode1.Split(':')[4].Split('.')[2];
 
-                    BitArray ashGSRN96 = hcbe.GSRN96ToBinary(company, pduct,
+                    BitArray ashGSRN96 = rensaRelBinaryEncoding.GSRN96ToBinary(company, pduct,
                         sn, (drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(ashGSRN96);
                     RensaRelCommon.BitArray2Bytes(ashGSRN96);
@@ -127,7 +127,7 @@ namespace BarCode
                     company = barcode1.Split(':')[4].Split('.')[1];
                     pduct = barcode1.Split(':')[4].Split('.')[2];
 
-                    BitArray ashGSRNP = hcbe.GSRNPToBinary(company, pduct,
+                    BitArray ashGSRNP = rensaRelBinaryEncoding.GSRNPToBinary(company, pduct,
                         sn, (drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(ashGSRNP);
                     RensaRelCommon.BitArray2Bytes(ashGSRNP);
@@ -157,7 +157,7 @@ namespace BarCode
                     }
                     sn = barcode1.Split(':')[4].Split('.')[3];
 
-                    BitArray ashsgtin = hcbe.SGTIN96ToBinary(company, pduct, ptsm,
+                    BitArray ashsgtin = rensaRelBinaryEncoding.SGTIN96ToBinary(company, pduct, ptsm,
                         sn, (drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(ashsgtin);
                     RensaRelCommon.BitArray2Bytes(ashsgtin);
@@ -186,7 +186,7 @@ namespace BarCode
                         pduct = "";
                     }
 
-                    BitArray ashsscc = hcbe.SSCC96ToBinary(company, pduct, ptsm,
+                    BitArray ashsscc = rensaRelBinaryEncoding.SSCC96ToBinary(company, pduct, ptsm,
                         sn, (drivers.RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(ashsscc);
                     RensaRelCommon.BitArray2Bytes(ashsscc);
@@ -206,7 +206,7 @@ namespace BarCode
                     company = barcode1.Split(':')[4].Split('.')[1];
                     pduct = barcode1.Split(':')[4].Split('.')[2];
                     sn = barcode1.Split(':')[4].Split('.')[3];
-                    BitArray sgln195 = hcbe.SGLN195ToBinary(company, pduct,
+                    BitArray sgln195 = rensaRelBinaryEncoding.SGLN195ToBinary(company, pduct,
                         sn, (drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(sgln195);
                     RensaRelCommon.BitArray2Bytes(sgln195);
@@ -226,7 +226,7 @@ namespace BarCode
                     company = barcode1.Split(':')[4].Split('.')[1];
                     pduct = barcode1.Split(':')[4].Split('.')[2];
                     sn = barcode1.Split(':')[4].Split('.')[3];
-                    BitArray ashsgln = hcbe.SGLN96ToBinary(company, pduct,
+                    BitArray ashsgln = rensaRelBinaryEncoding.SGLN96ToBinary(company, pduct,
                         sn, (drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(ashsgln);
                     RensaRelCommon.BitArray2Bytes(ashsgln);
@@ -248,7 +248,7 @@ namespace BarCode
                     pduct = barcode1.Split(':')[4].Split('.')[2];
                     sn = barcode1.Split(':')[4].Split('.')[3];
 
-                    BitArray ashgrai = hcbe.GRAI96ToBinary(company, pduct, sn,
+                    BitArray ashgrai = rensaRelBinaryEncoding.GRAI96ToBinary(company, pduct, sn,
                         (drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(ashgrai);
                     RensaRelCommon.BitArray2Bytes(ashgrai);
@@ -269,7 +269,7 @@ namespace BarCode
                     pduct = barcode1.Split(':')[4].Split('.')[2];
                     sn = barcode1.Split(':')[4].Split('.')[3];
 
-                    BitArray ashgrai170 = hcbe.GRAI170ToBinary(company, pduct, sn,
+                    BitArray ashgrai170 = rensaRelBinaryEncoding.GRAI170ToBinary(company, pduct, sn,
                         (drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(ashgrai170);
                     RensaRelCommon.BitArray2Bytes(ashgrai170);
@@ -288,7 +288,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(barcode1.Split(':')[4].Split('.')[0]);
                     company = barcode1.Split(':')[4].Split('.')[1];
                     pduct = barcode1.Split(':')[4].Split('.')[2];
-                    BitArray ashgiai = hcbe.GIAI202ToBinary(company, pduct, sn,
+                    BitArray ashgiai = rensaRelBinaryEncoding.GIAI202ToBinary(company, pduct, sn,
                         (drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(ashgiai);
                     RensaRelCommon.BitArray2Bytes(ashgiai);
@@ -307,7 +307,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(barcode1.Split(':')[4].Split('.')[0]);
                     company = barcode1.Split(':')[4].Split('.')[1];
                     pduct = barcode1.Split(':')[4].Split('.')[2];
-                    BitArray ashgiai96 = hcbe.GIAI96ToBinary(company, pduct, sn,
+                    BitArray ashgiai96 = rensaRelBinaryEncoding.GIAI96ToBinary(company, pduct, sn,
                         (drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(ashgiai96);
                     RensaRelCommon.BitArray2Bytes(ashgiai96);
@@ -326,7 +326,7 @@ namespace BarCode
                     company = barcode1.Split(':')[4].Split('.')[0];
                     pduct = barcode1.Split(':')[4].Split('.')[1];
                     sn = barcode1.Split(':')[4].Split('.')[2];
-                    BitArray ashgid = hcbe.GID96ToBinary(company, pduct, sn);
+                    BitArray ashgid = rensaRelBinaryEncoding.GID96ToBinary(company, pduct, sn);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(ashgid);
                     RensaRelCommon.BitArray2Bytes(ashgid);
 
@@ -356,7 +356,7 @@ namespace BarCode
                     }
                     sn = barcode1.Split(':')[4].Split('.')[3];
 
-                    BitArray ashsgtin198 = hcbe.SGTIN198ToBinary(company, pduct, ptsm,
+                    BitArray ashsgtin198 = rensaRelBinaryEncoding.SGTIN198ToBinary(company, pduct, ptsm,
                         sn, (drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(ashsgtin198);
                     RensaRelCommon.BitArray2Bytes(ashsgtin198);
@@ -379,7 +379,7 @@ namespace BarCode
                     ptsm = "0";
                     sn = barcode1.Split(':')[4].Split('.')[3];
 
-                    BitArray ashCPI = hcbe.CPI_varToBinary(company, pduct, sn,
+                    BitArray ashCPI = rensaRelBinaryEncoding.CPI_varToBinary(company, pduct, sn,
                         (drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(ashCPI);
                     RensaRelCommon.BitArray2Bytes(ashCPI);
@@ -402,7 +402,7 @@ namespace BarCode
                     ptsm = "0";
                     sn = barcode1.Split(':')[4].Split('.')[3];
 
-                    BitArray ashCPI96 = hcbe.CPI96ToBinary(company, pduct, ptsm,
+                    BitArray ashCPI96 = rensaRelBinaryEncoding.CPI96ToBinary(company, pduct, ptsm,
                         sn, (drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(ashCPI96);
                     RensaRelCommon.BitArray2Bytes(ashCPI96);
@@ -423,7 +423,7 @@ namespace BarCode
                     pduct = barcode1.Split(':')[4].Split('.')[2];
                     sn = barcode1.Split(':')[4].Split('.')[3];
 
-                    BitArray ashSGCN96 = hcbe.SGCN96ToBinary(company, pduct,
+                    BitArray ashSGCN96 = rensaRelBinaryEncoding.SGCN96ToBinary(company, pduct,
                         sn, (drivers.RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(ashSGCN96);
                     RensaRelCommon.BitArray2Bytes(ashSGCN96);
@@ -446,7 +446,7 @@ namespace BarCode
                     pduct = barcode1.Split(':')[4].Split('.')[2];
                     sn = barcode1.Split(':')[4].Split('.')[3];
 
-                    BitArray ashSylaVan = hcbe.ADI_varToBinary(company, pduct,
+                    BitArray ashSylaVan = rensaRelBinaryEncoding.ADI_varToBinary(company, pduct,
                         sn, (drivers.RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(ashSylaVan);
                     RensaRelCommon.BitArray2Bytes(ashSylaVan);
@@ -467,7 +467,7 @@ namespace BarCode
                     pduct = barcode1.Split(':')[4].Split('.')[2];
                     sn = barcode1.Split(':')[4].Split('.')[4];
 
-                    BitArray ashITIP110 = hcbe.ITIP110ToBinary(company, pduct, "0", "10", "25", sn,
+                    BitArray ashITIP110 = rensaRelBinaryEncoding.ITIP110ToBinary(company, pduct, "0", "10", "25", sn,
                         (drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(ashITIP110);
                     RensaRelCommon.BitArray2Bytes(ashITIP110);
@@ -488,7 +488,7 @@ namespace BarCode
                     pduct = barcode1.Split(':')[4].Split('.')[2];
                     sn = barcode1.Split(':')[4].Split('.')[4];
 
-                    BitArray ashITIP212 = hcbe.ITIP212ToBinary(company, pduct, "0", "10", "25", sn,
+                    BitArray ashITIP212 = rensaRelBinaryEncoding.ITIP212ToBinary(company, pduct, "0", "10", "25", sn,
                         (drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
                     sBinarycode = RensaRelCommon.BitArray2BinaryString(ashITIP212);
                     RensaRelCommon.BitArray2Bytes(ashITIP212);

@@ -17,12 +17,12 @@ namespace BarCode
             // value, and once into the pure identity form. Only tagFormat is split into fields
             // below. pureIdentity is passed through unchanged for the "Plus" layouts and is always
             // shown on the second output line.
-            RensaRelBinaryDecoding bd = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
             byte[] epcBytes = HexString2Bytes(epc);
-            string tagFormat = bd.DeCoding2TagFormat(epcBytes, ePCT);
-            string pureIdentity = bd.DeCoding(epcBytes, ePCT);
+            string tagFormat = rensaRelBinaryDecoding.DeCoding2TagFormat(epcBytes, ePCT);
+            string pureIdentity = rensaRelBinaryDecoding.DeCoding(epcBytes, ePCT);
 
-            RensaRelBinaryEncoding be = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string binaryString = "";
             string hexString = "";
 
@@ -54,7 +54,7 @@ namespace BarCode
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
                     // The filter enum is cast from the combo index, not parsed from the text, so
                     // the combo items must stay in the same order as the enum values.
-                    BitArray bitArray = be.GDTI174ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray bitArray = rensaRelBinaryEncoding.GDTI174ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (GDTIFilterValue)crownComboBox7
                             .SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray);
@@ -74,7 +74,7 @@ namespace BarCode
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray1 = be.GDTI113ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray bitArray1 = rensaRelBinaryEncoding.GDTI113ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (GDTIFilterValue)crownComboBox7
                             .SelectedIndex );
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray1);
@@ -94,7 +94,7 @@ namespace BarCode
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray2 = be.GDTI96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray bitArray2 = rensaRelBinaryEncoding.GDTI96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (GDTIFilterValue)crownComboBox7
                             .SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray2);
@@ -115,7 +115,7 @@ namespace BarCode
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     // Filter field 3 is not read for GSRN-96, so filterValue stays as
                     // crownTextBox7 held it before decoding.
-                    BitArray bitArray3 = be.GSRN96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray bitArray3 = rensaRelBinaryEncoding.GSRN96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (GSRNFilterValue)crownComboBox7
                             .SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray3);
@@ -135,7 +135,7 @@ namespace BarCode
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     // As for GSRN-96, only fields 0–2 are taken from the tag. filterValue keeps
                     // the text box value.
-                    BitArray bitArray4 = be.GSRNPToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray bitArray4 = rensaRelBinaryEncoding.GSRNPToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (GSRNFilterValue)crownComboBox7
                             .SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray4);
@@ -168,7 +168,7 @@ namespace BarCode
                     }
 
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray5 = be.SGTIN96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
+                    BitArray bitArray5 = rensaRelBinaryEncoding.SGTIN96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
                         partitionValue, filterValue,
                         (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray5);
@@ -203,7 +203,7 @@ namespace BarCode
 
                     // filterValue is not reparsed here. It keeps the text box value that was read
                     // at the start.
-                    BitArray bitArray6 = be.SSCC96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
+                    BitArray bitArray6 = rensaRelBinaryEncoding.SSCC96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
                         partitionValue, filterValue,
                         (SSCCFilterValue)crownComboBox7
                             .SelectedIndex);
@@ -223,7 +223,7 @@ namespace BarCode
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray7 = be.SGLN195ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray bitArray7 = rensaRelBinaryEncoding.SGLN195ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (SGLNFilterValue)crownComboBox7
                             .SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray7);
@@ -242,7 +242,7 @@ namespace BarCode
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray8 = be.SGLN96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray bitArray8 = rensaRelBinaryEncoding.SGLN96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (SGLNFilterValue)crownComboBox7
                             .SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray8);
@@ -261,7 +261,7 @@ namespace BarCode
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray9 = be.GRAI96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray bitArray9 = rensaRelBinaryEncoding.GRAI96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (GRAIFilterValue)crownComboBox7
                             .SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray9);
@@ -280,7 +280,7 @@ namespace BarCode
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray10 = be.GRAI170ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray bitArray10 = rensaRelBinaryEncoding.GRAI170ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (GRAIFilterValue)crownComboBox7
                             .SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray10);
@@ -300,7 +300,7 @@ namespace BarCode
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     // GIAI uses only fields 0–2, so filterValue passes through from the text box
                     // unchanged.
-                    BitArray bitArray11 = be.GIAI202ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray bitArray11 = rensaRelBinaryEncoding.GIAI202ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (GIAIFilterValue)crownComboBox7
                             .SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray11);
@@ -318,7 +318,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
-                    BitArray bitArray12 = be.GIAI96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray bitArray12 = rensaRelBinaryEncoding.GIAI96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (GIAIFilterValue)crownComboBox7
                             .SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray12);
@@ -339,7 +339,7 @@ namespace BarCode
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[0];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[1];
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[2];
-                    BitArray bitArray13 = be.GID96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue);
+                    BitArray bitArray13 = rensaRelBinaryEncoding.GID96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray13);
                     RensaRelCommon.BitArray2Bytes(bitArray13);
                     hexString = RensaRelCommon.BitArray2HexString(bitArray13);
@@ -367,7 +367,7 @@ namespace BarCode
                     }
 
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray14 = be.SGTIN198ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
+                    BitArray bitArray14 = rensaRelBinaryEncoding.SGTIN198ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
                         partitionValue, filterValue,
                         (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray14);
@@ -389,7 +389,7 @@ namespace BarCode
                     partitionValue = "0";
 
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray16 = be.CPI_varToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
+                    BitArray bitArray16 = rensaRelBinaryEncoding.CPI_varToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
                         filterValue, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray16);
                     RensaRelCommon.BitArray2Bytes(bitArray16);
@@ -409,7 +409,7 @@ namespace BarCode
                     partitionValue = "0";
 
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray17 = be.CPI96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
+                    BitArray bitArray17 = rensaRelBinaryEncoding.CPI96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
                         partitionValue, filterValue,
                         (CPIFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray17);
@@ -428,7 +428,7 @@ namespace BarCode
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray18 = be.SGCN96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray bitArray18 = rensaRelBinaryEncoding.SGCN96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (SGCNFilterValue)crownComboBox7
                             .SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray18);
@@ -452,7 +452,7 @@ namespace BarCode
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray25 = be.ADI_varToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
+                    BitArray bitArray25 = rensaRelBinaryEncoding.ADI_varToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
                         filterValue, (ADIFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray25);
                     RensaRelCommon.BitArray2Bytes(bitArray25);
@@ -473,7 +473,7 @@ namespace BarCode
                     // literal "0", "10" and "25" are fixed arguments to the encoder and are not
                     // read from the tag.
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[4];
-                    BitArray bitArray26 = be.ITIP110ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, "0",
+                    BitArray bitArray26 = rensaRelBinaryEncoding.ITIP110ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, "0",
                         "10",
                         "25", filterValue, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray26);
@@ -493,7 +493,7 @@ namespace BarCode
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     // Same field layout and fixed arguments as ITIP-110.
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[4];
-                    BitArray bitArray27 = be.ITIP212ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, "0",
+                    BitArray bitArray27 = rensaRelBinaryEncoding.ITIP212ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, "0",
                         "10",
                         "25", filterValue, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray27);

@@ -18,14 +18,14 @@ namespace BarCode
         /// </summary>
         private void DeCoding(string epc, BarCodePrint.EPCT ePCT)
         {
-            RensaRelBinaryDecoding p = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
             byte[] b1 = HexString2Bytes(epc);
             // bin is expected to hold at least five ':'-separated parts, and every fixed-length
             // case reads its dot-separated fields from part 4. A shorter string throws
             // IndexOutOfRangeException in the switch below, and nothing here catches it.
-            string bin = p.DeCoding2TagFormat(b1, ePCT);
-            string epcpp = p.DeCoding(b1, ePCT);
-            RensaRelBinaryEncoding b = new RensaRelBinaryEncoding();
+            string bin = rensaRelBinaryDecoding.DeCoding2TagFormat(b1, ePCT);
+            string epcpp = rensaRelBinaryDecoding.DeCoding(b1, ePCT);
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string bString = "";
             string hexString = "";
             // These defaults come from the form as it stands. Schemes that decode no serial (GSRN,
@@ -53,7 +53,7 @@ namespace BarCode
                     item = bin.Split(':')[4].Split('.')[2];
                     serial = bin.Split(':')[4].Split('.')[3];
 
-                    BitArray ba3 = b.GDTI174ToBinary(manage, item, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba3 = rensaRelBinaryEncoding.GDTI174ToBinary(manage, item, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 
                     bString = RensaRelCommon.BitArray2BinaryString(ba3);
                     byte[] aa3 = RensaRelCommon.BitArray2Bytes(ba3);
@@ -76,7 +76,7 @@ namespace BarCode
                     item = bin.Split(':')[4].Split('.')[2];
                     serial = bin.Split(':')[4].Split('.')[3];
 
-                    BitArray ba4 = b.GDTI113ToBinary(manage, item, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba4 = rensaRelBinaryEncoding.GDTI113ToBinary(manage, item, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 
                     bString = RensaRelCommon.BitArray2BinaryString(ba4);
                     byte[] aa4 = RensaRelCommon.BitArray2Bytes(ba4);
@@ -99,7 +99,7 @@ namespace BarCode
                     item = bin.Split(':')[4].Split('.')[2];
                     serial = bin.Split(':')[4].Split('.')[3];
 
-                    BitArray ba5 = b.GDTI96ToBinary(manage, item, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba5 = rensaRelBinaryEncoding.GDTI96ToBinary(manage, item, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 
                     bString = RensaRelCommon.BitArray2BinaryString(ba5);
                     byte[] aa5 = RensaRelCommon.BitArray2Bytes(ba5);
@@ -121,7 +121,7 @@ namespace BarCode
                     manage = bin.Split(':')[4].Split('.')[1];
                     item = bin.Split(':')[4].Split('.')[2];
 
-                    BitArray ba6 = b.GSRN96ToBinary(manage, item, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba6 = rensaRelBinaryEncoding.GSRN96ToBinary(manage, item, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 
                     bString = RensaRelCommon.BitArray2BinaryString(ba6);
                     byte[] aa6 = RensaRelCommon.BitArray2Bytes(ba6);
@@ -140,7 +140,7 @@ namespace BarCode
                     manage = bin.Split(':')[4].Split('.')[1];
                     item = bin.Split(':')[4].Split('.')[2];
 
-                    BitArray ba7 = b.GSRNPToBinary(manage, item, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba7 = rensaRelBinaryEncoding.GSRNPToBinary(manage, item, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 
                     bString = RensaRelCommon.BitArray2BinaryString(ba7);
                     byte[] aa7 = RensaRelCommon.BitArray2Bytes(ba7);
@@ -173,7 +173,7 @@ namespace BarCode
                     }
                     serial = bin.Split(':')[4].Split('.')[3];
 
-                    BitArray ba8 = b.SGTIN96ToBinary(manage, item, partitionValue, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba8 = rensaRelBinaryEncoding.SGTIN96ToBinary(manage, item, partitionValue, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 
                     bString = RensaRelCommon.BitArray2BinaryString(ba8);
                     byte[] aa8 = RensaRelCommon.BitArray2Bytes(ba8);
@@ -206,7 +206,7 @@ namespace BarCode
                         item = "";
                     }
 
-                    BitArray ba9 = b.SSCC96ToBinary(manage, item, partitionValue, serial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba9 = rensaRelBinaryEncoding.SSCC96ToBinary(manage, item, partitionValue, serial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
 
                     bString = RensaRelCommon.BitArray2BinaryString(ba9);
                     byte[] aa9 = RensaRelCommon.BitArray2Bytes(ba9);
@@ -226,7 +226,7 @@ namespace BarCode
                     item = bin.Split(':')[4].Split('.')[2];
                     serial = bin.Split(':')[4].Split('.')[3];
 
-                    BitArray ba10 = b.SGLN195ToBinary(manage, item, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba10 = rensaRelBinaryEncoding.SGLN195ToBinary(manage, item, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
 
                     bString = RensaRelCommon.BitArray2BinaryString(ba10);
                     byte[] aa10 = RensaRelCommon.BitArray2Bytes(ba10);
@@ -245,7 +245,7 @@ namespace BarCode
                     item = bin.Split(':')[4].Split('.')[2];
                     serial = bin.Split(':')[4].Split('.')[3];
 
-                    BitArray ba11 = b.SGLN96ToBinary(manage, item, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba11 = rensaRelBinaryEncoding.SGLN96ToBinary(manage, item, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
 
                     bString = RensaRelCommon.BitArray2BinaryString(ba11);
                     byte[] aa11 = RensaRelCommon.BitArray2Bytes(ba11);
@@ -264,7 +264,7 @@ namespace BarCode
                     item = bin.Split(':')[4].Split('.')[2];
                     serial = bin.Split(':')[4].Split('.')[3];
 
-                    BitArray ba12 = b.GRAI96ToBinary(manage, item, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba12 = rensaRelBinaryEncoding.GRAI96ToBinary(manage, item, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
 
                     bString = RensaRelCommon.BitArray2BinaryString(ba12);
                     byte[] aa12 = RensaRelCommon.BitArray2Bytes(ba12);
@@ -284,7 +284,7 @@ namespace BarCode
                     item = bin.Split(':')[4].Split('.')[2];
                     serial = bin.Split(':')[4].Split('.')[3];
 
-                    BitArray ba13 = b.GRAI170ToBinary(manage, item, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba13 = rensaRelBinaryEncoding.GRAI170ToBinary(manage, item, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
 
                     bString = RensaRelCommon.BitArray2BinaryString(ba13);
                     byte[] aa13 = RensaRelCommon.BitArray2Bytes(ba13);
@@ -303,7 +303,7 @@ namespace BarCode
                     manage = bin.Split(':')[4].Split('.')[1];
                     item = bin.Split(':')[4].Split('.')[2];
 
-                    BitArray ba14 = b.GIAI202ToBinary(manage, item, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba14 = rensaRelBinaryEncoding.GIAI202ToBinary(manage, item, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
 
                     bString = RensaRelCommon.BitArray2BinaryString(ba14);
                     byte[] aa14 = RensaRelCommon.BitArray2Bytes(ba14);
@@ -321,7 +321,7 @@ namespace BarCode
                     manage = bin.Split(':')[4].Split('.')[1];
                     item = bin.Split(':')[4].Split('.')[2];
 
-                    BitArray ba15 = b.GIAI96ToBinary(manage, item, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba15 = rensaRelBinaryEncoding.GIAI96ToBinary(manage, item, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
 
                     bString = RensaRelCommon.BitArray2BinaryString(ba15);
                     byte[] aa15 = RensaRelCommon.BitArray2Bytes(ba15);
@@ -341,7 +341,7 @@ namespace BarCode
                     manage = bin.Split(':')[4].Split('.')[0];
                     item = bin.Split(':')[4].Split('.')[1];
 
-                    BitArray ba16 = b.GID96ToBinary(manage, item, serial);
+                    BitArray ba16 = rensaRelBinaryEncoding.GID96ToBinary(manage, item, serial);
 
                     bString = RensaRelCommon.BitArray2BinaryString(ba16);
                     byte[] aa16 = RensaRelCommon.BitArray2Bytes(ba16);
@@ -372,7 +372,7 @@ namespace BarCode
                     }
                     serial = bin.Split(':')[4].Split('.')[3];
 
-                    BitArray ba17 = b.SGTIN198ToBinary(manage, item, partitionValue, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba17 = rensaRelBinaryEncoding.SGTIN198ToBinary(manage, item, partitionValue, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 
                     bString = RensaRelCommon.BitArray2BinaryString(ba17);
                     byte[] aa17 = RensaRelCommon.BitArray2Bytes(ba17);
@@ -393,7 +393,7 @@ namespace BarCode
                     partitionValue = "0";
                     serial = bin.Split(':')[4].Split('.')[3];
 
-                    BitArray ba18 = b.CPI_varToBinary(manage, item, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba18 = rensaRelBinaryEncoding.CPI_varToBinary(manage, item, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
 
                     bString = RensaRelCommon.BitArray2BinaryString(ba18);
                     byte[] aa18 = RensaRelCommon.BitArray2Bytes(ba18);
@@ -414,7 +414,7 @@ namespace BarCode
                     partitionValue = "0";
                     serial = bin.Split(':')[4].Split('.')[3];
 
-                    BitArray ba19 = b.CPI96ToBinary(manage, item, partitionValue, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba19 = rensaRelBinaryEncoding.CPI96ToBinary(manage, item, partitionValue, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
 
                     bString = RensaRelCommon.BitArray2BinaryString(ba19);
                     byte[] aa19 = RensaRelCommon.BitArray2Bytes(ba19);
@@ -434,7 +434,7 @@ namespace BarCode
                     item = bin.Split(':')[4].Split('.')[2];
                     serial = bin.Split(':')[4].Split('.')[3];
 
-                    BitArray ba20 = b.SGCN96ToBinary(manage, item, serial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba20 = rensaRelBinaryEncoding.SGCN96ToBinary(manage, item, serial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
 
                     bString = RensaRelCommon.BitArray2BinaryString(ba20);
                     byte[] aa20 = RensaRelCommon.BitArray2Bytes(ba20);
@@ -458,7 +458,7 @@ namespace BarCode
                     manage = bin.Split(':')[4].Split('.')[1];
                     item = bin.Split(':')[4].Split('.')[2];
                     serial = bin.Split(':')[4].Split('.')[3];
-                    BitArray ba41 = b.ADI_varToBinary(manage, item, serial, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba41 = rensaRelBinaryEncoding.ADI_varToBinary(manage, item, serial, (ADIFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(ba41);
                     byte[] aa41 = RensaRelCommon.BitArray2Bytes(ba41);
                     hexString = RensaRelCommon.BitArray2HexString(ba41);
@@ -481,7 +481,7 @@ namespace BarCode
 
                     // The order of arguments matters: company, item, the three constants, then the
                     // value from field 4. Swapping any of them changes the bit layout.
-                    BitArray ba22 = b.ITIP110ToBinary(manage, item, "0", "10", "25", partitionValue, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba22 = rensaRelBinaryEncoding.ITIP110ToBinary(manage, item, "0", "10", "25", partitionValue, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 
                     bString = RensaRelCommon.BitArray2BinaryString(ba22);
                     byte[] aa22 = RensaRelCommon.BitArray2Bytes(ba22);
@@ -501,7 +501,7 @@ namespace BarCode
                     item = bin.Split(':')[4].Split('.')[2];
                     partitionValue = bin.Split(':')[4].Split('.')[4];
 
-                    BitArray ba23 = b.ITIP212ToBinary(manage, item, "0", "10", "25", partitionValue, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba23 = rensaRelBinaryEncoding.ITIP212ToBinary(manage, item, "0", "10", "25", partitionValue, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 
                     bString = RensaRelCommon.BitArray2BinaryString(ba23);
                     byte[] aa23 = RensaRelCommon.BitArray2Bytes(ba23);

@@ -19,18 +19,18 @@ namespace BarCode
         /// </summary>
         private void DeCoding(string epc, BarCodePrint.EPCT ePCT)
         {
-            RensaRelBinaryDecoding hBD = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
             byte[] hexValue = HexString2Bytes(epc);
             // tagFormat is a colon-separated tag URI. Every non-Plus case reads field 4 and splits
             // it on dots. For example, "urn:epc:tag:sgtin-96:3.0614141.812345.6789" gives field 4
             // = "3.0614141.812345.6789", which splits into filter 3, prefix "0614141", "812345"
             // and "6789". If there are too few fields, the indexing throws
             // IndexOutOfRangeException.
-            string tagFormat = hBD.DeCoding2TagFormat(hexValue, ePCT);
+            string tagFormat = rensaRelBinaryDecoding.DeCoding2TagFormat(hexValue, ePCT);
             // hid is only shown for the Plus schemes. For every other scheme both URIs are rebuilt
             // from the UI fields.
-            string hid = hBD.DeCoding(hexValue, ePCT);
-            RensaRelBinaryEncoding hBE = new RensaRelBinaryEncoding();
+            string hid = rensaRelBinaryDecoding.DeCoding(hexValue, ePCT);
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string codingBinaryStr14 = "";
             string codingHexStr14 = "";
             // These four start with the current UI values. A case that does not overwrite one of
@@ -56,7 +56,7 @@ namespace BarCode
                     idStr = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
                     // The encoder reads the filter from the combo, not from the parsed string, so
                     // the combo must be set first, as on line 35.
-                    BitArray gDTI174Ba = hBE.GDTI174ToBinary(gs1CompanyPrefix, Indicator, idStr, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gDTI174Ba = rensaRelBinaryEncoding.GDTI174ToBinary(gs1CompanyPrefix, Indicator, idStr, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(gDTI174Ba);
                     byte[] SGDTI174HexValue = RensaRelCommon.BitArray2Bytes(gDTI174Ba);
                     codingHexStr14 = RensaRelCommon.BitArray2HexString(gDTI174Ba);
@@ -77,7 +77,7 @@ namespace BarCode
                     gs1CompanyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     Indicator = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     idStr = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray gDTI113Ba = hBE.GDTI113ToBinary(gs1CompanyPrefix, Indicator, idStr, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gDTI113Ba = rensaRelBinaryEncoding.GDTI113ToBinary(gs1CompanyPrefix, Indicator, idStr, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(gDTI113Ba);
                     byte[] SGDTI113HexValue = RensaRelCommon.BitArray2Bytes(gDTI113Ba);
                     codingHexStr14 = RensaRelCommon.BitArray2HexString(gDTI113Ba);
@@ -94,7 +94,7 @@ namespace BarCode
                     gs1CompanyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     Indicator = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     idStr = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray gDTI96Ba = hBE.GDTI96ToBinary(gs1CompanyPrefix, Indicator, idStr, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gDTI96Ba = rensaRelBinaryEncoding.GDTI96ToBinary(gs1CompanyPrefix, Indicator, idStr, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(gDTI96Ba);
                     byte[] SGDTI96HexValue = RensaRelCommon.BitArray2Bytes(gDTI96Ba);
                     codingHexStr14 = RensaRelCommon.BitArray2HexString(gDTI96Ba);
@@ -110,7 +110,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     gs1CompanyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     Indicator = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
-                    BitArray GSRNBa = hBE.GSRN96ToBinary(gs1CompanyPrefix, Indicator, idStr, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray GSRNBa = rensaRelBinaryEncoding.GSRN96ToBinary(gs1CompanyPrefix, Indicator, idStr, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(GSRNBa);
                     byte[] GSRNHexValue = RensaRelCommon.BitArray2Bytes(GSRNBa);
                     codingHexStr14 = RensaRelCommon.BitArray2HexString(GSRNBa);
@@ -126,7 +126,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     gs1CompanyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     Indicator = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
-                    BitArray GSRNPBa = hBE.GSRNPToBinary(gs1CompanyPrefix, Indicator, idStr, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray GSRNPBa = rensaRelBinaryEncoding.GSRNPToBinary(gs1CompanyPrefix, Indicator, idStr, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(GSRNPBa);
                     byte[] GSRNPHexValue = RensaRelCommon.BitArray2Bytes(GSRNPBa);
                     codingHexStr14 = RensaRelCommon.BitArray2HexString(GSRNPBa);
@@ -157,7 +157,7 @@ namespace BarCode
                         Indicator = "";
                     }
                     idStr = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray SGTIN96Ba = hBE.SGTIN96ToBinary(gs1CompanyPrefix, Indicator, serialNumber, idStr, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray SGTIN96Ba = rensaRelBinaryEncoding.SGTIN96ToBinary(gs1CompanyPrefix, Indicator, serialNumber, idStr, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(SGTIN96Ba);
                     RensaRelCommon.BitArray2Bytes(SGTIN96Ba);
                     codingHexStr14 = RensaRelCommon.BitArray2HexString(SGTIN96Ba);
@@ -188,7 +188,7 @@ namespace BarCode
                     }
                     // idStr is not parsed for SSCC. The value passed here is the current
                     // crownTextBox7 text.
-                    BitArray SSCC96Ba = hBE.SSCC96ToBinary(gs1CompanyPrefix, Indicator, serialNumber, idStr, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray SSCC96Ba = rensaRelBinaryEncoding.SSCC96ToBinary(gs1CompanyPrefix, Indicator, serialNumber, idStr, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(SSCC96Ba);
                     RensaRelCommon.BitArray2Bytes(SSCC96Ba);
                     codingHexStr14 = RensaRelCommon.BitArray2HexString(SSCC96Ba);
@@ -205,7 +205,7 @@ namespace BarCode
                     gs1CompanyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     Indicator = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     idStr = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray SGLN195Ba = hBE.SGLN195ToBinary(gs1CompanyPrefix, Indicator, idStr, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray SGLN195Ba = rensaRelBinaryEncoding.SGLN195ToBinary(gs1CompanyPrefix, Indicator, idStr, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(SGLN195Ba);
                     RensaRelCommon.BitArray2Bytes(SGLN195Ba);
                     codingHexStr14 = RensaRelCommon.BitArray2HexString(SGLN195Ba);
@@ -222,7 +222,7 @@ namespace BarCode
                     gs1CompanyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     Indicator = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     idStr = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray SGLN96Ba = hBE.SGLN96ToBinary(gs1CompanyPrefix, Indicator, idStr, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray SGLN96Ba = rensaRelBinaryEncoding.SGLN96ToBinary(gs1CompanyPrefix, Indicator, idStr, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(SGLN96Ba);
                     RensaRelCommon.BitArray2Bytes(SGLN96Ba);
                     codingHexStr14 = RensaRelCommon.BitArray2HexString(SGLN96Ba);
@@ -239,7 +239,7 @@ namespace BarCode
                     gs1CompanyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     Indicator = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     idStr = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray GRAI96Ba = hBE.GRAI96ToBinary(gs1CompanyPrefix, Indicator, idStr, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray GRAI96Ba = rensaRelBinaryEncoding.GRAI96ToBinary(gs1CompanyPrefix, Indicator, idStr, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(GRAI96Ba);
                     RensaRelCommon.BitArray2Bytes(GRAI96Ba);
                     codingHexStr14 = RensaRelCommon.BitArray2HexString(GRAI96Ba);
@@ -256,7 +256,7 @@ namespace BarCode
                     gs1CompanyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     Indicator = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     idStr = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray GRAI170Ba = hBE.GRAI170ToBinary(gs1CompanyPrefix, Indicator, idStr, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray GRAI170Ba = rensaRelBinaryEncoding.GRAI170ToBinary(gs1CompanyPrefix, Indicator, idStr, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(GRAI170Ba);
                     RensaRelCommon.BitArray2Bytes(GRAI170Ba);
                     codingHexStr14 = RensaRelCommon.BitArray2HexString(GRAI170Ba);
@@ -272,7 +272,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     gs1CompanyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     Indicator = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
-                    BitArray GIAI202Ba = hBE.GIAI202ToBinary(gs1CompanyPrefix, Indicator, idStr, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray GIAI202Ba = rensaRelBinaryEncoding.GIAI202ToBinary(gs1CompanyPrefix, Indicator, idStr, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(GIAI202Ba);
                     RensaRelCommon.BitArray2Bytes(GIAI202Ba);
                     codingHexStr14 = RensaRelCommon.BitArray2HexString(GIAI202Ba);
@@ -288,7 +288,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     gs1CompanyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     Indicator = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
-                    BitArray GIAI96Ba = hBE.GIAI96ToBinary(gs1CompanyPrefix, Indicator, idStr, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray GIAI96Ba = rensaRelBinaryEncoding.GIAI96ToBinary(gs1CompanyPrefix, Indicator, idStr, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(GIAI96Ba);
                     RensaRelCommon.BitArray2Bytes(GIAI96Ba);
                     codingHexStr14 = RensaRelCommon.BitArray2HexString(GIAI96Ba);
@@ -306,7 +306,7 @@ namespace BarCode
                     gs1CompanyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0];
                     Indicator = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     idStr = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
-                    BitArray GID96Ba = hBE.GID96ToBinary(gs1CompanyPrefix, Indicator, idStr);
+                    BitArray GID96Ba = rensaRelBinaryEncoding.GID96ToBinary(gs1CompanyPrefix, Indicator, idStr);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(GID96Ba);
                     RensaRelCommon.BitArray2Bytes(GID96Ba);
                     codingHexStr14 = RensaRelCommon.BitArray2HexString(GID96Ba);
@@ -333,7 +333,7 @@ namespace BarCode
                         Indicator = "";
                     }
                     idStr = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray SGTIN198Ba = hBE.SGTIN198ToBinary(gs1CompanyPrefix, Indicator, serialNumber, idStr, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray SGTIN198Ba = rensaRelBinaryEncoding.SGTIN198ToBinary(gs1CompanyPrefix, Indicator, serialNumber, idStr, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(SGTIN198Ba);
                     RensaRelCommon.BitArray2Bytes(SGTIN198Ba);
                     codingHexStr14 = RensaRelCommon.BitArray2HexString(SGTIN198Ba);
@@ -351,7 +351,7 @@ namespace BarCode
                     Indicator = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     serialNumber = "0";
                     idStr = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray CPIVarBa = hBE.CPI_varToBinary(gs1CompanyPrefix, Indicator, idStr, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray CPIVarBa = rensaRelBinaryEncoding.CPI_varToBinary(gs1CompanyPrefix, Indicator, idStr, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(CPIVarBa);
                     RensaRelCommon.BitArray2Bytes(CPIVarBa);
                     codingHexStr14 = RensaRelCommon.BitArray2HexString(CPIVarBa);
@@ -369,7 +369,7 @@ namespace BarCode
                     Indicator = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     serialNumber = "0";
                     idStr = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray CPI96Ba = hBE.CPI96ToBinary(gs1CompanyPrefix, Indicator, serialNumber, idStr, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray CPI96Ba = rensaRelBinaryEncoding.CPI96ToBinary(gs1CompanyPrefix, Indicator, serialNumber, idStr, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(CPI96Ba);
                     RensaRelCommon.BitArray2Bytes(CPI96Ba);
                     codingHexStr14 = RensaRelCommon.BitArray2HexString(CPI96Ba);
@@ -386,7 +386,7 @@ namespace BarCode
                     gs1CompanyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     Indicator = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     idStr = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray SGCN96Ba = hBE.SGCN96ToBinary(gs1CompanyPrefix, Indicator, idStr, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray SGCN96Ba = rensaRelBinaryEncoding.SGCN96ToBinary(gs1CompanyPrefix, Indicator, idStr, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(SGCN96Ba);
                     RensaRelCommon.BitArray2Bytes(SGCN96Ba);
                     codingHexStr14 = RensaRelCommon.BitArray2HexString(SGCN96Ba);
@@ -407,7 +407,7 @@ namespace BarCode
                     gs1CompanyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     Indicator = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     idStr = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray Ba = hBE.ADI_varToBinary(gs1CompanyPrefix, Indicator, idStr, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray Ba = rensaRelBinaryEncoding.ADI_varToBinary(gs1CompanyPrefix, Indicator, idStr, (ADIFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(Ba);
                     RensaRelCommon.BitArray2Bytes(Ba);
                     codingHexStr14 = RensaRelCommon.BitArray2HexString(Ba);
@@ -428,7 +428,7 @@ namespace BarCode
                     // The encoder receives fixed strings "0", "10" and "25" instead of parsed
                     // fields. The URIs below likewise insert a literal "1025" between the
                     // reference and the last field.
-                    BitArray Ba1 = hBE.ITIP110ToBinary(gs1CompanyPrefix, Indicator, "0", "10", "25", idStr, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray Ba1 = rensaRelBinaryEncoding.ITIP110ToBinary(gs1CompanyPrefix, Indicator, "0", "10", "25", idStr, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(Ba1);
                     RensaRelCommon.BitArray2Bytes(Ba1);
                     codingHexStr14 = RensaRelCommon.BitArray2HexString(Ba1);
@@ -445,7 +445,7 @@ namespace BarCode
                     gs1CompanyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     Indicator = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     idStr = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[4];
-                    BitArray Ba2 = hBE.ITIP212ToBinary(gs1CompanyPrefix, Indicator, "0", "10", "25", idStr, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray Ba2 = rensaRelBinaryEncoding.ITIP212ToBinary(gs1CompanyPrefix, Indicator, "0", "10", "25", idStr, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     codingBinaryStr14 = RensaRelCommon.BitArray2BinaryString(Ba2);
                     RensaRelCommon.BitArray2Bytes(Ba2);
                     codingHexStr14 = RensaRelCommon.BitArray2HexString(Ba2);

@@ -26,17 +26,17 @@ namespace BarCode
         private void DeCoding(string epc, BarCodePrint.EPCT ePCT)
         {
 
-            RensaRelBinaryDecoding bd = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
             byte[] binarytmp = HexString2Bytes(epc);
             // str is the tag-format URI and drives all field parsing below. Its fifth ':' segment
             // (index 4) holds the '.' separated values, so a string with fewer than five ':' parts
             // throws IndexOutOfRangeException.
-            String str = bd.DeCoding2TagFormat(binarytmp, ePCT);
+            String str = rensaRelBinaryDecoding.DeCoding2TagFormat(binarytmp, ePCT);
             string tmp;
             // epcFormatStr is the decoder's second rendering of the same bits. For the Plus
             // schemes it is shown as-is in place of a URI built from the text boxes.
-            String epcFormatStr = bd.DeCoding(binarytmp, ePCT);
-            RensaRelBinaryEncoding be = new RensaRelBinaryEncoding();
+            String epcFormatStr = rensaRelBinaryDecoding.DeCoding(binarytmp, ePCT);
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string bString = "";
             string hex = "";
             string tag = "";
@@ -68,7 +68,7 @@ namespace BarCode
                     // The fields are re-encoded from the parsed text rather than reused from the
                     // input bytes. The hex and binary shown are what the encoder produces for
                     // those fields and filter.
-                    BitArray gDTI = be.GDTI174ToBinary(companyPrefix, itemRef, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gDTI = rensaRelBinaryEncoding.GDTI174ToBinary(companyPrefix, itemRef, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(gDTI);
                     RensaRelCommon.BitArray2Bytes(gDTI);
                     hex = RensaRelCommon.BitArray2HexString(gDTI);
@@ -89,7 +89,7 @@ namespace BarCode
 
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
-                    BitArray gDTI113 = be.GDTI113ToBinary(companyPrefix, itemRef, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gDTI113 = rensaRelBinaryEncoding.GDTI113ToBinary(companyPrefix, itemRef, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(gDTI113);
                     RensaRelCommon.BitArray2Bytes(gDTI113);
                     hex = RensaRelCommon.BitArray2HexString(gDTI113);
@@ -109,7 +109,7 @@ namespace BarCode
 
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
-                    BitArray gDTI96 = be.GDTI96ToBinary(companyPrefix, itemRef, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gDTI96 = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemRef, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(gDTI96);
                     RensaRelCommon.BitArray2Bytes(gDTI96);
                     hex = RensaRelCommon.BitArray2HexString(gDTI96);
@@ -126,7 +126,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
                     companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
-                    BitArray gSRN = be.GSRN96ToBinary(companyPrefix, itemRef, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gSRN = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, itemRef, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(gSRN);
                     RensaRelCommon.BitArray2Bytes(gSRN);
                     hex = RensaRelCommon.BitArray2HexString(gSRN);
@@ -144,7 +144,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
                     companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
-                    BitArray gSRNP = be.GSRNPToBinary(companyPrefix, itemRef, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gSRNP = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemRef, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(gSRNP);
                     RensaRelCommon.BitArray2Bytes(gSRNP);
                     hex = RensaRelCommon.BitArray2HexString(gSRNP);
@@ -176,7 +176,7 @@ namespace BarCode
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     // The indicator goes to the encoder separately, so the item reference passed
                     // here must not still carry it.
-                    BitArray tmpB = be.SGTIN96ToBinary(companyPrefix, itemRef, indicatorDigit, serial,
+                    BitArray tmpB = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemRef, indicatorDigit, serial,
                             (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(tmpB);
                     RensaRelCommon.BitArray2Bytes(tmpB);
@@ -207,7 +207,7 @@ namespace BarCode
                         itemRef = tmp.Substring(1, tmp.Length - 1);
                     else
                         itemRef = "";
-                    BitArray tmpA = be.SSCC96ToBinary(companyPrefix, itemRef, indicatorDigit, serial,
+                    BitArray tmpA = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemRef, indicatorDigit, serial,
                             (SSCCFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(tmpA);
                     RensaRelCommon.BitArray2Bytes(tmpA);
@@ -226,7 +226,7 @@ namespace BarCode
                     companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
-                    BitArray SGLN195 = be.SGLN195ToBinary(companyPrefix, itemRef, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray SGLN195 = rensaRelBinaryEncoding.SGLN195ToBinary(companyPrefix, itemRef, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(SGLN195);
                     RensaRelCommon.BitArray2Bytes(SGLN195);
                     hex = RensaRelCommon.BitArray2HexString(SGLN195);
@@ -245,7 +245,7 @@ namespace BarCode
                     companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
-                    BitArray SGLN96 = be.SGLN96ToBinary(companyPrefix, itemRef, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray SGLN96 = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemRef, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(SGLN96);
                     RensaRelCommon.BitArray2Bytes(SGLN96);
                     hex = RensaRelCommon.BitArray2HexString(SGLN96);
@@ -264,7 +264,7 @@ namespace BarCode
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
 
-                    BitArray GRAI96 = be.GRAI96ToBinary(companyPrefix, itemRef, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray GRAI96 = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemRef, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(GRAI96);
                     RensaRelCommon.BitArray2Bytes(GRAI96);
                     hex = RensaRelCommon.BitArray2HexString(GRAI96);
@@ -283,7 +283,7 @@ namespace BarCode
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
 
-                    BitArray GRAI170 = be.GRAI170ToBinary(companyPrefix, itemRef, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray GRAI170 = rensaRelBinaryEncoding.GRAI170ToBinary(companyPrefix, itemRef, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(GRAI170);
                     RensaRelCommon.BitArray2Bytes(GRAI170);
                     hex = RensaRelCommon.BitArray2HexString(GRAI170);
@@ -301,7 +301,7 @@ namespace BarCode
                     companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
 
-                    BitArray tmpC = be.GIAI202ToBinary(companyPrefix, itemRef, serial,
+                    BitArray tmpC = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemRef, serial,
                             (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(tmpC);
                     RensaRelCommon.BitArray2Bytes(tmpC);
@@ -320,7 +320,7 @@ namespace BarCode
                     companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
 
-                    BitArray GIAI96 = be.GIAI96ToBinary(companyPrefix, itemRef, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray GIAI96 = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemRef, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(GIAI96);
                     RensaRelCommon.BitArray2Bytes(GIAI96);
                     hex = RensaRelCommon.BitArray2HexString(GIAI96);
@@ -342,7 +342,7 @@ namespace BarCode
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
 
-                    BitArray tmpC1 = be.GID96ToBinary(companyPrefix, itemRef, serial);
+                    BitArray tmpC1 = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemRef, serial);
                     bString = RensaRelCommon.BitArray2BinaryString(tmpC1);
                     RensaRelCommon.BitArray2Bytes(tmpC1);
                     hex = RensaRelCommon.BitArray2HexString(tmpC1);
@@ -369,7 +369,7 @@ namespace BarCode
                     else
                         itemRef = "";
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
-                    BitArray tmpC2 = be.SGTIN198ToBinary(companyPrefix, itemRef, indicatorDigit, serial,
+                    BitArray tmpC2 = rensaRelBinaryEncoding.SGTIN198ToBinary(companyPrefix, itemRef, indicatorDigit, serial,
                             (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(tmpC2);
                     RensaRelCommon.BitArray2Bytes(tmpC2);
@@ -392,7 +392,7 @@ namespace BarCode
                     indicatorDigit = "0";
                     itemRef = tmp;
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
-                    BitArray tmpC3 = be.CPI_varToBinary(companyPrefix, itemRef, serial,
+                    BitArray tmpC3 = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, itemRef, serial,
                             (CPIFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(tmpC3);
                     RensaRelCommon.BitArray2Bytes(tmpC3);
@@ -414,7 +414,7 @@ namespace BarCode
                     indicatorDigit = "0";
                     itemRef = tmp;
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
-                    BitArray tmpC4 = be.CPI96ToBinary(companyPrefix, itemRef, indicatorDigit, serial,
+                    BitArray tmpC4 = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemRef, indicatorDigit, serial,
                             (CPIFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(tmpC4);
                     RensaRelCommon.BitArray2Bytes(tmpC4);
@@ -433,7 +433,7 @@ namespace BarCode
                     companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
-                    BitArray SGCN96 = be.SGCN96ToBinary(companyPrefix, itemRef, serial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray SGCN96 = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemRef, serial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(SGCN96);
                     RensaRelCommon.BitArray2Bytes(SGCN96);
                     hex = RensaRelCommon.BitArray2HexString(SGCN96);
@@ -456,7 +456,7 @@ namespace BarCode
 
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
-                    BitArray aDI_Var = be.ADI_varToBinary(companyPrefix, itemRef, serial, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray aDI_Var = rensaRelBinaryEncoding.ADI_varToBinary(companyPrefix, itemRef, serial, (ADIFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(aDI_Var);
                     RensaRelCommon.BitArray2Bytes(aDI_Var);
                     hex = RensaRelCommon.BitArray2HexString(aDI_Var);
@@ -481,7 +481,7 @@ namespace BarCode
                     // The encoder is passed fixed strings "0", "10" and "25" rather than values
                     // from the tag. The URIs below likewise append the constant "1025" after the
                     // item reference.
-                    BitArray ITIP110 = be.ITIP110ToBinary(companyPrefix, itemRef, "0", "10", "25", serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ITIP110 = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, itemRef, "0", "10", "25", serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(ITIP110);
                     RensaRelCommon.BitArray2Bytes(ITIP110);
                     hex = RensaRelCommon.BitArray2HexString(ITIP110);
@@ -499,7 +499,7 @@ namespace BarCode
                     companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
                     itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[4];
-                    BitArray ITIP212 = be.ITIP212ToBinary(companyPrefix, itemRef, "0", "10", "25", serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ITIP212 = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, itemRef, "0", "10", "25", serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(ITIP212);
                     RensaRelCommon.BitArray2Bytes(ITIP212);
                     hex = RensaRelCommon.BitArray2HexString(ITIP212);
