@@ -524,8 +524,8 @@ namespace BarCode
             ds.dataCols = 5;
             ds.dataConent = new List<string>();
             long startNum = 0;
-            RensaRelBinaryDecoding bd = new RensaRelBinaryDecoding();
-            RensaRelBinaryEncoding bc = new RensaRelBinaryEncoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             RensaRelGS1DigitalLinkCompression shortCode = new RensaRelGS1DigitalLinkCompression();
             switch (numberType)
             {
@@ -584,16 +584,16 @@ namespace BarCode
                 byte[] bitbytes;
                 if (!isPlusPlus)
                 {
-                    bits = bc.DSGTINPlusToBinary(Toggle, Prefix, Item, checkNum, indicat.ToString(), encodingIndicator, full_serial, dateTypeIndicator, yymmdd, (SGTINFilterValue)filter);
+                    bits = rensaRelBinaryEncoding.DSGTINPlusToBinary(Toggle, Prefix, Item, checkNum, indicat.ToString(), encodingIndicator, full_serial, dateTypeIndicator, yymmdd, (SGTINFilterValue)filter);
 
                     bitbytes = RensaRelCommon.BitArray2Bytes(bits);
-                    gs1DigitalLinkCode = bd.DeCodingDSGTINPlusStruct(bitbytes).Gs1DigitalLink;
+                    gs1DigitalLinkCode = rensaRelBinaryDecoding.DeCodingDSGTINPlusStruct(bitbytes).Gs1DigitalLink;
                 }
                 else
                 {
-                    bits = bc.DSGTINPlusPlusToBinary(Toggle, Prefix, Item, checkNum, indicat.ToString(), encodingIndicator, full_serial, dateTypeIndicator, yymmdd, (SGTINFilterValue)filter, hostname, hostNameEncodingIndicator);
+                    bits = rensaRelBinaryEncoding.DSGTINPlusPlusToBinary(Toggle, Prefix, Item, checkNum, indicat.ToString(), encodingIndicator, full_serial, dateTypeIndicator, yymmdd, (SGTINFilterValue)filter, hostname, hostNameEncodingIndicator);
                     bitbytes = RensaRelCommon.BitArray2Bytes(bits);
-                    gs1DigitalLinkCode = bd.DeCodingDSGTINPlusPlusStruct(bitbytes).Gs1DigitalLink;
+                    gs1DigitalLinkCode = rensaRelBinaryDecoding.DeCodingDSGTINPlusPlusStruct(bitbytes).Gs1DigitalLink;
                 }
 
 

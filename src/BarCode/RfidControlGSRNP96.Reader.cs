@@ -509,8 +509,8 @@ namespace BarCode
 
             long incre = 0;
 
-            RensaRelBinaryDecoding rensaRel12 = new RensaRelBinaryDecoding();
-            RensaRelBinaryEncoding hEncoding12 = new RensaRelBinaryEncoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             RensaRelGS1DigitalLinkCompression hCompres12 = new RensaRelGS1DigitalLinkCompression();
             switch (numberType)
             {
@@ -580,9 +580,9 @@ namespace BarCode
                 string binarystr = "";
                 string exuri = "";
                 string str = "";
-                bitArray1 = hEncoding12.GSRNPToBinary(Prefix, epcItemCode, epcItemCode, (GSRNFilterValue)filter);
+                bitArray1 = rensaRelBinaryEncoding.GSRNPToBinary(Prefix, epcItemCode, epcItemCode, (GSRNFilterValue)filter);
                 byte[] bytes = RensaRelCommon.BitArray2Bytes(bitArray1);
-                string decodingURI = rensaRel12.DeCodingGSRNP96(bytes);
+                string decodingURI = rensaRelBinaryDecoding.DeCodingGSRNP96(bytes);
 
                 // This expects the decoded URI's fifth colon-separated field to be
                 // "prefix.reference". A URI with fewer colons or no dot throws

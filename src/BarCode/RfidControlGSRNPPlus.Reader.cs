@@ -534,8 +534,8 @@ namespace BarCode
             ds.dataConent = new List<string>();
             long sn = 0;
             {
-                RensaRelBinaryDecoding hbde = new RensaRelBinaryDecoding();
-                RensaRelBinaryEncoding hbe = new RensaRelBinaryEncoding();
+                RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
+                RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
                 RensaRelG1DigitalLinkDrivers.RensaRelGS1DigitalLinkCompression gs1Compress = new RensaRelG1DigitalLinkDrivers.RensaRelGS1DigitalLinkCompression();
                 switch (numberType)
                 {
@@ -595,15 +595,15 @@ namespace BarCode
                     byte[] bCodeBytes;
                     if (!isPlusPlus)
                     {
-                        bitArray = hbe.GSRNPPlusToBinary(Toggle, Prefix, tmp_item, checkNum, tmp_item, (RensaRelRFIDrivers.GSRNFilterValue)filter);
+                        bitArray = rensaRelBinaryEncoding.GSRNPPlusToBinary(Toggle, Prefix, tmp_item, checkNum, tmp_item, (RensaRelRFIDrivers.GSRNFilterValue)filter);
                         bCodeBytes = RensaRelCommon.BitArray2Bytes(bitArray);
-                        dlink = hbde.DeCodingGSRNPPlusStruct(bCodeBytes).Gs1DigitalLink;
+                        dlink = rensaRelBinaryDecoding.DeCodingGSRNPPlusStruct(bCodeBytes).Gs1DigitalLink;
                     }
                     else
                     {
-                        bitArray = hbe.GSRNPPlusPlusToBinary(Toggle, Prefix, tmp_item, checkNum, tmp_item, (RensaRelRFIDrivers.GSRNFilterValue)filter, hostname, hostNameEncodingIndicator);
+                        bitArray = rensaRelBinaryEncoding.GSRNPPlusPlusToBinary(Toggle, Prefix, tmp_item, checkNum, tmp_item, (RensaRelRFIDrivers.GSRNFilterValue)filter, hostname, hostNameEncodingIndicator);
                         bCodeBytes = RensaRelCommon.BitArray2Bytes(bitArray);
-                        dlink = hbde.DeCodingGSRNPPlusPlusStruct(bCodeBytes).Gs1DigitalLink;
+                        dlink = rensaRelBinaryDecoding.DeCodingGSRNPPlusPlusStruct(bCodeBytes).Gs1DigitalLink;
                     }
                     des_str = RensaRelCommon.BitArray2BinaryString(bitArray);
                     res_str = RensaRelCommon.BitArray2HexString(bitArray);

@@ -559,8 +559,8 @@ namespace BarCode
             ds.dataCols = 5;
             ds.dataConent = new List<string>();
             long i1 = 0;
-            RensaRelBinaryDecoding hd = new RensaRelBinaryDecoding();
-            RensaRelBinaryEncoding he = new RensaRelBinaryEncoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             RensaRelGS1DigitalLinkCompression gd = new RensaRelGS1DigitalLinkCompression();
             switch (numberType)
             {
@@ -616,16 +616,16 @@ namespace BarCode
                 string gsString = "";
                 if (!isPlusPlus)
                 {
-                    ba = he.GSRNPlusToBinary(Toggle, Prefix, serialNumberString, checkNum, serialNumberString, (GSRNFilterValue)filter);
+                    ba = rensaRelBinaryEncoding.GSRNPlusToBinary(Toggle, Prefix, serialNumberString, checkNum, serialNumberString, (GSRNFilterValue)filter);
 
                     byte[] BA = RensaRelCommon.BitArray2Bytes(ba);
-                    dl = hd.DeCodingGSRNPlusStruct(BA).Gs1DigitalLink;
+                    dl = rensaRelBinaryDecoding.DeCodingGSRNPlusStruct(BA).Gs1DigitalLink;
                 }
                 else
                 {
-                    ba = he.GSRNPlusPlusToBinary(Toggle, Prefix, serialNumberString, checkNum, serialNumberString, (GSRNFilterValue)filter, hostname, hostNameEncodingIndicator);
+                    ba = rensaRelBinaryEncoding.GSRNPlusPlusToBinary(Toggle, Prefix, serialNumberString, checkNum, serialNumberString, (GSRNFilterValue)filter, hostname, hostNameEncodingIndicator);
                     byte[] BA = RensaRelCommon.BitArray2Bytes(ba);
-                    dl = hd.DeCodingGSRNPlusPlusStruct(BA).Gs1DigitalLink;
+                    dl = rensaRelBinaryDecoding.DeCodingGSRNPlusPlusStruct(BA).Gs1DigitalLink;
                 }
                 gsString = RensaRelCommon.BitArray2BinaryString(ba);
                 content = RensaRelCommon.BitArray2HexString(ba);

@@ -519,8 +519,8 @@ namespace BarCode
             }
 
 
-            RensaRelBinaryDecoding m_TIP369Decode = new RensaRelBinaryDecoding();
-            RensaRelBinaryEncoding m_TIP369Encode = new RensaRelBinaryEncoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             RensaRelGS1DigitalLinkCompression m_DigitalLinkCompression = new RensaRelGS1DigitalLinkCompression();
 
 
@@ -558,12 +558,12 @@ namespace BarCode
                 BitArray bits;
                 String liknchain = "", binary = "";
 
-                bits = m_TIP369Encode.ITIP212ToBinary(
+                bits = rensaRelBinaryEncoding.ITIP212ToBinary(
                   Prefix, Item, indicat.ToString(),
                   Piece, Total, Mserial_number, (ITIPFilterValue)filter);
 
                 byte[] lbit = RensaRelCommon.BitArray2Bytes(bits);
-                string sgtinString = m_TIP369Decode.DeCodingITIP212(lbit);
+                string sgtinString = rensaRelBinaryDecoding.DeCodingITIP212(lbit);
 
                 // The fifth colon-separated field of the decoded string holds dot-separated parts.
                 // Part 2 must have at least four characters, or Substring throws.

@@ -31,7 +31,7 @@ namespace BarCode
         private void crownButton4_Click(object sender, EventArgs e)
         {
             //调用电子标签编码类型
-            RensaRelBinaryEncoding m_epc = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string tagData_value = "";
             string tagIdenty_Char = "";
             string fs;//厂商识别码（公司）
@@ -70,7 +70,7 @@ namespace BarCode
             switch (crownComboBox1.SelectedIndex)
             {
                 case 1://EPC-GID-96
-                    BitArray m_binary_GID96 = m_epc.GID96ToBinary(fs, ps, sn);
+                    BitArray m_binary_GID96 = rensaRelBinaryEncoding.GID96ToBinary(fs, ps, sn);
                     //获得二进制数据字符
                     tagData_value = RensaRelCommon.BitArray2BinaryString(m_binary_GID96);
                     RensaRelCommon.BitArray2Bytes(m_binary_GID96);
@@ -82,7 +82,7 @@ namespace BarCode
                 case 2://EPC-SGTIN-96
                 case 3://EPC-SGTIN-64
                 case 14://EPC-SGTIN-64
-                    BitArray m_binary_SGTIN96 = m_epc.SGTIN96ToBinary(fs, ps, zt, sn, SGTINFilterValue.AllOthers);
+                    BitArray m_binary_SGTIN96 = rensaRelBinaryEncoding.SGTIN96ToBinary(fs, ps, zt, sn, SGTINFilterValue.AllOthers);
                     tagData_value = RensaRelCommon.BitArray2BinaryString(m_binary_SGTIN96);
                     RensaRelCommon.BitArray2Bytes(m_binary_SGTIN96);
                     tagIdenty_Char = RensaRelCommon.BitArray2HexString(m_binary_SGTIN96);
@@ -90,7 +90,7 @@ namespace BarCode
                     break;
                 case 4://EPC-SSCC-64
                 case 5://EPC-SSCC-96
-                    BitArray m_binary_SSCC96 = m_epc.SSCC96ToBinary(fs, ps, zt, sn, SSCCFilterValue.AllOthers);
+                    BitArray m_binary_SSCC96 = rensaRelBinaryEncoding.SSCC96ToBinary(fs, ps, zt, sn, SSCCFilterValue.AllOthers);
                     tagData_value = RensaRelCommon.BitArray2BinaryString(m_binary_SSCC96);
                     RensaRelCommon.BitArray2Bytes(m_binary_SSCC96);
                     tagIdenty_Char = RensaRelCommon.BitArray2HexString(m_binary_SSCC96);
@@ -99,7 +99,7 @@ namespace BarCode
                 case 6://EPC-SGLN-96
                 case 7://EPC-SGLN-64
                 case 15://EPC-SGLN-64
-                    BitArray m_binary_SGLN96 = m_epc.SGLN96ToBinary(fs, ps, sn, SGLNFilterValue.AllOthers);
+                    BitArray m_binary_SGLN96 = rensaRelBinaryEncoding.SGLN96ToBinary(fs, ps, sn, SGLNFilterValue.AllOthers);
                     tagData_value = RensaRelCommon.BitArray2BinaryString(m_binary_SGLN96);
                     RensaRelCommon.BitArray2Bytes(m_binary_SGLN96);
                     tagIdenty_Char = RensaRelCommon.BitArray2HexString(m_binary_SGLN96);
@@ -108,7 +108,7 @@ namespace BarCode
                 case 8://EPC-GRAI-64
                 case 9://EPC-GRAI-96
                 case 16://EPC-GRAI-64
-                    BitArray m_binary_GRAI96 = m_epc.GRAI96ToBinary(fs, ps, sn, GRAIFilterValue.AllOthers);
+                    BitArray m_binary_GRAI96 = rensaRelBinaryEncoding.GRAI96ToBinary(fs, ps, sn, GRAIFilterValue.AllOthers);
                     tagData_value = RensaRelCommon.BitArray2BinaryString(m_binary_GRAI96);
                     RensaRelCommon.BitArray2Bytes(m_binary_GRAI96);
                     tagIdenty_Char = RensaRelCommon.BitArray2HexString(m_binary_GRAI96);
@@ -117,7 +117,7 @@ namespace BarCode
                 case 10://EPC-GIAI-64
                 case 11://EPC-GIAI-GID-96
                 case 17://EPC-GIAI-64
-                    BitArray m_binary_GIAI96 = m_epc.GIAI96ToBinary(fs, ps, sn, GIAIFilterValue.AllOthers);
+                    BitArray m_binary_GIAI96 = rensaRelBinaryEncoding.GIAI96ToBinary(fs, ps, sn, GIAIFilterValue.AllOthers);
                     tagData_value = RensaRelCommon.BitArray2BinaryString(m_binary_GIAI96);
                     RensaRelCommon.BitArray2Bytes(m_binary_GIAI96);
                     tagIdenty_Char = RensaRelCommon.BitArray2HexString(m_binary_GIAI96);
@@ -126,14 +126,14 @@ namespace BarCode
                 case 18://EPC-GDTI-GID-96
                 case 19://EPC-GDTI-176
                 case 20://EPC-GDTI-64
-                    BitArray m_binary_GDTI96 = m_epc.GDTI96ToBinary(fs, ps, sn, GDTIFilterValue.AllOthers);
+                    BitArray m_binary_GDTI96 = rensaRelBinaryEncoding.GDTI96ToBinary(fs, ps, sn, GDTIFilterValue.AllOthers);
                     tagData_value = RensaRelCommon.BitArray2BinaryString(m_binary_GDTI96);
                     RensaRelCommon.BitArray2Bytes(m_binary_GDTI96);
                     tagIdenty_Char = RensaRelCommon.BitArray2HexString(m_binary_GDTI96);
                     crownTextBox3.Text = "二进制：" + tagData_value + System.Environment.NewLine + "十六进制：" + tagIdenty_Char;
                     break;
                 case 21://EPC-GSRN-96
-                    BitArray m_binary_GSRNP96 = m_epc.GSRN96ToBinary(fs, ps, sn, GSRNFilterValue.AllOthers);
+                    BitArray m_binary_GSRNP96 = rensaRelBinaryEncoding.GSRN96ToBinary(fs, ps, sn, GSRNFilterValue.AllOthers);
                     tagData_value = RensaRelCommon.BitArray2BinaryString(m_binary_GSRNP96);
                     RensaRelCommon.BitArray2Bytes(m_binary_GSRNP96);
                     tagIdenty_Char = RensaRelCommon.BitArray2HexString(m_binary_GSRNP96);
@@ -141,21 +141,21 @@ namespace BarCode
                     break;
                 case 22://EPC-GSRN-GID-96
                     // This case calls the same GSRNP encoder as index 21.
-                    BitArray m_binary_GSRN96 = m_epc.GSRNPToBinary(fs, ps, sn, GSRNFilterValue.AllOthers);
+                    BitArray m_binary_GSRN96 = rensaRelBinaryEncoding.GSRNPToBinary(fs, ps, sn, GSRNFilterValue.AllOthers);
                     tagData_value = RensaRelCommon.BitArray2BinaryString(m_binary_GSRN96);
                     RensaRelCommon.BitArray2Bytes(m_binary_GSRN96);
                     tagIdenty_Char = RensaRelCommon.BitArray2HexString(m_binary_GSRN96);
                     crownTextBox3.Text = "二进制：" + tagData_value + System.Environment.NewLine + "十六进制：" + tagIdenty_Char;
                     break;
                 case 23://EPC-CPI-64
-                    BitArray m_binary_CPI96 = m_epc.CPI96ToBinary(fs, ps, zt, sn, CPIFilterValue.AllOthers);
+                    BitArray m_binary_CPI96 = rensaRelBinaryEncoding.CPI96ToBinary(fs, ps, zt, sn, CPIFilterValue.AllOthers);
                     tagData_value = RensaRelCommon.BitArray2BinaryString(m_binary_CPI96);
                     RensaRelCommon.BitArray2Bytes(m_binary_CPI96);
                     tagIdenty_Char = RensaRelCommon.BitArray2HexString(m_binary_CPI96);
                     crownTextBox3.Text = "二进制：" + tagData_value + System.Environment.NewLine + "十六进制：" + tagIdenty_Char;
                     break;
                 case 24://EPC-SGCN-96 
-                    BitArray m_binary_SGCN96 = m_epc.SGCN96ToBinary(fs, ps, sn, SGCNFilterValue.AllOthers);
+                    BitArray m_binary_SGCN96 = rensaRelBinaryEncoding.SGCN96ToBinary(fs, ps, sn, SGCNFilterValue.AllOthers);
                     tagData_value = RensaRelCommon.BitArray2BinaryString(m_binary_SGCN96);
                     RensaRelCommon.BitArray2Bytes(m_binary_SGCN96);
                     tagIdenty_Char = RensaRelCommon.BitArray2HexString(m_binary_SGCN96);

@@ -31,7 +31,7 @@ namespace BarCode
         /// </summary>
         private void crownButton4_Click(object sender, EventArgs e)
         {
-            RensaRelBinaryEncoding demo = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string temp_BinaryResult = "";
             string temp_HexResult = "";
 
@@ -62,7 +62,7 @@ namespace BarCode
             switch (crownComboBox1.SelectedIndex)
             {
                 case 1://GID-96
-                    BitArray temp_GID = demo.GID96ToBinary(prefix, item_reference, serial_number);
+                    BitArray temp_GID = rensaRelBinaryEncoding.GID96ToBinary(prefix, item_reference, serial_number);
                     temp_BinaryResult = RensaRelCommon.BitArray2BinaryString(temp_GID);
                     RensaRelCommon.BitArray2Bytes(temp_GID);
                     temp_HexResult = RensaRelCommon.BitArray2HexString(temp_GID);
@@ -76,7 +76,7 @@ namespace BarCode
                 case 14://SGDTI
                     // Every scheme uses the AllOthers filter value; the user cannot choose a
                     // filter here.
-                    BitArray temp_SGTIN = demo.SGTIN96ToBinary(prefix, item_reference, _Indicator, serial_number, SGTINFilterValue.AllOthers);
+                    BitArray temp_SGTIN = rensaRelBinaryEncoding.SGTIN96ToBinary(prefix, item_reference, _Indicator, serial_number, SGTINFilterValue.AllOthers);
                     temp_BinaryResult = RensaRelCommon.BitArray2BinaryString(temp_SGTIN);
                     RensaRelCommon.BitArray2Bytes(temp_SGTIN);
                     temp_HexResult = RensaRelCommon.BitArray2HexString(temp_SGTIN);
@@ -86,7 +86,7 @@ namespace BarCode
                 case 4://SSCC-96
                 // SSCC-64 is also produced by the 96-bit routine.
                 case 5://SSCC-64
-                    BitArray temp_SSCC = demo.SSCC96ToBinary(prefix, item_reference, _Indicator, serial_number, SSCCFilterValue.AllOthers);
+                    BitArray temp_SSCC = rensaRelBinaryEncoding.SSCC96ToBinary(prefix, item_reference, _Indicator, serial_number, SSCCFilterValue.AllOthers);
                     temp_BinaryResult = RensaRelCommon.BitArray2BinaryString(temp_SSCC);
                     RensaRelCommon.BitArray2Bytes(temp_SSCC);
                     temp_HexResult = RensaRelCommon.BitArray2HexString(temp_SSCC);
@@ -98,7 +98,7 @@ namespace BarCode
                 // 96-bit encoder, as the grouped cases below show.
                 case 7://SGLN-195
                 case 15://SGLN扩展
-                    BitArray temp_SGLN = demo.SGLN96ToBinary(prefix, item_reference, serial_number, SGLNFilterValue.AllOthers);
+                    BitArray temp_SGLN = rensaRelBinaryEncoding.SGLN96ToBinary(prefix, item_reference, serial_number, SGLNFilterValue.AllOthers);
                     temp_BinaryResult = RensaRelCommon.BitArray2BinaryString(temp_SGLN);
                     RensaRelCommon.BitArray2Bytes(temp_SGLN);
                     temp_HexResult = RensaRelCommon.BitArray2HexString(temp_SGLN);
@@ -108,7 +108,7 @@ namespace BarCode
                 case 8://GRAI-96
                 case 9://GRAI-170
                 case 16://GRAI扩展
-                    BitArray temp_GRAI = demo.GRAI96ToBinary(prefix, item_reference, serial_number, GRAIFilterValue.AllOthers);
+                    BitArray temp_GRAI = rensaRelBinaryEncoding.GRAI96ToBinary(prefix, item_reference, serial_number, GRAIFilterValue.AllOthers);
                     temp_BinaryResult = RensaRelCommon.BitArray2BinaryString(temp_GRAI);
                     RensaRelCommon.BitArray2Bytes(temp_GRAI);
                     temp_HexResult = RensaRelCommon.BitArray2HexString(temp_GRAI);
@@ -118,7 +118,7 @@ namespace BarCode
                 case 10://GIAI-96
                 case 11://GIAI-202
                 case 17://GIAI扩展
-                    BitArray temp_GIAI = demo.GIAI96ToBinary(prefix, item_reference, serial_number, GIAIFilterValue.AllOthers);
+                    BitArray temp_GIAI = rensaRelBinaryEncoding.GIAI96ToBinary(prefix, item_reference, serial_number, GIAIFilterValue.AllOthers);
                     temp_BinaryResult = RensaRelCommon.BitArray2BinaryString(temp_GIAI);
                     RensaRelCommon.BitArray2Bytes(temp_GIAI);
                     temp_HexResult = RensaRelCommon.BitArray2HexString(temp_GIAI);
@@ -128,7 +128,7 @@ namespace BarCode
                 case 18://GDTI-96
                 case 19://GDTI-113
                 case 20://GDTI扩展
-                    BitArray temp_GDTI = demo.GDTI96ToBinary(prefix, item_reference, serial_number, GDTIFilterValue.AllOthers);
+                    BitArray temp_GDTI = rensaRelBinaryEncoding.GDTI96ToBinary(prefix, item_reference, serial_number, GDTIFilterValue.AllOthers);
                     temp_BinaryResult = RensaRelCommon.BitArray2BinaryString(temp_GDTI);
                     RensaRelCommon.BitArray2Bytes(temp_GDTI);
                     temp_HexResult = RensaRelCommon.BitArray2HexString(temp_GDTI);
@@ -136,7 +136,7 @@ namespace BarCode
                                               "十六进制：" + temp_HexResult;
                     break;
                 case 21:
-                    BitArray temp_GSRNP = demo.GSRN96ToBinary(prefix, item_reference, serial_number, GSRNFilterValue.AllOthers);
+                    BitArray temp_GSRNP = rensaRelBinaryEncoding.GSRN96ToBinary(prefix, item_reference, serial_number, GSRNFilterValue.AllOthers);
                     temp_BinaryResult = RensaRelCommon.BitArray2BinaryString(temp_GSRNP);
                     RensaRelCommon.BitArray2Bytes(temp_GSRNP);
                     temp_HexResult = RensaRelCommon.BitArray2HexString(temp_GSRNP);
@@ -144,7 +144,7 @@ namespace BarCode
                                               "十六进制：" + temp_HexResult;
                     break;
                 case 22://GSRN-P
-                    BitArray temp_GSRNR = demo.GSRNPToBinary(prefix, item_reference, serial_number, GSRNFilterValue.AllOthers);
+                    BitArray temp_GSRNR = rensaRelBinaryEncoding.GSRNPToBinary(prefix, item_reference, serial_number, GSRNFilterValue.AllOthers);
                     temp_BinaryResult = RensaRelCommon.BitArray2BinaryString(temp_GSRNR);
                     RensaRelCommon.BitArray2Bytes(temp_GSRNR);
                     temp_HexResult = RensaRelCommon.BitArray2HexString(temp_GSRNR);
@@ -152,7 +152,7 @@ namespace BarCode
                                               "十六进制：" + temp_HexResult;
                     break;
                 case 23://CPI
-                    BitArray temp_CPI = demo.CPI96ToBinary(prefix, item_reference, _Indicator, serial_number, CPIFilterValue.AllOthers);
+                    BitArray temp_CPI = rensaRelBinaryEncoding.CPI96ToBinary(prefix, item_reference, _Indicator, serial_number, CPIFilterValue.AllOthers);
                     temp_BinaryResult = RensaRelCommon.BitArray2BinaryString(temp_CPI);
                     RensaRelCommon.BitArray2Bytes(temp_CPI);
                     temp_HexResult = RensaRelCommon.BitArray2HexString(temp_CPI);
@@ -160,7 +160,7 @@ namespace BarCode
                                               "十六进制：" + temp_HexResult;
                     break;
                 case 24://CPI-SGCN
-                    BitArray temp_SGCN = demo.SGCN96ToBinary(prefix, item_reference, serial_number, SGCNFilterValue.AllOthers);
+                    BitArray temp_SGCN = rensaRelBinaryEncoding.SGCN96ToBinary(prefix, item_reference, serial_number, SGCNFilterValue.AllOthers);
                     temp_BinaryResult = RensaRelCommon.BitArray2BinaryString(temp_SGCN);
                     RensaRelCommon.BitArray2Bytes(temp_SGCN);
                     temp_HexResult = RensaRelCommon.BitArray2HexString(temp_SGCN);

@@ -536,8 +536,8 @@ namespace BarCode
 
             long sn_long = 0;
 
-            RensaRelBinaryDecoding hfDecoding = new RensaRelBinaryDecoding();
-            RensaRelBinaryEncoding hfEncoding = new RensaRelBinaryEncoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             RensaRelGS1DigitalLinkCompression hfCompression = new RensaRelGS1DigitalLinkCompression();
 
 
@@ -592,9 +592,9 @@ namespace BarCode
 
                 //批处理生成数据源
                 checkNum = ZintNet.CheckSum.Mod10CheckDigit((Prefix + Item).ToCharArray()).ToString();
-                encodeBitArray = hfEncoding.GDTI113ToBinary(Prefix, Item, fullSerialNumber, (GDTIFilterValue)filter);
+                encodeBitArray = rensaRelBinaryEncoding.GDTI113ToBinary(Prefix, Item, fullSerialNumber, (GDTIFilterValue)filter);
                 byte[] xx = RensaRelCommon.BitArray2Bytes(encodeBitArray);
-                string reresult = hfDecoding.DeCodingGDTI113(xx);
+                string reresult = rensaRelBinaryDecoding.DeCodingGDTI113(xx);
 
                 // The decoded text is split on ':'. Its fifth field is split on '.' into prefix,
                 // document type and serial.

@@ -528,8 +528,8 @@ namespace BarCode
             dataSource.dataCols = 5;
             dataSource.dataConent = new List<string>();
             long sn = 0;
-            RensaRelBinaryDecoding bc = new RensaRelBinaryDecoding();
-            RensaRelBinaryEncoding be = new RensaRelBinaryEncoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             RensaRelGS1DigitalLinkCompression Compression = new RensaRelGS1DigitalLinkCompression();
 
             switch (numberType)
@@ -589,9 +589,9 @@ namespace BarCode
                 BitArray bitArray;
                 string Digital_Link_URI = "";
                 string encodingString = "";
-                bitArray = be.GDTI174ToBinary(Prefix, Item, sn_string, (GDTIFilterValue)filter);
+                bitArray = rensaRelBinaryEncoding.GDTI174ToBinary(Prefix, Item, sn_string, (GDTIFilterValue)filter);
                 byte[] bb = RensaRelCommon.BitArray2Bytes(bitArray);
-                string dataMat = bc.DeCodingGDTI174(bb);
+                string dataMat = rensaRelBinaryDecoding.DeCodingGDTI174(bb);
 
 
 
