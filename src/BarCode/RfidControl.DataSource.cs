@@ -38,138 +38,138 @@ namespace BarCode
 		private void crownButton4_Click(object sender, EventArgs e)
 		{
 			RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
-			string text = "";
-			string text2 = "";
-			string text3 = crownTextBox4.Text;
-			string text4 = crownTextBox5.Text;
-			string text5 = crownTextBox7.Text;
+			string binaryStr = "";
+			string hexStr = "";
+			string company = crownTextBox4.Text;
+			string item = crownTextBox5.Text;
+			string serNo = crownTextBox7.Text;
 			// The combo index itself, as a string, is passed as the partition or filter argument
 			// to SGTIN, SSCC and CPI encoding.
-			string text6 = crownComboBox6.SelectedIndex.ToString();
+			string indicator = crownComboBox6.SelectedIndex.ToString();
 			// Empty fields fall back to fixed sample values, so encoding always has input.
 			if (crownTextBox4.Text == "")
 			{
-				text3 = "999999999999";
+				company = "999999999999";
 			}
 			if (crownTextBox5.Text == "")
 			{
-				text4 = "0";
+				item = "0";
 			}
 			if (crownTextBox7.Text == "")
 			{
-				text5 = "12345";
+				serNo = "12345";
 			}
 			switch (crownComboBox1.SelectedIndex)
 			{
 			case 1:
 			{
-				BitArray bits4 = rensaRelBinaryEncoding.GID96ToBinary(text3, text4, text5);
-				text = RensaRelCommon.BitArray2BinaryString(bits4);
+				BitArray bits4 = rensaRelBinaryEncoding.GID96ToBinary(company, item, serNo);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(bits4);
 				// The returned byte array is discarded; only the binary and hex strings are shown.
 				RensaRelCommon.BitArray2Bytes(bits4);
-				text2 = RensaRelCommon.BitArray2HexString(bits4);
-				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				hexStr = RensaRelCommon.BitArray2HexString(bits4);
+				crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 2:
 			case 3:
 			case 14:
 			{
-				BitArray bits8 = rensaRelBinaryEncoding.SGTIN96ToBinary(text3, text4, text6, text5, SGTINFilterValue.AllOthers);
-				text = RensaRelCommon.BitArray2BinaryString(bits8);
+				BitArray bits8 = rensaRelBinaryEncoding.SGTIN96ToBinary(company, item, indicator, serNo, SGTINFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(bits8);
 				RensaRelCommon.BitArray2Bytes(bits8);
-				text2 = RensaRelCommon.BitArray2HexString(bits8);
-				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				hexStr = RensaRelCommon.BitArray2HexString(bits8);
+				crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 4:
 			case 5:
 			{
-				BitArray bits16 = rensaRelBinaryEncoding.SSCC96ToBinary(text3, text4, text6, text5, SSCCFilterValue.AllOthers);
-				text = RensaRelCommon.BitArray2BinaryString(bits16);
+				BitArray bits16 = rensaRelBinaryEncoding.SSCC96ToBinary(company, item, indicator, serNo, SSCCFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(bits16);
 				RensaRelCommon.BitArray2Bytes(bits16);
-				text2 = RensaRelCommon.BitArray2HexString(bits16);
-				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				hexStr = RensaRelCommon.BitArray2HexString(bits16);
+				crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 6:
 			case 7:
 			case 15:
 			{
-				BitArray bits11 = rensaRelBinaryEncoding.SGLN96ToBinary(text3, text4, text5, SGLNFilterValue.AllOthers);
-				text = RensaRelCommon.BitArray2BinaryString(bits11);
+				BitArray bits11 = rensaRelBinaryEncoding.SGLN96ToBinary(company, item, serNo, SGLNFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(bits11);
 				RensaRelCommon.BitArray2Bytes(bits11);
-				text2 = RensaRelCommon.BitArray2HexString(bits11);
-				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				hexStr = RensaRelCommon.BitArray2HexString(bits11);
+				crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 8:
 			case 9:
 			case 16:
 			{
-				BitArray bits3 = rensaRelBinaryEncoding.GRAI96ToBinary(text3, text4, text5, GRAIFilterValue.AllOthers);
-				text = RensaRelCommon.BitArray2BinaryString(bits3);
+				BitArray bits3 = rensaRelBinaryEncoding.GRAI96ToBinary(company, item, serNo, GRAIFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(bits3);
 				RensaRelCommon.BitArray2Bytes(bits3);
-				text2 = RensaRelCommon.BitArray2HexString(bits3);
-				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				hexStr = RensaRelCommon.BitArray2HexString(bits3);
+				crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 10:
 			case 11:
 			case 17:
 			{
-				BitArray bits5 = rensaRelBinaryEncoding.GIAI96ToBinary(text3, text4, text5, GIAIFilterValue.AllOthers);
-				text = RensaRelCommon.BitArray2BinaryString(bits5);
+				BitArray bits5 = rensaRelBinaryEncoding.GIAI96ToBinary(company, item, serNo, GIAIFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(bits5);
 				RensaRelCommon.BitArray2Bytes(bits5);
-				text2 = RensaRelCommon.BitArray2HexString(bits5);
-				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				hexStr = RensaRelCommon.BitArray2HexString(bits5);
+				crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 18:
 			case 19:
 			case 20:
 			{
-				BitArray bits2 = rensaRelBinaryEncoding.GDTI96ToBinary(text3, text4, text5, GDTIFilterValue.AllOthers);
-				text = RensaRelCommon.BitArray2BinaryString(bits2);
+				BitArray bits2 = rensaRelBinaryEncoding.GDTI96ToBinary(company, item, serNo, GDTIFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(bits2);
 				RensaRelCommon.BitArray2Bytes(bits2);
-				text2 = RensaRelCommon.BitArray2HexString(bits2);
-				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				hexStr = RensaRelCommon.BitArray2HexString(bits2);
+				crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 21:
 			{
-				BitArray bits10 = rensaRelBinaryEncoding.GSRN96ToBinary(text3, text4, text5, GSRNFilterValue.AllOthers);
-				text = RensaRelCommon.BitArray2BinaryString(bits10);
+				BitArray bits10 = rensaRelBinaryEncoding.GSRN96ToBinary(company, item, serNo, GSRNFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(bits10);
 				RensaRelCommon.BitArray2Bytes(bits10);
-				text2 = RensaRelCommon.BitArray2HexString(bits10);
-				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				hexStr = RensaRelCommon.BitArray2HexString(bits10);
+				crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 22:
 			{
-				BitArray bits6 = rensaRelBinaryEncoding.GSRNPToBinary(text3, text4, text5, GSRNFilterValue.AllOthers);
-				text = RensaRelCommon.BitArray2BinaryString(bits6);
+				BitArray bits6 = rensaRelBinaryEncoding.GSRNPToBinary(company, item, serNo, GSRNFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(bits6);
 				RensaRelCommon.BitArray2Bytes(bits6);
-				text2 = RensaRelCommon.BitArray2HexString(bits6);
-				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				hexStr = RensaRelCommon.BitArray2HexString(bits6);
+				crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 23:
 			{
-				BitArray bits = rensaRelBinaryEncoding.CPI96ToBinary(text3, text4, text6, text5, CPIFilterValue.AllOthers);
-				text = RensaRelCommon.BitArray2BinaryString(bits);
+				BitArray bits = rensaRelBinaryEncoding.CPI96ToBinary(company, item, indicator, serNo, CPIFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(bits);
 				RensaRelCommon.BitArray2Bytes(bits);
-				text2 = RensaRelCommon.BitArray2HexString(bits);
-				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				hexStr = RensaRelCommon.BitArray2HexString(bits);
+				crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 24:
 			{
-				BitArray bits9 = rensaRelBinaryEncoding.SGCN96ToBinary(text3, text4, text5, SGCNFilterValue.AllOthers);
-				text = RensaRelCommon.BitArray2BinaryString(bits9);
+				BitArray bits9 = rensaRelBinaryEncoding.SGCN96ToBinary(company, item, serNo, SGCNFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(bits9);
 				RensaRelCommon.BitArray2Bytes(bits9);
-				text2 = RensaRelCommon.BitArray2HexString(bits9);
-				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				hexStr = RensaRelCommon.BitArray2HexString(bits9);
+				crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			// Indices 0, 12 and 13 leave the output box unchanged.
