@@ -27,41 +27,41 @@ namespace BarCode
 		private void crownButton4_Click(object sender, EventArgs e)
 		{
 			RensaRelBinaryEncoding rensarelBinaryEncoding = new RensaRelBinaryEncoding();
-			string text = "";
-			string text2 = "";
-			string text3 = this.crownTextBox4.Text;
-			string text4 = this.crownTextBox5.Text;
-			string text5 = this.crownTextBox7.Text;
+			string binaryStr = "";
+			string hexStr = "";
+			string company = this.crownTextBox4.Text;
+			string item = this.crownTextBox5.Text;
+			string serNo = this.crownTextBox7.Text;
 			int index = this.crownComboBox6.SelectedIndex;
-			// The filter value is the selected index as a decimal string, so index 2 gives "2". It
+			// The indicator is the selected index as a decimal string, so index 2 gives "2". It
 			// is captured here before index is reused below.
-			string filterValue = index.ToString();
+			string indicator = index.ToString();
 			// Empty inputs fall back to fixed defaults so the encoders always receive a value:
 			// "999999999999" for the first field, "0" for the second and "12345" for the third.
 			if (this.crownTextBox4.Text == "")
 			{
-				text3 = "999999999999";
+				company = "999999999999";
 			}
 			if (this.crownTextBox5.Text == "")
 			{
-				text4 = "0";
+				item = "0";
 			}
 			if (this.crownTextBox7.Text == "")
 			{
-				text5 = "12345";
+				serNo = "12345";
 			}
-			// Reassigning index does not change filterValue, which already holds its own string.
+			// Reassigning index does not change indicator, which already holds its own string.
 			// Indexes with no case here, such as 0, 12 and 13, leave the output box unchanged.
 			index = this.crownComboBox1.SelectedIndex;
 			switch (index)
 			{
 			case 1:
 			{
-				global::System.Collections.BitArray array = rensarelBinaryEncoding.GID96ToBinary(text3, text4, text5);
-				text = RensaRelCommon.BitArray2BinaryString(array);
-				RensaRelCommon.BitArray2Bytes(array);
-				text2 = RensaRelCommon.BitArray2HexString(array);
-				this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				global::System.Collections.BitArray gid96Bits = rensarelBinaryEncoding.GID96ToBinary(company, item, serNo);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(gid96Bits);
+				RensaRelCommon.BitArray2Bytes(gid96Bits);
+				hexStr = RensaRelCommon.BitArray2HexString(gid96Bits);
+				this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				return;
 			}
 			case 2:
@@ -70,101 +70,101 @@ namespace BarCode
 			{
 				// The combo-box filter string and the fixed AllOthers value are both passed to the
 				// encoder.
-				global::System.Collections.BitArray array2 = rensarelBinaryEncoding.SGTIN96ToBinary(text3, text4, filterValue, text5, SGTINFilterValue.AllOthers);
-				text = RensaRelCommon.BitArray2BinaryString(array2);
-				RensaRelCommon.BitArray2Bytes(array2);
-				text2 = RensaRelCommon.BitArray2HexString(array2);
-				this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				global::System.Collections.BitArray sgtin96Bits = rensarelBinaryEncoding.SGTIN96ToBinary(company, item, indicator, serNo, SGTINFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(sgtin96Bits);
+				RensaRelCommon.BitArray2Bytes(sgtin96Bits);
+				hexStr = RensaRelCommon.BitArray2HexString(sgtin96Bits);
+				this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				return;
 			}
 			case 4:
 			case 5:
 			{
-				global::System.Collections.BitArray array3 = rensarelBinaryEncoding.SSCC96ToBinary(text3, text4, filterValue, text5, SSCCFilterValue.AllOthers);
-				text = RensaRelCommon.BitArray2BinaryString(array3);
-				RensaRelCommon.BitArray2Bytes(array3);
-				text2 = RensaRelCommon.BitArray2HexString(array3);
-				this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				global::System.Collections.BitArray sscc96Bits = rensarelBinaryEncoding.SSCC96ToBinary(company, item, indicator, serNo, SSCCFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(sscc96Bits);
+				RensaRelCommon.BitArray2Bytes(sscc96Bits);
+				hexStr = RensaRelCommon.BitArray2HexString(sscc96Bits);
+				this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				return;
 			}
 			case 6:
 			case 7:
 			case 15:
 			{
-				global::System.Collections.BitArray array4 = rensarelBinaryEncoding.SGLN96ToBinary(text3, text4, text5, SGLNFilterValue.AllOthers);
-				text = RensaRelCommon.BitArray2BinaryString(array4);
-				RensaRelCommon.BitArray2Bytes(array4);
-				text2 = RensaRelCommon.BitArray2HexString(array4);
-				this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				global::System.Collections.BitArray sgln96Bits = rensarelBinaryEncoding.SGLN96ToBinary(company, item, serNo, SGLNFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(sgln96Bits);
+				RensaRelCommon.BitArray2Bytes(sgln96Bits);
+				hexStr = RensaRelCommon.BitArray2HexString(sgln96Bits);
+				this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				return;
 			}
 			case 8:
 			case 9:
 			case 16:
 			{
-				global::System.Collections.BitArray array5 = rensarelBinaryEncoding.GRAI96ToBinary(text3, text4, text5, GRAIFilterValue.AllOthers);
-				text = RensaRelCommon.BitArray2BinaryString(array5);
-				RensaRelCommon.BitArray2Bytes(array5);
-				text2 = RensaRelCommon.BitArray2HexString(array5);
-				this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				global::System.Collections.BitArray grai96Bits = rensarelBinaryEncoding.GRAI96ToBinary(company, item, serNo, GRAIFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(grai96Bits);
+				RensaRelCommon.BitArray2Bytes(grai96Bits);
+				hexStr = RensaRelCommon.BitArray2HexString(grai96Bits);
+				this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				return;
 			}
 			case 10:
 			case 11:
 			case 17:
 			{
-				global::System.Collections.BitArray array6 = rensarelBinaryEncoding.GIAI96ToBinary(text3, text4, text5, GIAIFilterValue.AllOthers);
-				text = RensaRelCommon.BitArray2BinaryString(array6);
-				RensaRelCommon.BitArray2Bytes(array6);
-				text2 = RensaRelCommon.BitArray2HexString(array6);
-				this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				global::System.Collections.BitArray giai96Bits = rensarelBinaryEncoding.GIAI96ToBinary(company, item, serNo, GIAIFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(giai96Bits);
+				RensaRelCommon.BitArray2Bytes(giai96Bits);
+				hexStr = RensaRelCommon.BitArray2HexString(giai96Bits);
+				this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				return;
 			}
 			case 18:
 			case 19:
 			case 20:
 			{
-				global::System.Collections.BitArray array7 = rensarelBinaryEncoding.GDTI96ToBinary(text3, text4, text5, GDTIFilterValue.AllOthers);
-				text = RensaRelCommon.BitArray2BinaryString(array7);
-				RensaRelCommon.BitArray2Bytes(array7);
-				text2 = RensaRelCommon.BitArray2HexString(array7);
-				this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				global::System.Collections.BitArray gdti96Bits = rensarelBinaryEncoding.GDTI96ToBinary(company, item, serNo, GDTIFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(gdti96Bits);
+				RensaRelCommon.BitArray2Bytes(gdti96Bits);
+				hexStr = RensaRelCommon.BitArray2HexString(gdti96Bits);
+				this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				return;
 			}
 			case 21:
 			{
-				global::System.Collections.BitArray array8 = rensarelBinaryEncoding.GSRN96ToBinary(text3, text4, text5, GSRNFilterValue.AllOthers);
-				text = RensaRelCommon.BitArray2BinaryString(array8);
-				RensaRelCommon.BitArray2Bytes(array8);
-				text2 = RensaRelCommon.BitArray2HexString(array8);
-				this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				global::System.Collections.BitArray gsrn96Bits = rensarelBinaryEncoding.GSRN96ToBinary(company, item, serNo, GSRNFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(gsrn96Bits);
+				RensaRelCommon.BitArray2Bytes(gsrn96Bits);
+				hexStr = RensaRelCommon.BitArray2HexString(gsrn96Bits);
+				this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				return;
 			}
 			case 22:
 			{
-				global::System.Collections.BitArray array9 = rensarelBinaryEncoding.GSRNPToBinary(text3, text4, text5, GSRNFilterValue.AllOthers);
-				text = RensaRelCommon.BitArray2BinaryString(array9);
-				RensaRelCommon.BitArray2Bytes(array9);
-				text2 = RensaRelCommon.BitArray2HexString(array9);
-				this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				global::System.Collections.BitArray gsrnpBits = rensarelBinaryEncoding.GSRNPToBinary(company, item, serNo, GSRNFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(gsrnpBits);
+				RensaRelCommon.BitArray2Bytes(gsrnpBits);
+				hexStr = RensaRelCommon.BitArray2HexString(gsrnpBits);
+				this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				return;
 			}
 			case 23:
 			{
-				global::System.Collections.BitArray array10 = rensarelBinaryEncoding.CPI96ToBinary(text3, text4, filterValue, text5, CPIFilterValue.AllOthers);
-				text = RensaRelCommon.BitArray2BinaryString(array10);
-				RensaRelCommon.BitArray2Bytes(array10);
-				text2 = RensaRelCommon.BitArray2HexString(array10);
-				this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				global::System.Collections.BitArray cpi96Bits = rensarelBinaryEncoding.CPI96ToBinary(company, item, indicator, serNo, CPIFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(cpi96Bits);
+				RensaRelCommon.BitArray2Bytes(cpi96Bits);
+				hexStr = RensaRelCommon.BitArray2HexString(cpi96Bits);
+				this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				return;
 			}
 			case 24:
 			{
-				global::System.Collections.BitArray array11 = rensarelBinaryEncoding.SGCN96ToBinary(text3, text4, text5, SGCNFilterValue.AllOthers);
-				text = RensaRelCommon.BitArray2BinaryString(array11);
-				RensaRelCommon.BitArray2Bytes(array11);
-				text2 = RensaRelCommon.BitArray2HexString(array11);
-				this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				global::System.Collections.BitArray sgcn96Bits = rensarelBinaryEncoding.SGCN96ToBinary(company, item, serNo, SGCNFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(sgcn96Bits);
+				RensaRelCommon.BitArray2Bytes(sgcn96Bits);
+				hexStr = RensaRelCommon.BitArray2HexString(sgcn96Bits);
+				this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				return;
 			}
 			}
