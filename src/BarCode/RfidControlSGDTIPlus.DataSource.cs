@@ -27,29 +27,29 @@ namespace BarCode
 		private void crownButton4_Click(object sender, EventArgs e)
 		{
 			RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
-			string text = "";
-			string text2 = "";
-			string text3 = this.crownTextBox4.Text;
-			string text4 = this.crownTextBox5.Text;
-			string text5 = this.crownTextBox7.Text;
+			string binaryStr = "";
+			string hexStr = "";
+			string company = this.crownTextBox4.Text;
+			string item = this.crownTextBox5.Text;
+			string serNo = this.crownTextBox7.Text;
 			// Empty boxes are replaced with fixed defaults so the encoders always get a value. The
 			// boxes themselves keep showing empty.
 			if (this.crownTextBox4.Text == "")
 			{
-				text3 = "999999999999";
+				company = "999999999999";
 			}
 			if (this.crownTextBox5.Text == "")
 			{
-				text4 = "0";
+				item = "0";
 			}
 			if (this.crownTextBox7.Text == "")
 			{
-				text5 = "12345";
+				serNo = "12345";
 			}
 			int selectedIndex = this.crownComboBox1.SelectedIndex;
 			// The selected index of crownComboBox6 is passed as a decimal string. Only the SGTIN,
 			// SSCC and CPI encoders take it.
-			string text6 = this.crownComboBox6.SelectedIndex.ToString();
+			string indicator = this.crownComboBox6.SelectedIndex.ToString();
 			switch (selectedIndex)
 			{
 				// Index 0 produces nothing, so the output box keeps its previous text.
@@ -57,106 +57,106 @@ namespace BarCode
 					return;
 				case 1:
 					{
-						BitArray bitArray = rensaRelBinaryEncoding.GID96ToBinary(text3, text4, text5);
-						text = RensaRelCommon.BitArray2BinaryString(bitArray);
+						BitArray gid96Bits = rensaRelBinaryEncoding.GID96ToBinary(company, item, serNo);
+						binaryStr = RensaRelCommon.BitArray2BinaryString(gid96Bits);
 						// The byte array result is discarded. The output uses only the binary and
 						// hex strings.
-						RensaRelCommon.BitArray2Bytes(bitArray);
-						text2 = RensaRelCommon.BitArray2HexString(bitArray);
-						this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+						RensaRelCommon.BitArray2Bytes(gid96Bits);
+						hexStr = RensaRelCommon.BitArray2HexString(gid96Bits);
+						this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 						return;
 					}
 				case 2:
 				case 3:
 				case 14:
 					{
-						BitArray bitArray2 = rensaRelBinaryEncoding.SGTIN96ToBinary(text3, text4, text6, text5, SGTINFilterValue.AllOthers);
-						text = RensaRelCommon.BitArray2BinaryString(bitArray2);
-						RensaRelCommon.BitArray2Bytes(bitArray2);
-						text2 = RensaRelCommon.BitArray2HexString(bitArray2);
-						this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+						BitArray sgtin96Bits = rensaRelBinaryEncoding.SGTIN96ToBinary(company, item, indicator, serNo, SGTINFilterValue.AllOthers);
+						binaryStr = RensaRelCommon.BitArray2BinaryString(sgtin96Bits);
+						RensaRelCommon.BitArray2Bytes(sgtin96Bits);
+						hexStr = RensaRelCommon.BitArray2HexString(sgtin96Bits);
+						this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 						return;
 					}
 				case 4:
 				case 5:
 					{
-						BitArray bitArray3 = rensaRelBinaryEncoding.SSCC96ToBinary(text3, text4, text6, text5, SSCCFilterValue.AllOthers);
-						text = RensaRelCommon.BitArray2BinaryString(bitArray3);
-						RensaRelCommon.BitArray2Bytes(bitArray3);
-						text2 = RensaRelCommon.BitArray2HexString(bitArray3);
-						this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+						BitArray sscc96Bits = rensaRelBinaryEncoding.SSCC96ToBinary(company, item, indicator, serNo, SSCCFilterValue.AllOthers);
+						binaryStr = RensaRelCommon.BitArray2BinaryString(sscc96Bits);
+						RensaRelCommon.BitArray2Bytes(sscc96Bits);
+						hexStr = RensaRelCommon.BitArray2HexString(sscc96Bits);
+						this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 						return;
 					}
 				case 6:
 				case 7:
 				case 15:
 					{
-						BitArray bitArray4 = rensaRelBinaryEncoding.SGLN96ToBinary(text3, text4, text5, SGLNFilterValue.AllOthers);
-						text = RensaRelCommon.BitArray2BinaryString(bitArray4);
-						RensaRelCommon.BitArray2Bytes(bitArray4);
-						text2 = RensaRelCommon.BitArray2HexString(bitArray4);
-						this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+						BitArray sgln96Bits = rensaRelBinaryEncoding.SGLN96ToBinary(company, item, serNo, SGLNFilterValue.AllOthers);
+						binaryStr = RensaRelCommon.BitArray2BinaryString(sgln96Bits);
+						RensaRelCommon.BitArray2Bytes(sgln96Bits);
+						hexStr = RensaRelCommon.BitArray2HexString(sgln96Bits);
+						this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 						return;
 					}
 				case 8:
 				case 9:
 				case 16:
 					{
-						BitArray bitArray5 = rensaRelBinaryEncoding.GRAI96ToBinary(text3, text4, text5, GRAIFilterValue.AllOthers);
-						text = RensaRelCommon.BitArray2BinaryString(bitArray5);
-						RensaRelCommon.BitArray2Bytes(bitArray5);
-						text2 = RensaRelCommon.BitArray2HexString(bitArray5);
-						this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+						BitArray grai96Bits = rensaRelBinaryEncoding.GRAI96ToBinary(company, item, serNo, GRAIFilterValue.AllOthers);
+						binaryStr = RensaRelCommon.BitArray2BinaryString(grai96Bits);
+						RensaRelCommon.BitArray2Bytes(grai96Bits);
+						hexStr = RensaRelCommon.BitArray2HexString(grai96Bits);
+						this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 						return;
 					}
 				case 10:
 				case 11:
 				case 17:
 					{
-						BitArray bitArray6 = rensaRelBinaryEncoding.GIAI96ToBinary(text3, text4, text5, GIAIFilterValue.AllOthers);
-						text = RensaRelCommon.BitArray2BinaryString(bitArray6);
-						RensaRelCommon.BitArray2Bytes(bitArray6);
-						text2 = RensaRelCommon.BitArray2HexString(bitArray6);
-						this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+						BitArray giai96Bits = rensaRelBinaryEncoding.GIAI96ToBinary(company, item, serNo, GIAIFilterValue.AllOthers);
+						binaryStr = RensaRelCommon.BitArray2BinaryString(giai96Bits);
+						RensaRelCommon.BitArray2Bytes(giai96Bits);
+						hexStr = RensaRelCommon.BitArray2HexString(giai96Bits);
+						this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 						return;
 					}
 				case 18:
 				case 19:
 				case 20:
 					{
-						BitArray bitArray7 = rensaRelBinaryEncoding.GDTI96ToBinary(text3, text4, text5, GDTIFilterValue.AllOthers);
-						text = RensaRelCommon.BitArray2BinaryString(bitArray7);
-						RensaRelCommon.BitArray2Bytes(bitArray7);
-						text2 = RensaRelCommon.BitArray2HexString(bitArray7);
-						this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+						BitArray gdti96Bits = rensaRelBinaryEncoding.GDTI96ToBinary(company, item, serNo, GDTIFilterValue.AllOthers);
+						binaryStr = RensaRelCommon.BitArray2BinaryString(gdti96Bits);
+						RensaRelCommon.BitArray2Bytes(gdti96Bits);
+						hexStr = RensaRelCommon.BitArray2HexString(gdti96Bits);
+						this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 						return;
 					}
 				case 21:
 					{
-						BitArray bitArray8 = rensaRelBinaryEncoding.GSRN96ToBinary(text3, text4, text5, GSRNFilterValue.AllOthers);
-						text = RensaRelCommon.BitArray2BinaryString(bitArray8);
-						RensaRelCommon.BitArray2Bytes(bitArray8);
-						text2 = RensaRelCommon.BitArray2HexString(bitArray8);
-						this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+						BitArray gsrn96Bits = rensaRelBinaryEncoding.GSRN96ToBinary(company, item, serNo, GSRNFilterValue.AllOthers);
+						binaryStr = RensaRelCommon.BitArray2BinaryString(gsrn96Bits);
+						RensaRelCommon.BitArray2Bytes(gsrn96Bits);
+						hexStr = RensaRelCommon.BitArray2HexString(gsrn96Bits);
+						this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 						return;
 					}
 				// Index 22 uses the same GSRNP encoder as index 21.
 				case 22:
 					{
-						BitArray bitArray9 = rensaRelBinaryEncoding.GSRNPToBinary(text3, text4, text5, GSRNFilterValue.AllOthers);
-						text = RensaRelCommon.BitArray2BinaryString(bitArray9);
-						RensaRelCommon.BitArray2Bytes(bitArray9);
-						text2 = RensaRelCommon.BitArray2HexString(bitArray9);
-						this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+						BitArray gsrnpBits = rensaRelBinaryEncoding.GSRNPToBinary(company, item, serNo, GSRNFilterValue.AllOthers);
+						binaryStr = RensaRelCommon.BitArray2BinaryString(gsrnpBits);
+						RensaRelCommon.BitArray2Bytes(gsrnpBits);
+						hexStr = RensaRelCommon.BitArray2HexString(gsrnpBits);
+						this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 						return;
 					}
 				case 23:
 					{
-						BitArray bitArray10 = rensaRelBinaryEncoding.CPI96ToBinary(text3, text4, text6, text5, CPIFilterValue.AllOthers);
-						text = RensaRelCommon.BitArray2BinaryString(bitArray10);
-						RensaRelCommon.BitArray2Bytes(bitArray10);
-						text2 = RensaRelCommon.BitArray2HexString(bitArray10);
-						this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+						BitArray cpi96Bits = rensaRelBinaryEncoding.CPI96ToBinary(company, item, indicator, serNo, CPIFilterValue.AllOthers);
+						binaryStr = RensaRelCommon.BitArray2BinaryString(cpi96Bits);
+						RensaRelCommon.BitArray2Bytes(cpi96Bits);
+						hexStr = RensaRelCommon.BitArray2HexString(cpi96Bits);
+						this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 						return;
 					}
 				// Index 24 leaves the switch and is encoded as SGCN below. Every other case
@@ -167,11 +167,11 @@ namespace BarCode
 				default:
 					return;
 			}
-			BitArray bitArray11 = rensaRelBinaryEncoding.SGCN96ToBinary(text3, text4, text5, SGCNFilterValue.AllOthers);
-			text = RensaRelCommon.BitArray2BinaryString(bitArray11);
-			RensaRelCommon.BitArray2Bytes(bitArray11);
-			text2 = RensaRelCommon.BitArray2HexString(bitArray11);
-			this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+			BitArray sgcn96Bits = rensaRelBinaryEncoding.SGCN96ToBinary(company, item, serNo, SGCNFilterValue.AllOthers);
+			binaryStr = RensaRelCommon.BitArray2BinaryString(sgcn96Bits);
+			RensaRelCommon.BitArray2Bytes(sgcn96Bits);
+			hexStr = RensaRelCommon.BitArray2HexString(sgcn96Bits);
+			this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 		}
 
 		/// <summary>
