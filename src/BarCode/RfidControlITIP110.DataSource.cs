@@ -19,117 +19,117 @@ public partial class RfidControlITIP110 : ReaLTaiizor.Forms.LostForm {
     /// crownTextBox3. Empty fields are replaced with fixed defaults before encoding.
     /// </summary>
     private void crownButton4_Click(object sender, EventArgs e) {
-        var temp_drive = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
-        string text = "";
-        string text2 = "";
-        string text3 = this.crownTextBox4.Text;
-        string text4 = this.crownTextBox5.Text;
-        string text5 = this.crownTextBox7.Text;
-        // text6 is the selected index of crownComboBox6 as a decimal string. Only the SGTIN, SSCC
+        var rensaRelBinaryEncoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+        string binaryStr = "";
+        string hexStr = "";
+        string company = this.crownTextBox4.Text;
+        string item = this.crownTextBox5.Text;
+        string serNo = this.crownTextBox7.Text;
+        // indicator is the selected index of crownComboBox6 as a decimal string. Only the SGTIN, SSCC
         // and CPI encoders take it.
-        string text6 = this.crownComboBox6.SelectedIndex.ToString();
+        string indicator = this.crownComboBox6.SelectedIndex.ToString();
         if(this.crownTextBox4.Text == "") {
-            text3 = "999999999999";
+            company = "999999999999";
         }
         if(this.crownTextBox5.Text == "") {
-            text4 = "0";
+            item = "0";
         }
         if(this.crownTextBox7.Text == "") {
-            text5 = "12345";
+            serNo = "12345";
         }
         // Each group of list indexes maps to one encoding scheme. Indexes not listed here (0, 12,
         // 13, above 24) leave crownTextBox3 unchanged.
         int selectedIndex = this.crownComboBox1.SelectedIndex;
         switch(selectedIndex) {
             case 1:
-                var bitarray = temp_drive.GID96ToBinary(text3, text4, text5);
-                text = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitarray);
-                BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitarray);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitarray);
-                this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+                var gid96Bits = rensaRelBinaryEncoding.GID96ToBinary(company, item, serNo);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gid96Bits);
+                BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gid96Bits);
+                hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gid96Bits);
+                this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
                 break;
             case 2:
             case 3:
             case 14:
                 // Every scheme below is encoded with the AllOthers filter value, whatever the user
                 // selected.
-                var bitarray2 = temp_drive.SGTIN96ToBinary(text3, text4, text6, text5, BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue.AllOthers);
-                text = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitarray2);
-                BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitarray2);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitarray2);
-                this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+                var sgtin96Bits = rensaRelBinaryEncoding.SGTIN96ToBinary(company, item, indicator, serNo, BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue.AllOthers);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgtin96Bits);
+                BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgtin96Bits);
+                hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgtin96Bits);
+                this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
                 break;
             case 4:
             case 5:
-                var bitarray3 = temp_drive.SSCC96ToBinary(text3, text4, text6, text5, BarCode.drivers.RensaRelRFIDrivers.SSCCFilterValue.AllOthers);
-                text = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitarray3);
-                BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitarray3);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitarray3);
-                this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+                var sscc96Bits = rensaRelBinaryEncoding.SSCC96ToBinary(company, item, indicator, serNo, BarCode.drivers.RensaRelRFIDrivers.SSCCFilterValue.AllOthers);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sscc96Bits);
+                BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sscc96Bits);
+                hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sscc96Bits);
+                this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
                 break;
             case 6:
             case 7:
             case 15:
-                var bitarray4 = temp_drive.SGLN96ToBinary(text3, text4, text5, BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue.AllOthers);
-                text = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitarray4);
-                BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitarray4);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitarray4);
-                this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+                var sgln96Bits = rensaRelBinaryEncoding.SGLN96ToBinary(company, item, serNo, BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue.AllOthers);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgln96Bits);
+                BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgln96Bits);
+                hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgln96Bits);
+                this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
                 break;
             case 8:
             case 9:
             case 16:
-                var bitarray5 = temp_drive.GRAI96ToBinary(text3, text4, text5, BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue.AllOthers);
-                text = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitarray5);
-                BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitarray5);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitarray5);
-                this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+                var grai96Bits = rensaRelBinaryEncoding.GRAI96ToBinary(company, item, serNo, BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue.AllOthers);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(grai96Bits);
+                BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(grai96Bits);
+                hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(grai96Bits);
+                this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
                 break;
             case 10:
             case 11:
             case 17:
-                var bitarray6 = temp_drive.GIAI96ToBinary(text3, text4, text5, BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue.AllOthers);
-                text = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitarray6);
-                BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitarray6);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitarray6);
-                this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+                var giai96Bits = rensaRelBinaryEncoding.GIAI96ToBinary(company, item, serNo, BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue.AllOthers);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(giai96Bits);
+                BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(giai96Bits);
+                hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(giai96Bits);
+                this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
                 break;
             case 18:
             case 19:
             case 20:
-                var bitarray7 = temp_drive.GDTI96ToBinary(text3, text4, text5, BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue.AllOthers);
-                text = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitarray7);
-                BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitarray7);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitarray7);
-                this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+                var gdti96Bits = rensaRelBinaryEncoding.GDTI96ToBinary(company, item, serNo, BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue.AllOthers);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gdti96Bits);
+                BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gdti96Bits);
+                hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gdti96Bits);
+                this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
                 break;
             case 21:
-                var bitarray8 = temp_drive.GSRN96ToBinary(text3, text4, text5, BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
-                text = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitarray8);
-                BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitarray8);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitarray8);
-                this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+                var gsrn96Bits = rensaRelBinaryEncoding.GSRN96ToBinary(company, item, serNo, BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gsrn96Bits);
+                BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gsrn96Bits);
+                hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsrn96Bits);
+                this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
                 break;
             case 22:
-                var bitarray9 = temp_drive.GSRNPToBinary(text3, text4, text5, BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
-                text = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitarray9);
-                BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitarray9);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitarray9);
-                this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+                var gsrnpBits = rensaRelBinaryEncoding.GSRNPToBinary(company, item, serNo, BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gsrnpBits);
+                BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gsrnpBits);
+                hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsrnpBits);
+                this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
                 break;
             case 23:
-                var bitarray10 = temp_drive.CPI96ToBinary(text3, text4, text6, text5, BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue.AllOthers);
-                text = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitarray10);
-                BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitarray10);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitarray10);
-                this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+                var cpi96Bits = rensaRelBinaryEncoding.CPI96ToBinary(company, item, indicator, serNo, BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue.AllOthers);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(cpi96Bits);
+                BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(cpi96Bits);
+                hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(cpi96Bits);
+                this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
                 break;
             case 24:
-                var bitarray11 = temp_drive.SGCN96ToBinary(text3, text4, text5, BarCode.drivers.RensaRelRFIDrivers.SGCNFilterValue.AllOthers);
-                text = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitarray11);
-                BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitarray11);
-                text2 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitarray11);
-                this.crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+                var sgcn96Bits = rensaRelBinaryEncoding.SGCN96ToBinary(company, item, serNo, BarCode.drivers.RensaRelRFIDrivers.SGCNFilterValue.AllOthers);
+                binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgcn96Bits);
+                BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgcn96Bits);
+                hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgcn96Bits);
+                this.crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
                 break;
         }
     }
