@@ -63,11 +63,11 @@ namespace BarCode
 			{
 			case 1:
 			{
-				BitArray bits4 = rensaRelBinaryEncoding.GID96ToBinary(company, item, serNo);
-				binaryStr = RensaRelCommon.BitArray2BinaryString(bits4);
+				BitArray gid96Bits = rensaRelBinaryEncoding.GID96ToBinary(company, item, serNo);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(gid96Bits);
 				// The returned byte array is discarded; only the binary and hex strings are shown.
-				RensaRelCommon.BitArray2Bytes(bits4);
-				hexStr = RensaRelCommon.BitArray2HexString(bits4);
+				RensaRelCommon.BitArray2Bytes(gid96Bits);
+				hexStr = RensaRelCommon.BitArray2HexString(gid96Bits);
 				crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
@@ -75,20 +75,20 @@ namespace BarCode
 			case 3:
 			case 14:
 			{
-				BitArray bits8 = rensaRelBinaryEncoding.SGTIN96ToBinary(company, item, indicator, serNo, SGTINFilterValue.AllOthers);
-				binaryStr = RensaRelCommon.BitArray2BinaryString(bits8);
-				RensaRelCommon.BitArray2Bytes(bits8);
-				hexStr = RensaRelCommon.BitArray2HexString(bits8);
+				BitArray sgtin96Bits = rensaRelBinaryEncoding.SGTIN96ToBinary(company, item, indicator, serNo, SGTINFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(sgtin96Bits);
+				RensaRelCommon.BitArray2Bytes(sgtin96Bits);
+				hexStr = RensaRelCommon.BitArray2HexString(sgtin96Bits);
 				crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 4:
 			case 5:
 			{
-				BitArray bits16 = rensaRelBinaryEncoding.SSCC96ToBinary(company, item, indicator, serNo, SSCCFilterValue.AllOthers);
-				binaryStr = RensaRelCommon.BitArray2BinaryString(bits16);
-				RensaRelCommon.BitArray2Bytes(bits16);
-				hexStr = RensaRelCommon.BitArray2HexString(bits16);
+				BitArray sscc96Bits = rensaRelBinaryEncoding.SSCC96ToBinary(company, item, indicator, serNo, SSCCFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(sscc96Bits);
+				RensaRelCommon.BitArray2Bytes(sscc96Bits);
+				hexStr = RensaRelCommon.BitArray2HexString(sscc96Bits);
 				crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
@@ -96,10 +96,10 @@ namespace BarCode
 			case 7:
 			case 15:
 			{
-				BitArray bits11 = rensaRelBinaryEncoding.SGLN96ToBinary(company, item, serNo, SGLNFilterValue.AllOthers);
-				binaryStr = RensaRelCommon.BitArray2BinaryString(bits11);
-				RensaRelCommon.BitArray2Bytes(bits11);
-				hexStr = RensaRelCommon.BitArray2HexString(bits11);
+				BitArray sgln96Bits = rensaRelBinaryEncoding.SGLN96ToBinary(company, item, serNo, SGLNFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(sgln96Bits);
+				RensaRelCommon.BitArray2Bytes(sgln96Bits);
+				hexStr = RensaRelCommon.BitArray2HexString(sgln96Bits);
 				crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
@@ -107,10 +107,10 @@ namespace BarCode
 			case 9:
 			case 16:
 			{
-				BitArray bits3 = rensaRelBinaryEncoding.GRAI96ToBinary(company, item, serNo, GRAIFilterValue.AllOthers);
-				binaryStr = RensaRelCommon.BitArray2BinaryString(bits3);
-				RensaRelCommon.BitArray2Bytes(bits3);
-				hexStr = RensaRelCommon.BitArray2HexString(bits3);
+				BitArray grai96Bits = rensaRelBinaryEncoding.GRAI96ToBinary(company, item, serNo, GRAIFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(grai96Bits);
+				RensaRelCommon.BitArray2Bytes(grai96Bits);
+				hexStr = RensaRelCommon.BitArray2HexString(grai96Bits);
 				crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
@@ -118,10 +118,10 @@ namespace BarCode
 			case 11:
 			case 17:
 			{
-				BitArray bits5 = rensaRelBinaryEncoding.GIAI96ToBinary(company, item, serNo, GIAIFilterValue.AllOthers);
-				binaryStr = RensaRelCommon.BitArray2BinaryString(bits5);
-				RensaRelCommon.BitArray2Bytes(bits5);
-				hexStr = RensaRelCommon.BitArray2HexString(bits5);
+				BitArray giai96Bits = rensaRelBinaryEncoding.GIAI96ToBinary(company, item, serNo, GIAIFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(giai96Bits);
+				RensaRelCommon.BitArray2Bytes(giai96Bits);
+				hexStr = RensaRelCommon.BitArray2HexString(giai96Bits);
 				crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
@@ -129,46 +129,46 @@ namespace BarCode
 			case 19:
 			case 20:
 			{
-				BitArray bits2 = rensaRelBinaryEncoding.GDTI96ToBinary(company, item, serNo, GDTIFilterValue.AllOthers);
-				binaryStr = RensaRelCommon.BitArray2BinaryString(bits2);
-				RensaRelCommon.BitArray2Bytes(bits2);
-				hexStr = RensaRelCommon.BitArray2HexString(bits2);
+				BitArray gdti96Bits = rensaRelBinaryEncoding.GDTI96ToBinary(company, item, serNo, GDTIFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(gdti96Bits);
+				RensaRelCommon.BitArray2Bytes(gdti96Bits);
+				hexStr = RensaRelCommon.BitArray2HexString(gdti96Bits);
 				crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 21:
 			{
-				BitArray bits10 = rensaRelBinaryEncoding.GSRN96ToBinary(company, item, serNo, GSRNFilterValue.AllOthers);
-				binaryStr = RensaRelCommon.BitArray2BinaryString(bits10);
-				RensaRelCommon.BitArray2Bytes(bits10);
-				hexStr = RensaRelCommon.BitArray2HexString(bits10);
+				BitArray gsrn96Bits = rensaRelBinaryEncoding.GSRN96ToBinary(company, item, serNo, GSRNFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(gsrn96Bits);
+				RensaRelCommon.BitArray2Bytes(gsrn96Bits);
+				hexStr = RensaRelCommon.BitArray2HexString(gsrn96Bits);
 				crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 22:
 			{
-				BitArray bits6 = rensaRelBinaryEncoding.GSRNPToBinary(company, item, serNo, GSRNFilterValue.AllOthers);
-				binaryStr = RensaRelCommon.BitArray2BinaryString(bits6);
-				RensaRelCommon.BitArray2Bytes(bits6);
-				hexStr = RensaRelCommon.BitArray2HexString(bits6);
+				BitArray gsrnpBits = rensaRelBinaryEncoding.GSRNPToBinary(company, item, serNo, GSRNFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(gsrnpBits);
+				RensaRelCommon.BitArray2Bytes(gsrnpBits);
+				hexStr = RensaRelCommon.BitArray2HexString(gsrnpBits);
 				crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 23:
 			{
-				BitArray bits = rensaRelBinaryEncoding.CPI96ToBinary(company, item, indicator, serNo, CPIFilterValue.AllOthers);
-				binaryStr = RensaRelCommon.BitArray2BinaryString(bits);
-				RensaRelCommon.BitArray2Bytes(bits);
-				hexStr = RensaRelCommon.BitArray2HexString(bits);
+				BitArray cpi96Bits = rensaRelBinaryEncoding.CPI96ToBinary(company, item, indicator, serNo, CPIFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(cpi96Bits);
+				RensaRelCommon.BitArray2Bytes(cpi96Bits);
+				hexStr = RensaRelCommon.BitArray2HexString(cpi96Bits);
 				crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 24:
 			{
-				BitArray bits9 = rensaRelBinaryEncoding.SGCN96ToBinary(company, item, serNo, SGCNFilterValue.AllOthers);
-				binaryStr = RensaRelCommon.BitArray2BinaryString(bits9);
-				RensaRelCommon.BitArray2Bytes(bits9);
-				hexStr = RensaRelCommon.BitArray2HexString(bits9);
+				BitArray sgcn96Bits = rensaRelBinaryEncoding.SGCN96ToBinary(company, item, serNo, SGCNFilterValue.AllOthers);
+				binaryStr = RensaRelCommon.BitArray2BinaryString(sgcn96Bits);
+				RensaRelCommon.BitArray2Bytes(sgcn96Bits);
+				hexStr = RensaRelCommon.BitArray2HexString(sgcn96Bits);
 				crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
