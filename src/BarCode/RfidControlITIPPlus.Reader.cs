@@ -155,43 +155,43 @@ namespace BarCode
 
 		private bool Open()
 		{
-			string text = ConfigurationManager.AppSettings["RfidComPorts"];
-			string text2 = ConfigurationManager.AppSettings["RfidIP"];
-			string text3 = ConfigurationManager.AppSettings["RfidPort"];
-			string text4 = ConfigurationManager.AppSettings["RfidAddr"];
-			string text5 = ConfigurationManager.AppSettings["RfidComBauds"];
-			string text6 = ConfigurationManager.AppSettings["RfidDb"];
-			string text7 = ConfigurationManager.AppSettings["IsRfidAuto"];
-			int num = 1;
-			int num2 = 0;
-			byte b = byte.MaxValue;
+			string comPort = ConfigurationManager.AppSettings["RfidComPorts"];
+			string ip = ConfigurationManager.AppSettings["RfidIP"];
+			string port = ConfigurationManager.AppSettings["RfidPort"];
+			string comAddr = ConfigurationManager.AppSettings["RfidAddr"];
+			string comBaud = ConfigurationManager.AppSettings["RfidComBauds"];
+			string rfidDb = ConfigurationManager.AppSettings["RfidDb"];
+			string isAuto = ConfigurationManager.AppSettings["IsRfidAuto"];
+			int portNumber = 1;
+			int baudIndex = 0;
+			byte address = byte.MaxValue;
 			try
 			{
 				// Accepts "COM3" or "COM3:" as 3. If any parse throws, values not yet assigned
 				// keep their defaults of 1, 0 and 255.
-				num = Convert.ToInt32(text.Replace("COM", "").Replace(":", ""));
-				num2 = Convert.ToInt32(text5);
-				if (num2 >= 3)
+				portNumber = Convert.ToInt32(comPort.Replace("COM", "").Replace(":", ""));
+				baudIndex = Convert.ToInt32(comBaud);
+				if (baudIndex >= 3)
 				{
 					// Baud indexes of 3 or more are shifted by 2, e.g. 3 becomes 5.
-					num2 += 2;
+					baudIndex += 2;
 				}
-				b = Convert.ToByte(text4);
+				address = Convert.ToByte(comAddr);
 			}
 			catch
 			{
 			}
-			if (this.OpenReader(num, num2, b))
+			if (this.OpenReader(portNumber, baudIndex, address))
 			{
-				byte b2 = 0;
-				byte[] array = new byte[2];
-				byte b3 = 0;
-				byte b4 = 0;
-				byte b5 = 0;
-				byte b6 = 0;
-				byte b7 = 0;
-				byte b8 = 0;
-				Global.g_fm.reader18.GetReaderInformation(ref b2, array, ref b3, ref b4, ref b5, ref b6, ref b7, ref b8);
+				byte comAdr = 0;
+				byte[] versionInfo = new byte[2];
+				byte readerType = 0;
+				byte trType = 0;
+				byte dmaxfre = 0;
+				byte dminfre = 0;
+				byte powerdBm = 0;
+				byte scanTime = 0;
+				Global.g_fm.reader18.GetReaderInformation(ref comAdr, versionInfo, ref readerType, ref trType, ref dmaxfre, ref dminfre, ref powerdBm, ref scanTime);
 				return true;
 			}
 			return false;
@@ -199,26 +199,26 @@ namespace BarCode
 
 		private bool OpenReader(int comport, int Baud, byte Addr)
 		{
-			int num = 30;
-			byte b = 0;
-			num = 30;
-			int num2 = -1;
+			int cmdRet = 30;
+			byte baud = 0;
+			cmdRet = 30;
+			int comPortHandle = -1;
 			Cursor = Cursors.WaitCursor;
-			string text = Global.PrinterPorts;
+			string port = Global.PrinterPorts;
 			try
 			{
 				// With no printer port configured, the reader is opened with port 0 and baud 0,
 				// not with the configured comport.
 				if (Global.PrinterPorts == "")
 				{
-					byte b2 = Convert.ToByte(Baud);
-					if (b2 > 2)
+					byte tmpBaud = Convert.ToByte(Baud);
+					if (tmpBaud > 2)
 					{
-						b2 = Convert.ToByte(b2 + 2);
+						tmpBaud = Convert.ToByte(tmpBaud + 2);
 					}
-					num = Global.g_fm.reader18.OpenByCom(0, ref Addr, 0);
-					num2 = comport;
-					if (num == 0 && (b == 53 || b == 48))
+					cmdRet = Global.g_fm.reader18.OpenByCom(0, ref Addr, 0);
+					comPortHandle = comport;
+					if (cmdRet == 0 && (baud == 53 || baud == 48))
 					{
 						MessageBox.Show("串口通讯错误", "信息提示");
 						Global.g_fm.reader18.CloseByCom();
@@ -227,16 +227,16 @@ namespace BarCode
 				}
 				else
 				{
-					text = text.Trim();
-					num2 = comport;
-					num = Global.g_fm.reader18.OpenByCom(comport, ref Addr, (byte)Baud);
+					port = port.Trim();
+					comPortHandle = comport;
+					cmdRet = Global.g_fm.reader18.OpenByCom(comport, ref Addr, (byte)Baud);
 					// Code 53 is reported in a message box and treated as success.
-					if (num == 53)
+					if (cmdRet == 53)
 					{
 						MessageBox.Show("串口已打开", "信息提示");
 						return true;
 					}
-					if (num == 0 && (b == 53 || b == 48))
+					if (cmdRet == 0 && (baud == 53 || baud == 48))
 					{
 						MessageBox.Show("串口通讯错误", "信息提示");
 						Global.g_fm.reader18.CloseByCom();
@@ -248,13 +248,13 @@ namespace BarCode
 			{
 				Cursor = Cursors.Default;
 			}
-			if (num2 == -1 && num == 48)
+			if (comPortHandle == -1 && cmdRet == 48)
 			{
 				MessageBox.Show("串口通讯错误", "信息提示");
 			}
-			if (num2 != -1 && num != 53 && num != 48 && b == 0 && text.Length > 4)
+			if (comPortHandle != -1 && cmdRet != 53 && cmdRet != 48 && baud == 0 && port.Length > 4)
 			{
-				int.TryParse(text.Length > 4 ? text.Substring(3, text.Length - 4) : "", out comport);
+				int.TryParse(port.Length > 4 ? port.Substring(3, port.Length - 4) : "", out comport);
 			}
 			// Every path that reaches here returns true, whatever num holds.
 			return true;
@@ -268,36 +268,36 @@ namespace BarCode
 
 		private void Inventory(bool IsTID)
 		{
-			int num = 0;
-			int num2 = 0;
-			byte b = 1;
+			int tagCount = 0;
+			int totalLen = 0;
+			byte comAdr = 1;
 			byte[] array = new byte[5000];
-			byte b2 = 0;
-			byte b3 = 0;
-			byte b4 = 0;
-			int num3;
+			byte adrTID = 0;
+			byte lenTID = 0;
+			byte tidFlag = 0;
+			int i;
 			if (IsTID)
 			{
-				b4 = 1;
-				b3 = 6;
+				tidFlag = 1;
+				lenTID = 6;
 			}
 			List<string> list = new List<string>();
-			int num4 = Global.g_fm.reader18.Inventory_G2(ref b, b2, b3, b4, list, ref num2, ref num);
+			int returnCode = Global.g_fm.reader18.Inventory_G2(ref comAdr, adrTID, lenTID, tidFlag, list, ref totalLen, ref tagCount);
 			// Results are used only for these return codes and only when at least one tag was
 			// counted.
-			if ((num4 == 1 || num4 == 2 || num4 == 3 || num4 == 4 || num4 == 251 || num4 == 48) && num != 0)
+			if ((returnCode == 1 || returnCode == 2 || returnCode == 3 || returnCode == 4 || returnCode == 251 || returnCode == 48) && tagCount != 0)
 			{
 				// Each tag overwrites the same text box, so only the last tag found stays shown.
-				for (num3 = 0; num3 < num; num3++)
+				for (i = 0; i < tagCount; i++)
 				{
 					if (IsTID)
 					{
-						this.gbcl.RfidId = list[num3];
+						this.gbcl.RfidId = list[i];
 						this.crownTextBox2.Text = this.gbcl.RfidId;
 					}
 					else
 					{
-						this.gbcl.RfidContent = list[num3];
+						this.gbcl.RfidContent = list[i];
 						this.crownTextBox9.Text = this.gbcl.RfidContent;
 					}
 				}
@@ -324,12 +324,12 @@ namespace BarCode
 			}
 			// Byte count of the EPC, e.g. 24 hex digits give 12. Convert.ToByte throws
 			// OverflowException once the string exceeds 511 characters.
-			byte b = Convert.ToByte(epc.Length / 2);
+			byte epcLen = Convert.ToByte(epc.Length / 2);
 			Convert.ToByte(epc.Length / 4);
-			byte[] array2 = new byte[b];
+			byte[] epcBytes = new byte[epcLen];
 			try
 			{
-				array2 = this.HexStringToByteArray(epc);
+				epcBytes = this.HexStringToByteArray(epc);
 				this.fPassWord = this.HexStringToByteArray(pwd);
 			}
 			catch (FormatException)
@@ -340,7 +340,7 @@ namespace BarCode
 			{
 				return false;
 			}
-			this.fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref this.fComAdr, this.fPassWord, array2, b, ref this.ferrorcode);
+			this.fCmdRet = Global.g_fm.reader18.WriteEPC_G2(ref this.fComAdr, this.fPassWord, epcBytes, epcLen, ref this.ferrorcode);
 			if (this.fCmdRet == 0)
 			{
 				return true;
@@ -375,12 +375,12 @@ namespace BarCode
 			}
 			// Here the count passed to KillTag_G2 is in 16-bit words, while WriteEpc passes bytes.
 			// For example, 24 hex digits give 6 words here and 12 bytes there.
-			byte b = Convert.ToByte(epc.Length / 4);
+			byte epcWords = Convert.ToByte(epc.Length / 4);
 			Convert.ToByte(epc.Length / 2);
-			byte[] array = new byte[b];
+			byte[] epcBytes = new byte[epcWords];
 			try
 			{
-				array = this.HexStringToByteArray(epc);
+				epcBytes = this.HexStringToByteArray(epc);
 				this.fPassWord = this.HexStringToByteArray(pwd);
 			}
 			catch (FormatException)
@@ -391,7 +391,7 @@ namespace BarCode
 			{
 				return false;
 			}
-			this.fCmdRet = Global.g_fm.reader18.KillTag_G2(ref this.fComAdr, array, b, this.fPassWord, this.Maskadr, this.MaskLen, ref this.ferrorcode);
+			this.fCmdRet = Global.g_fm.reader18.KillTag_G2(ref this.fComAdr, epcBytes, epcWords, this.fPassWord, this.Maskadr, this.MaskLen, ref this.ferrorcode);
 			if (this.fCmdRet == 0)
 			{
 				return true;
