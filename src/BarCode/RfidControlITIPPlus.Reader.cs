@@ -53,13 +53,13 @@ namespace BarCode
 
 		private bool GetReaderInfomation()
 		{
-			byte b = 0;
-			byte[] array = new byte[2];
-			byte b2 = 0;
-			byte b3 = 0;
-			byte b4 = 0;
-			byte b5 = 0;
-			byte b6 = 0;
+			byte trType = 0;
+			byte[] versionInfo = new byte[2];
+			byte readerType = 0;
+			byte scanTime = 0;
+			byte dmaxfre = 0;
+			byte dminfre = 0;
+			byte powerdBm = 0;
 			this.Edit_Version.Text = "";
 			this.Edit_ComAdr.Text = "";
 			this.Edit_scantime.Text = "";
@@ -71,74 +71,74 @@ namespace BarCode
 			this.Edit_dmaxfre.Text = "";
 			// fComAdr is filled by the reader. If the call fails, the fields cleared above stay
 			// empty.
-			this.fCmdRet = Global.g_fm.reader18.GetReaderInformation(ref this.fComAdr, array, ref b2, ref b, ref b4, ref b5, ref b6, ref b3);
+			this.fCmdRet = Global.g_fm.reader18.GetReaderInformation(ref this.fComAdr, versionInfo, ref readerType, ref trType, ref dmaxfre, ref dminfre, ref powerdBm, ref scanTime);
 			if (this.fCmdRet == 0)
 			{
-				this.Edit_Version.Text = ((int)array[0]).ToString("D2") + "." + ((int)array[1]).ToString("D2");
+				this.Edit_Version.Text = ((int)versionInfo[0]).ToString("D2") + "." + ((int)versionInfo[1]).ToString("D2");
 				this.Edit_ComAdr.Text = ((int)this.fComAdr).ToString("x2");
-				this.Edit_scantime.Text = ((int)b3).ToString("D2") + "*100ms";
-				this.Edit_powerdBm.Text = ((int)b6).ToString("D2");
-				// Band code takes the top two bits of b4 as bits 3-2 and the top two bits of b5 as
-				// bits 1-0. For example, b4=0x40 and b5=0x80 give 4|2 = 6. Codes outside 0-4 match
+				this.Edit_scantime.Text = ((int)scanTime).ToString("D2") + "*100ms";
+				this.Edit_powerdBm.Text = ((int)powerdBm).ToString("D2");
+				// Band code takes the top two bits of dmaxfre as bits 3-2 and the top two bits of dminfre as
+				// bits 1-0. For example, dmaxfre=0x40 and dminfre=0x80 give 4|2 = 6. Codes outside 0-4 match
 				// no branch and leave fdminfre/fdmaxfre at their previous values.
-				byte b8 = Convert.ToByte((b4 & 0xC0) >> 4 | b5 >> 6);
-				byte b9 = b8;
-				if (b9 != 0)
+				byte band = Convert.ToByte((dmaxfre & 0xC0) >> 4 | dminfre >> 6);
+				byte bandCode = band;
+				if (bandCode != 0)
 				{
-					if (b9 != 1)
+					if (bandCode != 1)
 					{
-						if (b9 != 2)
+						if (bandCode != 2)
 						{
-							if (b9 != 3)
+							if (bandCode != 3)
 							{
-								if (b9 == 4)
+								if (bandCode == 4)
 								{
-									this.fdminfre = 865.1 + (b5 & 0x3F) * 0.2;
-									this.fdmaxfre = 865.1 + (b4 & 0x3F) * 0.2;
+									this.fdminfre = 865.1 + (dminfre & 0x3F) * 0.2;
+									this.fdmaxfre = 865.1 + (dmaxfre & 0x3F) * 0.2;
 								}
 							}
 							else
 							{
-								this.fdminfre = 917.1 + (b5 & 0x3F) * 0.2;
-								this.fdmaxfre = 917.1 + (b4 & 0x3F) * 0.2;
+								this.fdminfre = 917.1 + (dminfre & 0x3F) * 0.2;
+								this.fdmaxfre = 917.1 + (dmaxfre & 0x3F) * 0.2;
 							}
 						}
 						else
 						{
 							// This band steps by 0.5 MHz, so index 10 gives 902.75 + 10*0.5 =
 							// 907.75 MHz.
-							this.fdminfre = 902.75 + (b5 & 0x3F) * 0.5;
-							this.fdmaxfre = 902.75 + (b4 & 0x3F) * 0.5;
+							this.fdminfre = 902.75 + (dminfre & 0x3F) * 0.5;
+							this.fdmaxfre = 902.75 + (dmaxfre & 0x3F) * 0.5;
 						}
 					}
 					else
 					{
-						this.fdminfre = 920.125 + (b5 & 0x3F) * 0.25;
-						this.fdmaxfre = 920.125 + (b4 & 0x3F) * 0.25;
+						this.fdminfre = 920.125 + (dminfre & 0x3F) * 0.25;
+						this.fdmaxfre = 920.125 + (dmaxfre & 0x3F) * 0.25;
 					}
 				}
 				else
 				{
 					// The low six bits of each byte are a channel index. For example, index 5
 					// gives 902.6 + 5*0.4 = 904.6 MHz.
-					this.fdminfre = 902.6 + (b5 & 0x3F) * 0.4;
-					this.fdmaxfre = 902.6 + (b4 & 0x3F) * 0.4;
+					this.fdminfre = 902.6 + (dminfre & 0x3F) * 0.4;
+					this.fdmaxfre = 902.6 + (dmaxfre & 0x3F) * 0.4;
 				}
 				this.Edit_dminfre.Text = Convert.ToString(this.fdminfre) + "MHz";
 				this.Edit_dmaxfre.Text = Convert.ToString(this.fdmaxfre) + "MHz";
-				if (b2 == 3)
+				if (readerType == 3)
 				{
 					this.Edit_Type.Text = "";
 				}
-				if (b2 == 6)
+				if (readerType == 6)
 				{
 					this.Edit_Type.Text = "";
 				}
-				if (b2 == 9)
+				if (readerType == 9)
 				{
 					this.Edit_Type.Text = "UHFReader18";
 				}
-				if ((b & 2) == 2)
+				if ((trType & 2) == 2)
 				{
 					this.ISO180006B.Checked = true;
 					this.EPCC1G2.Checked = true;
