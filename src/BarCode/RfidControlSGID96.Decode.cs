@@ -23,33 +23,33 @@ namespace BarCode
         private void DeCoding(string epc)
         {
             //search from epc
-            RensaRelBinaryDecoding hcbd = new RensaRelBinaryDecoding();
-            // array[0] is the EPC header byte and drives the first switch. An input that yields no
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
+            // epcBytes[0] is the EPC header byte and drives the first switch. An input that yields no
             // bytes has no header to read.
-            byte[] array = HexString2Bytes(epc);
+            byte[] epcBytes = HexString2Bytes(epc);
             // The decoded string is expected to be a tag URI whose fifth ':'-separated part holds
             // the dotted fields. For example, "urn:epc:tag:sgtin-96:3.0614141.812345.6789" gives
             // Split(':')[4] = "3.0614141.812345.6789". Every case below indexes into that part.
-            string outepc = hcbd.DeCoding2TagFormat(array);
+            string decodedTagUri = rensaRelBinaryDecoding.DeCoding2TagFormat(epcBytes);
 
-            RensaRelBinaryEncoding hcbe = new RensaRelBinaryEncoding();
-            string text5 = "";
-            string text6 = "";
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
+            string bitStr = "";
+            string hexStr = "";
             // These three start from the current form text. A scheme whose URI has fewer fields
             // leaves the matching variable unchanged, and its old text is what gets passed to the
             // encoder and written back.
-            string hext = crownTextBox4.Text;
-            string text10 = crownTextBox5.Text;
-            string text12 = crownTextBox7.Text;
-            string v;
+            string companyPrefix = crownTextBox4.Text;
+            string itemReference = crownTextBox5.Text;
+            string serialNumber = crownTextBox7.Text;
+            string indicator;
             byte header;
             // This default is only replaced in the cases that split off a leading indicator or
             // extension digit. The other cases set crownComboBox6 to 0 directly.
-            v = crownComboBox6.SelectedIndex.ToString();
+            indicator = crownComboBox6.SelectedIndex.ToString();
             // Each case maps one header value to a scheme. It selects the scheme in
             // crownComboBox1, which the second switch reads back to build the URIs. Headers with
             // no case, and the empty cases at the end, leave every form field as it was.
-            switch (header = array[0])
+            switch (header = epcBytes[0])
             {
                 case 0x3E://select GDTI-174
                     // Field 0 of the dotted part is the filter value. Convert.ToInt16 throws
@@ -58,416 +58,416 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 20;
                     // The filter combo's index is cast straight to the scheme's filter enum
                     // further down. This relies on the list order matching the enum values.
-                    crownComboBox7.SelectedIndex = Convert.ToInt16((outepc.Split(':')[4]).Split('.')[0]);
-                    hext = (outepc.Split(':')[4]).Split('.')[1];
-                    text10 = (outepc.Split(':')[4]).Split('.')[2];
-                    text12 = (outepc.Split(':')[4]).Split('.')[3];
-                    BitArray ff12_6 = hcbe.GDTI174ToBinary(hext, text10, text12, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((decodedTagUri.Split(':')[4]).Split('.')[0]);
+                    companyPrefix = (decodedTagUri.Split(':')[4]).Split('.')[1];
+                    itemReference = (decodedTagUri.Split(':')[4]).Split('.')[2];
+                    serialNumber = (decodedTagUri.Split(':')[4]).Split('.')[3];
+                    BitArray gdti174Bits = rensaRelBinaryEncoding.GDTI174ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     // The same BitArray is rendered twice: as a string of '0'/'1' characters for
                     // crownTextBox10, and as hex for crownTextBox9.
-                    text5 = RensaRelCommon.BitArray2BinaryString(ff12_6);
-                    RensaRelCommon.BitArray2Bytes(ff12_6);
-                    text6 = RensaRelCommon.BitArray2HexString(ff12_6);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(gdti174Bits);
+                    RensaRelCommon.BitArray2Bytes(gdti174Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(gdti174Bits);
                     crownComboBox1.SelectedIndex = 20;
                     // The form is written only after encoding succeeds. If an earlier parse or
                     // conversion throws, the text boxes keep their previous contents.
-                    crownTextBox4.Text = hext;
-                    crownTextBox5.Text = text10;
-                    crownTextBox7.Text = text12;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = text6;
-                    crownTextBox10.Text = text5;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case 0x3A://select GDTI-113
                     crownComboBox1.SelectedIndex = 19;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16((outepc.Split(':')[4]).Split('.')[0]);
-                    hext = (outepc.Split(':')[4]).Split('.')[1];
-                    text10 = (outepc.Split(':')[4]).Split('.')[2];
-                    text12 = (outepc.Split(':')[4]).Split('.')[3];
-                    BitArray ff12_5 = hcbe.GDTI113ToBinary(hext, text10, text12, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    text5 = RensaRelCommon.BitArray2BinaryString(ff12_5);
-                    RensaRelCommon.BitArray2Bytes(ff12_5);
-                    text6 = RensaRelCommon.BitArray2HexString(ff12_5);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((decodedTagUri.Split(':')[4]).Split('.')[0]);
+                    companyPrefix = (decodedTagUri.Split(':')[4]).Split('.')[1];
+                    itemReference = (decodedTagUri.Split(':')[4]).Split('.')[2];
+                    serialNumber = (decodedTagUri.Split(':')[4]).Split('.')[3];
+                    BitArray gdti113Bits = rensaRelBinaryEncoding.GDTI113ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(gdti113Bits);
+                    RensaRelCommon.BitArray2Bytes(gdti113Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(gdti113Bits);
                     crownComboBox1.SelectedIndex = 19;
-                    crownTextBox4.Text = hext;
-                    crownTextBox5.Text = text10;
-                    crownTextBox7.Text = text12;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = text6;
-                    crownTextBox10.Text = text5;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case 0x2C://select GDTI-96
                     crownComboBox1.SelectedIndex = 18;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16((outepc.Split(':')[4]).Split('.')[0]);
-                    hext = (outepc.Split(':')[4]).Split('.')[1];
-                    text10 = (outepc.Split(':')[4]).Split('.')[2];
-                    text12 = (outepc.Split(':')[4]).Split('.')[3];
-                    BitArray ff12_4 = hcbe.GDTI96ToBinary(hext, text10, text12, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    text5 = RensaRelCommon.BitArray2BinaryString(ff12_4);
-                    RensaRelCommon.BitArray2Bytes(ff12_4);
-                    text6 = RensaRelCommon.BitArray2HexString(ff12_4);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((decodedTagUri.Split(':')[4]).Split('.')[0]);
+                    companyPrefix = (decodedTagUri.Split(':')[4]).Split('.')[1];
+                    itemReference = (decodedTagUri.Split(':')[4]).Split('.')[2];
+                    serialNumber = (decodedTagUri.Split(':')[4]).Split('.')[3];
+                    BitArray gdti96Bits = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(gdti96Bits);
+                    RensaRelCommon.BitArray2Bytes(gdti96Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(gdti96Bits);
                     crownComboBox1.SelectedIndex = 18;
-                    crownTextBox4.Text = hext;
-                    crownTextBox5.Text = text10;
-                    crownTextBox7.Text = text12;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = text6;
-                    crownTextBox10.Text = text5;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case 0x2D://select GSRN-96
                     crownComboBox1.SelectedIndex = 21;
                     // The GSRN tag URI has only filter, company prefix and service reference.
-                    // text12 is therefore not taken from the URI and still holds crownTextBox7's
+                    // serialNumber is therefore not taken from the URI and still holds crownTextBox7's
                     // earlier text.
-                    crownComboBox7.SelectedIndex = Convert.ToInt16((outepc.Split(':')[4]).Split('.')[0]);
-                    hext = (outepc.Split(':')[4]).Split('.')[1];
-                    text10 = (outepc.Split(':')[4]).Split('.')[2];
-                    BitArray ff12_3 = hcbe.GSRNPToBinary(hext, text10, text12, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                    text5 = RensaRelCommon.BitArray2BinaryString(ff12_3);
-                    RensaRelCommon.BitArray2Bytes(ff12_3);
-                    text6 = RensaRelCommon.BitArray2HexString(ff12_3);
-                    crownTextBox4.Text = hext;
-                    crownTextBox5.Text = text10;
-                    crownTextBox7.Text = text12;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((decodedTagUri.Split(':')[4]).Split('.')[0]);
+                    companyPrefix = (decodedTagUri.Split(':')[4]).Split('.')[1];
+                    itemReference = (decodedTagUri.Split(':')[4]).Split('.')[2];
+                    BitArray gsrn96Bits = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(gsrn96Bits);
+                    RensaRelCommon.BitArray2Bytes(gsrn96Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(gsrn96Bits);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = text6;
-                    crownTextBox10.Text = text5;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case 0x2E://GSRNP-96
                     crownComboBox1.SelectedIndex = 22;
                     // Same field layout as GSRN-96: filter, company prefix and reference, with no
                     // third data field.
-                    crownComboBox7.SelectedIndex = Convert.ToInt16((outepc.Split(':')[4]).Split('.')[0]);
-                    hext = (outepc.Split(':')[4]).Split('.')[1];
-                    text10 = (outepc.Split(':')[4]).Split('.')[2];
-                    BitArray ff12_2 = hcbe.GSRNPToBinary(hext, text10, text12, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                    text5 = RensaRelCommon.BitArray2BinaryString(ff12_2);
-                    RensaRelCommon.BitArray2Bytes(ff12_2);
-                    text6 = RensaRelCommon.BitArray2HexString(ff12_2);
-                    crownTextBox4.Text = hext;
-                    crownTextBox5.Text = text10;
-                    crownTextBox7.Text = text12;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((decodedTagUri.Split(':')[4]).Split('.')[0]);
+                    companyPrefix = (decodedTagUri.Split(':')[4]).Split('.')[1];
+                    itemReference = (decodedTagUri.Split(':')[4]).Split('.')[2];
+                    BitArray gsrnp96Bits = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(gsrnp96Bits);
+                    RensaRelCommon.BitArray2Bytes(gsrnp96Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(gsrnp96Bits);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = text6;
-                    crownTextBox10.Text = text5;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case 0x30://select SGTIN-96
                     crownComboBox1.SelectedIndex = 3;
                     // For SGTIN-96 the third field starts with the indicator digit. For example,
-                    // "812345" gives v = "8" and text10 = "12345".
-                    crownComboBox7.SelectedIndex = Convert.ToInt16((outepc.Split(':')[4]).Split('.')[0]);
-                    hext = (outepc.Split(':')[4]).Split('.')[1];
-                    text10 = (outepc.Split(':')[4]).Split('.')[2];
+                    // "812345" gives indicator = "8" and itemReference = "12345".
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((decodedTagUri.Split(':')[4]).Split('.')[0]);
+                    companyPrefix = (decodedTagUri.Split(':')[4]).Split('.')[1];
+                    itemReference = (decodedTagUri.Split(':')[4]).Split('.')[2];
                     // Substring(0, 1) throws ArgumentOutOfRangeException if the item reference
                     // field is empty. That is why only the length of the remainder is checked on
                     // the next line.
-                    v = text10.Substring(0, 1);
+                    indicator = itemReference.Substring(0, 1);
                     // A single-digit field leaves an empty item reference, not a failed Substring.
-                    if (text10.Length > 1) text10 = text10.Substring(1, text10.Length - 1); else text10 = "";
-                    text12 = (outepc.Split(':')[4]).Split('.')[3];
+                    if (itemReference.Length > 1) itemReference = itemReference.Substring(1, itemReference.Length - 1); else itemReference = "";
+                    serialNumber = (decodedTagUri.Split(':')[4]).Split('.')[3];
                     // The indicator digit travels separately from the item reference, so the
                     // encoder receives both parts.
-                    BitArray ff12_10 = hcbe.SGTIN96ToBinary(hext, text10, v, text12, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                    text5 = RensaRelCommon.BitArray2BinaryString(ff12_10);
-                    RensaRelCommon.BitArray2Bytes(ff12_10);
-                    text6 = RensaRelCommon.BitArray2HexString(ff12_10);
-                    crownTextBox4.Text = hext;
-                    crownTextBox5.Text = text10;
-                    crownTextBox7.Text = text12;
+                    BitArray sgtin96Bits = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(sgtin96Bits);
+                    RensaRelCommon.BitArray2Bytes(sgtin96Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(sgtin96Bits);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     // The indicator digit becomes the crownComboBox6 index. This requires entry n
                     // of that list to stand for digit n, because the second switch writes the
                     // index back as the digit.
-                    crownComboBox6.SelectedIndex = System.Convert.ToInt32(v); ;
-                    crownTextBox9.Text = text6;
-                    crownTextBox10.Text = text5;
+                    crownComboBox6.SelectedIndex = System.Convert.ToInt32(indicator); ;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case 0x31://select SSCC-96
                     crownComboBox1.SelectedIndex = 5;
                     // The SSCC tag URI has filter, company prefix and serial reference only.
-                    // text12 keeps its earlier form value.
-                    crownComboBox7.SelectedIndex = Convert.ToInt16((outepc.Split(':')[4]).Split('.')[0]);
-                    hext = (outepc.Split(':')[4]).Split('.')[1];
-                    text10 = (outepc.Split(':')[4]).Split('.')[2];
+                    // serialNumber keeps its earlier form value.
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((decodedTagUri.Split(':')[4]).Split('.')[0]);
+                    companyPrefix = (decodedTagUri.Split(':')[4]).Split('.')[1];
+                    itemReference = (decodedTagUri.Split(':')[4]).Split('.')[2];
                     // The first digit of the serial reference is the extension digit. It is split
-                    // off the same way as the SGTIN indicator, so "3123456" gives v = "3" and
-                    // text10 = "123456".
-                    v = text10.Substring(0, 1);
-                    if (text10.Length > 1) text10 = text10.Substring(1, text10.Length - 1); else text10 = "";
-                    BitArray ff12_9 = hcbe.SSCC96ToBinary(hext, text10, v, text12, (SSCCFilterValue)crownComboBox7.SelectedIndex);
-                    text5 = RensaRelCommon.BitArray2BinaryString(ff12_9);
-                    RensaRelCommon.BitArray2Bytes(ff12_9);
-                    text6 = RensaRelCommon.BitArray2HexString(ff12_9);
-                    crownTextBox4.Text = hext;
-                    crownTextBox5.Text = text10;
-                    crownTextBox7.Text = text12;
-                    crownComboBox6.SelectedIndex = System.Convert.ToInt32(v); ;
-                    crownTextBox9.Text = text6;
-                    crownTextBox10.Text = text5;
+                    // off the same way as the SGTIN indicator, so "3123456" gives indicator = "3" and
+                    // itemReference = "123456".
+                    indicator = itemReference.Substring(0, 1);
+                    if (itemReference.Length > 1) itemReference = itemReference.Substring(1, itemReference.Length - 1); else itemReference = "";
+                    BitArray sscc96Bits = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(sscc96Bits);
+                    RensaRelCommon.BitArray2Bytes(sscc96Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(sscc96Bits);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
+                    crownComboBox6.SelectedIndex = System.Convert.ToInt32(indicator); ;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case 0x39://select SGLN-195                         
                     crownComboBox1.SelectedIndex = 15;
                     // SGLN has filter, company prefix, location reference and extension. The
-                    // extension goes into text12 and crownTextBox7.
-                    crownComboBox7.SelectedIndex = Convert.ToInt16((outepc.Split(':')[4]).Split('.')[0]);
-                    hext = (outepc.Split(':')[4]).Split('.')[1];
-                    text10 = (outepc.Split(':')[4]).Split('.')[2];
-                    text12 = (outepc.Split(':')[4]).Split('.')[3];
-                    BitArray ff12_13 = hcbe.SGLN195ToBinary(hext, text10, text12, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                    text5 = RensaRelCommon.BitArray2BinaryString(ff12_13);
-                    RensaRelCommon.BitArray2Bytes(ff12_13);
-                    text6 = RensaRelCommon.BitArray2HexString(ff12_13);
-                    crownTextBox4.Text = hext;
-                    crownTextBox5.Text = text10;
-                    crownTextBox7.Text = text12;
+                    // extension goes into serialNumber and crownTextBox7.
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((decodedTagUri.Split(':')[4]).Split('.')[0]);
+                    companyPrefix = (decodedTagUri.Split(':')[4]).Split('.')[1];
+                    itemReference = (decodedTagUri.Split(':')[4]).Split('.')[2];
+                    serialNumber = (decodedTagUri.Split(':')[4]).Split('.')[3];
+                    BitArray sgln195Bits = rensaRelBinaryEncoding.SGLN195ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(sgln195Bits);
+                    RensaRelCommon.BitArray2Bytes(sgln195Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(sgln195Bits);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = text6;
-                    crownTextBox10.Text = text5;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case 0x32://select SGLN-96
                     crownComboBox1.SelectedIndex = 7;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16((outepc.Split(':')[4]).Split('.')[0]);
-                    hext = (outepc.Split(':')[4]).Split('.')[1];
-                    text10 = (outepc.Split(':')[4]).Split('.')[2];
-                    text12 = (outepc.Split(':')[4]).Split('.')[3];
-                    BitArray ff12_12 = hcbe.SGLN96ToBinary(hext, text10, text12, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                    text5 = RensaRelCommon.BitArray2BinaryString(ff12_12);
-                    RensaRelCommon.BitArray2Bytes(ff12_12);
-                    text6 = RensaRelCommon.BitArray2HexString(ff12_12);
-                    crownTextBox4.Text = hext;
-                    crownTextBox5.Text = text10;
-                    crownTextBox7.Text = text12;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((decodedTagUri.Split(':')[4]).Split('.')[0]);
+                    companyPrefix = (decodedTagUri.Split(':')[4]).Split('.')[1];
+                    itemReference = (decodedTagUri.Split(':')[4]).Split('.')[2];
+                    serialNumber = (decodedTagUri.Split(':')[4]).Split('.')[3];
+                    BitArray sgln96Bits = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(sgln96Bits);
+                    RensaRelCommon.BitArray2Bytes(sgln96Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(sgln96Bits);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = text6;
-                    crownTextBox10.Text = text5;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case 0x33://select GRAI
                     crownComboBox1.SelectedIndex = 9;
                     // GRAI has filter, company prefix, asset type and serial, in that order.
-                    crownComboBox7.SelectedIndex = Convert.ToInt16((outepc.Split(':')[4]).Split('.')[0]);
-                    hext = (outepc.Split(':')[4]).Split('.')[1];
-                    text10 = (outepc.Split(':')[4]).Split('.')[2];
-                    text12 = (outepc.Split(':')[4]).Split('.')[3];
-                    BitArray ff12_8 = hcbe.GRAI96ToBinary(hext, text10, text12, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                    text5 = RensaRelCommon.BitArray2BinaryString(ff12_8);
-                    RensaRelCommon.BitArray2Bytes(ff12_8);
-                    text6 = RensaRelCommon.BitArray2HexString(ff12_8);
-                    crownTextBox4.Text = hext;
-                    crownTextBox5.Text = text10;
-                    crownTextBox7.Text = text12;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((decodedTagUri.Split(':')[4]).Split('.')[0]);
+                    companyPrefix = (decodedTagUri.Split(':')[4]).Split('.')[1];
+                    itemReference = (decodedTagUri.Split(':')[4]).Split('.')[2];
+                    serialNumber = (decodedTagUri.Split(':')[4]).Split('.')[3];
+                    BitArray grai96Bits = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(grai96Bits);
+                    RensaRelCommon.BitArray2Bytes(grai96Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(grai96Bits);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = text6;
-                    crownTextBox10.Text = text5;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case 0x37://select GRAI-170
                     crownComboBox1.SelectedIndex = 16;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16((outepc.Split(':')[4]).Split('.')[0]);
-                    hext = (outepc.Split(':')[4]).Split('.')[1];
-                    text10 = (outepc.Split(':')[4]).Split('.')[2];
-                    text12 = (outepc.Split(':')[4]).Split('.')[3];
-                    BitArray ff12_7 = hcbe.GRAI170ToBinary(hext, text10, text12, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                    text5 = RensaRelCommon.BitArray2BinaryString(ff12_7);
-                    RensaRelCommon.BitArray2Bytes(ff12_7);
-                    text6 = RensaRelCommon.BitArray2HexString(ff12_7);
-                    crownTextBox4.Text = hext;
-                    crownTextBox5.Text = text10;
-                    crownTextBox7.Text = text12;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((decodedTagUri.Split(':')[4]).Split('.')[0]);
+                    companyPrefix = (decodedTagUri.Split(':')[4]).Split('.')[1];
+                    itemReference = (decodedTagUri.Split(':')[4]).Split('.')[2];
+                    serialNumber = (decodedTagUri.Split(':')[4]).Split('.')[3];
+                    BitArray grai170Bits = rensaRelBinaryEncoding.GRAI170ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(grai170Bits);
+                    RensaRelCommon.BitArray2Bytes(grai170Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(grai170Bits);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = text6;
-                    crownTextBox10.Text = text5;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case 0x38://select GIAI-202
                     crownComboBox1.SelectedIndex = 17;
-                    // GIAI has filter, company prefix and individual asset reference only. text12
+                    // GIAI has filter, company prefix and individual asset reference only. serialNumber
                     // keeps its earlier form value.
-                    crownComboBox7.SelectedIndex = Convert.ToInt16((outepc.Split(':')[4]).Split('.')[0]);
-                    hext = (outepc.Split(':')[4]).Split('.')[1];
-                    text10 = (outepc.Split(':')[4]).Split('.')[2];
-                    BitArray ff12_11 = hcbe.GIAI202ToBinary(hext, text10, text12, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                    text5 = RensaRelCommon.BitArray2BinaryString(ff12_11);
-                    RensaRelCommon.BitArray2Bytes(ff12_11);
-                    text6 = RensaRelCommon.BitArray2HexString(ff12_11);
-                    crownTextBox4.Text = hext;
-                    crownTextBox5.Text = text10;
-                    crownTextBox7.Text = text12;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((decodedTagUri.Split(':')[4]).Split('.')[0]);
+                    companyPrefix = (decodedTagUri.Split(':')[4]).Split('.')[1];
+                    itemReference = (decodedTagUri.Split(':')[4]).Split('.')[2];
+                    BitArray giai202Bits = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(giai202Bits);
+                    RensaRelCommon.BitArray2Bytes(giai202Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(giai202Bits);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = text6;
-                    crownTextBox10.Text = text5;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case 0x34://select GIAI-96
                     crownComboBox1.SelectedIndex = 11;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16((outepc.Split(':')[4]).Split('.')[0]);
-                    hext = (outepc.Split(':')[4]).Split('.')[1];
-                    text10 = (outepc.Split(':')[4]).Split('.')[2];
-                    BitArray ff12_14 = hcbe.GIAI96ToBinary(hext, text10, text12, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                    text5 = RensaRelCommon.BitArray2BinaryString(ff12_14);
-                    RensaRelCommon.BitArray2Bytes(ff12_14);
-                    text6 = RensaRelCommon.BitArray2HexString(ff12_14);
-                    crownTextBox4.Text = hext;
-                    crownTextBox5.Text = text10;
-                    crownTextBox7.Text = text12;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((decodedTagUri.Split(':')[4]).Split('.')[0]);
+                    companyPrefix = (decodedTagUri.Split(':')[4]).Split('.')[1];
+                    itemReference = (decodedTagUri.Split(':')[4]).Split('.')[2];
+                    BitArray giai96Bits = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(giai96Bits);
+                    RensaRelCommon.BitArray2Bytes(giai96Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(giai96Bits);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = text6;
-                    crownTextBox10.Text = text5;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 // The GID URI has no filter field. Its parts start at index 0 (manager number,
                 // then object class), and the filter combo is reset to 0 by hand below.
                 case 0x35://select GID-96
                     crownComboBox1.SelectedIndex = 1;
-                    hext = (outepc.Split(':')[4]).Split('.')[0];
-                    text10 = (outepc.Split(':')[4]).Split('.')[1];
-                    // text12 is not read from the URI here. The serial passed to the encoder is
+                    companyPrefix = (decodedTagUri.Split(':')[4]).Split('.')[0];
+                    itemReference = (decodedTagUri.Split(':')[4]).Split('.')[1];
+                    // serialNumber is not read from the URI here. The serial passed to the encoder is
                     // whatever crownTextBox7 held before.
-                    BitArray ff12_15 = hcbe.GID96ToBinary(hext, text10, text12);
-                    text5 = RensaRelCommon.BitArray2BinaryString(ff12_15);
-                    RensaRelCommon.BitArray2Bytes(ff12_15);
-                    text6 = RensaRelCommon.BitArray2HexString(ff12_15);
-                    crownTextBox4.Text = hext;
-                    crownTextBox5.Text = text10;
-                    crownTextBox7.Text = text12;
+                    BitArray gid96Bits = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(gid96Bits);
+                    RensaRelCommon.BitArray2Bytes(gid96Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(gid96Bits);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     // GID has no filter, so crownComboBox7 is cleared. This keeps the other
                     // schemes' filter value from leaking into the form.
                     crownComboBox7.SelectedIndex = 0;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = text6;
-                    crownTextBox10.Text = text5;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case 0x36://select SGTIN_198
                     crownComboBox1.SelectedIndex = 14;
                     // The field layout matches SGTIN-96: filter, company prefix, indicator plus
                     // item reference, and serial.
-                    crownComboBox7.SelectedIndex = Convert.ToInt16((outepc.Split(':')[4]).Split('.')[0]);
-                    hext = (outepc.Split(':')[4]).Split('.')[1];
-                    text10 = (outepc.Split(':')[4]).Split('.')[2];
-                    v = text10.Substring(0, 1);
-                    if (text10.Length > 1) text10 = text10.Substring(1, text10.Length - 1); else text10 = "";
-                    text12 = (outepc.Split(':')[4]).Split('.')[3];
-                    BitArray ff12_16 = hcbe.SGTIN96ToBinary(hext, text10, v, text12, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                    text5 = RensaRelCommon.BitArray2BinaryString(ff12_16);
-                    RensaRelCommon.BitArray2Bytes(ff12_16);
-                    text6 = RensaRelCommon.BitArray2HexString(ff12_16);
-                    crownTextBox4.Text = hext;
-                    crownTextBox5.Text = text10;
-                    crownTextBox7.Text = text12;
-                    crownComboBox6.SelectedIndex = System.Convert.ToInt32(v); ;
-                    crownTextBox9.Text = text6;
-                    crownTextBox10.Text = text5;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((decodedTagUri.Split(':')[4]).Split('.')[0]);
+                    companyPrefix = (decodedTagUri.Split(':')[4]).Split('.')[1];
+                    itemReference = (decodedTagUri.Split(':')[4]).Split('.')[2];
+                    indicator = itemReference.Substring(0, 1);
+                    if (itemReference.Length > 1) itemReference = itemReference.Substring(1, itemReference.Length - 1); else itemReference = "";
+                    serialNumber = (decodedTagUri.Split(':')[4]).Split('.')[3];
+                    BitArray sgtin198Bits = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(sgtin198Bits);
+                    RensaRelCommon.BitArray2Bytes(sgtin198Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(sgtin198Bits);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
+                    crownComboBox6.SelectedIndex = System.Convert.ToInt32(indicator); ;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case 0x3D://select CPI-VAR
                     crownComboBox1.SelectedIndex = 34;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16((outepc.Split(':')[4]).Split('.')[0]);
-                    hext = (outepc.Split(':')[4]).Split('.')[1];
-                    text10 = (outepc.Split(':')[4]).Split('.')[2];
-                    v = "0";
-                    text12 = (outepc.Split(':')[4]).Split('.')[3];
-                    BitArray ff12_17 = hcbe.CPI_varToBinary(hext, text10, text12, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                    text5 = RensaRelCommon.BitArray2BinaryString(ff12_17);
-                    RensaRelCommon.BitArray2Bytes(ff12_17);
-                    text6 = RensaRelCommon.BitArray2HexString(ff12_17);
-                    crownTextBox4.Text = hext;
-                    crownTextBox5.Text = text10;
-                    crownTextBox7.Text = text12;
-                    crownComboBox6.SelectedIndex = System.Convert.ToInt32(v);
-                    crownTextBox9.Text = text6;
-                    crownTextBox10.Text = text5;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((decodedTagUri.Split(':')[4]).Split('.')[0]);
+                    companyPrefix = (decodedTagUri.Split(':')[4]).Split('.')[1];
+                    itemReference = (decodedTagUri.Split(':')[4]).Split('.')[2];
+                    indicator = "0";
+                    serialNumber = (decodedTagUri.Split(':')[4]).Split('.')[3];
+                    BitArray cpiVarBits = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, itemReference, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(cpiVarBits);
+                    RensaRelCommon.BitArray2Bytes(cpiVarBits);
+                    hexStr = RensaRelCommon.BitArray2HexString(cpiVarBits);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
+                    crownComboBox6.SelectedIndex = System.Convert.ToInt32(indicator);
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case 0x3C://select CPI-96
                     crownComboBox1.SelectedIndex = 23;
                     // CPI-96 splits off a leading digit the same way and passes it to the encoder
                     // as its own argument.
-                    crownComboBox7.SelectedIndex = Convert.ToInt16((outepc.Split(':')[4]).Split('.')[0]);
-                    hext = (outepc.Split(':')[4]).Split('.')[1];
-                    text10 = (outepc.Split(':')[4]).Split('.')[2];
-                    v = text10.Substring(0, 1);
-                    if (text10.Length > 1) text10 = text10.Substring(1, text10.Length - 1); else text10 = "";
-                    text12 = (outepc.Split(':')[4]).Split('.')[3];
-                    BitArray ff12_18 = hcbe.CPI96ToBinary(hext, text10, v, text12, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                    text5 = RensaRelCommon.BitArray2BinaryString(ff12_18);
-                    RensaRelCommon.BitArray2Bytes(ff12_18);
-                    text6 = RensaRelCommon.BitArray2HexString(ff12_18);
-                    crownTextBox4.Text = hext;
-                    crownTextBox5.Text = text10;
-                    crownTextBox7.Text = text12;
-                    crownComboBox6.SelectedIndex = System.Convert.ToInt32(v); ;
-                    crownTextBox9.Text = text6;
-                    crownTextBox10.Text = text5;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((decodedTagUri.Split(':')[4]).Split('.')[0]);
+                    companyPrefix = (decodedTagUri.Split(':')[4]).Split('.')[1];
+                    itemReference = (decodedTagUri.Split(':')[4]).Split('.')[2];
+                    indicator = itemReference.Substring(0, 1);
+                    if (itemReference.Length > 1) itemReference = itemReference.Substring(1, itemReference.Length - 1); else itemReference = "";
+                    serialNumber = (decodedTagUri.Split(':')[4]).Split('.')[3];
+                    BitArray cpi96Bits = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(cpi96Bits);
+                    RensaRelCommon.BitArray2Bytes(cpi96Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(cpi96Bits);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
+                    crownComboBox6.SelectedIndex = System.Convert.ToInt32(indicator); ;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case 0x3F://select SGCN-96
                     crownComboBox1.SelectedIndex = 24;
                     // SGCN has filter, company prefix, coupon reference and serial component.
-                    crownComboBox7.SelectedIndex = Convert.ToInt16((outepc.Split(':')[4]).Split('.')[0]);
-                    hext = (outepc.Split(':')[4]).Split('.')[1];
-                    text10 = (outepc.Split(':')[4]).Split('.')[2];
-                    text12 = (outepc.Split(':')[4]).Split('.')[3];
-                    BitArray ff12_19 = hcbe.SGCN96ToBinary(hext, text10, text12, (SGCNFilterValue)crownComboBox7.SelectedIndex);
-                    text5 = RensaRelCommon.BitArray2BinaryString(ff12_19);
-                    RensaRelCommon.BitArray2Bytes(ff12_19);
-                    text6 = RensaRelCommon.BitArray2HexString(ff12_19);
-                    crownTextBox4.Text = hext;
-                    crownTextBox5.Text = text10;
-                    crownTextBox7.Text = text12;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((decodedTagUri.Split(':')[4]).Split('.')[0]);
+                    companyPrefix = (decodedTagUri.Split(':')[4]).Split('.')[1];
+                    itemReference = (decodedTagUri.Split(':')[4]).Split('.')[2];
+                    serialNumber = (decodedTagUri.Split(':')[4]).Split('.')[3];
+                    BitArray sgcn96Bits = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(sgcn96Bits);
+                    RensaRelCommon.BitArray2Bytes(sgcn96Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(sgcn96Bits);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = text6;
-                    crownTextBox10.Text = text5;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case 0x3B://select ADI-VAR
                     crownComboBox1.SelectedIndex = 40;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16((outepc.Split(':')[4]).Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((decodedTagUri.Split(':')[4]).Split('.')[0]);
                     // The filter text is parsed a second time as Int32 and assigned again. The
                     // resulting SelectedIndex is the same as on the line above.
-                    int i = Convert.ToInt32((outepc.Split(':')[4]).Split('.')[0]);
+                    int i = Convert.ToInt32((decodedTagUri.Split(':')[4]).Split('.')[0]);
                     crownComboBox7.SelectedIndex = i;
-                    hext = (outepc.Split(':')[4]).Split('.')[1];
-                    text10 = (outepc.Split(':')[4]).Split('.')[2];
-                    text12 = (outepc.Split(':')[4]).Split('.')[3];
-                    BitArray ff12_20 = hcbe.ADI_varToBinary(hext, text10, text12, (ADIFilterValue)crownComboBox7.SelectedIndex);
-                    text5 = RensaRelCommon.BitArray2BinaryString(ff12_20);
-                    RensaRelCommon.BitArray2Bytes(ff12_20);
-                    text6 = RensaRelCommon.BitArray2HexString(ff12_20);
-                    crownTextBox4.Text = hext;
-                    crownTextBox5.Text = text10;
-                    crownTextBox7.Text = text12;
+                    companyPrefix = (decodedTagUri.Split(':')[4]).Split('.')[1];
+                    itemReference = (decodedTagUri.Split(':')[4]).Split('.')[2];
+                    serialNumber = (decodedTagUri.Split(':')[4]).Split('.')[3];
+                    BitArray adiVarBits = rensaRelBinaryEncoding.ADI_varToBinary(companyPrefix, itemReference, serialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(adiVarBits);
+                    RensaRelCommon.BitArray2Bytes(adiVarBits);
+                    hexStr = RensaRelCommon.BitArray2HexString(adiVarBits);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = text6;
-                    crownTextBox10.Text = text5;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case 0x40://select ITIP110
                     crownComboBox1.SelectedIndex = 37;
                     // For ITIP the dotted part has more fields than the form shows. Field 4 goes
                     // to crownTextBox7, and field 3 is not read.
-                    crownComboBox7.SelectedIndex = Convert.ToInt16((outepc.Split(':')[4]).Split('.')[0]);
-                    hext = (outepc.Split(':')[4]).Split('.')[1];
-                    text10 = (outepc.Split(':')[4]).Split('.')[2];
-                    text12 = (outepc.Split(':')[4]).Split('.')[4];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((decodedTagUri.Split(':')[4]).Split('.')[0]);
+                    companyPrefix = (decodedTagUri.Split(':')[4]).Split('.')[1];
+                    itemReference = (decodedTagUri.Split(':')[4]).Split('.')[2];
+                    serialNumber = (decodedTagUri.Split(':')[4]).Split('.')[4];
                     // "0", "10" and "25" are fixed arguments. The "1025" literal in the URI
                     // builders below uses the same numbers, so changing one without the other
                     // makes the shown URI disagree with the encoding.
-                    BitArray ff12_21 = hcbe.ITIP110ToBinary(hext, text10, "0", "10", "25", text12, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                    text5 = RensaRelCommon.BitArray2BinaryString(ff12_21);
-                    RensaRelCommon.BitArray2Bytes(ff12_21);
-                    text6 = RensaRelCommon.BitArray2HexString(ff12_21);
-                    crownTextBox4.Text = hext;
-                    crownTextBox5.Text = text10;
-                    crownTextBox7.Text = text12;
+                    BitArray itip110Bits = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(itip110Bits);
+                    RensaRelCommon.BitArray2Bytes(itip110Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(itip110Bits);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = text6;
-                    crownTextBox10.Text = text5;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case 0x41://select ITIP212
                     crownComboBox1.SelectedIndex = 38;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16((outepc.Split(':')[4]).Split('.')[0]);
-                    hext = (outepc.Split(':')[4]).Split('.')[1];
-                    text10 = (outepc.Split(':')[4]).Split('.')[2];
-                    text12 = (outepc.Split(':')[4]).Split('.')[4];
-                    BitArray ff12_22 = hcbe.ITIP212ToBinary(hext, text10, "0", "10", "25", text12, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                    text5 = RensaRelCommon.BitArray2BinaryString(ff12_22);
-                    RensaRelCommon.BitArray2Bytes(ff12_22);
-                    text6 = RensaRelCommon.BitArray2HexString(ff12_22);
-                    crownTextBox4.Text = hext;
-                    crownTextBox5.Text = text10;
-                    crownTextBox7.Text = text12;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16((decodedTagUri.Split(':')[4]).Split('.')[0]);
+                    companyPrefix = (decodedTagUri.Split(':')[4]).Split('.')[1];
+                    itemReference = (decodedTagUri.Split(':')[4]).Split('.')[2];
+                    serialNumber = (decodedTagUri.Split(':')[4]).Split('.')[4];
+                    BitArray itip212Bits = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(itip212Bits);
+                    RensaRelCommon.BitArray2Bytes(itip212Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(itip212Bits);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = text6;
-                    crownTextBox10.Text = text5;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 // This header and the 0xF0 to 0xFE range are recognised but leave the form
                 // untouched. The URIs below are then built from whatever the form already holds.
