@@ -21,137 +21,137 @@ namespace BarCode
 		private void crownButton4_Click(object sender, EventArgs e)
 		{
 			drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
-			string text = "";
-			string text2 = "";
-			string text3 = crownTextBox4.Text;
-			string text4 = crownTextBox5.Text;
-			string text5 = crownTextBox7.Text;
-			string text6 = "";
+			string bitStr = "";
+			string hexStr = "";
+			string companyPrefix = crownTextBox4.Text;
+			string itemReference = crownTextBox5.Text;
+			string serialNumber = crownTextBox7.Text;
+			string indicator = "";
 			int selectedIndex = crownComboBox6.SelectedIndex;
-			text6 = selectedIndex.ToString();
+			indicator = selectedIndex.ToString();
 			if (crownTextBox4.Text == "")
 			{
-				text3 = "999999999999";
+				companyPrefix = "999999999999";
 			}
 			if (crownTextBox5.Text == "")
 			{
-				text4 = "0";
+				itemReference = "0";
 			}
 			if (crownTextBox7.Text == "")
 			{
-				text5 = "12345";
+				serialNumber = "12345";
 			}
 			selectedIndex = crownComboBox1.SelectedIndex;
 			switch (selectedIndex)
 			{
 			case 1:
 			{
-				BitArray bits3 = rensaRelBinaryEncoding.GID96ToBinary(text3, text4, text5);
-				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits3);
-				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits3);
-				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits3);
-				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				BitArray bits = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
+				bitStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits);
+				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits);
+				hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits);
+				crownTextBox3.Text = "二进制：" + bitStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 2:
 			case 3:
 			case 14:
 			{
-				BitArray bits11 = rensaRelBinaryEncoding.SGTIN96ToBinary(text3, text4, text6, text5, drivers.RensaRelRFIDrivers.SGTINFilterValue.AllOthers);
-				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits11);
-				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits11);
-				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits11);
-				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				BitArray bits = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, indicator, serialNumber, drivers.RensaRelRFIDrivers.SGTINFilterValue.AllOthers);
+				bitStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits);
+				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits);
+				hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits);
+				crownTextBox3.Text = "二进制：" + bitStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 4:
 			case 5:
 			{
-				BitArray bits12 = rensaRelBinaryEncoding.SSCC96ToBinary(text3, text4, text6, text5, drivers.RensaRelRFIDrivers.SSCCFilterValue.AllOthers);
-				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits12);
-				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits12);
-				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits12);
-				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				BitArray bits = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemReference, indicator, serialNumber, drivers.RensaRelRFIDrivers.SSCCFilterValue.AllOthers);
+				bitStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits);
+				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits);
+				hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits);
+				crownTextBox3.Text = "二进制：" + bitStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 6:
 			case 7:
 			case 15:
 			{
-				BitArray bits10 = rensaRelBinaryEncoding.SGLN96ToBinary(text3, text4, text5, drivers.RensaRelRFIDrivers.SGLNFilterValue.AllOthers);
-				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits10);
-				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits10);
-				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits10);
-				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				BitArray bits = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.SGLNFilterValue.AllOthers);
+				bitStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits);
+				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits);
+				hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits);
+				crownTextBox3.Text = "二进制：" + bitStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 8:
 			case 9:
 			case 16:
 			{
-				BitArray bits5 = rensaRelBinaryEncoding.GRAI96ToBinary(text3, text4, text5, drivers.RensaRelRFIDrivers.GRAIFilterValue.AllOthers);
-				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits5);
-				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits5);
-				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits5);
-				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				BitArray bits = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.GRAIFilterValue.AllOthers);
+				bitStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits);
+				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits);
+				hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits);
+				crownTextBox3.Text = "二进制：" + bitStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 10:
 			case 11:
 			case 17:
 			{
-				BitArray bits4 = rensaRelBinaryEncoding.GIAI96ToBinary(text3, text4, text5, drivers.RensaRelRFIDrivers.GIAIFilterValue.AllOthers);
-				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits4);
-				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits4);
-				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits4);
-				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				BitArray bits = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.GIAIFilterValue.AllOthers);
+				bitStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits);
+				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits);
+				hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits);
+				crownTextBox3.Text = "二进制：" + bitStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 18:
 			case 19:
 			case 20:
 			{
-				BitArray bits9 = rensaRelBinaryEncoding.GDTI96ToBinary(text3, text4, text5, drivers.RensaRelRFIDrivers.GDTIFilterValue.AllOthers);
-				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits9);
-				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits9);
-				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits9);
-				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				BitArray bits = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.GDTIFilterValue.AllOthers);
+				bitStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits);
+				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits);
+				hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits);
+				crownTextBox3.Text = "二进制：" + bitStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 21:
 			{
-				BitArray bits8 = rensaRelBinaryEncoding.GSRN96ToBinary(text3, text4, text5, drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
-				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits8);
-				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits8);
-				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits8);
-				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				BitArray bits = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
+				bitStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits);
+				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits);
+				hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits);
+				crownTextBox3.Text = "二进制：" + bitStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 22:
 			{
-				BitArray bits7 = rensaRelBinaryEncoding.GSRNPToBinary(text3, text4, text5, drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
-				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits7);
-				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits7);
-				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits7);
-				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				BitArray bits = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
+				bitStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits);
+				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits);
+				hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits);
+				crownTextBox3.Text = "二进制：" + bitStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 23:
 			{
-				BitArray bits6 = rensaRelBinaryEncoding.CPI96ToBinary(text3, text4, text6, text5, drivers.RensaRelRFIDrivers.CPIFilterValue.AllOthers);
-				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits6);
-				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits6);
-				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits6);
-				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				BitArray bits = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemReference, indicator, serialNumber, drivers.RensaRelRFIDrivers.CPIFilterValue.AllOthers);
+				bitStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits);
+				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits);
+				hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits);
+				crownTextBox3.Text = "二进制：" + bitStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			case 24:
 			{
-				BitArray bits2 = rensaRelBinaryEncoding.SGCN96ToBinary(text3, text4, text5, drivers.RensaRelRFIDrivers.SGCNFilterValue.AllOthers);
-				text = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits2);
-				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits2);
-				text2 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits2);
-				crownTextBox3.Text = "二进制：" + text + Environment.NewLine + "十六进制：" + text2;
+				BitArray bits = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.SGCNFilterValue.AllOthers);
+				bitStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits);
+				drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits);
+				hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bits);
+				crownTextBox3.Text = "二进制：" + bitStr + Environment.NewLine + "十六进制：" + hexStr;
 				break;
 			}
 			}
@@ -159,13 +159,13 @@ namespace BarCode
 
 		private byte[] HexString2Bytes(string HexString)
 		{
-			byte[] array = new byte[HexString.Length / 2];
-			for (int i = 0; i < array.Length; i++)
+			byte[] bytes = new byte[HexString.Length / 2];
+			for (int i = 0; i < bytes.Length; i++)
 			{
-				int num = Convert.ToInt32(HexString.Substring(i * 2, 2), 16);
-				array[i] = (byte)num;
+				int byteValue = Convert.ToInt32(HexString.Substring(i * 2, 2), 16);
+				bytes[i] = (byte)byteValue;
 			}
-			return array;
+			return bytes;
 		}
 
 		private void crownButton5_Click(object sender, EventArgs e)
