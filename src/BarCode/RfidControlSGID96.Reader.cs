@@ -37,12 +37,12 @@ namespace BarCode
         private byte[] HexStringToByteArray(string s)
         {
             s = s.Replace(" ", "");
-            byte[] array = new byte[s.Length / 2];
+            byte[] bytes = new byte[s.Length / 2];
             for (int i = 0; i < s.Length; i += 2)
             {
-                array[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
+                bytes[i / 2] = Convert.ToByte(s.Substring(i, 2), 16);
             }
-            return array;
+            return bytes;
         }
 
         private bool GetReaderInfomation()
@@ -141,26 +141,26 @@ namespace BarCode
             string rfidComBauds = ConfigurationManager.AppSettings["RfidComBauds"];
             _ = ConfigurationManager.AppSettings["RfidDb"];
             _ = ConfigurationManager.AppSettings["IsRfidAuto"];
-            int num = 1;
-            int num2 = 0;
-            byte b = byte.MaxValue;
+            int comport = 1;
+            int baud = 0;
+            byte addr = byte.MaxValue;
             try
             {
                 // A setting of "COM3:" yields port 3. If any parse throws, the values parsed
                 // before it stay and the rest keep their defaults (port 1, baud 0, address 255).
-                num = Convert.ToInt32(rfidComPorts.Replace("COM", "").Replace(":", ""));
-                num2 = Convert.ToInt32(rfidComBauds);
+                comport = Convert.ToInt32(rfidComPorts.Replace("COM", "").Replace(":", ""));
+                baud = Convert.ToInt32(rfidComBauds);
                 // Baud indexes of 3 and above are moved up by two, so 3 becomes 5.
-                if (num2 >= 3)
+                if (baud >= 3)
                 {
-                    num2 += 2;
+                    baud += 2;
                 }
-                b = Convert.ToByte(rfidAddr);
+                addr = Convert.ToByte(rfidAddr);
             }
             catch
             {
             }
-            if (OpenReader(num, num2, b))
+            if (OpenReader(comport, baud, addr))
             {
                 byte ComAdr = 0;
                 byte[] firmwareVersion = new byte[2];
@@ -179,9 +179,9 @@ namespace BarCode
         private bool OpenReader(int comport, int Baud, byte Addr)
         {
             byte h = 0;
-            int b;
-            int num = -1;
-            b = 30;
+            int openResult;
+            int openedPort = -1;
+            openResult = 30;
             Cursor = Cursors.WaitCursor;
             string printerPorts = Global.PrinterPorts;
             try
@@ -195,15 +195,15 @@ namespace BarCode
                     {
                         baud = Convert.ToByte(baud + 2);
                     }
-                    b = Global.g_fm.reader18.OpenByCom(0, ref Addr, 0);
-                    num = comport;
-                    if (b == 0 && h == 53)
+                    openResult = Global.g_fm.reader18.OpenByCom(0, ref Addr, 0);
+                    openedPort = comport;
+                    if (openResult == 0 && h == 53)
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
                         Global.g_fm.reader18.CloseByCom();
                         return false;
                     }
-                    if (b == 0 && h == 48)
+                    if (openResult == 0 && h == 48)
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
                         Global.g_fm.reader18.CloseByCom();
@@ -213,16 +213,16 @@ namespace BarCode
                 else
                 {
                     printerPorts = printerPorts.Trim();
-                    num = comport;
-                    b = Global.g_fm.reader18.OpenByCom(comport, ref Addr, (byte)Baud);
+                    openedPort = comport;
+                    openResult = Global.g_fm.reader18.OpenByCom(comport, ref Addr, (byte)Baud);
                     // Code 53 is taken to mean the port is already open, and the method returns
                     // true.
-                    if (b == 53)
+                    if (openResult == 53)
                     {
                         MessageBox.Show("串口已打开", "信息提示");
                         return true;
                     }
-                    if (b == 0)
+                    if (openResult == 0)
                     {
                         if (h == 53)
                         {
@@ -244,11 +244,11 @@ namespace BarCode
                 // The cursor is restored even if opening throws.
                 Cursor = Cursors.Default;
             }
-            if (num == -1 && b == 48)
+            if (openedPort == -1 && openResult == 48)
             {
                 MessageBox.Show("串口通讯错误", "信息提示");
             }
-            if (num != -1 && b != 53 && b != 48 && h == 0 && printerPorts.Length > 4)
+            if (openedPort != -1 && openResult != 53 && openResult != 48 && h == 0 && printerPorts.Length > 4)
             {
                 int.TryParse(printerPorts.Length > 4 ? printerPorts.Substring(3, printerPorts.Length - 4) : "", out comport);
             }
@@ -473,7 +473,7 @@ namespace BarCode
             Global.g_fm.sp = ",";
             dataSource.dataCols = 3;
             dataSource.dataConent = new List<string>();
-            long num = 0L;
+            long serialCounter = 0L;
             RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
             RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             switch (numberType)
@@ -481,53 +481,53 @@ namespace BarCode
                 case 0:
                     // A decimal start that fails to parse counts from 0. A bad hex start is
                     // refused by crownButton4_Click_1.
-                    long.TryParse(sn_start, out num);
+                    long.TryParse(sn_start, out serialCounter);
                     break;
                 case 1:
-                    num = long.Parse(sn_start, System.Globalization.NumberStyles.HexNumber);
+                    serialCounter = long.Parse(sn_start, System.Globalization.NumberStyles.HexNumber);
                     break;
                 default:
-                    long.TryParse(sn_start, out num);
+                    long.TryParse(sn_start, out serialCounter);
                     break;
             }
             for (int j = 0; j < dataSource.dataRows; j++)
             {
-                string str = serial;
+                string serialNumber = serial;
                 switch (numberType)
                 {
                     case 0:
                         // Padding only widens the number and never cuts it. Serial "A" with 7 and
                         // width 3 gives "A007", and in hex mode 255 gives "A0FF".
-                        str += num.ToString().PadLeft(snlength, '0');
+                        serialNumber += serialCounter.ToString().PadLeft(snlength, '0');
                         break;
                     case 1:
-                        str += Convert.ToString(num, 16).ToUpper().PadLeft(snlength, '0');
+                        serialNumber += Convert.ToString(serialCounter, 16).ToUpper().PadLeft(snlength, '0');
                         break;
                     default:
-                        str += num.ToString().PadLeft(snlength, '0');
+                        serialNumber += serialCounter.ToString().PadLeft(snlength, '0');
                         break;
                 }
                 // The counter moves after the string is built, so the first row uses sn_start
                 // itself. Decrementing past zero produces a leading minus sign.
                 if (addOrDec == 0)
-                    num += stepping;
+                    serialCounter += stepping;
                 else
-                    num -= stepping;
-                string text = "";
+                    serialCounter -= stepping;
+                string row = "";
                 string text2 = "";
-                string text3 = "";
-                string text4 = "";
-                BitArray bitArray = rensaRelBinaryEncoding.GID96ToBinary(Prefix, Item, str);
+                string bitStr = "";
+                string hexStr = "";
+                BitArray bitArray = rensaRelBinaryEncoding.GID96ToBinary(Prefix, Item, serialNumber);
                 RensaRelCommon.BitArray2Bytes(bitArray);
-                text3 = RensaRelCommon.BitArray2BinaryString(bitArray);
-                text4 = RensaRelCommon.BitArray2HexString(bitArray);
+                bitStr = RensaRelCommon.BitArray2BinaryString(bitArray);
+                hexStr = RensaRelCommon.BitArray2HexString(bitArray);
                 // Each row is separator, hex, separator, binary, separator, empty text. With ","
                 // that looks like ",<hex>,<binary>,".
-                text = text + Global.g_fm.sp + text4;
-                text = text + Global.g_fm.sp + text3;
-                text = text + Global.g_fm.sp + text2;
+                row = row + Global.g_fm.sp + hexStr;
+                row = row + Global.g_fm.sp + bitStr;
+                row = row + Global.g_fm.sp + text2;
                 Global.g_fm.contentList
-                    .Add(text);
+                    .Add(row);
                 // contentList was cleared above, so index j is the row just added.
                 dataSource.dataConent.Add(Global.g_fm.contentList[j]);
             }
