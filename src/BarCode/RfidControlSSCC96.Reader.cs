@@ -47,7 +47,7 @@ namespace BarCode
         }
         private bool GetReaderInfomation()
         {
-            int num;
+            int band;
             byte[] Version = new byte[2];
             byte TrType = 0;
             byte m = 0;
@@ -80,10 +80,10 @@ namespace BarCode
                 // bits 2-3) and the top two bits of maxFreq (bits 0-1). It ranges from 0 to 15,
                 // and only 0-4 are handled below. For example, minFreq=0x4E and maxFreq=0x00 give
                 // band 4, fdminfre=865.1 and fdmaxfre=865.1+14*0.2=867.9.
-                num = Convert.ToByte(((minFreq & 192) >> 4) | (maxFreq >> 6));
+                band = Convert.ToByte(((minFreq & 192) >> 4) | (maxFreq >> 6));
                 // In each case the low six bits of maxFreq set fdminfre and those of minFreq set
                 // fdmaxfre. Bands 5-15 leave the previous values shown.
-                switch (num)
+                switch (band)
                 {
                     case 0:
                         this.fdminfre = 902.6 + ((maxFreq & 0x3f) * 0.4);
@@ -186,12 +186,12 @@ namespace BarCode
         }
         private bool OpenReader(int comport, int Baud, byte Addr)
         {
-            int num;
+            int openResult;
 
             byte nOpenComIfErr = 0;
-            num = 30;
-            byte num2;
-            int num3 = -1;
+            openResult = 30;
+            byte baud;
+            int openedPort = -1;
             // The cursor is reset in finally, so it also comes back after the early returns.
             this.Cursor = Cursors.WaitCursor;
             string printerPorts = Global.PrinterPorts;
@@ -199,14 +199,14 @@ namespace BarCode
             {
                 if (Global.PrinterPorts == "")
                 {
-                    num2 = Convert.ToByte(Baud);
-                    if (num2 > 2)
+                    baud = Convert.ToByte(Baud);
+                    if (baud > 2)
                     {
-                        num2 = Convert.ToByte(num2 + 2);
+                        baud = Convert.ToByte(baud + 2);
                     }
-                    num = Global.g_fm.reader18.OpenByCom(0, ref Addr, 0);
-                    num3 = comport;
-                    if ((num == 0) && (((nOpenComIfErr == 0x35) || (nOpenComIfErr == 0x30))))
+                    openResult = Global.g_fm.reader18.OpenByCom(0, ref Addr, 0);
+                    openedPort = comport;
+                    if ((openResult == 0) && (((nOpenComIfErr == 0x35) || (nOpenComIfErr == 0x30))))
                     {
                         MessageBox.Show("串口通讯错误", "信息提示");
                         Global.g_fm.reader18.CloseByCom();
@@ -218,15 +218,15 @@ namespace BarCode
                 else
                 {
                     printerPorts = printerPorts.Trim();
-                    num3 = comport;
-                    num = Global.g_fm.reader18.OpenByCom(comport, ref Addr, (Byte)Baud);
+                    openedPort = comport;
+                    openResult = Global.g_fm.reader18.OpenByCom(comport, ref Addr, (Byte)Baud);
                     // A result of 0x35 counts as success, because the port is already open.
-                    if (num == 0x35)
+                    if (openResult == 0x35)
                     {
                         MessageBox.Show("串口已打开", "信息提示");
                         return true;
                     }
-                    if (num == 0)
+                    if (openResult == 0)
                     {
                         if ((nOpenComIfErr == 0x35) || (nOpenComIfErr == 0x30))
                         {
@@ -241,11 +241,11 @@ namespace BarCode
             {
                 this.Cursor = Cursors.Default;
             }
-            if (((num3 == -1) && (num == 0x30)))
+            if (((openedPort == -1) && (openResult == 0x30)))
             {
                 MessageBox.Show("串口通讯错误", "信息提示");
             }
-            if (((((num3 != -1) && (num != 0x35)) && (num != 0x30)) && (nOpenComIfErr == 0) && (printerPorts != "")))
+            if (((((openedPort != -1) && (openResult != 0x35)) && (openResult != 0x30)) && (nOpenComIfErr == 0) && (printerPorts != "")))
             {
                 int.TryParse(printerPorts.Length > 4 ? printerPorts.Substring(3, printerPorts.Length - 4) : "", out comport);
             }
@@ -265,7 +265,7 @@ namespace BarCode
         /// </summary>
         private void Inventory(bool IsTID)
         {
-            int num;
+            int i;
             int CardNum = 0;
             int Totallen = 0;
             byte EPClen, MaskLen;
@@ -296,16 +296,16 @@ namespace BarCode
                     return;
                 }
 
-                for (num = 0; num < CardNum; num++)
+                for (i = 0; i < CardNum; i++)
                 {
                     if (IsTID)
                     {
-                        this.gbcl.RfidId = epc[num];
+                        this.gbcl.RfidId = epc[i];
                         this.crownTextBox2.Text = this.gbcl.RfidId;
                     }
                     else
                     {
-                        this.gbcl.RfidContent = epc[num];
+                        this.gbcl.RfidContent = epc[i];
                         this.crownTextBox9.Text = this.gbcl.RfidContent;
                     }
                 }
