@@ -54,7 +54,7 @@ namespace BarCode
             byte dminfre = 0;
             byte powerdBm = 0;
             byte ScanTime = 0;
-            byte BaudRate = 0;
+            byte band = 0;
 
             // Fields are blanked first so that a failed reader call leaves nothing stale on
             // screen.
@@ -83,8 +83,8 @@ namespace BarCode
                 // land in positions 2–3 and the min byte's in positions 0–1. For example, dmaxfre
                 // 0x45 and dminfre 0x05 give (0x40>>4)|0 = 4. Only codes 0–4 are handled, and any
                 // other code leaves fdminfre/fdmaxfre holding their previous values.
-                BaudRate = Convert.ToByte(((dmaxfre & 0xC0) >> 4) | (dminfre >> 6));
-                switch (BaudRate)
+                band = Convert.ToByte(((dmaxfre & 0xC0) >> 4) | (dminfre >> 6));
+                switch (band)
                 {
                     case 0x00:
                         // The low six bits are a channel index added to the band's base in fixed

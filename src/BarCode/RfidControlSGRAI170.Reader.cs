@@ -81,9 +81,9 @@ namespace BarCode
                 // bits of fdminfre into bits 1–0, giving 0..15. Only 0–4 are handled. Any other
                 // value leaves this.fdminfre and this.fdmaxfre at their previous values. Example:
                 // fdmaxfre 0x4A and fdminfre 0x05 give (0x40 >> 4) | 0 = band 4.
-                byte fBaud = Convert.ToByte(((fdmaxfre & 192) >> 4) | (fdminfre >> 6));
+                byte band = Convert.ToByte(((fdmaxfre & 192) >> 4) | (fdminfre >> 6));
 
-                switch (fBaud)
+                switch (band)
                 {
                     case 0:
                         // The low six bits are a channel index from 0 to 63, so frequency = band
