@@ -15,19 +15,19 @@ namespace BarCode
         /// </summary>
         private void DeCoding(string epc, BarCodePrint.EPCT ePCT)
         {
-            drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding HBinaryDecoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+            drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
             byte[] byEPC = HexString2Bytes(epc);
             // departString is the tag-format URI. For every non-Plus case, field 4 after splitting
             // on ':' is a dot-separated list. For most schemes it starts with the filter, as in
             // "urn:epc:tag:sgtin-96:3.0614141.812345.6789". A shorter URI throws
             // IndexOutOfRangeException and a non-numeric filter throws FormatException. Nothing
             // here catches either.
-            String departString = HBinaryDecoding.DeCoding2TagFormat(byEPC, ePCT);
+            String departString = rensaRelBinaryDecoding.DeCoding2TagFormat(byEPC, ePCT);
             // valueString is the second decoding of the same bytes. The Plus cases display it
             // as-is instead of rebuilding a URI from the fields.
-            String valueString = HBinaryDecoding.DeCoding(byEPC, ePCT);
+            String valueString = rensaRelBinaryDecoding.DeCoding(byEPC, ePCT);
 
-            drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryCreation = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+            drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
             String bitString = "";
             String hexString = "";
             // These start as the current form values. A case that does not parse a field from the
@@ -60,7 +60,7 @@ namespace BarCode
                     // The call returns a BitArray. The binary string and hex string are both
                     // derived from it, so the displayed hex is a re-encoding of the parsed fields,
                     // not a copy of the input.
-                    System.Collections.BitArray GdtiBitGDTI174 = rensaRelBinaryCreation.GDTI174ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.GDTIFilterValue)(crownComboBox7.SelectedIndex));
+                    System.Collections.BitArray GdtiBitGDTI174 = rensaRelBinaryEncoding.GDTI174ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.GDTIFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GdtiBitGDTI174);
                     // The byte array is built but not read anywhere in this method.
                     Byte[] tag = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GdtiBitGDTI174);
@@ -80,7 +80,7 @@ namespace BarCode
                     ManagerNumber = departString.Split(':')[4].Split('.')[1];
                     CItemRef = departString.Split(':')[4].Split('.')[2];
                     serial = departString.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray GdtiBitGDTI113 = rensaRelBinaryCreation.GDTI113ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.GDTIFilterValue)(crownComboBox7.SelectedIndex));
+                    System.Collections.BitArray GdtiBitGDTI113 = rensaRelBinaryEncoding.GDTI113ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.GDTIFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GdtiBitGDTI113);
                     Byte[] tagGDTI113 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GdtiBitGDTI113);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GdtiBitGDTI113);
@@ -100,7 +100,7 @@ namespace BarCode
                     ManagerNumber = departString.Split(':')[4].Split('.')[1];
                     CItemRef = departString.Split(':')[4].Split('.')[2];
                     serial = departString.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray GdtiBitGDTI96 = rensaRelBinaryCreation.GDTI96ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.GDTIFilterValue)(crownComboBox7.SelectedIndex));
+                    System.Collections.BitArray GdtiBitGDTI96 = rensaRelBinaryEncoding.GDTI96ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.GDTIFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GdtiBitGDTI96);
                     Byte[] tagGDTI96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GdtiBitGDTI96);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GdtiBitGDTI96);
@@ -119,7 +119,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(departString.Split(':')[4].Split('.')[0]);
                     ManagerNumber = departString.Split(':')[4].Split('.')[1];
                     CItemRef = departString.Split(':')[4].Split('.')[2];
-                    System.Collections.BitArray gsrn96 = rensaRelBinaryCreation.GSRN96ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.GSRNFilterValue)(crownComboBox7.SelectedIndex));
+                    System.Collections.BitArray gsrn96 = rensaRelBinaryEncoding.GSRN96ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.GSRNFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gsrn96);
                     Byte[] tag96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gsrn96);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsrn96);
@@ -135,7 +135,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(departString.Split(':')[4].Split('.')[0]);
                     ManagerNumber = departString.Split(':')[4].Split('.')[1];
                     CItemRef = departString.Split(':')[4].Split('.')[2];
-                    System.Collections.BitArray gsrnp96 = rensaRelBinaryCreation.GSRNPToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.GSRNFilterValue)(crownComboBox7.SelectedIndex));
+                    System.Collections.BitArray gsrnp96 = rensaRelBinaryEncoding.GSRNPToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.GSRNFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gsrnp96);
                     Byte[] tag96p = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gsrnp96);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsrnp96);
@@ -167,7 +167,7 @@ namespace BarCode
                         CItemRef = "";
                     }
                     serial = departString.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray sgtin96 = rensaRelBinaryCreation.SGTIN96ToBinary(ManagerNumber, CItemRef, filterStr, serial, (drivers.RensaRelRFIDrivers.SGTINFilterValue)(crownComboBox7.SelectedIndex));
+                    System.Collections.BitArray sgtin96 = rensaRelBinaryEncoding.SGTIN96ToBinary(ManagerNumber, CItemRef, filterStr, serial, (drivers.RensaRelRFIDrivers.SGTINFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgtin96);
                     Byte[] sgtin_tag96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgtin96);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgtin96);
@@ -198,7 +198,7 @@ namespace BarCode
                     }
                     // The SSCC serial is not parsed from the URI. The encoder receives whatever
                     // crownTextBox7 held.
-                    System.Collections.BitArray sscc96 = rensaRelBinaryCreation.SSCC96ToBinary(ManagerNumber, CItemRef, filterStr, serial, (drivers.RensaRelRFIDrivers.SSCCFilterValue)(crownComboBox7.SelectedIndex));
+                    System.Collections.BitArray sscc96 = rensaRelBinaryEncoding.SSCC96ToBinary(ManagerNumber, CItemRef, filterStr, serial, (drivers.RensaRelRFIDrivers.SSCCFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sscc96);
                     Byte[] sscc_tag96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sscc96);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sscc96);
@@ -215,7 +215,7 @@ namespace BarCode
                     ManagerNumber = departString.Split(':')[4].Split('.')[1];
                     CItemRef = departString.Split(':')[4].Split('.')[2];
                     serial = departString.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray sgln195 = rensaRelBinaryCreation.SGLN195ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.SGLNFilterValue)(crownComboBox7.SelectedIndex));
+                    System.Collections.BitArray sgln195 = rensaRelBinaryEncoding.SGLN195ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.SGLNFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgln195);
                     Byte[] sgln_tag96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgln195);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgln195);
@@ -232,7 +232,7 @@ namespace BarCode
                     ManagerNumber = departString.Split(':')[4].Split('.')[1];
                     CItemRef = departString.Split(':')[4].Split('.')[2];
                     serial = departString.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray sgln96 = rensaRelBinaryCreation.SGLN96ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.SGLNFilterValue)(crownComboBox7.SelectedIndex));
+                    System.Collections.BitArray sgln96 = rensaRelBinaryEncoding.SGLN96ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.SGLNFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgln96);
                     Byte[] sgln96_tag96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgln96);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgln96);
@@ -249,7 +249,7 @@ namespace BarCode
                     ManagerNumber = departString.Split(':')[4].Split('.')[1];
                     CItemRef = departString.Split(':')[4].Split('.')[2];
                     serial = departString.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray grai96 = rensaRelBinaryCreation.GRAI96ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.GRAIFilterValue)(crownComboBox7.SelectedIndex));
+                    System.Collections.BitArray grai96 = rensaRelBinaryEncoding.GRAI96ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.GRAIFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(grai96);
                     Byte[] grai96_tag96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(grai96);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(grai96);
@@ -266,7 +266,7 @@ namespace BarCode
                     ManagerNumber = departString.Split(':')[4].Split('.')[1];
                     CItemRef = departString.Split(':')[4].Split('.')[2];
                     serial = departString.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray grai170 = rensaRelBinaryCreation.GRAI170ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.GRAIFilterValue)(crownComboBox7.SelectedIndex));
+                    System.Collections.BitArray grai170 = rensaRelBinaryEncoding.GRAI170ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.GRAIFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(grai170);
                     Byte[] grai170_tag96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(grai170);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(grai170);
@@ -284,7 +284,7 @@ namespace BarCode
                     CItemRef = departString.Split(':')[4].Split('.')[2];
                     // GIAI has only manager number and reference fields. serial stays as typed in
                     // crownTextBox7.
-                    System.Collections.BitArray giai202 = rensaRelBinaryCreation.GIAI202ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.GIAIFilterValue)(crownComboBox7.SelectedIndex));
+                    System.Collections.BitArray giai202 = rensaRelBinaryEncoding.GIAI202ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.GIAIFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(giai202);
                     Byte[] giai202_tag96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(giai202);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(giai202);
@@ -300,7 +300,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(departString.Split(':')[4].Split('.')[0]);
                     ManagerNumber = departString.Split(':')[4].Split('.')[1];
                     CItemRef = departString.Split(':')[4].Split('.')[2];
-                    System.Collections.BitArray giai96 = rensaRelBinaryCreation.GIAI96ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.GIAIFilterValue)(crownComboBox7.SelectedIndex));
+                    System.Collections.BitArray giai96 = rensaRelBinaryEncoding.GIAI96ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.GIAIFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(giai96);
                     Byte[] giai96_tag96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(giai96);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(giai96);
@@ -319,7 +319,7 @@ namespace BarCode
                     CItemRef = departString.Split(':')[4].Split('.')[1];
                     serial = departString.Split(':')[4].Split('.')[2];
                     // GID96ToBinary takes no filter argument.
-                    System.Collections.BitArray gid96 = rensaRelBinaryCreation.GID96ToBinary(ManagerNumber, CItemRef, serial);
+                    System.Collections.BitArray gid96 = rensaRelBinaryEncoding.GID96ToBinary(ManagerNumber, CItemRef, serial);
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gid96);
                     Byte[] gid96_tag96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gid96);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gid96);
@@ -346,7 +346,7 @@ namespace BarCode
                         CItemRef = "";
                     }
                     serial = departString.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray sgtin198 = rensaRelBinaryCreation.SGTIN198ToBinary(ManagerNumber, CItemRef, filterStr, serial, (drivers.RensaRelRFIDrivers.SGTINFilterValue)(crownComboBox7.SelectedIndex));
+                    System.Collections.BitArray sgtin198 = rensaRelBinaryEncoding.SGTIN198ToBinary(ManagerNumber, CItemRef, filterStr, serial, (drivers.RensaRelRFIDrivers.SGTINFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgtin198);
                     Byte[] sgtin198_tag96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgtin198);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgtin198);
@@ -364,7 +364,7 @@ namespace BarCode
                     CItemRef = departString.Split(':')[4].Split('.')[2];
                     filterStr = "0";
                     serial = departString.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray cpivar = rensaRelBinaryCreation.CPI_varToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.CPIFilterValue)(crownComboBox7.SelectedIndex));
+                    System.Collections.BitArray cpivar = rensaRelBinaryEncoding.CPI_varToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.CPIFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(cpivar);
                     Byte[] cpivar_tag96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(cpivar);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(cpivar);
@@ -382,7 +382,7 @@ namespace BarCode
                     CItemRef = departString.Split(':')[4].Split('.')[2];
                     filterStr = "0";
                     serial = departString.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray cpi96 = rensaRelBinaryCreation.CPI96ToBinary(ManagerNumber, CItemRef, filterStr, serial, (drivers.RensaRelRFIDrivers.CPIFilterValue)(crownComboBox7.SelectedIndex));
+                    System.Collections.BitArray cpi96 = rensaRelBinaryEncoding.CPI96ToBinary(ManagerNumber, CItemRef, filterStr, serial, (drivers.RensaRelRFIDrivers.CPIFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(cpi96);
                     Byte[] cpi96_tag96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(cpi96);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(cpi96);
@@ -399,7 +399,7 @@ namespace BarCode
                     ManagerNumber = departString.Split(':')[4].Split('.')[1];
                     CItemRef = departString.Split(':')[4].Split('.')[2];
                     serial = departString.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray sgcn96 = rensaRelBinaryCreation.SGCN96ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.SGCNFilterValue)(crownComboBox7.SelectedIndex));
+                    System.Collections.BitArray sgcn96 = rensaRelBinaryEncoding.SGCN96ToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.SGCNFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgcn96);
                     Byte[] sgcn_tag96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgcn96);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgcn96);
@@ -420,7 +420,7 @@ namespace BarCode
                     ManagerNumber = departString.Split(':')[4].Split('.')[1];
                     CItemRef = departString.Split(':')[4].Split('.')[2];
                     serial = departString.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray sylaVan = rensaRelBinaryCreation.ADI_varToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.ADIFilterValue)(crownComboBox7.SelectedIndex));
+                    System.Collections.BitArray sylaVan = rensaRelBinaryEncoding.ADI_varToBinary(ManagerNumber, CItemRef, serial, (drivers.RensaRelRFIDrivers.ADIFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sylaVan);
                     Byte[] sylaVan_tag96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sylaVan);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sylaVan);
@@ -442,7 +442,7 @@ namespace BarCode
 
                     // The three fixed strings "0", "10" and "25" are passed as the middle ITIP
                     // components instead of values from the URI.
-                    System.Collections.BitArray bitITIP110 = rensaRelBinaryCreation.ITIP110ToBinary(ManagerNumber, CItemRef, "0","10","25", serial,(drivers.RensaRelRFIDrivers.ITIPFilterValue)(crownComboBox7.SelectedIndex));
+                    System.Collections.BitArray bitITIP110 = rensaRelBinaryEncoding.ITIP110ToBinary(ManagerNumber, CItemRef, "0","10","25", serial,(drivers.RensaRelRFIDrivers.ITIPFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitITIP110);
                     Byte[] tagITIP110 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitITIP110);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitITIP110);
@@ -461,7 +461,7 @@ namespace BarCode
                     CItemRef = departString.Split(':')[4].Split('.')[2];
                     serial = departString.Split(':')[4].Split('.')[4];
 
-                    System.Collections.BitArray bitITIP212 = rensaRelBinaryCreation.ITIP212ToBinary(ManagerNumber, CItemRef, "0", "10", "25", serial, (drivers.RensaRelRFIDrivers.ITIPFilterValue)(crownComboBox7.SelectedIndex));
+                    System.Collections.BitArray bitITIP212 = rensaRelBinaryEncoding.ITIP212ToBinary(ManagerNumber, CItemRef, "0", "10", "25", serial, (drivers.RensaRelRFIDrivers.ITIPFilterValue)(crownComboBox7.SelectedIndex));
                     bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitITIP212);
                     Byte[] tagITIP212 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitITIP212);
                     hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitITIP212);

@@ -475,8 +475,8 @@ namespace BarCode
             ds.dataCols = 5;
             ds.dataConent = new List<string>();
             long serial1 = 0;
-            RensaRelBinaryDecoding decif = new RensaRelBinaryDecoding();
-            RensaRelBinaryEncoding encif = new RensaRelBinaryEncoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             RensaRelGS1DigitalLinkCompression rensaRelGS1DigitalLinkCompression = new RensaRelGS1DigitalLinkCompression();
             switch (numberType)
             {
@@ -533,9 +533,9 @@ namespace BarCode
                 string Binary = "";
 
                 #region 数据集
-                bitRet = encif.GIAI202ToBinary(Prefix, serial2, serial2, (GIAIFilterValue)filter);
+                bitRet = rensaRelBinaryEncoding.GIAI202ToBinary(Prefix, serial2, serial2, (GIAIFilterValue)filter);
                 byte[] giaiSgtin_bitarray = RensaRelCommon.BitArray2Bytes(bitRet);
-                string result = decif.DeCodingGIAI202(giaiSgtin_bitarray);
+                string result = rensaRelBinaryDecoding.DeCodingGIAI202(giaiSgtin_bitarray);
                 // This needs the decoded text to have at least five ':'-separated fields, with a
                 // '.' in the fifth, or it throws. ops1 is the part before that dot and ops2 the
                 // part after it.
