@@ -17,7 +17,7 @@ namespace BarCode
         /// </summary>
         private void DeCoding(string epc)
         {
-            RensaRelBinaryDecoding decode = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
             // The header check below reads buffer[0], so an input that yields no bytes throws an
             // IndexOutOfRangeException there.
             byte[] buffer = HexString2Bytes(epc);
@@ -25,8 +25,8 @@ namespace BarCode
             // splitting that on '.'. A decoder result with fewer than five colon-separated parts,
             // or with fewer dot-separated parts than a case indexes, throws
             // IndexOutOfRangeException.
-            string sTagFormat = decode.DeCoding2TagFormat(buffer);
-            RensaRelBinaryEncoding encode = new RensaRelBinaryEncoding();
+            string sTagFormat = rensaRelBinaryDecoding.DeCoding2TagFormat(buffer);
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string binText = "";
             string hexText = "";
             // p0 to p3 start from the current form values. A case that does not parse a field
@@ -79,7 +79,7 @@ namespace BarCode
                         // The encoder takes the arguments as company prefix, item reference,
                         // indicator, serial, filter. That is not the order of the URI fields, so
                         // keep the indicator third if this call is edited.
-                        BitArray ba = encode.SGTIN96ToBinary(p0, p1, p3, p2, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray ba = rensaRelBinaryEncoding.SGTIN96ToBinary(p0, p1, p3, p2, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);
@@ -120,7 +120,7 @@ namespace BarCode
                             p1 = "";
                         }
 
-                        BitArray ba = encode.SSCC96ToBinary(p0, p1, p3, p2, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray ba = rensaRelBinaryEncoding.SSCC96ToBinary(p0, p1, p3, p2, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);
@@ -149,7 +149,7 @@ namespace BarCode
 
                         // The filter is cast from the combo index that was just set, so the combo
                         // must list filter values in numeric order starting at 0.
-                        BitArray ba = encode.SGLN195ToBinary(p0, p1, p2, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray ba = rensaRelBinaryEncoding.SGLN195ToBinary(p0, p1, p2, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);
@@ -176,7 +176,7 @@ namespace BarCode
                         p1 = sTagFormat.Split(':')[4].Split('.')[2];
                         p2 = sTagFormat.Split(':')[4].Split('.')[3];
 
-                        BitArray ba = encode.SGLN96ToBinary(p0, p1, p2, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray ba = rensaRelBinaryEncoding.SGLN96ToBinary(p0, p1, p2, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);
@@ -203,7 +203,7 @@ namespace BarCode
                         p1 = sTagFormat.Split(':')[4].Split('.')[2];
                         p2 = sTagFormat.Split(':')[4].Split('.')[3];
 
-                        BitArray ba = encode.GRAI96ToBinary(p0, p1, p2, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray ba = rensaRelBinaryEncoding.GRAI96ToBinary(p0, p1, p2, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);
@@ -231,7 +231,7 @@ namespace BarCode
                         p1 = sTagFormat.Split(':')[4].Split('.')[2];
                         p2 = sTagFormat.Split(':')[4].Split('.')[3];
 
-                        BitArray ba = encode.GRAI170ToBinary(p0, p1, p2, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray ba = rensaRelBinaryEncoding.GRAI170ToBinary(p0, p1, p2, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);
@@ -259,7 +259,7 @@ namespace BarCode
                         p0 = sTagFormat.Split(':')[4].Split('.')[1];
                         p1 = sTagFormat.Split(':')[4].Split('.')[2];
 
-                        BitArray ba = encode.GIAI202ToBinary(p0, p1, p2, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray ba = rensaRelBinaryEncoding.GIAI202ToBinary(p0, p1, p2, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);
@@ -286,7 +286,7 @@ namespace BarCode
                         p0 = sTagFormat.Split(':')[4].Split('.')[1];
                         p1 = sTagFormat.Split(':')[4].Split('.')[2];
 
-                        BitArray ba = encode.GIAI96ToBinary(p0, p1, p2, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray ba = rensaRelBinaryEncoding.GIAI96ToBinary(p0, p1, p2, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);
@@ -313,7 +313,7 @@ namespace BarCode
                         p1 = sTagFormat.Split(':')[4].Split('.')[1];
                         // p2 is not parsed here either, so the third argument is crownTextBox7's
                         // earlier text.
-                        BitArray ba = encode.GID96ToBinary(p0, p1, p2);
+                        BitArray ba = rensaRelBinaryEncoding.GID96ToBinary(p0, p1, p2);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);
@@ -349,7 +349,7 @@ namespace BarCode
 
                         p2 = sTagFormat.Split(':')[4].Split('.')[2];
 
-                        BitArray ba = encode.SGTIN96ToBinary(p0, p1, p3, p2, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray ba = rensaRelBinaryEncoding.SGTIN96ToBinary(p0, p1, p3, p2, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);
@@ -388,7 +388,7 @@ namespace BarCode
 
                         // The variable-length CPI encoder takes no indicator argument. p3 only
                         // reaches the form through crownComboBox6.
-                        BitArray ba = encode.CPI_varToBinary(p0, p1, p2, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray ba = rensaRelBinaryEncoding.CPI_varToBinary(p0, p1, p2, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);
@@ -424,7 +424,7 @@ namespace BarCode
 
                         // The 96-bit CPI encoder does take the indicator, in the same position as
                         // the SGTIN encoder.
-                        BitArray ba = encode.CPI96ToBinary(p0, p1, p3, p2, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray ba = rensaRelBinaryEncoding.CPI96ToBinary(p0, p1, p3, p2, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);
@@ -450,7 +450,7 @@ namespace BarCode
                         p1 = sTagFormat.Split(':')[4].Split('.')[2];
                         p2 = sTagFormat.Split(':')[4].Split('.')[3];
 
-                        BitArray ba = encode.SGCN96ToBinary(p0, p1, p2, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray ba = rensaRelBinaryEncoding.SGCN96ToBinary(p0, p1, p2, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);
@@ -480,7 +480,7 @@ namespace BarCode
                         p2 = sTagFormat.Split(':')[4].Split('.')[3];
 
                         // ADI fields are passed in tag order: p0, p1, p2, then the filter.
-                        BitArray ba = encode.ADI_varToBinary(p0, p1, p2, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray ba = rensaRelBinaryEncoding.ADI_varToBinary(p0, p1, p2, (ADIFilterValue)crownComboBox7.SelectedIndex);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);
@@ -510,7 +510,7 @@ namespace BarCode
                         // The three fixed arguments "0", "10" and "25" are passed instead of
                         // values parsed from the tag. The "1025" literal in the URIs below matches
                         // the last two of them.
-                        BitArray ba = encode.ITIP110ToBinary(p0, p1, "0", "10","25", p2, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray ba = rensaRelBinaryEncoding.ITIP110ToBinary(p0, p1, "0", "10","25", p2, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);
@@ -537,7 +537,7 @@ namespace BarCode
 
                         // The same fixed values are used as in the 110-bit case. Only the encoder
                         // differs.
-                        BitArray ba = encode.ITIP212ToBinary(p0, p1, "0", "10", "25", p2, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray ba = rensaRelBinaryEncoding.ITIP212ToBinary(p0, p1, "0", "10", "25", p2, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);
@@ -563,7 +563,7 @@ namespace BarCode
                         p2 = sTagFormat.Split(':')[4].Split('.')[3];
 
                         // crownComboBox1 is set again after encoding, to the same index as before.
-                        BitArray ba = encode.GDTI174ToBinary(p0, p1, p2, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray ba = rensaRelBinaryEncoding.GDTI174ToBinary(p0, p1, p2, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);
@@ -589,7 +589,7 @@ namespace BarCode
                         p1 = sTagFormat.Split(':')[4].Split('.')[2];
                         p2 = sTagFormat.Split(':')[4].Split('.')[3];
 
-                        BitArray ba = encode.GDTI113ToBinary(p0, p1, p2, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray ba = rensaRelBinaryEncoding.GDTI113ToBinary(p0, p1, p2, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);
@@ -617,7 +617,7 @@ namespace BarCode
 
                         // GDTI-96 uses the same prefix/document type/serial layout as the 113- and
                         // 174-bit cases.
-                        BitArray ba = encode.GDTI96ToBinary(p0, p1, p2, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray ba = rensaRelBinaryEncoding.GDTI96ToBinary(p0, p1, p2, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);
@@ -644,7 +644,7 @@ namespace BarCode
                         p0 = sTagFormat.Split(':')[4].Split('.')[1];
                         p1 = sTagFormat.Split(':')[4].Split('.')[2];
 
-                        BitArray ba = encode.GSRNPToBinary(p0, p1, p2, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray ba = rensaRelBinaryEncoding.GSRNPToBinary(p0, p1, p2, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);
@@ -670,7 +670,7 @@ namespace BarCode
                         p0 = sTagFormat.Split(':')[4].Split('.')[1];
                         p1 = sTagFormat.Split(':')[4].Split('.')[2];
 
-                        BitArray ba = encode.GSRNPToBinary(p0, p1, p2, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray ba = rensaRelBinaryEncoding.GSRNPToBinary(p0, p1, p2, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);

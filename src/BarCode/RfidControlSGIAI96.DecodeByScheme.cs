@@ -15,22 +15,22 @@ namespace BarCode
         private void DeCoding(string epc, BarCodePrint.EPCT ePCT)
         {
             //RFID标签转换服务
-            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensarelBDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
             // The hex text becomes the byte array both decoder calls read. The same array is used
             // twice, so the tag-format text and the decode result always describe the same input.
             byte[] epcBytes = HexString2Bytes(epc);
             // TDT is the colon-separated tag-format text. Every re-encode case below reads its
             // fifth colon part (index 4) and splits that on dots. A result with fewer than five
             // colon parts throws IndexOutOfRangeException in whichever case runs.
-            string TDT = rensarelBDecoding.DeCoding2TagFormat(epcBytes, ePCT);
+            string TDT = rensaRelBinaryDecoding.DeCoding2TagFormat(epcBytes, ePCT);
 
             // The decoder's second output. It is only shown for the formats the first switch does
             // not re-encode. For those, the second switch takes both display lines straight from
             // DecodeResultView and TDT.
-            string DecodeResultView = rensarelBDecoding.DeCoding(epcBytes, ePCT);
+            string DecodeResultView = rensaRelBinaryDecoding.DeCoding(epcBytes, ePCT);
 
             //RFID标签解析服务
-            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensarelBinaryEncoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
             // These stay empty for the extended formats, which return before any re-encoding. That
             // is why those cases write the original hex into crownTextBox9 instead.
             String binaryStr = "";
@@ -68,7 +68,7 @@ namespace BarCode
                     // The filter is re-read from the combo rather than from TDT, so the encoder
                     // gets the index that was just assigned. The GDTIFilterValue cast relies on
                     // the enum values matching the combo positions.
-                    System.Collections.BitArray binaryGDTI174 = rensarelBinaryEncoding.GDTI174ToBinary(_temp1, _temp2, _temp3,
+                    System.Collections.BitArray binaryGDTI174 = rensaRelBinaryEncoding.GDTI174ToBinary(_temp1, _temp2, _temp3,
                         (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                     // The binary and hex strings are derived from the same BitArray, so the two
                     // boxes always agree bit for bit.
@@ -100,7 +100,7 @@ namespace BarCode
                     _temp3 = TDT.Split(':')[4].Split('.')[3];
                     // Same field layout as GDTI-174 (filter plus three dotted fields); only the
                     // encoder and bit length differ.
-                    System.Collections.BitArray binaryGDTI113 = rensarelBinaryEncoding.GDTI113ToBinary(_temp1, _temp2, _temp3,
+                    System.Collections.BitArray binaryGDTI113 = rensaRelBinaryEncoding.GDTI113ToBinary(_temp1, _temp2, _temp3,
                         (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binaryGDTI113);
                     byte[] bytesGDTI113 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binaryGDTI113);
@@ -121,7 +121,7 @@ namespace BarCode
                     _temp1 = TDT.Split(':')[4].Split('.')[1];
                     _temp2 = TDT.Split(':')[4].Split('.')[2];
                     _temp3 = TDT.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray binaryGDTI96 = rensarelBinaryEncoding.GDTI96ToBinary(_temp1, _temp2, _temp3,
+                    System.Collections.BitArray binaryGDTI96 = rensaRelBinaryEncoding.GDTI96ToBinary(_temp1, _temp2, _temp3,
                         (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binaryGDTI96);
                     byte[] bytesGDTI96 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binaryGDTI96);
@@ -144,7 +144,7 @@ namespace BarCode
                     // crownTextBox7 value and is passed on and written back as is.
                     _temp1 = TDT.Split(':')[4].Split('.')[1];
                     _temp2 = TDT.Split(':')[4].Split('.')[2];
-                    System.Collections.BitArray binaryGSRN96 = rensarelBinaryEncoding.GSRN96ToBinary(_temp1, _temp2, _temp3,
+                    System.Collections.BitArray binaryGSRN96 = rensaRelBinaryEncoding.GSRN96ToBinary(_temp1, _temp2, _temp3,
                         (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binaryGSRN96);
                     byte[] bytesGSRN96 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binaryGSRN96);
@@ -163,7 +163,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(TDT.Split(':')[4].Split('.')[0]);
                     _temp1 = TDT.Split(':')[4].Split('.')[1];
                     _temp2 = TDT.Split(':')[4].Split('.')[2];
-                    System.Collections.BitArray binaryGSRNP96 = rensarelBinaryEncoding.GSRNPToBinary(_temp1, _temp2, _temp3,
+                    System.Collections.BitArray binaryGSRNP96 = rensaRelBinaryEncoding.GSRNPToBinary(_temp1, _temp2, _temp3,
                         (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binaryGSRNP96);
                     byte[] bytesGSRNP96 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binaryGSRNP96);
@@ -203,7 +203,7 @@ namespace BarCode
                     _temp3 = TDT.Split(':')[4].Split('.')[3];
                     // The split digit is a separate argument, placed between the remaining digits
                     // and the serial.
-                    System.Collections.BitArray binarySGTIN96 = rensarelBinaryEncoding.SGTIN96ToBinary(_temp1, _temp2, _tempCompany, _temp3,
+                    System.Collections.BitArray binarySGTIN96 = rensaRelBinaryEncoding.SGTIN96ToBinary(_temp1, _temp2, _tempCompany, _temp3,
                         (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binarySGTIN96);
                     byte[] bytesSGTIN96 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binarySGTIN96);
@@ -240,7 +240,7 @@ namespace BarCode
 
                     // Only two dotted fields are read for this format. _temp3 still carries the
                     // old crownTextBox7 text into the encoder.
-                    System.Collections.BitArray binarySSCC96 = rensarelBinaryEncoding.SSCC96ToBinary(_temp1, _temp2, _tempCompany, _temp3,
+                    System.Collections.BitArray binarySSCC96 = rensaRelBinaryEncoding.SSCC96ToBinary(_temp1, _temp2, _tempCompany, _temp3,
                         (BarCode.drivers.RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binarySSCC96);
                     byte[] bytesSSCC96 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binarySSCC96);
@@ -260,7 +260,7 @@ namespace BarCode
                     _temp1 = TDT.Split(':')[4].Split('.')[1];
                     _temp2 = TDT.Split(':')[4].Split('.')[2];
                     _temp3 = TDT.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray binarySGLN195 = rensarelBinaryEncoding.SGLN195ToBinary(_temp1, _temp2, _temp3,
+                    System.Collections.BitArray binarySGLN195 = rensaRelBinaryEncoding.SGLN195ToBinary(_temp1, _temp2, _temp3,
                         (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binarySGLN195);
                     byte[] bytesSGLN195 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binarySGLN195);
@@ -280,7 +280,7 @@ namespace BarCode
                     _temp1 = TDT.Split(':')[4].Split('.')[1];
                     _temp2 = TDT.Split(':')[4].Split('.')[2];
                     _temp3 = TDT.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray binarySGLN96 = rensarelBinaryEncoding.SGLN96ToBinary(_temp1, _temp2, _temp3,
+                    System.Collections.BitArray binarySGLN96 = rensaRelBinaryEncoding.SGLN96ToBinary(_temp1, _temp2, _temp3,
                         (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binarySGLN96);
                     byte[] bytesSGLN96 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binarySGLN96);
@@ -300,7 +300,7 @@ namespace BarCode
                     _temp1 = TDT.Split(':')[4].Split('.')[1];
                     _temp2 = TDT.Split(':')[4].Split('.')[2];
                     _temp3 = TDT.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray binaryGRAI96 = rensarelBinaryEncoding.GRAI96ToBinary(_temp1, _temp2, _temp3,
+                    System.Collections.BitArray binaryGRAI96 = rensaRelBinaryEncoding.GRAI96ToBinary(_temp1, _temp2, _temp3,
                         (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binaryGRAI96);
                     byte[] bytesGRAI96 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binaryGRAI96);
@@ -320,7 +320,7 @@ namespace BarCode
                     _temp1 = TDT.Split(':')[4].Split('.')[1];
                     _temp2 = TDT.Split(':')[4].Split('.')[2];
                     _temp3 = TDT.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray binaryGRAI170 = rensarelBinaryEncoding.GRAI170ToBinary(_temp1, _temp2, _temp3,
+                    System.Collections.BitArray binaryGRAI170 = rensaRelBinaryEncoding.GRAI170ToBinary(_temp1, _temp2, _temp3,
                         (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binaryGRAI170);
                     byte[] bytesGRAI170 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binaryGRAI170);
@@ -341,7 +341,7 @@ namespace BarCode
                     // Two dotted fields follow the filter. _temp3 keeps its screen value.
                     _temp1 = TDT.Split(':')[4].Split('.')[1];
                     _temp2 = TDT.Split(':')[4].Split('.')[2];
-                    System.Collections.BitArray binaryGIAI202 = rensarelBinaryEncoding.GIAI202ToBinary(_temp1, _temp2, _temp3,
+                    System.Collections.BitArray binaryGIAI202 = rensaRelBinaryEncoding.GIAI202ToBinary(_temp1, _temp2, _temp3,
                         (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binaryGIAI202);
                     byte[] bytesGIAI202 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binaryGIAI202);
@@ -360,7 +360,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(TDT.Split(':')[4].Split('.')[0]);
                     _temp1 = TDT.Split(':')[4].Split('.')[1];
                     _temp2 = TDT.Split(':')[4].Split('.')[2];
-                    System.Collections.BitArray binaryGIAI96 = rensarelBinaryEncoding.GIAI96ToBinary(_temp1, _temp2, _temp3,
+                    System.Collections.BitArray binaryGIAI96 = rensaRelBinaryEncoding.GIAI96ToBinary(_temp1, _temp2, _temp3,
                         (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binaryGIAI96);
                     byte[] bytesGIAI96 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binaryGIAI96);
@@ -383,7 +383,7 @@ namespace BarCode
                     _temp2 = TDT.Split(':')[4].Split('.')[1];
                     _temp3 = TDT.Split(':')[4].Split('.')[2];
                     // No filter enum is passed, so the filter combo is not read for this encoding.
-                    System.Collections.BitArray binaryGID96 = rensarelBinaryEncoding.GID96ToBinary(_temp1, _temp2, _temp3);
+                    System.Collections.BitArray binaryGID96 = rensaRelBinaryEncoding.GID96ToBinary(_temp1, _temp2, _temp3);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binaryGID96);
                     byte[] bytesGID96 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binaryGID96);
                     hexStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(binaryGID96);
@@ -417,7 +417,7 @@ namespace BarCode
                     }
 
                     _temp3 = TDT.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray binarySGTIN198 = rensarelBinaryEncoding.SGTIN198ToBinary(_temp1, _temp2, _tempCompany, _temp3,
+                    System.Collections.BitArray binarySGTIN198 = rensaRelBinaryEncoding.SGTIN198ToBinary(_temp1, _temp2, _tempCompany, _temp3,
                         (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binarySGTIN198);
                     byte[] bytesSGTIN198 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binarySGTIN198);
@@ -441,7 +441,7 @@ namespace BarCode
                     _temp3 = TDT.Split(':')[4].Split('.')[3];
                     // Only the first two text fields, the serial and the filter go to this
                     // encoder; _tempCompany is not an argument here.
-                    System.Collections.BitArray binaryCPIVar = rensarelBinaryEncoding.CPI_varToBinary(_temp1, _temp2, _temp3,
+                    System.Collections.BitArray binaryCPIVar = rensaRelBinaryEncoding.CPI_varToBinary(_temp1, _temp2, _temp3,
                         (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binaryCPIVar);
                     byte[] bytesCPIVar = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binaryCPIVar);
@@ -463,7 +463,7 @@ namespace BarCode
                     _tempCompany = "0";
 
                     _temp3 = TDT.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray binaryCPI96 = rensarelBinaryEncoding.CPI96ToBinary(_temp1, _temp2, _tempCompany, _temp3,
+                    System.Collections.BitArray binaryCPI96 = rensaRelBinaryEncoding.CPI96ToBinary(_temp1, _temp2, _tempCompany, _temp3,
                         (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binaryCPI96);
                     byte[] bytesCPI96 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binaryCPI96);
@@ -483,7 +483,7 @@ namespace BarCode
                     _temp1 = TDT.Split(':')[4].Split('.')[1];
                     _temp2 = TDT.Split(':')[4].Split('.')[2];
                     _temp3 = TDT.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray binarySGCN96 = rensarelBinaryEncoding.SGCN96ToBinary(_temp1, _temp2, _temp3,
+                    System.Collections.BitArray binarySGCN96 = rensaRelBinaryEncoding.SGCN96ToBinary(_temp1, _temp2, _temp3,
                         (BarCode.drivers.RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binarySGCN96);
                     byte[] bytesSGCN96 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binarySGCN96);
@@ -508,7 +508,7 @@ namespace BarCode
                     _temp1 = TDT.Split(':')[4].Split('.')[1];
                     _temp2 = TDT.Split(':')[4].Split('.')[2];
                     _temp3 = TDT.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray binarySylaVan = rensarelBinaryEncoding.ADI_varToBinary(_temp1, _temp2, _temp3,
+                    System.Collections.BitArray binarySylaVan = rensaRelBinaryEncoding.ADI_varToBinary(_temp1, _temp2, _temp3,
                         (BarCode.drivers.RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binarySylaVan);
                     byte[] bytesSylaVan = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binarySylaVan);
@@ -532,7 +532,7 @@ namespace BarCode
                     _temp3 = TDT.Split(':')[4].Split('.')[4];
                     // The fixed strings "0", "10" and "25" are passed in place of fields read from
                     // the tag text, so every re-encode uses these values.
-                    System.Collections.BitArray binaryITIP110 = rensarelBinaryEncoding.ITIP110ToBinary(_temp1, _temp2, "0", "10", "25", _temp3,
+                    System.Collections.BitArray binaryITIP110 = rensaRelBinaryEncoding.ITIP110ToBinary(_temp1, _temp2, "0", "10", "25", _temp3,
                       (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binaryITIP110);
                     byte[] bytesITIP110 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binaryITIP110);
@@ -555,7 +555,7 @@ namespace BarCode
                     // skipped.
                     _temp3 = TDT.Split(':')[4].Split('.')[4];
                     // The same fixed strings "0", "10" and "25" go to this encoder as to ITIP-110.
-                    System.Collections.BitArray binaryITIP212 = rensarelBinaryEncoding.ITIP212ToBinary(_temp1, _temp2, "0", "10", "25", _temp3,
+                    System.Collections.BitArray binaryITIP212 = rensaRelBinaryEncoding.ITIP212ToBinary(_temp1, _temp2, "0", "10", "25", _temp3,
                       (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(binaryITIP212);
                     byte[] bytesITIP212 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(binaryITIP212);

@@ -508,8 +508,8 @@ namespace BarCode
             ds.dataCols = 5;
             ds.dataConent = new List<string>();
             long sn;
-            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding createBinaryDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
-            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding createBinaryEncoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
             BarCode.drivers.RensaRelG1DigitalLinkDrivers.RensaRelGS1DigitalLinkCompression zipGS1 = new BarCode.drivers.RensaRelG1DigitalLinkDrivers.RensaRelGS1DigitalLinkCompression();
             switch (numberType)
             {
@@ -556,10 +556,10 @@ namespace BarCode
                 }
                 string conent2 = "";
 
-                BitArray bitArray = createBinaryEncoding.GIAI96ToBinary(Prefix, Item2, Item2, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)filter);
+                BitArray bitArray = rensaRelBinaryEncoding.GIAI96ToBinary(Prefix, Item2, Item2, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)filter);
 
                 byte[] sgtinbytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitArray);
-                string decodingGrai = createBinaryDecoding.DeCodingGIAI96(sgtinbytes);
+                string decodingGrai = rensaRelBinaryDecoding.DeCodingGIAI96(sgtinbytes);
                 // The decoded text must have at least five ':'-separated fields, with the fifth
                 // split by '.' into two parts. Otherwise indexing throws IndexOutOfRangeException.
                 string myItemrefrence = decodingGrai.Split(':')[4].Split('.')[0];
