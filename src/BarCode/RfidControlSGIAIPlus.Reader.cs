@@ -559,8 +559,8 @@ public partial class RfidControlSGIAIPlus : LostForm
 
 
 		long serialNumber = 0;
-		var rd = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
-		var rb = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+		var rensaRelBinaryDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+		var rensaRelBinaryEncoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
 		var gs1 = new BarCode.drivers.RensaRelG1DigitalLinkDrivers.RensaRelGS1DigitalLinkCompression();
 
 		switch (numberType)
@@ -617,15 +617,15 @@ public partial class RfidControlSGIAIPlus : LostForm
 
 			if (!isPlusPlus)
 			{
-				bits = rb.GIAIPlusToBinary(Toggle, Prefix, encodingIndicator, Itemstring, Itemstring, (drivers.RensaRelRFIDrivers.GIAIFilterValue)filter);
+				bits = rensaRelBinaryEncoding.GIAIPlusToBinary(Toggle, Prefix, encodingIndicator, Itemstring, Itemstring, (drivers.RensaRelRFIDrivers.GIAIFilterValue)filter);
 				var bytesd = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits);
-				dds = rd.DeCodingGIAIPlusStruct(bytesd).Gs1DigitalLink;
+				dds = rensaRelBinaryDecoding.DeCodingGIAIPlusStruct(bytesd).Gs1DigitalLink;
 			}
 			else
 			{
-				bits = rb.GIAIPlusPlusToBinary(Toggle, Prefix, encodingIndicator, Itemstring, Itemstring, (drivers.RensaRelRFIDrivers.GIAIFilterValue)filter, hostname, hostNameEncodingIndicator);
+				bits = rensaRelBinaryEncoding.GIAIPlusPlusToBinary(Toggle, Prefix, encodingIndicator, Itemstring, Itemstring, (drivers.RensaRelRFIDrivers.GIAIFilterValue)filter, hostname, hostNameEncodingIndicator);
 				var bytesd = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits);
-				dds = rd.DeCodingGIAIPlusPlusStruct(bytesd).Gs1DigitalLink;
+				dds = rensaRelBinaryDecoding.DeCodingGIAIPlusPlusStruct(bytesd).Gs1DigitalLink;
 			}
 			binaryString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bits);
 

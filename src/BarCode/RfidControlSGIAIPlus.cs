@@ -160,18 +160,18 @@ namespace BarCode
                 return;
             }
 
-            RensaRelBinaryDecoding _HCBC;
-            _HCBC = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding;
+            rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
             byte[] tem = HexString2Bytes(gbcl.RfidContent);
             // The decode below reads the same hex content a second time for the GIAI fields;
             // DeCoding runs first on the raw string and the stored EPC type.
             DeCoding(gbcl.RfidContent,gbcl.EPCType);
             // The type is detected from the bytes themselves rather than taken from the stored EPC
             // type, so the field boxes are only filled when the content really is GIAI+ or GIAI++.
-            EPCT ME = _HCBC.Detect(tem);
+            EPCT ME = rensaRelBinaryDecoding.Detect(tem);
             if (ME == EPCT.GIAIPlus)
             {
-                GIAIPlus SGIAIPlus = _HCBC.DeCodingGIAIPlusStruct(tem);
+                GIAIPlus SGIAIPlus = rensaRelBinaryDecoding.DeCodingGIAIPlusStruct(tem);
                 // The filter value is used directly as a combo index, so the filter enum must
                 // start at 0 and match the combo's item order.
                 crownComboBox7.SelectedIndex = (int)SGIAIPlus.gIAIFilter;
@@ -194,7 +194,7 @@ namespace BarCode
             // host-name box and loads the host name and its encoding.
             if (ME == EPCT.GIAIPlusPlus)
             {
-                GIAIPlusPlus SGIAIPlus = _HCBC.DeCodingGIAIPlusPlusStruct(tem);
+                GIAIPlusPlus SGIAIPlus = rensaRelBinaryDecoding.DeCodingGIAIPlusPlusStruct(tem);
                 crownComboBox7.SelectedIndex = (int)SGIAIPlus.gIAIFilter;
                 crownComboBox6.SelectedIndex = 0;
 
