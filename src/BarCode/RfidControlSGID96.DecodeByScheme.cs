@@ -29,7 +29,7 @@ namespace BarCode
             // str2 is only used by the "Plus" branches of the two later switches, as one of the
             // two URNs.
             string str2 = decoding.DeCoding(bt_epc, ePCT);
-            RensaRelBinaryEncoding hcb = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string str0 = ""; string str1_ = ""; string strId = ""; string strTag = "";
             // These values are read from the form before the switch so that any branch which does
             // not parse a field keeps what is on screen. GSRN, GSRNP, GIAI and SSCC never assign
@@ -61,7 +61,7 @@ namespace BarCode
 
                     // The filter enum is cast from the combo's index, so the order of
                     // crownComboBox7's rows has to match the order of the GDTIFilterValue values.
-                    BitArray gdti174 = hcb.GDTI174ToBinary(id2, id3, id4, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray gdti174 = rensaRelBinaryEncoding.GDTI174ToBinary(id2, id3, id4, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
                     str0 = RensaRelCommon.BitArray2BinaryString(gdti174);
                     byte[] gdti174_2 = RensaRelCommon.BitArray2Bytes(gdti174);
                     str1_ = RensaRelCommon.BitArray2HexString(gdti174);
@@ -87,7 +87,7 @@ namespace BarCode
                     id3 = str1.Split(':')[4].Split('.')[2];
                     id4 = str1.Split(':')[4].Split('.')[3];
 
-                    BitArray gdti113 = hcb.GDTI113ToBinary(id2, id3, id4, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray gdti113 = rensaRelBinaryEncoding.GDTI113ToBinary(id2, id3, id4, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
                     str0 = RensaRelCommon.BitArray2BinaryString(gdti113);
                     byte[] gdti113_2 = RensaRelCommon.BitArray2Bytes(gdti113);
                     str1_ = RensaRelCommon.BitArray2HexString(gdti113);
@@ -110,7 +110,7 @@ namespace BarCode
                     id3 = str1.Split(':')[4].Split('.')[2];
                     id4 = str1.Split(':')[4].Split('.')[3];
 
-                    BitArray gdti96 = hcb.GDTI96ToBinary(id2, id3, id4, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray gdti96 = rensaRelBinaryEncoding.GDTI96ToBinary(id2, id3, id4, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
                     str0 = RensaRelCommon.BitArray2BinaryString(gdti96);
                     byte[] gdti96_2 = RensaRelCommon.BitArray2Bytes(gdti96);
                     str1_ = RensaRelCommon.BitArray2HexString(gdti96);
@@ -134,7 +134,7 @@ namespace BarCode
                     id2 = str1.Split(':')[4].Split('.')[1];
                     id3 = str1.Split(':')[4].Split('.')[2];
 
-                    BitArray gsrn = hcb.GSRN96ToBinary(id2, id3, id4, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray gsrn = rensaRelBinaryEncoding.GSRN96ToBinary(id2, id3, id4, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
                     str0 = RensaRelCommon.BitArray2BinaryString(gsrn);
                     byte[] gsrn2 = RensaRelCommon.BitArray2Bytes(gsrn);
                     str1_ = RensaRelCommon.BitArray2HexString(gsrn);
@@ -152,7 +152,7 @@ namespace BarCode
                     id2 = str1.Split(':')[4].Split('.')[1];
                     id3 = str1.Split(':')[4].Split('.')[2];
 
-                    BitArray gsrnp = hcb.GSRNPToBinary(id2, id3, id4, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray gsrnp = rensaRelBinaryEncoding.GSRNPToBinary(id2, id3, id4, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
                     str0 = RensaRelCommon.BitArray2BinaryString(gsrnp);
                     byte[] gsrnp2 = RensaRelCommon.BitArray2Bytes(gsrnp);
                     str1_ = RensaRelCommon.BitArray2HexString(gsrnp);
@@ -184,7 +184,7 @@ namespace BarCode
                     }
                     id4 = str1.Split(':')[4].Split('.')[3];
 
-                    BitArray sg = hcb.SGTIN96ToBinary(id2, id3, id1, id4, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray sg = rensaRelBinaryEncoding.SGTIN96ToBinary(id2, id3, id1, id4, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
                     str0 = RensaRelCommon.BitArray2BinaryString(sg);
                     byte[] asd = RensaRelCommon.BitArray2Bytes(sg);
                     str1_ = RensaRelCommon.BitArray2HexString(sg);
@@ -215,7 +215,7 @@ namespace BarCode
                         id3 = "";
                     }
 
-                    BitArray Ssc = hcb.SSCC96ToBinary(id2, id3, id1, id4, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray Ssc = rensaRelBinaryEncoding.SSCC96ToBinary(id2, id3, id1, id4, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
                     str0 = RensaRelCommon.BitArray2BinaryString(Ssc);
                     byte[] Ssc_2 = RensaRelCommon.BitArray2Bytes(Ssc);
                     str1_ = RensaRelCommon.BitArray2HexString(Ssc);
@@ -235,7 +235,7 @@ namespace BarCode
                     id3 = str1.Split(':')[4].Split('.')[2];
                     id4 = str1.Split(':')[4].Split('.')[3];
 
-                    BitArray Sgl = hcb.SGLN195ToBinary(id2, id3, id4, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray Sgl = rensaRelBinaryEncoding.SGLN195ToBinary(id2, id3, id4, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
                     str0 = RensaRelCommon.BitArray2BinaryString(Sgl);
                     byte[] Sgl2 = RensaRelCommon.BitArray2Bytes(Sgl);
                     str1_ = RensaRelCommon.BitArray2HexString(Sgl);
@@ -253,7 +253,7 @@ namespace BarCode
                     id3 = str1.Split(':')[4].Split('.')[2];
                     id4 = str1.Split(':')[4].Split('.')[3];
 
-                    BitArray Sgl2Value = hcb.SGLN96ToBinary(id2, id3, id4, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray Sgl2Value = rensaRelBinaryEncoding.SGLN96ToBinary(id2, id3, id4, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
                     str0 = RensaRelCommon.BitArray2BinaryString(Sgl2Value);
                     byte[] Sgl2Value2 = RensaRelCommon.BitArray2Bytes(Sgl2Value);
                     str1_ = RensaRelCommon.BitArray2HexString(Sgl2Value);
@@ -271,7 +271,7 @@ namespace BarCode
                     id3 = str1.Split(':')[4].Split('.')[2];
                     id4 = str1.Split(':')[4].Split('.')[3];
 
-                    BitArray Grai96 = hcb.GRAI96ToBinary(id2, id3, id4, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray Grai96 = rensaRelBinaryEncoding.GRAI96ToBinary(id2, id3, id4, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
                     str0 = RensaRelCommon.BitArray2BinaryString(Grai96);
                     byte[] Grai96_2 = RensaRelCommon.BitArray2Bytes(Grai96);
                     str1_ = RensaRelCommon.BitArray2HexString(Grai96);
@@ -289,7 +289,7 @@ namespace BarCode
                     id3 = str1.Split(':')[4].Split('.')[2];
                     id4 = str1.Split(':')[4].Split('.')[3];
 
-                    BitArray Grai170 = hcb.GRAI170ToBinary(id2, id3, id4, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray Grai170 = rensaRelBinaryEncoding.GRAI170ToBinary(id2, id3, id4, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
                     str0 = RensaRelCommon.BitArray2BinaryString(Grai170);
                     byte[] Grai170_2 = RensaRelCommon.BitArray2Bytes(Grai170);
                     str1_ = RensaRelCommon.BitArray2HexString(Grai170);
@@ -306,7 +306,7 @@ namespace BarCode
                     id2 = str1.Split(':')[4].Split('.')[1];
                     id3 = str1.Split(':')[4].Split('.')[2];
 
-                    BitArray GIai202 = hcb.GIAI202ToBinary(id2, id3, id4, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray GIai202 = rensaRelBinaryEncoding.GIAI202ToBinary(id2, id3, id4, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
                     str0 = RensaRelCommon.BitArray2BinaryString(GIai202);
                     byte[] GIai202_2 = RensaRelCommon.BitArray2Bytes(GIai202);
                     str1_ = RensaRelCommon.BitArray2HexString(GIai202);
@@ -323,7 +323,7 @@ namespace BarCode
                     id2 = str1.Split(':')[4].Split('.')[1];
                     id3 = str1.Split(':')[4].Split('.')[2];
 
-                    BitArray GIai96 = hcb.GIAI96ToBinary(id2, id3, id4, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray GIai96 = rensaRelBinaryEncoding.GIAI96ToBinary(id2, id3, id4, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
                     str0 = RensaRelCommon.BitArray2BinaryString(GIai96);
                     byte[] GIai96_2 = RensaRelCommon.BitArray2Bytes(GIai96);
                     str1_ = RensaRelCommon.BitArray2HexString(GIai96);
@@ -343,7 +343,7 @@ namespace BarCode
                     id3 = str1.Split(':')[4].Split('.')[1];
                     id4 = str1.Split(':')[4].Split('.')[2];
 
-                    BitArray gid96 = hcb.GID96ToBinary(id2, id3, id4);
+                    BitArray gid96 = rensaRelBinaryEncoding.GID96ToBinary(id2, id3, id4);
                     str0 = RensaRelCommon.BitArray2BinaryString(gid96);
                     byte[] Gid96_2 = RensaRelCommon.BitArray2Bytes(gid96);
                     str1_ = RensaRelCommon.BitArray2HexString(gid96);
@@ -375,7 +375,7 @@ namespace BarCode
 
                     id4 = str1.Split(':')[4].Split('.')[3];
 
-                    BitArray sgt198 = hcb.SGTIN198ToBinary(id2, id3, id1, id4, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray sgt198 = rensaRelBinaryEncoding.SGTIN198ToBinary(id2, id3, id1, id4, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
                     str0 = RensaRelCommon.BitArray2BinaryString(sgt198);
                     byte[] asd198 = RensaRelCommon.BitArray2Bytes(sgt198);
                     str1_ = RensaRelCommon.BitArray2HexString(sgt198);
@@ -394,7 +394,7 @@ namespace BarCode
                     id1 = "0";
                     id4 = str1.Split(':')[4].Split('.')[3];
 
-                    BitArray Civar = hcb.CPI_varToBinary(id2, id3, id4, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray Civar = rensaRelBinaryEncoding.CPI_varToBinary(id2, id3, id4, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
                     str0 = RensaRelCommon.BitArray2BinaryString(Civar);
                     byte[] Civar_2 = RensaRelCommon.BitArray2Bytes(Civar);
                     str1_ = RensaRelCommon.BitArray2HexString(Civar);
@@ -413,7 +413,7 @@ namespace BarCode
                     id1 = "0";
                     id4 = str1.Split(':')[4].Split('.')[3];
 
-                    BitArray Cpi = hcb.CPI96ToBinary(id2, id3, id1, id4, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray Cpi = rensaRelBinaryEncoding.CPI96ToBinary(id2, id3, id1, id4, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
                     str0 = RensaRelCommon.BitArray2BinaryString(Cpi);
                     byte[] Cpi_2 = RensaRelCommon.BitArray2Bytes(Cpi);
                     str1_ = RensaRelCommon.BitArray2HexString(Cpi);
@@ -431,7 +431,7 @@ namespace BarCode
                     id3 = str1.Split(':')[4].Split('.')[2];
                     id4 = str1.Split(':')[4].Split('.')[3];
 
-                    BitArray Sgcn = hcb.SGCN96ToBinary(id2, id3, id4, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray Sgcn = rensaRelBinaryEncoding.SGCN96ToBinary(id2, id3, id4, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
                     str0 = RensaRelCommon.BitArray2BinaryString(Sgcn);
                     byte[] Sgcn_2 = RensaRelCommon.BitArray2Bytes(Sgcn);
                     str1_ = RensaRelCommon.BitArray2HexString(Sgcn);
@@ -453,7 +453,7 @@ namespace BarCode
                     id3 = str1.Split(':')[4].Split('.')[2];
                     id4 = str1.Split(':')[4].Split('.')[3];
 
-                    BitArray Sylavan = hcb.ADI_varToBinary(id2, id3, id4, (ADIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray Sylavan = rensaRelBinaryEncoding.ADI_varToBinary(id2, id3, id4, (ADIFilterValue)this.crownComboBox7.SelectedIndex);
                     str0 = RensaRelCommon.BitArray2BinaryString(Sylavan);
                     byte[] Sylavan_2 = RensaRelCommon.BitArray2Bytes(Sylavan);
                     str1_ = RensaRelCommon.BitArray2HexString(Sylavan);
@@ -477,7 +477,7 @@ namespace BarCode
                     // The three fixed strings are passed as-is. The identity URN in the second
                     // switch uses the same "10" and "25" as the literal "1025". If they are
                     // changed here, that URN text also has to change to match.
-                    BitArray Itip110 = hcb.ITIP110ToBinary(id2, id3, "0", "10", "25", id4, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray Itip110 = rensaRelBinaryEncoding.ITIP110ToBinary(id2, id3, "0", "10", "25", id4, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
                     str0 = RensaRelCommon.BitArray2BinaryString(Itip110);
                     byte[] Itip110_2 = RensaRelCommon.BitArray2Bytes(Itip110);
                     str1_ = RensaRelCommon.BitArray2HexString(Itip110);
@@ -495,7 +495,7 @@ namespace BarCode
                     id3 = str1.Split(':')[4].Split('.')[2];
                     id4 = str1.Split(':')[4].Split('.')[4];
                     // ITIP-212 passes the same fixed strings as ITIP-110.
-                    BitArray Itip212 = hcb.ITIP212ToBinary(id2, id3, "0", "10", "25", id4, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray Itip212 = rensaRelBinaryEncoding.ITIP212ToBinary(id2, id3, "0", "10", "25", id4, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
                     str0 = RensaRelCommon.BitArray2BinaryString(Itip212);
                     byte[] Itip212_2 = RensaRelCommon.BitArray2Bytes(Itip212);
                     str1_ = RensaRelCommon.BitArray2HexString(Itip212);
