@@ -564,8 +564,8 @@ namespace BarCode
             dl.dataCols = 5;
             dl.dataConent = new List<string>();
             long number = 0;
-            RensaRelBinaryDecoding hbd = new RensaRelBinaryDecoding();
-            RensaRelBinaryEncoding hce = new RensaRelBinaryEncoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             RensaRelGS1DigitalLinkCompression hg = new RensaRelGS1DigitalLinkCompression();
             switch (numberType)
             {
@@ -618,10 +618,10 @@ namespace BarCode
                 System.Collections.BitArray ba;
                 string link = "";
                 string link_path = "";
-                ba =hce.SGLN195ToBinary(Prefix, Item, serial_number_current,
+                ba =rensaRelBinaryEncoding.SGLN195ToBinary(Prefix, Item, serial_number_current,
                                    (SGLNFilterValue)filter);
                 byte[] bts = BitArray2Bytes(ba);
-                string glink = hbd.DeCodingSGLN195(bts);
+                string glink = rensaRelBinaryDecoding.DeCodingSGLN195(bts);
 
                 // The decoded string must have a fifth colon-separated field made of three
                 // dot-separated parts (prefix, location reference, extension). Otherwise the Split

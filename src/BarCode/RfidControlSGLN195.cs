@@ -165,7 +165,7 @@ namespace BarCode
             }
             else
             {
-                RensaRelRFIDrivers.RensaRelBinaryDecoding decodeModle = new RensaRelRFIDrivers.RensaRelBinaryDecoding();
+                RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelRFIDrivers.RensaRelBinaryDecoding();
                 byte[] epc = HexString2Bytes(gbcl.RfidContent);
                 DeCoding(gbcl.RfidContent, gbcl.EPCType);
 
