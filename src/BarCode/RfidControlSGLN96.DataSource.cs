@@ -30,7 +30,7 @@ namespace BarCode
     /// </summary>
     private void crownButton4_Click(object sender, EventArgs e)
             {
-                RensaRelBinaryEncoding RensaRel = new RensaRelBinaryEncoding();
+                RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
 
                 string binaryResult = "";
                 string hexResult = "";
@@ -66,7 +66,7 @@ namespace BarCode
                 switch (this.crownComboBox1.SelectedIndex)
                 {
                     case 1:
-                        BitArray gid96 = RensaRel.GID96ToBinary(CompanyPrefix, ItemReference, SerialNumber);
+                        BitArray gid96 = rensaRelBinaryEncoding.GID96ToBinary(CompanyPrefix, ItemReference, SerialNumber);
                         binaryResult = RensaRelCommon.BitArray2BinaryString(gid96);
 
                         byte[] gid96Bytes = RensaRelCommon.BitArray2Bytes(gid96);
@@ -80,7 +80,7 @@ namespace BarCode
                     case 14:
                         // The SGTIN, SSCC and CPI encoders take the indicator digit. The others do
                         // not use it.
-                        BitArray sgtin96 = RensaRel.SGTIN96ToBinary(CompanyPrefix, ItemReference, IndicatorDigit, SerialNumber, SGTINFilterValue.AllOthers);
+                        BitArray sgtin96 = rensaRelBinaryEncoding.SGTIN96ToBinary(CompanyPrefix, ItemReference, IndicatorDigit, SerialNumber, SGTINFilterValue.AllOthers);
                         binaryResult = RensaRelCommon.BitArray2BinaryString(sgtin96);
 
                         byte[] sgtin96Bytes = RensaRelCommon.BitArray2Bytes(sgtin96);
@@ -90,7 +90,7 @@ namespace BarCode
 
                     case 4:
                     case 5:
-                        BitArray sscc96 = RensaRel.SSCC96ToBinary(CompanyPrefix, ItemReference, IndicatorDigit, SerialNumber, SSCCFilterValue.AllOthers);
+                        BitArray sscc96 = rensaRelBinaryEncoding.SSCC96ToBinary(CompanyPrefix, ItemReference, IndicatorDigit, SerialNumber, SSCCFilterValue.AllOthers);
                         binaryResult = RensaRelCommon.BitArray2BinaryString(sscc96);
 
                         byte[] sscc96Bytes = RensaRelCommon.BitArray2Bytes(sscc96);
@@ -101,7 +101,7 @@ namespace BarCode
                     case 6:
                     case 7:
                     case 15:
-                        BitArray sgln96 = RensaRel.SGLN96ToBinary(CompanyPrefix, ItemReference, SerialNumber, SGLNFilterValue.AllOthers);
+                        BitArray sgln96 = rensaRelBinaryEncoding.SGLN96ToBinary(CompanyPrefix, ItemReference, SerialNumber, SGLNFilterValue.AllOthers);
                         binaryResult = RensaRelCommon.BitArray2BinaryString(sgln96);
                         byte[] sgln96Bytes = RensaRelCommon.BitArray2Bytes(sgln96);
                         hexResult = RensaRelCommon.BitArray2HexString(sgln96);
@@ -112,7 +112,7 @@ namespace BarCode
                     case 8:
                     case 9:
                     case 16:
-                        BitArray grai96 = RensaRel.GRAI96ToBinary(CompanyPrefix, ItemReference, SerialNumber, GRAIFilterValue.AllOthers);
+                        BitArray grai96 = rensaRelBinaryEncoding.GRAI96ToBinary(CompanyPrefix, ItemReference, SerialNumber, GRAIFilterValue.AllOthers);
                         binaryResult = RensaRelCommon.BitArray2BinaryString(grai96);
 
                         byte[] sgrai96Bytes = RensaRelCommon.BitArray2Bytes(grai96);
@@ -124,7 +124,7 @@ namespace BarCode
                     case 10:
                     case 11:
                     case 17:
-                        BitArray giai96 = RensaRel.GIAI96ToBinary(CompanyPrefix, ItemReference, SerialNumber, GIAIFilterValue.AllOthers);
+                        BitArray giai96 = rensaRelBinaryEncoding.GIAI96ToBinary(CompanyPrefix, ItemReference, SerialNumber, GIAIFilterValue.AllOthers);
                         binaryResult = RensaRelCommon.BitArray2BinaryString(giai96);
 
                         byte[] giai96Bytes = RensaRelCommon.BitArray2Bytes(giai96);
@@ -136,7 +136,7 @@ namespace BarCode
                     case 18:
                     case 19:
                     case 20:
-                        BitArray gdti96 = RensaRel.GDTI96ToBinary(CompanyPrefix, ItemReference, SerialNumber, GDTIFilterValue.AllOthers);
+                        BitArray gdti96 = rensaRelBinaryEncoding.GDTI96ToBinary(CompanyPrefix, ItemReference, SerialNumber, GDTIFilterValue.AllOthers);
                         binaryResult = RensaRelCommon.BitArray2BinaryString(gdti96);
 
                         byte[] gdti96Bytes = RensaRelCommon.BitArray2Bytes(gdti96);
@@ -146,7 +146,7 @@ namespace BarCode
                         break;
 
                     case 21:
-                        BitArray gsrnp64 = RensaRel.GSRN96ToBinary(CompanyPrefix, ItemReference, SerialNumber, GSRNFilterValue.AllOthers);
+                        BitArray gsrnp64 = rensaRelBinaryEncoding.GSRN96ToBinary(CompanyPrefix, ItemReference, SerialNumber, GSRNFilterValue.AllOthers);
                         binaryResult = RensaRelCommon.BitArray2BinaryString(gsrnp64);
 
                         byte[] gsrnp64Bytes = RensaRelCommon.BitArray2Bytes(gsrnp64);
@@ -156,7 +156,7 @@ namespace BarCode
                         break;
 
                     case 22:
-                        BitArray gsrnp96 = RensaRel.GSRNPToBinary(CompanyPrefix, ItemReference, SerialNumber, GSRNFilterValue.AllOthers);
+                        BitArray gsrnp96 = rensaRelBinaryEncoding.GSRNPToBinary(CompanyPrefix, ItemReference, SerialNumber, GSRNFilterValue.AllOthers);
                         binaryResult = RensaRelCommon.BitArray2BinaryString(gsrnp96);
 
                         byte[] gsrnp96Bytes = RensaRelCommon.BitArray2Bytes(gsrnp96);
@@ -166,7 +166,7 @@ namespace BarCode
                         break;
 
                     case 23:
-                        BitArray cpi96 = RensaRel.CPI96ToBinary(CompanyPrefix, ItemReference, IndicatorDigit, SerialNumber, CPIFilterValue.AllOthers);
+                        BitArray cpi96 = rensaRelBinaryEncoding.CPI96ToBinary(CompanyPrefix, ItemReference, IndicatorDigit, SerialNumber, CPIFilterValue.AllOthers);
                         binaryResult = RensaRelCommon.BitArray2BinaryString(cpi96);
 
                         byte[] cpi96Bytes = RensaRelCommon.BitArray2Bytes(cpi96);
@@ -176,7 +176,7 @@ namespace BarCode
                         break;
 
                     case 24:
-                        BitArray sgcn96 = RensaRel.SGCN96ToBinary(CompanyPrefix, ItemReference, SerialNumber, SGCNFilterValue.AllOthers);
+                        BitArray sgcn96 = rensaRelBinaryEncoding.SGCN96ToBinary(CompanyPrefix, ItemReference, SerialNumber, SGCNFilterValue.AllOthers);
                         binaryResult = RensaRelCommon.BitArray2BinaryString(sgcn96);
 
                         byte[] sgcn96Bytes = RensaRelCommon.BitArray2Bytes(sgcn96);

@@ -16,15 +16,15 @@ namespace BarCode
         private void DeCoding(string epc)
         {
 
-            RensaRelBinaryDecoding MyRensaRelBinaryDecoding = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
 
             byte[] Idep = HexString2Bytes(epc);
             // Every branch reads the fifth colon-separated field of this text and splits it on
             // dots. In most schemes the dotted parts are filter, company, item and serial, in that
             // order. If the text has fewer than five colon parts, or fewer dots than a branch
             // expects, the indexing throws IndexOutOfRangeException.
-            string Encode = MyRensaRelBinaryDecoding.DeCoding2TagFormat(Idep);
-            RensaRelBinaryEncoding MyBinaryEncoding = new RensaRelBinaryEncoding();
+            string Encode = rensaRelBinaryDecoding.DeCoding2TagFormat(Idep);
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
 
             string strBinaryValue = "";
             string stringValue = "";
@@ -69,7 +69,7 @@ namespace BarCode
 
                     // The re-encoding uses the decoded parts, so the hex and binary shown are
                     // rebuilt from the fields, not copied from the input hex.
-                    BitArray TEPC_GDTI174 = MyBinaryEncoding.GDTI174ToBinary(Company, ItemRef, Serial, (GDTIFilterValue)(this.crownComboBox7.SelectedIndex));
+                    BitArray TEPC_GDTI174 = rensaRelBinaryEncoding.GDTI174ToBinary(Company, ItemRef, Serial, (GDTIFilterValue)(this.crownComboBox7.SelectedIndex));
 
                     strBinaryValue = RensaRelCommon.BitArray2BinaryString(TEPC_GDTI174);
                     byte[] epc123 = RensaRelCommon.BitArray2Bytes(TEPC_GDTI174);
@@ -95,7 +95,7 @@ namespace BarCode
                     ItemRef = Encode.Split(':')[4].Split('.')[2];
                     Serial = Encode.Split(':')[4].Split('.')[3];
 
-                    BitArray TEPC_GDTI113 = MyBinaryEncoding.GDTI113ToBinary(Company, ItemRef, Serial, (GDTIFilterValue)(this.crownComboBox7.SelectedIndex));
+                    BitArray TEPC_GDTI113 = rensaRelBinaryEncoding.GDTI113ToBinary(Company, ItemRef, Serial, (GDTIFilterValue)(this.crownComboBox7.SelectedIndex));
 
                     strBinaryValue = RensaRelCommon.BitArray2BinaryString(TEPC_GDTI113);
                     byte[] epc234 = RensaRelCommon.BitArray2Bytes(TEPC_GDTI113);
@@ -116,7 +116,7 @@ namespace BarCode
                     ItemRef = Encode.Split(':')[4].Split('.')[2];
                     Serial = Encode.Split(':')[4].Split('.')[3];
 
-                    BitArray TEPC_GDTI96 = MyBinaryEncoding.GDTI96ToBinary(Company, ItemRef, Serial, (GDTIFilterValue)(this.crownComboBox7.SelectedIndex));
+                    BitArray TEPC_GDTI96 = rensaRelBinaryEncoding.GDTI96ToBinary(Company, ItemRef, Serial, (GDTIFilterValue)(this.crownComboBox7.SelectedIndex));
 
                     strBinaryValue = RensaRelCommon.BitArray2BinaryString(TEPC_GDTI96);
                     byte[] epc132 = RensaRelCommon.BitArray2Bytes(TEPC_GDTI96);
@@ -137,7 +137,7 @@ namespace BarCode
                     ItemRef = Encode.Split(':')[4].Split('.')[2];
                     // This branch never assigns Serial, so it passes the value read from
                     // crownTextBox7 on entry and writes that same text back below.
-                    BitArray TEPC_GSRP = MyBinaryEncoding.GSRNPToBinary(Company, ItemRef, Serial, (GSRNFilterValue)(this.crownComboBox7.SelectedIndex));
+                    BitArray TEPC_GSRP = rensaRelBinaryEncoding.GSRNPToBinary(Company, ItemRef, Serial, (GSRNFilterValue)(this.crownComboBox7.SelectedIndex));
 
                     strBinaryValue = RensaRelCommon.BitArray2BinaryString(TEPC_GSRP);
                     byte[] epc133 = RensaRelCommon.BitArray2Bytes(TEPC_GSRP);
@@ -155,7 +155,7 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(Encode.Split(':')[4].Split('.')[0]);
                     Company = Encode.Split(':')[4].Split('.')[1];
                     ItemRef = Encode.Split(':')[4].Split('.')[2];
-                    BitArray TEPC_GSRP96 = MyBinaryEncoding.GSRNPToBinary(Company, ItemRef, Serial, (GSRNFilterValue)(this.crownComboBox7.SelectedIndex));
+                    BitArray TEPC_GSRP96 = rensaRelBinaryEncoding.GSRNPToBinary(Company, ItemRef, Serial, (GSRNFilterValue)(this.crownComboBox7.SelectedIndex));
                     strBinaryValue = RensaRelCommon.BitArray2BinaryString(TEPC_GSRP96);
                     byte[] epc134 = RensaRelCommon.BitArray2Bytes(TEPC_GSRP96);
                     stringValue = RensaRelCommon.BitArray2HexString(TEPC_GSRP96);
@@ -186,7 +186,7 @@ namespace BarCode
                         ItemRef = "";
                     }
                     Serial = Encode.Split(':')[4].Split('.')[3];
-                    BitArray TEPCSGTIN96 = MyBinaryEncoding.SGTIN96ToBinary(Company, ItemRef, (Company_Length), Serial, (SGTINFilterValue)(this.crownComboBox7.SelectedIndex));
+                    BitArray TEPCSGTIN96 = rensaRelBinaryEncoding.SGTIN96ToBinary(Company, ItemRef, (Company_Length), Serial, (SGTINFilterValue)(this.crownComboBox7.SelectedIndex));
 
                     strBinaryValue = RensaRelCommon.BitArray2BinaryString(TEPCSGTIN96);
                     byte[] epc135 = RensaRelCommon.BitArray2Bytes(TEPCSGTIN96);
@@ -218,7 +218,7 @@ namespace BarCode
                     }
                     // Serial is not taken from the decoded text here, so the value read from
                     // crownTextBox7 on entry is encoded and written back unchanged.
-                    BitArray TEPCSSCC96 = MyBinaryEncoding.SSCC96ToBinary(Company, ItemRef, (Company_Length), Serial, (SSCCFilterValue)(this.crownComboBox7.SelectedIndex));
+                    BitArray TEPCSSCC96 = rensaRelBinaryEncoding.SSCC96ToBinary(Company, ItemRef, (Company_Length), Serial, (SSCCFilterValue)(this.crownComboBox7.SelectedIndex));
 
                     strBinaryValue = RensaRelCommon.BitArray2BinaryString(TEPCSSCC96);
                     byte[] epc136 = RensaRelCommon.BitArray2Bytes(TEPCSSCC96);
@@ -237,7 +237,7 @@ namespace BarCode
                     Company = Encode.Split(':')[4].Split('.')[1];
                     ItemRef = Encode.Split(':')[4].Split('.')[2];
                     Serial = Encode.Split(':')[4].Split('.')[3];
-                    BitArray TEPCSGLN195 = MyBinaryEncoding.SGLN195ToBinary(Company, ItemRef, Serial, (SGLNFilterValue)(this.crownComboBox7.SelectedIndex));
+                    BitArray TEPCSGLN195 = rensaRelBinaryEncoding.SGLN195ToBinary(Company, ItemRef, Serial, (SGLNFilterValue)(this.crownComboBox7.SelectedIndex));
 
                     strBinaryValue = RensaRelCommon.BitArray2BinaryString(TEPCSGLN195);
                     byte[] epc137 = RensaRelCommon.BitArray2Bytes(TEPCSGLN195);
@@ -256,7 +256,7 @@ namespace BarCode
                     Company = Encode.Split(':')[4].Split('.')[1];
                     ItemRef = Encode.Split(':')[4].Split('.')[2];
                     Serial = Encode.Split(':')[4].Split('.')[3];
-                    BitArray TEPCSGLN96 = MyBinaryEncoding.SGLN96ToBinary(Company, ItemRef, Serial, (SGLNFilterValue)(this.crownComboBox7.SelectedIndex));
+                    BitArray TEPCSGLN96 = rensaRelBinaryEncoding.SGLN96ToBinary(Company, ItemRef, Serial, (SGLNFilterValue)(this.crownComboBox7.SelectedIndex));
 
                     strBinaryValue = RensaRelCommon.BitArray2BinaryString(TEPCSGLN96);
                     byte[] epc138 = RensaRelCommon.BitArray2Bytes(TEPCSGLN96);
@@ -275,7 +275,7 @@ namespace BarCode
                     Company = Encode.Split(':')[4].Split('.')[1];
                     ItemRef = Encode.Split(':')[4].Split('.')[2];
                     Serial = Encode.Split(':')[4].Split('.')[3];
-                    BitArray TEPCGRAI96 = MyBinaryEncoding.GRAI96ToBinary(Company, ItemRef, Serial, (GRAIFilterValue)(this.crownComboBox7.SelectedIndex));
+                    BitArray TEPCGRAI96 = rensaRelBinaryEncoding.GRAI96ToBinary(Company, ItemRef, Serial, (GRAIFilterValue)(this.crownComboBox7.SelectedIndex));
 
                     strBinaryValue = RensaRelCommon.BitArray2BinaryString(TEPCGRAI96);
                     byte[] epc139 = RensaRelCommon.BitArray2Bytes(TEPCGRAI96);
@@ -294,7 +294,7 @@ namespace BarCode
                     Company = Encode.Split(':')[4].Split('.')[1];
                     ItemRef = Encode.Split(':')[4].Split('.')[2];
                     Serial = Encode.Split(':')[4].Split('.')[3];
-                    BitArray TEPCGRAI170 = MyBinaryEncoding.GRAI170ToBinary(Company, ItemRef, Serial, (GRAIFilterValue)(this.crownComboBox7.SelectedIndex));
+                    BitArray TEPCGRAI170 = rensaRelBinaryEncoding.GRAI170ToBinary(Company, ItemRef, Serial, (GRAIFilterValue)(this.crownComboBox7.SelectedIndex));
 
                     strBinaryValue = RensaRelCommon.BitArray2BinaryString(TEPCGRAI170);
                     byte[] epc140 = RensaRelCommon.BitArray2Bytes(TEPCGRAI170);
@@ -314,7 +314,7 @@ namespace BarCode
                     ItemRef = Encode.Split(':')[4].Split('.')[2];
                     // Only company and item are decoded here. Serial keeps the crownTextBox7 value
                     // captured on entry.
-                    BitArray TEPCGIAI202 = MyBinaryEncoding.GIAI202ToBinary(Company, ItemRef, Serial, (GIAIFilterValue)(this.crownComboBox7.SelectedIndex));
+                    BitArray TEPCGIAI202 = rensaRelBinaryEncoding.GIAI202ToBinary(Company, ItemRef, Serial, (GIAIFilterValue)(this.crownComboBox7.SelectedIndex));
 
                     strBinaryValue = RensaRelCommon.BitArray2BinaryString(TEPCGIAI202);
                     byte[] epc141 = RensaRelCommon.BitArray2Bytes(TEPCGIAI202);
@@ -332,7 +332,7 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(Encode.Split(':')[4].Split('.')[0]);
                     Company = Encode.Split(':')[4].Split('.')[1];
                     ItemRef = Encode.Split(':')[4].Split('.')[2];
-                    BitArray TEPCGIAI96 = MyBinaryEncoding.GIAI96ToBinary(Company, ItemRef, Serial, (GIAIFilterValue)(this.crownComboBox7.SelectedIndex));
+                    BitArray TEPCGIAI96 = rensaRelBinaryEncoding.GIAI96ToBinary(Company, ItemRef, Serial, (GIAIFilterValue)(this.crownComboBox7.SelectedIndex));
 
                     strBinaryValue = RensaRelCommon.BitArray2BinaryString(TEPCGIAI96);
                     byte[] epc142 = RensaRelCommon.BitArray2Bytes(TEPCGIAI96);
@@ -352,7 +352,7 @@ namespace BarCode
                     // value from crownTextBox7.
                     Company = Encode.Split(':')[4].Split('.')[0];
                     ItemRef = Encode.Split(':')[4].Split('.')[1];
-                    BitArray TEPCGID96 = MyBinaryEncoding.GID96ToBinary(Company, ItemRef, (Serial));
+                    BitArray TEPCGID96 = rensaRelBinaryEncoding.GID96ToBinary(Company, ItemRef, (Serial));
 
                     strBinaryValue = RensaRelCommon.BitArray2BinaryString(TEPCGID96);
                     byte[] epc143 = RensaRelCommon.BitArray2Bytes(TEPCGID96);
@@ -386,7 +386,7 @@ namespace BarCode
                     // was split off into Company_Length.
                     Serial = Encode.Split(':')[4].Split('.')[2];
 
-                    BitArray TEPC_SGTIN198 = MyBinaryEncoding.SGTIN96ToBinary(Company, ItemRef, (Company_Length), Serial, (SGTINFilterValue)(this.crownComboBox7.SelectedIndex));
+                    BitArray TEPC_SGTIN198 = rensaRelBinaryEncoding.SGTIN96ToBinary(Company, ItemRef, (Company_Length), Serial, (SGTINFilterValue)(this.crownComboBox7.SelectedIndex));
 
                     strBinaryValue = RensaRelCommon.BitArray2BinaryString(TEPC_SGTIN198);
                     byte[] epc144 = RensaRelCommon.BitArray2Bytes(TEPC_SGTIN198);
@@ -416,7 +416,7 @@ namespace BarCode
                     }
                     Serial = Encode.Split(':')[4].Split('.')[3];
 
-                    BitArray TEPC_CPI_V = MyBinaryEncoding.CPI_varToBinary(Company, ItemRef, Serial, (CPIFilterValue)(this.crownComboBox7.SelectedIndex));
+                    BitArray TEPC_CPI_V = rensaRelBinaryEncoding.CPI_varToBinary(Company, ItemRef, Serial, (CPIFilterValue)(this.crownComboBox7.SelectedIndex));
 
                     strBinaryValue = RensaRelCommon.BitArray2BinaryString(TEPC_CPI_V);
                     byte[] epc145 = RensaRelCommon.BitArray2Bytes(TEPC_CPI_V);
@@ -446,7 +446,7 @@ namespace BarCode
                     }
                     Serial = Encode.Split(':')[4].Split('.')[3];
 
-                    BitArray TEPC_CPI = MyBinaryEncoding.CPI96ToBinary(Company, ItemRef, Company_Length, Serial, (CPIFilterValue)(this.crownComboBox7.SelectedIndex));
+                    BitArray TEPC_CPI = rensaRelBinaryEncoding.CPI96ToBinary(Company, ItemRef, Company_Length, Serial, (CPIFilterValue)(this.crownComboBox7.SelectedIndex));
 
                     strBinaryValue = RensaRelCommon.BitArray2BinaryString(TEPC_CPI);
                     byte[] epc146 = RensaRelCommon.BitArray2Bytes(TEPC_CPI);
@@ -466,7 +466,7 @@ namespace BarCode
                     ItemRef = Encode.Split(':')[4].Split('.')[2];
                     Serial = Encode.Split(':')[4].Split('.')[3];
 
-                    BitArray TEPC_CG = MyBinaryEncoding.SGCN96ToBinary(Company, ItemRef, Serial, (SGCNFilterValue)(this.crownComboBox7.SelectedIndex));
+                    BitArray TEPC_CG = rensaRelBinaryEncoding.SGCN96ToBinary(Company, ItemRef, Serial, (SGCNFilterValue)(this.crownComboBox7.SelectedIndex));
 
                     strBinaryValue = RensaRelCommon.BitArray2BinaryString(TEPC_CG);
                     byte[] epc147 = RensaRelCommon.BitArray2Bytes(TEPC_CG);
@@ -490,7 +490,7 @@ namespace BarCode
                     ItemRef = Encode.Split(':')[4].Split('.')[2];
                     Serial = Encode.Split(':')[4].Split('.')[3];
 
-                    BitArray TEPC_ADI = MyBinaryEncoding.ADI_varToBinary(Company, ItemRef, Serial, (ADIFilterValue)(this.crownComboBox7.SelectedIndex));
+                    BitArray TEPC_ADI = rensaRelBinaryEncoding.ADI_varToBinary(Company, ItemRef, Serial, (ADIFilterValue)(this.crownComboBox7.SelectedIndex));
 
                     strBinaryValue = RensaRelCommon.BitArray2BinaryString(TEPC_ADI);
                     byte[] epc148 = RensaRelCommon.BitArray2Bytes(TEPC_ADI);
@@ -515,7 +515,7 @@ namespace BarCode
                     // The three middle arguments are fixed strings, not read from the tag. The
                     // identifier forms below also append "1025" as literal text between item and
                     // serial.
-                    BitArray TEPC_ITIP110 = MyBinaryEncoding.ITIP110ToBinary(Company, ItemRef, "0", "10", "25", Serial, (ITIPFilterValue)(this.crownComboBox7.SelectedIndex));
+                    BitArray TEPC_ITIP110 = rensaRelBinaryEncoding.ITIP110ToBinary(Company, ItemRef, "0", "10", "25", Serial, (ITIPFilterValue)(this.crownComboBox7.SelectedIndex));
 
                     strBinaryValue = RensaRelCommon.BitArray2BinaryString(TEPC_ITIP110);
                     byte[] epc149 = RensaRelCommon.BitArray2Bytes(TEPC_ITIP110);
@@ -535,7 +535,7 @@ namespace BarCode
                     ItemRef = Encode.Split(':')[4].Split('.')[2];
                     Serial = Encode.Split(':')[4].Split('.')[4];
 
-                    BitArray TEPC_ITIP212 = MyBinaryEncoding.ITIP212ToBinary(Company, ItemRef, "0", "10", "25", Serial, (ITIPFilterValue)(this.crownComboBox7.SelectedIndex));
+                    BitArray TEPC_ITIP212 = rensaRelBinaryEncoding.ITIP212ToBinary(Company, ItemRef, "0", "10", "25", Serial, (ITIPFilterValue)(this.crownComboBox7.SelectedIndex));
 
                     strBinaryValue = RensaRelCommon.BitArray2BinaryString(TEPC_ITIP212);
                     byte[] epc150 = RensaRelCommon.BitArray2Bytes(TEPC_ITIP212);

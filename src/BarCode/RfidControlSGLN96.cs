@@ -151,7 +151,7 @@ namespace BarCode
             if(crownComboBox1.SelectedIndex==0){
             	crownTextBox9.Text=gbcl.RfidContent;
             }else{
-            	RensaRelBinaryDecoding hbt=new RensaRelBinaryDecoding();
+            	RensaRelBinaryDecoding rensaRelBinaryDecoding=new RensaRelBinaryDecoding();
             	HexString2Bytes(gbcl.RfidContent);
             	
             	DeCoding(gbcl.RfidContent,gbcl.EPCType);
