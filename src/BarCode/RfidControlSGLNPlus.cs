@@ -171,7 +171,7 @@ namespace BarCode
 			else
 			{
 				byte[] Memory;
-				RensaRelBinaryDecoding binary = new RensaRelBinaryDecoding();
+				RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
 				// HexString2Bytes turns the stored hex content into the tag memory bytes. Both
 				// struct decoders below read from this same buffer.
 				Memory = HexString2Bytes(gbcl.RfidContent);
@@ -180,7 +180,7 @@ namespace BarCode
 				// keep the defaults set above.
 				if (gbcl.EPCType == EPCT.SGLNPlus)
 				{
-					SGLNPlus sGLNPlus = binary.DeCodingSGLNPlusStruct(Memory);
+					SGLNPlus sGLNPlus = rensaRelBinaryDecoding.DeCodingSGLNPlusStruct(Memory);
 					// The decoded filter and encoding indicator are used directly as combo
 					// indexes. This depends on their numeric values matching the list positions.
 					this.crownComboBox7.SelectedIndex = (int)sGLNPlus.sGLNFilter;
@@ -204,7 +204,7 @@ namespace BarCode
 				}
 				if (gbcl.EPCType == EPCT.SGLNPlusPlus)
 				{
-					SGLNPlusPlus sGLNPlusPlus = binary.DeCodingSGLNPlusPlusStruct(Memory);
+					SGLNPlusPlus sGLNPlusPlus = rensaRelBinaryDecoding.DeCodingSGLNPlusPlusStruct(Memory);
 					this.crownComboBox7.SelectedIndex = (int)sGLNPlusPlus.sGLNFilter;
 					this.crownComboBox6.SelectedIndex = 0;
 					this.crownTextBox4.Text = sGLNPlusPlus.Prefx;
