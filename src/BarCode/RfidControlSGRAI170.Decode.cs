@@ -21,15 +21,15 @@ namespace BarCode
         /// </summary>
         private void DeCoding(string epc)
         {
-            var DeCoding=new RensaRelBinaryDecoding();
+            var rensaRelBinaryDecoding=new RensaRelBinaryDecoding();
             var bytes = HexString2Bytes(epc);
             // The cases below all assume this string has at least five colon-separated parts and
             // read the fifth one (index 4). Its dot-separated pieces are the filter, the two
             // identifier fields and the serial, except for the 0x35 case. A shorter string throws
             // IndexOutOfRangeException at the first Split access in the matching case.
-            var _DeCodedEPC=DeCoding.DeCoding2TagFormat(bytes);
+            var _DeCodedEPC=rensaRelBinaryDecoding.DeCoding2TagFormat(bytes);
 
-            var Encoding=new RensaRelBinaryEncoding();
+            var rensaRelBinaryEncoding=new RensaRelBinaryEncoding();
             string BinaryCode = "";
             string HexCode = "";
             // These three locals start with the current text box values. A case that does not
@@ -63,7 +63,7 @@ namespace BarCode
                     // The filter passed to the encoder is read back from the combo rather than
                     // from the parsed number. Any change to the combo's item order therefore
                     // changes the encoded filter bits.
-                    var aa1 = Encoding.GDTI174ToBinary(lastNode, rsNode, GID96serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    var aa1 = rensaRelBinaryEncoding.GDTI174ToBinary(lastNode, rsNode, GID96serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryCode = RensaRelCommon.BitArray2BinaryString(aa1);
                     var bb1 = RensaRelCommon.BitArray2Bytes(aa1);
                     HexCode = RensaRelCommon.BitArray2HexString(aa1);
@@ -88,7 +88,7 @@ namespace BarCode
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
-                    var aa2 = Encoding.GDTI113ToBinary(lastNode, rsNode, GID96serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    var aa2 = rensaRelBinaryEncoding.GDTI113ToBinary(lastNode, rsNode, GID96serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryCode = RensaRelCommon.BitArray2BinaryString(aa2);
                     var bb2 = RensaRelCommon.BitArray2Bytes(aa2);
                     HexCode = RensaRelCommon.BitArray2HexString(aa2);
@@ -108,7 +108,7 @@ namespace BarCode
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
-                    var aa3 = Encoding.GDTI96ToBinary(lastNode, rsNode, GID96serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    var aa3 = rensaRelBinaryEncoding.GDTI96ToBinary(lastNode, rsNode, GID96serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryCode = RensaRelCommon.BitArray2BinaryString(aa3);
                     var bb3 = RensaRelCommon.BitArray2Bytes(aa3);
                     HexCode = RensaRelCommon.BitArray2HexString(aa3);
@@ -132,7 +132,7 @@ namespace BarCode
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     // The filter cast uses the GSRN filter enum, so the combo index must be a
                     // valid value of that enum.
-                    var aa4 = Encoding.GSRNPToBinary(lastNode, rsNode, GID96serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    var aa4 = rensaRelBinaryEncoding.GSRNPToBinary(lastNode, rsNode, GID96serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     BinaryCode = RensaRelCommon.BitArray2BinaryString(aa4);
                     var bb4 = RensaRelCommon.BitArray2Bytes(aa4);
                     HexCode = RensaRelCommon.BitArray2HexString(aa4);
@@ -153,7 +153,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
-                    var aa5 = Encoding.GSRNPToBinary(lastNode, rsNode, GID96serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    var aa5 = rensaRelBinaryEncoding.GSRNPToBinary(lastNode, rsNode, GID96serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     BinaryCode = RensaRelCommon.BitArray2BinaryString(aa5);
                     var bb5 = RensaRelCommon.BitArray2Bytes(aa5);
                     HexCode = RensaRelCommon.BitArray2HexString(aa5);
@@ -185,7 +185,7 @@ namespace BarCode
                     else
                     { rsNode = ""; }
                     GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
-                    var aa6 = Encoding.SGTIN96ToBinary(lastNode, rsNode, usdod_type, GID96serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    var aa6 = rensaRelBinaryEncoding.SGTIN96ToBinary(lastNode, rsNode, usdod_type, GID96serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     BinaryCode = RensaRelCommon.BitArray2BinaryString(aa6);
                     var bb6 = RensaRelCommon.BitArray2Bytes(aa6);
                     HexCode = RensaRelCommon.BitArray2HexString(aa6);
@@ -220,7 +220,7 @@ namespace BarCode
                     { rsNode = ""; }
                     // The serial argument here is whatever crownTextBox7 held before this call,
                     // and it is written back unchanged.
-                    var aa7= Encoding.SSCC96ToBinary(lastNode, rsNode, usdod_type, GID96serial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    var aa7= rensaRelBinaryEncoding.SSCC96ToBinary(lastNode, rsNode, usdod_type, GID96serial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                     BinaryCode = RensaRelCommon.BitArray2BinaryString(aa7);
                     var bb7 = RensaRelCommon.BitArray2Bytes(aa7);
                     HexCode = RensaRelCommon.BitArray2HexString(aa7);
@@ -241,7 +241,7 @@ namespace BarCode
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
-                    var aa8 = Encoding.SGLN195ToBinary(lastNode, rsNode, GID96serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    var aa8 = rensaRelBinaryEncoding.SGLN195ToBinary(lastNode, rsNode, GID96serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     BinaryCode = RensaRelCommon.BitArray2BinaryString(aa8);
                     var bb8 = RensaRelCommon.BitArray2Bytes(aa8);
                     HexCode = RensaRelCommon.BitArray2HexString(aa8);
@@ -259,7 +259,7 @@ namespace BarCode
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
-                    var aa9 = Encoding.SGLN96ToBinary(lastNode, rsNode, GID96serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    var aa9 = rensaRelBinaryEncoding.SGLN96ToBinary(lastNode, rsNode, GID96serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     BinaryCode = RensaRelCommon.BitArray2BinaryString(aa9);
                     var bb9 = RensaRelCommon.BitArray2Bytes(aa9);
                     HexCode = RensaRelCommon.BitArray2HexString(aa9);
@@ -278,7 +278,7 @@ namespace BarCode
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
-                    var aa10 = Encoding.GRAI96ToBinary(lastNode, rsNode, GID96serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    var aa10 = rensaRelBinaryEncoding.GRAI96ToBinary(lastNode, rsNode, GID96serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryCode = RensaRelCommon.BitArray2BinaryString(aa10);
                     var bb10 = RensaRelCommon.BitArray2Bytes(aa10);
                     HexCode = RensaRelCommon.BitArray2HexString(aa10);
@@ -299,7 +299,7 @@ namespace BarCode
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
-                    var aa11 = Encoding.GRAI170ToBinary(lastNode, rsNode, GID96serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    var aa11 = rensaRelBinaryEncoding.GRAI170ToBinary(lastNode, rsNode, GID96serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryCode = RensaRelCommon.BitArray2BinaryString(aa11);
                     var bb11 = RensaRelCommon.BitArray2Bytes(aa11);
                     HexCode = RensaRelCommon.BitArray2HexString(aa11);
@@ -318,7 +318,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
-                    var aa12 = Encoding.GIAI202ToBinary(lastNode, rsNode, GID96serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    var aa12 = rensaRelBinaryEncoding.GIAI202ToBinary(lastNode, rsNode, GID96serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryCode = RensaRelCommon.BitArray2BinaryString(aa12);
                     var bb12 = RensaRelCommon.BitArray2Bytes(aa12);
                     HexCode = RensaRelCommon.BitArray2HexString(aa12);
@@ -338,7 +338,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
-                    var aa13 =Encoding.GIAI96ToBinary(lastNode, rsNode, GID96serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    var aa13 =rensaRelBinaryEncoding.GIAI96ToBinary(lastNode, rsNode, GID96serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryCode = RensaRelCommon.BitArray2BinaryString(aa13);
                     var bb13 = RensaRelCommon.BitArray2Bytes(aa13);
                     HexCode = RensaRelCommon.BitArray2HexString(aa13);
@@ -360,7 +360,7 @@ namespace BarCode
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     // The serial passed in is the existing crownTextBox7 text, since this branch
                     // reads no serial piece.
-                    var aa14 = Encoding.GID96ToBinary(lastNode, rsNode, GID96serial);
+                    var aa14 = rensaRelBinaryEncoding.GID96ToBinary(lastNode, rsNode, GID96serial);
                     BinaryCode = RensaRelCommon.BitArray2BinaryString(aa14);
                     var bb14 = RensaRelCommon.BitArray2Bytes(aa14);
                     HexCode = RensaRelCommon.BitArray2HexString(aa14);
@@ -390,7 +390,7 @@ namespace BarCode
                     { rsNode = ""; }
                     GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
 
-                    var aa15 = Encoding.SGTIN96ToBinary(lastNode, rsNode, usdod_type, GID96serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    var aa15 = rensaRelBinaryEncoding.SGTIN96ToBinary(lastNode, rsNode, usdod_type, GID96serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     BinaryCode = RensaRelCommon.BitArray2BinaryString(aa15);
                     var bb15 = RensaRelCommon.BitArray2Bytes(aa15);
                     HexCode = RensaRelCommon.BitArray2HexString(aa15);
@@ -422,7 +422,7 @@ namespace BarCode
                     GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
                     // The encoder receives rsNode after the first character was removed. The
                     // displayed crownTextBox5 holds that same shortened value.
-                    var aa16 = Encoding.CPI_varToBinary(lastNode, rsNode, GID96serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    var aa16 = rensaRelBinaryEncoding.CPI_varToBinary(lastNode, rsNode, GID96serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryCode = RensaRelCommon.BitArray2BinaryString(aa16);
                     var bb16 = RensaRelCommon.BitArray2Bytes(aa16);
                     HexCode = RensaRelCommon.BitArray2HexString(aa16);
@@ -451,7 +451,7 @@ namespace BarCode
                     else
                     { rsNode = ""; }
                     GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
-                    var aa17 = Encoding.CPI96ToBinary(lastNode, rsNode, usdod_type, GID96serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    var aa17 = rensaRelBinaryEncoding.CPI96ToBinary(lastNode, rsNode, usdod_type, GID96serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryCode = RensaRelCommon.BitArray2BinaryString(aa17);
                     var bb17 = RensaRelCommon.BitArray2Bytes(aa17);
                     HexCode = RensaRelCommon.BitArray2HexString(aa17);
@@ -470,7 +470,7 @@ namespace BarCode
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
-                    var aa18 = Encoding.SGCN96ToBinary(lastNode, rsNode, GID96serial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    var aa18 = rensaRelBinaryEncoding.SGCN96ToBinary(lastNode, rsNode, GID96serial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                     BinaryCode = RensaRelCommon.BitArray2BinaryString(aa18);
                     var bb18 = RensaRelCommon.BitArray2Bytes(aa18);
                     HexCode = RensaRelCommon.BitArray2HexString(aa18);
@@ -493,7 +493,7 @@ namespace BarCode
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
-                    var aa19 = Encoding.ADI_varToBinary(lastNode, rsNode, GID96serial, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    var aa19 = rensaRelBinaryEncoding.ADI_varToBinary(lastNode, rsNode, GID96serial, (ADIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryCode = RensaRelCommon.BitArray2BinaryString(aa19);
                     var bb19 = RensaRelCommon.BitArray2Bytes(aa19);
                     HexCode = RensaRelCommon.BitArray2HexString(aa19);
@@ -518,7 +518,7 @@ namespace BarCode
                     // The three middle arguments are fixed literals, not values from the tag. The
                     // URI builders later write the "10" and "25" as the literal "1025" between
                     // crownTextBox5 and the serial, so both places must change together.
-                    var aa20 = Encoding.ITIP110ToBinary(lastNode, rsNode, "0", "10", "25", in110Serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    var aa20 = rensaRelBinaryEncoding.ITIP110ToBinary(lastNode, rsNode, "0", "10", "25", in110Serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     BinaryCode = RensaRelCommon.BitArray2BinaryString(aa20);
                     var bb20 = RensaRelCommon.BitArray2Bytes(aa20);
                     HexCode = RensaRelCommon.BitArray2HexString(aa20);
@@ -541,7 +541,7 @@ namespace BarCode
                     lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
                     rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
                     string in212Serial = _DeCodedEPC.Split(':')[4].Split('.')[4];
-                    var aa21 = Encoding.ITIP212ToBinary(lastNode, rsNode, "0", "10", "25", in212Serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    var aa21 = rensaRelBinaryEncoding.ITIP212ToBinary(lastNode, rsNode, "0", "10", "25", in212Serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     BinaryCode = RensaRelCommon.BitArray2BinaryString(aa21);
                     var bb21 = RensaRelCommon.BitArray2Bytes(aa21);
                     HexCode = RensaRelCommon.BitArray2HexString(aa21);
