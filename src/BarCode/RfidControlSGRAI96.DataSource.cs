@@ -16,7 +16,7 @@ namespace BarCode
         }
         private void crownButton4_Click(object sender, System.EventArgs e)
         {
-            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding he = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
             string strBinary = "";
             string strHex = "";
             string arriticleCode = this.crownTextBox4.Text;
@@ -41,7 +41,7 @@ namespace BarCode
             {
                 case 1://GID-96
                     {
-                        System.Collections.BitArray ba = he.GID96ToBinary(arriticleCode, lot, SNorIndividualSerialNOorLocationRef);
+                        System.Collections.BitArray ba = rensaRelBinaryEncoding.GID96ToBinary(arriticleCode, lot, SNorIndividualSerialNOorLocationRef);
                         strBinary = RensaRelCommon.BitArray2BinaryString(ba);
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(ba);
                         strHex = RensaRelCommon.BitArray2HexString(ba);
@@ -52,7 +52,7 @@ namespace BarCode
                 case 3:
                 case 14:
                     {
-                        System.Collections.BitArray ba = he.SGTIN96ToBinary(arriticleCode, lot, header, SNorIndividualSerialNOorLocationRef, drivers.RensaRelRFIDrivers.SGTINFilterValue.AllOthers);
+                        System.Collections.BitArray ba = rensaRelBinaryEncoding.SGTIN96ToBinary(arriticleCode, lot, header, SNorIndividualSerialNOorLocationRef, drivers.RensaRelRFIDrivers.SGTINFilterValue.AllOthers);
                         strBinary = RensaRelCommon.BitArray2BinaryString(ba);
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(ba);
                         strHex = RensaRelCommon.BitArray2HexString(ba);
@@ -63,7 +63,7 @@ namespace BarCode
                 case 4://SSCC_96
                 case 5:
                     {
-                        System.Collections.BitArray ba = he.SSCC96ToBinary(arriticleCode, lot, header, SNorIndividualSerialNOorLocationRef, drivers.RensaRelRFIDrivers.SSCCFilterValue.AllOthers);
+                        System.Collections.BitArray ba = rensaRelBinaryEncoding.SSCC96ToBinary(arriticleCode, lot, header, SNorIndividualSerialNOorLocationRef, drivers.RensaRelRFIDrivers.SSCCFilterValue.AllOthers);
                         strBinary = RensaRelCommon.BitArray2BinaryString(ba);
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(ba);
                         strHex = RensaRelCommon.BitArray2HexString(ba);
@@ -74,7 +74,7 @@ namespace BarCode
                 case 7:
                 case 15:
                     {
-                        System.Collections.BitArray ba = he.SGLN96ToBinary(arriticleCode, lot, SNorIndividualSerialNOorLocationRef, drivers.RensaRelRFIDrivers.SGLNFilterValue.AllOthers);
+                        System.Collections.BitArray ba = rensaRelBinaryEncoding.SGLN96ToBinary(arriticleCode, lot, SNorIndividualSerialNOorLocationRef, drivers.RensaRelRFIDrivers.SGLNFilterValue.AllOthers);
                         strBinary = RensaRelCommon.BitArray2BinaryString(ba);
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(ba);
                         strHex = RensaRelCommon.BitArray2HexString(ba);
@@ -85,7 +85,7 @@ namespace BarCode
                 case 9:
                 case 16:
                     {
-                        System.Collections.BitArray ba = he.GRAI96ToBinary(arriticleCode, lot, SNorIndividualSerialNOorLocationRef, drivers.RensaRelRFIDrivers.GRAIFilterValue.AllOthers);
+                        System.Collections.BitArray ba = rensaRelBinaryEncoding.GRAI96ToBinary(arriticleCode, lot, SNorIndividualSerialNOorLocationRef, drivers.RensaRelRFIDrivers.GRAIFilterValue.AllOthers);
                         strBinary = RensaRelCommon.BitArray2BinaryString(ba);
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(ba);
                         strHex = RensaRelCommon.BitArray2HexString(ba);
@@ -97,7 +97,7 @@ namespace BarCode
                 case 11:
                 case 17:
                     {
-                        System.Collections.BitArray ba = he.GIAI96ToBinary(arriticleCode, lot, SNorIndividualSerialNOorLocationRef, drivers.RensaRelRFIDrivers.GIAIFilterValue.AllOthers);
+                        System.Collections.BitArray ba = rensaRelBinaryEncoding.GIAI96ToBinary(arriticleCode, lot, SNorIndividualSerialNOorLocationRef, drivers.RensaRelRFIDrivers.GIAIFilterValue.AllOthers);
                         strBinary = RensaRelCommon.BitArray2BinaryString(ba);
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(ba);
                         strHex = RensaRelCommon.BitArray2HexString(ba);
@@ -108,7 +108,7 @@ namespace BarCode
                 case 19:
                 case 20:
                     {
-                        System.Collections.BitArray ba = he.GDTI96ToBinary(arriticleCode, lot, SNorIndividualSerialNOorLocationRef, drivers.RensaRelRFIDrivers.GDTIFilterValue.AllOthers);
+                        System.Collections.BitArray ba = rensaRelBinaryEncoding.GDTI96ToBinary(arriticleCode, lot, SNorIndividualSerialNOorLocationRef, drivers.RensaRelRFIDrivers.GDTIFilterValue.AllOthers);
                         strBinary = RensaRelCommon.BitArray2BinaryString(ba);
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(ba);
                         strHex = RensaRelCommon.BitArray2HexString(ba);
@@ -118,7 +118,7 @@ namespace BarCode
                     }
                 case 21:
                     {
-                        System.Collections.BitArray ba = he.GSRN96ToBinary(arriticleCode, lot, SNorIndividualSerialNOorLocationRef, drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
+                        System.Collections.BitArray ba = rensaRelBinaryEncoding.GSRN96ToBinary(arriticleCode, lot, SNorIndividualSerialNOorLocationRef, drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
                         strBinary = RensaRelCommon.BitArray2BinaryString(ba);
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(ba);
                         strHex = RensaRelCommon.BitArray2HexString(ba);
@@ -127,7 +127,7 @@ namespace BarCode
                     }
                 case 22:
                     {
-                        System.Collections.BitArray ba = he.GSRNPToBinary(arriticleCode, lot, SNorIndividualSerialNOorLocationRef, drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
+                        System.Collections.BitArray ba = rensaRelBinaryEncoding.GSRNPToBinary(arriticleCode, lot, SNorIndividualSerialNOorLocationRef, drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
                         strBinary = RensaRelCommon.BitArray2BinaryString(ba);
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(ba);
                         strHex = RensaRelCommon.BitArray2HexString(ba);
@@ -136,7 +136,7 @@ namespace BarCode
                     }
                 case 23://CPI-96
                     {
-                        System.Collections.BitArray ba = he.CPI96ToBinary(arriticleCode, lot, header, SNorIndividualSerialNOorLocationRef, drivers.RensaRelRFIDrivers.CPIFilterValue.AllOthers);
+                        System.Collections.BitArray ba = rensaRelBinaryEncoding.CPI96ToBinary(arriticleCode, lot, header, SNorIndividualSerialNOorLocationRef, drivers.RensaRelRFIDrivers.CPIFilterValue.AllOthers);
                         strBinary = RensaRelCommon.BitArray2BinaryString(ba);
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(ba);
                         strHex = RensaRelCommon.BitArray2HexString(ba);
@@ -146,7 +146,7 @@ namespace BarCode
 
                 case 24://SGCN-96
                     {
-                        System.Collections.BitArray ba = he.SGCN96ToBinary(arriticleCode, lot, SNorIndividualSerialNOorLocationRef, drivers.RensaRelRFIDrivers.SGCNFilterValue.AllOthers);
+                        System.Collections.BitArray ba = rensaRelBinaryEncoding.SGCN96ToBinary(arriticleCode, lot, SNorIndividualSerialNOorLocationRef, drivers.RensaRelRFIDrivers.SGCNFilterValue.AllOthers);
                         strBinary = RensaRelCommon.BitArray2BinaryString(ba);
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(ba);
                         strHex = RensaRelCommon.BitArray2HexString(ba);

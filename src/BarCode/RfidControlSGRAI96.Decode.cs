@@ -17,7 +17,7 @@ namespace BarCode
         /// </summary>
         private void DeCoding(string epc)
         {
-            RensaRelBinaryDecoding g_RensaRelBinaryComputing = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
             // The first byte of this array selects the switch case below. An empty or odd-length
             // input may fail here before any field is touched.
             Byte[] bUII = HexString2Bytes(epc);
@@ -26,9 +26,9 @@ namespace BarCode
             // '.'. That needs at least five colon-separated parts. The cases index up to [3] or
             // [4] of the dotted list, so a decoder result with fewer parts throws
             // IndexOutOfRangeException.
-            string g_unifiedCode = g_RensaRelBinaryComputing.DeCoding2TagFormat(bUII);
+            string g_unifiedCode = rensaRelBinaryDecoding.DeCoding2TagFormat(bUII);
 
-            RensaRelBinaryEncoding g_RensaRelBinaryGenerating = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string strCompany = "";
             string strProduct = "";
             // These start from whatever is on the form. Cases that never assign strSerial (GSRN,
@@ -61,7 +61,7 @@ namespace BarCode
                     strSerial = g_unifiedCode.Split(':')[4].Split('.')[3];
                     // The casts to the filter enum reuse the combo index, so item order in
                     // crownComboBox7 must match the enum's numeric values.
-                    BitArray g_GDTINewBitArray = g_RensaRelBinaryGenerating.GDTI174ToBinary(strChainFlag, strLocation, strSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray g_GDTINewBitArray = rensaRelBinaryEncoding.GDTI174ToBinary(strChainFlag, strLocation, strSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_GDTINewBitArray);
                     byte[] bData1 = RensaRelCommon.BitArray2Bytes(g_GDTINewBitArray);
                     strProduct = RensaRelCommon.BitArray2HexString(g_GDTINewBitArray);
@@ -79,7 +79,7 @@ namespace BarCode
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
                     strLocation = g_unifiedCode.Split(':')[4].Split('.')[2];
                     strSerial = g_unifiedCode.Split(':')[4].Split('.')[3];
-                    BitArray g_GDTI113BitArray = g_RensaRelBinaryGenerating.GDTI113ToBinary(strChainFlag, strLocation, strSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray g_GDTI113BitArray = rensaRelBinaryEncoding.GDTI113ToBinary(strChainFlag, strLocation, strSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_GDTI113BitArray);
                     byte[] bData2 = RensaRelCommon.BitArray2Bytes(g_GDTI113BitArray);
                     strProduct = RensaRelCommon.BitArray2HexString(g_GDTI113BitArray);
@@ -97,7 +97,7 @@ namespace BarCode
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
                     strLocation = g_unifiedCode.Split(':')[4].Split('.')[2];
                     strSerial = g_unifiedCode.Split(':')[4].Split('.')[3];
-                    BitArray g_GDTI96BitArray = g_RensaRelBinaryGenerating.GDTI96ToBinary(strChainFlag, strLocation, strSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray g_GDTI96BitArray = rensaRelBinaryEncoding.GDTI96ToBinary(strChainFlag, strLocation, strSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_GDTI96BitArray);
                     byte[] bData3 = RensaRelCommon.BitArray2Bytes(g_GDTI96BitArray);
                     strProduct = RensaRelCommon.BitArray2HexString(g_GDTI96BitArray);
@@ -118,7 +118,7 @@ namespace BarCode
                     strLocation = g_unifiedCode.Split(':')[4].Split('.')[2];
                     // Only two dotted fields are read. strSerial keeps the form's previous serial,
                     // which is passed to the encoder and written back unchanged.
-                    BitArray g_GSRNBitArray = g_RensaRelBinaryGenerating.GSRNPToBinary(strChainFlag, strLocation, strSerial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray g_GSRNBitArray = rensaRelBinaryEncoding.GSRNPToBinary(strChainFlag, strLocation, strSerial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_GSRNBitArray);
                     byte[] bData4 = RensaRelCommon.BitArray2Bytes(g_GSRNBitArray);
                     strProduct = RensaRelCommon.BitArray2HexString(g_GSRNBitArray);
@@ -134,7 +134,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(g_unifiedCode.Split(':')[4].Split('.')[0]);
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
                     strLocation = g_unifiedCode.Split(':')[4].Split('.')[2];
-                    BitArray g_GSRNBitArray1 = g_RensaRelBinaryGenerating.GSRNPToBinary(strChainFlag, strLocation, strSerial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray g_GSRNBitArray1 = rensaRelBinaryEncoding.GSRNPToBinary(strChainFlag, strLocation, strSerial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_GSRNBitArray1);
                     byte[] bData5 = RensaRelCommon.BitArray2Bytes(g_GSRNBitArray1);
                     strProduct = RensaRelCommon.BitArray2HexString(g_GSRNBitArray1);
@@ -166,7 +166,7 @@ namespace BarCode
                         strLocation = "";
                     }
                     strSerial = g_unifiedCode.Split(':')[4].Split('.')[3];
-                    BitArray g_SGTINBitArray = g_RensaRelBinaryGenerating.SGTIN96ToBinary(strChainFlag, strLocation, strPart, strSerial, (SGTINFilterValue)crownComboBox7.SelectedIndex);//EPC新编码区编码区
+                    BitArray g_SGTINBitArray = rensaRelBinaryEncoding.SGTIN96ToBinary(strChainFlag, strLocation, strPart, strSerial, (SGTINFilterValue)crownComboBox7.SelectedIndex);//EPC新编码区编码区
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_SGTINBitArray);
                     byte[] bData = RensaRelCommon.BitArray2Bytes(g_SGTINBitArray);
                     strProduct = RensaRelCommon.BitArray2HexString(g_SGTINBitArray);
@@ -195,7 +195,7 @@ namespace BarCode
                     }
                     // No serial is read for this scheme. The form's current serial is passed
                     // through as-is.
-                    BitArray g_SSCCBitArray = g_RensaRelBinaryGenerating.SSCC96ToBinary(strChainFlag, strLocation, strPart, strSerial, (SSCCFilterValue)crownComboBox7.SelectedIndex);//EPC新编码区编码区
+                    BitArray g_SSCCBitArray = rensaRelBinaryEncoding.SSCC96ToBinary(strChainFlag, strLocation, strPart, strSerial, (SSCCFilterValue)crownComboBox7.SelectedIndex);//EPC新编码区编码区
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_SSCCBitArray);
                     byte[] bData10 = RensaRelCommon.BitArray2Bytes(g_SSCCBitArray);
                     strProduct = RensaRelCommon.BitArray2HexString(g_SSCCBitArray);
@@ -212,7 +212,7 @@ namespace BarCode
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
                     strLocation = g_unifiedCode.Split(':')[4].Split('.')[2];
                     strSerial = g_unifiedCode.Split(':')[4].Split('.')[3];
-                    BitArray g_SGLNNewBitArray = g_RensaRelBinaryGenerating.SGLN195ToBinary(strChainFlag, strLocation, strSerial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray g_SGLNNewBitArray = rensaRelBinaryEncoding.SGLN195ToBinary(strChainFlag, strLocation, strSerial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_SGLNNewBitArray);
                     byte[] bData6 = RensaRelCommon.BitArray2Bytes(g_SGLNNewBitArray);
                     strProduct = RensaRelCommon.BitArray2HexString(g_SGLNNewBitArray);
@@ -229,7 +229,7 @@ namespace BarCode
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
                     strLocation = g_unifiedCode.Split(':')[4].Split('.')[2];
                     strSerial = g_unifiedCode.Split(':')[4].Split('.')[3];
-                    BitArray g_SGLNBitArray = g_RensaRelBinaryGenerating.SGLN96ToBinary(strChainFlag, strLocation, strSerial, (SGLNFilterValue)crownComboBox7.SelectedIndex);//EPC新编码区编码区
+                    BitArray g_SGLNBitArray = rensaRelBinaryEncoding.SGLN96ToBinary(strChainFlag, strLocation, strSerial, (SGLNFilterValue)crownComboBox7.SelectedIndex);//EPC新编码区编码区
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_SGLNBitArray);
                     byte[] bData7 = RensaRelCommon.BitArray2Bytes(g_SGLNBitArray);
                     strProduct = RensaRelCommon.BitArray2HexString(g_SGLNBitArray);
@@ -246,7 +246,7 @@ namespace BarCode
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
                     strLocation = g_unifiedCode.Split(':')[4].Split('.')[2];
                     strSerial = g_unifiedCode.Split(':')[4].Split('.')[3];
-                    BitArray g_GRAIBitArray = g_RensaRelBinaryGenerating.GRAI96ToBinary(strChainFlag, strLocation, strSerial, (GRAIFilterValue)crownComboBox7.SelectedIndex); //EPC新编码区编码区
+                    BitArray g_GRAIBitArray = rensaRelBinaryEncoding.GRAI96ToBinary(strChainFlag, strLocation, strSerial, (GRAIFilterValue)crownComboBox7.SelectedIndex); //EPC新编码区编码区
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_GRAIBitArray);
                     byte[] bData8 = RensaRelCommon.BitArray2Bytes(g_GRAIBitArray);
                     strProduct = RensaRelCommon.BitArray2HexString(g_GRAIBitArray);
@@ -263,7 +263,7 @@ namespace BarCode
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
                     strLocation = g_unifiedCode.Split(':')[4].Split('.')[2];
                     strSerial = g_unifiedCode.Split(':')[4].Split('.')[3];
-                    BitArray g_GRAINewBitArray = g_RensaRelBinaryGenerating.GRAI170ToBinary(strChainFlag, strLocation, strSerial, (GRAIFilterValue)crownComboBox7.SelectedIndex); //EPC新编码区编码区
+                    BitArray g_GRAINewBitArray = rensaRelBinaryEncoding.GRAI170ToBinary(strChainFlag, strLocation, strSerial, (GRAIFilterValue)crownComboBox7.SelectedIndex); //EPC新编码区编码区
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_GRAINewBitArray);
                     byte[] bData9 = RensaRelCommon.BitArray2Bytes(g_GRAINewBitArray);
                     strProduct = RensaRelCommon.BitArray2HexString(g_GRAINewBitArray);
@@ -281,7 +281,7 @@ namespace BarCode
                     strLocation = g_unifiedCode.Split(':')[4].Split('.')[2];
                     // GIAI holds company and asset reference only, so strSerial is the form's
                     // previous value.
-                    BitArray g_GIAINewBitArray = g_RensaRelBinaryGenerating.GIAI202ToBinary(strChainFlag, strLocation, strSerial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray g_GIAINewBitArray = rensaRelBinaryEncoding.GIAI202ToBinary(strChainFlag, strLocation, strSerial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_GIAINewBitArray);
                     byte[] bData11 = RensaRelCommon.BitArray2Bytes(g_GIAINewBitArray);
                     strProduct = RensaRelCommon.BitArray2HexString(g_GIAINewBitArray);
@@ -297,7 +297,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(g_unifiedCode.Split(':')[4].Split('.')[0]);
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
                     strLocation = g_unifiedCode.Split(':')[4].Split('.')[2];
-                    BitArray g_GIAIBitArray = g_RensaRelBinaryGenerating.GIAI96ToBinary(strChainFlag, strLocation, strSerial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray g_GIAIBitArray = rensaRelBinaryEncoding.GIAI96ToBinary(strChainFlag, strLocation, strSerial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_GIAIBitArray);
                     byte[] bData12 = RensaRelCommon.BitArray2Bytes(g_GIAIBitArray);
                     strProduct = RensaRelCommon.BitArray2HexString(g_GIAIBitArray);
@@ -314,7 +314,7 @@ namespace BarCode
                     // identity field at index 0. Below, the filter combo is forced to 0.
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[0];
                     strLocation = g_unifiedCode.Split(':')[4].Split('.')[1];
-                    BitArray g_GIDBitArray = g_RensaRelBinaryGenerating.GID96ToBinary(strChainFlag, strLocation, strSerial);
+                    BitArray g_GIDBitArray = rensaRelBinaryEncoding.GID96ToBinary(strChainFlag, strLocation, strSerial);
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_GIDBitArray);
                     byte[] bData13 = RensaRelCommon.BitArray2Bytes(g_GIDBitArray);
                     strProduct = RensaRelCommon.BitArray2HexString(g_GIDBitArray);
@@ -344,7 +344,7 @@ namespace BarCode
                     // digit was stripped. The serial therefore repeats the whole middle field, for
                     // example "812345", instead of a fourth field.
                     strSerial = g_unifiedCode.Split(':')[4].Split('.')[2];////EPC新编码区编码区
-                    BitArray g_SGTINNewBitArray = g_RensaRelBinaryGenerating.SGTIN96ToBinary(strChainFlag, strLocation, strPart, strSerial, (SGTINFilterValue)crownComboBox7.SelectedIndex);//EPC新编码区编码区
+                    BitArray g_SGTINNewBitArray = rensaRelBinaryEncoding.SGTIN96ToBinary(strChainFlag, strLocation, strPart, strSerial, (SGTINFilterValue)crownComboBox7.SelectedIndex);//EPC新编码区编码区
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_SGTINNewBitArray);
                     byte[] bData14 = RensaRelCommon.BitArray2Bytes(g_SGTINNewBitArray);
                     strProduct = RensaRelCommon.BitArray2HexString(g_SGTINNewBitArray);
@@ -372,7 +372,7 @@ namespace BarCode
                     strSerial = g_unifiedCode.Split(':')[4].Split('.')[3];////EPC新编码区编码区
                     // The partition digit is split off the middle field and shown in
                     // crownComboBox6, but it is not passed to this encoder.
-                    BitArray g_CPIvarBitArray = g_RensaRelBinaryGenerating.CPI_varToBinary(strChainFlag, strLocation, strSerial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray g_CPIvarBitArray = rensaRelBinaryEncoding.CPI_varToBinary(strChainFlag, strLocation, strSerial, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_CPIvarBitArray);
                     byte[] bData15 = RensaRelCommon.BitArray2Bytes(g_CPIvarBitArray);
                     strProduct = RensaRelCommon.BitArray2HexString(g_CPIvarBitArray);
@@ -398,7 +398,7 @@ namespace BarCode
                         strLocation = "";
                     }
                     strSerial = g_unifiedCode.Split(':')[4].Split('.')[3];////EPC新编码区编码区
-                    BitArray g_CPIBitArray = g_RensaRelBinaryGenerating.CPI96ToBinary(strChainFlag, strLocation, strPart, strSerial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray g_CPIBitArray = rensaRelBinaryEncoding.CPI96ToBinary(strChainFlag, strLocation, strPart, strSerial, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_CPIBitArray);
                     byte[] bData16 = RensaRelCommon.BitArray2Bytes(g_CPIBitArray);
                     strProduct = RensaRelCommon.BitArray2HexString(g_CPIBitArray);
@@ -415,7 +415,7 @@ namespace BarCode
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
                     strLocation = g_unifiedCode.Split(':')[4].Split('.')[2];
                     strSerial = g_unifiedCode.Split(':')[4].Split('.')[3];
-                    BitArray g_SGCNBitArray = g_RensaRelBinaryGenerating.SGCN96ToBinary(strChainFlag, strLocation, strSerial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray g_SGCNBitArray = rensaRelBinaryEncoding.SGCN96ToBinary(strChainFlag, strLocation, strSerial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_SGCNBitArray);
                     byte[] bData17 = RensaRelCommon.BitArray2Bytes(g_SGCNBitArray);
                     strProduct = RensaRelCommon.BitArray2HexString(g_SGCNBitArray);
@@ -437,7 +437,7 @@ namespace BarCode
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
                     strLocation = g_unifiedCode.Split(':')[4].Split('.')[2];
                     strSerial = g_unifiedCode.Split(':')[4].Split('.')[3];
-                    BitArray g_ADIBitArray = g_RensaRelBinaryGenerating.ADI_varToBinary(strChainFlag, strLocation, strSerial, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray g_ADIBitArray = rensaRelBinaryEncoding.ADI_varToBinary(strChainFlag, strLocation, strSerial, (ADIFilterValue)crownComboBox7.SelectedIndex);
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_ADIBitArray);
                     byte[] bData18 = RensaRelCommon.BitArray2Bytes(g_ADIBitArray);
                     strProduct = RensaRelCommon.BitArray2HexString(g_ADIBitArray);
@@ -457,7 +457,7 @@ namespace BarCode
                     // ITIP fields are read at [1], [2] and [4], skipping [3]. The encoder gets the
                     // fixed values "0", "10" and "25" in place of decoded ones.
                     strSerial = g_unifiedCode.Split(':')[4].Split('.')[4];
-                    BitArray g_ITIPBitArray = g_RensaRelBinaryGenerating.ITIP110ToBinary(strChainFlag, strLocation, "0", "10", "25", strSerial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray g_ITIPBitArray = rensaRelBinaryEncoding.ITIP110ToBinary(strChainFlag, strLocation, "0", "10", "25", strSerial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_ITIPBitArray);
                     byte[] bData19 = RensaRelCommon.BitArray2Bytes(g_ITIPBitArray);
                     strProduct = RensaRelCommon.BitArray2HexString(g_ITIPBitArray);
@@ -475,7 +475,7 @@ namespace BarCode
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[1];
                     strLocation = g_unifiedCode.Split(':')[4].Split('.')[2];
                     strSerial = g_unifiedCode.Split(':')[4].Split('.')[4];
-                    BitArray g_ITIP2BitArray = g_RensaRelBinaryGenerating.ITIP212ToBinary(strChainFlag, strLocation, "0", "10", "25", strSerial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray g_ITIP2BitArray = rensaRelBinaryEncoding.ITIP212ToBinary(strChainFlag, strLocation, "0", "10", "25", strSerial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_ITIP2BitArray);
                     byte[] bData20 = RensaRelCommon.BitArray2Bytes(g_ITIP2BitArray);
                     strProduct = RensaRelCommon.BitArray2HexString(g_ITIP2BitArray);

@@ -156,7 +156,7 @@ namespace BarCode
             }
             else
             {
-                drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding crypto = new drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+                drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
                 byte[] bolb = this.HexString2Bytes(gbcl.RfidContent);
 
                 DeCoding(gbcl.RfidContent, gbcl.EPCType);
