@@ -30,14 +30,14 @@ namespace BarCode
         {
             // A new decoder and encoder are created on every call, so no state is carried between
             // decodes.
-            RensaRelBinaryDecoding hcr = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
             byte[] bEpc = HexString2Bytes(epc);
 
             // All later parsing depends on the text layout this returns. Fields are separated by
             // ':' and the parts inside field 4 by '.'.
-            string ifo = hcr.DeCoding2TagFormat(bEpc);
+            string ifo = rensaRelBinaryDecoding.DeCoding2TagFormat(bEpc);
 
-            RensaRelBinaryEncoding hce = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string binStr = "";
             string hexStr = "";
 
@@ -70,7 +70,7 @@ namespace BarCode
                     serial = ifo.Split(':')[4].Split('.')[3];
                     // The filter is cast from the combo index, so the order of items in
                     // crownComboBox7 must follow the GDTIFilterValue numbering.
-                    BitArray gdti174 = hce.GDTI174ToBinary(extension, gs1code, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gdti174 = rensaRelBinaryEncoding.GDTI174ToBinary(extension, gs1code, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     binStr = RensaRelCommon.BitArray2BinaryString(gdti174);
                     byte[] gdti174ByteArray = RensaRelCommon.BitArray2Bytes(gdti174);
                     hexStr = RensaRelCommon.BitArray2HexString(gdti174);
@@ -94,7 +94,7 @@ namespace BarCode
                     extension = ifo.Split(':')[4].Split('.')[1];
                     gs1code = ifo.Split(':')[4].Split('.')[2];
                     serial = ifo.Split(':')[4].Split('.')[3];
-                    BitArray gdti113 = hce.GDTI113ToBinary(extension, gs1code, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gdti113 = rensaRelBinaryEncoding.GDTI113ToBinary(extension, gs1code, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     binStr = RensaRelCommon.BitArray2BinaryString(gdti113);
                     byte[] gdti113ByteArray = RensaRelCommon.BitArray2Bytes(gdti113);
                     hexStr = RensaRelCommon.BitArray2HexString(gdti113);
@@ -112,7 +112,7 @@ namespace BarCode
                     extension = ifo.Split(':')[4].Split('.')[1];
                     gs1code = ifo.Split(':')[4].Split('.')[2];
                     serial = ifo.Split(':')[4].Split('.')[3];
-                    BitArray gdti96 = hce.GDTI96ToBinary(extension, gs1code, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gdti96 = rensaRelBinaryEncoding.GDTI96ToBinary(extension, gs1code, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     binStr = RensaRelCommon.BitArray2BinaryString(gdti96);
                     byte[] gdti96ByteArray = RensaRelCommon.BitArray2Bytes(gdti96);
                     hexStr = RensaRelCommon.BitArray2HexString(gdti96);
@@ -129,7 +129,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     extension = ifo.Split(':')[4].Split('.')[1];
                     gs1code = ifo.Split(':')[4].Split('.')[2];
-                    BitArray gsrn96 = hce.GSRNPToBinary(extension, gs1code, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gsrn96 = rensaRelBinaryEncoding.GSRNPToBinary(extension, gs1code, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     binStr = RensaRelCommon.BitArray2BinaryString(gsrn96);
                     byte[] gsrn96ByteArray = RensaRelCommon.BitArray2Bytes(gsrn96);
                     hexStr = RensaRelCommon.BitArray2HexString(gsrn96);
@@ -145,7 +145,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     extension = ifo.Split(':')[4].Split('.')[1];
                     gs1code = ifo.Split(':')[4].Split('.')[2];
-                    BitArray gsrnp96 = hce.GSRNPToBinary(extension, gs1code, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gsrnp96 = rensaRelBinaryEncoding.GSRNPToBinary(extension, gs1code, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     binStr = RensaRelCommon.BitArray2BinaryString(gsrnp96);
                     byte[] gsrnp96ByteArray = RensaRelCommon.BitArray2Bytes(gsrnp96);
                     hexStr = RensaRelCommon.BitArray2HexString(gsrnp96);
@@ -177,7 +177,7 @@ namespace BarCode
                         gs1code = "";
                     }
                     serial = ifo.Split(':')[4].Split('.')[3];
-                    BitArray sgtin96 = hce.SGTIN96ToBinary(extension, gs1code, filter, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray sgtin96 = rensaRelBinaryEncoding.SGTIN96ToBinary(extension, gs1code, filter, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     binStr = RensaRelCommon.BitArray2BinaryString(sgtin96);
                     byte[] sgtin96ByteArray = RensaRelCommon.BitArray2Bytes(sgtin96);
                     hexStr = RensaRelCommon.BitArray2HexString(sgtin96);
@@ -206,7 +206,7 @@ namespace BarCode
                     {
                         gs1code = "";
                     }
-                    BitArray sscc96 = hce.SSCC96ToBinary(extension, gs1code, filter, serial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray sscc96 = rensaRelBinaryEncoding.SSCC96ToBinary(extension, gs1code, filter, serial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                     binStr = RensaRelCommon.BitArray2BinaryString(sscc96);
                     byte[] sscc96ByteArray = RensaRelCommon.BitArray2Bytes(sscc96);
                     hexStr = RensaRelCommon.BitArray2HexString(sscc96);
@@ -223,7 +223,7 @@ namespace BarCode
                     extension = ifo.Split(':')[4].Split('.')[1];
                     gs1code = ifo.Split(':')[4].Split('.')[2];
                     serial = ifo.Split(':')[4].Split('.')[3];
-                    BitArray sgln195 = hce.SGLN195ToBinary(extension, gs1code, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray sgln195 = rensaRelBinaryEncoding.SGLN195ToBinary(extension, gs1code, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     binStr = RensaRelCommon.BitArray2BinaryString(sgln195);
                     byte[] sgln195ByteArray = RensaRelCommon.BitArray2Bytes(sgln195);
                     hexStr = RensaRelCommon.BitArray2HexString(sgln195);
@@ -240,7 +240,7 @@ namespace BarCode
                     extension = ifo.Split(':')[4].Split('.')[1];
                     gs1code = ifo.Split(':')[4].Split('.')[2];
                     serial = ifo.Split(':')[4].Split('.')[3];
-                    BitArray sgln96 = hce.SGLN96ToBinary(extension, gs1code, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray sgln96 = rensaRelBinaryEncoding.SGLN96ToBinary(extension, gs1code, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     binStr = RensaRelCommon.BitArray2BinaryString(sgln96);
                     byte[] sgln96ByteArray = RensaRelCommon.BitArray2Bytes(sgln96);
                     hexStr = RensaRelCommon.BitArray2HexString(sgln96);
@@ -257,7 +257,7 @@ namespace BarCode
                     extension = ifo.Split(':')[4].Split('.')[1];
                     gs1code = ifo.Split(':')[4].Split('.')[2];
                     serial = ifo.Split(':')[4].Split('.')[3];
-                    BitArray grai96 = hce.GRAI96ToBinary(extension, gs1code, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray grai96 = rensaRelBinaryEncoding.GRAI96ToBinary(extension, gs1code, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     binStr = RensaRelCommon.BitArray2BinaryString(grai96);
                     byte[] grai96ByteArray = RensaRelCommon.BitArray2Bytes(grai96);
                     hexStr = RensaRelCommon.BitArray2HexString(grai96);
@@ -274,7 +274,7 @@ namespace BarCode
                     extension = ifo.Split(':')[4].Split('.')[1];
                     gs1code = ifo.Split(':')[4].Split('.')[2];
                     serial = ifo.Split(':')[4].Split('.')[3];
-                    BitArray grai170 = hce.GRAI170ToBinary(extension, gs1code, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray grai170 = rensaRelBinaryEncoding.GRAI170ToBinary(extension, gs1code, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     binStr = RensaRelCommon.BitArray2BinaryString(grai170);
                     byte[] grai170ByteArray = RensaRelCommon.BitArray2Bytes(grai170);
                     hexStr = RensaRelCommon.BitArray2HexString(grai170);
@@ -291,7 +291,7 @@ namespace BarCode
                     extension = ifo.Split(':')[4].Split('.')[1];
                     gs1code = ifo.Split(':')[4].Split('.')[2];
 
-                    BitArray giai202 = hce.GIAI202ToBinary(extension, gs1code, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray giai202 = rensaRelBinaryEncoding.GIAI202ToBinary(extension, gs1code, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     binStr = RensaRelCommon.BitArray2BinaryString(giai202);
                     byte[] giai202ByteArray = RensaRelCommon.BitArray2Bytes(giai202);
                     hexStr = RensaRelCommon.BitArray2HexString(giai202);
@@ -307,7 +307,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     extension = ifo.Split(':')[4].Split('.')[1];
                     gs1code = ifo.Split(':')[4].Split('.')[2];
-                    BitArray giai96 = hce.GIAI96ToBinary(extension, gs1code, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray giai96 = rensaRelBinaryEncoding.GIAI96ToBinary(extension, gs1code, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     binStr = RensaRelCommon.BitArray2BinaryString(giai96);
                     byte[] giai96ByteArray = RensaRelCommon.BitArray2Bytes(giai96);
                     hexStr = RensaRelCommon.BitArray2HexString(giai96);
@@ -325,7 +325,7 @@ namespace BarCode
                     extension = ifo.Split(':')[4].Split('.')[0];
                     gs1code = ifo.Split(':')[4].Split('.')[1];
                     // GID96ToBinary takes no filter argument, unlike every other scheme here.
-                    BitArray gid96 = hce.GID96ToBinary(extension, gs1code, serial);
+                    BitArray gid96 = rensaRelBinaryEncoding.GID96ToBinary(extension, gs1code, serial);
                     binStr = RensaRelCommon.BitArray2BinaryString(gid96);
                     byte[] gid96ByteArray = RensaRelCommon.BitArray2Bytes(gid96);
                     hexStr = RensaRelCommon.BitArray2HexString(gid96);
@@ -352,7 +352,7 @@ namespace BarCode
                         gs1code = "";
                     }
                     serial = ifo.Split(':')[4].Split('.')[2];
-                    BitArray sgtin198 = hce.SGTIN96ToBinary(extension, gs1code, filter, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray sgtin198 = rensaRelBinaryEncoding.SGTIN96ToBinary(extension, gs1code, filter, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     binStr = RensaRelCommon.BitArray2BinaryString(sgtin198);
                     byte[] sgtin198ByteArray = RensaRelCommon.BitArray2Bytes(sgtin198);
                     hexStr = RensaRelCommon.BitArray2HexString(sgtin198);
@@ -380,7 +380,7 @@ namespace BarCode
                         gs1code = "";
                     }
                     serial = ifo.Split(':')[4].Split('.')[3];
-                    BitArray cpivar = hce.CPI_varToBinary(extension, gs1code, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray cpivar = rensaRelBinaryEncoding.CPI_varToBinary(extension, gs1code, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     binStr = RensaRelCommon.BitArray2BinaryString(cpivar);
                     byte[] cpivarByteArray = RensaRelCommon.BitArray2Bytes(cpivar);
                     hexStr = RensaRelCommon.BitArray2HexString(cpivar);
@@ -406,7 +406,7 @@ namespace BarCode
                         gs1code = "";
                     }
                     serial = ifo.Split(':')[4].Split('.')[3];
-                    BitArray cpi96 = hce.CPI96ToBinary(extension, gs1code, filter, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray cpi96 = rensaRelBinaryEncoding.CPI96ToBinary(extension, gs1code, filter, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     binStr = RensaRelCommon.BitArray2BinaryString(cpi96);
                     byte[] cpi96ByteArray = RensaRelCommon.BitArray2Bytes(cpi96);
                     hexStr = RensaRelCommon.BitArray2HexString(cpi96);
@@ -423,7 +423,7 @@ namespace BarCode
                     extension = ifo.Split(':')[4].Split('.')[1];
                     gs1code = ifo.Split(':')[4].Split('.')[2];
                     serial = ifo.Split(':')[4].Split('.')[3];
-                    BitArray sgcn96 = hce.SGCN96ToBinary(extension, gs1code, serial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray sgcn96 = rensaRelBinaryEncoding.SGCN96ToBinary(extension, gs1code, serial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                     binStr = RensaRelCommon.BitArray2BinaryString(sgcn96);
                     byte[] sgcn96ByteArray = RensaRelCommon.BitArray2Bytes(sgcn96);
                     hexStr = RensaRelCommon.BitArray2HexString(sgcn96);
@@ -444,7 +444,7 @@ namespace BarCode
                     extension = ifo.Split(':')[4].Split('.')[1];
                     gs1code = ifo.Split(':')[4].Split('.')[2];
                     serial = ifo.Split(':')[4].Split('.')[3];
-                    BitArray aidivar = hce.ADI_varToBinary(extension, gs1code, serial, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray aidivar = rensaRelBinaryEncoding.ADI_varToBinary(extension, gs1code, serial, (ADIFilterValue)crownComboBox7.SelectedIndex);
                     binStr = RensaRelCommon.BitArray2BinaryString(aidivar);
                     byte[] aidivardByteArray = RensaRelCommon.BitArray2Bytes(aidivar);
                     hexStr = RensaRelCommon.BitArray2HexString(aidivar);
@@ -464,7 +464,7 @@ namespace BarCode
                     serial = ifo.Split(':')[4].Split('.')[4];
                     // The constants "0", "10" and "25" are passed to the encoder. The ITIP URN and
                     // tag below append the literal "1025", which is "10" followed by "25".
-                    BitArray Itip110 = hce.ITIP110ToBinary(extension, gs1code, "0", "10", "25", serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray Itip110 = rensaRelBinaryEncoding.ITIP110ToBinary(extension, gs1code, "0", "10", "25", serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     binStr = RensaRelCommon.BitArray2BinaryString(Itip110);
                     byte[] Itip110ByteArray = RensaRelCommon.BitArray2Bytes(Itip110);
                     hexStr = RensaRelCommon.BitArray2HexString(Itip110);
@@ -481,7 +481,7 @@ namespace BarCode
                     extension = ifo.Split(':')[4].Split('.')[1];
                     gs1code = ifo.Split(':')[4].Split('.')[2];
                     serial = ifo.Split(':')[4].Split('.')[4];
-                    BitArray Itip212 = hce.ITIP212ToBinary(extension, gs1code, "0", "10", "25", serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray Itip212 = rensaRelBinaryEncoding.ITIP212ToBinary(extension, gs1code, "0", "10", "25", serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     binStr = RensaRelCommon.BitArray2BinaryString(Itip212);
                     byte[] Itip212ByteArray = RensaRelCommon.BitArray2Bytes(Itip212);
                     hexStr = RensaRelCommon.BitArray2HexString(Itip212);
