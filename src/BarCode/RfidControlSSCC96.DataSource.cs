@@ -32,7 +32,7 @@ namespace BarCode
         /// </summary>
         private void crownButton4_Click(object sender, EventArgs e)
         {
-            RensaRelBinaryEncoding HB = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string Bin;
             string Hex;
             string GTIN = crownTextBox4.Text;
@@ -64,7 +64,7 @@ namespace BarCode
             switch (index)
             {
                 case 1:
-                    BitArray GID_96 = HB.GID96ToBinary(GTIN, FTIN, SerialNo);
+                    BitArray GID_96 = rensaRelBinaryEncoding.GID96ToBinary(GTIN, FTIN, SerialNo);
                     Bin = RensaRelCommon.BitArray2BinaryString(GID_96);
                     byte[] BYTE3 = RensaRelCommon.BitArray2Bytes(GID_96);
                     Hex = RensaRelCommon.BitArray2HexString(GID_96);
@@ -76,7 +76,7 @@ namespace BarCode
                 case 14:
                     // Only the SGTIN, SSCC and CPI encoders take the user-chosen filter value as a
                     // string. The others use just the fixed AllOthers enum.
-                    BitArray SGTIN_96 = HB.SGTIN96ToBinary(GTIN, FTIN, filtervalue, SerialNo, SGTINFilterValue.AllOthers);
+                    BitArray SGTIN_96 = rensaRelBinaryEncoding.SGTIN96ToBinary(GTIN, FTIN, filtervalue, SerialNo, SGTINFilterValue.AllOthers);
                     Bin = RensaRelCommon.BitArray2BinaryString(SGTIN_96);
                     byte[] BYTE2 = RensaRelCommon.BitArray2Bytes(SGTIN_96);
                     Hex = RensaRelCommon.BitArray2HexString(SGTIN_96);
@@ -85,7 +85,7 @@ namespace BarCode
                     break;
                 case 4:
                 case 5:
-                    BitArray SSCC_96 = HB.SSCC96ToBinary(GTIN, FTIN, filtervalue, SerialNo, SSCCFilterValue.AllOthers);
+                    BitArray SSCC_96 = rensaRelBinaryEncoding.SSCC96ToBinary(GTIN, FTIN, filtervalue, SerialNo, SSCCFilterValue.AllOthers);
                     Bin = RensaRelCommon.BitArray2BinaryString(SSCC_96);
                     byte[] BYTE4 = RensaRelCommon.BitArray2Bytes(SSCC_96);
                     Hex = RensaRelCommon.BitArray2HexString(SSCC_96);
@@ -95,7 +95,7 @@ namespace BarCode
                 case 6:
                 case 7:
                 case 15:
-                    BitArray SGLN_96 = HB.SGLN96ToBinary(GTIN, FTIN, SerialNo, SGLNFilterValue.AllOthers);
+                    BitArray SGLN_96 = rensaRelBinaryEncoding.SGLN96ToBinary(GTIN, FTIN, SerialNo, SGLNFilterValue.AllOthers);
                     Bin = RensaRelCommon.BitArray2BinaryString(SGLN_96);
                     byte[] BYTE5 = RensaRelCommon.BitArray2Bytes(SGLN_96);
                     Hex = RensaRelCommon.BitArray2HexString(SGLN_96);
@@ -105,7 +105,7 @@ namespace BarCode
                 case 8:
                 case 9:
                 case 16:
-                    BitArray GRAI_96 = HB.GRAI96ToBinary(GTIN, FTIN, SerialNo, GRAIFilterValue.AllOthers);
+                    BitArray GRAI_96 = rensaRelBinaryEncoding.GRAI96ToBinary(GTIN, FTIN, SerialNo, GRAIFilterValue.AllOthers);
                     Bin = RensaRelCommon.BitArray2BinaryString(GRAI_96);
                     byte[] BYTE6 = RensaRelCommon.BitArray2Bytes(GRAI_96);
                     Hex = RensaRelCommon.BitArray2HexString(GRAI_96);
@@ -115,7 +115,7 @@ namespace BarCode
                 case 10:
                 case 11:
                 case 17:
-                    BitArray GIAI_96 = HB.GIAI96ToBinary(GTIN, FTIN, SerialNo, GIAIFilterValue.AllOthers);
+                    BitArray GIAI_96 = rensaRelBinaryEncoding.GIAI96ToBinary(GTIN, FTIN, SerialNo, GIAIFilterValue.AllOthers);
                     Bin = RensaRelCommon.BitArray2BinaryString(GIAI_96);
                     byte[] BYTE7 = RensaRelCommon.BitArray2Bytes(GIAI_96);
                     Hex = RensaRelCommon.BitArray2HexString(GIAI_96);
@@ -125,7 +125,7 @@ namespace BarCode
                 case 18:
                 case 19:
                 case 20:
-                    BitArray GDTI_96 = HB.GDTI96ToBinary(GTIN, FTIN, SerialNo, GDTIFilterValue.AllOthers);
+                    BitArray GDTI_96 = rensaRelBinaryEncoding.GDTI96ToBinary(GTIN, FTIN, SerialNo, GDTIFilterValue.AllOthers);
                     Bin = RensaRelCommon.BitArray2BinaryString(GDTI_96);
                     byte[] BYTE8 = RensaRelCommon.BitArray2Bytes(GDTI_96);
                     Hex = RensaRelCommon.BitArray2HexString(GDTI_96);
@@ -133,7 +133,7 @@ namespace BarCode
 
                     break;
                 case 21:
-                    BitArray GSRN_96 = HB.GSRN96ToBinary(GTIN, FTIN, SerialNo, GSRNFilterValue.AllOthers);
+                    BitArray GSRN_96 = rensaRelBinaryEncoding.GSRN96ToBinary(GTIN, FTIN, SerialNo, GSRNFilterValue.AllOthers);
                     Bin = RensaRelCommon.BitArray2BinaryString(GSRN_96);
                     byte[] BYTE9 = RensaRelCommon.BitArray2Bytes(GSRN_96);
                     Hex = RensaRelCommon.BitArray2HexString(GSRN_96);
@@ -141,7 +141,7 @@ namespace BarCode
 
                     break;
                 case 22:
-                    BitArray GSRN_128 = HB.GSRNPToBinary(GTIN, FTIN, SerialNo, GSRNFilterValue.AllOthers);
+                    BitArray GSRN_128 = rensaRelBinaryEncoding.GSRNPToBinary(GTIN, FTIN, SerialNo, GSRNFilterValue.AllOthers);
                     Bin = RensaRelCommon.BitArray2BinaryString(GSRN_128);
                     byte[] BYTE10 = RensaRelCommon.BitArray2Bytes(GSRN_128);
                     Hex = RensaRelCommon.BitArray2HexString(GSRN_128);
@@ -149,7 +149,7 @@ namespace BarCode
 
                     break;
                 case 23:
-                    BitArray CPI_96 = HB.CPI96ToBinary(GTIN, FTIN, filtervalue, SerialNo, CPIFilterValue.AllOthers);
+                    BitArray CPI_96 = rensaRelBinaryEncoding.CPI96ToBinary(GTIN, FTIN, filtervalue, SerialNo, CPIFilterValue.AllOthers);
                     Bin = RensaRelCommon.BitArray2BinaryString(CPI_96);
                     byte[] BYTE11 = RensaRelCommon.BitArray2Bytes(CPI_96);
                     Hex = RensaRelCommon.BitArray2HexString(CPI_96);
@@ -157,7 +157,7 @@ namespace BarCode
 
                     break;
                 case 24:
-                    BitArray SGCN_96 = HB.SGCN96ToBinary(GTIN, FTIN, SerialNo, SGCNFilterValue.AllOthers);
+                    BitArray SGCN_96 = rensaRelBinaryEncoding.SGCN96ToBinary(GTIN, FTIN, SerialNo, SGCNFilterValue.AllOthers);
                     Bin = RensaRelCommon.BitArray2BinaryString(SGCN_96);
                     byte[] BYTE12 = RensaRelCommon.BitArray2Bytes(SGCN_96);
                     Hex = RensaRelCommon.BitArray2HexString(SGCN_96);

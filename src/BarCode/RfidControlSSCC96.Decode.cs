@@ -20,7 +20,7 @@ namespace BarCode
         /// </summary>
         private void DeCoding(string epc)
         {
-            var _ro = new RensaRelBinaryDecoding();
+            var rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
 
             // The header is read from bytesEPC[0], so an empty epc string gives an empty array and
             // the index throws before any control changes.
@@ -28,9 +28,9 @@ namespace BarCode
             // The text is split on ':' and part 4 holds the dot-separated fields. For example,
             // "urn:epc:tag:sgtin-96:3.0614141.812345.6789" gives "3.0614141.812345.6789", where
             // field 0 is the filter value.
-            string tagformat = _ro.DeCoding2TagFormat(bytesEPC);
+            string tagformat = rensaRelBinaryDecoding.DeCoding2TagFormat(bytesEPC);
 
-            RensaRelBinaryEncoding be = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string binary_data = "";
             string hex_data = "";
 
@@ -63,7 +63,7 @@ namespace BarCode
 
                     // The parsed text fields are encoded again, so the hex and binary shown come
                     // from the same values placed in the entry boxes.
-                    BitArray ba_GDTI174 = be.GDTI174ToBinary(a, b, f, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba_GDTI174 = rensaRelBinaryEncoding.GDTI174ToBinary(a, b, f, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_GDTI174);
                     byte[] binaryData = RensaRelCommon.BitArray2Bytes(ba_GDTI174);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_GDTI174);
@@ -87,7 +87,7 @@ namespace BarCode
                     b = tagformat.Split(':')[4].Split('.')[2];
                     f = tagformat.Split(':')[4].Split('.')[3];
 
-                    BitArray ba_GDTI113 = be.GDTI113ToBinary(a, b, f, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba_GDTI113 = rensaRelBinaryEncoding.GDTI113ToBinary(a, b, f, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_GDTI113);
                     byte[] binaryData1 = RensaRelCommon.BitArray2Bytes(ba_GDTI113);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_GDTI113);
@@ -109,7 +109,7 @@ namespace BarCode
                     b = tagformat.Split(':')[4].Split('.')[2];
                     f = tagformat.Split(':')[4].Split('.')[3];
 
-                    BitArray ba_GDTI96 = be.GDTI96ToBinary(a, b, f, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba_GDTI96 = rensaRelBinaryEncoding.GDTI96ToBinary(a, b, f, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_GDTI96);
                     byte[] binaryData2 = RensaRelCommon.BitArray2Bytes(ba_GDTI96);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_GDTI96);
@@ -130,7 +130,7 @@ namespace BarCode
                     a = tagformat.Split(':')[4].Split('.')[1];
                     b = tagformat.Split(':')[4].Split('.')[2];
 
-                    BitArray ba_GSRN = be.GSRNPToBinary(a, b, f, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba_GSRN = rensaRelBinaryEncoding.GSRNPToBinary(a, b, f, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_GSRN);
                     byte[] binaryData3 = RensaRelCommon.BitArray2Bytes(ba_GSRN);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_GSRN);
@@ -150,7 +150,7 @@ namespace BarCode
                     a = tagformat.Split(':')[4].Split('.')[1];
                     b = tagformat.Split(':')[4].Split('.')[2];
 
-                    BitArray ba_GSRNP = be.GSRNPToBinary(a, b, f, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba_GSRNP = rensaRelBinaryEncoding.GSRNPToBinary(a, b, f, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_GSRNP);
                     byte[] binaryData4 = RensaRelCommon.BitArray2Bytes(ba_GSRNP);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_GSRNP);
@@ -185,7 +185,7 @@ namespace BarCode
                     }
 
                     f = tagformat.Split(':')[4].Split('.')[3];
-                    BitArray ba_SGTIN96 = be.SGTIN96ToBinary(a, b, fv, f, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba_SGTIN96 = rensaRelBinaryEncoding.SGTIN96ToBinary(a, b, fv, f, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_SGTIN96);
                     byte[] binaryData5 = RensaRelCommon.BitArray2Bytes(ba_SGTIN96);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_SGTIN96);
@@ -220,7 +220,7 @@ namespace BarCode
                         b = "";
                     }
 
-                    BitArray ba_SSCC96 = be.SSCC96ToBinary(a, b, fv, f, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba_SSCC96 = rensaRelBinaryEncoding.SSCC96ToBinary(a, b, fv, f, (SSCCFilterValue)crownComboBox7.SelectedIndex);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_SSCC96);
                     byte[] binaryData6 = RensaRelCommon.BitArray2Bytes(ba_SSCC96);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_SSCC96);
@@ -238,7 +238,7 @@ namespace BarCode
                     a = tagformat.Split(':')[4].Split('.')[1];
                     b = tagformat.Split(':')[4].Split('.')[2];
                     f = tagformat.Split(':')[4].Split('.')[3];
-                    BitArray ba_SGLN195 = be.SGLN195ToBinary(a, b, f, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba_SGLN195 = rensaRelBinaryEncoding.SGLN195ToBinary(a, b, f, (SGLNFilterValue)crownComboBox7.SelectedIndex);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_SGLN195);
                     byte[] binaryData7 = RensaRelCommon.BitArray2Bytes(ba_SGLN195);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_SGLN195);
@@ -258,7 +258,7 @@ namespace BarCode
                     b = tagformat.Split(':')[4].Split('.')[2];
                     f = tagformat.Split(':')[4].Split('.')[3];
 
-                    BitArray ba_SGLN96 = be.SGLN96ToBinary(a, b, f, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba_SGLN96 = rensaRelBinaryEncoding.SGLN96ToBinary(a, b, f, (SGLNFilterValue)crownComboBox7.SelectedIndex);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_SGLN96);
                     byte[] binaryData8 = RensaRelCommon.BitArray2Bytes(ba_SGLN96);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_SGLN96);
@@ -278,7 +278,7 @@ namespace BarCode
                     b = tagformat.Split(':')[4].Split('.')[2];
                     f = tagformat.Split(':')[4].Split('.')[3];
 
-                    BitArray ba_GRAI96 = be.GRAI96ToBinary(a, b, f, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba_GRAI96 = rensaRelBinaryEncoding.GRAI96ToBinary(a, b, f, (GRAIFilterValue)crownComboBox7.SelectedIndex);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_GRAI96);
                     byte[] binaryData9 = RensaRelCommon.BitArray2Bytes(ba_GRAI96);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_GRAI96);
@@ -299,7 +299,7 @@ namespace BarCode
                     b = tagformat.Split(':')[4].Split('.')[2];
                     f = tagformat.Split(':')[4].Split('.')[3];
 
-                    BitArray ba_GRAI170 = be.GRAI170ToBinary(a, b, f, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba_GRAI170 = rensaRelBinaryEncoding.GRAI170ToBinary(a, b, f, (GRAIFilterValue)crownComboBox7.SelectedIndex);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_GRAI170);
                     byte[] binaryData10 = RensaRelCommon.BitArray2Bytes(ba_GRAI170);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_GRAI170);
@@ -318,7 +318,7 @@ namespace BarCode
                     a = tagformat.Split(':')[4].Split('.')[1];
                     b = tagformat.Split(':')[4].Split('.')[2];
 
-                    BitArray ba_GRAI202 = be.GIAI202ToBinary(a, b, f, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba_GRAI202 = rensaRelBinaryEncoding.GIAI202ToBinary(a, b, f, (GIAIFilterValue)crownComboBox7.SelectedIndex);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_GRAI202);
                     byte[] binaryData11 = RensaRelCommon.BitArray2Bytes(ba_GRAI202);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_GRAI202);
@@ -337,7 +337,7 @@ namespace BarCode
                     a = tagformat.Split(':')[4].Split('.')[1];
                     b = tagformat.Split(':')[4].Split('.')[2];
 
-                    BitArray ba_GIAI96 = be.GIAI96ToBinary(a, b, f, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba_GIAI96 = rensaRelBinaryEncoding.GIAI96ToBinary(a, b, f, (GIAIFilterValue)crownComboBox7.SelectedIndex);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_GIAI96);
                     byte[] binaryData12 = RensaRelCommon.BitArray2Bytes(ba_GIAI96);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_GIAI96);
@@ -356,7 +356,7 @@ namespace BarCode
                     // selection is reset to 0 further down.
                     a = tagformat.Split(':')[4].Split('.')[0];
                     b = tagformat.Split(':')[4].Split('.')[1];
-                    BitArray ba_GID96 = be.GID96ToBinary(a, b, f);
+                    BitArray ba_GID96 = rensaRelBinaryEncoding.GID96ToBinary(a, b, f);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_GID96);
                     byte[] binaryData13 = RensaRelCommon.BitArray2Bytes(ba_GID96);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_GID96);
@@ -388,7 +388,7 @@ namespace BarCode
                     }
 
                     f = tagformat.Split(':')[4].Split('.')[2];
-                    BitArray ba_SGTIN198 = be.SGTIN96ToBinary(a, b, fv, f, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba_SGTIN198 = rensaRelBinaryEncoding.SGTIN96ToBinary(a, b, fv, f, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_SGTIN198);
                     byte[] binaryData14 = RensaRelCommon.BitArray2Bytes(ba_SGTIN198);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_SGTIN198);
@@ -420,7 +420,7 @@ namespace BarCode
                     }
 
                     f = tagformat.Split(':')[4].Split('.')[3];
-                    BitArray ba_CPI_var = be.CPI_varToBinary(a, b, f, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba_CPI_var = rensaRelBinaryEncoding.CPI_varToBinary(a, b, f, (CPIFilterValue)crownComboBox7.SelectedIndex);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_CPI_var);
                     byte[] binaryData15 = RensaRelCommon.BitArray2Bytes(ba_CPI_var);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_CPI_var);
@@ -450,7 +450,7 @@ namespace BarCode
                     }
 
                     f = tagformat.Split(':')[4].Split('.')[3];
-                    BitArray ba_CPI = be.CPI96ToBinary(a, b, fv, f, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba_CPI = rensaRelBinaryEncoding.CPI96ToBinary(a, b, fv, f, (CPIFilterValue)crownComboBox7.SelectedIndex);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_CPI);
                     byte[] binaryData16 = RensaRelCommon.BitArray2Bytes(ba_CPI);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_CPI);
@@ -470,7 +470,7 @@ namespace BarCode
                     b = tagformat.Split(':')[4].Split('.')[2];
                     f = tagformat.Split(':')[4].Split('.')[3];
 
-                    BitArray ba_SGCN96 = be.SGCN96ToBinary(a, b, f, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba_SGCN96 = rensaRelBinaryEncoding.SGCN96ToBinary(a, b, f, (SGCNFilterValue)crownComboBox7.SelectedIndex);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_SGCN96);
                     byte[] binaryData17 = RensaRelCommon.BitArray2Bytes(ba_SGCN96);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_SGCN96);
@@ -492,7 +492,7 @@ namespace BarCode
                     b = tagformat.Split(':')[4].Split('.')[2];
                     f = tagformat.Split(':')[4].Split('.')[3];
 
-                    BitArray ba_adi = be.ADI_varToBinary(a, b, f, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba_adi = rensaRelBinaryEncoding.ADI_varToBinary(a, b, f, (ADIFilterValue)crownComboBox7.SelectedIndex);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_adi);
                     byte[] binaryData18 = RensaRelCommon.BitArray2Bytes(ba_adi);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_adi);
@@ -516,7 +516,7 @@ namespace BarCode
                     // ones.
                     f = tagformat.Split(':')[4].Split('.')[4];
 
-                    BitArray ba_itip = be.ITIP110ToBinary(a, b, "0", "10", "25", f, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba_itip = rensaRelBinaryEncoding.ITIP110ToBinary(a, b, "0", "10", "25", f, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_itip);
                     byte[] binaryData19 = RensaRelCommon.BitArray2Bytes(ba_itip);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_itip);
@@ -537,7 +537,7 @@ namespace BarCode
                     b = tagformat.Split(':')[4].Split('.')[2];
                     f = tagformat.Split(':')[4].Split('.')[4];
 
-                    BitArray ba_itip212 = be.ITIP212ToBinary(a, b, "0", "10", "25", f, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba_itip212 = rensaRelBinaryEncoding.ITIP212ToBinary(a, b, "0", "10", "25", f, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_itip212);
                     byte[] binaryData20 = RensaRelCommon.BitArray2Bytes(ba_itip212);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_itip212);

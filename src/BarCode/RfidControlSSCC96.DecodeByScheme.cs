@@ -17,15 +17,15 @@ namespace BarCode
             // and tag URIs into crownTextBox3. Each scheme case expects the decoder's tag-format
             // string to have at least five ':'-separated parts, with the fields at index 4
             // separated by '.'; a shorter string throws IndexOutOfRangeException.
-            RensaRelBinaryDecoding binaryCode = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
             byte[] buffer = HexString2Bytes(epc);
             // The tag-format string carries the filter value as its first '.'-field, for example
             // "urn:epc:tag:sgtin-96:3.0614141.812345.6789" splits into "3", "0614141", "812345"
             // and "6789". The scheme cases below read their fields from this string by position.
-            string base64NewCarried2TagFormat = binaryCode.DeCoding2TagFormat(buffer, ePCT);
+            string base64NewCarried2TagFormat = rensaRelBinaryDecoding.DeCoding2TagFormat(buffer, ePCT);
             // For the "Plus" schemes this decoded string, together with the tag-format string, is
             // shown as-is, because those cases fill in no separate fields.
-            string base64NewCarried = binaryCode.DeCoding(buffer, ePCT);
+            string base64NewCarried = rensaRelBinaryDecoding.DeCoding(buffer, ePCT);
             RensaRelBinaryEncoding binaryEncoding = new RensaRelBinaryEncoding();
             string str3 = "";
             string str4 = "";

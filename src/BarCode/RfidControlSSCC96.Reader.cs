@@ -502,8 +502,8 @@ namespace BarCode
 
             long sn_start_int = 0;
 
-            RensaRelBinaryDecoding _decoding = new RensaRelBinaryDecoding();
-            RensaRelBinaryEncoding _irp = new RensaRelBinaryEncoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
 
             RensaRelGS1DigitalLinkCompression _link = new RensaRelGS1DigitalLinkCompression();
             switch (numberType)
@@ -551,12 +551,12 @@ namespace BarCode
                     sn_start_int -= a;
                 }
                 string final = "";
-                _sscc96 = _irp.SSCC96ToBinary(Prefix, _serial,
+                _sscc96 = rensaRelBinaryEncoding.SSCC96ToBinary(Prefix, _serial,
                     indicat.ToString(), _serial,
                     (SSCCFilterValue)filter);//编码起始序列号
 
                 byte[] gs1Bytes = RensaRelCommon.BitArray2Bytes(_sscc96);
-                string decodeStr = _decoding.DeCodingSSCC96(gs1Bytes);
+                string decodeStr = rensaRelBinaryDecoding.DeCodingSSCC96(gs1Bytes);
                 // The decoded text must have at least five ':'-separated fields, and the fifth
                 // must contain a '.'. Otherwise Split indexing throws.
                 string iKnow = decodeStr.Split(':')[4].Split('.')[0];

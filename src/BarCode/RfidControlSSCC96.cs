@@ -143,7 +143,7 @@ namespace BarCode
                 crownTextBox9.Text = gbcl.RfidContent;
             else
             {
-                BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding dec = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+                BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
                 HexString2Bytes(gbcl.RfidContent);
                 DeCoding(gbcl.RfidContent, gbcl.EPCType);
                
