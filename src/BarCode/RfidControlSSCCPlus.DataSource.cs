@@ -38,7 +38,7 @@ namespace BarCode
         /// </summary>
         private void crownButton4_Click(object sender, EventArgs e)
         {
-            RensaRelBinaryEncoding cBitEncoding = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string cDesc = "";
             string cHex = "";
 
@@ -61,7 +61,7 @@ namespace BarCode
             {
                 case 1:
                     {
-                        System.Collections.BitArray bits = cBitEncoding.GID96ToBinary(company, item, checknum);
+                        System.Collections.BitArray bits = rensaRelBinaryEncoding.GID96ToBinary(company, item, checknum);
                         cDesc = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
                         cHex = RensaRelCommon.BitArray2HexString(bits);
@@ -72,7 +72,7 @@ namespace BarCode
                 case 3:
                 case 14:
                 {
-                        System.Collections.BitArray bits = cBitEncoding.SGTIN96ToBinary(company, item, Indicator, checknum, SGTINFilterValue.AllOthers);
+                        System.Collections.BitArray bits = rensaRelBinaryEncoding.SGTIN96ToBinary(company, item, Indicator, checknum, SGTINFilterValue.AllOthers);
                         cDesc = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
                         cHex = RensaRelCommon.BitArray2HexString(bits);
@@ -82,7 +82,7 @@ namespace BarCode
                 case 4:
                 case 5:
                 {
-                        System.Collections.BitArray bits = cBitEncoding.SSCC96ToBinary(company, item, Indicator, checknum, SSCCFilterValue.AllOthers);
+                        System.Collections.BitArray bits = rensaRelBinaryEncoding.SSCC96ToBinary(company, item, Indicator, checknum, SSCCFilterValue.AllOthers);
                         cDesc = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
                         cHex = RensaRelCommon.BitArray2HexString(bits);
@@ -93,7 +93,7 @@ namespace BarCode
                 case 7:
                 case 15:
                     {
-                        System.Collections.BitArray bits = cBitEncoding.SGLN96ToBinary(company, item, checknum, SGLNFilterValue.AllOthers);
+                        System.Collections.BitArray bits = rensaRelBinaryEncoding.SGLN96ToBinary(company, item, checknum, SGLNFilterValue.AllOthers);
                         cDesc = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
                         cHex = RensaRelCommon.BitArray2HexString(bits);
@@ -104,7 +104,7 @@ namespace BarCode
                 case 9:
                 case 16:
                     {
-                        System.Collections.BitArray bits = cBitEncoding.GRAI96ToBinary(company, item, checknum, GRAIFilterValue.AllOthers);
+                        System.Collections.BitArray bits = rensaRelBinaryEncoding.GRAI96ToBinary(company, item, checknum, GRAIFilterValue.AllOthers);
                         cDesc = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
                         cHex = RensaRelCommon.BitArray2HexString(bits);
@@ -115,7 +115,7 @@ namespace BarCode
                 case 11:
                 case 17:
                     {
-                        System.Collections.BitArray bits = cBitEncoding.GIAI96ToBinary(company, item, checknum, GIAIFilterValue.AllOthers);
+                        System.Collections.BitArray bits = rensaRelBinaryEncoding.GIAI96ToBinary(company, item, checknum, GIAIFilterValue.AllOthers);
                         cDesc = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
                         cHex = RensaRelCommon.BitArray2HexString(bits);
@@ -126,7 +126,7 @@ namespace BarCode
                 case 19:
                 case 20:
                     {
-                        System.Collections.BitArray bits = cBitEncoding.GDTI96ToBinary(company, item, checknum, GDTIFilterValue.AllOthers);
+                        System.Collections.BitArray bits = rensaRelBinaryEncoding.GDTI96ToBinary(company, item, checknum, GDTIFilterValue.AllOthers);
                         cDesc = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
                         cHex = RensaRelCommon.BitArray2HexString(bits);
@@ -135,7 +135,7 @@ namespace BarCode
                     }
                 case 21:
                     {
-                        System.Collections.BitArray bits = cBitEncoding.GSRN96ToBinary(company, item, checknum, GSRNFilterValue.AllOthers);
+                        System.Collections.BitArray bits = rensaRelBinaryEncoding.GSRN96ToBinary(company, item, checknum, GSRNFilterValue.AllOthers);
                         cDesc = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
                         cHex = RensaRelCommon.BitArray2HexString(bits);
@@ -144,7 +144,7 @@ namespace BarCode
                     }
                 case 22:
                     {
-                        System.Collections.BitArray bits = cBitEncoding.GSRNPToBinary(company, item, checknum, GSRNFilterValue.AllOthers);
+                        System.Collections.BitArray bits = rensaRelBinaryEncoding.GSRNPToBinary(company, item, checknum, GSRNFilterValue.AllOthers);
                         cDesc = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
                         cHex = RensaRelCommon.BitArray2HexString(bits);
@@ -153,7 +153,7 @@ namespace BarCode
                     }
                 case 23:
                     {
-                        System.Collections.BitArray bits = cBitEncoding.CPI96ToBinary(company, item, Indicator, checknum, CPIFilterValue.AllOthers);
+                        System.Collections.BitArray bits = rensaRelBinaryEncoding.CPI96ToBinary(company, item, Indicator, checknum, CPIFilterValue.AllOthers);
                         cDesc = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
                         cHex = RensaRelCommon.BitArray2HexString(bits);
@@ -162,7 +162,7 @@ namespace BarCode
                     }
                 case 24:
                     {
-                        System.Collections.BitArray bits = cBitEncoding.SGCN96ToBinary(company, item, checknum, SGCNFilterValue.AllOthers);
+                        System.Collections.BitArray bits = rensaRelBinaryEncoding.SGCN96ToBinary(company, item, checknum, SGCNFilterValue.AllOthers);
                         cDesc = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
                         cHex = RensaRelCommon.BitArray2HexString(bits);

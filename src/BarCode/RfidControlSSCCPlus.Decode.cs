@@ -14,11 +14,11 @@ namespace BarCode
 
         private void DeCoding(string epc)
         {
-            RensaRelBinaryDecoding mydecoding = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
            
             byte[] TestEPC = HexString2Bytes(epc);
 
-            string purerFID = mydecoding.DeCoding2TagFormat(TestEPC);
+            string purerFID = rensaRelBinaryDecoding.DeCoding2TagFormat(TestEPC);
             RensaRelBinaryEncoding encoding = new RensaRelBinaryEncoding();
 
 

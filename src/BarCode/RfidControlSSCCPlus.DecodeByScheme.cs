@@ -23,7 +23,7 @@ namespace BarCode
             // the "urn:epc:tag:scheme:fields" shape, or the Split(':')[4] calls below fail.
             string strbarcode = rensaRelBinaryDecoding.DeCoding2TagFormat(testHexstringArray, ePCT);//二進制解碼為TAG URI                                                                                                          
             string encodingString = rensaRelBinaryDecoding.DeCoding(testHexstringArray, ePCT);//二進制解碼為編碼URI                                                                                        
-            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding hz = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
             string binaryString = "";
             string epcv = "";
             // These copies let each case build all the field values first, then write them to the
@@ -51,7 +51,7 @@ namespace BarCode
                     crownTextBox4Text = strbarcode.Split(':')[4].Split('.')[1];//3.設定編碼位1
                     crownTextBox5Text = strbarcode.Split(':')[4].Split('.')[2];//4.設定編碼位2
                     crownTextBox7Text = strbarcode.Split(':')[4].Split('.')[3];//5.設定序列號
-                    BitArray binarybarcodegdti174 = hz.GDTI174ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (GDTIFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
+                    BitArray binarybarcodegdti174 = rensaRelBinaryEncoding.GDTI174ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (GDTIFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     // The same bit array yields the binary text, a byte array and the hex text, so
                     // the hex and binary boxes always show the same encoding.
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodegdti174);
@@ -76,7 +76,7 @@ namespace BarCode
                     crownTextBox4Text = strbarcode.Split(':')[4].Split('.')[1];//3.設定編碼位1
                     crownTextBox5Text = strbarcode.Split(':')[4].Split('.')[2];//4.設定編碼位2
                     crownTextBox7Text = strbarcode.Split(':')[4].Split('.')[3];//5.設定序列號
-                    BitArray binarybarcodegdti113 = hz.GDTI113ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (GDTIFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
+                    BitArray binarybarcodegdti113 = rensaRelBinaryEncoding.GDTI113ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (GDTIFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodegdti113);
                     byte[] hexbarcodegdti113 = RensaRelCommon.BitArray2Bytes(binarybarcodegdti113);
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodegdti113);
@@ -94,7 +94,7 @@ namespace BarCode
                     crownTextBox4Text = strbarcode.Split(':')[4].Split('.')[1];//3.設定編碼位1
                     crownTextBox5Text = strbarcode.Split(':')[4].Split('.')[2];//4.設定編碼位2
                     crownTextBox7Text = strbarcode.Split(':')[4].Split('.')[3];//5.設定序列號
-                    BitArray binarybarcodegdti96 = hz.GDTI96ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (GDTIFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
+                    BitArray binarybarcodegdti96 = rensaRelBinaryEncoding.GDTI96ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (GDTIFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodegdti96);
                     byte[] hexbarcodegdti96 = RensaRelCommon.BitArray2Bytes(binarybarcodegdti96);
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodegdti96);
@@ -113,7 +113,7 @@ namespace BarCode
                     crownTextBox5Text = strbarcode.Split(':')[4].Split('.')[2];//4.設定編碼位2
                     // Only two fields are read for this scheme. The serial argument is whatever
                     // crownTextBox7 held before this call.
-                    BitArray binarybarcodegsrn96 = hz.GSRN96ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (GSRNFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
+                    BitArray binarybarcodegsrn96 = rensaRelBinaryEncoding.GSRN96ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (GSRNFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodegsrn96);
                     byte[] hexbarcodegsrn96 = RensaRelCommon.BitArray2Bytes(binarybarcodegsrn96);
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodegsrn96);
@@ -129,7 +129,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(strbarcode.Split(':')[4].Split('.')[0]);
                     crownTextBox4Text = strbarcode.Split(':')[4].Split('.')[1];//3.設定編碼位1
                     crownTextBox5Text = strbarcode.Split(':')[4].Split('.')[2];//4.設定編碼位2
-                    BitArray binarybarcodegsrnp96 = hz.GSRNPToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (GSRNFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
+                    BitArray binarybarcodegsrnp96 = rensaRelBinaryEncoding.GSRNPToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (GSRNFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodegsrnp96);
                     byte[] hexbarcodegsrnp96 = RensaRelCommon.BitArray2Bytes(binarybarcodegsrnp96);
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodegsrnp96);
@@ -163,7 +163,7 @@ namespace BarCode
                     // The indicator goes to the encoder as its own argument and is not part of the
                     // item reference. The encoder must get the split form, or the digit would be
                     // encoded twice.
-                    BitArray binarybarcodeSGTIN96 = hz.SGTIN96ToBinary(crownTextBox4Text, crownTextBox5Text, fangshiString, crownTextBox7Text, (SGTINFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
+                    BitArray binarybarcodeSGTIN96 = rensaRelBinaryEncoding.SGTIN96ToBinary(crownTextBox4Text, crownTextBox5Text, fangshiString, crownTextBox7Text, (SGTINFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodeSGTIN96);
                     byte[] hexbarcodeSGTIN96 = RensaRelCommon.BitArray2Bytes(binarybarcodeSGTIN96);
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodeSGTIN96);
@@ -195,7 +195,7 @@ namespace BarCode
                     }
                     // No serial is read from the URI for SSCC. crownTextBox7Text still holds what
                     // the serial box showed before this call.
-                    BitArray binarybarcodeSSCC96 = hz.SSCC96ToBinary(crownTextBox4Text, crownTextBox5Text, fangshiString, crownTextBox7Text, (SSCCFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
+                    BitArray binarybarcodeSSCC96 = rensaRelBinaryEncoding.SSCC96ToBinary(crownTextBox4Text, crownTextBox5Text, fangshiString, crownTextBox7Text, (SSCCFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodeSSCC96);
                     byte[] hexbarcodeSSCC96 = RensaRelCommon.BitArray2Bytes(binarybarcodeSSCC96);
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodeSSCC96);
@@ -212,7 +212,7 @@ namespace BarCode
                     crownTextBox4Text = strbarcode.Split(':')[4].Split('.')[1];//3.設定編碼位1
                     crownTextBox5Text = strbarcode.Split(':')[4].Split('.')[2];//4.設定編碼位2
                     crownTextBox7Text = strbarcode.Split(':')[4].Split('.')[3];//5.設定序列號
-                    BitArray binarybarcodesgln195 = hz.SGLN195ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (SGLNFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
+                    BitArray binarybarcodesgln195 = rensaRelBinaryEncoding.SGLN195ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (SGLNFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodesgln195);
                     byte[] hexbarcodesgln195 = RensaRelCommon.BitArray2Bytes(binarybarcodesgln195);
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodesgln195);
@@ -229,7 +229,7 @@ namespace BarCode
                     crownTextBox4Text = strbarcode.Split(':')[4].Split('.')[1];//3.設定編碼位1
                     crownTextBox5Text = strbarcode.Split(':')[4].Split('.')[2];//4.設定編碼位2
                     crownTextBox7Text = strbarcode.Split(':')[4].Split('.')[3];//5.設定序列號
-                    BitArray binarybarcodesgln96 = hz.SGLN96ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (SGLNFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
+                    BitArray binarybarcodesgln96 = rensaRelBinaryEncoding.SGLN96ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (SGLNFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodesgln96);
                     byte[] hexbarcodesgln96 = RensaRelCommon.BitArray2Bytes(binarybarcodesgln96);
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodesgln96);
@@ -246,7 +246,7 @@ namespace BarCode
                     crownTextBox4Text = strbarcode.Split(':')[4].Split('.')[1];//3.設定編碼位1
                     crownTextBox5Text = strbarcode.Split(':')[4].Split('.')[2];//4.設定編碼位2
                     crownTextBox7Text = strbarcode.Split(':')[4].Split('.')[3];//5.設定序列號
-                    BitArray binarybarcodegrai96 = hz.GRAI96ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (GRAIFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
+                    BitArray binarybarcodegrai96 = rensaRelBinaryEncoding.GRAI96ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (GRAIFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodegrai96);
                     byte[] hexbarcodegrai96 = RensaRelCommon.BitArray2Bytes(binarybarcodegrai96);
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodegrai96);
@@ -263,7 +263,7 @@ namespace BarCode
                     crownTextBox4Text = strbarcode.Split(':')[4].Split('.')[1];//3.設定編碼位1
                     crownTextBox5Text = strbarcode.Split(':')[4].Split('.')[2];//4.設定編碼位2
                     crownTextBox7Text = strbarcode.Split(':')[4].Split('.')[3];//5.設定序列號
-                    BitArray binarybarcodegrai170 = hz.GRAI170ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (GRAIFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
+                    BitArray binarybarcodegrai170 = rensaRelBinaryEncoding.GRAI170ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (GRAIFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodegrai170);
                     byte[] hexbarcodegrai170 = RensaRelCommon.BitArray2Bytes(binarybarcodegrai170);
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodegrai170);
@@ -281,7 +281,7 @@ namespace BarCode
                     crownTextBox5Text = strbarcode.Split(':')[4].Split('.')[2];//4.設定編碼位2
                     // GIAI has only a company prefix and an asset reference after the filter, so
                     // no index 3 is read. The serial argument is the box's earlier text.
-                    BitArray binarybarcodegiai202 = hz.GIAI202ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (GIAIFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
+                    BitArray binarybarcodegiai202 = rensaRelBinaryEncoding.GIAI202ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (GIAIFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodegiai202);
                     byte[] hexbarcodegiai202 = RensaRelCommon.BitArray2Bytes(binarybarcodegiai202);
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodegiai202);
@@ -297,7 +297,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(strbarcode.Split(':')[4].Split('.')[0]);
                     crownTextBox4Text = strbarcode.Split(':')[4].Split('.')[1];//3.設定編碼位1
                     crownTextBox5Text = strbarcode.Split(':')[4].Split('.')[2];//4.設定編碼位2
-                    BitArray binarybarcodegiai96 = hz.GIAI96ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (GIAIFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
+                    BitArray binarybarcodegiai96 = rensaRelBinaryEncoding.GIAI96ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (GIAIFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodegiai96);
                     byte[] hexbarcodegiai96 = RensaRelCommon.BitArray2Bytes(binarybarcodegiai96);
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodegiai96);
@@ -315,7 +315,7 @@ namespace BarCode
                     crownTextBox4Text = strbarcode.Split(':')[4].Split('.')[0];//3.設定編碼位1
                     crownTextBox5Text = strbarcode.Split(':')[4].Split('.')[1];//4.設定編碼位2
                     crownTextBox7Text = strbarcode.Split(':')[4].Split('.')[2];
-                    BitArray binarybarcodegid96 = hz.GID96ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text); //6.編碼成功以二進制數列返回
+                    BitArray binarybarcodegid96 = rensaRelBinaryEncoding.GID96ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodegid96);
                     byte[] hexbarcodegid96 = RensaRelCommon.BitArray2Bytes(binarybarcodegid96);
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodegid96);
@@ -346,7 +346,7 @@ namespace BarCode
                         crownTextBox5Text = "";
                     }
                     crownTextBox7Text = strbarcode.Split(':')[4].Split('.')[3];//5.設定序列號
-                    BitArray binarybarcodegsin198 = hz.SGTIN198ToBinary(crownTextBox4Text, crownTextBox5Text, fangshiString, crownTextBox7Text, (SGTINFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
+                    BitArray binarybarcodegsin198 = rensaRelBinaryEncoding.SGTIN198ToBinary(crownTextBox4Text, crownTextBox5Text, fangshiString, crownTextBox7Text, (SGTINFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodegsin198);
                     byte[] hexbarcodegsin198 = RensaRelCommon.BitArray2Bytes(binarybarcodegsin198);
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodegsin198);
@@ -364,7 +364,7 @@ namespace BarCode
                     crownTextBox5Text = strbarcode.Split(':')[4].Split('.')[2];//4.設定編碼位2
                     fangshiString = "0";
                     crownTextBox7Text = strbarcode.Split(':')[4].Split('.')[3];//5.設定序列號
-                    BitArray binarybarcodecpivar = hz.CPI_varToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (CPIFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
+                    BitArray binarybarcodecpivar = rensaRelBinaryEncoding.CPI_varToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (CPIFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodecpivar);
                     byte[] hexbarcodesscccpivar = RensaRelCommon.BitArray2Bytes(binarybarcodecpivar);
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodecpivar);
@@ -382,7 +382,7 @@ namespace BarCode
                     crownTextBox5Text = strbarcode.Split(':')[4].Split('.')[2];//4.設定編碼位2
                     fangshiString = "0";
                     crownTextBox7Text = strbarcode.Split(':')[4].Split('.')[3];//5.設定序列號
-                    BitArray binarybarcodecpi96 = hz.CPI96ToBinary(crownTextBox4Text, crownTextBox5Text, fangshiString, crownTextBox7Text, (CPIFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
+                    BitArray binarybarcodecpi96 = rensaRelBinaryEncoding.CPI96ToBinary(crownTextBox4Text, crownTextBox5Text, fangshiString, crownTextBox7Text, (CPIFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodecpi96);
                     byte[] hexbarcodesscccpi96 = RensaRelCommon.BitArray2Bytes(binarybarcodecpi96);
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodecpi96);
@@ -399,7 +399,7 @@ namespace BarCode
                     crownTextBox4Text = strbarcode.Split(':')[4].Split('.')[1];//3.設定編碼位1
                     crownTextBox5Text = strbarcode.Split(':')[4].Split('.')[2];//4.設定編碼位2
                     crownTextBox7Text = strbarcode.Split(':')[4].Split('.')[3];//5.設定序列號
-                    BitArray binarybarcodesgcn96 = hz.SGCN96ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (SGCNFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
+                    BitArray binarybarcodesgcn96 = rensaRelBinaryEncoding.SGCN96ToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (SGCNFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodesgcn96);
                     byte[] hexbarcodesgcn96 = RensaRelCommon.BitArray2Bytes(binarybarcodesgcn96);
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodesgcn96);
@@ -422,7 +422,7 @@ namespace BarCode
                     crownTextBox7Text = strbarcode.Split(':')[4].Split('.')[3];//5.設定序列號
                     // ADI-var keeps the second field whole, with no indicator split, and reads the
                     // serial from index 3.
-                    BitArray binarybarcodeadivar = hz.ADI_varToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (ADIFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
+                    BitArray binarybarcodeadivar = rensaRelBinaryEncoding.ADI_varToBinary(crownTextBox4Text, crownTextBox5Text, crownTextBox7Text, (ADIFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodeadivar);
                     byte[] hexbarcodeadivar = RensaRelCommon.BitArray2Bytes(binarybarcodeadivar);
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodeadivar);
@@ -443,7 +443,7 @@ namespace BarCode
                     crownTextBox7Text = strbarcode.Split(':')[4].Split('.')[4];//5.設定序列號
                     // The literal "0", "10" and "25" arguments are passed as they stand for every
                     // ITIP-110 tag. The field at dot index 3 is not used.
-                    BitArray binarybarcodeitip110 = hz.ITIP110ToBinary(crownTextBox4Text, crownTextBox5Text, "0", "10", "25", crownTextBox7Text, (ITIPFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
+                    BitArray binarybarcodeitip110 = rensaRelBinaryEncoding.ITIP110ToBinary(crownTextBox4Text, crownTextBox5Text, "0", "10", "25", crownTextBox7Text, (ITIPFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodeitip110);
                     byte[] hexbarcodeitip110 = RensaRelCommon.BitArray2Bytes(binarybarcodeitip110);
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodeitip110);
@@ -461,7 +461,7 @@ namespace BarCode
                     crownTextBox5Text = strbarcode.Split(':')[4].Split('.')[2];//4.設定編碼位2
                     crownTextBox7Text = strbarcode.Split(':')[4].Split('.')[4];//5.設定序列號
                     // ITIP-212 uses the same positions and the same literal arguments as ITIP-110.
-                    BitArray binarybarcodeitip212 = hz.ITIP212ToBinary(crownTextBox4Text, crownTextBox5Text, "0", "10", "25", crownTextBox7Text, (ITIPFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
+                    BitArray binarybarcodeitip212 = rensaRelBinaryEncoding.ITIP212ToBinary(crownTextBox4Text, crownTextBox5Text, "0", "10", "25", crownTextBox7Text, (ITIPFilterValue)crownComboBox7.SelectedIndex); //6.編碼成功以二進制數列返回
                     binaryString = RensaRelCommon.BitArray2BinaryString(binarybarcodeitip212);
                     byte[] hexbarcodeitip212 = RensaRelCommon.BitArray2Bytes(binarybarcodeitip212);
                     epcv = RensaRelCommon.BitArray2HexString(binarybarcodeitip212);

@@ -165,7 +165,7 @@ namespace BarCode
             else
             {
                 byte[] ccpluplus;
-                RensaRelBinaryDecoding testssccplus = new RensaRelBinaryDecoding();
+                RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
                 // The stored content is assumed to be a hex string. Its bytes feed the SSCC struct
                 // decoders.
                 ccpluplus = HexString2Bytes(gbcl.RfidContent);
@@ -175,7 +175,7 @@ namespace BarCode
                 if (gbcl.EPCType == EPCT.SSCCPlus)
                 {
 
-                    SSCCPlus ssccplus = testssccplus.DeCodingSSCCPlusStruct(ccpluplus);
+                    SSCCPlus ssccplus = rensaRelBinaryDecoding.DeCodingSSCCPlusStruct(ccpluplus);
                     // The decoded filter value and indicator are used directly as combo indexes,
                     // so they must fall within the number of items in those combos.
                     crownComboBox7.SelectedIndex=(int)ssccplus.sCCFilterValue;
@@ -199,7 +199,7 @@ namespace BarCode
                 if (gbcl.EPCType == EPCT.SSCCPlusPlus)
                 {
 
-                    SSCCPlusPlus ssccplusplus = testssccplus.DeCodingSSCCPlusPlusStruct(ccpluplus);
+                    SSCCPlusPlus ssccplusplus = rensaRelBinaryDecoding.DeCodingSSCCPlusPlusStruct(ccpluplus);
                     crownComboBox7.SelectedIndex = (int)ssccplusplus.sCCFilterValue;
                     crownComboBox6.SelectedIndex = Convert.ToInt32(ssccplusplus.Indicator);
                     crownTextBox4.Text = ssccplusplus.Prefx;
