@@ -21,7 +21,7 @@ namespace BarCode
 
         private void crownButton4_Click(object sender, EventArgs e)
         {
-            RensaRelBinaryEncoding rensarel_encoding = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string binaryString = "";
             string hexString = "";
             string Header = crownTextBox4.Text;
@@ -51,7 +51,7 @@ namespace BarCode
                 case 0:
                     break;
                 case 1://--------------GID96----------------
-                    BitArray gid96 = rensarel_encoding.GID96ToBinary(Header, Filter, Serial);
+                    BitArray gid96 = rensaRelBinaryEncoding.GID96ToBinary(Header, Filter, Serial);
 
                     binaryString = RensaRelCommon.BitArray2BinaryString(gid96);
                     byte[] gid96_bytes = RensaRelCommon.BitArray2Bytes(gid96);
@@ -71,7 +71,7 @@ namespace BarCode
 
                     // The filter value is always AllOthers here; the Filter text is passed as a
                     // separate argument.
-                    BitArray sgtin96 = rensarel_encoding.SGTIN96ToBinary(Header, Filter, SGTIN_PartitionValue,
+                    BitArray sgtin96 = rensaRelBinaryEncoding.SGTIN96ToBinary(Header, Filter, SGTIN_PartitionValue,
                         Serial, SGTINFilterValue.AllOthers);
 
                     binaryString = RensaRelCommon.BitArray2BinaryString(sgtin96);
@@ -84,7 +84,7 @@ namespace BarCode
                     int index2 = crownComboBox6.SelectedIndex;
                     string SSCC_PartitionValue = index2.ToString();
 
-                    BitArray sscc96 = rensarel_encoding.SSCC96ToBinary(Header, Filter, SSCC_PartitionValue,
+                    BitArray sscc96 = rensaRelBinaryEncoding.SSCC96ToBinary(Header, Filter, SSCC_PartitionValue,
                             Serial, SSCCFilterValue.AllOthers);
 
                     binaryString = RensaRelCommon.BitArray2BinaryString(sscc96);
@@ -96,7 +96,7 @@ namespace BarCode
                 case 7:
                 case 15://--------------SGLN96--------------
 
-                    BitArray sgln96 = rensarel_encoding.SGLN96ToBinary(Header, Filter, Serial, SGLNFilterValue.AllOthers);
+                    BitArray sgln96 = rensaRelBinaryEncoding.SGLN96ToBinary(Header, Filter, Serial, SGLNFilterValue.AllOthers);
 
                     binaryString = RensaRelCommon.BitArray2BinaryString(sgln96);
                     byte[] sgln96_bytes = RensaRelCommon.BitArray2Bytes(sgln96);
@@ -106,7 +106,7 @@ namespace BarCode
                 case 8:
                 case 9:
                 case 16://--------------GRAI96----------------
-                    BitArray grai96 = rensarel_encoding.GRAI96ToBinary(Header, Filter, Serial, GRAIFilterValue.AllOthers);
+                    BitArray grai96 = rensaRelBinaryEncoding.GRAI96ToBinary(Header, Filter, Serial, GRAIFilterValue.AllOthers);
 
                     binaryString = RensaRelCommon.BitArray2BinaryString(grai96);
                     byte[] grai96_bytes = RensaRelCommon.BitArray2Bytes(grai96);
@@ -116,7 +116,7 @@ namespace BarCode
                 case 10:
                 case 11:
                 case 17://--------------GIAI96----------------
-                    BitArray giai96 = rensarel_encoding.GIAI96ToBinary(Header, Filter, Serial, GIAIFilterValue.AllOthers);
+                    BitArray giai96 = rensaRelBinaryEncoding.GIAI96ToBinary(Header, Filter, Serial, GIAIFilterValue.AllOthers);
 
                     binaryString = RensaRelCommon.BitArray2BinaryString(giai96);
                     byte[] giai96_bytes = RensaRelCommon.BitArray2Bytes(giai96);
@@ -126,7 +126,7 @@ namespace BarCode
                 case 18://--------------GDTI96----------------
                 case 19:
                 case 20:
-                    BitArray gdti96 = rensarel_encoding.GDTI96ToBinary(Header, Filter, Serial, GDTIFilterValue.AllOthers);
+                    BitArray gdti96 = rensaRelBinaryEncoding.GDTI96ToBinary(Header, Filter, Serial, GDTIFilterValue.AllOthers);
 
                     binaryString = RensaRelCommon.BitArray2BinaryString(gdti96);
                     byte[] gdti96_bytes = RensaRelCommon.BitArray2Bytes(gdti96);
@@ -134,7 +134,7 @@ namespace BarCode
                     crownTextBox3.Text = "二进制：" + binaryString + Environment.NewLine + "十六进制：" + hexString;
                     break;
                 case 21://--------------GSRN96----------------
-                    BitArray gsrnp96 = rensarel_encoding.GSRN96ToBinary(Header, Filter, Serial, GSRNFilterValue.AllOthers);
+                    BitArray gsrnp96 = rensaRelBinaryEncoding.GSRN96ToBinary(Header, Filter, Serial, GSRNFilterValue.AllOthers);
 
                     binaryString = RensaRelCommon.BitArray2BinaryString(gsrnp96);
                     byte[] gsrnp96_bytes = RensaRelCommon.BitArray2Bytes(gsrnp96);
@@ -142,7 +142,7 @@ namespace BarCode
                     crownTextBox3.Text = "二进制：" + binaryString + Environment.NewLine + "十六进制：" + hexString;
                     break;
                 case 22://--------------GSRNP96----------------
-                    BitArray gsrnp962 = rensarel_encoding.GSRNPToBinary(Header, Filter, Serial, GSRNFilterValue.AllOthers);
+                    BitArray gsrnp962 = rensaRelBinaryEncoding.GSRNPToBinary(Header, Filter, Serial, GSRNFilterValue.AllOthers);
 
                     binaryString = RensaRelCommon.BitArray2BinaryString(gsrnp962);
                     byte[] gsrnp962_bytes = RensaRelCommon.BitArray2Bytes(gsrnp962);
@@ -153,7 +153,7 @@ namespace BarCode
                     int index3 = crownComboBox6.SelectedIndex;
                     string CPI_PartitionValue = index3.ToString();
 
-                    BitArray cpi96 = rensarel_encoding.CPI96ToBinary(Header, Filter, CPI_PartitionValue,
+                    BitArray cpi96 = rensaRelBinaryEncoding.CPI96ToBinary(Header, Filter, CPI_PartitionValue,
                         Serial, CPIFilterValue.AllOthers);
 
                     binaryString = RensaRelCommon.BitArray2BinaryString(cpi96);
@@ -162,7 +162,7 @@ namespace BarCode
                     crownTextBox3.Text = "二进制：" + binaryString + Environment.NewLine + "十六进制：" + hexString;
                     break;
                 case 24://--------------SGCN96----------------
-                    BitArray sgcn96 = rensarel_encoding.SGCN96ToBinary(Header, Filter, Serial, SGCNFilterValue.AllOthers);
+                    BitArray sgcn96 = rensaRelBinaryEncoding.SGCN96ToBinary(Header, Filter, Serial, SGCNFilterValue.AllOthers);
 
                     binaryString = RensaRelCommon.BitArray2BinaryString(sgcn96);
                     byte[] sgcn96_bytes = RensaRelCommon.BitArray2Bytes(sgcn96);

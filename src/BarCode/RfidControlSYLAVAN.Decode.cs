@@ -17,7 +17,7 @@ namespace BarCode // Используем BarCode
         /// </summary>
         private void DeCoding(string epc)
         {
-            RensaRelBinaryDecoding wBinaryDecoding = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
             // The hex string is turned into bytes before anything else, and the first byte drives
             // the whole switch below. An empty string gives an empty array, so indexing it at the
             // switch throws; an odd-length or non-hex string fails or misreads inside the
@@ -29,8 +29,8 @@ namespace BarCode // Используем BarCode
             // and its dot fields are filter 3, company prefix 0614141, item field 812345 and
             // serial 6789. A decoded string with fewer than five colon segments throws
             // IndexOutOfRangeException in any branch that reads it.
-            string strTemp = wBinaryDecoding.DeCoding2TagFormat(wBytes);
-            RensaRelBinaryEncoding wBinaryEncoding = new RensaRelBinaryEncoding();
+            string strTemp = rensaRelBinaryDecoding.DeCoding2TagFormat(wBytes);
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string strBinaryString = "";
             string strHexString = "";
             // These start from the form's current values. Branches that do not overwrite one of
@@ -59,7 +59,7 @@ namespace BarCode // Используем BarCode
                     sCompanyPrefix = strTemp.Split(':')[4].Split('.')[1];
                     sItemVariant = strTemp.Split(':')[4].Split('.')[2];
                     sSerial = strTemp.Split(':')[4].Split('.')[3];
-                    BitArray wBinaryG174 = wBinaryEncoding.GDTI174ToBinary(sCompanyPrefix, sItemVariant, sSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray wBinaryG174 = rensaRelBinaryEncoding.GDTI174ToBinary(sCompanyPrefix, sItemVariant, sSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     strBinaryString = RensaRelCommon.BitArray2BinaryString(wBinaryG174);
                     RensaRelCommon.BitArray2Bytes(wBinaryG174);
                     strHexString = RensaRelCommon.BitArray2HexString(wBinaryG174);
@@ -82,7 +82,7 @@ namespace BarCode // Используем BarCode
                     sCompanyPrefix = strTemp.Split(':')[4].Split('.')[1];
                     sItemVariant = strTemp.Split(':')[4].Split('.')[2];
                     sSerial = strTemp.Split(':')[4].Split('.')[3];
-                    BitArray wBinaryD113 = wBinaryEncoding.GDTI113ToBinary(sCompanyPrefix, sItemVariant, sSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray wBinaryD113 = rensaRelBinaryEncoding.GDTI113ToBinary(sCompanyPrefix, sItemVariant, sSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     strBinaryString = RensaRelCommon.BitArray2BinaryString(wBinaryD113);
                     RensaRelCommon.BitArray2Bytes(wBinaryD113);
                     strHexString = RensaRelCommon.BitArray2HexString(wBinaryD113);
@@ -103,7 +103,7 @@ namespace BarCode // Используем BarCode
                     sCompanyPrefix = strTemp.Split(':')[4].Split('.')[1];
                     sItemVariant = strTemp.Split(':')[4].Split('.')[2];
                     sSerial = strTemp.Split(':')[4].Split('.')[3];
-                    BitArray wBinaryG96 = wBinaryEncoding.GDTI96ToBinary(sCompanyPrefix, sItemVariant, sSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray wBinaryG96 = rensaRelBinaryEncoding.GDTI96ToBinary(sCompanyPrefix, sItemVariant, sSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     strBinaryString = RensaRelCommon.BitArray2BinaryString(wBinaryG96);
                     RensaRelCommon.BitArray2Bytes(wBinaryG96);
                     strHexString = RensaRelCommon.BitArray2HexString(wBinaryG96);
@@ -125,7 +125,7 @@ namespace BarCode // Используем BarCode
                     sItemVariant = strTemp.Split(':')[4].Split('.')[2];
                     // In this branch the serial is not read from the decoded string. The encoder
                     // and the serial box both get whatever crownTextBox7 already held.
-                    BitArray wBinaryGsrn96 = wBinaryEncoding.GSRNPToBinary(sCompanyPrefix, sItemVariant, sSerial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray wBinaryGsrn96 = rensaRelBinaryEncoding.GSRNPToBinary(sCompanyPrefix, sItemVariant, sSerial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     strBinaryString = RensaRelCommon.BitArray2BinaryString(wBinaryGsrn96);
                     RensaRelCommon.BitArray2Bytes(wBinaryGsrn96);
                     strHexString = RensaRelCommon.BitArray2HexString(wBinaryGsrn96);
@@ -146,7 +146,7 @@ namespace BarCode // Используем BarCode
                     // This GSRNP branch calls the same encoder as the GSRN branch above. Only the
                     // header byte and the list position set in the scheme combo tell the two
                     // apart.
-                    BitArray wBinaryGsrpn96 = wBinaryEncoding.GSRNPToBinary(sCompanyPrefix, sItemVariant, sSerial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray wBinaryGsrpn96 = rensaRelBinaryEncoding.GSRNPToBinary(sCompanyPrefix, sItemVariant, sSerial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     strBinaryString = RensaRelCommon.BitArray2BinaryString(wBinaryGsrpn96);
                     RensaRelCommon.BitArray2Bytes(wBinaryGsrpn96);
                     strHexString = RensaRelCommon.BitArray2HexString(wBinaryGsrpn96);
@@ -175,7 +175,7 @@ namespace BarCode // Используем BarCode
                     }
                     else { sItemVariant = ""; }
                     sSerial = strTemp.Split(':')[4].Split('.')[3];
-                    BitArray wBinarySGTIN396 = wBinaryEncoding.SGTIN96ToBinary(sCompanyPrefix, sItemVariant, sIndicatorDigit, sSerial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray wBinarySGTIN396 = rensaRelBinaryEncoding.SGTIN96ToBinary(sCompanyPrefix, sItemVariant, sIndicatorDigit, sSerial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     strBinaryString = RensaRelCommon.BitArray2BinaryString(wBinarySGTIN396);
                     RensaRelCommon.BitArray2Bytes(wBinarySGTIN396);
                     strHexString = RensaRelCommon.BitArray2HexString(wBinarySGTIN396);
@@ -204,7 +204,7 @@ namespace BarCode // Используем BarCode
                         sItemVariant = sItemVariant.Substring(1, (sItemVariant.Length - 1));
                     }
                     else { sItemVariant = ""; }
-                    BitArray wBinarySSCC96 = wBinaryEncoding.SSCC96ToBinary(sCompanyPrefix, sItemVariant, sIndicatorDigit, sSerial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray wBinarySSCC96 = rensaRelBinaryEncoding.SSCC96ToBinary(sCompanyPrefix, sItemVariant, sIndicatorDigit, sSerial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                     strBinaryString = RensaRelCommon.BitArray2BinaryString(wBinarySSCC96);
                     RensaRelCommon.BitArray2Bytes(wBinarySSCC96);
                     strHexString = RensaRelCommon.BitArray2HexString(wBinarySSCC96);
@@ -223,7 +223,7 @@ namespace BarCode // Используем BarCode
                     sCompanyPrefix = strTemp.Split(':')[4].Split('.')[1];
                     sItemVariant = strTemp.Split(':')[4].Split('.')[2];
                     sSerial = strTemp.Split(':')[4].Split('.')[3];
-                    BitArray wstrBinarySGLN195 = wBinaryEncoding.SGLN195ToBinary(sCompanyPrefix, sItemVariant, sSerial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray wstrBinarySGLN195 = rensaRelBinaryEncoding.SGLN195ToBinary(sCompanyPrefix, sItemVariant, sSerial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     strBinaryString = RensaRelCommon.BitArray2BinaryString(wstrBinarySGLN195);
                     RensaRelCommon.BitArray2Bytes(wstrBinarySGLN195);
                     strHexString = RensaRelCommon.BitArray2HexString(wstrBinarySGLN195);
@@ -242,7 +242,7 @@ namespace BarCode // Используем BarCode
                     sCompanyPrefix = strTemp.Split(':')[4].Split('.')[1];
                     sItemVariant = strTemp.Split(':')[4].Split('.')[2];
                     sSerial = strTemp.Split(':')[4].Split('.')[3];
-                    BitArray wBinarySGLN96 = wBinaryEncoding.SGLN96ToBinary(sCompanyPrefix, sItemVariant, sSerial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray wBinarySGLN96 = rensaRelBinaryEncoding.SGLN96ToBinary(sCompanyPrefix, sItemVariant, sSerial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     strBinaryString = RensaRelCommon.BitArray2BinaryString(wBinarySGLN96);
                     RensaRelCommon.BitArray2Bytes(wBinarySGLN96);
                     strHexString = RensaRelCommon.BitArray2HexString(wBinarySGLN96);
@@ -261,7 +261,7 @@ namespace BarCode // Используем BarCode
                     sCompanyPrefix = strTemp.Split(':')[4].Split('.')[1];
                     sItemVariant = strTemp.Split(':')[4].Split('.')[2];
                     sSerial = strTemp.Split(':')[4].Split('.')[3];
-                    BitArray wBinaryGRAI96 = wBinaryEncoding.GRAI96ToBinary(sCompanyPrefix, sItemVariant, sSerial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray wBinaryGRAI96 = rensaRelBinaryEncoding.GRAI96ToBinary(sCompanyPrefix, sItemVariant, sSerial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     strBinaryString = RensaRelCommon.BitArray2BinaryString(wBinaryGRAI96);
                     RensaRelCommon.BitArray2Bytes(wBinaryGRAI96);
                     strHexString = RensaRelCommon.BitArray2HexString(wBinaryGRAI96);
@@ -280,7 +280,7 @@ namespace BarCode // Используем BarCode
                     sCompanyPrefix = strTemp.Split(':')[4].Split('.')[1];
                     sItemVariant = strTemp.Split(':')[4].Split('.')[2];
                     sSerial = strTemp.Split(':')[4].Split('.')[3];
-                    BitArray wBinaryGRAI170 = wBinaryEncoding.GRAI170ToBinary(sCompanyPrefix, sItemVariant, sSerial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray wBinaryGRAI170 = rensaRelBinaryEncoding.GRAI170ToBinary(sCompanyPrefix, sItemVariant, sSerial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     strBinaryString = RensaRelCommon.BitArray2BinaryString(wBinaryGRAI170);
                     RensaRelCommon.BitArray2Bytes(wBinaryGRAI170);
                     strHexString = RensaRelCommon.BitArray2HexString(wBinaryGRAI170);
@@ -301,7 +301,7 @@ namespace BarCode // Используем BarCode
                     // indicator variable and ends up in the item box, while the serial box keeps
                     // its earlier content.
                     sIndicatorDigit = strTemp.Split(':')[4].Split('.')[2];
-                    BitArray wBinaryGIAI202 = wBinaryEncoding.GIAI202ToBinary(sCompanyPrefix, sIndicatorDigit, sSerial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray wBinaryGIAI202 = rensaRelBinaryEncoding.GIAI202ToBinary(sCompanyPrefix, sIndicatorDigit, sSerial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     strBinaryString = RensaRelCommon.BitArray2BinaryString(wBinaryGIAI202);
                     RensaRelCommon.BitArray2Bytes(wBinaryGIAI202);
                     strHexString = RensaRelCommon.BitArray2HexString(wBinaryGIAI202);
@@ -319,7 +319,7 @@ namespace BarCode // Используем BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(strTemp.Split(':')[4].Split('.')[0]);
                     sCompanyPrefix = strTemp.Split(':')[4].Split('.')[1];
                     sIndicatorDigit = strTemp.Split(':')[4].Split('.')[2];
-                    BitArray wBinaryGIAI96 = wBinaryEncoding.GIAI96ToBinary(sCompanyPrefix, sIndicatorDigit, sSerial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray wBinaryGIAI96 = rensaRelBinaryEncoding.GIAI96ToBinary(sCompanyPrefix, sIndicatorDigit, sSerial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     strBinaryString = RensaRelCommon.BitArray2BinaryString(wBinaryGIAI96);
                     RensaRelCommon.BitArray2Bytes(wBinaryGIAI96);
                     strHexString = RensaRelCommon.BitArray2HexString(wBinaryGIAI96);
@@ -338,7 +338,7 @@ namespace BarCode // Используем BarCode
                     // read from the tag.
                     sCompanyPrefix = strTemp.Split(':')[4].Split('.')[0];
                     sIndicatorDigit = strTemp.Split(':')[4].Split('.')[1];
-                    BitArray wBinaryG1D96 = wBinaryEncoding.GID96ToBinary(sCompanyPrefix, sIndicatorDigit, sSerial);
+                    BitArray wBinaryG1D96 = rensaRelBinaryEncoding.GID96ToBinary(sCompanyPrefix, sIndicatorDigit, sSerial);
                     strBinaryString = RensaRelCommon.BitArray2BinaryString(wBinaryG1D96);
                     RensaRelCommon.BitArray2Bytes(wBinaryG1D96);
                     strHexString = RensaRelCommon.BitArray2HexString(wBinaryG1D96);
@@ -366,7 +366,7 @@ namespace BarCode // Используем BarCode
                     // This header picks list position 14 and the sgtin-198 URI prefixes, yet it
                     // calls the 96-bit SGTIN encoder, so the hex and binary shown come from that
                     // encoder.
-                    BitArray wBinarySGTIN198 = wBinaryEncoding.SGTIN96ToBinary(sCompanyPrefix, sItemVariant, sIndicatorDigit, sSerial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray wBinarySGTIN198 = rensaRelBinaryEncoding.SGTIN96ToBinary(sCompanyPrefix, sItemVariant, sIndicatorDigit, sSerial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     strBinaryString = RensaRelCommon.BitArray2BinaryString(wBinarySGTIN198);
                     RensaRelCommon.BitArray2Bytes(wBinarySGTIN198);
                     strHexString = RensaRelCommon.BitArray2HexString(wBinarySGTIN198);
@@ -392,7 +392,7 @@ namespace BarCode // Используем BarCode
                     // The indicator digit is split off and shown in the indicator combo, but it is
                     // not passed to this encoder. The encoder gets only the remaining item
                     // reference.
-                    BitArray wBinaryCPIVAR = wBinaryEncoding.CPI_varToBinary(sCompanyPrefix, sItemVariant, sSerial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray wBinaryCPIVAR = rensaRelBinaryEncoding.CPI_varToBinary(sCompanyPrefix, sItemVariant, sSerial, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     strBinaryString = RensaRelCommon.BitArray2BinaryString(wBinaryCPIVAR);
                     RensaRelCommon.BitArray2Bytes(wBinaryCPIVAR);
                     strHexString = RensaRelCommon.BitArray2HexString(wBinaryCPIVAR);
@@ -416,7 +416,7 @@ namespace BarCode // Используем BarCode
                     }
                     else { sItemVariant = ""; }
                     sSerial = strTemp.Split(':')[4].Split('.')[3];
-                    BitArray wBinaryCPI96 = wBinaryEncoding.CPI96ToBinary(sCompanyPrefix, sItemVariant, sIndicatorDigit, sSerial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray wBinaryCPI96 = rensaRelBinaryEncoding.CPI96ToBinary(sCompanyPrefix, sItemVariant, sIndicatorDigit, sSerial, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     strBinaryString = RensaRelCommon.BitArray2BinaryString(wBinaryCPI96);
                     RensaRelCommon.BitArray2Bytes(wBinaryCPI96);
                     strHexString = RensaRelCommon.BitArray2HexString(wBinaryCPI96);
@@ -434,7 +434,7 @@ namespace BarCode // Используем BarCode
                     sCompanyPrefix = strTemp.Split(':')[4].Split('.')[1];
                     sItemVariant = strTemp.Split(':')[4].Split('.')[2];
                     sSerial = strTemp.Split(':')[4].Split('.')[3];
-                    BitArray wBinarySGCN96 = wBinaryEncoding.SGCN96ToBinary(sCompanyPrefix, sItemVariant, sSerial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray wBinarySGCN96 = rensaRelBinaryEncoding.SGCN96ToBinary(sCompanyPrefix, sItemVariant, sSerial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                     strBinaryString = RensaRelCommon.BitArray2BinaryString(wBinarySGCN96);
                     RensaRelCommon.BitArray2Bytes(wBinarySGCN96);
                     strHexString = RensaRelCommon.BitArray2HexString(wBinarySGCN96);
@@ -456,7 +456,7 @@ namespace BarCode // Используем BarCode
                     sCompanyPrefix = strTemp.Split(':')[4].Split('.')[1];
                     sItemVariant = strTemp.Split(':')[4].Split('.')[2];
                     sSerial = strTemp.Split(':')[4].Split('.')[3];
-                    BitArray wBinarySYLAVAN = wBinaryEncoding.ADI_varToBinary(sCompanyPrefix, sItemVariant, sSerial, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray wBinarySYLAVAN = rensaRelBinaryEncoding.ADI_varToBinary(sCompanyPrefix, sItemVariant, sSerial, (ADIFilterValue)crownComboBox7.SelectedIndex);
                     strBinaryString = RensaRelCommon.BitArray2BinaryString(wBinarySYLAVAN);
                     RensaRelCommon.BitArray2Bytes(wBinarySYLAVAN);
                     strHexString = RensaRelCommon.BitArray2HexString(wBinarySYLAVAN);
@@ -477,7 +477,7 @@ namespace BarCode // Используем BarCode
                     sSerial = strTemp.Split(':')[4].Split('.')[4];
                     // The three literal arguments "0", "10" and "25" are fixed values passed to
                     // the encoder in place of anything decoded from the tag.
-                    BitArray wBinaryITIP110 = wBinaryEncoding.ITIP110ToBinary(sCompanyPrefix, sItemVariant, "0", "10", "25", sSerial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray wBinaryITIP110 = rensaRelBinaryEncoding.ITIP110ToBinary(sCompanyPrefix, sItemVariant, "0", "10", "25", sSerial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     strBinaryString = RensaRelCommon.BitArray2BinaryString(wBinaryITIP110);
                     RensaRelCommon.BitArray2Bytes(wBinaryITIP110);
                     strHexString = RensaRelCommon.BitArray2HexString(wBinaryITIP110);
@@ -496,7 +496,7 @@ namespace BarCode // Используем BarCode
                     sSerial = strTemp.Split(':')[4].Split('.')[4];
                     // Same fixed "0", "10" and "25" arguments as the ITIP-110 branch, this time
                     // for the 212-bit encoder.
-                    BitArray wBinaryITIP212 = wBinaryEncoding.ITIP212ToBinary(sCompanyPrefix, sItemVariant, "0", "10", "25", sSerial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray wBinaryITIP212 = rensaRelBinaryEncoding.ITIP212ToBinary(sCompanyPrefix, sItemVariant, "0", "10", "25", sSerial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     strBinaryString = RensaRelCommon.BitArray2BinaryString(wBinaryITIP212);
                     RensaRelCommon.BitArray2Bytes(wBinaryITIP212);
                     strHexString = RensaRelCommon.BitArray2HexString(wBinaryITIP212);

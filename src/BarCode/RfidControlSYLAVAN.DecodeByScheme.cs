@@ -29,7 +29,7 @@ namespace BarCode
             string epc2 = rensaRelBinaryDecoding.DeCoding2TagFormat(binaryValue, ePCT);
  
             string gs1EpcReadable = rensaRelBinaryDecoding.DeCoding(binaryValue, ePCT);
-            drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensarel = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+            drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
             string binary = "";
             string str16 = "";
             string serial = crownTextBox7.Text;
@@ -44,7 +44,7 @@ namespace BarCode
                     subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
                     str4 = epc2.Split(':')[4].Split('.')[2];
                     serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsGDTI174 = rensarel.GDTI174ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitsGDTI174 = rensaRelBinaryEncoding.GDTI174ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsGDTI174);
                     byte[] bytesGDTI174 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsGDTI174);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGDTI174);
@@ -62,7 +62,7 @@ namespace BarCode
                     subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
                     str4 = epc2.Split(':')[4].Split('.')[2];
                     serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsGDTI113 = rensarel.GDTI113ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitsGDTI113 = rensaRelBinaryEncoding.GDTI113ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsGDTI113);
                     byte[] bytesGDTI113 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsGDTI113);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGDTI113);
@@ -80,7 +80,7 @@ namespace BarCode
                     subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
                     str4 = epc2.Split(':')[4].Split('.')[2];
                     serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsGDTI96 = rensarel.GDTI96ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitsGDTI96 = rensaRelBinaryEncoding.GDTI96ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsGDTI96);
                     byte[] bytesGDTI96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsGDTI96);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGDTI96);
@@ -97,7 +97,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
                     subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
                     str4 = epc2.Split(':')[4].Split('.')[2];
-                    BitArray bitsGSRN96 = rensarel.GSRN96ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitsGSRN96 = rensaRelBinaryEncoding.GSRN96ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsGSRN96);
                     byte[] bytesGSRN96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsGSRN96);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGSRN96);
@@ -113,7 +113,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
                     subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
                     str4 = epc2.Split(':')[4].Split('.')[2];
-                    BitArray bitsGSRNP = rensarel.GSRNPToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitsGSRNP = rensaRelBinaryEncoding.GSRNPToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsGSRNP);
                     byte[] bytesGSRNP = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsGSRNP);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGSRNP);
@@ -139,7 +139,7 @@ namespace BarCode
                         str4 = "";
                     }
                     serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsSGTIN96 = rensarel.SGTIN96ToBinary(subCompanyPrefix, str4, indicatorDigit, serial, (drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitsSGTIN96 = rensaRelBinaryEncoding.SGTIN96ToBinary(subCompanyPrefix, str4, indicatorDigit, serial, (drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsSGTIN96);
                     byte[] bytesSGTIN96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsSGTIN96);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsSGTIN96);
@@ -165,7 +165,7 @@ namespace BarCode
                         str4 = "";
                     }
 
-                    BitArray bitsSSCC96 = rensarel.SSCC96ToBinary(subCompanyPrefix, str4, indicatorDigit, serial, (drivers.RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitsSSCC96 = rensaRelBinaryEncoding.SSCC96ToBinary(subCompanyPrefix, str4, indicatorDigit, serial, (drivers.RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsSSCC96);
                     byte[] bytesSSCC96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsSSCC96);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsSSCC96);
@@ -182,7 +182,7 @@ namespace BarCode
                     subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
                     str4 = epc2.Split(':')[4].Split('.')[2];
                     serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsSGLN195 = rensarel.SGLN195ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitsSGLN195 = rensaRelBinaryEncoding.SGLN195ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsSGLN195);
                     byte[] bytesSGLN195 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsSGLN195);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsSGLN195);
@@ -199,7 +199,7 @@ namespace BarCode
                     subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
                     str4 = epc2.Split(':')[4].Split('.')[2];
                     serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsSGLN96 = rensarel.SGLN96ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitsSGLN96 = rensaRelBinaryEncoding.SGLN96ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsSGLN96);
                     byte[] bytesSGLN96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsSGLN96);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsSGLN96);
@@ -216,7 +216,7 @@ namespace BarCode
                     subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
                     str4 = epc2.Split(':')[4].Split('.')[2];
                     serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsGRAI96 = rensarel.GRAI96ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitsGRAI96 = rensaRelBinaryEncoding.GRAI96ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsGRAI96);
                     byte[] bytesGRAI96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsGRAI96);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGRAI96);
@@ -233,7 +233,7 @@ namespace BarCode
                     subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
                     str4 = epc2.Split(':')[4].Split('.')[2];
                     serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsGRAI170 = rensarel.GRAI170ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitsGRAI170 = rensaRelBinaryEncoding.GRAI170ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsGRAI170);
                     byte[] bytesGRAI170 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsGRAI170);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGRAI170);
@@ -249,7 +249,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
                     subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
                     str4 = epc2.Split(':')[4].Split('.')[2];
-                    BitArray bitsGIAI202 = rensarel.GIAI202ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitsGIAI202 = rensaRelBinaryEncoding.GIAI202ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsGIAI202);
                     byte[] bytesGIAI202 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsGIAI202);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGIAI202);
@@ -265,7 +265,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
                     subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
                     str4 = epc2.Split(':')[4].Split('.')[2];
-                    BitArray bitsGIAI96 = rensarel.GIAI96ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitsGIAI96 = rensaRelBinaryEncoding.GIAI96ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsGIAI96);
                     byte[] bytesGIAI96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsGIAI96);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGIAI96);
@@ -281,7 +281,7 @@ namespace BarCode
                     subCompanyPrefix = epc2.Split(':')[4].Split('.')[0];
                     str4 = epc2.Split(':')[4].Split('.')[1];
                     serial = epc2.Split(':')[4].Split('.')[2];
-                    BitArray bitsGID96 = rensarel.GID96ToBinary(subCompanyPrefix, str4, serial);
+                    BitArray bitsGID96 = rensaRelBinaryEncoding.GID96ToBinary(subCompanyPrefix, str4, serial);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsGID96);
                     byte[] bytesGID96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsGID96);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGID96);
@@ -308,7 +308,7 @@ namespace BarCode
                         str4 = "";
                     }
                     serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsSGTIN198 = rensarel.SGTIN198ToBinary(subCompanyPrefix, str4, indicatorDigit, serial, (drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitsSGTIN198 = rensaRelBinaryEncoding.SGTIN198ToBinary(subCompanyPrefix, str4, indicatorDigit, serial, (drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsSGTIN198);
                     byte[] bytesSGTIN198 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsSGTIN198);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsSGTIN198);
@@ -326,7 +326,7 @@ namespace BarCode
                     str4 = epc2.Split(':')[4].Split('.')[2];
                     indicatorDigit = "0";
                     serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsCPI_var = rensarel.CPI_varToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitsCPI_var = rensaRelBinaryEncoding.CPI_varToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsCPI_var);
                     byte[] bytesCPI_var = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsCPI_var);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsCPI_var);
@@ -344,7 +344,7 @@ namespace BarCode
                     str4 = epc2.Split(':')[4].Split('.')[2];
                     indicatorDigit = "0";
                     serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsCPI96 = rensarel.CPI96ToBinary(subCompanyPrefix, str4, indicatorDigit, serial, (drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitsCPI96 = rensaRelBinaryEncoding.CPI96ToBinary(subCompanyPrefix, str4, indicatorDigit, serial, (drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsCPI96);
                     byte[] bytesCPI96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsCPI96);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsCPI96);
@@ -361,7 +361,7 @@ namespace BarCode
                     subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
                     str4 = epc2.Split(':')[4].Split('.')[2];
                     serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsSGCN96 = rensarel.SGCN96ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitsSGCN96 = rensaRelBinaryEncoding.SGCN96ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsSGCN96);
                     byte[] bytesSGCN96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsSGCN96);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsSGCN96);
@@ -381,7 +381,7 @@ namespace BarCode
                     subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
                     str4 = epc2.Split(':')[4].Split('.')[2];
                     serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsADI_var = rensarel.ADI_varToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitsADI_var = rensaRelBinaryEncoding.ADI_varToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsADI_var);
                     byte[] bytesADI_var = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsADI_var);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsADI_var);
@@ -398,7 +398,7 @@ namespace BarCode
                     subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
                     str4 = epc2.Split(':')[4].Split('.')[2];
                     serial = epc2.Split(':')[4].Split('.')[4];
-                    BitArray bitsITIP110 = rensarel.ITIP110ToBinary(subCompanyPrefix, str4, "0", "10", "25", serial, (drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitsITIP110 = rensaRelBinaryEncoding.ITIP110ToBinary(subCompanyPrefix, str4, "0", "10", "25", serial, (drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsITIP110);
                     byte[] bytesITIP110 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsITIP110);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsITIP110);
@@ -415,7 +415,7 @@ namespace BarCode
                     subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
                     str4 = epc2.Split(':')[4].Split('.')[2];
                     serial = epc2.Split(':')[4].Split('.')[4];
-                    BitArray bitsITIP212 = rensarel.ITIP212ToBinary(subCompanyPrefix, str4, "0", "10", "25", serial, (drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitsITIP212 = rensaRelBinaryEncoding.ITIP212ToBinary(subCompanyPrefix, str4, "0", "10", "25", serial, (drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsITIP212);
                     byte[] bytesITIP212 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsITIP212);
                     str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsITIP212);

@@ -512,9 +512,9 @@ namespace BarCode
 
 
             long length = 0;
-            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensarelBinaryDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
 
-            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensarelBinaryEncoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
 
             BarCode.drivers.RensaRelG1DigitalLinkDrivers.RensaRelGS1DigitalLinkCompression rensaRelGS1DigitalLinkCompression = new BarCode.drivers.RensaRelG1DigitalLinkDrivers.RensaRelGS1DigitalLinkCompression();
 
@@ -565,7 +565,7 @@ namespace BarCode
                 string UIDContent = "";
                 //采用统一的生成逻辑
                 string BinaryStr = "";
-                System.Collections.BitArray dba = rensarelBinaryEncoding.ADI_varToBinary(Prefix, Item, sn, (BarCode.drivers.RensaRelRFIDrivers.ADIFilterValue)filter);
+                System.Collections.BitArray dba = rensaRelBinaryEncoding.ADI_varToBinary(Prefix, Item, sn, (BarCode.drivers.RensaRelRFIDrivers.ADIFilterValue)filter);
 
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(dba);
 

@@ -145,7 +145,7 @@ namespace BarCode
             }
             else
             {
-                RensaRelBinaryDecoding decode = new RensaRelBinaryDecoding();
+                RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
                 HexString2Bytes(gbcl.RfidContent);
                 DeCoding(gbcl.RfidContent, gbcl.EPCType);
             }
