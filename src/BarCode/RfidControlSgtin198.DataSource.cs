@@ -26,7 +26,7 @@ namespace BarCode
 
         private void crownButton4_Click(object sender, EventArgs e)
         {
-            RensaRelBinaryEncoding be = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
 
             string strDomain = "";
             string strDigits = "";
@@ -68,7 +68,7 @@ namespace BarCode
                     break;
                 case 1:  //Displays the GID-96 format.
                     {
-                        BitArray ba = be.GID96ToBinary(tagData, tagData1, tagData2);
+                        BitArray ba = rensaRelBinaryEncoding.GID96ToBinary(tagData, tagData1, tagData2);
                         strDomain = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         strDigits = RensaRelCommon.BitArray2HexString(ba);
@@ -83,7 +83,7 @@ namespace BarCode
                 // AllOthers filter.
                 case 14:    //Displays the SGTIN-198 format 1. Specify Manual Input with Filter Value
                     {
-                        BitArray ba = be.SGTIN96ToBinary(tagData, tagData1, tagData3, tagData2, SGTINFilterValue.AllOthers);
+                        BitArray ba = rensaRelBinaryEncoding.SGTIN96ToBinary(tagData, tagData1, tagData3, tagData2, SGTINFilterValue.AllOthers);
                         strDomain = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         strDigits = RensaRelCommon.BitArray2HexString(ba);
@@ -93,7 +93,7 @@ namespace BarCode
                 case 4:    //Displays the SSCC-64 format 1. Specify Manual Input With Filter Value
                 case 5:     //Displays the SSCC-96 format 1. Specify Manual Input With Filter Value
                     {
-                        BitArray ba = be.SSCC96ToBinary(tagData, tagData1, tagData3, tagData2, SSCCFilterValue.AllOthers);
+                        BitArray ba = rensaRelBinaryEncoding.SSCC96ToBinary(tagData, tagData1, tagData3, tagData2, SSCCFilterValue.AllOthers);
                         strDomain = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         strDigits = RensaRelCommon.BitArray2HexString(ba);
@@ -105,7 +105,7 @@ namespace BarCode
                 // Index 7 has no label but shares the SGLN encoder with 6 and 15.
                 case 15:   //Displays the SGLN-195 format 1. Specify Manual Input With Filter Value.
                     {
-                        BitArray ba = be.SGLN96ToBinary(tagData, tagData1, tagData2, SGLNFilterValue.AllOthers);
+                        BitArray ba = rensaRelBinaryEncoding.SGLN96ToBinary(tagData, tagData1, tagData2, SGLNFilterValue.AllOthers);
                         strDomain = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         strDigits = RensaRelCommon.BitArray2HexString(ba);
@@ -116,7 +116,7 @@ namespace BarCode
                 case 9:     //Displays the GRAI-96 format 1. Specify Manual Input With Filter Value.
                 case 16:    //Displays the GRAI-170 format 1. Specify Manual Input With Filter Value
                     {
-                        BitArray ba = be.GRAI96ToBinary(tagData, tagData1, tagData2, GRAIFilterValue.AllOthers);
+                        BitArray ba = rensaRelBinaryEncoding.GRAI96ToBinary(tagData, tagData1, tagData2, GRAIFilterValue.AllOthers);
                         strDomain = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         strDigits = RensaRelCommon.BitArray2HexString(ba);
@@ -127,7 +127,7 @@ namespace BarCode
                 case 11: //Displays the GIAI-202 format 1. Specify Manual Input With Filter Value
                 case 17: //Displays the GIAI-96 format 1. Specify Manual Input With Filter Value
                     {
-                        BitArray ba = be.GIAI96ToBinary(tagData, tagData1, tagData2, GIAIFilterValue.AllOthers);
+                        BitArray ba = rensaRelBinaryEncoding.GIAI96ToBinary(tagData, tagData1, tagData2, GIAIFilterValue.AllOthers);
                         strDomain = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         strDigits = RensaRelCommon.BitArray2HexString(ba);
@@ -138,7 +138,7 @@ namespace BarCode
                 case 19:    //Displays the GDTI-113 format 1. Specify Manual Input With Filter Value.
                 case 20:    //Displays the GDTI-174 format 1. Specify Manual Input With Filter Value.
                     {
-                        BitArray ba = be.GDTI96ToBinary(tagData, tagData1, tagData2, GDTIFilterValue.AllOthers);
+                        BitArray ba = rensaRelBinaryEncoding.GDTI96ToBinary(tagData, tagData1, tagData2, GDTIFilterValue.AllOthers);
                         strDomain = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         strDigits = RensaRelCommon.BitArray2HexString(ba);
@@ -148,7 +148,7 @@ namespace BarCode
                 // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
                 case 21:    //Displays the GSRN-96 format 1. Specify Manual Input With Filter Value.
                     {
-                        BitArray ba = be.GSRN96ToBinary(tagData, tagData1, tagData2, GSRNFilterValue.AllOthers);
+                        BitArray ba = rensaRelBinaryEncoding.GSRN96ToBinary(tagData, tagData1, tagData2, GSRNFilterValue.AllOthers);
                         strDomain = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         strDigits = RensaRelCommon.BitArray2HexString(ba);
@@ -157,7 +157,7 @@ namespace BarCode
                     }
                 case 22:    //Displays the GSRNP-96 format 1. Specify Manual Input With Filter Value.
                     {
-                        BitArray ba = be.GSRNPToBinary(tagData, tagData1, tagData2, GSRNFilterValue.AllOthers);
+                        BitArray ba = rensaRelBinaryEncoding.GSRNPToBinary(tagData, tagData1, tagData2, GSRNFilterValue.AllOthers);
                         strDomain = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         strDigits = RensaRelCommon.BitArray2HexString(ba);
@@ -166,7 +166,7 @@ namespace BarCode
                     }
                 case 23:    //Displays the CPI-96 format 1. Specify Manual Input With Filter Value.
                     {
-                        BitArray ba = be.CPI96ToBinary(tagData, tagData1, tagData3, tagData2, CPIFilterValue.AllOthers);
+                        BitArray ba = rensaRelBinaryEncoding.CPI96ToBinary(tagData, tagData1, tagData3, tagData2, CPIFilterValue.AllOthers);
                         strDomain = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         strDigits = RensaRelCommon.BitArray2HexString(ba);
@@ -175,7 +175,7 @@ namespace BarCode
                     }
                 case 24:    //Displays the SGCN-96 format 1. Specify Manual Input With Filter Value.
                     {
-                        BitArray ba = be.SGCN96ToBinary(tagData, tagData1, tagData2, SGCNFilterValue.AllOthers);
+                        BitArray ba = rensaRelBinaryEncoding.SGCN96ToBinary(tagData, tagData1, tagData2, SGCNFilterValue.AllOthers);
                         strDomain = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         strDigits = RensaRelCommon.BitArray2HexString(ba);
