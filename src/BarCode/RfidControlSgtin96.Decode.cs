@@ -22,7 +22,7 @@ namespace BarCode
         private void DeCoding(string epc)
         {
 
-            RensaRelBinaryDecoding hbd = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
 
             // An empty or odd-length hex string leaves too few bytes here. The ttt[0] read below
             // then throws, so callers should pass at least one full byte.
@@ -32,9 +32,9 @@ namespace BarCode
             // Every case below splits this string on ':' and takes element 4, then splits that on
             // '.'. The decoder must therefore return at least five colon-separated parts, with the
             // dotted field list last, or the indexing throws IndexOutOfRangeException.
-            string strTagFormat = hbd.DeCoding2TagFormat(ttt);
+            string strTagFormat = rensaRelBinaryDecoding.DeCoding2TagFormat(ttt);
 
-            RensaRelBinaryEncoding hcopy = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string dd = "";
             string dd1 = "";
 
@@ -69,7 +69,7 @@ namespace BarCode
                     // The fields are re-encoded from the decoded text rather than copied from the
                     // input bytes. The displayed binary and hex therefore show what the encoder
                     // produces for these fields, which lets a round trip be compared with the tag.
-                    BitArray bb = hcopy.GDTI174ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bb = rensaRelBinaryEncoding.GDTI174ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     dd = RensaRelCommon.BitArray2BinaryString(bb);
                     // The result of this call is discarded; only the binary-string and hex-string
                     // forms are shown.
@@ -95,7 +95,7 @@ namespace BarCode
                     companyPrefix = strTagFormat.Split(':')[4].Split('.')[1];
                     itemReference = strTagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = strTagFormat.Split(':')[4].Split('.')[3];
-                    BitArray bb21 = hcopy.GDTI113ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bb21 = rensaRelBinaryEncoding.GDTI113ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     dd = RensaRelCommon.BitArray2BinaryString(bb21);
                     RensaRelCommon.BitArray2Bytes(bb21);
                     dd1 = RensaRelCommon.BitArray2HexString(bb21);
@@ -114,7 +114,7 @@ namespace BarCode
                     companyPrefix = strTagFormat.Split(':')[4].Split('.')[1];
                     itemReference = strTagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = strTagFormat.Split(':')[4].Split('.')[3];
-                    BitArray bb22 = hcopy.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bb22 = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     dd = RensaRelCommon.BitArray2BinaryString(bb22);
                     RensaRelCommon.BitArray2Bytes(bb22);
                     dd1 = RensaRelCommon.BitArray2HexString(bb22);
@@ -132,7 +132,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16((strTagFormat.Split(':')[4].Split('.')[0]));
                     companyPrefix = strTagFormat.Split(':')[4].Split('.')[1];
                     itemReference = strTagFormat.Split(':')[4].Split('.')[2];
-                    BitArray bb23 = hcopy.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bb23 = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     dd = RensaRelCommon.BitArray2BinaryString(bb23);
                     RensaRelCommon.BitArray2Bytes(bb23);
                     dd1 = RensaRelCommon.BitArray2HexString(bb23);
@@ -149,7 +149,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16((strTagFormat.Split(':')[4].Split('.')[0]));
                     companyPrefix = strTagFormat.Split(':')[4].Split('.')[1];
                     itemReference = strTagFormat.Split(':')[4].Split('.')[2];
-                    BitArray bb24 = hcopy.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bb24 = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     dd = RensaRelCommon.BitArray2BinaryString(bb24);
                     RensaRelCommon.BitArray2Bytes(bb24);
                     dd1 = RensaRelCommon.BitArray2HexString(bb24);
@@ -184,7 +184,7 @@ namespace BarCode
                     serialNumber = strTagFormat.Split(':')[4].Split('.')[3];
                     // The indicator digit is passed as a separate argument to SGTIN96ToBinary, in
                     // the same order the decoder produced it.
-                    BitArray bb1 = hcopy.SGTIN96ToBinary(companyPrefix, itemReference, ds, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bb1 = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, ds, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     dd = RensaRelCommon.BitArray2BinaryString(bb1);
                     RensaRelCommon.BitArray2Bytes(bb1);
                     dd1 = RensaRelCommon.BitArray2HexString(bb1);
@@ -216,7 +216,7 @@ namespace BarCode
 
                     // serialNumber is not taken from the tag here. It keeps the value read from
                     // crownTextBox7 when the method started.
-                    BitArray bb2 = hcopy.SSCC96ToBinary(companyPrefix, itemReference, ds, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bb2 = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemReference, ds, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                     dd = RensaRelCommon.BitArray2BinaryString(bb2);
                     RensaRelCommon.BitArray2Bytes(bb2);
                     dd1 = RensaRelCommon.BitArray2HexString(bb2);
@@ -235,7 +235,7 @@ namespace BarCode
                     itemReference = strTagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = strTagFormat.Split(':')[4].Split('.')[3];
 
-                    BitArray bb3 = hcopy.SGLN195ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bb3 = rensaRelBinaryEncoding.SGLN195ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     dd = RensaRelCommon.BitArray2BinaryString(bb3);
                     RensaRelCommon.BitArray2Bytes(bb3);
                     dd1 = RensaRelCommon.BitArray2HexString(bb3);
@@ -254,7 +254,7 @@ namespace BarCode
                     itemReference = strTagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = strTagFormat.Split(':')[4].Split('.')[3];
 
-                    BitArray bb4 = hcopy.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bb4 = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     dd = RensaRelCommon.BitArray2BinaryString(bb4);
                     RensaRelCommon.BitArray2Bytes(bb4);
                     dd1 = RensaRelCommon.BitArray2HexString(bb4);
@@ -273,7 +273,7 @@ namespace BarCode
                     itemReference = strTagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = strTagFormat.Split(':')[4].Split('.')[3];
 
-                    BitArray bb5 = hcopy.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bb5 = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     dd = RensaRelCommon.BitArray2BinaryString(bb5);
                     RensaRelCommon.BitArray2Bytes(bb5);
                     dd1 = RensaRelCommon.BitArray2HexString(bb5);
@@ -292,7 +292,7 @@ namespace BarCode
                     itemReference = strTagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = strTagFormat.Split(':')[4].Split('.')[3];
 
-                    BitArray bb6 = hcopy.GRAI170ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bb6 = rensaRelBinaryEncoding.GRAI170ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     dd = RensaRelCommon.BitArray2BinaryString(bb6);
                     RensaRelCommon.BitArray2Bytes(bb6);
                     dd1 = RensaRelCommon.BitArray2HexString(bb6);
@@ -310,7 +310,7 @@ namespace BarCode
                     companyPrefix = strTagFormat.Split(':')[4].Split('.')[1];
                     itemReference = strTagFormat.Split(':')[4].Split('.')[2];
 
-                    BitArray bb25 = hcopy.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bb25 = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     dd = RensaRelCommon.BitArray2BinaryString(bb25);
                     RensaRelCommon.BitArray2Bytes(bb25);
                     dd1 = RensaRelCommon.BitArray2HexString(bb25);
@@ -329,7 +329,7 @@ namespace BarCode
                     itemReference = strTagFormat.Split(':')[4].Split('.')[2];
 
 
-                    BitArray bb7 = hcopy.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bb7 = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     dd = RensaRelCommon.BitArray2BinaryString(bb7);
                     RensaRelCommon.BitArray2Bytes(bb7);
                     dd1 = RensaRelCommon.BitArray2HexString(bb7);
@@ -349,7 +349,7 @@ namespace BarCode
                     // GID-96 carries no filter value, so its dotted list starts directly with the
                     // company prefix at element 0. The filter and indicator combo boxes are reset
                     // to 0.
-                    BitArray bb8 = hcopy.GID96ToBinary(companyPrefix, itemReference, serialNumber);
+                    BitArray bb8 = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
                     dd = RensaRelCommon.BitArray2BinaryString(bb8);
                     RensaRelCommon.BitArray2Bytes(bb8);
                     dd1 = RensaRelCommon.BitArray2HexString(bb8);
@@ -377,7 +377,7 @@ namespace BarCode
                     }
                     serialNumber = strTagFormat.Split(':')[4].Split('.')[2];
 
-                    BitArray bb9 = hcopy.SGTIN96ToBinary(companyPrefix, itemReference, ds, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bb9 = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, ds, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     dd = RensaRelCommon.BitArray2BinaryString(bb9);
                     RensaRelCommon.BitArray2Bytes(bb9);
                     dd1 = RensaRelCommon.BitArray2HexString(bb9);
@@ -405,7 +405,7 @@ namespace BarCode
                     }
                     serialNumber = strTagFormat.Split(':')[4].Split('.')[3];
 
-                    BitArray bb11 = hcopy.CPI_varToBinary(companyPrefix, itemReference, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bb11 = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, itemReference, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     dd = RensaRelCommon.BitArray2BinaryString(bb11);
                     RensaRelCommon.BitArray2Bytes(bb11);
                     dd1 = RensaRelCommon.BitArray2HexString(bb11);
@@ -433,7 +433,7 @@ namespace BarCode
                     }
                     serialNumber = strTagFormat.Split(':')[4].Split('.')[3];
 
-                    BitArray bb12 = hcopy.CPI96ToBinary(companyPrefix, itemReference, ds, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bb12 = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemReference, ds, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     dd = RensaRelCommon.BitArray2BinaryString(bb12);
                     RensaRelCommon.BitArray2Bytes(bb12);
                     dd1 = RensaRelCommon.BitArray2HexString(bb12);
@@ -452,7 +452,7 @@ namespace BarCode
                     itemReference = strTagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = strTagFormat.Split(':')[4].Split('.')[3];
 
-                    BitArray bb13 = hcopy.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bb13 = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                     dd = RensaRelCommon.BitArray2BinaryString(bb13);
                     RensaRelCommon.BitArray2Bytes(bb13);
                     dd1 = RensaRelCommon.BitArray2HexString(bb13);
@@ -476,7 +476,7 @@ namespace BarCode
                     itemReference = strTagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = strTagFormat.Split(':')[4].Split('.')[3];
 
-                    BitArray bb17 = hcopy.ADI_varToBinary(companyPrefix, itemReference, serialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bb17 = rensaRelBinaryEncoding.ADI_varToBinary(companyPrefix, itemReference, serialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
                     dd = RensaRelCommon.BitArray2BinaryString(bb17);
                     RensaRelCommon.BitArray2Bytes(bb17);
                     dd1 = RensaRelCommon.BitArray2HexString(bb17);
@@ -501,7 +501,7 @@ namespace BarCode
                     // The strings "0", "10" and "25" are fixed arguments to the encoder rather
                     // than values read from the tag. The "1025" appended to the ITIP URIs below
                     // comes from the same pair of values, "10" and "25".
-                    BitArray bb18 = hcopy.ITIP110ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber,(ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bb18 = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber,(ITIPFilterValue)crownComboBox7.SelectedIndex);
                     dd = RensaRelCommon.BitArray2BinaryString(bb18);
                     RensaRelCommon.BitArray2Bytes(bb18);
                     dd1 = RensaRelCommon.BitArray2HexString(bb18);
@@ -521,7 +521,7 @@ namespace BarCode
                     itemReference = strTagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = strTagFormat.Split(':')[4].Split('.')[4];
 
-                    BitArray bb19 = hcopy.ITIP212ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber,(ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bb19 = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber,(ITIPFilterValue)crownComboBox7.SelectedIndex);
                     dd = RensaRelCommon.BitArray2BinaryString(bb19);
                     RensaRelCommon.BitArray2Bytes(bb19);
                     dd1 = RensaRelCommon.BitArray2HexString(bb19);

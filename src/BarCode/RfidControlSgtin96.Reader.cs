@@ -498,8 +498,8 @@ namespace BarCode
             ds.dataConent = new List<string>();
             int m;
             long xh = 0;
-            RensaRelBinaryDecoding rf = new RensaRelBinaryDecoding();
-            RensaRelBinaryEncoding bit = new RensaRelBinaryEncoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             RensaRelGS1DigitalLinkCompression compression = new RensaRelGS1DigitalLinkCompression();
             switch (numberType)
             {
@@ -534,9 +534,9 @@ namespace BarCode
                 }
                 string content = "";
                 checkNum = ZintNet.CheckSum.Mod10CheckDigit((Prefix + Item).ToCharArray()).ToString();
-                 BitArray bitArray= bit.SGTIN96ToBinary
+                 BitArray bitArray= rensaRelBinaryEncoding.SGTIN96ToBinary
                         (Prefix, Item, indicat.ToString(), sn, (RensaRelRFIDrivers.SGTINFilterValue)filter);
-                string result = rf.DeCodingSGTIN96(RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitArray));
+                string result = rensaRelBinaryDecoding.DeCodingSGTIN96(RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitArray));
                 // Field 4 of the decoded tag URI (urn:epc:id:sgtin:Company.IndicatorItem.Serial)
                 // holds the three dot-separated parts. For "0614141.812345.6789", one is "0614141"
                 // and two is "812345".

@@ -150,7 +150,7 @@ namespace BarCode
                 crownTextBox9.Text = gbcl.RfidContent;
             else
             {
-                RensaRelBinaryDecoding Decoding = new RensaRelBinaryDecoding();
+                RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
 
                 HexString2Bytes(gbcl.RfidContent);
                 DeCoding( gbcl.RfidContent, gbcl.EPCType);
