@@ -18,16 +18,16 @@ namespace BarCode
         /// </summary>
         private void DeCoding(string epc)
         {
-            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding RensaRelDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
             // The header byte is read from index 0 further down, so an empty hex string leaves no
             // byte to read and throws there.
             byte[] TRAGINPUT = HexString2Bytes(epc);
             // Every branch below reads the fifth ':'-separated part of this URI and splits it on
             // '.'. For "urn:epc:tag:sgtin-96:3.0614141.812345.6789", part 4 is
             // "3.0614141.812345.6789" and its first dotted field, 3, is the filter.
-            string tagurn = RensaRelDecoding.DeCoding2TagFormat(TRAGINPUT);
+            string tagurn = rensaRelBinaryDecoding.DeCoding2TagFormat(TRAGINPUT);
 
-            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding HBE = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
 
             string sscc_mgrcode = "";
             string sscc_hex = "";
@@ -62,7 +62,7 @@ namespace BarCode
                         i_serialrerif = tagurn.Split(':')[4].Split('.')[3];
                         // The filter is read back from the combo instead of from the URI, so the
                         // combo must be set on the line above before this call.
-                        System.Collections.BitArray bs = HBE.GDTI174ToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray bs = rensaRelBinaryEncoding.GDTI174ToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
 
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bs);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bs);
@@ -88,7 +88,7 @@ namespace BarCode
                         i_header = tagurn.Split(':')[4].Split('.')[1];
                         i_encpartition = tagurn.Split(':')[4].Split('.')[2];
                         i_serialrerif = tagurn.Split(':')[4].Split('.')[3];
-                        System.Collections.BitArray bs = HBE.GDTI113ToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray bs = rensaRelBinaryEncoding.GDTI113ToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
 
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bs);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bs);
@@ -110,7 +110,7 @@ namespace BarCode
                         i_header = tagurn.Split(':')[4].Split('.')[1];
                         i_encpartition = tagurn.Split(':')[4].Split('.')[2];
                         i_serialrerif = tagurn.Split(':')[4].Split('.')[3];
-                        System.Collections.BitArray br = HBE.GDTI96ToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray br = rensaRelBinaryEncoding.GDTI96ToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
 
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(br);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(br);
@@ -133,7 +133,7 @@ namespace BarCode
                         i_header = tagurn.Split(':')[4].Split('.')[1];
                         i_encpartition = tagurn.Split(':')[4].Split('.')[2];
 
-                        System.Collections.BitArray bs = HBE.GSRNPToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray bs = rensaRelBinaryEncoding.GSRNPToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
 
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bs);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bs);
@@ -156,7 +156,7 @@ namespace BarCode
                         i_header = tagurn.Split(':')[4].Split('.')[1];
                         i_encpartition = tagurn.Split(':')[4].Split('.')[2];
 
-                        System.Collections.BitArray bs = HBE.GSRNPToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray bs = rensaRelBinaryEncoding.GSRNPToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
 
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bs);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bs);
@@ -194,7 +194,7 @@ namespace BarCode
                         }
                         i_serialrerif = tagurn.Split(':')[4].Split('.')[3];
 
-                        System.Collections.BitArray bs = HBE.SGTIN96ToBinary(i_header, i_encpartition, indicator, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray bs = rensaRelBinaryEncoding.SGTIN96ToBinary(i_header, i_encpartition, indicator, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
 
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bs);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bs);
@@ -230,7 +230,7 @@ namespace BarCode
                             i_encpartition = "";
                         }
 
-                        System.Collections.BitArray bs = HBE.SSCC96ToBinary(i_header, i_encpartition, indicator, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray bs = rensaRelBinaryEncoding.SSCC96ToBinary(i_header, i_encpartition, indicator, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
 
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bs);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bs);
@@ -253,7 +253,7 @@ namespace BarCode
                         i_encpartition = tagurn.Split(':')[4].Split('.')[2];
                         i_serialrerif = tagurn.Split(':')[4].Split('.')[3];
 
-                        System.Collections.BitArray bs = HBE.SGLN195ToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray bs = rensaRelBinaryEncoding.SGLN195ToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
 
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bs);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bs);
@@ -276,7 +276,7 @@ namespace BarCode
                         i_encpartition = tagurn.Split(':')[4].Split('.')[2];
                         i_serialrerif = tagurn.Split(':')[4].Split('.')[3];
 
-                        System.Collections.BitArray bs = HBE.SGLN96ToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray bs = rensaRelBinaryEncoding.SGLN96ToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
 
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bs);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bs);
@@ -298,7 +298,7 @@ namespace BarCode
                         i_header = tagurn.Split(':')[4].Split('.')[1];
                         i_encpartition = tagurn.Split(':')[4].Split('.')[2];
                         i_serialrerif = tagurn.Split(':')[4].Split('.')[3];
-                        System.Collections.BitArray bs = HBE.GRAI96ToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray bs = rensaRelBinaryEncoding.GRAI96ToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
 
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bs);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bs);
@@ -320,7 +320,7 @@ namespace BarCode
                         i_header = tagurn.Split(':')[4].Split('.')[1];
                         i_encpartition = tagurn.Split(':')[4].Split('.')[2];
                         i_serialrerif = tagurn.Split(':')[4].Split('.')[3];
-                        System.Collections.BitArray bs = HBE.GRAI170ToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray bs = rensaRelBinaryEncoding.GRAI170ToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
 
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bs);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bs);
@@ -341,7 +341,7 @@ namespace BarCode
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagurn.Split(':')[4].Split('.')[0]);
                         i_header = tagurn.Split(':')[4].Split('.')[1];
                         i_encpartition = tagurn.Split(':')[4].Split('.')[2];
-                        System.Collections.BitArray bs = HBE.GIAI202ToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray bs = rensaRelBinaryEncoding.GIAI202ToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
 
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bs);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bs);
@@ -362,7 +362,7 @@ namespace BarCode
                         crownComboBox7.SelectedIndex = Convert.ToInt16(tagurn.Split(':')[4].Split('.')[0]);
                         i_header = tagurn.Split(':')[4].Split('.')[1];
                         i_encpartition = tagurn.Split(':')[4].Split('.')[2];
-                        System.Collections.BitArray bs = HBE.GIAI96ToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray bs = rensaRelBinaryEncoding.GIAI96ToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
 
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bs);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bs);
@@ -386,7 +386,7 @@ namespace BarCode
                         i_encpartition = tagurn.Split(':')[4].Split('.')[1];
                         i_serialrerif = tagurn.Split(':')[4].Split('.')[2];
 
-                        System.Collections.BitArray br = HBE.GID96ToBinary(i_header, i_encpartition, i_serialrerif);
+                        System.Collections.BitArray br = rensaRelBinaryEncoding.GID96ToBinary(i_header, i_encpartition, i_serialrerif);
 
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(br);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(br);
@@ -423,7 +423,7 @@ namespace BarCode
                         }
                         i_serialrerif = tagurn.Split(':')[4].Split('.')[3];
 
-                        System.Collections.BitArray bs = HBE.SGTIN96ToBinary(i_header, i_encpartition, indicator, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray bs = rensaRelBinaryEncoding.SGTIN96ToBinary(i_header, i_encpartition, indicator, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
 
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bs);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bs);
@@ -455,7 +455,7 @@ namespace BarCode
                         }
                         i_serialrerif = tagurn.Split(':')[4].Split('.')[3];
                         i_encpartition = indicator + i_encpartition;
-                        System.Collections.BitArray bs = HBE.CPI_varToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray bs = rensaRelBinaryEncoding.CPI_varToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bs);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bs);
                         sscc_hex = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bs);
@@ -487,7 +487,7 @@ namespace BarCode
                             i_encpartition = "";
                         }
                         i_serialrerif = tagurn.Split(':')[4].Split('.')[3];
-                        System.Collections.BitArray bs = HBE.CPI96ToBinary(i_header, i_encpartition, indicator, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray bs = rensaRelBinaryEncoding.CPI96ToBinary(i_header, i_encpartition, indicator, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
 
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bs);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bs);
@@ -511,7 +511,7 @@ namespace BarCode
                         i_encpartition = tagurn.Split(':')[4].Split('.')[2];
                         i_serialrerif = tagurn.Split(':')[4].Split('.')[3];
 
-                        System.Collections.BitArray bs = HBE.SGCN96ToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray bs = rensaRelBinaryEncoding.SGCN96ToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
 
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bs);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bs);
@@ -538,7 +538,7 @@ namespace BarCode
                         i_encpartition = tagurn.Split(':')[4].Split('.')[2];
                         i_serialrerif = tagurn.Split(':')[4].Split('.')[3];
 
-                        System.Collections.BitArray bs = HBE.ADI_varToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray bs = rensaRelBinaryEncoding.ADI_varToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
 
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bs);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bs);
@@ -567,7 +567,7 @@ namespace BarCode
                         // The fixed "10" and "25" passed here go with the literal "1025" that the
                         // identity and tag builders for indexes 37 and 38 append after the item
                         // reference.
-                        System.Collections.BitArray bs = HBE.ITIP110ToBinary(i_header, i_encpartition, "0", "10", "25", i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray bs = rensaRelBinaryEncoding.ITIP110ToBinary(i_header, i_encpartition, "0", "10", "25", i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
 
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bs);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bs);
@@ -591,7 +591,7 @@ namespace BarCode
                         i_encpartition = tagurn.Split(':')[4].Split('.')[2];
                         i_serialrerif = tagurn.Split(':')[4].Split('.')[4];
 
-                        System.Collections.BitArray bs = HBE.ITIP212ToBinary(i_header, i_encpartition, "0", "10", "25", i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray bs = rensaRelBinaryEncoding.ITIP212ToBinary(i_header, i_encpartition, "0", "10", "25", i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
 
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bs);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bs);

@@ -14,7 +14,7 @@ namespace BarCode
         /// </summary>
         private void DeCoding(string epc, BarCodePrint.EPCT ePCT)
         {//具体解码
-            RensaRelBinaryDecoding myRensaRelBinaryDecoding = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
             // The same byte array feeds both decoders below, so the tag URI and the pure identity
             // URI always describe the same input.
             byte[] myBytes = HexString2Bytes(epc);
@@ -22,10 +22,10 @@ namespace BarCode
             // then on '.'. Segment 4 after the colon split is the field list, and its first dot
             // part is the filter value. If the decoder returns fewer segments, the indexing
             // throws.
-            string LableEPC2tagformat = myRensaRelBinaryDecoding.DeCoding2TagFormat(myBytes, ePCT);
+            string LableEPC2tagformat = rensaRelBinaryDecoding.DeCoding2TagFormat(myBytes, ePCT);
             // This result is shown unchanged on the middle line of the output, and the Plus
             // schemes also use it as their identity URI.
-            string LableEPC2purels = myRensaRelBinaryDecoding.DeCoding(myBytes, ePCT);
+            string LableEPC2purels = rensaRelBinaryDecoding.DeCoding(myBytes, ePCT);
             //显示到界面
             RensaRelBinaryEncoding encoding = new RensaRelBinaryEncoding();
             string str = "";

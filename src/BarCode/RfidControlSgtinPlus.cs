@@ -176,7 +176,7 @@ namespace BarCode
             else
             {
                 byte[] kl;
-                RensaRelBinaryDecoding hb = new RensaRelBinaryDecoding();
+                RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
                 // The hex content is converted to bytes for the struct decoders. DeCoding gets the
                 // original string and the EPC type.
                 kl = HexString2Bytes(gbcl.RfidContent);
@@ -185,7 +185,7 @@ namespace BarCode
                 // only DeCoding runs.
                 if(gbcl.EPCType == EPCT.SGTINPlus)
                 {
-                    SGTINPuls srtd = hb.DeCodingSGTINPlusStruct(kl);
+                    SGTINPuls srtd = rensaRelBinaryDecoding.DeCodingSGTINPlusStruct(kl);
                     // The decoded filter value and indicator become combo indexes, so they must
                     // lie within the items those combos hold.
                     crownComboBox7.SelectedIndex = (int)srtd.sGTINFilterValue;
@@ -207,7 +207,7 @@ namespace BarCode
                 }
                 if(gbcl.EPCType == EPCT.SGTINPlusPlus)
                 {
-                    SGTINPulsPuls srtd = hb.DeCodingSGTINPlusPlusStruct(kl);
+                    SGTINPulsPuls srtd = rensaRelBinaryDecoding.DeCodingSGTINPlusPlusStruct(kl);
                     crownComboBox7.SelectedIndex = (int)srtd.sGTINFilterValue;
                     crownComboBox6.SelectedIndex = System.Convert.ToInt32(srtd.Indicator);
                     crownTextBox4.Text = srtd.Prefx;
