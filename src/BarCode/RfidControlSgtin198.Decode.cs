@@ -646,168 +646,168 @@ namespace BarCode
 
             // Both strings stay empty for any crownComboBox1 index not listed in the switches
             // below. crownTextBox3 then shows only a line break.
-            string tag = "";
-            string pureIdentity = "";
+            string pureUri = "";
+            string tagUri = "";
 
             // The switch uses the crownComboBox1 index set above. Paired indexes such as 2 and 3,
             // or 4 and 5, build the same string, so either entry gives the same output.
             switch (crownComboBox1.SelectedIndex)
             {
                 case 1:
-                    tag = "urn:epc:id:gid:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:gid:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 2:
                     // The crownComboBox6 digit is joined to the TID text with no dot. For example,
                     // TP "0614141", digit 7, TID "12345" and TLM "400" give
                     // "urn:epc:id:sgtin-96:0614141.712345.400".
-                    tag = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() +
+                    pureUri = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() +
                           crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 3:
-                    tag = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() +
+                    pureUri = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() +
                           crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 14:
-                    tag = "urn:epc:id:sgtin-198:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() +
+                    pureUri = "urn:epc:id:sgtin-198:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() +
                     crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 4:
                     // This format has only two parts. The crownComboBox6 digit is prefixed to TID,
                     // and TLM is not used.
-                    tag = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() +
+                    pureUri = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() +
                           crownTextBox5.Text;
                     break;
                 case 5:
-                    tag = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() +
+                    pureUri = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() +
                           crownTextBox5.Text;
                     break;
                 case 6:
-                    tag = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 7:
-                    tag = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 15:
-                    tag = "urn:epc:id:sgln-195:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:sgln-195:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 8:
-                    tag = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 9:
-                    tag = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 16:
-                    tag = "urn:epc:id:grai-170:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:grai-170:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 10:
                     // This format has two dot parts, so crownTextBox7 is left out.
-                    tag = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    pureUri = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 11:
-                    tag = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    pureUri = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 17:
-                    tag = "urn:epc:id:giai-202:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    pureUri = "urn:epc:id:giai-202:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 12:
                     // Only TP and TLM appear. TID is not part of this string.
-                    tag = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
                 case 13:
-                    tag = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
                 case 18:
-                    tag = "urn:epc:id:gdti-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:gdti-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 19:
-                    tag = "urn:epc:id:gdti-113:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:gdti-113:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 20:
-                    tag = "urn:epc:id:gdti-174:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:gdti-174:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 21:
-                    tag = "urn:epc:id:gsrn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    pureUri = "urn:epc:id:gsrn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 22:
-                    tag = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    pureUri = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
 
                 case 23:
-                    tag = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
 
                 case 24:
-                    tag = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
 
                 case 25:
                     // BarCodeHelper.EAN13_CRC_TEST receives TP and TID joined with no separator.
                     // Its result is placed after a literal "0" in the link path.
                     string cd1 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                    tag = "https://id.gs1.org/01/0" + cd1 + "/21/" + crownTextBox7.Text;
+                    pureUri = "https://id.gs1.org/01/0" + cd1 + "/21/" + crownTextBox7.Text;
                     break;
                 case 26:
                     string cd2 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                    tag = "https://id.gs1.org/01/0" + cd2 + "/21/" + crownTextBox7.Text;
+                    pureUri = "https://id.gs1.org/01/0" + cd2 + "/21/" + crownTextBox7.Text;
                     break;
                 case 27:
                     // No helper call is made here. TP and TID are joined directly after the
                     // literal "0".
-                    tag = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
+                    pureUri = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
                     break;
                 case 28:
                     string cd28 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     // The helper result becomes the first path value, and TLM follows "/254/".
-                    tag = "https://id.gs1.org/414/" + cd28 + "/254/" + crownTextBox7.Text;
+                    pureUri = "https://id.gs1.org/414/" + cd28 + "/254/" + crownTextBox7.Text;
                     break;
 
                 case 29:
                     string cd3 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     // The helper result and TLM are joined with no separator after the literal
                     // "0".
-                    tag = "https://id.gs1.org/8003/0" + cd3 + crownTextBox7.Text;
+                    pureUri = "https://id.gs1.org/8003/0" + cd3 + crownTextBox7.Text;
                     break;
                 case 30:
-                    tag = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
+                    pureUri = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
                     break;
                 case 31:
-                    tag = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
+                    pureUri = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
                     break;
                 case 32:
-                    tag = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
+                    pureUri = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
                     break;
 
                 case 33:
                     string cd4 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                    tag = "https://id.gs1.org/253/" + cd4 + crownTextBox7.Text;
+                    pureUri = "https://id.gs1.org/253/" + cd4 + crownTextBox7.Text;
                     break;
 
                 case 34:
-                    tag = "urn:epc:id:cpi-var:" +
+                    pureUri = "urn:epc:id:cpi-var:" +
                         crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
 
                 case 35:
                     // TP and TID are joined for the first path value, and TLM follows "/8011/".
-                    tag = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
+                    pureUri = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
                     break;
 
                 case 36:
                     string cd5 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                    tag = "https://id.gs1.org/8010/" + cd5 + crownTextBox7.Text;
+                    pureUri = "https://id.gs1.org/8010/" + cd5 + crownTextBox7.Text;
                     break;
 
                 case 37:
                     // The crownComboBox7 index leads, and the literal "1025" sits between TID and
                     // TLM. For example, filter 0, TP "A", TID "B" and TLM "C" give
                     // "urn:epc:id:itip-110:0.A.B1025C".
-                    tag = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() +
+                    pureUri = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() +
                        "." + crownTextBox4.Text + "." + crownTextBox5.Text
                         + "1025" + crownTextBox7.Text;
                     break;
 
                 case 38:
-                    tag = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex.ToString() +
+                    pureUri = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex.ToString() +
                        "." + crownTextBox4.Text + "." + crownTextBox5.Text
                         + "1025" + crownTextBox7.Text;
                     break;
@@ -817,10 +817,10 @@ namespace BarCode
                     // separators. TLM follows "/21/".
                     string cd6 = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
 
-                    tag = "https://id.gs1.org/8006/" + cd6 + "/21/" + crownTextBox7.Text;
+                    pureUri = "https://id.gs1.org/8006/" + cd6 + "/21/" + crownTextBox7.Text;
                     break;
                 case 40:
-                    tag = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    pureUri = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." +
                      crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
 
@@ -833,172 +833,172 @@ namespace BarCode
             switch (crownComboBox1.SelectedIndex)
             {
                 case 1:
-                    pureIdentity = "urn:epc:tag:gid-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:gid-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 2:
                     // For example, filter 1, TP "0614141", digit 7, TID "12345" and TLM "400" give
                     // "urn:epc:tag:sgtin-96:1.0614141.712345.400".
-                    pureIdentity = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
+                    tagUri = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
                                    crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 3:
-                    pureIdentity = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
+                    tagUri = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
                                    crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 14:
-                    pureIdentity = "urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
+                    tagUri = "urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
                                    crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 4:
-                    pureIdentity = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
+                    tagUri = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
                                    crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
                     break;
                 case 5:
-                    pureIdentity = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
+                    tagUri = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
                                    crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
                     break;
                 case 6:
-                    pureIdentity = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
+                    tagUri = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
                                    crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 7:
-                    pureIdentity = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
+                    tagUri = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
                                    crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 15:
-                    pureIdentity = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
+                    tagUri = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
                                    crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 8:
-                    pureIdentity = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
+                    tagUri = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
                                    crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 9:
-                    pureIdentity = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
+                    tagUri = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
                                    crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 16:
-                    pureIdentity = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
+                    tagUri = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
                                    crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 10:
-                    pureIdentity = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
+                    tagUri = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
                                    crownTextBox5.Text;
                     break;
                 case 11:
-                    pureIdentity = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
+                    tagUri = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
                                    crownTextBox5.Text;
                     break;
                 case 17:
-                    pureIdentity = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
+                    tagUri = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
                                    crownTextBox5.Text;
                     break;
                 case 12:
-                    pureIdentity = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
                 case 13:
-                    pureIdentity = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
                 case 18:
-                    pureIdentity = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
+                    tagUri = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
                                    crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 19:
-                    pureIdentity = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
+                    tagUri = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
                                    crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 20:
-                    pureIdentity = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
+                    tagUri = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
                                    crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 21:
-                    pureIdentity = "urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "."
+                    tagUri = "urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "."
                                    + crownTextBox5.Text;
                     break;
                 case 22:
-                    pureIdentity = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "."
+                    tagUri = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "."
                                    + crownTextBox5.Text;
                     break;
 
                 case 23:
-                    pureIdentity = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
+                    tagUri = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
                                    crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
 
                 case 24:
-                    pureIdentity = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
+                    tagUri = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." +
                                  crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
 
                 case 25:
                     string cd1 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                    pureIdentity = "https://id.gs1.org/01/0" + cd1 + "/21/" + crownTextBox7.Text;
+                    tagUri = "https://id.gs1.org/01/0" + cd1 + "/21/" + crownTextBox7.Text;
                     break;
                 case 26:
                     string cd2 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                    pureIdentity = "https://id.gs1.org/01/0" + cd2 + "/21/" + crownTextBox7.Text;
+                    tagUri = "https://id.gs1.org/01/0" + cd2 + "/21/" + crownTextBox7.Text;
                     break;
                 case 27:
-                    pureIdentity = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
+                    tagUri = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
                     break;
                 case 28:
 
                     string cd28 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                    pureIdentity = "https://id.gs1.org/414/" + cd28 + "/254/" + crownTextBox7.Text;
+                    tagUri = "https://id.gs1.org/414/" + cd28 + "/254/" + crownTextBox7.Text;
 
                     break;
                 case 29:
                     string cd3 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                    pureIdentity = "https://id.gs1.org/8003/0" + cd3 + crownTextBox7.Text;
+                    tagUri = "https://id.gs1.org/8003/0" + cd3 + crownTextBox7.Text;
                     break;
                 case 30:
-                    pureIdentity = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
+                    tagUri = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
                     break;
                 case 31:
-                    pureIdentity = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
+                    tagUri = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
                     break;
                 case 32:
-                    pureIdentity = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
+                    tagUri = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
                     break;
 
                 case 33:
                     string cd4 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                    pureIdentity = "https://id.gs1.org/253/" + cd4 + crownTextBox7.Text;
+                    tagUri = "https://id.gs1.org/253/" + cd4 + crownTextBox7.Text;
                     break;
 
                 case 34:
-                    pureIdentity = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex.ToString() + "." +
                        crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
 
                 case 35:
-                    pureIdentity = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
+                    tagUri = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
                     break;
 
                 case 36:
                     string cd5 = BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                    pureIdentity = "https://id.gs1.org/8010/" + cd5 + crownTextBox7.Text;
+                    tagUri = "https://id.gs1.org/8010/" + cd5 + crownTextBox7.Text;
                     break;
 
                 case 37:
                     // The crownComboBox7 index is written once, before TP.
-                    pureIdentity = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." +
                         crownTextBox4.Text + "." + crownTextBox5.Text
                          + "1025" + crownTextBox7.Text;
                     break;
 
                 case 38:
-                    pureIdentity = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." +
                         crownTextBox4.Text + "." + crownTextBox5.Text
                          + "1025" + crownTextBox7.Text;
                     break;
 
                 case 39:
                     string cd6 = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
-                    pureIdentity = "https://id.gs1.org/8006/" + cd6 + "/21/" + crownTextBox7.Text;
+                    tagUri = "https://id.gs1.org/8006/" + cd6 + "/21/" + crownTextBox7.Text;
                     break;
                 case 40:
-                    pureIdentity = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." +
                       crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
 
@@ -1008,7 +1008,7 @@ namespace BarCode
 
             // The first line holds the id form from the first switch, and the second line the form
             // from the second switch. The web-link cases show the same link on both lines.
-            crownTextBox3.Text = tag + Environment.NewLine + pureIdentity;
+            crownTextBox3.Text = pureUri + Environment.NewLine + tagUri;
 
 
         }
