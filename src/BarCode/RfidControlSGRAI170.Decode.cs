@@ -27,7 +27,7 @@ namespace BarCode
             // read the fifth one (index 4). Its dot-separated pieces are the filter, the two
             // identifier fields and the serial, except for the 0x35 case. A shorter string throws
             // IndexOutOfRangeException at the first Split access in the matching case.
-            var _DeCodedEPC=rensaRelBinaryDecoding.DeCoding2TagFormat(bytes);
+            var decodedTagUri=rensaRelBinaryDecoding.DeCoding2TagFormat(bytes);
 
             var rensaRelBinaryEncoding=new RensaRelBinaryEncoding();
             string BinaryCode = "";
@@ -35,10 +35,10 @@ namespace BarCode
             // These three locals start with the current text box values. A case that does not
             // reassign one of them re-encodes and writes back whatever the box already held, not a
             // value taken from the tag.
-            var lastNode = crownTextBox4.Text;
-            var rsNode = crownTextBox5.Text;
-            var GID96serial = crownTextBox7.Text;
-            string usdod_type;
+            var companyPrefix = crownTextBox4.Text;
+            var itemReference = crownTextBox5.Text;
+            var serialNumber = crownTextBox7.Text;
+            string indicator;
             byte Header;
             // The first byte is the header that picks the encoding branch, so an empty hex string
             // throws here before any control is touched.
@@ -56,24 +56,24 @@ namespace BarCode
                     // so it must lie inside the filter list's item range, or
                     // ArgumentOutOfRangeException is thrown. The same rule holds in every case
                     // that sets crownComboBox7 this way.
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
-                    lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
-                    rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
-                    GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                     // The filter passed to the encoder is read back from the combo rather than
                     // from the parsed number. Any change to the combo's item order therefore
                     // changes the encoded filter bits.
-                    var aa1 = rensaRelBinaryEncoding.GDTI174ToBinary(lastNode, rsNode, GID96serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryCode = RensaRelCommon.BitArray2BinaryString(aa1);
-                    var bb1 = RensaRelCommon.BitArray2Bytes(aa1);
-                    HexCode = RensaRelCommon.BitArray2HexString(aa1);
+                    var gdti174Bits = rensaRelBinaryEncoding.GDTI174ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BinaryCode = RensaRelCommon.BitArray2BinaryString(gdti174Bits);
+                    var gdti174Bytes = RensaRelCommon.BitArray2Bytes(gdti174Bits);
+                    HexCode = RensaRelCommon.BitArray2HexString(gdti174Bits);
 
                     // The scheme combo is assigned a second time with the same value, after
                     // encoding. It is the value the URI switches read at the end of the method.
                     crownComboBox1.SelectedIndex = 20;
-                    crownTextBox4.Text = lastNode;
-                    crownTextBox5.Text = rsNode;
-                    crownTextBox7.Text = GID96serial;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
 
                     // This scheme has no leading-digit split, so the digit combo is reset to 0.
                     // The URI builders that prepend that digit would otherwise carry a value left
@@ -84,19 +84,19 @@ namespace BarCode
                     break;
                 case 0x3A:
                     crownComboBox1.SelectedIndex = 19;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
-                    lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
-                    rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
-                    GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
-                    var aa2 = rensaRelBinaryEncoding.GDTI113ToBinary(lastNode, rsNode, GID96serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryCode = RensaRelCommon.BitArray2BinaryString(aa2);
-                    var bb2 = RensaRelCommon.BitArray2Bytes(aa2);
-                    HexCode = RensaRelCommon.BitArray2HexString(aa2);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    var gdti113Bits = rensaRelBinaryEncoding.GDTI113ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BinaryCode = RensaRelCommon.BitArray2BinaryString(gdti113Bits);
+                    var gdti113Bytes = RensaRelCommon.BitArray2Bytes(gdti113Bits);
+                    HexCode = RensaRelCommon.BitArray2HexString(gdti113Bits);
 
                     crownComboBox1.SelectedIndex = 19;
-                    crownTextBox4.Text = lastNode;
-                    crownTextBox5.Text = rsNode;
-                    crownTextBox7.Text = GID96serial;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
 
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexCode;
@@ -104,19 +104,19 @@ namespace BarCode
                     break;
                 case 0x2C:
                     crownComboBox1.SelectedIndex = 18;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
-                    lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
-                    rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
-                    GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
-                    var aa3 = rensaRelBinaryEncoding.GDTI96ToBinary(lastNode, rsNode, GID96serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryCode = RensaRelCommon.BitArray2BinaryString(aa3);
-                    var bb3 = RensaRelCommon.BitArray2Bytes(aa3);
-                    HexCode = RensaRelCommon.BitArray2HexString(aa3);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    var gdti96Bits = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BinaryCode = RensaRelCommon.BitArray2BinaryString(gdti96Bits);
+                    var gdti96Bytes = RensaRelCommon.BitArray2Bytes(gdti96Bits);
+                    HexCode = RensaRelCommon.BitArray2HexString(gdti96Bits);
 
                     crownComboBox1.SelectedIndex = 18;
-                    crownTextBox4.Text = lastNode;
-                    crownTextBox5.Text = rsNode;
-                    crownTextBox7.Text = GID96serial;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
 
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexCode;
@@ -127,19 +127,19 @@ namespace BarCode
                 // box unchanged.
                 case 0x2D:
                     crownComboBox1.SelectedIndex = 21;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
-                    lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
-                    rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // The filter cast uses the GSRN filter enum, so the combo index must be a
                     // valid value of that enum.
-                    var aa4 = rensaRelBinaryEncoding.GSRNPToBinary(lastNode, rsNode, GID96serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryCode = RensaRelCommon.BitArray2BinaryString(aa4);
-                    var bb4 = RensaRelCommon.BitArray2Bytes(aa4);
-                    HexCode = RensaRelCommon.BitArray2HexString(aa4);
+                    var gsrn96Bits = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BinaryCode = RensaRelCommon.BitArray2BinaryString(gsrn96Bits);
+                    var gsrn96Bytes = RensaRelCommon.BitArray2Bytes(gsrn96Bits);
+                    HexCode = RensaRelCommon.BitArray2HexString(gsrn96Bits);
 
-                    crownTextBox4.Text = lastNode;
-                    crownTextBox5.Text = rsNode;
-                    crownTextBox7.Text = GID96serial;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
 
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexCode;
@@ -150,17 +150,17 @@ namespace BarCode
                 // also reads no serial field from the tag.
                 case 0x2E:
                     crownComboBox1.SelectedIndex = 22;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
-                    lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
-                    rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
-                    var aa5 = rensaRelBinaryEncoding.GSRNPToBinary(lastNode, rsNode, GID96serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryCode = RensaRelCommon.BitArray2BinaryString(aa5);
-                    var bb5 = RensaRelCommon.BitArray2Bytes(aa5);
-                    HexCode = RensaRelCommon.BitArray2HexString(aa5);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    var gsrnp96Bits = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BinaryCode = RensaRelCommon.BitArray2BinaryString(gsrnp96Bits);
+                    var gsrnp96Bytes = RensaRelCommon.BitArray2Bytes(gsrnp96Bits);
+                    HexCode = RensaRelCommon.BitArray2HexString(gsrnp96Bits);
 
-                    crownTextBox4.Text = lastNode;
-                    crownTextBox5.Text = rsNode;
-                    crownTextBox7.Text = GID96serial;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
 
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexCode;
@@ -168,38 +168,38 @@ namespace BarCode
                     break;
                 case 0x30:
                     crownComboBox1.SelectedIndex = 3;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
-                    lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
-                    rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // The first character of the second identifier field is split off and kept as
                     // its own value. Substring(0,1) throws ArgumentOutOfRangeException if that
                     // field is empty. For example, "0812345" gives a split digit "0" and remaining
                     // "812345". A one-character field such as "7" gives "7" and an empty
                     // remainder.
-                    usdod_type = rsNode.Substring(0,1);
-                    if (rsNode.Length > 1)
+                    indicator = itemReference.Substring(0,1);
+                    if (itemReference.Length > 1)
                     {
-                        rsNode = rsNode.Substring(1, rsNode.Length-1);
+                        itemReference = itemReference.Substring(1, itemReference.Length-1);
 
                     }
                     else
-                    { rsNode = ""; }
-                    GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
-                    var aa6 = rensaRelBinaryEncoding.SGTIN96ToBinary(lastNode, rsNode, usdod_type, GID96serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryCode = RensaRelCommon.BitArray2BinaryString(aa6);
-                    var bb6 = RensaRelCommon.BitArray2Bytes(aa6);
-                    HexCode = RensaRelCommon.BitArray2HexString(aa6);
+                    { itemReference = ""; }
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    var sgtin96Bits = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BinaryCode = RensaRelCommon.BitArray2BinaryString(sgtin96Bits);
+                    var sgtin96Bytes = RensaRelCommon.BitArray2Bytes(sgtin96Bits);
+                    HexCode = RensaRelCommon.BitArray2HexString(sgtin96Bits);
 
-                    crownTextBox4.Text = lastNode;
-                    crownTextBox5.Text = rsNode;
-                    crownTextBox7.Text = GID96serial;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
 
                     // The split digit is shown as an index into the digit combo. It must be a
                     // numeric character inside that combo's range, or Convert or SelectedIndex
                     // throws. The URI builders later prepend this index to crownTextBox5, which
                     // restores the original field. For example, index 0 and "812345" give
                     // "0812345".
-                    crownComboBox6.SelectedIndex = Convert.ToInt32(usdod_type);
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
                     crownTextBox9.Text = HexCode;
                     crownTextBox10.Text = BinaryCode;
                     break;
@@ -208,28 +208,28 @@ namespace BarCode
                 case 0x31:
 
                     crownComboBox1.SelectedIndex = 5;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
-                    lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
-                    rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
-                    usdod_type = rsNode.Substring(0, 1);
-                    if (rsNode.Length > 1)
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    indicator = itemReference.Substring(0, 1);
+                    if (itemReference.Length > 1)
                     {
-                        rsNode = rsNode.Substring(1, rsNode.Length - 1);
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     }
                     else 
-                    { rsNode = ""; }
+                    { itemReference = ""; }
                     // The serial argument here is whatever crownTextBox7 held before this call,
                     // and it is written back unchanged.
-                    var aa7= rensaRelBinaryEncoding.SSCC96ToBinary(lastNode, rsNode, usdod_type, GID96serial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryCode = RensaRelCommon.BitArray2BinaryString(aa7);
-                    var bb7 = RensaRelCommon.BitArray2Bytes(aa7);
-                    HexCode = RensaRelCommon.BitArray2HexString(aa7);
+                    var sscc96Bits= rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    BinaryCode = RensaRelCommon.BitArray2BinaryString(sscc96Bits);
+                    var sscc96Bytes = RensaRelCommon.BitArray2Bytes(sscc96Bits);
+                    HexCode = RensaRelCommon.BitArray2HexString(sscc96Bits);
 
-                    crownTextBox4.Text = lastNode;
-                    crownTextBox5.Text = rsNode;
-                    crownTextBox7.Text = GID96serial;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
 
-                    crownComboBox6.SelectedIndex = Convert.ToInt32(usdod_type);
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
                     crownTextBox9.Text = HexCode;
                     crownTextBox10.Text = BinaryCode;
                     break;
@@ -237,17 +237,17 @@ namespace BarCode
                 // switches turn into an sgln-195 URI.
                 case 0x39:
                     crownComboBox1.SelectedIndex = 15;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
-                    lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
-                    rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
-                    GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
-                    var aa8 = rensaRelBinaryEncoding.SGLN195ToBinary(lastNode, rsNode, GID96serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryCode = RensaRelCommon.BitArray2BinaryString(aa8);
-                    var bb8 = RensaRelCommon.BitArray2Bytes(aa8);
-                    HexCode = RensaRelCommon.BitArray2HexString(aa8);
-                    crownTextBox4.Text = lastNode;
-                    crownTextBox5.Text = rsNode;
-                    crownTextBox7.Text = GID96serial;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    var sgln195Bits = rensaRelBinaryEncoding.SGLN195ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BinaryCode = RensaRelCommon.BitArray2BinaryString(sgln195Bits);
+                    var sgln195Bytes = RensaRelCommon.BitArray2Bytes(sgln195Bits);
+                    HexCode = RensaRelCommon.BitArray2HexString(sgln195Bits);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
 
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexCode;
@@ -255,18 +255,18 @@ namespace BarCode
                     break;
                 case 0x32:
                     crownComboBox1.SelectedIndex = 7;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
-                    lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
-                    rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
-                    GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
-                    var aa9 = rensaRelBinaryEncoding.SGLN96ToBinary(lastNode, rsNode, GID96serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryCode = RensaRelCommon.BitArray2BinaryString(aa9);
-                    var bb9 = RensaRelCommon.BitArray2Bytes(aa9);
-                    HexCode = RensaRelCommon.BitArray2HexString(aa9);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    var sgln96Bits = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BinaryCode = RensaRelCommon.BitArray2BinaryString(sgln96Bits);
+                    var sgln96Bytes = RensaRelCommon.BitArray2Bytes(sgln96Bits);
+                    HexCode = RensaRelCommon.BitArray2HexString(sgln96Bits);
 
-                    crownTextBox4.Text = lastNode;
-                    crownTextBox5.Text = rsNode;
-                    crownTextBox7.Text = GID96serial;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
 
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexCode;
@@ -274,18 +274,18 @@ namespace BarCode
                     break;
                 case 0x33:
                     crownComboBox1.SelectedIndex = 9;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
-                    lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
-                    rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
-                    GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
-                    var aa10 = rensaRelBinaryEncoding.GRAI96ToBinary(lastNode, rsNode, GID96serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryCode = RensaRelCommon.BitArray2BinaryString(aa10);
-                    var bb10 = RensaRelCommon.BitArray2Bytes(aa10);
-                    HexCode = RensaRelCommon.BitArray2HexString(aa10);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    var grai96Bits = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BinaryCode = RensaRelCommon.BitArray2BinaryString(grai96Bits);
+                    var grai96Bytes = RensaRelCommon.BitArray2Bytes(grai96Bits);
+                    HexCode = RensaRelCommon.BitArray2HexString(grai96Bits);
 
-                    crownTextBox4.Text = lastNode;
-                    crownTextBox5.Text = rsNode;
-                    crownTextBox7.Text = GID96serial;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
 
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexCode;
@@ -295,17 +295,17 @@ namespace BarCode
                 // index 16.
                 case 0x37:
                     crownComboBox1.SelectedIndex = 16;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
-                    lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
-                    rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
-                    GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
-                    var aa11 = rensaRelBinaryEncoding.GRAI170ToBinary(lastNode, rsNode, GID96serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryCode = RensaRelCommon.BitArray2BinaryString(aa11);
-                    var bb11 = RensaRelCommon.BitArray2Bytes(aa11);
-                    HexCode = RensaRelCommon.BitArray2HexString(aa11);
-                    crownTextBox4.Text = lastNode;
-                    crownTextBox5.Text = rsNode;
-                    crownTextBox7.Text = GID96serial;
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    var grai170Bits = rensaRelBinaryEncoding.GRAI170ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BinaryCode = RensaRelCommon.BitArray2BinaryString(grai170Bits);
+                    var grai170Bytes = RensaRelCommon.BitArray2Bytes(grai170Bits);
+                    HexCode = RensaRelCommon.BitArray2HexString(grai170Bits);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
 
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexCode;
@@ -315,17 +315,17 @@ namespace BarCode
                 // GIAI-202 encoder is the current crownTextBox7 text.
                 case 0x38:
                     crownComboBox1.SelectedIndex = 17;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
-                    lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
-                    rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
-                    var aa12 = rensaRelBinaryEncoding.GIAI202ToBinary(lastNode, rsNode, GID96serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryCode = RensaRelCommon.BitArray2BinaryString(aa12);
-                    var bb12 = RensaRelCommon.BitArray2Bytes(aa12);
-                    HexCode = RensaRelCommon.BitArray2HexString(aa12);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    var giai202Bits = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BinaryCode = RensaRelCommon.BitArray2BinaryString(giai202Bits);
+                    var giai202Bytes = RensaRelCommon.BitArray2Bytes(giai202Bits);
+                    HexCode = RensaRelCommon.BitArray2HexString(giai202Bits);
 
-                    crownTextBox4.Text = lastNode;
-                    crownTextBox5.Text = rsNode;
-                    crownTextBox7.Text = GID96serial;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
 
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexCode;
@@ -335,17 +335,17 @@ namespace BarCode
                 // index 11.
                 case 0x34:
                     crownComboBox1.SelectedIndex = 11;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
-                    lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
-                    rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
-                    var aa13 =rensaRelBinaryEncoding.GIAI96ToBinary(lastNode, rsNode, GID96serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryCode = RensaRelCommon.BitArray2BinaryString(aa13);
-                    var bb13 = RensaRelCommon.BitArray2Bytes(aa13);
-                    HexCode = RensaRelCommon.BitArray2HexString(aa13);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    var giai96Bits =rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BinaryCode = RensaRelCommon.BitArray2BinaryString(giai96Bits);
+                    var giai96Bytes = RensaRelCommon.BitArray2Bytes(giai96Bits);
+                    HexCode = RensaRelCommon.BitArray2HexString(giai96Bits);
 
-                    crownTextBox4.Text = lastNode;
-                    crownTextBox5.Text = rsNode;
-                    crownTextBox7.Text = GID96serial;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
 
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexCode;
@@ -356,18 +356,18 @@ namespace BarCode
                 // never uses it.
                 case 0x35:
                     crownComboBox1.SelectedIndex = 1;
-                    lastNode = _DeCodedEPC.Split(':')[4].Split('.')[0];
-                    rsNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[0];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[1];
                     // The serial passed in is the existing crownTextBox7 text, since this branch
                     // reads no serial piece.
-                    var aa14 = rensaRelBinaryEncoding.GID96ToBinary(lastNode, rsNode, GID96serial);
-                    BinaryCode = RensaRelCommon.BitArray2BinaryString(aa14);
-                    var bb14 = RensaRelCommon.BitArray2Bytes(aa14);
-                    HexCode = RensaRelCommon.BitArray2HexString(aa14);
+                    var gid96Bits = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
+                    BinaryCode = RensaRelCommon.BitArray2BinaryString(gid96Bits);
+                    var gid96Bytes = RensaRelCommon.BitArray2Bytes(gid96Bits);
+                    HexCode = RensaRelCommon.BitArray2HexString(gid96Bits);
 
-                    crownTextBox4.Text = lastNode;
-                    crownTextBox5.Text = rsNode;
-                    crownTextBox7.Text = GID96serial;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
 
                     crownComboBox7.SelectedIndex = 0;
                     crownComboBox6.SelectedIndex = 0;
@@ -378,28 +378,28 @@ namespace BarCode
                 // that index to sgtin-198 text, while the encoder called is SGTIN96ToBinary.
                 case 0x36:
                     crownComboBox1.SelectedIndex = 14;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
-                    lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
-                    rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
-                    usdod_type = rsNode.Substring(0, 1);
-                    if (rsNode.Length > 1)
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    indicator = itemReference.Substring(0, 1);
+                    if (itemReference.Length > 1)
                     {
-                        rsNode = rsNode.Substring(1, rsNode.Length - 1);
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     }
                     else
-                    { rsNode = ""; }
-                    GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
+                    { itemReference = ""; }
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
 
-                    var aa15 = rensaRelBinaryEncoding.SGTIN96ToBinary(lastNode, rsNode, usdod_type, GID96serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryCode = RensaRelCommon.BitArray2BinaryString(aa15);
-                    var bb15 = RensaRelCommon.BitArray2Bytes(aa15);
-                    HexCode = RensaRelCommon.BitArray2HexString(aa15);
+                    var sgtin198Bits = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BinaryCode = RensaRelCommon.BitArray2BinaryString(sgtin198Bits);
+                    var sgtin198Bytes = RensaRelCommon.BitArray2Bytes(sgtin198Bits);
+                    HexCode = RensaRelCommon.BitArray2HexString(sgtin198Bits);
 
-                    crownTextBox4.Text = lastNode;
-                    crownTextBox5.Text = rsNode;
-                    crownTextBox7.Text = GID96serial;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
 
-                    crownComboBox6.SelectedIndex = Convert.ToInt32(usdod_type);
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
                     crownTextBox9.Text = HexCode;
                     crownTextBox10.Text = BinaryCode;
                     break;
@@ -408,30 +408,30 @@ namespace BarCode
                 // remainder.
                 case 0x3D:
                     crownComboBox1.SelectedIndex = 34;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
-                    lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
-                    rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
-                    usdod_type = rsNode.Substring(0, 1);
-                    if (rsNode.Length > 1)
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    indicator = itemReference.Substring(0, 1);
+                    if (itemReference.Length > 1)
                     {
-                        rsNode = rsNode.Substring(1, rsNode.Length - 1);
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
 
                     }
                     else
-                    { rsNode = ""; }
-                    GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
-                    // The encoder receives rsNode after the first character was removed. The
+                    { itemReference = ""; }
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    // The encoder receives itemReference after the first character was removed. The
                     // displayed crownTextBox5 holds that same shortened value.
-                    var aa16 = rensaRelBinaryEncoding.CPI_varToBinary(lastNode, rsNode, GID96serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryCode = RensaRelCommon.BitArray2BinaryString(aa16);
-                    var bb16 = RensaRelCommon.BitArray2Bytes(aa16);
-                    HexCode = RensaRelCommon.BitArray2HexString(aa16);
+                    var cpiVarBits = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, itemReference, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BinaryCode = RensaRelCommon.BitArray2BinaryString(cpiVarBits);
+                    var cpiVarBytes = RensaRelCommon.BitArray2Bytes(cpiVarBits);
+                    HexCode = RensaRelCommon.BitArray2HexString(cpiVarBits);
 
-                    crownTextBox4.Text = lastNode;
-                    crownTextBox5.Text = rsNode;
-                    crownTextBox7.Text = GID96serial;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
 
-                    crownComboBox6.SelectedIndex = Convert.ToInt32(usdod_type);
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
                     crownTextBox9.Text = HexCode;
                     crownTextBox10.Text = BinaryCode;
                     break;
@@ -439,45 +439,45 @@ namespace BarCode
                 // argument.
                 case 0x3C:
                     crownComboBox1.SelectedIndex = 23;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
-                    lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
-                    rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
-                    usdod_type = rsNode.Substring(0, 1);
-                    if (rsNode.Length > 1)
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    indicator = itemReference.Substring(0, 1);
+                    if (itemReference.Length > 1)
                     {
-                        rsNode = rsNode.Substring(1, rsNode.Length - 1);
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
 
                     }
                     else
-                    { rsNode = ""; }
-                    GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
-                    var aa17 = rensaRelBinaryEncoding.CPI96ToBinary(lastNode, rsNode, usdod_type, GID96serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryCode = RensaRelCommon.BitArray2BinaryString(aa17);
-                    var bb17 = RensaRelCommon.BitArray2Bytes(aa17);
-                    HexCode = RensaRelCommon.BitArray2HexString(aa17);
+                    { itemReference = ""; }
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    var cpi96Bits = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BinaryCode = RensaRelCommon.BitArray2BinaryString(cpi96Bits);
+                    var cpi96Bytes = RensaRelCommon.BitArray2Bytes(cpi96Bits);
+                    HexCode = RensaRelCommon.BitArray2HexString(cpi96Bits);
 
-                    crownTextBox4.Text = lastNode;
-                    crownTextBox5.Text = rsNode;
-                    crownTextBox7.Text = GID96serial;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
 
-                    crownComboBox6.SelectedIndex = Convert.ToInt32(usdod_type);
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
                     crownTextBox9.Text = HexCode;
                     crownTextBox10.Text = BinaryCode;
                     break;
                 case 0x3F:
                     crownComboBox1.SelectedIndex = 24;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
-                    lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
-                    rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
-                    GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
-                    var aa18 = rensaRelBinaryEncoding.SGCN96ToBinary(lastNode, rsNode, GID96serial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryCode = RensaRelCommon.BitArray2BinaryString(aa18);
-                    var bb18 = RensaRelCommon.BitArray2Bytes(aa18);
-                    HexCode = RensaRelCommon.BitArray2HexString(aa18);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    var sgcn96Bits = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    BinaryCode = RensaRelCommon.BitArray2BinaryString(sgcn96Bits);
+                    var sgcn96Bytes = RensaRelCommon.BitArray2Bytes(sgcn96Bits);
+                    HexCode = RensaRelCommon.BitArray2HexString(sgcn96Bits);
 
-                    crownTextBox4.Text = lastNode;
-                    crownTextBox5.Text = rsNode;
-                    crownTextBox7.Text = GID96serial;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
 
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexCode;
@@ -487,20 +487,20 @@ namespace BarCode
                 // once through Int32. Both parse the same text, so the final index is the same.
                 case 0x3B:
                     crownComboBox1.SelectedIndex = 40;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
-                    int ADI_var_filter = Convert.ToInt32(_DeCodedEPC.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    int ADI_var_filter = Convert.ToInt32(decodedTagUri.Split(':')[4].Split('.')[0]);
                     crownComboBox7.SelectedIndex = ADI_var_filter;
-                    lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
-                    rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
-                    GID96serial = _DeCodedEPC.Split(':')[4].Split('.')[3];
-                    var aa19 = rensaRelBinaryEncoding.ADI_varToBinary(lastNode, rsNode, GID96serial, (ADIFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryCode = RensaRelCommon.BitArray2BinaryString(aa19);
-                    var bb19 = RensaRelCommon.BitArray2Bytes(aa19);
-                    HexCode = RensaRelCommon.BitArray2HexString(aa19);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    var adiVarBits = rensaRelBinaryEncoding.ADI_varToBinary(companyPrefix, itemReference, serialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    BinaryCode = RensaRelCommon.BitArray2BinaryString(adiVarBits);
+                    var adiVarBytes = RensaRelCommon.BitArray2Bytes(adiVarBits);
+                    HexCode = RensaRelCommon.BitArray2HexString(adiVarBits);
 
-                    crownTextBox4.Text = lastNode;
-                    crownTextBox5.Text = rsNode;
-                    crownTextBox7.Text = GID96serial;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
 
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexCode;
@@ -511,22 +511,22 @@ namespace BarCode
                 // skipped. Fewer than five pieces throws IndexOutOfRangeException.
                 case 0x40:
                     crownComboBox1.SelectedIndex = 37;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
-                    lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
-                    rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
-                    string in110Serial = _DeCodedEPC.Split(':')[4].Split('.')[4];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    string in110Serial = decodedTagUri.Split(':')[4].Split('.')[4];
                     // The three middle arguments are fixed literals, not values from the tag. The
                     // URI builders later write the "10" and "25" as the literal "1025" between
                     // crownTextBox5 and the serial, so both places must change together.
-                    var aa20 = rensaRelBinaryEncoding.ITIP110ToBinary(lastNode, rsNode, "0", "10", "25", in110Serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryCode = RensaRelCommon.BitArray2BinaryString(aa20);
-                    var bb20 = RensaRelCommon.BitArray2Bytes(aa20);
-                    HexCode = RensaRelCommon.BitArray2HexString(aa20);
+                    var itip110Bits = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, itemReference, "0", "10", "25", in110Serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BinaryCode = RensaRelCommon.BitArray2BinaryString(itip110Bits);
+                    var itip110Bytes = RensaRelCommon.BitArray2Bytes(itip110Bits);
+                    HexCode = RensaRelCommon.BitArray2HexString(itip110Bits);
 
-                    crownTextBox4.Text = lastNode;
-                    crownTextBox5.Text = rsNode;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     // The serial box receives the piece-4 value, because this branch never
-                    // reassigns GID96serial.
+                    // reassigns serialNumber.
                     crownTextBox7.Text = in110Serial;
 
                     crownComboBox6.SelectedIndex = 0;
@@ -537,17 +537,17 @@ namespace BarCode
                 // The URI switches write "itip-110" for index 38 as well.
                 case 0x41:
                     crownComboBox1.SelectedIndex = 38;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(_DeCodedEPC.Split(':')[4].Split('.')[0]);
-                    lastNode = _DeCodedEPC.Split(':')[4].Split('.')[1];
-                    rsNode = _DeCodedEPC.Split(':')[4].Split('.')[2];
-                    string in212Serial = _DeCodedEPC.Split(':')[4].Split('.')[4];
-                    var aa21 = rensaRelBinaryEncoding.ITIP212ToBinary(lastNode, rsNode, "0", "10", "25", in212Serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                    BinaryCode = RensaRelCommon.BitArray2BinaryString(aa21);
-                    var bb21 = RensaRelCommon.BitArray2Bytes(aa21);
-                    HexCode = RensaRelCommon.BitArray2HexString(aa21);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    string in212Serial = decodedTagUri.Split(':')[4].Split('.')[4];
+                    var itip212Bits = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, itemReference, "0", "10", "25", in212Serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BinaryCode = RensaRelCommon.BitArray2BinaryString(itip212Bits);
+                    var itip212Bytes = RensaRelCommon.BitArray2Bytes(itip212Bits);
+                    HexCode = RensaRelCommon.BitArray2HexString(itip212Bits);
 
-                    crownTextBox4.Text = lastNode;
-                    crownTextBox5.Text = rsNode;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = in212Serial;
 
                     crownComboBox6.SelectedIndex = 0;
@@ -591,8 +591,8 @@ namespace BarCode
 
                     break;
             }
-            var EPC_TDS = "";
-            var Pure_URI = "";
+            var pureUri = "";
+            var tagUri = "";
             // From here on only the scheme combo and the text boxes are read, so the URIs reflect
             // the form state rather than the decoded string. This also covers a user who has
             // changed a box since the last decode. An index with no case leaves the URI empty,
@@ -602,87 +602,87 @@ namespace BarCode
             {
                 // Identity form has no filter, unlike the tag form built in the second switch.
                 case 1://gid                     
-                    EPC_TDS = "urn:epc:id:gid:"+crownTextBox4.Text+"."+crownTextBox5.Text+"."+crownTextBox7.Text;                   
+                    pureUri = "urn:epc:id:gid:"+crownTextBox4.Text+"."+crownTextBox5.Text+"."+crownTextBox7.Text;                   
                     break;
                 case 2: //sgtin-96                  
                     // The digit combo index is placed directly before crownTextBox5 with no dot,
                     // which rebuilds the field split off during decoding. For example, "0614141",
                     // digit 0, "812345" and "6789" give
                     // "urn:epc:id:sgtin-96:0614141.0812345.6789".
-                    EPC_TDS = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 3: //sgtin-96                 
-                    EPC_TDS = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "."+ crownComboBox6.SelectedIndex.ToString()+ crownTextBox5.Text + "."+crownTextBox7.Text;
+                    pureUri = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "."+ crownComboBox6.SelectedIndex.ToString()+ crownTextBox5.Text + "."+crownTextBox7.Text;
                     break;
                 case 14: //sgtin-198                  
-                    EPC_TDS = "urn:epc:id:sgtin-198:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:sgtin-198:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 4: //sscc-96                    
                     // The SSCC identity has only two dot fields, so crownTextBox7 is not used.
-                    EPC_TDS = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "."+ crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
+                    pureUri = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "."+ crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
                     break;
                 case 5: //sscc-96                  
-                    EPC_TDS = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
+                    pureUri = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
                     break;
                 case 6: //sgln-96                   
-                    EPC_TDS = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "."+ crownTextBox7.Text; ;
+                    pureUri = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "."+ crownTextBox7.Text; ;
                     break;
                 case 7: //sgln-96                    
-                    EPC_TDS = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "."+ crownTextBox7.Text;
+                    pureUri = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "."+ crownTextBox7.Text;
                     break;
                 case 15: //sgln-195                  
-                    EPC_TDS = "urn:epc:id:sgln-195:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:sgln-195:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 8: //grai-96                   
-                    EPC_TDS = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 9: //grai-96               
-                    EPC_TDS = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 16: //grai-170                   
-                    EPC_TDS = "urn:epc:id:grai-170:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:grai-170:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 10: //giai-96                    
                     // GIAI identity uses just the two leading fields, and the serial box is
                     // ignored.
-                    EPC_TDS = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    pureUri = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 11: //giai-96                   
-                    EPC_TDS = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    pureUri = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 17: //giai-202                   
-                    EPC_TDS = "urn:epc:id:giai-202:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    pureUri = "urn:epc:id:giai-202:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 12:
                     // This usdod form uses crownTextBox4 and crownTextBox7 and skips
                     // crownTextBox5.
-                    EPC_TDS = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
                 case 13:
-                    EPC_TDS = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
                 case 18:
-                    EPC_TDS = "urn:epc:id:gdti-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:gdti-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 19:
-                    EPC_TDS = "urn:epc:id:gdti-113:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:gdti-113:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 20:
-                    EPC_TDS = "urn:epc:id:gdti-174:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:gdti-174:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 21:
                     //urn:epc:id:gsrn-96的属性是没有filter只有2个"."
-                    EPC_TDS = "urn:epc:id:gsrn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    pureUri = "urn:epc:id:gsrn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 22:
                     //urn:epc:id:gsrnp-96的属性是没有filter只有2个"."
-                    EPC_TDS = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    pureUri = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 23:
-                    EPC_TDS = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 24:
-                    EPC_TDS = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 25:
                     // From case 25 on, most branches build a GS1 web link instead of a URN. The
@@ -690,72 +690,72 @@ namespace BarCode
                     // two concatenated fields. For example, with fields "0614141" and "81234", the
                     // helper receives "061414181234".
                     var checkcode1 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text+ crownTextBox5.Text);
-                    EPC_TDS =  "https://id.gs1.org/01/0"+ checkcode1 + "/21/" + crownTextBox7.Text;
+                    pureUri =  "https://id.gs1.org/01/0"+ checkcode1 + "/21/" + crownTextBox7.Text;
                     break;
                 case 26:
                     var checkcode = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                    EPC_TDS = "https://id.gs1.org/01/0" + checkcode + "/21/" + crownTextBox7.Text;
+                    pureUri = "https://id.gs1.org/01/0" + checkcode + "/21/" + crownTextBox7.Text;
                     break;
 
                 case 27:
                     // No helper call here. The link is the literal "0" followed by the two fields
                     // joined with no separator.
-                    EPC_TDS = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;//SSCC-18
+                    pureUri = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;//SSCC-18
                     break;
                 case 28:
                     var checkcode2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     // Unlike the "01" and "8003" links, no "0" is inserted before the helper
                     // result.
-                    EPC_TDS = "https://id.gs1.org/414/" + checkcode2 + "/254/" + crownTextBox7.Text;
+                    pureUri = "https://id.gs1.org/414/" + checkcode2 + "/254/" + crownTextBox7.Text;
                     break;
                 case 29:
                     var checkcode3 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                     // Helper result and serial are joined with no separator or "/21/" segment.
-                    EPC_TDS = "https://id.gs1.org/8003/0" + checkcode3 + crownTextBox7.Text;
+                    pureUri = "https://id.gs1.org/8003/0" + checkcode3 + crownTextBox7.Text;
                     break;
                 case 30:
-                    EPC_TDS = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text; ;//GIAI-96
+                    pureUri = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text; ;//GIAI-96
                     break;
                 case 31:
-                    EPC_TDS = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;//GSRN-96
+                    pureUri = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;//GSRN-96
                     break;
                 case 32:
-                    EPC_TDS = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;//GSRNP-96
+                    pureUri = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;//GSRNP-96
                     break;
                 case 33:
                     var checkcode4 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                    EPC_TDS = "https://id.gs1.org/253/" + checkcode4 + crownTextBox7.Text;
+                    pureUri = "https://id.gs1.org/253/" + checkcode4 + crownTextBox7.Text;
                     break;
                 case 34:
-                    EPC_TDS = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 35:
                     // The two fields and the serial are joined under two keys, with no helper
                     // call.
-                    EPC_TDS = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
+                    pureUri = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
                     break;
                 case 36:
                     var checkcode5 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                    EPC_TDS = "https://id.gs1.org/8010/" + checkcode5 + crownTextBox7.Text;
+                    pureUri = "https://id.gs1.org/8010/" + checkcode5 + crownTextBox7.Text;
                     break;
                 case 37:
                     // The filter index comes first, then the first field. The second field, the
                     // literal "1025" and the serial are joined with no dots.
-                    EPC_TDS = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38:
-                    EPC_TDS = "urn:epc:id:itip-110:"+ crownComboBox7.SelectedIndex.ToString() +"."+ crownTextBox4.Text+"."+ crownTextBox5.Text+ "1025" +crownTextBox7.Text;
+                    pureUri = "urn:epc:id:itip-110:"+ crownComboBox7.SelectedIndex.ToString() +"."+ crownTextBox4.Text+"."+ crownTextBox5.Text+ "1025" +crownTextBox7.Text;
                     break;
                 case 39:
                     // The same pieces as the itip URN are concatenated without any dots to form
                     // the "8006" key value, and the serial goes under "/21/".
                     var itipI212compontent = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text+"1025";
-                    EPC_TDS = "https://id.gs1.org/8006/" + itipI212compontent + "/21/" + crownTextBox7.Text;
+                    pureUri = "https://id.gs1.org/8006/" + itipI212compontent + "/21/" + crownTextBox7.Text;
                     break;
                 case 40:
                     // The filter index is written into the identity form for this scheme, unlike
                     // the other "id" URNs.
-                    EPC_TDS = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
             }
 
@@ -768,145 +768,145 @@ namespace BarCode
                 case 1://gid                     
                     // Tag-form URNs put the filter combo index first. For example, filter 3 with
                     // the sgtin fields above gives "urn:epc:tag:sgtin-96:3.0614141.0812345.6789".
-                    Pure_URI = "urn:epc:tag:gid-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:gid-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 2: //sgtin-96                  
-                    Pure_URI = "urn:epc:tag:sgtin-96:"+ crownComboBox7.SelectedIndex.ToString() +"." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() +crownTextBox5.Text+ "." +crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:sgtin-96:"+ crownComboBox7.SelectedIndex.ToString() +"." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() +crownTextBox5.Text+ "." +crownTextBox7.Text;
                     break;
                 case 3: //sgtin-96                 
-                    Pure_URI = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 14: //sgtin-198                  
-                    Pure_URI = "urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 4: //sscc-96                    
-                    Pure_URI = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() +"."+ crownTextBox4.Text + "."+ crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
+                    tagUri = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() +"."+ crownTextBox4.Text + "."+ crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
                     break;
                 case 5: //sscc-96                  
-                    Pure_URI = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
+                    tagUri = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
                     break;
                 case 6: //sgln-96                   
-                    Pure_URI = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text +"."+ crownTextBox7.Text; ;
+                    tagUri = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text +"."+ crownTextBox7.Text; ;
                     break;
                 case 7: //sgln-96                    
-                    Pure_URI = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "."+ crownTextBox5.Text + "."+ crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "."+ crownTextBox5.Text + "."+ crownTextBox7.Text;
                     break;
                 case 15: //sgln-195                  
-                    Pure_URI = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 8: //grai-96                   
-                    Pure_URI = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 9: //grai-96               
-                    Pure_URI = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 16: //grai-170                   
-                    Pure_URI = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 10://giai-96                   
-                    Pure_URI = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    tagUri = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 11: //giai-96                   
-                    Pure_URI = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    tagUri = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 17: //giai-202                   
-                    Pure_URI = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    tagUri = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 12://usdod
                     // This usdod tag form carries no filter, matching its identity form.
-                    Pure_URI = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
                 case 13:
-                    Pure_URI = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
                
                 case 18:
-                    Pure_URI = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 19:
-                    Pure_URI = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 20:
-                    Pure_URI = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 21://gsrn-96
                     //urn:epc:id:gsrn-96的属性是没有filter只有2个"."  tag 属性带type value
-                    Pure_URI = "urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    tagUri = "urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 22:
                     //urn:epc:id:gsrnp-96的属性是没有filter只有2个"."
-                    Pure_URI = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    tagUri = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 23:
-                    Pure_URI = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 24:
-                    Pure_URI = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 // Indexes 25 to 33, 35, 36 and 39 produce the same web link in both lines, so the
                 // output shows it twice.
                 case 25:
                     var checkcode10 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                    Pure_URI = "https://id.gs1.org/01/0" + checkcode10 + "/21/" + crownTextBox7.Text;
+                    tagUri = "https://id.gs1.org/01/0" + checkcode10 + "/21/" + crownTextBox7.Text;
                     break;
                 case 26:
                     var checkcode11 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                    Pure_URI = "https://id.gs1.org/01/0" + checkcode11 + "/21/" + crownTextBox7.Text;
+                    tagUri = "https://id.gs1.org/01/0" + checkcode11 + "/21/" + crownTextBox7.Text;
                     break;
 
                 case 27:
-                    Pure_URI = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;//SSCC-18
+                    tagUri = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;//SSCC-18
                     break;
                 case 28:
                     var checkcode20 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                    Pure_URI = "https://id.gs1.org/414/" + checkcode20 + "/254/" + crownTextBox7.Text;
+                    tagUri = "https://id.gs1.org/414/" + checkcode20 + "/254/" + crownTextBox7.Text;
                     break;
                 case 29:
                     var checkcode30 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                    Pure_URI = "https://id.gs1.org/8003/0" + checkcode30 + crownTextBox7.Text;
+                    tagUri = "https://id.gs1.org/8003/0" + checkcode30 + crownTextBox7.Text;
                     break;
                 case 30:
-                    Pure_URI = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text; ;//GIAI-96
+                    tagUri = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text; ;//GIAI-96
                     break;
                 case 31:
-                    Pure_URI = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;//GSRN-96
+                    tagUri = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;//GSRN-96
                     break;
                 case 32:
-                    Pure_URI = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;//GSRNP-96
+                    tagUri = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;//GSRNP-96
                     break;
                 case 33:
                     var checkcode40 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                    Pure_URI = "https://id.gs1.org/253/" + checkcode40 + crownTextBox7.Text;
+                    tagUri = "https://id.gs1.org/253/" + checkcode40 + crownTextBox7.Text;
                     break;
                 case 34:
-                    Pure_URI = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 35:
-                    Pure_URI = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
+                    tagUri = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
                     break;
                 case 36:
                     var checkcode50 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                    Pure_URI = "https://id.gs1.org/8010/" + checkcode50 + crownTextBox7.Text;
+                    tagUri = "https://id.gs1.org/8010/" + checkcode50 + crownTextBox7.Text;
                     break;
                 case 37:
                     // The filter index is written twice here, as two leading dot fields.
-                    Pure_URI = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38:
-                    Pure_URI = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
                     var itipI212compontents = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
-                    Pure_URI = "https://id.gs1.org/8006/" + itipI212compontents + "/21/" + crownTextBox7.Text;
+                    tagUri = "https://id.gs1.org/8006/" + itipI212compontents + "/21/" + crownTextBox7.Text;
                     break;
                 case 40:
-                    Pure_URI = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
             }
             // Shows the identity form on the first line and the tag form on the second.
             // Environment.NewLine is "\r\n" on Windows, so the text box must be multiline for both
             // to show.
-            crownTextBox3.Text = EPC_TDS+ Environment.NewLine+Pure_URI;
+            crownTextBox3.Text = pureUri+ Environment.NewLine+tagUri;
         }
     }
 }
