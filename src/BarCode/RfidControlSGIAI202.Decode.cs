@@ -21,16 +21,16 @@ namespace BarCode
             // The header byte is read from bytes[0], so an empty hex string throws
             // IndexOutOfRangeException at the switch. Nothing here catches it.
             byte[] bytes = HexString2Bytes(epc);
-            // Later code expects val in tag URI form, "urn:epc:tag:<scheme>:<fields>", where the
+            // Later code expects decodedTagUri in tag URI form, "urn:epc:tag:<scheme>:<fields>", where the
             // fields are separated by dots. Split(':')[4] is the field group. For example,
             // "urn:epc:tag:sgtin-96:3.0614141.812345.6789" gives "3.0614141.812345.6789".
-            string val = binaryDecoding.DeCoding2TagFormat(bytes);
+            string decodedTagUri = binaryDecoding.DeCoding2TagFormat(bytes);
 
             RensaRelBinaryEncoding binaryEncoding = new RensaRelBinaryEncoding();
             string binaryStr = "";
             string hexStr = "";
 
-            // These defaults come from the form. A case that takes no serial number from val keeps
+            // These defaults come from the form. A case that takes no serial number from decodedTagUri keeps
             // the serial currently in crownTextBox7, and that value is passed to the encoder as
             // is.
             string companyPrefix = crownTextBox4.Text;
@@ -43,11 +43,11 @@ namespace BarCode
             // GDTI-174, 63 SGCN-96, 44 GDTI-96, 45 GSRN-96, 46 GSRNP, 64 ITIP-110 and 65 ITIP-212.
             // A header not listed matches no case, so the form keeps its previous values and the
             // URNs are built from them.
-            byte b = bytes[0];
+            byte header = bytes[0];
             // Each case does the same steps. It selects the scheme in crownComboBox1 and sets the
             // filter in crownComboBox7. It splits the field group, encodes the fields again, and
             // writes the fields, the hex and the binary back into the form.
-            switch (b)
+            switch (header)
             {
                 case 62:
                     {
@@ -56,12 +56,12 @@ namespace BarCode
                         // A value outside the combo's item range throws
                         // ArgumentOutOfRangeException. A value that is not numeric throws
                         // FormatException.
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(val.Split(':')[4].Split('.')[0]);
-                        companyPrefix = val.Split(':')[4].Split('.')[1];
-                        itemReference = val.Split(':')[4].Split('.')[2];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                         // A tag URI with fewer than four dotted fields throws
                         // IndexOutOfRangeException here.
-                        serialNumber = val.Split(':')[4].Split('.')[3];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                         var binaryArr = binaryEncoding.GDTI174ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(binaryArr);
                         var dd = RensaRelCommon.BitArray2Bytes(binaryArr);
@@ -81,10 +81,10 @@ namespace BarCode
                 case 58:
                     {
                         crownComboBox1.SelectedIndex = 19;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(val.Split(':')[4].Split('.')[0]);
-                        companyPrefix = val.Split(':')[4].Split('.')[1];
-                        itemReference = val.Split(':')[4].Split('.')[2];
-                        serialNumber = val.Split(':')[4].Split('.')[3];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                         var binaryArr = binaryEncoding.GDTI113ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(binaryArr);
                         var dd = RensaRelCommon.BitArray2Bytes(binaryArr);
@@ -101,10 +101,10 @@ namespace BarCode
                 case 44:
                     {
                         crownComboBox1.SelectedIndex = 18;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(val.Split(':')[4].Split('.')[0]);
-                        companyPrefix = val.Split(':')[4].Split('.')[1];
-                        itemReference = val.Split(':')[4].Split('.')[2];
-                        serialNumber = val.Split(':')[4].Split('.')[3];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                         var binaryArr = binaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(binaryArr);
                         var dd = RensaRelCommon.BitArray2Bytes(binaryArr);
@@ -121,9 +121,9 @@ namespace BarCode
                 case 45:
                     {
                         crownComboBox1.SelectedIndex = 21;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(val.Split(':')[4].Split('.')[0]);
-                        companyPrefix = val.Split(':')[4].Split('.')[1];
-                        itemReference = val.Split(':')[4].Split('.')[2];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                         // The GSRN URI carries only a filter, a company prefix and a reference.
                         // The serial passed here is the crownTextBox7 default read at the top of
                         // the method.
@@ -142,9 +142,9 @@ namespace BarCode
                 case 46:
                     {
                         crownComboBox1.SelectedIndex = 22;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(val.Split(':')[4].Split('.')[0]);
-                        companyPrefix = val.Split(':')[4].Split('.')[1];
-                        itemReference = val.Split(':')[4].Split('.')[2];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                         var binaryArr = binaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(binaryArr);
                         var dd = RensaRelCommon.BitArray2Bytes(binaryArr);
@@ -160,9 +160,9 @@ namespace BarCode
                 case 48:
                     {
                         crownComboBox1.SelectedIndex = 3;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(val.Split(':')[4].Split('.')[0]);
-                        companyPrefix = val.Split(':')[4].Split('.')[1];
-                        itemReference = val.Split(':')[4].Split('.')[2];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                         // SGTIN joins the indicator digit to the front of the item reference. In
                         // "812345" the indicator is "8" and the item reference is "12345". An
                         // empty reference makes Substring(0, 1) throw ArgumentOutOfRangeException.
@@ -177,7 +177,7 @@ namespace BarCode
                         {
                             itemReference = "";
                         }
-                        serialNumber = val.Split(':')[4].Split('.')[3];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                         // The indicator is passed separately from the reference. It is also put
                         // back as a combo index below, so it must be a digit within the combo's
                         // range.
@@ -198,9 +198,9 @@ namespace BarCode
                 case 49:
                     {
                         crownComboBox1.SelectedIndex = 5;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(val.Split(':')[4].Split('.')[0]);
-                        companyPrefix = val.Split(':')[4].Split('.')[1];
-                        itemReference = val.Split(':')[4].Split('.')[2];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                         // SSCC puts its extension digit in front of the serial reference, the same
                         // way SGTIN puts its indicator first. It is split off and used as the
                         // indicator.
@@ -230,10 +230,10 @@ namespace BarCode
                 case 57:
                     {
                         crownComboBox1.SelectedIndex = 15;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(val.Split(':')[4].Split('.')[0]);
-                        companyPrefix = val.Split(':')[4].Split('.')[1];
-                        itemReference = val.Split(':')[4].Split('.')[2];
-                        serialNumber = val.Split(':')[4].Split('.')[3];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                         var binaryArr = binaryEncoding.SGLN195ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(binaryArr);
                         var dd = RensaRelCommon.BitArray2Bytes(binaryArr);
@@ -249,10 +249,10 @@ namespace BarCode
                 case 50:
                     {
                         crownComboBox1.SelectedIndex = 7;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(val.Split(':')[4].Split('.')[0]);
-                        companyPrefix = val.Split(':')[4].Split('.')[1];
-                        itemReference = val.Split(':')[4].Split('.')[2];
-                        serialNumber = val.Split(':')[4].Split('.')[3];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                         var binaryArr = binaryEncoding.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(binaryArr);
                         var dd = RensaRelCommon.BitArray2Bytes(binaryArr);
@@ -268,10 +268,10 @@ namespace BarCode
                 case 51:
                     {
                         crownComboBox1.SelectedIndex = 9;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(val.Split(':')[4].Split('.')[0]);
-                        companyPrefix = val.Split(':')[4].Split('.')[1];
-                        itemReference = val.Split(':')[4].Split('.')[2];
-                        serialNumber = val.Split(':')[4].Split('.')[3];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                         var binaryArr = binaryEncoding.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(binaryArr);
                         var dd = RensaRelCommon.BitArray2Bytes(binaryArr);
@@ -287,10 +287,10 @@ namespace BarCode
                 case 55:
                     {
                         crownComboBox1.SelectedIndex = 16;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(val.Split(':')[4].Split('.')[0]);
-                        companyPrefix = val.Split(':')[4].Split('.')[1];
-                        itemReference = val.Split(':')[4].Split('.')[2];
-                        serialNumber = val.Split(':')[4].Split('.')[3];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                         var binaryArr = binaryEncoding.GRAI170ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(binaryArr);
                         var dd = RensaRelCommon.BitArray2Bytes(binaryArr);
@@ -306,9 +306,9 @@ namespace BarCode
                 case 56:
                     {
                         crownComboBox1.SelectedIndex = 17;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(val.Split(':')[4].Split('.')[0]);
-                        companyPrefix = val.Split(':')[4].Split('.')[1];
-                        itemReference = val.Split(':')[4].Split('.')[2];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                         // GIAI's second field is the asset reference. The serial passed here is
                         // the crownTextBox7 default.
                         var binaryArr = binaryEncoding.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
@@ -326,9 +326,9 @@ namespace BarCode
                 case 52:
                     {
                         crownComboBox1.SelectedIndex = 11;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(val.Split(':')[4].Split('.')[0]);
-                        companyPrefix = val.Split(':')[4].Split('.')[1];
-                        itemReference = val.Split(':')[4].Split('.')[2];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                         var binaryArr = binaryEncoding.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(binaryArr);
                         var dd = RensaRelCommon.BitArray2Bytes(binaryArr);
@@ -348,8 +348,8 @@ namespace BarCode
                         crownComboBox1.SelectedIndex = 1;
                         // GID reads fields 0 and 1. Other schemes start at field 1 because field 0
                         // is their filter.
-                        companyPrefix = val.Split(':')[4].Split('.')[0];
-                        itemReference = val.Split(':')[4].Split('.')[1];
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[0];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[1];
                         var binaryArr = binaryEncoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(binaryArr);
                         var dd = RensaRelCommon.BitArray2Bytes(binaryArr);
@@ -366,9 +366,9 @@ namespace BarCode
                 case 54:
                     {
                         crownComboBox1.SelectedIndex = 14;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(val.Split(':')[4].Split('.')[0]);
-                        companyPrefix = val.Split(':')[4].Split('.')[1];
-                        itemReference = val.Split(':')[4].Split('.')[2];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                         indicator = itemReference.Substring(0, 1);
                         if (itemReference.Length > 1)
                         {
@@ -378,7 +378,7 @@ namespace BarCode
                         {
                             itemReference = "";
                         }
-                        serialNumber = val.Split(':')[4].Split('.')[3];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                         var binaryArr = binaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(binaryArr);
                         var dd = RensaRelCommon.BitArray2Bytes(binaryArr);
@@ -394,9 +394,9 @@ namespace BarCode
                 case 61:
                     {
                         crownComboBox1.SelectedIndex = 34;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(val.Split(':')[4].Split('.')[0]);
-                        companyPrefix = val.Split(':')[4].Split('.')[1];
-                        itemReference = val.Split(':')[4].Split('.')[2];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                         // The first digit of the reference is split off as the indicator, as for
                         // SGTIN. The encoder call below does not take it, but it is still written
                         // to the indicator combo.
@@ -409,7 +409,7 @@ namespace BarCode
                         {
                             itemReference = "";
                         }
-                        serialNumber = val.Split(':')[4].Split('.')[3];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                         var binaryArr = binaryEncoding.CPI_varToBinary(companyPrefix, itemReference, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(binaryArr);
                         var dd = RensaRelCommon.BitArray2Bytes(binaryArr);
@@ -425,9 +425,9 @@ namespace BarCode
                 case 60:
                     {
                         crownComboBox1.SelectedIndex = 23;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(val.Split(':')[4].Split('.')[0]);
-                        companyPrefix = val.Split(':')[4].Split('.')[1];
-                        itemReference = val.Split(':')[4].Split('.')[2];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                         indicator = itemReference.Substring(0, 1);
                         if (itemReference.Length > 1)
                         {
@@ -437,7 +437,7 @@ namespace BarCode
                         {
                             itemReference = "";
                         }
-                        serialNumber = val.Split(':')[4].Split('.')[3];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                         var binaryArr = binaryEncoding.CPI96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(binaryArr);
                         var dd = RensaRelCommon.BitArray2Bytes(binaryArr);
@@ -453,10 +453,10 @@ namespace BarCode
                 case 63:
                     {
                         crownComboBox1.SelectedIndex = 24;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(val.Split(':')[4].Split('.')[0]);
-                        companyPrefix = val.Split(':')[4].Split('.')[1];
-                        itemReference = val.Split(':')[4].Split('.')[2];
-                        serialNumber = val.Split(':')[4].Split('.')[3];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                         var binaryArr = binaryEncoding.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(binaryArr);
                         var dd = RensaRelCommon.BitArray2Bytes(binaryArr);
@@ -472,14 +472,14 @@ namespace BarCode
                 case 59:
                     {
                         crownComboBox1.SelectedIndex = 40;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(val.Split(':')[4].Split('.')[0]);
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                         // The filter is parsed a second time as Int32 and assigned again. The
                         // final combo index equals field 0.
-                        var d = Convert.ToInt32(val.Split(':')[4].Split('.')[0]);
+                        var d = Convert.ToInt32(decodedTagUri.Split(':')[4].Split('.')[0]);
                         crownComboBox7.SelectedIndex = d;
-                        companyPrefix = val.Split(':')[4].Split('.')[1];
-                        itemReference = val.Split(':')[4].Split('.')[2];
-                        serialNumber = val.Split(':')[4].Split('.')[3];
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                         var binaryArr = binaryEncoding.ADI_varToBinary(companyPrefix, itemReference, serialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(binaryArr);
                         var dd = RensaRelCommon.BitArray2Bytes(binaryArr);
@@ -495,12 +495,12 @@ namespace BarCode
                 case 64:
                     {
                         crownComboBox1.SelectedIndex = 37;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(val.Split(':')[4].Split('.')[0]);
-                        companyPrefix = val.Split(':')[4].Split('.')[1];
-                        itemReference = val.Split(':')[4].Split('.')[2];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                         // ITIP reads its serial from field 4, not field 3. Fields 3 and up hold
                         // more than the serial.
-                        serialNumber = val.Split(':')[4].Split('.')[4];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[4];
                         // The literal arguments "0", "10" and "25" are passed as fixed values,
                         // whatever the decoded URI held in field 3.
                         var binaryArr = binaryEncoding.ITIP110ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
@@ -518,10 +518,10 @@ namespace BarCode
                 case 65:
                     {
                         crownComboBox1.SelectedIndex = 38;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(val.Split(':')[4].Split('.')[0]);
-                        companyPrefix = val.Split(':')[4].Split('.')[1];
-                        itemReference = val.Split(':')[4].Split('.')[2];
-                        serialNumber = val.Split(':')[4].Split('.')[4];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[4];
                         var binaryArr = binaryEncoding.ITIP212ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(binaryArr);
                         var dd = RensaRelCommon.BitArray2Bytes(binaryArr);
