@@ -681,7 +681,7 @@ namespace BarCode
             }
 
             // This switch reads the same index as the one above. For Plus cases it can overwrite
-            // str set earlier.
+            // pureUri set earlier.
             int tag_type = crownComboBox1.SelectedIndex;
             switch (tag_type)
             {
