@@ -471,7 +471,7 @@ namespace BarCode
             fClose();
         }
 
-        private void setDatabase(int filter, int indicat, string Prefix, string Item, string checkNum, string serial, bool Toggle, EncodingIndicator encodingIndicator, bool isPlusPlus, string hostname, HostNameEncodingIndicator hostNameEncodingIndicator, string sn_start, int snlength, int sncount, int numberType, int addOrDec, int a)
+        private void setDatabase(int filter, int indicat, string Prefix, string Item, string checkNum, string serial, bool Toggle, EncodingIndicator encodingIndicator, bool isPlusPlus, string hostname, HostNameEncodingIndicator hostNameEncodingIndicator, string sn_start, int snlength, int sncount, int numberType, int addOrDec, int stepping)
         {
             // Both must be positive. A zero serial length or row count generates nothing.
             if (snlength <= 0 || sncount <= 0)
@@ -544,11 +544,11 @@ namespace BarCode
 
                 if (addOrDec == 0)
                 {
-                    sn_start_int += a;
+                    sn_start_int += stepping;
                 }
                 else
                 {
-                    sn_start_int -= a;
+                    sn_start_int -= stepping;
                 }
                 string final = "";
                 _sscc96 = rensaRelBinaryEncoding.SSCC96ToBinary(Prefix, _serial,
@@ -559,24 +559,24 @@ namespace BarCode
                 string decodeStr = rensaRelBinaryDecoding.DeCodingSSCC96(gs1Bytes);
                 // The decoded text must have at least five ':'-separated fields, and the fifth
                 // must contain a '.'. Otherwise Split indexing throws.
-                string iKnow = decodeStr.Split(':')[4].Split('.')[0];
-                string iDontKnow = decodeStr.Split(':')[4].Split('.')[1];
+                string companyPrefix = decodeStr.Split(':')[4].Split('.')[0];
+                string serialReference = decodeStr.Split(':')[4].Split('.')[1];
 
                 // The first digit after the '.' is taken as the extension digit. It leads the SSCC
                 // ahead of the company prefix.
-                string indicator = iDontKnow.Substring(0, 1);
-                if (iDontKnow.Length > 1)
+                string indicator = serialReference.Substring(0, 1);
+                if (serialReference.Length > 1)
                 {
-                    iDontKnow = iDontKnow.Substring(1, iDontKnow.Length - 1);
+                    serialReference = serialReference.Substring(1, serialReference.Length - 1);
                 }
                 else
                 {
-                    iDontKnow = "";
+                    serialReference = "";
                 }
                 // The check digit is the GS1 mod-10 digit over the 17 data digits, and it
                 // completes the 18-digit SSCC.
-                checkNum = ZintNet.CheckSum.Mod10CheckDigit((indicator + iKnow + iDontKnow).ToCharArray()).ToString();
-                string decodeUrl = "https://id.gs1.org/00/" + indicator + iKnow + iDontKnow + checkNum;
+                checkNum = ZintNet.CheckSum.Mod10CheckDigit((indicator + companyPrefix + serialReference).ToCharArray()).ToString();
+                string decodeUrl = "https://id.gs1.org/00/" + indicator + companyPrefix + serialReference + checkNum;
                 string bstr = RensaRelCommon.BitArray2BinaryString(_sscc96);
         
                 final = RensaRelCommon.BitArray2HexString(_sscc96);
@@ -587,7 +587,7 @@ namespace BarCode
                         drivers.RensaRelGS1DigitalLinkHeader.GS1DigitalLinkEncodingIndicator.VariableLength7bitASCII,
                         drivers.RensaRelGS1DigitalLinkHeader.CompressionType.Fully);
            
-                final += Global.g_fm.sp + "(00)" + indicator + iKnow + iDontKnow +  checkNum;
+                final += Global.g_fm.sp + "(00)" + indicator + companyPrefix + serialReference +  checkNum;
 
                 Global.g_fm.contentList.Add(final);
                 // contentList was cleared above, so index i here is the row just added.
