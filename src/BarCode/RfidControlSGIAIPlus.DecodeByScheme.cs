@@ -40,7 +40,7 @@ namespace BarCode
             // This decoder text is always shown on the middle line of crownTextBox3. For the
             // extended formats it also becomes one of the two URI lines, because those cases build
             // no URI of their own.
-            string str111111 = rensaRelBinaryDecoding.DeCoding(bytes1, ePCT);
+            string decodedPureUri = rensaRelBinaryDecoding.DeCoding(bytes1, ePCT);
             RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string str11 = "", str2 = "";
             // str3, str4 and str5 start with the current text box values. A scheme that parses
@@ -50,10 +50,10 @@ namespace BarCode
             string str3 = crownTextBox4.Text.ToString();
             string str4 = crownTextBox5.Text.ToString();
             string str5 = crownTextBox7.Text.ToString();
-            string str91 = (crownComboBox6.SelectedIndex).ToString();
-            // str33 holds the single leading digit split off the second field in the SGTIN and
+            string formIndicator = (crownComboBox6.SelectedIndex).ToString();
+            // indicator holds the single leading digit split off the second field in the SGTIN and
             // SSCC schemes, and "0" in the CPI schemes. It stays empty for all other schemes.
-            string str33 = "";
+            string indicator = "";
             // Each parsing case has the same order. It picks the scheme entry in crownComboBox1,
             // sets the filter in crownComboBox7 from field 0, re-encodes the parsed fields, then
             // writes the fields and the results back to the form. The URI switches further down
@@ -167,9 +167,9 @@ namespace BarCode
                     str4 = strTag1.Split(':')[4].Split('.')[2];
                     // SGTIN item references carry a leading indicator digit. It goes to
                     // crownComboBox6 and is passed to the encoder separately. For example, item
-                    // reference "812345" gives str33 "8" and str4 "12345". Substring(0, 1) throws
+                    // reference "812345" gives indicator "8" and str4 "12345". Substring(0, 1) throws
                     // if field 2 is empty.
-                    str33 = str4.Substring(0, 1);
+                    indicator = str4.Substring(0, 1);
                     // If field 2 is exactly one digit, it is only the indicator. The item
                     // reference text then becomes empty instead of Substring being called with a
                     // zero-length tail.
@@ -182,7 +182,7 @@ namespace BarCode
                         str4 = "";
                     }
                     str5 = strTag1.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArraysgtin96 = rensaRelBinaryEncoding.SGTIN96ToBinary(str3, str4, str33, str5, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray hFFFFBitArraysgtin96 = rensaRelBinaryEncoding.SGTIN96ToBinary(str3, str4, indicator, str5, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArraysgtin96);
                     byte[] absgtin96 = RensaRelCommon.BitArray2Bytes(hFFFFBitArraysgtin96);
                     str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArraysgtin96);
@@ -194,7 +194,7 @@ namespace BarCode
                     // throws FormatException. A digit beyond the item count throws
                     // ArgumentOutOfRangeException. The URI builders later put this index back in
                     // front of crownTextBox5, which rebuilds "812345" from "8" and "12345".
-                    crownComboBox6.SelectedIndex = Convert.ToInt32(str33);
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
                     crownTextBox9.Text = str2;
                     crownTextBox10.Text = str11;
                     break;
@@ -204,7 +204,7 @@ namespace BarCode
                     str3 = strTag1.Split(':')[4].Split('.')[1];
                     str4 = strTag1.Split(':')[4].Split('.')[2];
                     // The same indicator split as SGTIN applies to the SSCC serial reference.
-                    str33 = str4.Substring(0, 1);
+                    indicator = str4.Substring(0, 1);
                     if (str4.Length > 1)
                     {
                         str4 = str4.Substring(1, str4.Length - 1);
@@ -216,7 +216,7 @@ namespace BarCode
                     
                     // SSCC has no third field. str5 is the text box value read at the top, not a
                     // value from the tag.
-                    BitArray hFFFFBitArraysscc96 = rensaRelBinaryEncoding.SSCC96ToBinary(str3, str4, str33, str5, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray hFFFFBitArraysscc96 = rensaRelBinaryEncoding.SSCC96ToBinary(str3, str4, indicator, str5, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                     str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArraysscc96);
                     byte[] sscc96Bytes = RensaRelCommon.BitArray2Bytes(hFFFFBitArraysscc96);
                     str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArraysscc96);
@@ -224,7 +224,7 @@ namespace BarCode
                     crownTextBox4.Text = str3;
                     crownTextBox5.Text = str4;
                     crownTextBox7.Text = str5;
-                    crownComboBox6.SelectedIndex = Convert.ToInt32(str33);
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
                     crownTextBox9.Text = str2;
                     crownTextBox10.Text = str11;
                     break;
@@ -355,7 +355,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
                     str3 = strTag1.Split(':')[4].Split('.')[1];
                     str4 = strTag1.Split(':')[4].Split('.')[2];
-                    str33 = str4.Substring(0, 1);
+                    indicator = str4.Substring(0, 1);
                     if (str4.Length > 1)
                     {
                         str4 = str4.Substring(1, str4.Length - 1);
@@ -365,14 +365,14 @@ namespace BarCode
                         str4 = "";
                     }
                     str5 = strTag1.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArraysgtin198 = rensaRelBinaryEncoding.SGTIN198ToBinary(str3, str4, str33, str5, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray hFFFFBitArraysgtin198 = rensaRelBinaryEncoding.SGTIN198ToBinary(str3, str4, indicator, str5, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArraysgtin198);
                     byte[] absgtin198 = RensaRelCommon.BitArray2Bytes(hFFFFBitArraysgtin198);
                     str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArraysgtin198);
                     crownTextBox4.Text = str3;
                     crownTextBox5.Text = str4;
                     crownTextBox7.Text = str5;
-                    crownComboBox6.SelectedIndex = Convert.ToInt32(str33);
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
                     crownTextBox9.Text = str2;
                     crownTextBox10.Text = str11;
                     break;
@@ -381,7 +381,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
                     str3 = strTag1.Split(':')[4].Split('.')[1];
                     str4 = strTag1.Split(':')[4].Split('.')[2];
-                    str33 = "0";
+                    indicator = "0";
                     str5 = strTag1.Split(':')[4].Split('.')[3];
                     BitArray hFFFFBitArrayGiaicpivar = rensaRelBinaryEncoding.CPI_varToBinary(str3, str4, str5, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGiaicpivar);
@@ -390,7 +390,7 @@ namespace BarCode
                     crownTextBox4.Text = str3;
                     crownTextBox5.Text = str4;
                     crownTextBox7.Text = str5;
-                    crownComboBox6.SelectedIndex = Convert.ToInt32(str33);
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
                     crownTextBox9.Text = str2;
                     crownTextBox10.Text = str11;
                     break;
@@ -399,16 +399,16 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
                     str3 = strTag1.Split(':')[4].Split('.')[1];
                     str4 = strTag1.Split(':')[4].Split('.')[2];
-                    str33 = "0";
+                    indicator = "0";
                     str5 = strTag1.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArrayGiaicpi = rensaRelBinaryEncoding.CPI96ToBinary(str3, str4, str33, str5, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray hFFFFBitArrayGiaicpi = rensaRelBinaryEncoding.CPI96ToBinary(str3, str4, indicator, str5, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGiaicpi);
                     byte[] byteGiaicpi = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGiaicpi);
                     str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGiaicpi);
                     crownTextBox4.Text = str3;
                     crownTextBox5.Text = str4;
                     crownTextBox7.Text = str5;
-                    crownComboBox6.SelectedIndex = Convert.ToInt32(str33);
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
                     crownTextBox9.Text = str2;
                     crownTextBox10.Text = str11;
                     break;
@@ -652,47 +652,47 @@ crownComboBox6.SelectedIndex.ToString()
                 // the fields. The second switch assigns them again for most of these indices, so
                 // the final values come from that switch.
                 case 25:
-                    strPure = str111111;
+                    strPure = decodedPureUri;
                     strReal = strTag1;
                     break;
                 case 26:
-                    strPure = str111111;
+                    strPure = decodedPureUri;
                     strReal = strTag1;
                     break;
                 case 27:
-                    strPure = str111111;
+                    strPure = decodedPureUri;
                     strReal = strTag1;
                     break;
                 case 28:
-                    strPure = str111111;
+                    strPure = decodedPureUri;
                     strReal = strTag1;
                     break;
                 case 29:
-                    strPure = str111111;
+                    strPure = decodedPureUri;
                     strReal = strTag1;
                     break;
                 case 30:
-                    strPure = str111111;
+                    strPure = decodedPureUri;
                     strReal = strTag1;
                     break;
                 case 31:
-                    strPure = str111111;
+                    strPure = decodedPureUri;
                     strReal = strTag1;
                     break;
                 case 32:
-                    strPure = str111111;
+                    strPure = decodedPureUri;
                     strReal = strTag1;
                     break;
                 case 33:
-                    strPure = str111111;
+                    strPure = decodedPureUri;
                     strReal = strTag1;
                     break;
                 case 35:
-                    strPure = str111111;
+                    strPure = decodedPureUri;
                     strReal = strTag1;
                     break;
                 case 36:
-                    strPure = str111111;
+                    strPure = decodedPureUri;
                     strReal = strTag1;
                     break;
                 case 38:
@@ -704,7 +704,7 @@ crownComboBox6.SelectedIndex.ToString()
                     strPure ="urn:epc:id:itip-110:"+crownTextBox4.Text + "." + crownTextBox5.Text + "1025"+ crownTextBox7.Text;
                     break;
                 case 39:
-                    strPure = str111111;
+                    strPure = decodedPureUri;
                     strReal = strTag1;
                     break;
                 case 34:
@@ -806,45 +806,45 @@ crownComboBox6.SelectedIndex.ToString()
                 // extended-format indices.
                 case 25:
                     strPure = strTag1;
-                    strReal = str111111;
+                    strReal = decodedPureUri;
                     break;
                 case 26:
-                    strPure = str111111;
+                    strPure = decodedPureUri;
                     strReal = strTag1;
                     break;
                 case 27:
-                    strPure = str111111;
+                    strPure = decodedPureUri;
                     strReal = strTag1;
                     break;
                 case 28:
-                    strPure = str111111;
+                    strPure = decodedPureUri;
                     strReal = strTag1;
                     break;
                 case 29:
-                    strPure = str111111;
+                    strPure = decodedPureUri;
                     strReal = strTag1;
                     break;
                 case 30:
-                    strPure = str111111;
+                    strPure = decodedPureUri;
                     strReal = strTag1;
                     break;
                 case 31:
-                    strPure = str111111;
+                    strPure = decodedPureUri;
                     strReal = strTag1;
                     break;
                 case 32:
-                    strPure = str111111;
+                    strPure = decodedPureUri;
                     strReal = strTag1;
                     break;
                 case 34:
                     strReal = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 35:
-                    strPure = str111111;
+                    strPure = decodedPureUri;
                     strReal = strTag1;
                     break;
                 case 36:
-                    strPure = str111111;
+                    strPure = decodedPureUri;
                     strReal = strTag1;
                     break;
                 case 37:
@@ -854,7 +854,7 @@ crownComboBox6.SelectedIndex.ToString()
                     strReal = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
-                    strPure = str111111;
+                    strPure = decodedPureUri;
                     strReal = strTag1;
                     break;
                 case 40:
@@ -864,7 +864,7 @@ crownComboBox6.SelectedIndex.ToString()
             // The output has three lines in fixed order: the pure URI, the decoder text, and the
             // tag URI. Any of the lines can be empty, but the line breaks are always written, so
             // the positions stay stable.
-            crownTextBox3.Text = strPure + Environment.NewLine + str111111 + Environment.NewLine + strReal;
+            crownTextBox3.Text = strPure + Environment.NewLine + decodedPureUri + Environment.NewLine + strReal;
         }
     }
 }
