@@ -28,7 +28,7 @@ namespace BarCode
             string LableEPC2purels = rensaRelBinaryDecoding.DeCoding(myBytes, ePCT);
             //显示到界面
             RensaRelBinaryEncoding encoding = new RensaRelBinaryEncoding();
-            string str = "";
+            string bitStr = "";
             string hex = "";
             // These locals start from the current text boxes, so a case that never reassigns one
             // keeps what the user last typed. The GSRN, GSRNP and GIAI cases rely on this for
@@ -36,12 +36,12 @@ namespace BarCode
             string txtbox4 = crownTextBox4.Text;
             string txtbox5 = crownTextBox5.Text;
             string txtbox7 = crownTextBox7.Text;
-            string filterstr1;
-            string filterstr2;
-            // filterstr1 is computed but never read. The filter digit actually used comes from
-            // filterstr2 inside the individual cases.
+            string formIndicator;
+            string indicator;
+            // formIndicator is computed but never read. The indicator digit actually used comes from
+            // indicator inside the individual cases.
             var filtervalue = crownComboBox6.SelectedIndex;
-            filterstr1 = filtervalue.ToString();
+            formIndicator = filtervalue.ToString();
             switch (ePCT)
             {
                 // Each fixed-length case follows the same pattern. It selects the scheme index,
@@ -64,7 +64,7 @@ namespace BarCode
 
                     BitArray BitArrayGDTI174 = encoding.GDTI174ToBinary(txtbox4, txtbox5, txtbox7,
                         (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                    str = RensaRelCommon.BitArray2BinaryString(BitArrayGDTI174);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(BitArrayGDTI174);
                     byte[] aa = RensaRelCommon.BitArray2Bytes(BitArrayGDTI174);
                     hex = RensaRelCommon.BitArray2HexString(BitArrayGDTI174);
 
@@ -78,7 +78,7 @@ namespace BarCode
                     // otherwise stay selected.
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hex;
-                    this.crownTextBox10.Text = str;
+                    this.crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.GDTI113:
                     this.crownComboBox1.SelectedIndex = 19;
@@ -89,7 +89,7 @@ namespace BarCode
 
                     BitArray BitArrayGDTI113 = encoding.GDTI113ToBinary(txtbox4, txtbox5, txtbox7,
                         (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                    str = RensaRelCommon.BitArray2BinaryString(BitArrayGDTI113);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(BitArrayGDTI113);
                     byte[] aa1 = RensaRelCommon.BitArray2Bytes(BitArrayGDTI113);
                     hex = RensaRelCommon.BitArray2HexString(BitArrayGDTI113);
 
@@ -100,7 +100,7 @@ namespace BarCode
 
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hex;
-                    this.crownTextBox10.Text = str;
+                    this.crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.GDTI96:
                     this.crownComboBox1.SelectedIndex = 18;
@@ -111,7 +111,7 @@ namespace BarCode
 
                     BitArray BitArrayGDTI96 = encoding.GDTI96ToBinary(txtbox4, txtbox5, txtbox7,
                         (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                    str = RensaRelCommon.BitArray2BinaryString(BitArrayGDTI96);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(BitArrayGDTI96);
                     byte[] aa3 = RensaRelCommon.BitArray2Bytes(BitArrayGDTI96);
                     hex = RensaRelCommon.BitArray2HexString(BitArrayGDTI96);
 
@@ -122,7 +122,7 @@ namespace BarCode
 
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hex;
-                    this.crownTextBox10.Text = str;
+                    this.crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.GSRN96:
                     // The GSRN field list has only two dot parts after the filter, so txtbox7 is
@@ -134,7 +134,7 @@ namespace BarCode
 
                     BitArray BitArrayGSRN96 = encoding.GSRN96ToBinary(txtbox4, txtbox5, txtbox7,
                         (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
-                    str = RensaRelCommon.BitArray2BinaryString(BitArrayGSRN96);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(BitArrayGSRN96);
                     byte[] aa5 = RensaRelCommon.BitArray2Bytes(BitArrayGSRN96);
                     hex = RensaRelCommon.BitArray2HexString(BitArrayGSRN96);
 
@@ -144,7 +144,7 @@ namespace BarCode
 
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hex;
-                    this.crownTextBox10.Text = str;
+                    this.crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.GSRNP96:
                     this.crownComboBox1.SelectedIndex = 22;
@@ -154,7 +154,7 @@ namespace BarCode
 
                     BitArray BitArrayGSRNP96 = encoding.GSRNPToBinary(txtbox4, txtbox5, txtbox7,
                         (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
-                    str = RensaRelCommon.BitArray2BinaryString(BitArrayGSRNP96);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(BitArrayGSRNP96);
                     byte[] aa6 = RensaRelCommon.BitArray2Bytes(BitArrayGSRNP96);
                     hex = RensaRelCommon.BitArray2HexString(BitArrayGSRNP96);
 
@@ -164,7 +164,7 @@ namespace BarCode
 
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hex;
-                    this.crownTextBox10.Text = str;
+                    this.crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.SGTIN96:
                     // SGTIN96 is selected as index 3, and index 3 produces the sgtin-96 URIs in
@@ -174,10 +174,10 @@ namespace BarCode
                     txtbox4 = LableEPC2tagformat.Split(':')[4].Split('.')[1];
                     txtbox5 = LableEPC2tagformat.Split(':')[4].Split('.')[2];
                     // In SGTIN the first digit of the second field is the indicator digit. It is
-                    // split off into filterstr2 and shown in crownComboBox6, and the rest becomes
+                    // split off into indicator and shown in crownComboBox6, and the rest becomes
                     // the item reference. Example: "0614141.812345.6789" gives indicator "8", item
                     // "12345" and serial "6789". Substring(0, 1) throws on an empty field.
-                    filterstr2 = txtbox5.Substring(0, 1);
+                    indicator = txtbox5.Substring(0, 1);
                     // If the field is a single digit, the item reference becomes empty instead of
                     // calling Substring past the end.
                     if (txtbox5.Length > 1)
@@ -191,9 +191,9 @@ namespace BarCode
 
                     txtbox7 = LableEPC2tagformat.Split(':')[4].Split('.')[3];
 
-                    BitArray BitArraySGTIN96 = encoding.SGTIN96ToBinary(txtbox4, txtbox5, filterstr2, txtbox7,
+                    BitArray BitArraySGTIN96 = encoding.SGTIN96ToBinary(txtbox4, txtbox5, indicator, txtbox7,
                         (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
-                    str = RensaRelCommon.BitArray2BinaryString(BitArraySGTIN96);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(BitArraySGTIN96);
                     byte[] aa2 = RensaRelCommon.BitArray2Bytes(BitArraySGTIN96);
                     hex = RensaRelCommon.BitArray2HexString(BitArraySGTIN96);
 
@@ -204,10 +204,10 @@ namespace BarCode
                     // The indicator digit doubles as a combo index, so it must be a digit that is
                     // within the combo's range. The URI builders later concatenate this index
                     // straight in front of crownTextBox5 to rebuild the original field.
-                    this.crownComboBox6.SelectedIndex = Convert.ToInt32(filterstr2);
+                    this.crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
 
                     this.crownTextBox9.Text = hex;
-                    this.crownTextBox10.Text = str;
+                    this.crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.SSCC96:
                     this.crownComboBox1.SelectedIndex = 5;
@@ -216,7 +216,7 @@ namespace BarCode
                     txtbox5 = LableEPC2tagformat.Split(':')[4].Split('.')[2];
                     // SSCC splits its extension digit off the serial reference the same way the
                     // SGTIN case splits its indicator digit.
-                    filterstr2 = txtbox5.Substring(0, 1);
+                    indicator = txtbox5.Substring(0, 1);
                     if (txtbox5.Length > 1)
                     {
                         txtbox5 = txtbox5.Substring(1, txtbox5.Length - 1);
@@ -227,9 +227,9 @@ namespace BarCode
                     }
                     // SSCC has no third field, so txtbox7 is passed unchanged from the form and
                     // then written back to it.
-                    BitArray BitArraySSCC96 = encoding.SSCC96ToBinary(txtbox4, txtbox5, filterstr2, txtbox7,
+                    BitArray BitArraySSCC96 = encoding.SSCC96ToBinary(txtbox4, txtbox5, indicator, txtbox7,
                         (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
-                    str = RensaRelCommon.BitArray2BinaryString(BitArraySSCC96);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(BitArraySSCC96);
                     byte[] aa4 = RensaRelCommon.BitArray2Bytes(BitArraySSCC96);
                     hex = RensaRelCommon.BitArray2HexString(BitArraySSCC96);
 
@@ -237,9 +237,9 @@ namespace BarCode
                     this.crownTextBox5.Text = txtbox5;
                     this.crownTextBox7.Text = txtbox7;
 
-                    this.crownComboBox6.SelectedIndex = Convert.ToInt32(filterstr2);
+                    this.crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
                     this.crownTextBox9.Text = hex;
-                    this.crownTextBox10.Text = str;
+                    this.crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.SGLN195:
                     this.crownComboBox1.SelectedIndex = 15;
@@ -250,7 +250,7 @@ namespace BarCode
 
                     BitArray BitArraySGLN195 = encoding.SGLN195ToBinary(txtbox4, txtbox5, txtbox7,
                         (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
-                    str = RensaRelCommon.BitArray2BinaryString(BitArraySGLN195);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(BitArraySGLN195);
                     byte[] aa8 = RensaRelCommon.BitArray2Bytes(BitArraySGLN195);
                     hex = RensaRelCommon.BitArray2HexString(BitArraySGLN195);
 
@@ -260,7 +260,7 @@ namespace BarCode
 
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hex;
-                    this.crownTextBox10.Text = str;
+                    this.crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.SGLN96:
                     // SGLN96 uses index 7 and SGLN195 uses index 15. The URI switches treat 6 and
@@ -273,7 +273,7 @@ namespace BarCode
 
                     BitArray BitArraySGLN96 = encoding.SGLN96ToBinary(txtbox4, txtbox5, txtbox7,
                         (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
-                    str = RensaRelCommon.BitArray2BinaryString(BitArraySGLN96);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(BitArraySGLN96);
                     byte[] aa7 = RensaRelCommon.BitArray2Bytes(BitArraySGLN96);
                     hex = RensaRelCommon.BitArray2HexString(BitArraySGLN96);
 
@@ -283,7 +283,7 @@ namespace BarCode
 
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hex;
-                    this.crownTextBox10.Text = str;
+                    this.crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.GRAI96:
                     this.crownComboBox1.SelectedIndex = 9;
@@ -294,7 +294,7 @@ namespace BarCode
 
                     BitArray BitArrayGRAI96 = encoding.GRAI96ToBinary(txtbox4, txtbox5, txtbox7,
                         (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
-                    str = RensaRelCommon.BitArray2BinaryString(BitArrayGRAI96);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(BitArrayGRAI96);
                     byte[] aa9 = RensaRelCommon.BitArray2Bytes(BitArrayGRAI96);
                     hex = RensaRelCommon.BitArray2HexString(BitArrayGRAI96);
 
@@ -304,7 +304,7 @@ namespace BarCode
 
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hex;
-                    this.crownTextBox10.Text = str;
+                    this.crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.GRAI170:
                     this.crownComboBox1.SelectedIndex = 16;
@@ -315,7 +315,7 @@ namespace BarCode
 
                     BitArray BitArrayGRAI170 = encoding.GRAI170ToBinary(txtbox4, txtbox5, txtbox7,
                         (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
-                    str = RensaRelCommon.BitArray2BinaryString(BitArrayGRAI170);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(BitArrayGRAI170);
                     byte[] aa10 = RensaRelCommon.BitArray2Bytes(BitArrayGRAI170);
                     hex = RensaRelCommon.BitArray2HexString(BitArrayGRAI170);
 
@@ -325,7 +325,7 @@ namespace BarCode
 
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hex;
-                    this.crownTextBox10.Text = str;
+                    this.crownTextBox10.Text = bitStr;
                     break;
                 // GIAI has a single asset reference after the company prefix, so only two fields
                 // are parsed, and txtbox7 keeps its previous value.
@@ -337,7 +337,7 @@ namespace BarCode
 
                     BitArray BitArrayGIAI202 = encoding.GIAI202ToBinary(txtbox4, txtbox5, txtbox7,
                         (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
-                    str = RensaRelCommon.BitArray2BinaryString(BitArrayGIAI202);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(BitArrayGIAI202);
                     byte[] aa11 = RensaRelCommon.BitArray2Bytes(BitArrayGIAI202);
                     hex = RensaRelCommon.BitArray2HexString(BitArrayGIAI202);
 
@@ -347,7 +347,7 @@ namespace BarCode
 
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hex;
-                    this.crownTextBox10.Text = str;
+                    this.crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.GIAI96:
                     this.crownComboBox1.SelectedIndex = 11;
@@ -357,7 +357,7 @@ namespace BarCode
 
                     BitArray BitArrayGIAI96 = encoding.GIAI96ToBinary(txtbox4, txtbox5, txtbox7,
                         (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
-                    str = RensaRelCommon.BitArray2BinaryString(BitArrayGIAI96);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(BitArrayGIAI96);
                     byte[] aa12 = RensaRelCommon.BitArray2Bytes(BitArrayGIAI96);
                     hex = RensaRelCommon.BitArray2HexString(BitArrayGIAI96);
 
@@ -367,7 +367,7 @@ namespace BarCode
 
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hex;
-                    this.crownTextBox10.Text = str;
+                    this.crownTextBox10.Text = bitStr;
                     break;
                 // GID has no filter field, so the field list starts directly at dot part 0, and
                 // the filter combo is forced to 0 below.
@@ -379,7 +379,7 @@ namespace BarCode
                     txtbox7 = LableEPC2tagformat.Split(':')[4].Split('.')[2];
 
                     BitArray BitArrayGID96 = encoding.GID96ToBinary(txtbox4, txtbox5, txtbox7);
-                    str = RensaRelCommon.BitArray2BinaryString(BitArrayGID96);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(BitArrayGID96);
                     byte[] aa13 = RensaRelCommon.BitArray2Bytes(BitArrayGID96);
                     hex = RensaRelCommon.BitArray2HexString(BitArrayGID96);
 
@@ -390,14 +390,14 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = 0;
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hex;
-                    this.crownTextBox10.Text = str;
+                    this.crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.SGTIN198:
                     this.crownComboBox1.SelectedIndex = 14;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(LableEPC2tagformat.Split(':')[4].Split('.')[0]);
                     txtbox4 = LableEPC2tagformat.Split(':')[4].Split('.')[1];
                     txtbox5 = LableEPC2tagformat.Split(':')[4].Split('.')[2];
-                    filterstr2 = txtbox5.Substring(0, 1);
+                    indicator = txtbox5.Substring(0, 1);
                     if (txtbox5.Length > 1)
                     {
                         txtbox5 = txtbox5.Substring(1, txtbox5.Length - 1);
@@ -408,9 +408,9 @@ namespace BarCode
                     }
                     txtbox7 = LableEPC2tagformat.Split(':')[4].Split('.')[3];
 
-                    BitArray BitArraySGTIN198 = encoding.SGTIN198ToBinary(txtbox4, txtbox5, filterstr2, txtbox7,
+                    BitArray BitArraySGTIN198 = encoding.SGTIN198ToBinary(txtbox4, txtbox5, indicator, txtbox7,
                         (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
-                    str = RensaRelCommon.BitArray2BinaryString(BitArraySGTIN198);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(BitArraySGTIN198);
                     byte[] aa14 = RensaRelCommon.BitArray2Bytes(BitArraySGTIN198);
                     hex = RensaRelCommon.BitArray2HexString(BitArraySGTIN198);
 
@@ -418,22 +418,22 @@ namespace BarCode
                     this.crownTextBox5.Text = txtbox5;
                     this.crownTextBox7.Text = txtbox7;
 
-                    this.crownComboBox6.SelectedIndex = Convert.ToInt32(filterstr2);
+                    this.crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
 
                     this.crownTextBox9.Text = hex;
-                    this.crownTextBox10.Text = str;
+                    this.crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.CPIVar:
                     this.crownComboBox1.SelectedIndex = 34;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(LableEPC2tagformat.Split(':')[4].Split('.')[0]);
                     txtbox4 = LableEPC2tagformat.Split(':')[4].Split('.')[1];
                     txtbox5 = LableEPC2tagformat.Split(':')[4].Split('.')[2];
-                    filterstr2 = "0";
+                    indicator = "0";
                     txtbox7 = LableEPC2tagformat.Split(':')[4].Split('.')[3];
 
                     BitArray BitArrayCPIVar = encoding.CPI_varToBinary(txtbox4, txtbox5, txtbox7,
                         (CPIFilterValue)this.crownComboBox7.SelectedIndex);
-                    str = RensaRelCommon.BitArray2BinaryString(BitArrayCPIVar);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(BitArrayCPIVar);
                     byte[] aa15 = RensaRelCommon.BitArray2Bytes(BitArrayCPIVar);
                     hex = RensaRelCommon.BitArray2HexString(BitArrayCPIVar);
 
@@ -441,21 +441,21 @@ namespace BarCode
                     this.crownTextBox5.Text = txtbox5;
                     this.crownTextBox7.Text = txtbox7;
 
-                    this.crownComboBox6.SelectedIndex = Convert.ToInt32(filterstr2);
+                    this.crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
                     this.crownTextBox9.Text = hex;
-                    this.crownTextBox10.Text = str;
+                    this.crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.CPI96:
                     this.crownComboBox1.SelectedIndex = 23;
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(LableEPC2tagformat.Split(':')[4].Split('.')[0]);
                     txtbox4 = LableEPC2tagformat.Split(':')[4].Split('.')[1];
                     txtbox5 = LableEPC2tagformat.Split(':')[4].Split('.')[2];
-                    filterstr2 = "0";
+                    indicator = "0";
                     txtbox7 = LableEPC2tagformat.Split(':')[4].Split('.')[3];
 
-                    BitArray BitArrayCPI96 = encoding.CPI96ToBinary(txtbox4, txtbox5, filterstr2, txtbox7,
+                    BitArray BitArrayCPI96 = encoding.CPI96ToBinary(txtbox4, txtbox5, indicator, txtbox7,
                         (CPIFilterValue)this.crownComboBox7.SelectedIndex);
-                    str = RensaRelCommon.BitArray2BinaryString(BitArrayCPI96);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(BitArrayCPI96);
                     byte[] aa16 = RensaRelCommon.BitArray2Bytes(BitArrayCPI96);
                     hex = RensaRelCommon.BitArray2HexString(BitArrayCPI96);
 
@@ -463,9 +463,9 @@ namespace BarCode
                     this.crownTextBox5.Text = txtbox5;
                     this.crownTextBox7.Text = txtbox7;
 
-                    this.crownComboBox6.SelectedIndex = Convert.ToInt32(filterstr2);
+                    this.crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
                     this.crownTextBox9.Text = hex;
-                    this.crownTextBox10.Text = str;
+                    this.crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.SGCN96:
                     this.crownComboBox1.SelectedIndex = 24;
@@ -476,7 +476,7 @@ namespace BarCode
 
                     BitArray BitArraySGCN96 = encoding.SGCN96ToBinary(txtbox4, txtbox5, txtbox7,
                         (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
-                    str = RensaRelCommon.BitArray2BinaryString(BitArraySGCN96);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(BitArraySGCN96);
                     byte[] aa17 = RensaRelCommon.BitArray2Bytes(BitArraySGCN96);
                     hex = RensaRelCommon.BitArray2HexString(BitArraySGCN96);
 
@@ -486,7 +486,7 @@ namespace BarCode
 
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hex;
-                    this.crownTextBox10.Text = str;
+                    this.crownTextBox10.Text = bitStr;
                     break;
                 // The filter index is set twice to the same parsed value. The second assignment
                 // uses Convert.ToInt32, and the two give the same value for valid input.
@@ -503,7 +503,7 @@ namespace BarCode
 
                     BitArray BitArraySylaVan = encoding.ADI_varToBinary(txtbox4, txtbox5, txtbox7,
                         (ADIFilterValue)this.crownComboBox7.SelectedIndex);
-                    str = RensaRelCommon.BitArray2BinaryString(BitArraySylaVan);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(BitArraySylaVan);
                     byte[] aa19 = RensaRelCommon.BitArray2Bytes(BitArraySylaVan);
                     hex = RensaRelCommon.BitArray2HexString(BitArraySylaVan);
 
@@ -513,7 +513,7 @@ namespace BarCode
 
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hex;
-                    this.crownTextBox10.Text = str;
+                    this.crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.ITIP110:
                     this.crownComboBox1.SelectedIndex = 37;
@@ -526,7 +526,7 @@ namespace BarCode
                     txtbox7 = LableEPC2tagformat.Split(':')[4].Split('.')[4];
                     BitArray BitArrayITIP110 = encoding.ITIP110ToBinary(txtbox4, txtbox5, "0", "10", "25", txtbox7,
                         (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
-                    str = RensaRelCommon.BitArray2BinaryString(BitArrayITIP110);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(BitArrayITIP110);
                     byte[] aa20 = RensaRelCommon.BitArray2Bytes(BitArrayITIP110);
                     hex = RensaRelCommon.BitArray2HexString(BitArrayITIP110);
 
@@ -536,7 +536,7 @@ namespace BarCode
 
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hex;
-                    this.crownTextBox10.Text = str;
+                    this.crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.ITIP212:
                     // Index 38 is ITIP212's selection, and the URI switches format it with the
@@ -548,7 +548,7 @@ namespace BarCode
                     txtbox7 = LableEPC2tagformat.Split(':')[4].Split('.')[4];
                     BitArray BitArrayITIP212 = encoding.ITIP212ToBinary(txtbox4, txtbox5, "0", "10", "25", txtbox7,
                         (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
-                    str = RensaRelCommon.BitArray2BinaryString(BitArrayITIP212);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(BitArrayITIP212);
                     byte[] aa21 = RensaRelCommon.BitArray2Bytes(BitArrayITIP212);
                     hex = RensaRelCommon.BitArray2HexString(BitArrayITIP212);
 
@@ -558,7 +558,7 @@ namespace BarCode
 
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox9.Text = hex;
-                    this.crownTextBox10.Text = str;
+                    this.crownTextBox10.Text = bitStr;
                     break;
                 // The Plus schemes are not parsed into fields. The raw hex is shown as entered,
                 // and the identity and tag URIs come straight from the decoder results in the
@@ -622,11 +622,11 @@ namespace BarCode
                     this.crownCheckBox2.Checked = true;
                     break;
             }
-            // str1 is the identity-URI line and str2 is the tag-URI line. Both are built from the
+            // pureUri is the identity-URI line and tagUri is the tag-URI line. Both are built from the
             // form controls, not from the decoder output, so they reflect the values after
             // re-encoding.
-            string str1 = ""; //URL
-            string str2 = ""; //标签格式
+            string pureUri = ""; //URL
+            string tagUri = ""; //标签格式
             int typeindex;
             typeindex = this.crownComboBox1.SelectedIndex;
             // The first switch builds the identity URI from the selected scheme index, and the
@@ -635,7 +635,7 @@ namespace BarCode
             switch (typeindex)
             {
                 case 1:
-                    str1 = "urn:epc:id:gid:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:gid:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
@@ -643,179 +643,179 @@ namespace BarCode
                     // The indicator or extension digit is concatenated before the item reference
                     // to undo the split made while decoding. Example: indicator 8 and item "12345"
                     // give "812345".
-                    str1 = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + '.' +
                            crownComboBox6.SelectedIndex + crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 3:
-                    str1 = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + '.' +
                            crownComboBox6.SelectedIndex + crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 14:
-                    str1 = "urn:epc:id:sgtin-198:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:sgtin-198:" + crownTextBox4.Text + '.' +
                            crownComboBox6.SelectedIndex + crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 4:
-                    str1 = "urn:epc:id:sscc-96:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:sscc-96:" + crownTextBox4.Text + '.' +
                            crownComboBox6.SelectedIndex + crownTextBox5.Text;
                     break;
                 case 5:
-                    str1 = "urn:epc:id:sscc-96:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:sscc-96:" + crownTextBox4.Text + '.' +
                            crownComboBox6.SelectedIndex + crownTextBox5.Text;
                     break;
                 case 6:
-                    str1 = "urn:epc:id:sgln-96:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:sgln-96:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 7:
-                    str1 = "urn:epc:id:sgln-96:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:sgln-96:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 15:
-                    str1 = "urn:epc:id:sgln-195:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:sgln-195:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 8:
-                    str1 = "urn:epc:id:grai-96:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:grai-96:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 9:
-                    str1 = "urn:epc:id:grai-96:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:grai-96:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 16:
-                    str1 = "urn:epc:id:grai-170:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:grai-170:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 10:
-                    str1 = "urn:epc:id:giai-96:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:giai-96:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text;
                     break;
                 case 11:
-                    str1 = "urn:epc:id:giai-96:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:giai-96:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text;
                     break;
                 case 17:
-                    str1 = "urn:epc:id:giai-202:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:giai-202:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text;
                     break;
                 case 12:
-                    str1 = "urn:epc:id:usdod:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:usdod:" + crownTextBox4.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 13:
-                    str1 = "urn:epc:id:usdod:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:usdod:" + crownTextBox4.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 18:
-                    str1 = "urn:epc:id:gdti-96:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:gdti-96:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 19:
-                    str1 = "urn:epc:id:gdti-113:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:gdti-113:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 20:
-                    str1 = "urn:epc:id:gdti-174:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:gdti-174:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 21:
-                    str1 = "urn:epc:id:gsrn-96:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:gsrn-96:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text;
                     break;
                 case 22:
-                    str1 = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text;
                     break;
                 case 23:
-                    str1 = "urn:epc:id:cpi-96:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:cpi-96:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 24:
-                    str1 = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 25:
                     // For the Plus indices the decoder strings are used directly, and the second
                     // switch usually sets the same pair again.
-                    str1 = LableEPC2purels;
-                    str2 = LableEPC2tagformat;
+                    pureUri = LableEPC2purels;
+                    tagUri = LableEPC2tagformat;
                     break;
                 case 26:
-                    str1 = LableEPC2purels;
-                    str2 = LableEPC2tagformat;
+                    pureUri = LableEPC2purels;
+                    tagUri = LableEPC2tagformat;
                     break;
                 case 27:
-                    str1 = LableEPC2purels;
-                    str2 = LableEPC2tagformat;
+                    pureUri = LableEPC2purels;
+                    tagUri = LableEPC2tagformat;
                     break;
                 case 28:
-                    str1 = LableEPC2purels;
-                    str2 = LableEPC2tagformat;
+                    pureUri = LableEPC2purels;
+                    tagUri = LableEPC2tagformat;
                     break;
                 case 29:
-                    str1 = LableEPC2purels;
-                    str2 = LableEPC2tagformat;
+                    pureUri = LableEPC2purels;
+                    tagUri = LableEPC2tagformat;
                     break;
                 case 30:
-                    str1 = LableEPC2purels;
-                    str2 = LableEPC2tagformat;
+                    pureUri = LableEPC2purels;
+                    tagUri = LableEPC2tagformat;
                     break;
                 case 31:
-                    str1 = LableEPC2purels;
-                    str2 = LableEPC2tagformat;
+                    pureUri = LableEPC2purels;
+                    tagUri = LableEPC2tagformat;
                     break;
                 case 32:
-                    str1 = LableEPC2purels;
-                    str2 = LableEPC2tagformat;
+                    pureUri = LableEPC2purels;
+                    tagUri = LableEPC2tagformat;
                     break;
                 case 33:
-                    str1 = LableEPC2purels;
-                    str2 = LableEPC2tagformat;
+                    pureUri = LableEPC2purels;
+                    tagUri = LableEPC2tagformat;
                     break;
                 case 34:
-                    str1 = "urn:epc:id:cpi-var:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:cpi-var:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 35:
-                    str1 = LableEPC2purels;
-                    str2 = LableEPC2tagformat;
+                    pureUri = LableEPC2purels;
+                    tagUri = LableEPC2tagformat;
                     break;
                 case 36:
-                    str1 = LableEPC2purels;
-                    str2 = LableEPC2tagformat;
+                    pureUri = LableEPC2purels;
+                    tagUri = LableEPC2tagformat;
                     break;
                 case 38:
                     // In the identity URI, 1025 is appended as a literal between crownTextBox5 and
                     // crownTextBox7, in place of the fixed piece and total values used when
                     // encoding. Index 38 is labelled itip-212 and index 37 itip-110.
-                    str1 = "urn:epc:id:itip-212:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:itip-212:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + 1025 + crownTextBox7.Text;
                     break;
                 case 37:
-                    str1 = "urn:epc:id:itip-110:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:itip-110:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + 1025 + crownTextBox7.Text;
                     break;
                 case 39:
-                    str1 = LableEPC2purels;
-                    str2 = LableEPC2tagformat;
+                    pureUri = LableEPC2purels;
+                    tagUri = LableEPC2tagformat;
                     break;
                 case 40:
-                    str1 = "urn:epc:id:adi-var:" + crownTextBox4.Text + '.' +
+                    pureUri = "urn:epc:id:adi-var:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' + crownTextBox7.Text;
                     break;
                 default:
@@ -826,181 +826,181 @@ namespace BarCode
             switch (typeindex)
             {
                 case 1:
-                    str2 = "urn:epc:tag:gid-96:" + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:gid-96:" + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 2:
-                    str2 = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownComboBox6.SelectedIndex + crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 3:
-                    str2 = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownComboBox6.SelectedIndex + crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 14:
-                    str2 = "urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownComboBox6.SelectedIndex + crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 4:
-                    str2 = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownComboBox6.SelectedIndex + crownTextBox5.Text;
                     break;
                 case 5:
-                    str2 = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownComboBox6.SelectedIndex + crownTextBox5.Text;
                     break;
                 case 6:
-                    str2 = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 7:
-                    str2 = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 15:
-                    str2 = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 8:
-                    str2 = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 9:
-                    str2 = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 16:
-                    str2 = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 10:
-                    str2 = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownTextBox5.Text;
                     break;
                 case 11:
-                    str2 = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownTextBox5.Text;
                     break;
                 case 17:
-                    str2 = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownTextBox5.Text;
                     break;
                 case 12:
-                    str2 = "urn:epc:tag:usdod:" + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:usdod:" + crownTextBox4.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 13:
-                    str2 = "urn:epc:tag:usdod:" + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:usdod:" + crownTextBox4.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 18:
-                    str2 = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 19:
-                    str2 = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 20:
-                    str2 = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 21:
-                    str2 = "urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownTextBox5.Text;
                     break;
                 case 22:
-                    str2 = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownTextBox5.Text;
                     break;
                 case 23:
-                    str2 = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 24:
-                    str2 = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 25:
-                    // For index 25 the second switch swaps the two strings, so str1 holds the tag
-                    // format and str2 holds the pure identity, the opposite of the first switch.
+                    // For index 25 the second switch swaps the two strings, so pureUri holds the tag
+                    // format and tagUri holds the pure identity, the opposite of the first switch.
                     // Indices 33, 40 and 41 are absent here, so 33 and 41 keep what the first
                     // switch set, or an empty string.
-                    str1 = LableEPC2tagformat;
-                    str2 = LableEPC2purels;
+                    pureUri = LableEPC2tagformat;
+                    tagUri = LableEPC2purels;
                     break;
                 case 26:
-                    str1 = LableEPC2purels;
-                    str2 = LableEPC2tagformat;
+                    pureUri = LableEPC2purels;
+                    tagUri = LableEPC2tagformat;
                     break;
                 case 27:
-                    str1 = LableEPC2purels;
-                    str2 = LableEPC2tagformat;
+                    pureUri = LableEPC2purels;
+                    tagUri = LableEPC2tagformat;
                     break;
                 case 28:
-                    str1 = LableEPC2purels;
-                    str2 = LableEPC2tagformat;
+                    pureUri = LableEPC2purels;
+                    tagUri = LableEPC2tagformat;
                     break;
                 case 29:
-                    str1 = LableEPC2purels;
-                    str2 = LableEPC2tagformat;
+                    pureUri = LableEPC2purels;
+                    tagUri = LableEPC2tagformat;
                     break;
                 case 30:
-                    str1 = LableEPC2purels;
-                    str2 = LableEPC2tagformat;
+                    pureUri = LableEPC2purels;
+                    tagUri = LableEPC2tagformat;
                     break;
                 case 31:
-                    str1 = LableEPC2purels;
-                    str2 = LableEPC2tagformat;
+                    pureUri = LableEPC2purels;
+                    tagUri = LableEPC2tagformat;
                     break;
                 case 32:
-                    str1 = LableEPC2purels;
-                    str2 = LableEPC2tagformat;
+                    pureUri = LableEPC2purels;
+                    tagUri = LableEPC2tagformat;
                     break;
                 case 34:
-                    str2 = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' +
                            crownTextBox7.Text;
                     break;
                 case 35:
-                    str1 = LableEPC2purels;
-                    str2 = LableEPC2tagformat;
+                    pureUri = LableEPC2purels;
+                    tagUri = LableEPC2tagformat;
                     break;
                 case 36:
-                    str1 = LableEPC2purels;
-                    str2 = LableEPC2tagformat;
+                    pureUri = LableEPC2purels;
+                    tagUri = LableEPC2tagformat;
                     break;
                 case 37:
                     // The filter index is written once. Index 37 gives an itip-110 and index 38
                     // an itip-212 tag URI.
-                    str2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + 1025 + crownTextBox7.Text;
                     break;
                 case 38:
-                    str2 = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
+                    tagUri = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + '.' + crownTextBox4.Text + '.' +
                            crownTextBox5.Text + 1025 + crownTextBox7.Text;
                     break;
                 case 39:
-                    str1 = LableEPC2purels;
-                    str2 = LableEPC2tagformat;
+                    pureUri = LableEPC2purels;
+                    tagUri = LableEPC2tagformat;
                     break;
                 case 40:
-                    str2 = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex + '.' +
+                    tagUri = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex + '.' +
                            crownTextBox4.Text + '.' +
                            crownTextBox5.Text + '.' + crownTextBox7.Text;
                     break;
@@ -1011,7 +1011,7 @@ namespace BarCode
             // The output is three lines: the identity URI built for the scheme, the decoder's pure
             // identity result, and the tag URI. The decoder result is shown even when the first
             // line repeats it.
-            crownTextBox3.Text = str1 + Environment.NewLine + LableEPC2purels + Environment.NewLine + str2;
+            crownTextBox3.Text = pureUri + Environment.NewLine + LableEPC2purels + Environment.NewLine + tagUri;
         }
     }
 }
