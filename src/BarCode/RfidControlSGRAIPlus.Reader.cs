@@ -166,37 +166,37 @@ namespace BarCode
 
 		private bool Open()
 		{
-			string setting = ConfigurationManager.AppSettings["RfidComPorts"];
-			string rfipSetting = ConfigurationManager.AppSettings["RfidIP"];
-			string setting2 = ConfigurationManager.AppSettings["RfidPort"];
-			string setting3 = ConfigurationManager.AppSettings["RfidAddr"];
-			string setting4 = ConfigurationManager.AppSettings["RfidComBauds"];
-			string setting5 = ConfigurationManager.AppSettings["RfidDb"];
-			string setting6 = ConfigurationManager.AppSettings["IsRfidAuto"];
+			string rfidComPorts = ConfigurationManager.AppSettings["RfidComPorts"];
+			string rfidIP = ConfigurationManager.AppSettings["RfidIP"];
+			string rfidPort = ConfigurationManager.AppSettings["RfidPort"];
+			string rfidAddr = ConfigurationManager.AppSettings["RfidAddr"];
+			string rfidComBauds = ConfigurationManager.AppSettings["RfidComBauds"];
+			string rfidDb = ConfigurationManager.AppSettings["RfidDb"];
+			string isRfidAuto = ConfigurationManager.AppSettings["IsRfidAuto"];
 
-			int i = 1;
-			int num = 0;
-			byte b1 = 255;
+			int comport = 1;
+			int baud = 0;
+			byte addr = 255;
 
 
 			try
 			{
 				// A setting such as "COM3:" yields port 3. Values parsed before a failure are
 				// kept, and the rest stay at the defaults 1, 0 and 255.
-				i = Convert.ToInt32(setting.Replace("COM", "").Replace(":", ""));
-				num = Convert.ToInt32(setting4);
+				comport = Convert.ToInt32(rfidComPorts.Replace("COM", "").Replace(":", ""));
+				baud = Convert.ToInt32(rfidComBauds);
 				// Baud settings of 3 and above are shifted by 2. A setting of 3 is passed as 5.
-				if (num >= 3)
+				if (baud >= 3)
 				{
-					num += 2;
+					baud += 2;
 				}
 
-				b1 = Convert.ToByte(setting3);
+				addr = Convert.ToByte(rfidAddr);
 			}
 			catch
 			{
 			}
-			if (OpenReader(i, num, b1))
+			if (OpenReader(comport, baud, addr))
 			{
 				byte comAdr = 0;
 				byte[] fVersionInfo = new byte[2];
@@ -559,7 +559,7 @@ namespace BarCode
         private void setDatabase(int filter, int indicat, string Prefix,
             string Item, string checkNum, string serial, bool Toggle, EncodingIndicator encodingIndicator,
             bool isPlusPlus, string hostname, HostNameEncodingIndicator hostNameEncodingIndicator,
-            string sn_start, int snlength, int sncount, int numberType, int addOrDec, int a)
+            string sn_start, int snlength, int sncount, int numberType, int addOrDec, int stepping)
         {
             if (snlength <= 0 || sncount <= 0)
             {
@@ -588,7 +588,7 @@ namespace BarCode
             dataSource.dataCols = 5;
             dataSource.dataConent = new List<string>();
 
-            long val = 0;
+            long serialCounter = 0;
             RensaRelBinaryDecoding decoding = new RensaRelBinaryDecoding();
             RensaRelBinaryEncoding encoding = new RensaRelBinaryEncoding();
             RensaRelGS1DigitalLinkCompression cmp = new RensaRelGS1DigitalLinkCompression();
@@ -596,9 +596,9 @@ namespace BarCode
             {
                 // A decimal start that fails to parse silently becomes 0. A hex start uses Parse,
                 // which throws on invalid input.
-                case 0: long.TryParse(sn_start, out val); break;
-                case 1: val = long.Parse(sn_start, NumberStyles.HexNumber); break;
-                default: long.TryParse(sn_start, out val); break;
+                case 0: long.TryParse(sn_start, out serialCounter); break;
+                case 1: serialCounter = long.Parse(sn_start, NumberStyles.HexNumber); break;
+                default: long.TryParse(sn_start, out serialCounter); break;
 
             }
             for (int rows = 0; rows < dataSource.dataRows; rows++)
@@ -609,9 +609,9 @@ namespace BarCode
                     // PadLeft only widens and never truncates. With serial "A", start "0098",
                     // width 4 and step 1 counting up, the rows are A0098, A0099, A0100. With hex
                     // start "FF", width 2, the second row gets "100".
-                    case 0: product += val.ToString().PadLeft(snlength, '0'); break;
-                    case 1: product += Convert.ToString(val, 16).ToUpper().PadLeft(snlength, '0'); break;
-                    default: product += val.ToString().PadLeft(snlength, '0'); break;
+                    case 0: product += serialCounter.ToString().PadLeft(snlength, '0'); break;
+                    case 1: product += Convert.ToString(serialCounter, 16).ToUpper().PadLeft(snlength, '0'); break;
+                    default: product += serialCounter.ToString().PadLeft(snlength, '0'); break;
 
                 }
 
@@ -619,11 +619,11 @@ namespace BarCode
                 {
                     // Counting down past zero gives a "-" sign in decimal, and a 16-digit
                     // two's-complement value in hex.
-                    val += a;
+                    serialCounter += stepping;
                 }
                 else
                 {
-                    val -= a;
+                    serialCounter -= stepping;
                 }
                 string content = "";
                 // The check digit is always recomputed from Prefix plus Item, so the checkNum
@@ -638,14 +638,14 @@ namespace BarCode
                     // Each row is encoded to binary and then decoded again to obtain the GS1
                     // Digital Link URI for the same bits.
                     ba= encoding.GRAIPlusToBinary(Toggle, Prefix, Item, checkNum, encodingIndicator,product, (GRAIFilterValue)filter);
-                    byte[] b = RensaRelCommon.BitArray2Bytes(ba);
-                     code = decoding.DeCodingGRAIPlusStruct(b).Gs1DigitalLink;
+                    byte[] epcBytes = RensaRelCommon.BitArray2Bytes(ba);
+                     code = decoding.DeCodingGRAIPlusStruct(epcBytes).Gs1DigitalLink;
                 }
                 else
                 {
                      ba = encoding.GRAIPlusPlusToBinary(Toggle, Prefix, Item, checkNum, encodingIndicator, product, (GRAIFilterValue)filter, hostname, hostNameEncodingIndicator);
-                    byte[] b = RensaRelCommon.BitArray2Bytes(ba);
-                     code = decoding.DeCodingGRAIPlusPlusStruct(b).Gs1DigitalLink;
+                    byte[] epcBytes = RensaRelCommon.BitArray2Bytes(ba);
+                     code = decoding.DeCodingGRAIPlusPlusStruct(epcBytes).Gs1DigitalLink;
                 }
                 binstr = RensaRelCommon.BitArray2BinaryString(ba);
 
