@@ -614,7 +614,7 @@ namespace BarCode
                 {
                     serInt -= step;
                 }
-                string str1 = "";
+                string row = "";
                 checkNum = ZintNet.CheckSum.Mod10CheckDigit((Prefix + Item).ToCharArray()).ToString();
 
                 System.Collections.BitArray bit;
@@ -645,14 +645,14 @@ namespace BarCode
                 var serialNum = decBarCode.Split(':')[4].Split('.')[2];
                 urlStr = "https://id.gs1.org/01/" + cat1 + itemCode + codeP1 + checkNum + "/21/" + serialNum;
                 binStr = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit);
-                str1 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bit);
-                str1 = str1 + Global.g_fm.sp + binStr;
-                str1 = str1 + Global.g_fm.sp + urlStr;
-                str1 = str1 + Global.g_fm.sp + cp98.Compression(urlStr,
+                row = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bit);
+                row = row + Global.g_fm.sp + binStr;
+                row = row + Global.g_fm.sp + urlStr;
+                row = row + Global.g_fm.sp + cp98.Compression(urlStr,
                                                                 BarCode.drivers.RensaRelGS1DigitalLinkHeader.GS1DigitalLinkEncodingIndicator.VariableLength7bitASCII,
                                                                 BarCode.drivers.RensaRelGS1DigitalLinkHeader.CompressionType.Fully);
-                str1 = str1 + Global.g_fm.sp + "(01)" + indicat.ToString() + Prefix + Item + checkNum + "(21)" + snStr;
-                BarCodePrint.Global.g_fm.contentList.Add(str1);
+                row = row + Global.g_fm.sp + "(01)" + indicat.ToString() + Prefix + Item + checkNum + "(21)" + snStr;
+                BarCodePrint.Global.g_fm.contentList.Add(row);
 
                 ds.dataConent.Add(BarCodePrint.Global.g_fm.contentList[i]);
             }
