@@ -576,20 +576,20 @@ namespace BarCode
                 string dataBlockArray = "";
                 BitArray bits = rensaRelBinaryEncoding.GRAI96ToBinary(Prefix, Item, tmpsn, (GRAIFilterValue)filter);
                 byte[] binRawData = RensaRelCommon.BitArray2Bytes(bits);
-                string str = rensaRelBinaryDecoding.DeCodingGRAI96(binRawData);
-                string Digit = str.Split(':')[4].Split('.')[0];
-                string decString = str.Split(':')[4].Split('.')[1];
+                string decodedPureUri = rensaRelBinaryDecoding.DeCodingGRAI96(binRawData);
+                string Digit = decodedPureUri.Split(':')[4].Split('.')[0];
+                string decString = decodedPureUri.Split(':')[4].Split('.')[1];
                 // The check digit is recomputed for every row from the decoded digits, and it
                 // replaces the checkNum argument.
                 checkNum = ZintNet.CheckSum.Mod10CheckDigit((Digit + decString).ToCharArray()).ToString();
-                string serialName = str.Split(':')[4].Split('.')[2];
+                string serialName = decodedPureUri.Split(':')[4].Split('.')[2];
 
                 // Element string 8003 takes a leading 0, the 12 digits of prefix plus asset type,
                 // the check digit, and then the serial.
                 string digitalName = "https://id.gs1.org/8003/0" + Digit + decString + checkNum + serialName;
-                string str2 = RensaRelCommon.BitArray2BinaryString(bits);
+                string bitStr = RensaRelCommon.BitArray2BinaryString(bits);
                 dataBlockArray += RensaRelCommon.BitArray2HexString(bits);
-                dataBlockArray += BarCodePrint.Global.g_fm.sp + str2;
+                dataBlockArray += BarCodePrint.Global.g_fm.sp + bitStr;
                 dataBlockArray += BarCodePrint.Global.g_fm.sp + digitalName;
                 dataBlockArray += BarCodePrint.Global.g_fm.sp + gS1DigitalLinkCompression.Compression(digitalName, BarCode.drivers.RensaRelGS1DigitalLinkHeader.GS1DigitalLinkEncodingIndicator.VariableLength7bitASCII, BarCode.drivers.RensaRelGS1DigitalLinkHeader.CompressionType.Fully);
                 // This uses the typed Prefix and Item, not the decoded digits. The caller ensures
