@@ -18,28 +18,28 @@ namespace BarCode
             // string to have at least five ':'-separated parts, with the fields at index 4
             // separated by '.'; a shorter string throws IndexOutOfRangeException.
             RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
-            byte[] buffer = HexString2Bytes(epc);
+            byte[] epcBytes = HexString2Bytes(epc);
             // The tag-format string carries the filter value as its first '.'-field, for example
             // "urn:epc:tag:sgtin-96:3.0614141.812345.6789" splits into "3", "0614141", "812345"
             // and "6789". The scheme cases below read their fields from this string by position.
-            string base64NewCarried2TagFormat = rensaRelBinaryDecoding.DeCoding2TagFormat(buffer, ePCT);
+            string decodedTagUri = rensaRelBinaryDecoding.DeCoding2TagFormat(epcBytes, ePCT);
             // For the "Plus" schemes this decoded string, together with the tag-format string, is
             // shown as-is, because those cases fill in no separate fields.
-            string base64NewCarried = rensaRelBinaryDecoding.DeCoding(buffer, ePCT);
-            RensaRelBinaryEncoding binaryEncoding = new RensaRelBinaryEncoding();
-            string str3 = "";
-            string str4 = "";
+            string decodedPureUri = rensaRelBinaryDecoding.DeCoding(epcBytes, ePCT);
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
+            string bitStr = "";
+            string hexStr = "";
             // These start out as the current form contents. A case that does not overwrite one
             // passes the on-screen value to the encoder and writes it back unchanged. The GSRN,
-            // GSRNP and GIAI cases rely on this for str7.
-            string oneEPC = crownTextBox4.Text;
-            string str6 = crownTextBox5.Text;
-            string str7 = crownTextBox7.Text;
-            // str8 only matters for the SGTIN and SSCC cases, which replace it with the
+            // GSRNP and GIAI cases rely on this for serialNumber.
+            string companyPrefix = crownTextBox4.Text;
+            string itemReference = crownTextBox5.Text;
+            string serialNumber = crownTextBox7.Text;
+            // indicator only matters for the SGTIN and SSCC cases, which replace it with the
             // leading digit of the reference field.
-            string str8 = crownComboBox6.SelectedIndex.ToString();
-            string str16 = "";
-            string urn2hex = "";
+            string indicator = crownComboBox6.SelectedIndex.ToString();
+            string pureUri = "";
+            string tagUri = "";
             switch (ePCT)
             {
                 case EPCT.GDTI174:
@@ -51,291 +51,291 @@ namespace BarCode
                         // Convert.ToInt16 throws FormatException if the first field is not
                         // numeric. The combo box throws ArgumentOutOfRangeException if the filter
                         // value is past its last item.
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
-                        oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
-                        str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
-                        str7 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[3];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                         // The filter is taken from the combo box rather than the parsed string.
                         // This gives the same number only when the assignment above was accepted
                         // as is.
-                        BitArray bits = binaryEncoding.GDTI174ToBinary(oneEPC, str6, str7, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                        str3 = RensaRelCommon.BitArray2BinaryString(bits);
+                        BitArray bits = rensaRelBinaryEncoding.GDTI174ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        bitStr = RensaRelCommon.BitArray2BinaryString(bits);
                         // The byte array returned here is not kept.
                         RensaRelCommon.BitArray2Bytes(bits);
-                        str4 = RensaRelCommon.BitArray2HexString(bits);
+                        hexStr = RensaRelCommon.BitArray2HexString(bits);
                         // The index set here, not the one set at the top of the case, decides
                         // which URI templates the two switches below use.
                         crownComboBox1.SelectedIndex = 19;
-                        crownTextBox4.Text = oneEPC;
-                        crownTextBox5.Text = str6;
-                        crownTextBox7.Text = str7;
+                        crownTextBox4.Text = companyPrefix;
+                        crownTextBox5.Text = itemReference;
+                        crownTextBox7.Text = serialNumber;
                         // GDTI has no indicator or extension digit, so the indicator selector is
                         // reset to its first item.
                         crownComboBox6.SelectedIndex = 0;
-                        crownTextBox9.Text = str4;
-                        crownTextBox10.Text = str3;
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = bitStr;
                         break;
                     }
                 case EPCT.GDTI113:
                     {
                         crownComboBox1.SelectedIndex = 19;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
-                        oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
-                        str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
-                        str7 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[3];
-                        BitArray bits = binaryEncoding.GDTI113ToBinary(oneEPC, str6, str7, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                        str3 = RensaRelCommon.BitArray2BinaryString(bits);
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                        BitArray bits = rensaRelBinaryEncoding.GDTI113ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        bitStr = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
-                        str4 = RensaRelCommon.BitArray2HexString(bits);
+                        hexStr = RensaRelCommon.BitArray2HexString(bits);
                         crownComboBox1.SelectedIndex = 19;
-                        crownTextBox4.Text = oneEPC;
-                        crownTextBox5.Text = str6;
-                        crownTextBox7.Text = str7;
+                        crownTextBox4.Text = companyPrefix;
+                        crownTextBox5.Text = itemReference;
+                        crownTextBox7.Text = serialNumber;
                         crownComboBox6.SelectedIndex = 0;
-                        crownTextBox9.Text = str4;
-                        crownTextBox10.Text = str3;
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = bitStr;
                         break;
                     }
                 case EPCT.GDTI96:
                     {
                         crownComboBox1.SelectedIndex = 18;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
-                        oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
-                        str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
-                        str7 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[3];
-                        BitArray bits = binaryEncoding.GDTI96ToBinary(oneEPC, str6, str7, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                        str3 = RensaRelCommon.BitArray2BinaryString(bits);
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                        BitArray bits = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        bitStr = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
-                        str4 = RensaRelCommon.BitArray2HexString(bits);
+                        hexStr = RensaRelCommon.BitArray2HexString(bits);
                         crownComboBox1.SelectedIndex = 19;
-                        crownTextBox4.Text = oneEPC;
-                        crownTextBox5.Text = str6;
-                        crownTextBox7.Text = str7;
+                        crownTextBox4.Text = companyPrefix;
+                        crownTextBox5.Text = itemReference;
+                        crownTextBox7.Text = serialNumber;
                         crownComboBox6.SelectedIndex = 0;
-                        crownTextBox9.Text = str4;
-                        crownTextBox10.Text = str3;
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = bitStr;
                         break;
                     }
                 case EPCT.GSRN96:
                     {
                         crownComboBox1.SelectedIndex = 21;
                         // GSRN tag-format strings carry only filter, company prefix and service
-                        // reference, so index 3 is not read and str7 keeps the on-screen serial
+                        // reference, so index 3 is not read and serialNumber keeps the on-screen serial
                         // text.
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
-                        oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
-                        str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
-                        BitArray bits = binaryEncoding.GSRN96ToBinary(oneEPC, str6, str7, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                        str3 = RensaRelCommon.BitArray2BinaryString(bits);
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        BitArray bits = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        bitStr = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
-                        str4 = RensaRelCommon.BitArray2HexString(bits);
-                        crownTextBox4.Text = oneEPC;
-                        crownTextBox5.Text = str6;
-                        crownTextBox7.Text = str7;
+                        hexStr = RensaRelCommon.BitArray2HexString(bits);
+                        crownTextBox4.Text = companyPrefix;
+                        crownTextBox5.Text = itemReference;
+                        crownTextBox7.Text = serialNumber;
                         crownComboBox6.SelectedIndex = 0;
-                        crownTextBox9.Text = str4;
-                        crownTextBox10.Text = str3;
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = bitStr;
                         break;
                     }
                 case EPCT.GSRNP96:
                     {
                         crownComboBox1.SelectedIndex = 22;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
-                        oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
-                        str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
-                        BitArray bits = binaryEncoding.GSRNPToBinary(oneEPC, str6, str7, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                        str3 = RensaRelCommon.BitArray2BinaryString(bits);
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        BitArray bits = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        bitStr = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
-                        str4 = RensaRelCommon.BitArray2HexString(bits);
-                        crownTextBox4.Text = oneEPC;
-                        crownTextBox5.Text = str6;
-                        crownTextBox7.Text = str7;
+                        hexStr = RensaRelCommon.BitArray2HexString(bits);
+                        crownTextBox4.Text = companyPrefix;
+                        crownTextBox5.Text = itemReference;
+                        crownTextBox7.Text = serialNumber;
                         crownComboBox6.SelectedIndex = 0;
-                        crownTextBox9.Text = str4;
-                        crownTextBox10.Text = str3;
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = bitStr;
                         break;
                     }
                 case EPCT.SGTIN96:
                     {
                         crownComboBox1.SelectedIndex = 3;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
-                        oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
-                        str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                         // The first character of the middle field is split off as the indicator
-                        // digit. For example "812345" gives str8 "8" and str6 "12345".
+                        // digit. For example "812345" gives indicator "8" and itemReference "12345".
                         // Substring(0, 1) throws ArgumentOutOfRangeException if the middle field
                         // is empty.
-                        str8 = str6.Substring(0, 1);
+                        indicator = itemReference.Substring(0, 1);
                         // With a one-digit middle field, such as "8", the remaining item reference
                         // is empty. Substring(1, 0) would return the same result, so the branch
                         // only makes the empty case explicit.
-                        if (str6.Length > 1)
+                        if (itemReference.Length > 1)
                         {
-                            str6 = str6.Substring(1, str6.Length - 1);
+                            itemReference = itemReference.Substring(1, itemReference.Length - 1);
                         }
                         else
                         {
-                            str6 = "";
+                            itemReference = "";
                         }
-                        str7 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[3];
-                        BitArray bits = binaryEncoding.SGTIN96ToBinary(oneEPC, str6, str8, str7, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                        str3 = RensaRelCommon.BitArray2BinaryString(bits);
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                        BitArray bits = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        bitStr = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
-                        str4 = RensaRelCommon.BitArray2HexString(bits);
-                        crownTextBox4.Text = oneEPC;
-                        crownTextBox5.Text = str6;
-                        crownTextBox7.Text = str7;
+                        hexStr = RensaRelCommon.BitArray2HexString(bits);
+                        crownTextBox4.Text = companyPrefix;
+                        crownTextBox5.Text = itemReference;
+                        crownTextBox7.Text = serialNumber;
                         // Convert.ToInt32 of the split-off digit becomes the selector index. For
                         // example "8" selects item 8, so the selector must list the digits 0 to 9
                         // in order.
-                        crownComboBox6.SelectedIndex = Convert.ToInt32(str8);
-                        crownTextBox9.Text = str4;
-                        crownTextBox10.Text = str3;
+                        crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = bitStr;
                         break;
                     }
                 case EPCT.SSCC96:
                     {
                         crownComboBox1.SelectedIndex = 5;
-                        // For SSCC-96 the encoder receives str7 from the form, because only three
+                        // For SSCC-96 the encoder receives serialNumber from the form, because only three
                         // fields are read from the tag-format string.
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
-                        oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
-                        str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
-                        str8 = str6.Substring(0, 1);
-                        if (str6.Length > 1)
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        indicator = itemReference.Substring(0, 1);
+                        if (itemReference.Length > 1)
                         {
-                            str6 = str6.Substring(1, str6.Length - 1);
+                            itemReference = itemReference.Substring(1, itemReference.Length - 1);
                         }
                         else
                         {
-                            str6 = "";
+                            itemReference = "";
                         }
-                        // The same split rule as SGTIN applies: str8 is the leading digit and str6
+                        // The same split rule as SGTIN applies: indicator is the leading digit and itemReference
                         // is the rest of the serial reference.
-                        BitArray bits = binaryEncoding.SSCC96ToBinary(oneEPC, str6, str8, str7, (SSCCFilterValue)crownComboBox7.SelectedIndex);
-                        str3 = RensaRelCommon.BitArray2BinaryString(bits);
+                        BitArray bits = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        bitStr = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
-                        str4 = RensaRelCommon.BitArray2HexString(bits);
-                        crownTextBox4.Text = oneEPC;
-                        crownTextBox5.Text = str6;
-                        crownTextBox7.Text = str7;
-                        crownComboBox6.SelectedIndex = Convert.ToInt32(str8);
-                        crownTextBox9.Text = str4;
-                        crownTextBox10.Text = str3;
+                        hexStr = RensaRelCommon.BitArray2HexString(bits);
+                        crownTextBox4.Text = companyPrefix;
+                        crownTextBox5.Text = itemReference;
+                        crownTextBox7.Text = serialNumber;
+                        crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = bitStr;
                         break;
                     }
                 case EPCT.SGLN195:
                     {
                         crownComboBox1.SelectedIndex = 15;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
-                        oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
-                        str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
-                        str7 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[3];
-                        BitArray bits = binaryEncoding.SGLN195ToBinary(oneEPC, str6, str7, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                        str3 = RensaRelCommon.BitArray2BinaryString(bits);
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                        BitArray bits = rensaRelBinaryEncoding.SGLN195ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        bitStr = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
-                        str4 = RensaRelCommon.BitArray2HexString(bits);
-                        crownTextBox4.Text = oneEPC;
-                        crownTextBox5.Text = str6;
-                        crownTextBox7.Text = str7;
+                        hexStr = RensaRelCommon.BitArray2HexString(bits);
+                        crownTextBox4.Text = companyPrefix;
+                        crownTextBox5.Text = itemReference;
+                        crownTextBox7.Text = serialNumber;
                         crownComboBox6.SelectedIndex = 0;
-                        crownTextBox9.Text = str4;
-                        crownTextBox10.Text = str3;
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = bitStr;
                         break;
                     }
                 case EPCT.SGLN96:
                     {
                         crownComboBox1.SelectedIndex = 7;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
-                        oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
-                        str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
-                        str7 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[3];
-                        BitArray bits = binaryEncoding.SGLN96ToBinary(oneEPC, str6, str7, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                        str3 = RensaRelCommon.BitArray2BinaryString(bits);
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                        BitArray bits = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        bitStr = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
-                        str4 = RensaRelCommon.BitArray2HexString(bits);
-                        crownTextBox4.Text = oneEPC;
-                        crownTextBox5.Text = str6;
-                        crownTextBox7.Text = str7;
+                        hexStr = RensaRelCommon.BitArray2HexString(bits);
+                        crownTextBox4.Text = companyPrefix;
+                        crownTextBox5.Text = itemReference;
+                        crownTextBox7.Text = serialNumber;
                         crownComboBox6.SelectedIndex = 0;
-                        crownTextBox9.Text = str4;
-                        crownTextBox10.Text = str3;
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = bitStr;
                         break;
                     }
                 case EPCT.GRAI96:
                     {
                         crownComboBox1.SelectedIndex = 9;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
-                        oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
-                        str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
-                        str7 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[3];
-                        BitArray bits = binaryEncoding.GRAI96ToBinary(oneEPC, str6, str7, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                        str3 = RensaRelCommon.BitArray2BinaryString(bits);
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                        BitArray bits = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        bitStr = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
-                        str4 = RensaRelCommon.BitArray2HexString(bits);
-                        crownTextBox4.Text = oneEPC;
-                        crownTextBox5.Text = str6;
-                        crownTextBox7.Text = str7;
+                        hexStr = RensaRelCommon.BitArray2HexString(bits);
+                        crownTextBox4.Text = companyPrefix;
+                        crownTextBox5.Text = itemReference;
+                        crownTextBox7.Text = serialNumber;
                         crownComboBox6.SelectedIndex = 0;
-                        crownTextBox9.Text = str4;
-                        crownTextBox10.Text = str3;
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = bitStr;
                         break;
                     }
                 case EPCT.GRAI170:
                     {
                         crownComboBox1.SelectedIndex = 16;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
-                        oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
-                        str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
-                        str7 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[3];
-                        BitArray bits = binaryEncoding.GRAI170ToBinary(oneEPC, str6, str7, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                        str3 = RensaRelCommon.BitArray2BinaryString(bits);
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                        BitArray bits = rensaRelBinaryEncoding.GRAI170ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        bitStr = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
-                        str4 = RensaRelCommon.BitArray2HexString(bits);
-                        crownTextBox4.Text = oneEPC;
-                        crownTextBox5.Text = str6;
-                        crownTextBox7.Text = str7;
+                        hexStr = RensaRelCommon.BitArray2HexString(bits);
+                        crownTextBox4.Text = companyPrefix;
+                        crownTextBox5.Text = itemReference;
+                        crownTextBox7.Text = serialNumber;
                         crownComboBox6.SelectedIndex = 0;
-                        crownTextBox9.Text = str4;
-                        crownTextBox10.Text = str3;
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = bitStr;
                         break;
                     }
                 case EPCT.GIAI202:
                     {
                         crownComboBox1.SelectedIndex = 17;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
-                        oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
-                        str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                         // GIAI carries the asset reference as the last field, so only filter,
                         // prefix and reference are read.
-                        BitArray bits = binaryEncoding.GIAI202ToBinary(oneEPC, str6, str7, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                        str3 = RensaRelCommon.BitArray2BinaryString(bits);
+                        BitArray bits = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        bitStr = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
-                        str4 = RensaRelCommon.BitArray2HexString(bits);
-                        crownTextBox4.Text = oneEPC;
-                        crownTextBox5.Text = str6;
-                        crownTextBox7.Text = str7;
+                        hexStr = RensaRelCommon.BitArray2HexString(bits);
+                        crownTextBox4.Text = companyPrefix;
+                        crownTextBox5.Text = itemReference;
+                        crownTextBox7.Text = serialNumber;
                         crownComboBox6.SelectedIndex = 0;
-                        crownTextBox9.Text = str4;
-                        crownTextBox10.Text = str3;
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = bitStr;
                         break;
                     }
                 case EPCT.GIAI96:
                     {
                         crownComboBox1.SelectedIndex = 11;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
-                        oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
-                        str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
-                        BitArray bits = binaryEncoding.GIAI96ToBinary(oneEPC, str6, str7, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                        str3 = RensaRelCommon.BitArray2BinaryString(bits);
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        BitArray bits = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        bitStr = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
-                        str4 = RensaRelCommon.BitArray2HexString(bits);
-                        crownTextBox4.Text = oneEPC;
-                        crownTextBox5.Text = str6;
-                        crownTextBox7.Text = str7;
+                        hexStr = RensaRelCommon.BitArray2HexString(bits);
+                        crownTextBox4.Text = companyPrefix;
+                        crownTextBox5.Text = itemReference;
+                        crownTextBox7.Text = serialNumber;
                         crownComboBox6.SelectedIndex = 0;
-                        crownTextBox9.Text = str4;
-                        crownTextBox10.Text = str3;
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = bitStr;
                         break;
                     }
                 case EPCT.GID96:
@@ -343,174 +343,174 @@ namespace BarCode
                         crownComboBox1.SelectedIndex = 1;
                         // GID has no filter value, so its fields start at index 0 rather than 1,
                         // and crownComboBox7 is reset to 0 below.
-                        oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[0];
-                        str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
-                        str7 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[0];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[1];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[2];
                         // GID96ToBinary takes no filter argument.
-                        BitArray bits = binaryEncoding.GID96ToBinary(oneEPC, str6, str7);
-                        str3 = RensaRelCommon.BitArray2BinaryString(bits);
+                        BitArray bits = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
+                        bitStr = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
-                        str4 = RensaRelCommon.BitArray2HexString(bits);
-                        crownTextBox4.Text = oneEPC;
-                        crownTextBox5.Text = str6;
-                        crownTextBox7.Text = str7;
+                        hexStr = RensaRelCommon.BitArray2HexString(bits);
+                        crownTextBox4.Text = companyPrefix;
+                        crownTextBox5.Text = itemReference;
+                        crownTextBox7.Text = serialNumber;
                         crownComboBox7.SelectedIndex = 0;
                         crownComboBox6.SelectedIndex = 0;
-                        crownTextBox9.Text = str4;
-                        crownTextBox10.Text = str3;
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = bitStr;
                         break;
                     }
                 case EPCT.SGTIN198:
                     {
                         crownComboBox1.SelectedIndex = 14;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
-                        oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
-                        str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
-                        str8 = str6.Substring(0, 1);
-                        if (str6.Length > 1)
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        indicator = itemReference.Substring(0, 1);
+                        if (itemReference.Length > 1)
                         {
-                            str6 = str6.Substring(1, str6.Length - 1);
+                            itemReference = itemReference.Substring(1, itemReference.Length - 1);
                         }
                         else
                         {
-                            str6 = "";
+                            itemReference = "";
                         }
-                        str7 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[3];
-                        BitArray bits = binaryEncoding.SGTIN198ToBinary(oneEPC, str6, str8, str7, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                        str3 = RensaRelCommon.BitArray2BinaryString(bits);
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                        BitArray bits = rensaRelBinaryEncoding.SGTIN198ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        bitStr = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
-                        str4 = RensaRelCommon.BitArray2HexString(bits);
-                        crownTextBox4.Text = oneEPC;
-                        crownTextBox5.Text = str6;
-                        crownTextBox7.Text = str7;
-                        crownComboBox6.SelectedIndex = Convert.ToInt32(str8);
-                        crownTextBox9.Text = str4;
-                        crownTextBox10.Text = str3;
+                        hexStr = RensaRelCommon.BitArray2HexString(bits);
+                        crownTextBox4.Text = companyPrefix;
+                        crownTextBox5.Text = itemReference;
+                        crownTextBox7.Text = serialNumber;
+                        crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = bitStr;
                         break;
                     }
                 case EPCT.CPIVar:
                     {
                         crownComboBox1.SelectedIndex = 34;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
-                        oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
-                        str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
-                        str8 = "0";
-                        str7 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[3];
-                        BitArray bits = binaryEncoding.CPI_varToBinary(oneEPC, str6, str7, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                        str3 = RensaRelCommon.BitArray2BinaryString(bits);
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        indicator = "0";
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                        BitArray bits = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, itemReference, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                        bitStr = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
-                        str4 = RensaRelCommon.BitArray2HexString(bits);
-                        crownTextBox4.Text = oneEPC;
-                        crownTextBox5.Text = str6;
-                        crownTextBox7.Text = str7;
-                        crownComboBox6.SelectedIndex = Convert.ToInt32(str8);
-                        crownTextBox9.Text = str4;
-                        crownTextBox10.Text = str3;
+                        hexStr = RensaRelCommon.BitArray2HexString(bits);
+                        crownTextBox4.Text = companyPrefix;
+                        crownTextBox5.Text = itemReference;
+                        crownTextBox7.Text = serialNumber;
+                        crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = bitStr;
                         break;
                     }
                 case EPCT.CPI96:
                     {
                         crownComboBox1.SelectedIndex = 23;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
-                        oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
-                        str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
-                        str8 = "0";
-                        str7 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[3];
-                        BitArray bits = binaryEncoding.CPI96ToBinary(oneEPC, str6, str8, str7, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                        str3 = RensaRelCommon.BitArray2BinaryString(bits);
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        indicator = "0";
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                        BitArray bits = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                        bitStr = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
-                        str4 = RensaRelCommon.BitArray2HexString(bits);
-                        crownTextBox4.Text = oneEPC;
-                        crownTextBox5.Text = str6;
-                        crownTextBox7.Text = str7;
-                        crownComboBox6.SelectedIndex = Convert.ToInt32(str8);
-                        crownTextBox9.Text = str4;
-                        crownTextBox10.Text = str3;
+                        hexStr = RensaRelCommon.BitArray2HexString(bits);
+                        crownTextBox4.Text = companyPrefix;
+                        crownTextBox5.Text = itemReference;
+                        crownTextBox7.Text = serialNumber;
+                        crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = bitStr;
                         break;
                     }
                 case EPCT.SGCN96:
                     {
                         crownComboBox1.SelectedIndex = 24;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
-                        oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
-                        str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
-                        str7 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[3];
-                        BitArray bits = binaryEncoding.SGCN96ToBinary(oneEPC, str6, str7, (SGCNFilterValue)crownComboBox7.SelectedIndex);
-                        str3 = RensaRelCommon.BitArray2BinaryString(bits);
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                        BitArray bits = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                        bitStr = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
-                        str4 = RensaRelCommon.BitArray2HexString(bits);
-                        crownTextBox4.Text = oneEPC;
-                        crownTextBox5.Text = str6;
-                        crownTextBox7.Text = str7;
+                        hexStr = RensaRelCommon.BitArray2HexString(bits);
+                        crownTextBox4.Text = companyPrefix;
+                        crownTextBox5.Text = itemReference;
+                        crownTextBox7.Text = serialNumber;
                         crownComboBox6.SelectedIndex = 0;
-                        crownTextBox9.Text = str4;
-                        crownTextBox10.Text = str3;
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = bitStr;
                         break;
                     }
                 case EPCT.SylaVan:
                     {
                         crownComboBox1.SelectedIndex = 40;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                         // The filter field is parsed a second time, as Int32, and assigned again.
                         // The result equals the earlier Int16 parse for any value that fits both.
-                        int sylavan_indicator_num = Convert.ToInt32(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
+                        int sylavan_indicator_num = Convert.ToInt32(decodedTagUri.Split(':')[4].Split('.')[0]);
                         crownComboBox7.SelectedIndex = sylavan_indicator_num;
-                        oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
-                        str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
-                        str7 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[3];
-                        BitArray bits = binaryEncoding.ADI_varToBinary(oneEPC, str6, str7, (ADIFilterValue)crownComboBox7.SelectedIndex);
-                        str3 = RensaRelCommon.BitArray2BinaryString(bits);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                        BitArray bits = rensaRelBinaryEncoding.ADI_varToBinary(companyPrefix, itemReference, serialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                        bitStr = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
-                        str4 = RensaRelCommon.BitArray2HexString(bits);
-                        crownTextBox4.Text = oneEPC;
-                        crownTextBox5.Text = str6;
-                        crownTextBox7.Text = str7;
+                        hexStr = RensaRelCommon.BitArray2HexString(bits);
+                        crownTextBox4.Text = companyPrefix;
+                        crownTextBox5.Text = itemReference;
+                        crownTextBox7.Text = serialNumber;
                         crownComboBox6.SelectedIndex = 0;
-                        crownTextBox9.Text = str4;
-                        crownTextBox10.Text = str3;
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = bitStr;
                         break;
                     }
                 case EPCT.ITIP110:
                     {
                         crownComboBox1.SelectedIndex = 37;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
-                        oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
-                        str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                         // ITIP skips field index 3 and takes the serial from index 4, so the
                         // tag-format string needs at least five '.'-fields.
-                        str7 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[4];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[4];
                         // The constant "0", "10" and "25" arguments are fixed and not read from
                         // the tag. The pure URI below embeds "10" and "25" as the literal "1025"
                         // between reference and serial.
-                        BitArray bits = binaryEncoding.ITIP110ToBinary(oneEPC, str6, "0", "10", "25", str7, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                        str3 = RensaRelCommon.BitArray2BinaryString(bits);
+                        BitArray bits = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        bitStr = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
-                        str4 = RensaRelCommon.BitArray2HexString(bits);
-                        crownTextBox4.Text = oneEPC;
-                        crownTextBox5.Text = str6;
-                        crownTextBox7.Text = str7;
+                        hexStr = RensaRelCommon.BitArray2HexString(bits);
+                        crownTextBox4.Text = companyPrefix;
+                        crownTextBox5.Text = itemReference;
+                        crownTextBox7.Text = serialNumber;
                         crownComboBox6.SelectedIndex = 0;
-                        crownTextBox9.Text = str4;
-                        crownTextBox10.Text = str3;
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = bitStr;
                         break;
                     }
                 case EPCT.ITIP212:
                     {
                         crownComboBox1.SelectedIndex = 38;
-                        crownComboBox7.SelectedIndex = Convert.ToInt16(base64NewCarried2TagFormat.Split(':')[4].Split('.')[0]);
-                        oneEPC = base64NewCarried2TagFormat.Split(':')[4].Split('.')[1];
-                        str6 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[2];
-                        str7 = base64NewCarried2TagFormat.Split(':')[4].Split('.')[4];
-                        BitArray bits = binaryEncoding.ITIP212ToBinary(oneEPC, str6, "0", "10", "25", str7, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                        str3 = RensaRelCommon.BitArray2BinaryString(bits);
+                        crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                        companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                        itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                        serialNumber = decodedTagUri.Split(':')[4].Split('.')[4];
+                        BitArray bits = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        bitStr = RensaRelCommon.BitArray2BinaryString(bits);
                         RensaRelCommon.BitArray2Bytes(bits);
-                        str4 = RensaRelCommon.BitArray2HexString(bits);
-                        crownTextBox4.Text = oneEPC;
-                        crownTextBox5.Text = str6;
-                        crownTextBox7.Text = str7;
+                        hexStr = RensaRelCommon.BitArray2HexString(bits);
+                        crownTextBox4.Text = companyPrefix;
+                        crownTextBox5.Text = itemReference;
+                        crownTextBox7.Text = serialNumber;
                         crownComboBox6.SelectedIndex = 0;
-                        crownTextBox9.Text = str4;
-                        crownTextBox10.Text = str3;
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = bitStr;
                         break;
                     }
                 case EPCT.CPIPlus:
@@ -591,8 +591,8 @@ namespace BarCode
             }
             // Reset here so that a selector index with no case in the switch below shows an empty
             // pure-identity line.
-            str16 = "";
-            urn2hex = "";
+            pureUri = "";
+            tagUri = "";
             // Both URI switches key on the selector index, not on ePCT. The index values used in
             // the cases above must stay in step with the order of items in crownComboBox1. Pairs
             // such as 2/3, 4/5, 6/7, 8/9, 10/11 and 12/13 share a template.
@@ -601,7 +601,7 @@ namespace BarCode
             {
                 case 1:
                     {
-                        str16 = "urn:epc:id:gid:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:gid:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 2:
@@ -609,194 +609,194 @@ namespace BarCode
                         // The indicator digit and item reference are joined with no separator. For
                         // example selector 8 and reference "12345" give "812345", the same middle
                         // field the decode step split apart.
-                        str16 = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 3:
                     {
-                        str16 = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 14:
                     {
-                        str16 = "urn:epc:id:sgtin-198:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:sgtin-198:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 4:
                     {
                         // For SSCC the indicator digit and serial reference form the second and
                         // last field, with no serial part after them.
-                        str16 = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
+                        pureUri = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
                         break;
                     }
                 case 5:
                     {
-                        str16 = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
+                        pureUri = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
                         break;
                     }
                 case 6:
                     {
-                        str16 = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 7:
                     {
-                        str16 = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 15:
                     {
-                        str16 = "urn:epc:id:sgln-195:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:sgln-195:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 8:
                     {
-                        str16 = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 9:
                     {
-                        str16 = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 16:
                     {
-                        str16 = "urn:epc:id:grai-170:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:grai-170:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 10:
                     {
-                        str16 = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        pureUri = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     }
                 case 11:
                     {
-                        str16 = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        pureUri = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     }
                 case 17:
                     {
-                        str16 = "urn:epc:id:giai-202:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        pureUri = "urn:epc:id:giai-202:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     }
                 case 12:
                     {
                         // Only company prefix and serial are used, so crownTextBox5 is ignored for
                         // this scheme.
-                        str16 = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 13:
                     {
-                        str16 = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 18:
                     {
-                        str16 = "urn:epc:id:gdti-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:gdti-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 19:
                     {
-                        str16 = "urn:epc:id:gdti-113:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:gdti-113:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 20:
                     {
-                        str16 = "urn:epc:id:gdti-174:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:gdti-174:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 21:
                     {
-                        str16 = "urn:epc:id:gsrn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        pureUri = "urn:epc:id:gsrn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     }
                 case 22:
                     {
-                        str16 = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        pureUri = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     }
                 case 23:
                     {
-                        str16 = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 24:
                     {
-                        str16 = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 25:
                     {
                         // For "Plus" schemes both URI lines come straight from the decoder: the
                         // decoded string first, then the tag-format string.
-                        str16 = base64NewCarried;
-                        urn2hex = base64NewCarried2TagFormat;
+                        pureUri = decodedPureUri;
+                        tagUri = decodedTagUri;
                         break;
                     }
                 case 26:
                     {
-                        str16 = base64NewCarried;
-                        urn2hex = base64NewCarried2TagFormat;
+                        pureUri = decodedPureUri;
+                        tagUri = decodedTagUri;
                         break;
                     }
                 case 27:
                     {
-                        str16 = base64NewCarried;
-                        urn2hex = base64NewCarried2TagFormat;
+                        pureUri = decodedPureUri;
+                        tagUri = decodedTagUri;
                         break;
                     }
                 case 28:
                     {
-                        str16 = base64NewCarried;
-                        urn2hex = base64NewCarried2TagFormat;
+                        pureUri = decodedPureUri;
+                        tagUri = decodedTagUri;
                         break;
                     }
                 case 29:
                     {
-                        str16 = base64NewCarried;
-                        urn2hex = base64NewCarried2TagFormat;
+                        pureUri = decodedPureUri;
+                        tagUri = decodedTagUri;
                         break;
                     }
                 case 30:
                     {
-                        str16 = base64NewCarried;
-                        urn2hex = base64NewCarried2TagFormat;
+                        pureUri = decodedPureUri;
+                        tagUri = decodedTagUri;
                         break;
                     }
                 case 31:
                     {
-                        str16 = base64NewCarried;
-                        urn2hex = base64NewCarried2TagFormat;
+                        pureUri = decodedPureUri;
+                        tagUri = decodedTagUri;
                         break;
                     }
                 case 32:
                     {
-                        str16 = base64NewCarried;
-                        urn2hex = base64NewCarried2TagFormat;
+                        pureUri = decodedPureUri;
+                        tagUri = decodedTagUri;
                         break;
                     }
                 case 33:
                     {
-                        str16 = base64NewCarried;
-                        urn2hex = base64NewCarried2TagFormat;
+                        pureUri = decodedPureUri;
+                        tagUri = decodedTagUri;
                         break;
                     }
                 case 34:
                     {
-                        str16 = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 35:
                     {
-                        str16 = base64NewCarried;
-                        urn2hex = base64NewCarried2TagFormat;
+                        pureUri = decodedPureUri;
+                        tagUri = decodedTagUri;
                         break;
                     }
                 case 36:
                     {
-                        str16 = base64NewCarried;
-                        urn2hex = base64NewCarried2TagFormat;
+                        pureUri = decodedPureUri;
+                        tagUri = decodedTagUri;
                         break;
                     }
                 case 38:
@@ -804,23 +804,23 @@ namespace BarCode
                         // The "1025" literal matches the "10" and "25" constants passed to the
                         // ITIP encoder. It is placed directly between reference and serial text
                         // without a separator.
-                        str16 = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     }
                 case 37:
                     {
-                        str16 = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     }
                 case 39:
                     {
-                        str16 = base64NewCarried;
-                        urn2hex = base64NewCarried2TagFormat;
+                        pureUri = decodedPureUri;
+                        tagUri = decodedTagUri;
                         break;
                     }
                 case 40:
                     {
-                        str16 = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 // Index 0 leaves both lines empty, so crownTextBox3 ends up showing only a line
@@ -837,218 +837,218 @@ namespace BarCode
             {
                 case 1:
                     {
-                        urn2hex = "urn:epc:tag:gid-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:gid-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 2:
                     {
                         // Example with filter 3, prefix "0614141", indicator 8, reference "12345"
                         // and serial "6789": "urn:epc:tag:sgtin-96:3.0614141.812345.6789".
-                        urn2hex = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 3:
                     {
-                        urn2hex = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 14:
                     {
-                        urn2hex = "urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 4:
                     {
-                        urn2hex = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
+                        tagUri = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
                         break;
                     }
                 case 5:
                     {
-                        urn2hex = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
+                        tagUri = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
                         break;
                     }
                 case 6:
                     {
-                        urn2hex = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 7:
                     {
-                        urn2hex = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 15:
                     {
-                        urn2hex = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 8:
                     {
-                        urn2hex = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 9:
                     {
-                        urn2hex = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 16:
                     {
-                        urn2hex = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 10:
                     {
-                        urn2hex = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        tagUri = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     }
                 case 11:
                     {
-                        urn2hex = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        tagUri = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     }
                 case 17:
                     {
-                        urn2hex = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        tagUri = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     }
                 case 12:
                     {
                         // The tag form for this scheme has no filter field, matching the pure form
                         // apart from "tag" in place of "id".
-                        urn2hex = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 13:
                     {
-                        urn2hex = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 18:
                     {
-                        urn2hex = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 19:
                     {
-                        urn2hex = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 20:
                     {
-                        urn2hex = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 21:
                     {
-                        urn2hex = "urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        tagUri = "urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     }
                 case 22:
                     {
-                        urn2hex = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        tagUri = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     }
                 case 23:
                     {
-                        urn2hex = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 24:
                     {
-                        urn2hex = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 25:
                     {
                         // This case writes the tag-format string to the first line and the decoded
                         // string to the second, overwriting what the first switch set.
-                        str16 = base64NewCarried2TagFormat;
-                        urn2hex = base64NewCarried;
+                        pureUri = decodedTagUri;
+                        tagUri = decodedPureUri;
                         break;
                     }
                 case 26:
                     {
-                        str16 = base64NewCarried;
-                        urn2hex = base64NewCarried2TagFormat;
+                        pureUri = decodedPureUri;
+                        tagUri = decodedTagUri;
                         break;
                     }
                 case 27:
                     {
-                        str16 = base64NewCarried;
-                        urn2hex = base64NewCarried2TagFormat;
+                        pureUri = decodedPureUri;
+                        tagUri = decodedTagUri;
                         break;
                     }
                 case 28:
                     {
-                        str16 = base64NewCarried;
-                        urn2hex = base64NewCarried2TagFormat;
+                        pureUri = decodedPureUri;
+                        tagUri = decodedTagUri;
                         break;
                     }
                 case 29:
                     {
-                        str16 = base64NewCarried;
-                        urn2hex = base64NewCarried2TagFormat;
+                        pureUri = decodedPureUri;
+                        tagUri = decodedTagUri;
                         break;
                     }
                 case 30:
                     {
-                        str16 = base64NewCarried;
-                        urn2hex = base64NewCarried2TagFormat;
+                        pureUri = decodedPureUri;
+                        tagUri = decodedTagUri;
                         break;
                     }
                 case 31:
                     {
-                        str16 = base64NewCarried;
-                        urn2hex = base64NewCarried2TagFormat;
+                        pureUri = decodedPureUri;
+                        tagUri = decodedTagUri;
                         break;
                     }
                 case 32:
                     {
-                        str16 = base64NewCarried;
-                        urn2hex = base64NewCarried2TagFormat;
+                        pureUri = decodedPureUri;
+                        tagUri = decodedTagUri;
                         break;
                     }
                 // Only the tag line is set here. The pure line for CPI-var keeps the value built
                 // in the first switch.
                 case 34:
                     {
-                        urn2hex = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 35:
                     {
-                        str16 = base64NewCarried;
-                        urn2hex = base64NewCarried2TagFormat;
+                        pureUri = decodedPureUri;
+                        tagUri = decodedTagUri;
                         break;
                     }
                 case 36:
                     {
-                        str16 = base64NewCarried;
-                        urn2hex = base64NewCarried2TagFormat;
+                        pureUri = decodedPureUri;
+                        tagUri = decodedTagUri;
                         break;
                     }
                 case 37:
                     {
                         // The filter index is written once, as the first field, before prefix,
                         // reference, "1025" and serial.
-                        urn2hex = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     }
                 case 38:
                     {
-                        urn2hex = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     }
                 case 39:
                     {
-                        str16 = base64NewCarried;
-                        urn2hex = base64NewCarried2TagFormat;
+                        pureUri = decodedPureUri;
+                        tagUri = decodedTagUri;
                         break;
                     }
                 case 40:
                     {
-                        urn2hex = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     }
                 case 0:
@@ -1058,7 +1058,7 @@ namespace BarCode
             }
             // Line one holds the pure identity, or decoded, URI and line two the tag URI. Either
             // can be empty when the selector index has no case in its switch.
-            crownTextBox3.Text = str16 + Environment.NewLine + urn2hex;
+            crownTextBox3.Text = pureUri + Environment.NewLine + tagUri;
         }
     }
 }
