@@ -21,7 +21,7 @@ namespace BarCode
         {
             // Decodes a hex EPC into display fields for the chosen scheme, re-encodes those fields
             // and shows the resulting hex and binary forms, then builds the identity URI and tag
-            // URI text. Every field is read from decode.Split(':')[4]. So the tag-format string
+            // URI text. Every field is read from decodedTagUri.Split(':')[4]. So the tag-format string
             // must have at least five colon-separated parts. The fifth part must hold
             // dot-separated fields in the order each case indexes. Otherwise Split throws
             // IndexOutOfRangeException.
@@ -31,46 +31,46 @@ namespace BarCode
             // read the same byte array.
             byte[] bytes = HexString2Bytes(epc); // 将十六进制的字符串epc转换成字节数组
 
-            // decode is the tag-format string. The field cases split it, and the Plus cases pass
+            // decodedTagUri is the tag-format string. The field cases split it, and the Plus cases pass
             // it through unchanged.
-            string decode = rensaRelBinaryDecoding.DeCoding2TagFormat(bytes, ePCT);
-            // decode2 is only read by the Plus-style cases in the two URI switches. The field
+            string decodedTagUri = rensaRelBinaryDecoding.DeCoding2TagFormat(bytes, ePCT);
+            // decodedPureUri is only read by the Plus-style cases in the two URI switches. The field
             // cases rebuild their URIs from the text boxes.
-            string decode2 = rensaRelBinaryDecoding.DeCoding(bytes, ePCT);
+            string decodedPureUri = rensaRelBinaryDecoding.DeCoding(bytes, ePCT);
             drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding =
                 new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding(); // 创建编码对象
             string binaryString = ""; // 二进制字符串
             string hexString = ""; // 十六进制字符串
             // These start from the current box contents. Any case that does not overwrite one
             // re-encodes and redisplays the value already in the box, as GSRN and GIAI do
-            // with str5.
-            string str3 = crownTextBox4.Text;
-            string str4 = crownTextBox5.Text;
-            string str5 = crownTextBox7.Text;
-            // This starting value is replaced wherever str6 is later read as an indicator digit.
-            // After the first switch, str6 is reset and reused for the identity URI.
-            string str6 = crownComboBox6.SelectedIndex.ToString();
-            string str7;
+            // with serialNumber.
+            string companyPrefix = crownTextBox4.Text;
+            string itemReference = crownTextBox5.Text;
+            string serialNumber = crownTextBox7.Text;
+            // This starting value is replaced wherever indicatorOrPureUri is later read as an indicator digit.
+            // After the first switch, indicatorOrPureUri is reset and reused for the identity URI.
+            string indicatorOrPureUri = crownComboBox6.SelectedIndex.ToString();
+            string tagUri;
             BitArray bitArray;
             switch (ePCT) // 不同类型的代码编码不同
             {
                 // Each field case follows the same order. It sets the header index and filter,
-                // pulls the fields out of decode, re-encodes them into a BitArray, and derives the
+                // pulls the fields out of decodedTagUri, re-encodes them into a BitArray, and derives the
                 // binary and hex strings from that BitArray. The boxes are written only after
                 // encoding succeeds, so a parse or encode failure leaves them unchanged.
                 case BarCodePrint.EPCT.GDTI174:
                     // 前导码 20
                     crownComboBox1.SelectedIndex = 20;
                     //过滤 行业组织代码 国内各商品流通环节中普遍使用的物品
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(decode.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     //厂商识别码
-                    str3 = decode.Split(':')[4].Split('.')[1];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     // 物品项代码
-                    str4 = decode.Split(':')[4].Split('.')[2];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // CD位  无
-                    str5 = decode.Split(':')[4].Split('.')[3];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                     // 序列号
-                    bitArray = rensaRelBinaryEncoding.GDTI174ToBinary(str3, str4, str5,
+                    bitArray = rensaRelBinaryEncoding.GDTI174ToBinary(companyPrefix, itemReference, serialNumber,
                         (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
 
                     // 写到 二进制字符串中
@@ -84,9 +84,9 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 20;
                     // This case sets crownComboBox1 to 20 again before writing the boxes, so the URI
                     // switches below build the gdti-174 forms.
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     // These schemes carry no indicator digit, so the indicator combo is cleared to
                     // 0.
                     crownComboBox6.SelectedIndex = 0;
@@ -101,15 +101,15 @@ namespace BarCode
                     // 前导码 19
                     crownComboBox1.SelectedIndex = 19;
                     //过滤 行业组织代码 国内各商品流通环节中普遍使用的物品
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(decode.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     //厂商识别码
-                    str3 = decode.Split(':')[4].Split('.')[1];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     // 物品项代码
-                    str4 = decode.Split(':')[4].Split('.')[2];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // CD位  无
-                    str5 = decode.Split(':')[4].Split('.')[3];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                     // 序列号
-                    bitArray = rensaRelBinaryEncoding.GDTI113ToBinary(str3, str4, str5,
+                    bitArray = rensaRelBinaryEncoding.GDTI113ToBinary(companyPrefix, itemReference, serialNumber,
                         (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
 
                     // 写到 二进制字符串中
@@ -122,9 +122,9 @@ namespace BarCode
                     // 解码的
                     crownComboBox1.SelectedIndex = 19;
                     // The values are written after encoding, so the URI builders read these boxes.
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;
@@ -135,15 +135,15 @@ namespace BarCode
                     // 前导码 18
                     crownComboBox1.SelectedIndex = 18;
                     //过滤 行业组织代码 国内各商品流通环节中普遍使用的物品
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(decode.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     //厂商识别码
-                    str3 = decode.Split(':')[4].Split('.')[1];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     // 物品项代码
-                    str4 = decode.Split(':')[4].Split('.')[2];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // CD位  无
-                    str5 = decode.Split(':')[4].Split('.')[3];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                     // 序列号
-                    bitArray = rensaRelBinaryEncoding.GDTI96ToBinary(str3, str4, str5,
+                    bitArray = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber,
                         (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
 
                     // 写到 二进制字符串中
@@ -157,28 +157,28 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 18;
                     // Writing the boxes after index 18 is set means the URI switch formats these
                     // values under gdti-96.
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;
                     break;
-                // Only two fields are taken. str5 keeps whatever crownTextBox7 held on entry and
+                // Only two fields are taken. serialNumber keeps whatever crownTextBox7 held on entry and
                 // is passed into the encoder and back out to the box.
                 case BarCodePrint.EPCT.GSRN96:
                     // 前导码 21
                     crownComboBox1.SelectedIndex = 21;
                     //过滤 行业组织代码 国内各商品流通环节中普遍使用的物品
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(decode.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     //厂商识别码
-                    str3 = decode.Split(':')[4].Split('.')[1];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     // 物品项代码
-                    str4 = decode.Split(':')[4].Split('.')[2];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // CD位  无
 
                     // 序列号
-                    bitArray = rensaRelBinaryEncoding.GSRN96ToBinary(str3, str4, str5,
+                    bitArray = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, itemReference, serialNumber,
                         (drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
 
                     // 写到 二进制字符串中
@@ -190,11 +190,11 @@ namespace BarCode
 
                     // 解码的
 
-                    crownTextBox4.Text = str3;
+                    crownTextBox4.Text = companyPrefix;
                     // With index 21, the URI builders use only the boxes 4 and 5 values for the
                     // identity URI.
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;
@@ -203,15 +203,15 @@ namespace BarCode
                     // 前导码 22
                     crownComboBox1.SelectedIndex = 22;
                     //过滤 行业组织代码 国内各商品流通环节中普遍使用的物品
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(decode.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     //厂商识别码
-                    str3 = decode.Split(':')[4].Split('.')[1];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     // 物品项代码
-                    str4 = decode.Split(':')[4].Split('.')[2];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // CD位  无
 
                     // 序列号
-                    bitArray = rensaRelBinaryEncoding.GSRNPToBinary(str3, str4, str5,
+                    bitArray = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber,
                         (drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
 
                     // 写到 二进制字符串中
@@ -221,41 +221,41 @@ namespace BarCode
                     //bytes 转换成 Hex字符串
                     hexString = BitArray2HexString(bitArray);
 
-                    // str5 is the entry value of crownTextBox7, since this case never reads a
-                    // serial from decode.
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    // serialNumber is the entry value of crownTextBox7, since this case never reads a
+                    // serial from decodedTagUri.
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;
                     break;
-                // The third field starts with the indicator digit. It is split off into str6 and
+                // The third field starts with the indicator digit. It is split off into indicatorOrPureUri and
                 // passed to the encoder as a separate argument.
                 case BarCodePrint.EPCT.SGTIN96:
                     // 前导码 3
                     crownComboBox1.SelectedIndex = 3;
                     //过滤 行业组织代码 国内各商品流通环节中普遍使用的物品
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(decode.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     //厂商识别码
-                    str3 = decode.Split(':')[4].Split('.')[1];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     // 物品项代码 项代码，包括指示符9位
-                    str4 = decode.Split(':')[4].Split('.')[2];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // This throws ArgumentOutOfRangeException if the item field is empty. A
                     // non-digit first character makes the Convert.ToInt32 below throw
                     // FormatException.
-                    str6 = str4.Substring(0, 1);
+                    indicatorOrPureUri = itemReference.Substring(0, 1);
                     // A single-character field leaves an empty item reference. For example,
-                    // "0614141.812345.6789" gives str6 = "8" and str4 = "12345".
-                    if (str4.Length > 1)
-                        str4 = str4.Substring(1, str4.Length - 1);
+                    // "0614141.812345.6789" gives indicatorOrPureUri = "8" and itemReference = "12345".
+                    if (itemReference.Length > 1)
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     else
-                        str4 = "";
+                        itemReference = "";
                     // 序列号
-                    str5 = decode.Split(':')[4].Split('.')[3];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                     // The argument order is company prefix, item reference without the indicator,
                     // indicator, then serial.
-                    bitArray = rensaRelBinaryEncoding.SGTIN96ToBinary(str3, str4, str6, str5,
+                    bitArray = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, indicatorOrPureUri, serialNumber,
                         (drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
                     // The binary and hex strings are both derived from the same BitArray, so they
                     // always describe the same bits.
@@ -265,37 +265,37 @@ namespace BarCode
 
                     // Box 5 holds the item reference without its indicator. The URI builders put
                     // the indicator from crownComboBox6 back in front.
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     // The indicator digit becomes the combo index. Digit n must therefore be a
                     // valid index in crownComboBox6, or the assignment throws.
-                    crownComboBox6.SelectedIndex = Convert.ToInt32(str6);
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(indicatorOrPureUri);
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;
                     break;
                 // The second field starts with the extension digit, which is split off like the
-                // SGTIN indicator. No serial is read, so str5 is the entry value of crownTextBox7.
+                // SGTIN indicator. No serial is read, so serialNumber is the entry value of crownTextBox7.
                 case BarCodePrint.EPCT.SSCC96:
                     // 前导码 5
                     crownComboBox1.SelectedIndex = 5;
                     //过滤 行业组织代码 国内各商品流通环节中普遍使用的物品
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(decode.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     //厂商识别码 公司识别代码
-                    str3 = decode.Split(':')[4].Split('.')[1];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     // 包装级指示串
-                    str4 = decode.Split(':')[4].Split('.')[2];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // An empty field throws here. Otherwise the first character is kept as the
                     // extension digit.
-                    str6 = str4.Substring(0, 1);
-                    // For example, "0614141.1234567890" gives str6 = "1" and str4 = "234567890".
-                    if (str4.Length > 1)
-                        str4 = str4.Substring(1, str4.Length - 1);
+                    indicatorOrPureUri = itemReference.Substring(0, 1);
+                    // For example, "0614141.1234567890" gives indicatorOrPureUri = "1" and itemReference = "234567890".
+                    if (itemReference.Length > 1)
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     else
-                        str4 = "";
+                        itemReference = "";
                     // The extension digit is passed separately from the serial reference. The SSCC
                     // URIs later rejoin it with box 5.
-                    bitArray = rensaRelBinaryEncoding.SSCC96ToBinary(str3, str4, str6, str5,
+                    bitArray = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemReference, indicatorOrPureUri, serialNumber,
                         (drivers.RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
                     // Both string forms come from the single encoded BitArray.
                     binaryString = BitArray2BinaryString(bitArray);
@@ -304,32 +304,32 @@ namespace BarCode
 
                     // The SSCC URI builders read only boxes 4 and 5, plus the digit from
                     // crownComboBox6.
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     // The extension digit must fit within crownComboBox6's item range, as in the
                     // SGTIN case.
-                    crownComboBox6.SelectedIndex = Convert.ToInt32(str6);
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(indicatorOrPureUri);
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;
                     break;
                 // The fields are company prefix, location reference and extension. The third field
-                // is stored in str5 and shown in box 7.
+                // is stored in serialNumber and shown in box 7.
                 case BarCodePrint.EPCT.SGLN195:
                     // 前导码 15
                     crownComboBox1.SelectedIndex = 15;
                     //过滤 行业组织代码 国内各商品流通环节中普遍使用的物品
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(decode.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     // 公司前缀 公司识别代码
-                    str3 = decode.Split(':')[4].Split('.')[1];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     // 位置参考
-                    str4 = decode.Split(':')[4].Split('.')[2];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // 扩展位  无
                     // 序列号
-                    str5 = decode.Split(':')[4].Split('.')[3];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                     // The filter index is cast directly to the scheme's filter enum. The value
-                    // taken from decode must therefore also be a valid crownComboBox7 index.
-                    bitArray = rensaRelBinaryEncoding.SGLN195ToBinary(str3, str4, str5,
+                    // taken from decodedTagUri must therefore also be a valid crownComboBox7 index.
+                    bitArray = rensaRelBinaryEncoding.SGLN195ToBinary(companyPrefix, itemReference, serialNumber,
                         (drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                     // Both string forms come from the one encoded BitArray.
                     binaryString = BitArray2BinaryString(bitArray);
@@ -337,9 +337,9 @@ namespace BarCode
                     hexString = BitArray2HexString(bitArray);
 
                     // The URI builders for index 15 read these boxes.
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;
@@ -349,17 +349,17 @@ namespace BarCode
                     // 前导码 7
                     crownComboBox1.SelectedIndex = 7;
                     //过滤 行业组织代码 国内各商品流通环节中普遍使用的物品
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(decode.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     // 公司前缀 公司识别代码
-                    str3 = decode.Split(':')[4].Split('.')[1];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     // 位置参考
-                    str4 = decode.Split(':')[4].Split('.')[2];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // 扩展位  无
                     // 序列号
-                    str5 = decode.Split(':')[4].Split('.')[3];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                     // The arguments are prefix, location reference, extension and filter, in that
                     // order.
-                    bitArray = rensaRelBinaryEncoding.SGLN96ToBinary(str3, str4, str5,
+                    bitArray = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemReference, serialNumber,
                         (drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                     // Both string forms come from the one encoded BitArray.
                     binaryString = BitArray2BinaryString(bitArray);
@@ -367,28 +367,28 @@ namespace BarCode
                     hexString = BitArray2HexString(bitArray);
 
                     // Index 7 maps to the sgln-96 URI cases below.
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;
                     break;
                 // The fields are company prefix, asset type and serial. Filter, prefix, type and
-                // serial must all be present in decode.
+                // serial must all be present in decodedTagUri.
                 case BarCodePrint.EPCT.GRAI96:
                     // 前导码 9
                     crownComboBox1.SelectedIndex = 9;
                     //过滤 行业组织代码 国内各商品流通环节中普遍使用的物品
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(decode.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     // 公司前缀 公司识别代码
-                    str3 = decode.Split(':')[4].Split('.')[1];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     // 资产类型
-                    str4 = decode.Split(':')[4].Split('.')[2];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // 全球可回收资产识别代码
-                    str5 = decode.Split(':')[4].Split('.')[3];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                     // The GRAI encoders take the serial as the third argument.
-                    bitArray = rensaRelBinaryEncoding.GRAI96ToBinary(str3, str4, str5,
+                    bitArray = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemReference, serialNumber,
                         (drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                     // Both string forms come from the one encoded BitArray.
                     binaryString = BitArray2BinaryString(bitArray);
@@ -396,9 +396,9 @@ namespace BarCode
                     hexString = BitArray2HexString(bitArray);
 
                     // Index 9 maps to the grai-96 URI cases.
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;
@@ -409,15 +409,15 @@ namespace BarCode
                     // 前导码 16
                     crownComboBox1.SelectedIndex = 16;
                     //过滤 行业组织代码 国内各商品流通环节中普遍使用的物品
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(decode.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     // 公司前缀 公司识别代码
-                    str3 = decode.Split(':')[4].Split('.')[1];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     // 资产类型
-                    str4 = decode.Split(':')[4].Split('.')[2];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // 全球可回收资产识别代码
-                    str5 = decode.Split(':')[4].Split('.')[3];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                     // The 170-bit variant uses the same argument order as GRAI96.
-                    bitArray = rensaRelBinaryEncoding.GRAI170ToBinary(str3, str4, str5,
+                    bitArray = rensaRelBinaryEncoding.GRAI170ToBinary(companyPrefix, itemReference, serialNumber,
                         (drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                     // Both string forms come from the one encoded BitArray.
                     binaryString = BitArray2BinaryString(bitArray);
@@ -425,36 +425,36 @@ namespace BarCode
                     hexString = BitArray2HexString(bitArray);
 
                     // Index 16 maps to the grai-170 URI cases.
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;
                     break;
-                // Only prefix and asset reference are read. str5 is the entry value of
+                // Only prefix and asset reference are read. serialNumber is the entry value of
                 // crownTextBox7, and the GIAI URIs do not use it.
                 case BarCodePrint.EPCT.GIAI202:
                     // 前导码 17
                     crownComboBox1.SelectedIndex = 17;
                     //过滤 行业组织代码 国内各商品流通环节中普遍使用的物品
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(decode.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     // 公司前缀 公司识别代码
-                    str3 = decode.Split(':')[4].Split('.')[1];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     // 资产代码
-                    str4 = decode.Split(':')[4].Split('.')[2];
-                    // str5 is passed here, but it was not taken from decode.
-                    bitArray = rensaRelBinaryEncoding.GIAI202ToBinary(str3, str4, str5,
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    // serialNumber is passed here, but it was not taken from decodedTagUri.
+                    bitArray = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemReference, serialNumber,
                         (drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
                     // Both string forms come from the one encoded BitArray.
                     binaryString = BitArray2BinaryString(bitArray);
                     BitArray2Bytes(bitArray);
                     hexString = BitArray2HexString(bitArray);
 
-                    // Box 7 keeps its prior value, since str5 was read from it on entry.
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    // Box 7 keeps its prior value, since serialNumber was read from it on entry.
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;
@@ -464,13 +464,13 @@ namespace BarCode
                     // 前导码 11
                     crownComboBox1.SelectedIndex = 11;
                     //过滤 行业组织代码 国内各商品流通环节中普遍使用的物品
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(decode.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     // 公司前缀 公司识别代码
-                    str3 = decode.Split(':')[4].Split('.')[1];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     // 资产代码
-                    str4 = decode.Split(':')[4].Split('.')[2];
-                    // str5 is passed here, but it was not taken from decode.
-                    bitArray = rensaRelBinaryEncoding.GIAI96ToBinary(str3, str4, str5,
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    // serialNumber is passed here, but it was not taken from decodedTagUri.
+                    bitArray = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemReference, serialNumber,
                         (drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
                     // Both string forms come from the one encoded BitArray.
                     binaryString = BitArray2BinaryString(bitArray);
@@ -478,25 +478,25 @@ namespace BarCode
                     hexString = BitArray2HexString(bitArray);
 
                     // Index 11 maps to the giai-96 URI cases.
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;
                     break;
-                // GID has no filter field, so decode's fifth part starts directly with the manager
+                // GID has no filter field, so decodedTagUri's fifth part starts directly with the manager
                 // number, then the object class and the serial.
                 case BarCodePrint.EPCT.GID96:
                     // 前导码 1
                     crownComboBox1.SelectedIndex = 1;
                     // 通用管理者代码
-                    str3 = decode.Split(':')[4].Split('.')[0];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[0];
                     // 对象分类代码
-                    str4 = decode.Split(':')[4].Split('.')[1];
-                    str5 = decode.Split(':')[4].Split('.')[2];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[1];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[2];
                     // 序列号
-                    bitArray = rensaRelBinaryEncoding.GID96ToBinary(str3, str4, str5);
+                    bitArray = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
                     // Both string forms come from the one encoded BitArray.
                     binaryString = BitArray2BinaryString(bitArray);
                     BitArray2Bytes(bitArray);
@@ -504,9 +504,9 @@ namespace BarCode
 
                     // These are written after encoding, so any exception above leaves the boxes as
                     // they were.
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     // With no filter in GID, the filter combo is cleared so the tag URIs do not
                     // show a stale value.
                     crownComboBox7.SelectedIndex = 0;
@@ -522,22 +522,22 @@ namespace BarCode
                     // 前导码 14
                     crownComboBox1.SelectedIndex = 14;
                     //过滤 行业组织代码 国内各商品流通环节中普遍使用的物品
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(decode.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     //厂商识别码
-                    str3 = decode.Split(':')[4].Split('.')[1];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     // 物品项代码 项代码，包括指示符9位
-                    str4 = decode.Split(':')[4].Split('.')[2];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // An empty item field throws here.
-                    str6 = str4.Substring(0, 1);
+                    indicatorOrPureUri = itemReference.Substring(0, 1);
                     // For example, "8123" gives the indicator "8" and the item reference "123".
-                    if (str4.Length > 1)
-                        str4 = str4.Substring(1, str4.Length - 1);
+                    if (itemReference.Length > 1)
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     else
-                        str4 = "";
+                        itemReference = "";
                     // 序列号
-                    str5 = decode.Split(':')[4].Split('.')[3];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                     // The argument order is the same as SGTIN96.
-                    bitArray = rensaRelBinaryEncoding.SGTIN198ToBinary(str3, str4, str6, str5,
+                    bitArray = rensaRelBinaryEncoding.SGTIN198ToBinary(companyPrefix, itemReference, indicatorOrPureUri, serialNumber,
                         (drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
                     // Both string forms come from the one encoded BitArray.
                     binaryString = BitArray2BinaryString(bitArray);
@@ -545,11 +545,11 @@ namespace BarCode
                     hexString = BitArray2HexString(bitArray);
 
                     // The URIs for index 14 rejoin the indicator with box 5.
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     // The indicator digit must be a valid crownComboBox6 index.
-                    crownComboBox6.SelectedIndex = Convert.ToInt32(str6);
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(indicatorOrPureUri);
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;
                     break;
@@ -557,18 +557,18 @@ namespace BarCode
                     // 前导码 34
                     crownComboBox1.SelectedIndex = 34;
                     //过滤 0
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(decode.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     // cpi 公司识别代码
-                    str3 = decode.Split(':')[4].Split('.')[1];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     // 零件编号
-                    str4 = decode.Split(':')[4].Split('.')[2];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // 无零件序列号位置代码标志物 有
-                    str6 = "0";
+                    indicatorOrPureUri = "0";
 
                     // 序列号
-                    str5 = decode.Split(':')[4].Split('.')[3];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                     // Unlike CPI96, this call takes no separate leading-character argument.
-                    bitArray = rensaRelBinaryEncoding.CPI_varToBinary(str3, str4, str5,
+                    bitArray = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, itemReference, serialNumber,
                         (drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                     // Both string forms come from the one encoded BitArray.
                     binaryString = BitArray2BinaryString(bitArray);
@@ -577,10 +577,10 @@ namespace BarCode
 
                     // The cpi-var URIs are built from these boxes and include no crownComboBox6
                     // digit.
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
-                    crownComboBox6.SelectedIndex = Convert.ToInt32(str6);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(indicatorOrPureUri);
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;
                     break;
@@ -588,16 +588,16 @@ namespace BarCode
                     // 前导码 23
                     crownComboBox1.SelectedIndex = 23;
                     //过滤 行业组织代码 国内各商品流通环节中普遍使用的物品
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(decode.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     // cpi 公司识别代码
-                    str3 = decode.Split(':')[4].Split('.')[1];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     // 零件编号 包括零件代码,CPV数据字段，和CPV序列化标志
-                    str4 = decode.Split(':')[4].Split('.')[2];
-                    str6 = "0";
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    indicatorOrPureUri = "0";
                     // 序列号
-                    str5 = decode.Split(':')[4].Split('.')[3];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                     // The argument order is prefix, part number, indicator "0", serial, filter.
-                    bitArray = rensaRelBinaryEncoding.CPI96ToBinary(str3, str4, str6, str5,
+                    bitArray = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemReference, indicatorOrPureUri, serialNumber,
                         (drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                     // Both string forms come from the one encoded BitArray.
                     binaryString = BitArray2BinaryString(bitArray);
@@ -606,10 +606,10 @@ namespace BarCode
 
                     // The cpi-96 URIs below join boxes 4, 5 and 7 without the crownComboBox6
                     // digit.
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
-                    crownComboBox6.SelectedIndex = Convert.ToInt32(str6);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(indicatorOrPureUri);
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;
                     break;
@@ -619,15 +619,15 @@ namespace BarCode
                     // 前导码 24
                     crownComboBox1.SelectedIndex = 24;
                     //过滤 行业组织代码 国内各商品流通环节中普遍使用的物品
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(decode.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     // sgcn 公司识别代码
-                    str3 = decode.Split(':')[4].Split('.')[1];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     // 有效姓名
-                    str4 = decode.Split(':')[4].Split('.')[2];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // 序列号
-                    str5 = decode.Split(':')[4].Split('.')[3];
-                    // The GCN reference is passed in str4.
-                    bitArray = rensaRelBinaryEncoding.SGCN96ToBinary(str3, str4, str5,
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    // The GCN reference is passed in itemReference.
+                    bitArray = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemReference, serialNumber,
                         (drivers.RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
                     // Both string forms come from the one encoded BitArray.
                     binaryString = BitArray2BinaryString(bitArray);
@@ -635,9 +635,9 @@ namespace BarCode
                     hexString = BitArray2HexString(bitArray);
 
                     // Index 24 maps to the sgcn-96 URI cases.
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;
@@ -649,19 +649,19 @@ namespace BarCode
                     // 前导码 40
                     crownComboBox1.SelectedIndex = 40;
                     // An index outside crownComboBox7's items throws ArgumentOutOfRangeException.
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(decode.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     //过滤 行业组织代码 国内各商品流通环节中普遍使用的物品
-                    int intadi = Convert.ToInt32(decode.Split(':')[4].Split('.')[0]);
+                    int intadi = Convert.ToInt32(decodedTagUri.Split(':')[4].Split('.')[0]);
                     // This leaves the same value as the line above.
                     crownComboBox7.SelectedIndex = intadi;
                     // Adv 公司识别代码
-                    str3 = decode.Split(':')[4].Split('.')[1];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     // 装配部分编号
-                    str4 = decode.Split(':')[4].Split('.')[2];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // 序列号
-                    str5 = decode.Split(':')[4].Split('.')[3];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                     // The fields are prefix, part number and serial, plus the filter.
-                    bitArray = rensaRelBinaryEncoding.ADI_varToBinary(str3, str4, str5,
+                    bitArray = rensaRelBinaryEncoding.ADI_varToBinary(companyPrefix, itemReference, serialNumber,
                         (drivers.RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
                     // Both string forms come from the one encoded BitArray.
                     binaryString = BitArray2BinaryString(bitArray);
@@ -669,39 +669,39 @@ namespace BarCode
                     hexString = BitArray2HexString(bitArray);
 
                     // Index 40 maps to the adi-var URI cases.
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     // ADI carries no indicator digit.
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = hexString;
                     crownTextBox10.Text = binaryString;
                     break;
-                // The serial is taken from the fifth dot-field, index 4, so decode must contain at
+                // The serial is taken from the fifth dot-field, index 4, so decodedTagUri must contain at
                 // least five fields after the colon. The field at index 3 is not read.
                 case BarCodePrint.EPCT.ITIP110:
                     // 前导码 37
                     crownComboBox1.SelectedIndex = 37;
                     //过滤 行业组织代码 国内各商品流通环节中普遍使用的物品
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(decode.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     // ITIP 模块等同标识  
-                    str3 = decode.Split(':')[4].Split('.')[1];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     // 公司识别代码
-                    str4 = decode.Split(':')[4].Split('.')[2];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // 序列号
-                    str5 = decode.Split(':')[4].Split('.')[4];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[4];
                     // "0", "10" and "25" are passed as fixed arguments. The URI builders later
                     // append "1025" between box 5 and box 7 to match them.
-                    bitArray = rensaRelBinaryEncoding.ITIP110ToBinary(str3, str4, "0", "10",
-                        "25", str5, (drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    bitArray = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, itemReference, "0", "10",
+                        "25", serialNumber, (drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
                     // Both string forms come from the one encoded BitArray.
                     binaryString = BitArray2BinaryString(bitArray);
                     BitArray2Bytes(bitArray);
                     hexString = BitArray2HexString(bitArray);
 
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     // No indicator digit is used.
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = hexString;
@@ -713,25 +713,25 @@ namespace BarCode
                     // 前导码 38
                     crownComboBox1.SelectedIndex = 38;
                     //过滤 行业组织代码 国内各商品流通环节中普遍使用的物品
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(decode.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     // ITIP 模块等同标识  
-                    str3 = decode.Split(':')[4].Split('.')[1];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     // 公司识别代码
-                    str4 = decode.Split(':')[4].Split('.')[2];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // 序列号
-                    str5 = decode.Split(':')[4].Split('.')[4];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[4];
                     // This call uses the same fixed arguments as ITIP110.
-                    bitArray = rensaRelBinaryEncoding.ITIP212ToBinary(str3, str4, "0", "10",
-                        "25", str5, (drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    bitArray = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, itemReference, "0", "10",
+                        "25", serialNumber, (drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
                     // Both string forms come from the one encoded BitArray.
                     binaryString = BitArray2BinaryString(bitArray);
                     BitArray2Bytes(bitArray);
                     hexString = BitArray2HexString(bitArray);
 
                     // For index 38, both URI switches emit the itip-212 prefix.
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     // No indicator digit is used.
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = hexString;
@@ -742,7 +742,7 @@ namespace BarCode
                 case BarCodePrint.EPCT.CPIPlus:
                     // 前导码 35
                     crownComboBox1.SelectedIndex = 35;
-                    // The URI switches show decode2 and decode directly for this index.
+                    // The URI switches show decodedPureUri and decodedTagUri directly for this index.
                     crownTextBox9.Text = epc;
                     break;
                 case BarCodePrint.EPCT.GRAIPlus:
@@ -786,7 +786,7 @@ namespace BarCode
                     // 前导码 25
                     crownComboBox1.SelectedIndex = 25;
                     // Index 25 is the one Plus case whose second switch swaps the strings. The
-                    // final text is decode, then decode2.
+                    // final text is decodedTagUri, then decodedPureUri.
                     crownTextBox9.Text = epc;
                     break;
                 case BarCodePrint.EPCT.SGCNPlus:
@@ -818,10 +818,10 @@ namespace BarCode
             }
 
             //再赋值显示
-            str6 = "";
-            // str6 and str7 become the first and second display lines. An index matched by neither
+            indicatorOrPureUri = "";
+            // indicatorOrPureUri and tagUri become the first and second display lines. An index matched by neither
             // switch leaves both empty.
-            str7 = "";
+            tagUri = "";
             // The URIs are chosen by the combo index set above, not by ePCT. A case that resets
             // crownComboBox1 changes which prefix is used.
             int intc = crownComboBox1.SelectedIndex;
@@ -831,178 +831,178 @@ namespace BarCode
                 // 8/9, 10/11 and 12/13. Only the odd one of each pair is set by the first switch.
                 case 1:
                     // The three parts are manager, class and serial, joined with dots.
-                    str6 = "urn:epc:id:gid:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    indicatorOrPureUri = "urn:epc:id:gid:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 2:
                     // The indicator digit goes back in front of the item reference with no
                     // separator. For example, indicator 8 and item "12345" give ".812345.".
-                    str6 = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() +
+                    indicatorOrPureUri = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() +
                            crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 3:
                     // This matches case 2. Index 3 is the one SGTIN96 sets.
-                    str6 = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() +
+                    indicatorOrPureUri = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() +
                            crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 14:
                     // This uses the same joining as sgtin-96, under the 198-bit prefix.
-                    str6 = "urn:epc:id:sgtin-198:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() +
+                    indicatorOrPureUri = "urn:epc:id:sgtin-198:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() +
                            crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 4:
                     // The extension digit is rejoined with box 5. No serial is appended.
-                    str6 = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() +
+                    indicatorOrPureUri = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() +
                            crownTextBox5.Text;
                     break;
                 case 5:
                     // This matches case 4. Index 5 is the one SSCC96 sets.
-                    str6 = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() +
+                    indicatorOrPureUri = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() +
                            crownTextBox5.Text;
                     break;
                 case 6:
                     // The fields are prefix, location reference and extension.
-                    str6 = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
+                    indicatorOrPureUri = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
                            crownTextBox7.Text;
                     break;
                 case 7:
                     // This matches case 6. Index 7 is the one SGLN96 sets.
-                    str6 = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
+                    indicatorOrPureUri = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
                            crownTextBox7.Text;
                     break;
                 case 15:
                     // The 195-bit prefix has the same three fields as sgln-96.
-                    str6 = "urn:epc:id:sgln-195:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
+                    indicatorOrPureUri = "urn:epc:id:sgln-195:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
                            crownTextBox7.Text;
                     break;
                 case 8:
                     // The fields are prefix, asset type and serial.
-                    str6 = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
+                    indicatorOrPureUri = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
                            crownTextBox7.Text;
                     break;
                 case 9:
                     // This matches case 8. Index 9 is the one GRAI96 sets.
-                    str6 = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
+                    indicatorOrPureUri = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
                            crownTextBox7.Text;
                     break;
                 case 16:
                     // The 170-bit prefix has the same three fields as grai-96.
-                    str6 = "urn:epc:id:grai-170:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
+                    indicatorOrPureUri = "urn:epc:id:grai-170:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
                            crownTextBox7.Text;
                     break;
                 case 10:
                     // The identity URI has prefix and asset reference only.
-                    str6 = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    indicatorOrPureUri = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 11:
                     // This matches case 10. Index 11 is the one GIAI96 sets.
-                    str6 = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    indicatorOrPureUri = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 17:
                     // The 202-bit prefix has the same two fields as giai-96.
-                    str6 = "urn:epc:id:giai-202:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    indicatorOrPureUri = "urn:epc:id:giai-202:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 12:
                     // Box 5 is skipped. Only boxes 4 and 7 are used.
-                    str6 = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    indicatorOrPureUri = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
                 case 13:
-                    str6 = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    indicatorOrPureUri = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
                 case 18:
-                    str6 = "urn:epc:id:gdti-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
+                    indicatorOrPureUri = "urn:epc:id:gdti-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
                            crownTextBox7.Text;
                     break;
                 case 19:
-                    str6 = "urn:epc:id:gdti-113:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
+                    indicatorOrPureUri = "urn:epc:id:gdti-113:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
                            crownTextBox7.Text;
                     break;
                 case 20:
-                    str6 = "urn:epc:id:gdti-174:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
+                    indicatorOrPureUri = "urn:epc:id:gdti-174:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." +
                            crownTextBox7.Text;
                     break;
                 case 21:
                     // Prefix and service reference only. Box 7 is not included.
-                    str6 = "urn:epc:id:gsrn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    indicatorOrPureUri = "urn:epc:id:gsrn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 22:
                     // This case has the same two fields as gsrn-96.
-                    str6 = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    indicatorOrPureUri = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 23:
                     // The leading digit held in crownComboBox6 is not put back in this URI.
-                    str6 = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    indicatorOrPureUri = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 24:
                     // The fields are prefix, the GCN reference and serial.
-                    str6 = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    indicatorOrPureUri = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 25:
-                    // For the Plus indices, the decoder strings are shown as they are. decode2 is
-                    // the first line and decode the second, except that case 25 is swapped in the
+                    // For the Plus indices, the decoder strings are shown as they are. decodedPureUri is
+                    // the first line and decodedTagUri the second, except that case 25 is swapped in the
                     // next switch.
-                    str6 = decode2;
-                    str7 = decode;
+                    indicatorOrPureUri = decodedPureUri;
+                    tagUri = decodedTagUri;
                     break;
                 case 26:
-                    str6 = decode2;
-                    str7 = decode;
+                    indicatorOrPureUri = decodedPureUri;
+                    tagUri = decodedTagUri;
                     break;
                 case 27:
-                    str6 = decode2;
-                    str7 = decode;
+                    indicatorOrPureUri = decodedPureUri;
+                    tagUri = decodedTagUri;
                     break;
                 case 28:
-                    str6 = decode2;
-                    str7 = decode;
+                    indicatorOrPureUri = decodedPureUri;
+                    tagUri = decodedTagUri;
                     break;
 
                 case 29:
-                    str6 = decode2;
-                    str7 = decode;
+                    indicatorOrPureUri = decodedPureUri;
+                    tagUri = decodedTagUri;
                     break;
                 case 30:
-                    str6 = decode2;
-                    str7 = decode;
+                    indicatorOrPureUri = decodedPureUri;
+                    tagUri = decodedTagUri;
                     break;
                 case 31:
-                    str6 = decode2;
-                    str7 = decode;
+                    indicatorOrPureUri = decodedPureUri;
+                    tagUri = decodedTagUri;
                     break;
                 case 32:
-                    str6 = decode2;
-                    str7 = decode;
+                    indicatorOrPureUri = decodedPureUri;
+                    tagUri = decodedTagUri;
                     break;
                 case 33:
-                    str6 = decode2;
-                    str7 = decode;
+                    indicatorOrPureUri = decodedPureUri;
+                    tagUri = decodedTagUri;
                     break;
                 case 34:
                     // Box 5 holds the part number without its split-off first character.
-                    str6 = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    indicatorOrPureUri = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 35:
-                    str6 = decode2;
-                    str7 = decode;
+                    indicatorOrPureUri = decodedPureUri;
+                    tagUri = decodedTagUri;
                     break;
                 case 36:
-                    str6 = decode2;
-                    str7 = decode;
+                    indicatorOrPureUri = decodedPureUri;
+                    tagUri = decodedTagUri;
                     break;
                 case 38:
                     // "1025" is appended to match the fixed arguments given to the ITIP encoders.
-                    str6 = "urn:epc:id:itip-212:" + crownTextBox4.Text +
+                    indicatorOrPureUri = "urn:epc:id:itip-212:" + crownTextBox4.Text +
                            "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 37:
-                    str6 = "urn:epc:id:itip-110:" + crownTextBox4.Text +
+                    indicatorOrPureUri = "urn:epc:id:itip-110:" + crownTextBox4.Text +
                            "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
-                    str6 = decode2;
-                    str7 = decode;
+                    indicatorOrPureUri = decodedPureUri;
+                    tagUri = decodedTagUri;
                     break;
                 case 40:
-                    str6 = "urn:epc:id:adi-var:" + crownTextBox4.Text +
+                    indicatorOrPureUri = "urn:epc:id:adi-var:" + crownTextBox4.Text +
                            "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
             }
@@ -1014,196 +1014,196 @@ namespace BarCode
             {
                 case 1:
                     // The gid-96 tag URI has no filter segment.
-                    str7 = "urn:epc:tag:gid-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:gid-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 2:
                     // The tag URI puts the filter first, then prefix, then the indicator rejoined
                     // with the item reference, then serial.
-                    str7 = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." +
                            crownTextBox7.Text;
                     break;
                 case 3:
                     // This matches case 2. Index 3 is the one SGTIN96 sets.
-                    str7 = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." +
                            crownTextBox7.Text;
                     break;
                 case 14:
                     // This case has the same layout as sgtin-96 with the 198-bit prefix.
-                    str7 = "urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." +
                            crownTextBox7.Text;
                     break;
                 case 4:
                     // The layout is filter, prefix, then the extension digit rejoined with the
                     // serial reference.
-                    str7 = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
                     break;
                 case 5:
                     // This matches case 4. Index 5 is the one SSCC96 sets.
-                    str7 = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
                     break;
                 case 6:
                     // The layout is filter, prefix, location reference and extension.
-                    str7 = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 7:
                     // This matches case 6. Index 7 is the one SGLN96 sets.
-                    str7 = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 15:
                     // This case has the same layout as sgln-96.
-                    str7 = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 8:
                     // The layout is filter, prefix, asset type and serial.
-                    str7 = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 9:
                     // This matches case 8. Index 9 is the one GRAI96 sets.
-                    str7 = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 16:
                     // This case has the same layout as grai-96.
-                    str7 = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 10:
                     // The layout is filter, prefix and asset reference.
-                    str7 = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 11:
                     // This matches case 10. Index 11 is the one GIAI96 sets.
-                    str7 = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 17:
                     // This case has the same layout as giai-96.
-                    str7 = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 12:
                     // No filter segment, as in the identity URI.
-                    str7 = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
                 case 13:
-                    str7 = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
                 case 18:
-                    str7 = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 19:
-                    str7 = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 20:
-                    str7 = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 21:
                     // The layout is filter, prefix and service reference.
-                    str7 = "urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 22:
                     // This case has the same layout as gsrn-96.
-                    str7 = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 23:
                     // The leading digit held in crownComboBox6 is not included.
-                    str7 = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 24:
                     // The layout is filter, prefix, the GCN reference and serial.
-                    str7 = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
 
                 case 25:
-                    // Index 25 swaps the lines set by the first switch. Its final text is decode,
-                    // then decode2.
-                    str6 = decode;
-                    str7 = decode2;
+                    // Index 25 swaps the lines set by the first switch. Its final text is decodedTagUri,
+                    // then decodedPureUri.
+                    indicatorOrPureUri = decodedTagUri;
+                    tagUri = decodedPureUri;
                     break;
                 case 26:
                     // Each of these reassigns the same values the first switch already gave them.
-                    str6 = decode2;
-                    str7 = decode;
+                    indicatorOrPureUri = decodedPureUri;
+                    tagUri = decodedTagUri;
                     break;
                 case 27:
-                    str6 = decode2;
-                    str7 = decode;
+                    indicatorOrPureUri = decodedPureUri;
+                    tagUri = decodedTagUri;
                     break;
                 case 28:
-                    str6 = decode2;
-                    str7 = decode;
+                    indicatorOrPureUri = decodedPureUri;
+                    tagUri = decodedTagUri;
                     break;
 
                 case 29:
-                    str6 = decode2;
-                    str7 = decode;
+                    indicatorOrPureUri = decodedPureUri;
+                    tagUri = decodedTagUri;
                     break;
                 case 30:
-                    str6 = decode2;
-                    str7 = decode;
+                    indicatorOrPureUri = decodedPureUri;
+                    tagUri = decodedTagUri;
                     break;
                 case 31:
-                    str6 = decode2;
-                    str7 = decode;
+                    indicatorOrPureUri = decodedPureUri;
+                    tagUri = decodedTagUri;
                     break;
                 case 32:
-                    str6 = decode2;
-                    str7 = decode;
+                    indicatorOrPureUri = decodedPureUri;
+                    tagUri = decodedTagUri;
                     break;
 
                 case 34:
                     // The leading character shown in crownComboBox6 is not included.
-                    str7 = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 35:
-                    str6 = decode2;
-                    str7 = decode;
+                    indicatorOrPureUri = decodedPureUri;
+                    tagUri = decodedTagUri;
                     break;
                 case 36:
-                    str6 = decode2;
-                    str7 = decode;
+                    indicatorOrPureUri = decodedPureUri;
+                    tagUri = decodedTagUri;
                     break;
                 case 37:
                     // The filter value is written once.
-                    str7 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38:
                     // This case has the same layout as index 37, with the itip-212 prefix.
-                    str7 = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
-                    str6 = decode2;
-                    str7 = decode;
+                    indicatorOrPureUri = decodedPureUri;
+                    tagUri = decodedTagUri;
                     break;
                 case 40:
                     // The layout is filter, prefix, part number and serial.
-                    str7 = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." +
+                    tagUri = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." +
                            crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
             }
             // The identity URI comes first and the tag URI second, on separate lines. If neither
             // switch matched, the box gets just a newline.
-            crownTextBox3.Text = str6 + Environment.NewLine + str7;
+            crownTextBox3.Text = indicatorOrPureUri + Environment.NewLine + tagUri;
         }
     }
 }
