@@ -26,405 +26,405 @@ namespace BarCode
         {
             drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
             byte[] binaryValue = HexString2Bytes(epc);
-            string epc2 = rensaRelBinaryDecoding.DeCoding2TagFormat(binaryValue, ePCT);
+            string decodedTagUri = rensaRelBinaryDecoding.DeCoding2TagFormat(binaryValue, ePCT);
  
             string gs1EpcReadable = rensaRelBinaryDecoding.DeCoding(binaryValue, ePCT);
             drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
             string binary = "";
-            string str16 = "";
+            string hexStr = "";
             string serial = crownTextBox7.Text;
             string subCompanyPrefix = crownTextBox4.Text;
-            string str4 = crownTextBox5.Text;
+            string itemReference = crownTextBox5.Text;
             string indicatorDigit = crownComboBox6.SelectedIndex.ToString();
             switch (ePCT)
             {
                 case EPCT.GDTI174:
                     crownComboBox1.SelectedIndex = 20;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
-                    subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
-                    str4 = epc2.Split(':')[4].Split('.')[2];
-                    serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsGDTI174 = rensaRelBinaryEncoding.GDTI174ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    subCompanyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serial = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray bitsGDTI174 = rensaRelBinaryEncoding.GDTI174ToBinary(subCompanyPrefix, itemReference, serial, (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsGDTI174);
                     byte[] bytesGDTI174 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsGDTI174);
-                    str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGDTI174);
+                    hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGDTI174);
                     crownComboBox1.SelectedIndex = 20;
                     crownTextBox4.Text = subCompanyPrefix;
-                    crownTextBox5.Text = str4;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serial;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str16;
+                    crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binary;
                     break;
                 case EPCT.GDTI113:
                     crownComboBox1.SelectedIndex = 19;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
-                    subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
-                    str4 = epc2.Split(':')[4].Split('.')[2];
-                    serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsGDTI113 = rensaRelBinaryEncoding.GDTI113ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    subCompanyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serial = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray bitsGDTI113 = rensaRelBinaryEncoding.GDTI113ToBinary(subCompanyPrefix, itemReference, serial, (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsGDTI113);
                     byte[] bytesGDTI113 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsGDTI113);
-                    str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGDTI113);
+                    hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGDTI113);
                     crownComboBox1.SelectedIndex = 19;
                     crownTextBox4.Text = subCompanyPrefix;
-                    crownTextBox5.Text = str4;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serial;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str16;
+                    crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binary;
                     break;
                 case EPCT.GDTI96:
                     crownComboBox1.SelectedIndex = 18;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
-                    subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
-                    str4 = epc2.Split(':')[4].Split('.')[2];
-                    serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsGDTI96 = rensaRelBinaryEncoding.GDTI96ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    subCompanyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serial = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray bitsGDTI96 = rensaRelBinaryEncoding.GDTI96ToBinary(subCompanyPrefix, itemReference, serial, (drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsGDTI96);
                     byte[] bytesGDTI96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsGDTI96);
-                    str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGDTI96);
+                    hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGDTI96);
                     crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = subCompanyPrefix;
-                    crownTextBox5.Text = str4;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serial;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str16;
+                    crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binary;
                     break;
                 case EPCT.GSRN96:
                     crownComboBox1.SelectedIndex = 21;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
-                    subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
-                    str4 = epc2.Split(':')[4].Split('.')[2];
-                    BitArray bitsGSRN96 = rensaRelBinaryEncoding.GSRN96ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    subCompanyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    BitArray bitsGSRN96 = rensaRelBinaryEncoding.GSRN96ToBinary(subCompanyPrefix, itemReference, serial, (drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsGSRN96);
                     byte[] bytesGSRN96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsGSRN96);
-                    str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGSRN96);
+                    hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGSRN96);
                     crownTextBox4.Text = subCompanyPrefix;
-                    crownTextBox5.Text = str4;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serial;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str16;
+                    crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binary;
                     break;
                 case EPCT.GSRNP96:
                     crownComboBox1.SelectedIndex = 22;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
-                    subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
-                    str4 = epc2.Split(':')[4].Split('.')[2];
-                    BitArray bitsGSRNP = rensaRelBinaryEncoding.GSRNPToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    subCompanyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    BitArray bitsGSRNP = rensaRelBinaryEncoding.GSRNPToBinary(subCompanyPrefix, itemReference, serial, (drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsGSRNP);
                     byte[] bytesGSRNP = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsGSRNP);
-                    str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGSRNP);
+                    hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGSRNP);
                     crownTextBox4.Text = subCompanyPrefix;
-                    crownTextBox5.Text = str4;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serial;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str16;
+                    crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binary;
                     break;
                 case EPCT.SGTIN96:
                     crownComboBox1.SelectedIndex = 3;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
-                    subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
-                    str4 = epc2.Split(':')[4].Split('.')[2];
-                    indicatorDigit = str4.Substring(0, 1);
-                    if (str4.Length > 1)
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    subCompanyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    indicatorDigit = itemReference.Substring(0, 1);
+                    if (itemReference.Length > 1)
                     {
-                        str4 = str4.Substring(1, str4.Length - 1);
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     }
                     else
                     {
-                        str4 = "";
+                        itemReference = "";
                     }
-                    serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsSGTIN96 = rensaRelBinaryEncoding.SGTIN96ToBinary(subCompanyPrefix, str4, indicatorDigit, serial, (drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    serial = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray bitsSGTIN96 = rensaRelBinaryEncoding.SGTIN96ToBinary(subCompanyPrefix, itemReference, indicatorDigit, serial, (drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsSGTIN96);
                     byte[] bytesSGTIN96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsSGTIN96);
-                    str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsSGTIN96);
+                    hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsSGTIN96);
                     crownTextBox4.Text = subCompanyPrefix;
-                    crownTextBox5.Text = str4;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serial;
                     crownComboBox6.SelectedIndex = Convert.ToInt32(indicatorDigit);
-                    crownTextBox9.Text = str16;
+                    crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binary;
                     break;
                 case EPCT.SSCC96:
                     crownComboBox1.SelectedIndex = 5;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
-                    subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
-                    str4 = epc2.Split(':')[4].Split('.')[2];
-                    indicatorDigit = str4.Substring(0, 1);
-                    if (str4.Length > 1)
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    subCompanyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    indicatorDigit = itemReference.Substring(0, 1);
+                    if (itemReference.Length > 1)
                     {
-                        str4 = str4.Substring(1, str4.Length - 1);
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     }
                     else
                     {
-                        str4 = "";
+                        itemReference = "";
                     }
 
-                    BitArray bitsSSCC96 = rensaRelBinaryEncoding.SSCC96ToBinary(subCompanyPrefix, str4, indicatorDigit, serial, (drivers.RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitsSSCC96 = rensaRelBinaryEncoding.SSCC96ToBinary(subCompanyPrefix, itemReference, indicatorDigit, serial, (drivers.RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsSSCC96);
                     byte[] bytesSSCC96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsSSCC96);
-                    str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsSSCC96);
+                    hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsSSCC96);
                     crownTextBox4.Text = subCompanyPrefix;
-                    crownTextBox5.Text = str4;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serial;
                     crownComboBox6.SelectedIndex = Convert.ToInt32(indicatorDigit);
-                    crownTextBox9.Text = str16;
+                    crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binary;
                     break;
                 case EPCT.SGLN195:
                     crownComboBox1.SelectedIndex = 15;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
-                    subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
-                    str4 = epc2.Split(':')[4].Split('.')[2];
-                    serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsSGLN195 = rensaRelBinaryEncoding.SGLN195ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    subCompanyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serial = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray bitsSGLN195 = rensaRelBinaryEncoding.SGLN195ToBinary(subCompanyPrefix, itemReference, serial, (drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsSGLN195);
                     byte[] bytesSGLN195 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsSGLN195);
-                    str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsSGLN195);
+                    hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsSGLN195);
                     crownTextBox4.Text = subCompanyPrefix;
-                    crownTextBox5.Text = str4;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serial;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str16;
+                    crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binary;
                     break;
                 case EPCT.SGLN96:
                     crownComboBox1.SelectedIndex = 7;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
-                    subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
-                    str4 = epc2.Split(':')[4].Split('.')[2];
-                    serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsSGLN96 = rensaRelBinaryEncoding.SGLN96ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    subCompanyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serial = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray bitsSGLN96 = rensaRelBinaryEncoding.SGLN96ToBinary(subCompanyPrefix, itemReference, serial, (drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsSGLN96);
                     byte[] bytesSGLN96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsSGLN96);
-                    str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsSGLN96);
+                    hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsSGLN96);
                     crownTextBox4.Text = subCompanyPrefix;
-                    crownTextBox5.Text = str4;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serial;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str16;
+                    crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binary;
                     break;
                 case EPCT.GRAI96:
                     crownComboBox1.SelectedIndex = 9;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
-                    subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
-                    str4 = epc2.Split(':')[4].Split('.')[2];
-                    serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsGRAI96 = rensaRelBinaryEncoding.GRAI96ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    subCompanyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serial = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray bitsGRAI96 = rensaRelBinaryEncoding.GRAI96ToBinary(subCompanyPrefix, itemReference, serial, (drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsGRAI96);
                     byte[] bytesGRAI96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsGRAI96);
-                    str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGRAI96);
+                    hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGRAI96);
                     crownTextBox4.Text = subCompanyPrefix;
-                    crownTextBox5.Text = str4;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serial;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str16;
+                    crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binary;
                     break;
                 case EPCT.GRAI170:
                     crownComboBox1.SelectedIndex = 16;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
-                    subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
-                    str4 = epc2.Split(':')[4].Split('.')[2];
-                    serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsGRAI170 = rensaRelBinaryEncoding.GRAI170ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    subCompanyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serial = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray bitsGRAI170 = rensaRelBinaryEncoding.GRAI170ToBinary(subCompanyPrefix, itemReference, serial, (drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsGRAI170);
                     byte[] bytesGRAI170 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsGRAI170);
-                    str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGRAI170);
+                    hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGRAI170);
                     crownTextBox4.Text = subCompanyPrefix;
-                    crownTextBox5.Text = str4;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serial;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str16;
+                    crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binary;
                     break;
                 case EPCT.GIAI202:
                     crownComboBox1.SelectedIndex = 17;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
-                    subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
-                    str4 = epc2.Split(':')[4].Split('.')[2];
-                    BitArray bitsGIAI202 = rensaRelBinaryEncoding.GIAI202ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    subCompanyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    BitArray bitsGIAI202 = rensaRelBinaryEncoding.GIAI202ToBinary(subCompanyPrefix, itemReference, serial, (drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsGIAI202);
                     byte[] bytesGIAI202 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsGIAI202);
-                    str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGIAI202);
+                    hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGIAI202);
                     crownTextBox4.Text = subCompanyPrefix;
-                    crownTextBox5.Text = str4;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serial;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str16;
+                    crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binary;
                     break;
                 case EPCT.GIAI96:
                     crownComboBox1.SelectedIndex = 11;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
-                    subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
-                    str4 = epc2.Split(':')[4].Split('.')[2];
-                    BitArray bitsGIAI96 = rensaRelBinaryEncoding.GIAI96ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    subCompanyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    BitArray bitsGIAI96 = rensaRelBinaryEncoding.GIAI96ToBinary(subCompanyPrefix, itemReference, serial, (drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsGIAI96);
                     byte[] bytesGIAI96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsGIAI96);
-                    str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGIAI96);
+                    hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGIAI96);
                     crownTextBox4.Text = subCompanyPrefix;
-                    crownTextBox5.Text = str4;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serial;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str16;
+                    crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binary;
                     break;
                 case EPCT.GID96:
                     crownComboBox1.SelectedIndex = 1;
-                    subCompanyPrefix = epc2.Split(':')[4].Split('.')[0];
-                    str4 = epc2.Split(':')[4].Split('.')[1];
-                    serial = epc2.Split(':')[4].Split('.')[2];
-                    BitArray bitsGID96 = rensaRelBinaryEncoding.GID96ToBinary(subCompanyPrefix, str4, serial);
+                    subCompanyPrefix = decodedTagUri.Split(':')[4].Split('.')[0];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[1];
+                    serial = decodedTagUri.Split(':')[4].Split('.')[2];
+                    BitArray bitsGID96 = rensaRelBinaryEncoding.GID96ToBinary(subCompanyPrefix, itemReference, serial);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsGID96);
                     byte[] bytesGID96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsGID96);
-                    str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGID96);
+                    hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsGID96);
                     crownTextBox4.Text = subCompanyPrefix;
-                    crownTextBox5.Text = str4;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serial;
                     crownComboBox7.SelectedIndex = 0;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str16;
+                    crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binary;
                     break;
                 case EPCT.SGTIN198:
                     crownComboBox1.SelectedIndex = 14;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
-                    subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
-                    str4 = epc2.Split(':')[4].Split('.')[2];
-                    indicatorDigit = str4.Substring(0, 1);
-                    if (str4.Length > 1)
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    subCompanyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    indicatorDigit = itemReference.Substring(0, 1);
+                    if (itemReference.Length > 1)
                     {
-                        str4 = str4.Substring(1, str4.Length - 1);
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     }
                     else
                     {
-                        str4 = "";
+                        itemReference = "";
                     }
-                    serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsSGTIN198 = rensaRelBinaryEncoding.SGTIN198ToBinary(subCompanyPrefix, str4, indicatorDigit, serial, (drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    serial = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray bitsSGTIN198 = rensaRelBinaryEncoding.SGTIN198ToBinary(subCompanyPrefix, itemReference, indicatorDigit, serial, (drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsSGTIN198);
                     byte[] bytesSGTIN198 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsSGTIN198);
-                    str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsSGTIN198);
+                    hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsSGTIN198);
                     crownTextBox4.Text = subCompanyPrefix;
-                    crownTextBox5.Text = str4;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serial;
                     crownComboBox6.SelectedIndex = Convert.ToInt32(indicatorDigit);
-                    crownTextBox9.Text = str16;
+                    crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binary;
                     break;
                 case EPCT.CPIVar:
                     crownComboBox1.SelectedIndex = 34;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
-                    subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
-                    str4 = epc2.Split(':')[4].Split('.')[2];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    subCompanyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     indicatorDigit = "0";
-                    serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsCPI_var = rensaRelBinaryEncoding.CPI_varToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
+                    serial = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray bitsCPI_var = rensaRelBinaryEncoding.CPI_varToBinary(subCompanyPrefix, itemReference, serial, (drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsCPI_var);
                     byte[] bytesCPI_var = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsCPI_var);
-                    str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsCPI_var);
+                    hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsCPI_var);
                     crownTextBox4.Text = subCompanyPrefix;
-                    crownTextBox5.Text = str4;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serial;
                     crownComboBox6.SelectedIndex = Convert.ToInt32(indicatorDigit);
-                    crownTextBox9.Text = str16;
+                    crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binary;
                     break;
                 case EPCT.CPI96:
                     crownComboBox1.SelectedIndex = 23;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
-                    subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
-                    str4 = epc2.Split(':')[4].Split('.')[2];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    subCompanyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     indicatorDigit = "0";
-                    serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsCPI96 = rensaRelBinaryEncoding.CPI96ToBinary(subCompanyPrefix, str4, indicatorDigit, serial, (drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
+                    serial = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray bitsCPI96 = rensaRelBinaryEncoding.CPI96ToBinary(subCompanyPrefix, itemReference, indicatorDigit, serial, (drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsCPI96);
                     byte[] bytesCPI96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsCPI96);
-                    str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsCPI96);
+                    hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsCPI96);
                     crownTextBox4.Text = subCompanyPrefix;
-                    crownTextBox5.Text = str4;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serial;
                     crownComboBox6.SelectedIndex = Convert.ToInt32(indicatorDigit);
-                    crownTextBox9.Text = str16;
+                    crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binary;
                     break;
                 case EPCT.SGCN96:
                     crownComboBox1.SelectedIndex = 24;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
-                    subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
-                    str4 = epc2.Split(':')[4].Split('.')[2];
-                    serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsSGCN96 = rensaRelBinaryEncoding.SGCN96ToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    subCompanyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serial = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray bitsSGCN96 = rensaRelBinaryEncoding.SGCN96ToBinary(subCompanyPrefix, itemReference, serial, (drivers.RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsSGCN96);
                     byte[] bytesSGCN96 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsSGCN96);
-                    str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsSGCN96);
+                    hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsSGCN96);
                     crownTextBox4.Text = subCompanyPrefix;
-                    crownTextBox5.Text = str4;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serial;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str16;
+                    crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binary;
                     break;
                 case EPCT.SylaVan:
                     crownComboBox1.SelectedIndex = 40;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
 
-                    int ent = Convert.ToInt32(epc2.Split(':')[4].Split('.')[0]);
+                    int ent = Convert.ToInt32(decodedTagUri.Split(':')[4].Split('.')[0]);
                     crownComboBox7.SelectedIndex = ent;
-                    subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
-                    str4 = epc2.Split(':')[4].Split('.')[2];
-                    serial = epc2.Split(':')[4].Split('.')[3];
-                    BitArray bitsADI_var = rensaRelBinaryEncoding.ADI_varToBinary(subCompanyPrefix, str4, serial, (drivers.RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
+                    subCompanyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serial = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray bitsADI_var = rensaRelBinaryEncoding.ADI_varToBinary(subCompanyPrefix, itemReference, serial, (drivers.RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsADI_var);
                     byte[] bytesADI_var = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsADI_var);
-                    str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsADI_var);
+                    hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsADI_var);
                     crownTextBox4.Text = subCompanyPrefix;
-                    crownTextBox5.Text = str4;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serial;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str16;
+                    crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binary;
                     break;
                 case EPCT.ITIP110:
                     crownComboBox1.SelectedIndex = 37;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
-                    subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
-                    str4 = epc2.Split(':')[4].Split('.')[2];
-                    serial = epc2.Split(':')[4].Split('.')[4];
-                    BitArray bitsITIP110 = rensaRelBinaryEncoding.ITIP110ToBinary(subCompanyPrefix, str4, "0", "10", "25", serial, (drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    subCompanyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serial = decodedTagUri.Split(':')[4].Split('.')[4];
+                    BitArray bitsITIP110 = rensaRelBinaryEncoding.ITIP110ToBinary(subCompanyPrefix, itemReference, "0", "10", "25", serial, (drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsITIP110);
                     byte[] bytesITIP110 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsITIP110);
-                    str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsITIP110);
+                    hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsITIP110);
                     crownTextBox4.Text = subCompanyPrefix;
-                    crownTextBox5.Text = str4;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serial;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str16;
+                    crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binary;
                     break;
                 case EPCT.ITIP212:
                     crownComboBox1.SelectedIndex = 38;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(epc2.Split(':')[4].Split('.')[0]);
-                    subCompanyPrefix = epc2.Split(':')[4].Split('.')[1];
-                    str4 = epc2.Split(':')[4].Split('.')[2];
-                    serial = epc2.Split(':')[4].Split('.')[4];
-                    BitArray bitsITIP212 = rensaRelBinaryEncoding.ITIP212ToBinary(subCompanyPrefix, str4, "0", "10", "25", serial, (drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    subCompanyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serial = decodedTagUri.Split(':')[4].Split('.')[4];
+                    BitArray bitsITIP212 = rensaRelBinaryEncoding.ITIP212ToBinary(subCompanyPrefix, itemReference, "0", "10", "25", serial, (drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
                     binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitsITIP212);
                     byte[] bytesITIP212 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitsITIP212);
-                    str16 = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsITIP212);
+                    hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitsITIP212);
 
                     crownTextBox4.Text = subCompanyPrefix;
-                    crownTextBox5.Text = str4;
+                    crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serial;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str16;
+                    crownTextBox9.Text = hexStr;
                     crownTextBox10.Text = binary;
                     break;
                 case EPCT.CPIPlus:
@@ -476,129 +476,129 @@ namespace BarCode
                     crownTextBox9.Text = epc;
                     break;
             }
-            string str14 = "";
-            string str15 = "";
+            string pureUri = "";
+            string tagUri = "";
             switch (crownComboBox1.SelectedIndex)
             {
                 case 1:
-                    str14 = "urn:epc:id:gid:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:gid:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 2:
-                    str14 = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 3:
-                    str14 = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 14:
-                    str14 = "urn:epc:id:sgtin-198:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:sgtin-198:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 4:
-                    str14 = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
+                    pureUri = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
                     break;
                 case 5:
-                    str14 = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
+                    pureUri = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
                     break;
                 case 6:
-                    str14 = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 7:
-                    str14 = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 15:
-                    str14 = "urn:epc:id:sgln-195:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:sgln-195:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 8:
-                    str14 = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 9:
-                    str14 = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 16:
-                    str14 = "urn:epc:id:grai-170:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:grai-170:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 10:
-                    str14 = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    pureUri = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 11:
-                    str14 = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    pureUri = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 17:
-                    str14 = "urn:epc:id:giai-202:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    pureUri = "urn:epc:id:giai-202:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 12:
-                    str14 = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
                 case 13:
-                    str14 = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
                 case 18:
-                    str14 = "urn:epc:id:gdti-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:gdti-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 19:
-                    str14 = "urn:epc:id:gdti-113:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:gdti-113:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 20:
-                    str14 = "urn:epc:id:gdti-174:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:gdti-174:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 21:
-                    str14 = "urn:epc:id:gsrn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    pureUri = "urn:epc:id:gsrn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 22:
-                    str14 = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    pureUri = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 23:
-                    str14 = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 24:
-                    str14 = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 25:
-                    str14 = gs1EpcReadable; str15 = epc2;
+                    pureUri = gs1EpcReadable; tagUri = decodedTagUri;
                     break;
                 case 26:
-                    str14 = gs1EpcReadable; str15 = epc2;
+                    pureUri = gs1EpcReadable; tagUri = decodedTagUri;
                     break;
                 case 27:
-                    str14 = gs1EpcReadable; str15 = epc2;
+                    pureUri = gs1EpcReadable; tagUri = decodedTagUri;
                     break;
                 case 28:
-                    str14 = gs1EpcReadable; str15 = epc2;
+                    pureUri = gs1EpcReadable; tagUri = decodedTagUri;
                     break;
                 case 29:
-                    str14 = gs1EpcReadable; str15 = epc2;
+                    pureUri = gs1EpcReadable; tagUri = decodedTagUri;
                     break;
                 case 30:
-                    str14 = gs1EpcReadable; str15 = epc2;
+                    pureUri = gs1EpcReadable; tagUri = decodedTagUri;
                     break;
                 case 31:
-                    str14 = gs1EpcReadable; str15 = epc2;
+                    pureUri = gs1EpcReadable; tagUri = decodedTagUri;
                     break;
                 case 32:
-                    str14 = gs1EpcReadable; str15 = epc2;
+                    pureUri = gs1EpcReadable; tagUri = decodedTagUri;
                     break;
                 case 33:
-                    str14 = gs1EpcReadable; str15 = epc2;
+                    pureUri = gs1EpcReadable; tagUri = decodedTagUri;
                     break;
                 case 34:
-                    str14 = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 35:
-                    str14 = gs1EpcReadable; str15 = epc2;
+                    pureUri = gs1EpcReadable; tagUri = decodedTagUri;
                     break;
                 case 36:
-                    str14 = gs1EpcReadable; str15 = epc2;
+                    pureUri = gs1EpcReadable; tagUri = decodedTagUri;
                     break;
                 case 38:
-                    str14 = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:itip-212:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 37:
-                    str14 = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:itip-110:" + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
-                    str14 = gs1EpcReadable; str15 = epc2;
+                    pureUri = gs1EpcReadable; tagUri = decodedTagUri;
                     break;
                 case 40:
-                    str14 = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    pureUri = "urn:epc:id:adi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 default:
                     break;
@@ -606,126 +606,126 @@ namespace BarCode
             switch (crownComboBox1.SelectedIndex)
             {
                 case 1:
-                    str15 = "urn:epc:tag:gid-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:gid-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 2:
-                    str15 = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 3:
-                    str15 = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 14:
-                    str15 = "urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 4:
-                    str15 = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
+                    tagUri = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
                     break;
                 case 5:
-                    str15 = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
+                    tagUri = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text;
                     break;
                 case 6:
-                    str15 = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 7:
-                    str15 = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 15:
-                    str15 = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 8:
-                    str15 = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 9:
-                    str15 = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 16:
-                    str15 = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 10:
-                    str15 = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    tagUri = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 11:
-                    str15 = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    tagUri = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 17:
-                    str15 = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    tagUri = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 12:
-                    str15 = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
                 case 13:
-                    str15 = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                     break;
                 case 18:
-                    str15 = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 19:
-                    str15 = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 20:
-                    str15 = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 21:
-                    str15 = "urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    tagUri = "urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 22:
-                    str15 = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                    tagUri = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                     break;
                 case 23:
-                    str15 = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 24:
-                    str15 = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 25:
-                    str14 = epc2; str15 = gs1EpcReadable;
+                    pureUri = decodedTagUri; tagUri = gs1EpcReadable;
                     break;
                 case 26:
-                    str14 = gs1EpcReadable; str15 = epc2;
+                    pureUri = gs1EpcReadable; tagUri = decodedTagUri;
                     break;
                 case 27:
-                    str14 = gs1EpcReadable; str15 = epc2;
+                    pureUri = gs1EpcReadable; tagUri = decodedTagUri;
                     break;
                 case 28:
-                    str14 = gs1EpcReadable; str15 = epc2;
+                    pureUri = gs1EpcReadable; tagUri = decodedTagUri;
                     break;
                 case 29:
-                    str14 = gs1EpcReadable; str15 = epc2;
+                    pureUri = gs1EpcReadable; tagUri = decodedTagUri;
                     break;
                 case 30:
-                    str14 = gs1EpcReadable; str15 = epc2;
+                    pureUri = gs1EpcReadable; tagUri = decodedTagUri;
                     break;
                 case 31:
-                    str14 = gs1EpcReadable; str15 = epc2;
+                    pureUri = gs1EpcReadable; tagUri = decodedTagUri;
                     break;
                 case 32:
-                    str14 = gs1EpcReadable; str15 = epc2;
+                    pureUri = gs1EpcReadable; tagUri = decodedTagUri;
                     break;
                 case 34:
-                    str15 = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 35:
-                    str14 = gs1EpcReadable; str15 = epc2;
+                    pureUri = gs1EpcReadable; tagUri = decodedTagUri;
                     break;
                 case 36:
-                    str14 = gs1EpcReadable; str15 = epc2;
+                    pureUri = gs1EpcReadable; tagUri = decodedTagUri;
                     break;
                 case 37:
-                    str15 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 38:
-                    str15 = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                     break;
                 case 39:
-                    str14 = gs1EpcReadable; str15 = epc2;
+                    pureUri = gs1EpcReadable; tagUri = decodedTagUri;
                     break;
                 case 40:
-                    str15 = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                    tagUri = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 default:
                     break;
             }
-            crownTextBox3.Text = str14 + Environment.NewLine + str15;
+            crownTextBox3.Text = pureUri + Environment.NewLine + tagUri;
         }
 
 
