@@ -29,27 +29,27 @@ namespace BarCode
             RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
             // Both decoder calls below take these bytes. A hex string the converter cannot parse
             // fails here, before any field on the form is changed.
-            byte[] bytes1 = HexString2Bytes(epc);
+            byte[] epcBytes = HexString2Bytes(epc);
             // The tag-format text is the source for every field parsed below. The parsing expects
             // the layout "urn:epc:tag:scheme:f0.f1.f2...". For example,
             // "urn:epc:tag:sgtin-96:3.0614141.812345.6789" split on ':' gives the field list
             // "3.0614141.812345.6789" at index 4. Splitting that on '.' gives "3", "0614141",
             // "812345" and "6789". If the decoder returns fewer parts, the Split indexing throws
             // IndexOutOfRangeException.
-            string strTag1 = rensaRelBinaryDecoding.DeCoding2TagFormat(bytes1, ePCT);
+            string decodedTagUri = rensaRelBinaryDecoding.DeCoding2TagFormat(epcBytes, ePCT);
             // This decoder text is always shown on the middle line of crownTextBox3. For the
             // extended formats it also becomes one of the two URI lines, because those cases build
             // no URI of their own.
-            string decodedPureUri = rensaRelBinaryDecoding.DeCoding(bytes1, ePCT);
+            string decodedPureUri = rensaRelBinaryDecoding.DeCoding(epcBytes, ePCT);
             RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
-            string str11 = "", str2 = "";
-            // str3, str4 and str5 start with the current text box values. A scheme that parses
+            string bitStr = "", hexStr = "";
+            // companyPrefix, itemReference and serialNumber start with the current text box values. A scheme that parses
             // fewer fields therefore re-encodes, and writes back, whatever the user last left in
-            // the remaining box. GSRN, GSRNP and GIAI leave str5 this way, and SSCC does the
+            // the remaining box. GSRN, GSRNP and GIAI leave serialNumber this way, and SSCC does the
             // same.
-            string str3 = crownTextBox4.Text.ToString();
-            string str4 = crownTextBox5.Text.ToString();
-            string str5 = crownTextBox7.Text.ToString();
+            string companyPrefix = crownTextBox4.Text.ToString();
+            string itemReference = crownTextBox5.Text.ToString();
+            string serialNumber = crownTextBox7.Text.ToString();
             string formIndicator = (crownComboBox6.SelectedIndex).ToString();
             // indicator holds the single leading digit split off the second field in the SGTIN and
             // SSCC schemes, and "0" in the CPI schemes. It stays empty for all other schemes.
@@ -68,426 +68,426 @@ namespace BarCode
                     // is beyond the number of items in crownComboBox7. The value is used as a
                     // position in the list, so the list order must match the filter enum order
                     // used in the cast below.
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
-                    str3 = strTag1.Split(':')[4].Split('.')[1];
-                    str4 = strTag1.Split(':')[4].Split('.')[2];
-                    str5 = strTag1.Split(':')[4].Split('.')[3];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                     // The combo index is cast straight to GDTIFilterValue. This only round-trips
                     // when item n in crownComboBox7 corresponds to enum value n.
-                    BitArray hFFFFBitArrayGdti174 = rensaRelBinaryEncoding.GDTI174ToBinary(str3, str4, str5, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGdti174);
+                    BitArray hFFFFBitArrayGdti174 = rensaRelBinaryEncoding.GDTI174ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGdti174);
                     byte[] abGdti174 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGdti174);
-                    // str11 and str2 are the binary and hex renderings of the same bit array. They
+                    // bitStr and hexStr are the binary and hex renderings of the same bit array. They
                     // are shown in crownTextBox10 and crownTextBox9 respectively.
-                    str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGdti174);
+                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGdti174);
                     crownComboBox1.SelectedIndex = 20;
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     // This scheme has no indicator digit, so the indicator selector is reset to
                     // its first entry.
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str2;
-                    crownTextBox10.Text = str11;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.GDTI113:
                     crownComboBox1.SelectedIndex = 19;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
-                    str3 = strTag1.Split(':')[4].Split('.')[1];
-                    str4 = strTag1.Split(':')[4].Split('.')[2];
-                    str5 = strTag1.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArrayGdti113 = rensaRelBinaryEncoding.GDTI113ToBinary(str3, str4, str5, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGdti113);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray hFFFFBitArrayGdti113 = rensaRelBinaryEncoding.GDTI113ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGdti113);
                     byte[] abGdti113 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGdti113);
-                    str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGdti113);
+                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGdti113);
                     crownComboBox1.SelectedIndex = 19;//GDTI-113
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str2;
-                    crownTextBox10.Text = str11;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.GDTI96:
                     crownComboBox1.SelectedIndex = 18;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
-                    str3 = strTag1.Split(':')[4].Split('.')[1];
-                    str4 = strTag1.Split(':')[4].Split('.')[2];
-                    str5 = strTag1.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArrayGdti96 = rensaRelBinaryEncoding.GDTI96ToBinary(str3, str4, str5, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGdti96);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray hFFFFBitArrayGdti96 = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGdti96);
                     byte[] abGdti96 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGdti96);
-                    str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGdti96);
+                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGdti96);
                     crownComboBox1.SelectedIndex = 18;
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str2;
-                    crownTextBox10.Text = str11;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.GSRN96:
                     crownComboBox1.SelectedIndex = 21;
                     // The GSRN fields take only the filter, the company prefix and one more field.
-                    // str5 is not parsed and keeps the text box value read at the top.
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
-                    str3 = strTag1.Split(':')[4].Split('.')[1];
-                    str4 = strTag1.Split(':')[4].Split('.')[2];
-                    BitArray hFFFFBitArrayGsrnp96 = rensaRelBinaryEncoding.GSRN96ToBinary(str3, str4, str5, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                    str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGsrnp96);
+                    // serialNumber is not parsed and keeps the text box value read at the top.
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    BitArray hFFFFBitArrayGsrnp96 = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGsrnp96);
                     byte[] abGsrnp96 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGsrnp96);
-                    str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGsrnp96);
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGsrnp96);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str2;
-                    crownTextBox10.Text = str11;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.GSRNP96:
                     crownComboBox1.SelectedIndex = 22;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
-                    str3 = strTag1.Split(':')[4].Split('.')[1];
-                    str4 = strTag1.Split(':')[4].Split('.')[2];
-                    BitArray hFFFFBitArrayGsrnp196 = rensaRelBinaryEncoding.GSRNPToBinary(str3, str4, str5, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                    str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGsrnp196);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    BitArray hFFFFBitArrayGsrnp196 = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGsrnp196);
                     byte[] abGsrnp196 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGsrnp196);
-                    str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGsrnp196);
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGsrnp196);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str2;
-                    crownTextBox10.Text = str11;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.SGTIN96:
                     crownComboBox1.SelectedIndex = 3;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
-                    str3 = strTag1.Split(':')[4].Split('.')[1];
-                    str4 = strTag1.Split(':')[4].Split('.')[2];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // SGTIN item references carry a leading indicator digit. It goes to
                     // crownComboBox6 and is passed to the encoder separately. For example, item
-                    // reference "812345" gives indicator "8" and str4 "12345". Substring(0, 1) throws
+                    // reference "812345" gives indicator "8" and itemReference "12345". Substring(0, 1) throws
                     // if field 2 is empty.
-                    indicator = str4.Substring(0, 1);
+                    indicator = itemReference.Substring(0, 1);
                     // If field 2 is exactly one digit, it is only the indicator. The item
                     // reference text then becomes empty instead of Substring being called with a
                     // zero-length tail.
-                    if (str4.Length > 1)
+                    if (itemReference.Length > 1)
                     {
-                        str4 = str4.Substring(1, str4.Length - 1);
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     }
                     else
                     {
-                        str4 = "";
+                        itemReference = "";
                     }
-                    str5 = strTag1.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArraysgtin96 = rensaRelBinaryEncoding.SGTIN96ToBinary(str3, str4, indicator, str5, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                    str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArraysgtin96);
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray hFFFFBitArraysgtin96 = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArraysgtin96);
                     byte[] absgtin96 = RensaRelCommon.BitArray2Bytes(hFFFFBitArraysgtin96);
-                    str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArraysgtin96);
+                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArraysgtin96);
 
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     // The indicator digit is used as the position in crownComboBox6. A non-digit
                     // throws FormatException. A digit beyond the item count throws
                     // ArgumentOutOfRangeException. The URI builders later put this index back in
                     // front of crownTextBox5, which rebuilds "812345" from "8" and "12345".
                     crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
-                    crownTextBox9.Text = str2;
-                    crownTextBox10.Text = str11;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.SSCC96:
                     crownComboBox1.SelectedIndex = 5;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
-                    str3 = strTag1.Split(':')[4].Split('.')[1];
-                    str4 = strTag1.Split(':')[4].Split('.')[2];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // The same indicator split as SGTIN applies to the SSCC serial reference.
-                    indicator = str4.Substring(0, 1);
-                    if (str4.Length > 1)
+                    indicator = itemReference.Substring(0, 1);
+                    if (itemReference.Length > 1)
                     {
-                        str4 = str4.Substring(1, str4.Length - 1);
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     }
                     else
                     {
-                        str4 = "";
+                        itemReference = "";
                     }
                     
-                    // SSCC has no third field. str5 is the text box value read at the top, not a
+                    // SSCC has no third field. serialNumber is the text box value read at the top, not a
                     // value from the tag.
-                    BitArray hFFFFBitArraysscc96 = rensaRelBinaryEncoding.SSCC96ToBinary(str3, str4, indicator, str5, (SSCCFilterValue)crownComboBox7.SelectedIndex);
-                    str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArraysscc96);
+                    BitArray hFFFFBitArraysscc96 = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArraysscc96);
                     byte[] sscc96Bytes = RensaRelCommon.BitArray2Bytes(hFFFFBitArraysscc96);
-                    str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArraysscc96);
+                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArraysscc96);
 
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
-                    crownTextBox9.Text = str2;
-                    crownTextBox10.Text = str11;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.SGLN195:
                     crownComboBox1.SelectedIndex = 15;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
-                    str3 = strTag1.Split(':')[4].Split('.')[1];
-                    str4 = strTag1.Split(':')[4].Split('.')[2];
-                    str5 = strTag1.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArraysgln195 = rensaRelBinaryEncoding.SGLN195ToBinary(str3, str4, str5,(SGLNFilterValue)crownComboBox7.SelectedIndex);
-                    str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArraysgln195);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray hFFFFBitArraysgln195 = rensaRelBinaryEncoding.SGLN195ToBinary(companyPrefix, itemReference, serialNumber,(SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArraysgln195);
                     byte[] sgln195Bytes = RensaRelCommon.BitArray2Bytes(hFFFFBitArraysgln195);
-                    str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArraysgln195);
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArraysgln195);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str2;
-                    crownTextBox10.Text = str11;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.SGLN96:
                     crownComboBox1.SelectedIndex = 7;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
-                    str3 = strTag1.Split(':')[4].Split('.')[1];
-                    str4 = strTag1.Split(':')[4].Split('.')[2];
-                    str5 = strTag1.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArraysgln96 = rensaRelBinaryEncoding.SGLN96ToBinary(str3, str4, str5, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                    str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArraysgln96);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray hFFFFBitArraysgln96 = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArraysgln96);
                     byte[] sgln96Bytes = RensaRelCommon.BitArray2Bytes(hFFFFBitArraysgln96);
-                    str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArraysgln96);
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArraysgln96);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str2;
-                    crownTextBox10.Text = str11;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.GRAI96:
                     crownComboBox1.SelectedIndex = 9;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
-                    str3 = strTag1.Split(':')[4].Split('.')[1];
-                    str4 = strTag1.Split(':')[4].Split('.')[2];
-                    str5 = strTag1.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArrayGrai196 = rensaRelBinaryEncoding.GRAI96ToBinary(str3, str4, str5, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                    str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGrai196);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray hFFFFBitArrayGrai196 = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGrai196);
                     byte[] abGrai196 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGrai196);
-                    str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGrai196);
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGrai196);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str2;
-                    crownTextBox10.Text = str11;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.GRAI170:
                     crownComboBox1.SelectedIndex = 16;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
-                    str3 = strTag1.Split(':')[4].Split('.')[1];
-                    str4 = strTag1.Split(':')[4].Split('.')[2];
-                    str5 = strTag1.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArrayGrai170 = rensaRelBinaryEncoding.GRAI170ToBinary(str3, str4, str5, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                    str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGrai170);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray hFFFFBitArrayGrai170 = rensaRelBinaryEncoding.GRAI170ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGrai170);
                     byte[] abGrai170 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGrai170);
-                    str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGrai170);
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGrai170);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str2;
-                    crownTextBox10.Text = str11;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.GIAI202:
                     crownComboBox1.SelectedIndex = 17;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
-                    str3 = strTag1.Split(':')[4].Split('.')[1];
-                    str4 = strTag1.Split(':')[4].Split('.')[2];
-                    // GIAI has only the filter, the company prefix and the asset reference. str5
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    // GIAI has only the filter, the company prefix and the asset reference. serialNumber
                     // stays at the text box value read at the top.
-                    BitArray hFFFFBitArrayGiai202 = rensaRelBinaryEncoding.GIAI202ToBinary(str3, str4, str5, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                    str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGiai202);
+                    BitArray hFFFFBitArrayGiai202 = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGiai202);
                     byte[] abGiai202 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGiai202);
-                    str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGiai202);
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGiai202);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str2;
-                    crownTextBox10.Text = str11;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.GIAI96:
                     crownComboBox1.SelectedIndex = 11;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
-                    str3 = strTag1.Split(':')[4].Split('.')[1];
-                    str4 = strTag1.Split(':')[4].Split('.')[2];
-                    BitArray hFFFFBitArrayGiai196 = rensaRelBinaryEncoding.GIAI96ToBinary(str3, str4, str5, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                    str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGiai196);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    BitArray hFFFFBitArrayGiai196 = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGiai196);
                     byte[] abGiai196 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGiai196);
-                    str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGiai196);
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGiai196);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str2;
-                    crownTextBox10.Text = str11;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.GID96:
                     crownComboBox1.SelectedIndex = 1;
                     // GID has no filter field. The parts start at index 0, and crownComboBox7 is
                     // forced to 0 further down instead of being parsed.
-                    str3 = strTag1.Split(':')[4].Split('.')[0];
-                    str4 = strTag1.Split(':')[4].Split('.')[1];
-                    str5 = strTag1.Split(':')[4].Split('.')[2];
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[0];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[1];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[2];
                     // Fields 0, 1 and 2 are manager, class and serial.
-                    BitArray hFFFFBitArray96 = rensaRelBinaryEncoding.GID96ToBinary(str3, str4, str5);
-                    str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArray96);
+                    BitArray hFFFFBitArray96 = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArray96);
                     byte[] abGid = RensaRelCommon.BitArray2Bytes(hFFFFBitArray96);
-                    str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArray96);
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArray96);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox7.SelectedIndex =0;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str2;
-                    crownTextBox10.Text = str11;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.SGTIN198:
                     crownComboBox1.SelectedIndex = 14;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
-                    str3 = strTag1.Split(':')[4].Split('.')[1];
-                    str4 = strTag1.Split(':')[4].Split('.')[2];
-                    indicator = str4.Substring(0, 1);
-                    if (str4.Length > 1)
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    indicator = itemReference.Substring(0, 1);
+                    if (itemReference.Length > 1)
                     {
-                        str4 = str4.Substring(1, str4.Length - 1);
+                        itemReference = itemReference.Substring(1, itemReference.Length - 1);
                     }
                     else
                     {
-                        str4 = "";
+                        itemReference = "";
                     }
-                    str5 = strTag1.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArraysgtin198 = rensaRelBinaryEncoding.SGTIN198ToBinary(str3, str4, indicator, str5, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                    str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArraysgtin198);
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray hFFFFBitArraysgtin198 = rensaRelBinaryEncoding.SGTIN198ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArraysgtin198);
                     byte[] absgtin198 = RensaRelCommon.BitArray2Bytes(hFFFFBitArraysgtin198);
-                    str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArraysgtin198);
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArraysgtin198);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
-                    crownTextBox9.Text = str2;
-                    crownTextBox10.Text = str11;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.CPIVar:
                     crownComboBox1.SelectedIndex = 34;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
-                    str3 = strTag1.Split(':')[4].Split('.')[1];
-                    str4 = strTag1.Split(':')[4].Split('.')[2];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     indicator = "0";
-                    str5 = strTag1.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArrayGiaicpivar = rensaRelBinaryEncoding.CPI_varToBinary(str3, str4, str5, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                    str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGiaicpivar);
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray hFFFFBitArrayGiaicpivar = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, itemReference, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGiaicpivar);
                     byte[] byteGiaicpivar = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGiaicpivar);
-                    str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGiaicpivar);
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGiaicpivar);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
-                    crownTextBox9.Text = str2;
-                    crownTextBox10.Text = str11;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.CPI96:
                     crownComboBox1.SelectedIndex = 23;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
-                    str3 = strTag1.Split(':')[4].Split('.')[1];
-                    str4 = strTag1.Split(':')[4].Split('.')[2];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     indicator = "0";
-                    str5 = strTag1.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArrayGiaicpi = rensaRelBinaryEncoding.CPI96ToBinary(str3, str4, indicator, str5, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                    str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGiaicpi);
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray hFFFFBitArrayGiaicpi = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGiaicpi);
                     byte[] byteGiaicpi = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGiaicpi);
-                    str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGiaicpi);
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGiaicpi);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
-                    crownTextBox9.Text = str2;
-                    crownTextBox10.Text = str11;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.SGCN96:
                     crownComboBox1.SelectedIndex = 24;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
-                    str3 = strTag1.Split(':')[4].Split('.')[1];
-                    str4 = strTag1.Split(':')[4].Split('.')[2];
-                    str5 = strTag1.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArrayGiaisgcn96 = rensaRelBinaryEncoding.SGCN96ToBinary(str3, str4, str5, (SGCNFilterValue)crownComboBox7.SelectedIndex);
-                    str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGiaisgcn96);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray hFFFFBitArrayGiaisgcn96 = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGiaisgcn96);
                     byte[] byteGiaisgcn96 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGiaisgcn96);
-                    str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGiaisgcn96);
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGiaisgcn96);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str2;
-                    crownTextBox10.Text = str11;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.SylaVan:
                     crownComboBox1.SelectedIndex = 40;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     // Int32 parse of the same filter field. The combo index ends up as this value.
-                    int iAdi = Convert.ToInt32(strTag1.Split(':')[4].Split('.')[0]);
+                    int iAdi = Convert.ToInt32(decodedTagUri.Split(':')[4].Split('.')[0]);
                     crownComboBox7.SelectedIndex = iAdi;
-                    str3 = strTag1.Split(':')[4].Split('.')[1];
-                    str4 = strTag1.Split(':')[4].Split('.')[2];
-                    str5 = strTag1.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArrayGiaiadivar = rensaRelBinaryEncoding.ADI_varToBinary(str3, str4, str5, (ADIFilterValue)crownComboBox7.SelectedIndex);
-                    str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGiaiadivar);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
+                    BitArray hFFFFBitArrayGiaiadivar = rensaRelBinaryEncoding.ADI_varToBinary(companyPrefix, itemReference, serialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGiaiadivar);
                     byte[] byteGiaiadivar = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGiaiadivar);
-                    str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGiaiadivar);
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGiaiadivar);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str2;
-                    crownTextBox10.Text = str11;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.ITIP110:
                     crownComboBox1.SelectedIndex = 37;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
-                    str3 = strTag1.Split(':')[4].Split('.')[1];
-                    str4 = strTag1.Split(':')[4].Split('.')[2];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // Field 3 is skipped; field 4 is taken as the serial.
-                    str5 = strTag1.Split(':')[4].Split('.')[4];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[4];
                     // The three literal arguments are fixed values passed to the encoder in place
                     // of parsed fields. The "1025" literal in the ITIP URIs below is the
                     // concatenation of the last two, so the text and the encoding use the same
                     // values.
-                    BitArray hFFFFBitArrayitip110 = rensaRelBinaryEncoding.ITIP110ToBinary(str3, str4, "0","10", "25", str5, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                    str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayitip110);
+                    BitArray hFFFFBitArrayitip110 = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, itemReference, "0","10", "25", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayitip110);
                     byte[] byteitip110 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayitip110);
-                    str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArrayitip110);
+                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayitip110);
 
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str2;
-                    crownTextBox10.Text = str11;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.ITIP212:
                     crownComboBox1.SelectedIndex = 38;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(strTag1.Split(':')[4].Split('.')[0]);
-                    str3 = strTag1.Split(':')[4].Split('.')[1];
-                    str4 = strTag1.Split(':')[4].Split('.')[2];
-                    str5 = strTag1.Split(':')[4].Split('.')[4];
-                    BitArray hFFFFBitArrayitip212 = rensaRelBinaryEncoding.ITIP212ToBinary(str3, str4, "0", "10", "25", str5, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                    str11 = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayitip212);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
+                    companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
+                    itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
+                    serialNumber = decodedTagUri.Split(':')[4].Split('.')[4];
+                    BitArray hFFFFBitArrayitip212 = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayitip212);
                     byte[] byteitip212 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayitip212);
-                    str2 = RensaRelCommon.BitArray2HexString(hFFFFBitArrayitip212);
-                    crownTextBox4.Text = str3;
-                    crownTextBox5.Text = str4;
-                    crownTextBox7.Text = str5;
+                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayitip212);
+                    crownTextBox4.Text = companyPrefix;
+                    crownTextBox5.Text = itemReference;
+                    crownTextBox7.Text = serialNumber;
                     crownComboBox6.SelectedIndex = 0;
-                    crownTextBox9.Text = str2;
-                    crownTextBox10.Text = str11;
+                    crownTextBox9.Text = hexStr;
+                    crownTextBox10.Text = bitStr;
                     break;
                 case BarCodePrint.EPCT.CPIPlus:
                     crownComboBox1.SelectedIndex = 35;
@@ -653,47 +653,47 @@ crownComboBox6.SelectedIndex.ToString()
                 // the final values come from that switch.
                 case 25:
                     strPure = decodedPureUri;
-                    strReal = strTag1;
+                    strReal = decodedTagUri;
                     break;
                 case 26:
                     strPure = decodedPureUri;
-                    strReal = strTag1;
+                    strReal = decodedTagUri;
                     break;
                 case 27:
                     strPure = decodedPureUri;
-                    strReal = strTag1;
+                    strReal = decodedTagUri;
                     break;
                 case 28:
                     strPure = decodedPureUri;
-                    strReal = strTag1;
+                    strReal = decodedTagUri;
                     break;
                 case 29:
                     strPure = decodedPureUri;
-                    strReal = strTag1;
+                    strReal = decodedTagUri;
                     break;
                 case 30:
                     strPure = decodedPureUri;
-                    strReal = strTag1;
+                    strReal = decodedTagUri;
                     break;
                 case 31:
                     strPure = decodedPureUri;
-                    strReal = strTag1;
+                    strReal = decodedTagUri;
                     break;
                 case 32:
                     strPure = decodedPureUri;
-                    strReal = strTag1;
+                    strReal = decodedTagUri;
                     break;
                 case 33:
                     strPure = decodedPureUri;
-                    strReal = strTag1;
+                    strReal = decodedTagUri;
                     break;
                 case 35:
                     strPure = decodedPureUri;
-                    strReal = strTag1;
+                    strReal = decodedTagUri;
                     break;
                 case 36:
                     strPure = decodedPureUri;
-                    strReal = strTag1;
+                    strReal = decodedTagUri;
                     break;
                 case 38:
                     // The "1025" literal repeats the fixed values that the ITIP cases pass to
@@ -705,7 +705,7 @@ crownComboBox6.SelectedIndex.ToString()
                     break;
                 case 39:
                     strPure = decodedPureUri;
-                    strReal = strTag1;
+                    strReal = decodedTagUri;
                     break;
                 case 34:
                     strPure = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
@@ -805,47 +805,47 @@ crownComboBox6.SelectedIndex.ToString()
                 // Index 25 assigns the two decoder strings in the opposite order from the other
                 // extended-format indices.
                 case 25:
-                    strPure = strTag1;
+                    strPure = decodedTagUri;
                     strReal = decodedPureUri;
                     break;
                 case 26:
                     strPure = decodedPureUri;
-                    strReal = strTag1;
+                    strReal = decodedTagUri;
                     break;
                 case 27:
                     strPure = decodedPureUri;
-                    strReal = strTag1;
+                    strReal = decodedTagUri;
                     break;
                 case 28:
                     strPure = decodedPureUri;
-                    strReal = strTag1;
+                    strReal = decodedTagUri;
                     break;
                 case 29:
                     strPure = decodedPureUri;
-                    strReal = strTag1;
+                    strReal = decodedTagUri;
                     break;
                 case 30:
                     strPure = decodedPureUri;
-                    strReal = strTag1;
+                    strReal = decodedTagUri;
                     break;
                 case 31:
                     strPure = decodedPureUri;
-                    strReal = strTag1;
+                    strReal = decodedTagUri;
                     break;
                 case 32:
                     strPure = decodedPureUri;
-                    strReal = strTag1;
+                    strReal = decodedTagUri;
                     break;
                 case 34:
                     strReal = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                     break;
                 case 35:
                     strPure = decodedPureUri;
-                    strReal = strTag1;
+                    strReal = decodedTagUri;
                     break;
                 case 36:
                     strPure = decodedPureUri;
-                    strReal = strTag1;
+                    strReal = decodedTagUri;
                     break;
                 case 37:
                     strReal = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
@@ -855,7 +855,7 @@ crownComboBox6.SelectedIndex.ToString()
                     break;
                 case 39:
                     strPure = decodedPureUri;
-                    strReal = strTag1;
+                    strReal = decodedTagUri;
                     break;
                 case 40:
                     strReal = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
