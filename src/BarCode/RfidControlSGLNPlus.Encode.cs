@@ -765,7 +765,7 @@ namespace BarCode
                     this.crownTextBox3.Text = epcpure + Environment.NewLine + epctg;
                     // Memory pass: the prefix, reference, extension and the crownComboBox6 index
                     // are given to the encoder for the chosen scheme.
-                    RensaRelBinaryEncoding hcbe = new RensaRelBinaryEncoding();
+                    RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
                     string binaryresult = "";
                     string hex = "";
                     string gs1prefix = this.crownTextBox4.Text;
@@ -797,12 +797,12 @@ namespace BarCode
                     {
                         case 1:
                             {
-                                BitArray b = hcbe.GID96ToBinary(gs1prefix, serailnumer, serialnum);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
+                                BitArray bits = rensaRelBinaryEncoding.GID96ToBinary(gs1prefix, serailnumer, serialnum);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
                                 // The byte array returned here is thrown away; only the hex and
                                 // binary strings are shown.
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
@@ -812,40 +812,40 @@ namespace BarCode
                             {
                                 // Cases 2 and 3 use the same encoder, and the crownComboBox6 index
                                 // is passed as the filter string.
-                                BitArray b = hcbe.SGTIN96ToBinary(gs1prefix, serailnumer, filter, serialnum, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.SGTIN96ToBinary(gs1prefix, serailnumer, filter, serialnum, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
                             }
                         case 14:
                             {
-                                BitArray b = hcbe.SGTIN198ToBinary(gs1prefix, serailnumer, filter, serialnum, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.SGTIN198ToBinary(gs1prefix, serailnumer, filter, serialnum, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
                             }
                         case 4:
                             {
-                                BitArray b = hcbe.SSCC96ToBinary(gs1prefix, serailnumer, filter, serialnum, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.SSCC96ToBinary(gs1prefix, serailnumer, filter, serialnum, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
                             }
                         case 5:
                             {
-                                BitArray b = hcbe.SSCC96ToBinary(gs1prefix, serailnumer, filter, serialnum, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.SSCC96ToBinary(gs1prefix, serailnumer, filter, serialnum, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
@@ -853,20 +853,20 @@ namespace BarCode
                         case 6:
                         case 7:
                             {
-                                BitArray b = hcbe.SGLN96ToBinary(gs1prefix, serailnumer, serialnum, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.SGLN96ToBinary(gs1prefix, serailnumer, serialnum, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
                             }
                         case 15:
                             {
-                                BitArray b = hcbe.SGLN195ToBinary(gs1prefix, serailnumer, serialnum, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.SGLN195ToBinary(gs1prefix, serailnumer, serialnum, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
@@ -874,20 +874,20 @@ namespace BarCode
                         case 8:
                         case 9:
                             {
-                                BitArray b = hcbe.GRAI96ToBinary(gs1prefix, serailnumer, serialnum, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.GRAI96ToBinary(gs1prefix, serailnumer, serialnum, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
                             }
                         case 16:
                             {
-                                BitArray b = hcbe.GRAI170ToBinary(gs1prefix, serailnumer, serialnum, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.GRAI170ToBinary(gs1prefix, serailnumer, serialnum, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
@@ -895,50 +895,50 @@ namespace BarCode
                         case 10:
                         case 11:
                             {
-                                BitArray b = hcbe.GIAI96ToBinary(gs1prefix, serailnumer, serialnum, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.GIAI96ToBinary(gs1prefix, serailnumer, serialnum, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
                             }
                         case 17:
                             {
-                                BitArray b = hcbe.GIAI202ToBinary(gs1prefix, serailnumer, serialnum, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.GIAI202ToBinary(gs1prefix, serailnumer, serialnum, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
                             }
                         case 18:
                             {
-                                BitArray b = hcbe.GDTI96ToBinary(gs1prefix, serailnumer, serialnum, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.GDTI96ToBinary(gs1prefix, serailnumer, serialnum, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
                             }
                         case 19:
                             {
-                                BitArray b = hcbe.GDTI113ToBinary(gs1prefix, serailnumer, serialnum, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.GDTI113ToBinary(gs1prefix, serailnumer, serialnum, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
                             }
                         case 20:
                             {
-                                BitArray b = hcbe.GDTI174ToBinary(gs1prefix, serailnumer, serialnum, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.GDTI174ToBinary(gs1prefix, serailnumer, serialnum, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
@@ -946,40 +946,40 @@ namespace BarCode
                         case 21:
                             {
                                 // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
-                                BitArray b = hcbe.GSRN96ToBinary(gs1prefix, serailnumer, serialnum, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.GSRN96ToBinary(gs1prefix, serailnumer, serialnum, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
                             }
                         case 22:
                             {
-                                BitArray b = hcbe.GSRNPToBinary(gs1prefix, serailnumer, serialnum, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.GSRNPToBinary(gs1prefix, serailnumer, serialnum, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
                             }
                         case 23:
                             {
-                                BitArray b = hcbe.CPI96ToBinary(gs1prefix, serailnumer, filter, serialnum, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.CPI96ToBinary(gs1prefix, serailnumer, filter, serialnum, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
                             }
                         case 24:
                             {
-                                BitArray b = hcbe.SGCN96ToBinary(gs1prefix, serailnumer, serialnum, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.SGCN96ToBinary(gs1prefix, serailnumer, serialnum, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
@@ -995,10 +995,10 @@ namespace BarCode
                                 // The crownComboBox11 index becomes a flag, true when it is 1 or
                                 // more. The crownComboBox9 index is cast to EncodingIndicator, so
                                 // that combo's order has to follow the enum.
-                                BitArray b = hcbe.SGTINPlusToBinary(Convert.ToBoolean(this.crownComboBox11.SelectedIndex), gs1prefix, serailnumer, indicatorAndBase, filter, (EncodingIndicator)this.crownComboBox9.SelectedIndex, serialnum, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.SGTINPlusToBinary(Convert.ToBoolean(this.crownComboBox11.SelectedIndex), gs1prefix, serailnumer, indicatorAndBase, filter, (EncodingIndicator)this.crownComboBox9.SelectedIndex, serialnum, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 this.crownTextBox11.Text = indicatorAndBase;
@@ -1010,10 +1010,10 @@ namespace BarCode
                                 indicatorAndBase = indicatorAndBase.Substring(12, 1);
                                 // Here the flag, the encoding, the date type and the date "230115"
                                 // are fixed, and the form does not control them.
-                                BitArray b = hcbe.DSGTINPlusToBinary(true, gs1prefix, serailnumer, indicatorAndBase, filter, EncodingIndicator.VariableLength7bitASCII, serialnum, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, gs1prefix, serailnumer, indicatorAndBase, filter, EncodingIndicator.VariableLength7bitASCII, serialnum, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
@@ -1023,10 +1023,10 @@ namespace BarCode
                                 // The filter digit, prefix and reference are joined into one
                                 // string. For example, "3" + "0614141" + "12345" gives
                                 // "3061414112345".
-                                BitArray b = hcbe.SSCCPlusToBinary(true, filter + gs1prefix + serailnumer, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.SSCCPlusToBinary(true, filter + gs1prefix + serailnumer, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
@@ -1040,10 +1040,10 @@ namespace BarCode
                                 {
                                     string indicatorAndBase = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gs1prefix + serailnumer);
                                     indicatorAndBase = indicatorAndBase.Substring(12, 1);
-                                    BitArray b = hcbe.SGLNPlusToBinary(Convert.ToBoolean(this.crownComboBox11.SelectedIndex), gs1prefix, serailnumer, indicatorAndBase, (EncodingIndicator)this.crownComboBox9.SelectedIndex, serialnum, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
-                                    binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                    RensaRelCommon.BitArray2Bytes(b);
-                                    hex = RensaRelCommon.BitArray2HexString(b);
+                                    BitArray bits = rensaRelBinaryEncoding.SGLNPlusToBinary(Convert.ToBoolean(this.crownComboBox11.SelectedIndex), gs1prefix, serailnumer, indicatorAndBase, (EncodingIndicator)this.crownComboBox9.SelectedIndex, serialnum, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                                    binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                    RensaRelCommon.BitArray2Bytes(bits);
+                                    hex = RensaRelCommon.BitArray2HexString(bits);
                                     this.crownTextBox9.Text = hex;
                                     this.crownTextBox10.Text = binaryresult;
                                     this.crownTextBox11.Text = indicatorAndBase;
@@ -1054,10 +1054,10 @@ namespace BarCode
                                     indicatorAndBase = indicatorAndBase.Substring(12, 1);
                                     // Also passes the crownTextBox12 text and the crownComboBox10
                                     // index, cast to HostNameEncodingIndicator.
-                                    BitArray b = hcbe.SGLNPlusPlusToBinary(Convert.ToBoolean(this.crownComboBox11.SelectedIndex), gs1prefix, serailnumer, indicatorAndBase, (EncodingIndicator)this.crownComboBox9.SelectedIndex, serialnum, (SGLNFilterValue)this.crownComboBox7.SelectedIndex, this.crownTextBox12.Text, (HostNameEncodingIndicator)this.crownComboBox10.SelectedIndex);
-                                    binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                    RensaRelCommon.BitArray2Bytes(b);
-                                    hex = RensaRelCommon.BitArray2HexString(b);
+                                    BitArray bits = rensaRelBinaryEncoding.SGLNPlusPlusToBinary(Convert.ToBoolean(this.crownComboBox11.SelectedIndex), gs1prefix, serailnumer, indicatorAndBase, (EncodingIndicator)this.crownComboBox9.SelectedIndex, serialnum, (SGLNFilterValue)this.crownComboBox7.SelectedIndex, this.crownTextBox12.Text, (HostNameEncodingIndicator)this.crownComboBox10.SelectedIndex);
+                                    binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                    RensaRelCommon.BitArray2Bytes(bits);
+                                    hex = RensaRelCommon.BitArray2HexString(bits);
                                     this.crownTextBox9.Text = hex;
                                     this.crownTextBox10.Text = binaryresult;
                                     this.crownTextBox11.Text = indicatorAndBase;
@@ -1067,20 +1067,20 @@ namespace BarCode
                         case 29:
                             {
                                 string indicatorAndBase = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gs1prefix + serailnumer).Substring(12, 1);
-                                BitArray b = hcbe.GRAIPlusToBinary(true, gs1prefix, serailnumer, indicatorAndBase, EncodingIndicator.VariableLength7bitASCII, serialnum, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.GRAIPlusToBinary(true, gs1prefix, serailnumer, indicatorAndBase, EncodingIndicator.VariableLength7bitASCII, serialnum, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
                             }
                         case 30:
                             {
-                                BitArray b = hcbe.GIAIPlusToBinary(true, gs1prefix, EncodingIndicator.VariableLength7bitASCII, serailnumer, serialnum, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.GIAIPlusToBinary(true, gs1prefix, EncodingIndicator.VariableLength7bitASCII, serailnumer, serialnum, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
@@ -1088,10 +1088,10 @@ namespace BarCode
                         case 31:
                             {
                                 string indicatorAndBase = "0";
-                                BitArray b = hcbe.GSRNPlusToBinary(true, gs1prefix, serailnumer, indicatorAndBase, serialnum, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.GSRNPlusToBinary(true, gs1prefix, serailnumer, indicatorAndBase, serialnum, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
@@ -1099,10 +1099,10 @@ namespace BarCode
                         case 32:
                             {
                                 string indicatorAndBase = "0";
-                                BitArray b = hcbe.GSRNPPlusToBinary(true, gs1prefix, serailnumer, indicatorAndBase, serialnum, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, gs1prefix, serailnumer, indicatorAndBase, serialnum, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
@@ -1110,30 +1110,30 @@ namespace BarCode
                         case 33:
                             {
                                 string indicatorAndBase = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gs1prefix + serailnumer).Substring(12, 1);
-                                BitArray b = hcbe.GDTIPlusToBinary(true, gs1prefix, serailnumer, indicatorAndBase, EncodingIndicator.VariableLength7bitASCII, serialnum, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.GDTIPlusToBinary(true, gs1prefix, serailnumer, indicatorAndBase, EncodingIndicator.VariableLength7bitASCII, serialnum, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
                             }
                         case 34:
                             {
-                                BitArray b = hcbe.CPI_varToBinary(gs1prefix, serailnumer, serialnum, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.CPI_varToBinary(gs1prefix, serailnumer, serialnum, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
                             }
                         case 35:
                             {
-                                BitArray b = hcbe.CPIPlusToBinary(true, gs1prefix, EncodingIndicator.VariableLength7bitASCII, serailnumer, serialnum, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.CPIPlusToBinary(true, gs1prefix, EncodingIndicator.VariableLength7bitASCII, serailnumer, serialnum, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
@@ -1143,10 +1143,10 @@ namespace BarCode
                                 string indicatorAndBase = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gs1prefix + serailnumer).Substring(12, 1);
                                 // The crownComboBox6 index is passed as a number here, not as the
                                 // filter string.
-                                BitArray b = hcbe.SGCNPlusToBinary(true, this.crownComboBox6.SelectedIndex, gs1prefix, serailnumer, indicatorAndBase, serialnum, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.SGCNPlusToBinary(true, this.crownComboBox6.SelectedIndex, gs1prefix, serailnumer, indicatorAndBase, serialnum, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
@@ -1155,20 +1155,20 @@ namespace BarCode
                             {
                                 // The fixed strings "0", "15" and "26" are passed the same way in
                                 // both ITIP cases.
-                                BitArray b = hcbe.ITIP110ToBinary(gs1prefix, serailnumer, "0", "15", "26", serialnum, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.ITIP110ToBinary(gs1prefix, serailnumer, "0", "15", "26", serialnum, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
                             }
                         case 38:
                             {
-                                BitArray b = hcbe.ITIP212ToBinary(gs1prefix, serailnumer, "0", "15", "26", serialnum, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.ITIP212ToBinary(gs1prefix, serailnumer, "0", "15", "26", serialnum, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
@@ -1176,10 +1176,10 @@ namespace BarCode
                         case 39:
                             {
                                 string indicatorAndBase = "0";
-                                BitArray b = hcbe.ITIPPlusToBinary(true, gs1prefix, serailnumer, indicatorAndBase, "0", "15", "26", serialnum, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.ITIPPlusToBinary(true, gs1prefix, serailnumer, indicatorAndBase, "0", "15", "26", serialnum, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
@@ -1188,10 +1188,10 @@ namespace BarCode
                             {
                                 string indicatorAndBase = "0";
                                 // indicatorAndBase is assigned but not passed to this encoder.
-                                BitArray b = hcbe.ADI_varToBinary(gs1prefix, serailnumer, serialnum, (ADIFilterValue)this.crownComboBox7.SelectedIndex);
-                                binaryresult = RensaRelCommon.BitArray2BinaryString(b);
-                                RensaRelCommon.BitArray2Bytes(b);
-                                hex = RensaRelCommon.BitArray2HexString(b);
+                                BitArray bits = rensaRelBinaryEncoding.ADI_varToBinary(gs1prefix, serailnumer, serialnum, (ADIFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
