@@ -66,8 +66,8 @@ namespace BarCode
             {
                 string one = "";
                 string two = "";
-                RensaRelBinaryEncoding en;
-                string b, hex;
+                RensaRelBinaryEncoding rensaRelBinaryEncoding;
+                string bitStr, hex;
 
                 // The first switch builds the pure identity string from the scheme index. Index 0
                 // and any index with no case leave one as an empty string.
@@ -447,8 +447,8 @@ namespace BarCode
                 // The identity and the tag address are shown on two lines in crownTextBox3, the
                 // same box that was read as the account name for the charge.
                 crownTextBox3.Text = (one + Environment.NewLine + two);
-                en = new RensaRelBinaryEncoding();
-                b = "";
+                rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
+                bitStr = "";
                 hex = "";
 
                 // From here on, local copies are used so that empty boxes can be given defaults.
@@ -481,183 +481,183 @@ namespace BarCode
                         // crownComboBox7 index to a scheme-specific filter enum. A cast from int
                         // to an enum does not check the range, so an index of -1 reaches the
                         // encoder unchanged.
-                        System.Collections.BitArray a1 = en.GID96ToBinary(SerialNumber, ObjectCode, valueString);
-                        b = (RensaRelCommon.BitArray2BinaryString(a1));
+                        System.Collections.BitArray a1 = rensaRelBinaryEncoding.GID96ToBinary(SerialNumber, ObjectCode, valueString);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a1));
                         RensaRelCommon.BitArray2Bytes(a1);
                         hex = RensaRelCommon.BitArray2HexString(a1);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 2: //SGTIN-96
-                        System.Collections.BitArray a2 = en.SGTIN96ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a2));
+                        System.Collections.BitArray a2 = rensaRelBinaryEncoding.SGTIN96ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a2));
                         RensaRelCommon.BitArray2Bytes(a2);
                         hex = RensaRelCommon.BitArray2HexString(a2);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 3: //SGTIN-198
                         // Index 3 calls the 96-bit SGTIN encoder, the same call as index 2. Only
                         // index 14 uses SGTIN198ToBinary.
-                        System.Collections.BitArray a3 = en.SGTIN96ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a3));
+                        System.Collections.BitArray a3 = rensaRelBinaryEncoding.SGTIN96ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a3));
                         RensaRelCommon.BitArray2Bytes(a3);
                         hex = RensaRelCommon.BitArray2HexString(a3);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 14: //SGTIN-198*
-                        System.Collections.BitArray a14 = en.SGTIN198ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a14));
+                        System.Collections.BitArray a14 = rensaRelBinaryEncoding.SGTIN198ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a14));
                         RensaRelCommon.BitArray2Bytes(a14);
                         hex = RensaRelCommon.BitArray2HexString(a14);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 4: //SSCC-96
-                        System.Collections.BitArray a4 = en.SSCC96ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a4));
+                        System.Collections.BitArray a4 = rensaRelBinaryEncoding.SSCC96ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a4));
                         RensaRelCommon.BitArray2Bytes(a4);
                         hex = RensaRelCommon.BitArray2HexString(a4);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 5: //SSCC-96*
-                        System.Collections.BitArray a5 = en.SSCC96ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a5));
+                        System.Collections.BitArray a5 = rensaRelBinaryEncoding.SSCC96ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a5));
                         RensaRelCommon.BitArray2Bytes(a5);
                         hex = RensaRelCommon.BitArray2HexString(a5);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 6: //SGLN-96
-                        System.Collections.BitArray a6 = en.SGLN96ToBinary(SerialNumber, ObjectCode, valueString, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a6));
+                        System.Collections.BitArray a6 = rensaRelBinaryEncoding.SGLN96ToBinary(SerialNumber, ObjectCode, valueString, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a6));
                         RensaRelCommon.BitArray2Bytes(a6);
                         hex = RensaRelCommon.BitArray2HexString(a6);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 7: //SGLN-96*                 
-                        System.Collections.BitArray a7 = en.SGLN96ToBinary(SerialNumber, ObjectCode, valueString, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a7));
+                        System.Collections.BitArray a7 = rensaRelBinaryEncoding.SGLN96ToBinary(SerialNumber, ObjectCode, valueString, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a7));
                         RensaRelCommon.BitArray2Bytes(a7);
                         hex = RensaRelCommon.BitArray2HexString(a7);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 15: //SGLN-195*  
-                        System.Collections.BitArray a15 = en.SGLN195ToBinary(SerialNumber, ObjectCode, valueString, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a15));
+                        System.Collections.BitArray a15 = rensaRelBinaryEncoding.SGLN195ToBinary(SerialNumber, ObjectCode, valueString, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a15));
                         RensaRelCommon.BitArray2Bytes(a15);
                         hex = RensaRelCommon.BitArray2HexString(a15);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 8: // GRAI-96
-                        System.Collections.BitArray a8 = en.GRAI96ToBinary(SerialNumber, ObjectCode, valueString, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a8));
+                        System.Collections.BitArray a8 = rensaRelBinaryEncoding.GRAI96ToBinary(SerialNumber, ObjectCode, valueString, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a8));
                         RensaRelCommon.BitArray2Bytes(a8);
                         hex = RensaRelCommon.BitArray2HexString(a8);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 9: // GRAI-96*
-                        System.Collections.BitArray a9 = en.GRAI96ToBinary(SerialNumber, ObjectCode, valueString, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a9));
+                        System.Collections.BitArray a9 = rensaRelBinaryEncoding.GRAI96ToBinary(SerialNumber, ObjectCode, valueString, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a9));
                         RensaRelCommon.BitArray2Bytes(a9);
                         hex = RensaRelCommon.BitArray2HexString(a9);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 16: //GRAI-170
-                        System.Collections.BitArray a16 = en.GRAI170ToBinary(SerialNumber, ObjectCode, valueString, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a16));
+                        System.Collections.BitArray a16 = rensaRelBinaryEncoding.GRAI170ToBinary(SerialNumber, ObjectCode, valueString, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a16));
                         RensaRelCommon.BitArray2Bytes(a16);
                         hex = RensaRelCommon.BitArray2HexString(a16);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 10: // GIAI-96
-                        System.Collections.BitArray a10 = en.GIAI96ToBinary(SerialNumber, ObjectCode, valueString, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a10));
+                        System.Collections.BitArray a10 = rensaRelBinaryEncoding.GIAI96ToBinary(SerialNumber, ObjectCode, valueString, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a10));
                         RensaRelCommon.BitArray2Bytes(a10);
                         hex = RensaRelCommon.BitArray2HexString(a10);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 11: // GIAI-96*
-                        System.Collections.BitArray a11 = en.GIAI96ToBinary(SerialNumber, ObjectCode, valueString, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a11));
+                        System.Collections.BitArray a11 = rensaRelBinaryEncoding.GIAI96ToBinary(SerialNumber, ObjectCode, valueString, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a11));
                         RensaRelCommon.BitArray2Bytes(a11);
                         hex = RensaRelCommon.BitArray2HexString(a11);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 17: //GIAI-202
-                        System.Collections.BitArray a17 = en.GIAI202ToBinary(SerialNumber, ObjectCode, valueString, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a17));
+                        System.Collections.BitArray a17 = rensaRelBinaryEncoding.GIAI202ToBinary(SerialNumber, ObjectCode, valueString, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a17));
                         RensaRelCommon.BitArray2Bytes(a17);
                         hex = RensaRelCommon.BitArray2HexString(a17);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 18: //GDTI-96
-                        System.Collections.BitArray a18 = en.GDTI96ToBinary(SerialNumber, ObjectCode, valueString, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a18));
+                        System.Collections.BitArray a18 = rensaRelBinaryEncoding.GDTI96ToBinary(SerialNumber, ObjectCode, valueString, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a18));
                         RensaRelCommon.BitArray2Bytes(a18);
                         hex = RensaRelCommon.BitArray2HexString(a18);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 19: //GDTI-113
-                        System.Collections.BitArray a19 = en.GDTI113ToBinary(SerialNumber, ObjectCode, valueString, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a19));
+                        System.Collections.BitArray a19 = rensaRelBinaryEncoding.GDTI113ToBinary(SerialNumber, ObjectCode, valueString, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a19));
                         RensaRelCommon.BitArray2Bytes(a19);
                         hex = RensaRelCommon.BitArray2HexString(a19);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 20: //GDTI-174
-                        System.Collections.BitArray a20 = en.GDTI174ToBinary(SerialNumber, ObjectCode, valueString, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a20));
+                        System.Collections.BitArray a20 = rensaRelBinaryEncoding.GDTI174ToBinary(SerialNumber, ObjectCode, valueString, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a20));
                         RensaRelCommon.BitArray2Bytes(a20);
                         hex = RensaRelCommon.BitArray2HexString(a20);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 21: //GSRN-96
                         // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
-                        System.Collections.BitArray a21 = en.GSRN96ToBinary(SerialNumber, ObjectCode, valueString, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a21));
+                        System.Collections.BitArray a21 = rensaRelBinaryEncoding.GSRN96ToBinary(SerialNumber, ObjectCode, valueString, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a21));
                         RensaRelCommon.BitArray2Bytes(a21);
                         hex = RensaRelCommon.BitArray2HexString(a21);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 22: //GSRNP-96
-                        System.Collections.BitArray a22 = en.GSRNPToBinary(SerialNumber, ObjectCode, valueString, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a22));
+                        System.Collections.BitArray a22 = rensaRelBinaryEncoding.GSRNPToBinary(SerialNumber, ObjectCode, valueString, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a22));
                         RensaRelCommon.BitArray2Bytes(a22);
                         hex = RensaRelCommon.BitArray2HexString(a22);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 23: //CPI-96
-                        System.Collections.BitArray a23 = en.CPI96ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a23));
+                        System.Collections.BitArray a23 = rensaRelBinaryEncoding.CPI96ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a23));
                         RensaRelCommon.BitArray2Bytes(a23);
                         hex = RensaRelCommon.BitArray2HexString(a23);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 24: //SGCN-96                 
-                        System.Collections.BitArray a24 = en.SGCN96ToBinary(SerialNumber, ObjectCode, valueString, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a24));
+                        System.Collections.BitArray a24 = rensaRelBinaryEncoding.SGCN96ToBinary(SerialNumber, ObjectCode, valueString, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a24));
                         RensaRelCommon.BitArray2Bytes(a24);
                         hex = RensaRelCommon.BitArray2HexString(a24);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 25:
                         //GTIN-13
@@ -668,164 +668,164 @@ namespace BarCode
                         // generic input message.
                         string new_checkCode = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gtinResult);
                         new_checkCode = new_checkCode.Substring(12, 1);
-                        System.Collections.BitArray a25 = en.SGTINPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode, valueString_qian,
+                        System.Collections.BitArray a25 = rensaRelBinaryEncoding.SGTINPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode, valueString_qian,
                             EncodingIndicator.VariableLength7bitASCII, valueString, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a25));
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a25));
                         RensaRelCommon.BitArray2Bytes(a25);
                         hex = RensaRelCommon.BitArray2HexString(a25);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 26:
                         //GTIN-14
                         string gtinResult14 = SerialNumber + ObjectCode;
                         string new_checkCode14 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gtinResult14);
                         new_checkCode14 = new_checkCode14.Substring(12, 1);
-                        System.Collections.BitArray a26 = en.DSGTINPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode14, valueString_qian, EncodingIndicator.VariableLength7bitASCII, valueString
+                        System.Collections.BitArray a26 = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode14, valueString_qian, EncodingIndicator.VariableLength7bitASCII, valueString
                             , DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a26));
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a26));
                         RensaRelCommon.BitArray2Bytes(a26);
                         hex = RensaRelCommon.BitArray2HexString(a26);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 27:
                         //GS1-128
                         string sscc17 = valueString_qian + SerialNumber + ObjectCode;
-                        System.Collections.BitArray a27 = en.SSCCPlusToBinary(true, sscc17 + ZintNet.CheckSum.Mod10CheckDigit(sscc17.ToCharArray()), (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a27));
+                        System.Collections.BitArray a27 = rensaRelBinaryEncoding.SSCCPlusToBinary(true, sscc17 + ZintNet.CheckSum.Mod10CheckDigit(sscc17.ToCharArray()), (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a27));
                         RensaRelCommon.BitArray2Bytes(a27);
                         hex = RensaRelCommon.BitArray2HexString(a27);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 28: // GLN
                         string glnResult = SerialNumber + ObjectCode;
                         string new_checkCode_glct = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(glnResult);
                         // Here the full EAN13_CRC_TEST result is passed, not trimmed to one
                         // character as in indexes 25 and 26.
-                        System.Collections.BitArray a28 = en.SGLNPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_glct, EncodingIndicator.VariableLength7bitASCII, valueString, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a28));
+                        System.Collections.BitArray a28 = rensaRelBinaryEncoding.SGLNPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_glct, EncodingIndicator.VariableLength7bitASCII, valueString, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a28));
                         RensaRelCommon.BitArray2Bytes(a28);
                         hex = RensaRelCommon.BitArray2HexString(a28);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 29: //GCN
                         // For indexes 29, 31, 32, 33, 36 and 39 the check-digit argument is the
                         // fixed text "0" and is not computed from the digits.
                         string new_checkCode_gcn = "0";
-                        System.Collections.BitArray a29 = en.GRAIPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_gcn, EncodingIndicator.VariableLength7bitASCII, valueString, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a29));
+                        System.Collections.BitArray a29 = rensaRelBinaryEncoding.GRAIPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_gcn, EncodingIndicator.VariableLength7bitASCII, valueString, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a29));
                         RensaRelCommon.BitArray2Bytes(a29);
                         hex = RensaRelCommon.BitArray2HexString(a29);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 30: // GSIN
                         // GIAIPlusToBinary takes the encoding indicator before the reference, an
                         // argument order different from the other Plus encoders. CPIPlusToBinary
                         // at index 35 uses the same order.
-                        System.Collections.BitArray a30 = en.GIAIPlusToBinary(true, SerialNumber, EncodingIndicator.VariableLength7bitASCII, ObjectCode, valueString, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a30));
+                        System.Collections.BitArray a30 = rensaRelBinaryEncoding.GIAIPlusToBinary(true, SerialNumber, EncodingIndicator.VariableLength7bitASCII, ObjectCode, valueString, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a30));
                         RensaRelCommon.BitArray2Bytes(a30);
                         hex = RensaRelCommon.BitArray2HexString(a30);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 31: //SSCC
                         string new_checkCode_sscc = "0";
-                        System.Collections.BitArray a31 = en.GSRNPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_sscc, valueString, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a31));
+                        System.Collections.BitArray a31 = rensaRelBinaryEncoding.GSRNPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_sscc, valueString, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a31));
                         RensaRelCommon.BitArray2Bytes(a31);
                         hex = RensaRelCommon.BitArray2HexString(a31);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 32: //GIAI
                         string new_checkCode_giai = "0";
-                        System.Collections.BitArray a32 = en.GSRNPPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_giai, valueString, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a32));
+                        System.Collections.BitArray a32 = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_giai, valueString, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a32));
                         RensaRelCommon.BitArray2Bytes(a32);
                         hex = RensaRelCommon.BitArray2HexString(a32);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 33:
                         string new_checkCode_gdti = "0";
-                        System.Collections.BitArray a33 = en.GDTIPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_gdti, EncodingIndicator.VariableLength7bitASCII, valueString, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a33));
+                        System.Collections.BitArray a33 = rensaRelBinaryEncoding.GDTIPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_gdti, EncodingIndicator.VariableLength7bitASCII, valueString, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a33));
                         RensaRelCommon.BitArray2Bytes(a33);
                         hex = RensaRelCommon.BitArray2HexString(a33);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 34:
                         //CPI-VAR
-                        System.Collections.BitArray a34 = en.CPI_varToBinary(SerialNumber, ObjectCode, valueString, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a34));
+                        System.Collections.BitArray a34 = rensaRelBinaryEncoding.CPI_varToBinary(SerialNumber, ObjectCode, valueString, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a34));
                         RensaRelCommon.BitArray2Bytes(a34);
                         hex = RensaRelCommon.BitArray2HexString(a34);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 35: //SGTIN+
-                        System.Collections.BitArray a35 = en.CPIPlusToBinary(true, SerialNumber, EncodingIndicator.VariableLength7bitASCII, ObjectCode, valueString, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a35));
+                        System.Collections.BitArray a35 = rensaRelBinaryEncoding.CPIPlusToBinary(true, SerialNumber, EncodingIndicator.VariableLength7bitASCII, ObjectCode, valueString, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a35));
                         RensaRelCommon.BitArray2Bytes(a35);
                         hex = RensaRelCommon.BitArray2HexString(a35);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 36: //SGTIN+*
                         string new_checkCode_sgtinp = "0";
                         // SGCNPlusToBinary receives the crownComboBox6 index as an int, where the
                         // other encoders get the string valueString_qian.
-                        System.Collections.BitArray a36 = en.SGCNPlusToBinary(true, this.crownComboBox6.SelectedIndex, SerialNumber, ObjectCode, new_checkCode_sgtinp, valueString, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a36));
+                        System.Collections.BitArray a36 = rensaRelBinaryEncoding.SGCNPlusToBinary(true, this.crownComboBox6.SelectedIndex, SerialNumber, ObjectCode, new_checkCode_sgtinp, valueString, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a36));
                         RensaRelCommon.BitArray2Bytes(a36);
                         hex = RensaRelCommon.BitArray2HexString(a36);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 37: // ITIP-110
                         // The three fixed texts "0", "15" and "26" are passed to the ITIP encoders
                         // in place of values from the form. Indexes 37, 38 and 39 all use the same
                         // three.
-                        System.Collections.BitArray a37 = en.ITIP110ToBinary(SerialNumber, ObjectCode, "0", "15", "26", valueString
+                        System.Collections.BitArray a37 = rensaRelBinaryEncoding.ITIP110ToBinary(SerialNumber, ObjectCode, "0", "15", "26", valueString
                             , (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a37));
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a37));
                         RensaRelCommon.BitArray2Bytes(a37);
                         hex = RensaRelCommon.BitArray2HexString(a37);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 38: //ITIP-212
-                        System.Collections.BitArray a38 = en.ITIP212ToBinary(SerialNumber, ObjectCode, "0", "15", "26", valueString
+                        System.Collections.BitArray a38 = rensaRelBinaryEncoding.ITIP212ToBinary(SerialNumber, ObjectCode, "0", "15", "26", valueString
                          , (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a38));
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a38));
                         RensaRelCommon.BitArray2Bytes(a38);
                         hex = RensaRelCommon.BitArray2HexString(a38);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 39: //ITIP
                         string new_checkCode_itip = "0";
-                        System.Collections.BitArray a39 = en.ITIPPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_itip, "0", "15", "26", valueString
+                        System.Collections.BitArray a39 = rensaRelBinaryEncoding.ITIPPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_itip, "0", "15", "26", valueString
                             , EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a39));
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a39));
                         RensaRelCommon.BitArray2Bytes(a39);
                         hex = RensaRelCommon.BitArray2HexString(a39);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
                     case 40: //ADI-VAR
-                        System.Collections.BitArray a40 = en.ADI_varToBinary(SerialNumber, ObjectCode, valueString, (ADIFilterValue)this.crownComboBox7.SelectedIndex);
-                        b = (RensaRelCommon.BitArray2BinaryString(a40));
+                        System.Collections.BitArray a40 = rensaRelBinaryEncoding.ADI_varToBinary(SerialNumber, ObjectCode, valueString, (ADIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(a40));
                         RensaRelCommon.BitArray2Bytes(a40);
                         hex = RensaRelCommon.BitArray2HexString(a40);
                         crownTextBox9.Text = hex;
-                        crownTextBox10.Text = b;
+                        crownTextBox10.Text = bitStr;
                         break;
 
                 }
