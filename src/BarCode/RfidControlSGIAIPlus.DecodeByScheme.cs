@@ -74,12 +74,12 @@ namespace BarCode
                     serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
                     // The combo index is cast straight to GDTIFilterValue. This only round-trips
                     // when item n in crownComboBox7 corresponds to enum value n.
-                    BitArray hFFFFBitArrayGdti174 = rensaRelBinaryEncoding.GDTI174ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGdti174);
-                    byte[] abGdti174 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGdti174);
+                    BitArray gdti174Bits = rensaRelBinaryEncoding.GDTI174ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(gdti174Bits);
+                    byte[] abGdti174 = RensaRelCommon.BitArray2Bytes(gdti174Bits);
                     // bitStr and hexStr are the binary and hex renderings of the same bit array. They
                     // are shown in crownTextBox10 and crownTextBox9 respectively.
-                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGdti174);
+                    hexStr = RensaRelCommon.BitArray2HexString(gdti174Bits);
                     crownComboBox1.SelectedIndex = 20;
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemReference;
@@ -96,10 +96,10 @@ namespace BarCode
                     companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArrayGdti113 = rensaRelBinaryEncoding.GDTI113ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGdti113);
-                    byte[] abGdti113 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGdti113);
-                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGdti113);
+                    BitArray gdti113Bits = rensaRelBinaryEncoding.GDTI113ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(gdti113Bits);
+                    byte[] abGdti113 = RensaRelCommon.BitArray2Bytes(gdti113Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(gdti113Bits);
                     crownComboBox1.SelectedIndex = 19;//GDTI-113
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemReference;
@@ -114,10 +114,10 @@ namespace BarCode
                     companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArrayGdti96 = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGdti96);
-                    byte[] abGdti96 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGdti96);
-                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGdti96);
+                    BitArray gdti96Bits = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(gdti96Bits);
+                    byte[] abGdti96 = RensaRelCommon.BitArray2Bytes(gdti96Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(gdti96Bits);
                     crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemReference;
@@ -133,10 +133,10 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
-                    BitArray hFFFFBitArrayGsrnp96 = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGsrnp96);
-                    byte[] abGsrnp96 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGsrnp96);
-                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGsrnp96);
+                    BitArray gsrn96Bits = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(gsrn96Bits);
+                    byte[] abGsrnp96 = RensaRelCommon.BitArray2Bytes(gsrn96Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(gsrn96Bits);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serialNumber;
@@ -149,10 +149,10 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
-                    BitArray hFFFFBitArrayGsrnp196 = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGsrnp196);
-                    byte[] abGsrnp196 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGsrnp196);
-                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGsrnp196);
+                    BitArray gsrnp96Bits = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(gsrnp96Bits);
+                    byte[] abGsrnp196 = RensaRelCommon.BitArray2Bytes(gsrnp96Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(gsrnp96Bits);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serialNumber;
@@ -182,10 +182,10 @@ namespace BarCode
                         itemReference = "";
                     }
                     serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArraysgtin96 = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArraysgtin96);
-                    byte[] absgtin96 = RensaRelCommon.BitArray2Bytes(hFFFFBitArraysgtin96);
-                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArraysgtin96);
+                    BitArray sgtin96Bits = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(sgtin96Bits);
+                    byte[] absgtin96 = RensaRelCommon.BitArray2Bytes(sgtin96Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(sgtin96Bits);
 
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemReference;
@@ -216,10 +216,10 @@ namespace BarCode
                     
                     // SSCC has no third field. serialNumber is the text box value read at the top, not a
                     // value from the tag.
-                    BitArray hFFFFBitArraysscc96 = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
-                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArraysscc96);
-                    byte[] sscc96Bytes = RensaRelCommon.BitArray2Bytes(hFFFFBitArraysscc96);
-                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArraysscc96);
+                    BitArray sscc96Bits = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(sscc96Bits);
+                    byte[] sscc96Bytes = RensaRelCommon.BitArray2Bytes(sscc96Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(sscc96Bits);
 
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemReference;
@@ -234,10 +234,10 @@ namespace BarCode
                     companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArraysgln195 = rensaRelBinaryEncoding.SGLN195ToBinary(companyPrefix, itemReference, serialNumber,(SGLNFilterValue)crownComboBox7.SelectedIndex);
-                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArraysgln195);
-                    byte[] sgln195Bytes = RensaRelCommon.BitArray2Bytes(hFFFFBitArraysgln195);
-                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArraysgln195);
+                    BitArray sgln195Bits = rensaRelBinaryEncoding.SGLN195ToBinary(companyPrefix, itemReference, serialNumber,(SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(sgln195Bits);
+                    byte[] sgln195Bytes = RensaRelCommon.BitArray2Bytes(sgln195Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(sgln195Bits);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serialNumber;
@@ -251,10 +251,10 @@ namespace BarCode
                     companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArraysgln96 = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArraysgln96);
-                    byte[] sgln96Bytes = RensaRelCommon.BitArray2Bytes(hFFFFBitArraysgln96);
-                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArraysgln96);
+                    BitArray sgln96Bits = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(sgln96Bits);
+                    byte[] sgln96Bytes = RensaRelCommon.BitArray2Bytes(sgln96Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(sgln96Bits);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serialNumber;
@@ -268,10 +268,10 @@ namespace BarCode
                     companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArrayGrai196 = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGrai196);
-                    byte[] abGrai196 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGrai196);
-                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGrai196);
+                    BitArray grai96Bits = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(grai96Bits);
+                    byte[] abGrai196 = RensaRelCommon.BitArray2Bytes(grai96Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(grai96Bits);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serialNumber;
@@ -285,10 +285,10 @@ namespace BarCode
                     companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArrayGrai170 = rensaRelBinaryEncoding.GRAI170ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGrai170);
-                    byte[] abGrai170 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGrai170);
-                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGrai170);
+                    BitArray grai170Bits = rensaRelBinaryEncoding.GRAI170ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(grai170Bits);
+                    byte[] abGrai170 = RensaRelCommon.BitArray2Bytes(grai170Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(grai170Bits);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serialNumber;
@@ -303,10 +303,10 @@ namespace BarCode
                     itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     // GIAI has only the filter, the company prefix and the asset reference. serialNumber
                     // stays at the text box value read at the top.
-                    BitArray hFFFFBitArrayGiai202 = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGiai202);
-                    byte[] abGiai202 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGiai202);
-                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGiai202);
+                    BitArray giai202Bits = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(giai202Bits);
+                    byte[] abGiai202 = RensaRelCommon.BitArray2Bytes(giai202Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(giai202Bits);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serialNumber;
@@ -319,10 +319,10 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(decodedTagUri.Split(':')[4].Split('.')[0]);
                     companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
-                    BitArray hFFFFBitArrayGiai196 = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGiai196);
-                    byte[] abGiai196 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGiai196);
-                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGiai196);
+                    BitArray giai96Bits = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(giai96Bits);
+                    byte[] abGiai196 = RensaRelCommon.BitArray2Bytes(giai96Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(giai96Bits);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serialNumber;
@@ -338,10 +338,10 @@ namespace BarCode
                     itemReference = decodedTagUri.Split(':')[4].Split('.')[1];
                     serialNumber = decodedTagUri.Split(':')[4].Split('.')[2];
                     // Fields 0, 1 and 2 are manager, class and serial.
-                    BitArray hFFFFBitArray96 = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
-                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArray96);
-                    byte[] abGid = RensaRelCommon.BitArray2Bytes(hFFFFBitArray96);
-                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArray96);
+                    BitArray gid96Bits = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(gid96Bits);
+                    byte[] abGid = RensaRelCommon.BitArray2Bytes(gid96Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(gid96Bits);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serialNumber;
@@ -365,10 +365,10 @@ namespace BarCode
                         itemReference = "";
                     }
                     serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArraysgtin198 = rensaRelBinaryEncoding.SGTIN198ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArraysgtin198);
-                    byte[] absgtin198 = RensaRelCommon.BitArray2Bytes(hFFFFBitArraysgtin198);
-                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArraysgtin198);
+                    BitArray sgtin198Bits = rensaRelBinaryEncoding.SGTIN198ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(sgtin198Bits);
+                    byte[] absgtin198 = RensaRelCommon.BitArray2Bytes(sgtin198Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(sgtin198Bits);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serialNumber;
@@ -383,10 +383,10 @@ namespace BarCode
                     itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     indicator = "0";
                     serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArrayGiaicpivar = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, itemReference, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGiaicpivar);
-                    byte[] byteGiaicpivar = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGiaicpivar);
-                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGiaicpivar);
+                    BitArray cpiVarBits = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, itemReference, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(cpiVarBits);
+                    byte[] byteGiaicpivar = RensaRelCommon.BitArray2Bytes(cpiVarBits);
+                    hexStr = RensaRelCommon.BitArray2HexString(cpiVarBits);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serialNumber;
@@ -401,10 +401,10 @@ namespace BarCode
                     itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     indicator = "0";
                     serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArrayGiaicpi = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGiaicpi);
-                    byte[] byteGiaicpi = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGiaicpi);
-                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGiaicpi);
+                    BitArray cpi96Bits = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(cpi96Bits);
+                    byte[] byteGiaicpi = RensaRelCommon.BitArray2Bytes(cpi96Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(cpi96Bits);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serialNumber;
@@ -418,10 +418,10 @@ namespace BarCode
                     companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArrayGiaisgcn96 = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
-                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGiaisgcn96);
-                    byte[] byteGiaisgcn96 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGiaisgcn96);
-                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGiaisgcn96);
+                    BitArray sgcn96Bits = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(sgcn96Bits);
+                    byte[] byteGiaisgcn96 = RensaRelCommon.BitArray2Bytes(sgcn96Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(sgcn96Bits);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serialNumber;
@@ -438,10 +438,10 @@ namespace BarCode
                     companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     serialNumber = decodedTagUri.Split(':')[4].Split('.')[3];
-                    BitArray hFFFFBitArrayGiaiadivar = rensaRelBinaryEncoding.ADI_varToBinary(companyPrefix, itemReference, serialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
-                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayGiaiadivar);
-                    byte[] byteGiaiadivar = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayGiaiadivar);
-                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayGiaiadivar);
+                    BitArray adiVarBits = rensaRelBinaryEncoding.ADI_varToBinary(companyPrefix, itemReference, serialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(adiVarBits);
+                    byte[] byteGiaiadivar = RensaRelCommon.BitArray2Bytes(adiVarBits);
+                    hexStr = RensaRelCommon.BitArray2HexString(adiVarBits);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serialNumber;
@@ -460,10 +460,10 @@ namespace BarCode
                     // of parsed fields. The "1025" literal in the ITIP URIs below is the
                     // concatenation of the last two, so the text and the encoding use the same
                     // values.
-                    BitArray hFFFFBitArrayitip110 = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, itemReference, "0","10", "25", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayitip110);
-                    byte[] byteitip110 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayitip110);
-                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayitip110);
+                    BitArray itip110Bits = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, itemReference, "0","10", "25", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(itip110Bits);
+                    byte[] byteitip110 = RensaRelCommon.BitArray2Bytes(itip110Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(itip110Bits);
 
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemReference;
@@ -478,10 +478,10 @@ namespace BarCode
                     companyPrefix = decodedTagUri.Split(':')[4].Split('.')[1];
                     itemReference = decodedTagUri.Split(':')[4].Split('.')[2];
                     serialNumber = decodedTagUri.Split(':')[4].Split('.')[4];
-                    BitArray hFFFFBitArrayitip212 = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                    bitStr = RensaRelCommon.BitArray2BinaryString(hFFFFBitArrayitip212);
-                    byte[] byteitip212 = RensaRelCommon.BitArray2Bytes(hFFFFBitArrayitip212);
-                    hexStr = RensaRelCommon.BitArray2HexString(hFFFFBitArrayitip212);
+                    BitArray itip212Bits = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    bitStr = RensaRelCommon.BitArray2BinaryString(itip212Bits);
+                    byte[] byteitip212 = RensaRelCommon.BitArray2Bytes(itip212Bits);
+                    hexStr = RensaRelCommon.BitArray2HexString(itip212Bits);
                     crownTextBox4.Text = companyPrefix;
                     crownTextBox5.Text = itemReference;
                     crownTextBox7.Text = serialNumber;
