@@ -13,7 +13,7 @@ namespace BarCode
 		//解析函数
 		private void DeCoding(string epc, BarCodePrint.EPCT ePCT)
 		{
-			RensaRelBinaryDecoding m_RensaRelBinaryDecode = new RensaRelBinaryDecoding();
+			RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
 
 
 			// The whole hex string is turned into bytes once, and both decoders below read the
@@ -23,12 +23,12 @@ namespace BarCode
 			// The tag-format URI is the only source of field values in the first switch. Every
 			// parsing case below takes tagUri.Split(':')[4], the fifth colon-separated part, so a
 			// URI with fewer than five parts throws IndexOutOfRangeException.
-			string tagUri = m_RensaRelBinaryDecode.DeCoding2TagFormat(rfidEpcBytes, ePCT);
+			string tagUri = rensaRelBinaryDecoding.DeCoding2TagFormat(rfidEpcBytes, ePCT);
 			// cbPureUri is not parsed. It is only shown as-is for the "Plus" selector indexes in
 			// the second part of the method.
-			string cbPureUri = m_RensaRelBinaryDecode.DeCoding(rfidEpcBytes, ePCT);
+			string cbPureUri = rensaRelBinaryDecoding.DeCoding(rfidEpcBytes, ePCT);
 
-			RensaRelBinaryEncoding m_RensaRelBinaryEncoding = new RensaRelBinaryEncoding();
+			RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
 			string labBinary = "";
 			string labHex = "";
 
@@ -66,7 +66,7 @@ namespace BarCode
 					// rebuilt from the URI rather than copied from the tag bytes. The filter is
 					// read back from the combo, which was set in the line above, so the combo
 					// assignment has to come first.
-					BitArray ba_GDTI174 = m_RensaRelBinaryEncoding.GDTI174ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+					BitArray ba_GDTI174 = rensaRelBinaryEncoding.GDTI174ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_GDTI174);
 					// The byte array is not used further. Only the binary and hex strings reach
 					// the form.
@@ -90,7 +90,7 @@ namespace BarCode
 					tbxProduct = tagUri.Split(':')[4].Split('.')[2];
 					tbxSerial = tagUri.Split(':')[4].Split('.')[3];
 
-					BitArray ba_GDTI113 = m_RensaRelBinaryEncoding.GDTI113ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+					BitArray ba_GDTI113 = rensaRelBinaryEncoding.GDTI113ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_GDTI113);
 					byte[] bytes_GDTI113 = RensaRelCommon.BitArray2Bytes(ba_GDTI113);
 					//文本加载值
@@ -110,7 +110,7 @@ namespace BarCode
 					tbxProduct = tagUri.Split(':')[4].Split('.')[2];
 					tbxSerial = tagUri.Split(':')[4].Split('.')[3];
 
-					BitArray ba_GDTI96 = m_RensaRelBinaryEncoding.GDTI96ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+					BitArray ba_GDTI96 = rensaRelBinaryEncoding.GDTI96ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_GDTI96);
 					byte[] bytes_GDTI96 = RensaRelCommon.BitArray2Bytes(ba_GDTI96);
 					//文本加载值
@@ -131,7 +131,7 @@ namespace BarCode
 					tbxCompanyPrefix = tagUri.Split(':')[4].Split('.')[1];
 					tbxProduct = tagUri.Split(':')[4].Split('.')[2];
 
-					BitArray ba_GSRNP = m_RensaRelBinaryEncoding.GSRN96ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+					BitArray ba_GSRNP = rensaRelBinaryEncoding.GSRN96ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_GSRNP);
 					byte[] bytes_GSRNP = RensaRelCommon.BitArray2Bytes(ba_GSRNP);
 					//文本加载值
@@ -150,7 +150,7 @@ namespace BarCode
 					tbxCompanyPrefix = tagUri.Split(':')[4].Split('.')[1];
 					tbxProduct = tagUri.Split(':')[4].Split('.')[2];
 
-					BitArray ba_GSRN = m_RensaRelBinaryEncoding.GSRNPToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+					BitArray ba_GSRN = rensaRelBinaryEncoding.GSRNPToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_GSRN);
 					byte[] bytes_GSRN = RensaRelCommon.BitArray2Bytes(ba_GSRN);
 					//文本加载值
@@ -191,7 +191,7 @@ namespace BarCode
 					}
 					tbxSerial = tagUri.Split(':')[4].Split('.')[3];
 
-					BitArray ba_SGTIN96 = m_RensaRelBinaryEncoding.SGTIN96ToBinary(tbxCompanyPrefix, tbxProduct, tbxDigit, tbxSerial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+					BitArray ba_SGTIN96 = rensaRelBinaryEncoding.SGTIN96ToBinary(tbxCompanyPrefix, tbxProduct, tbxDigit, tbxSerial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_SGTIN96);
 					byte[] bytes_SGTIN96 = RensaRelCommon.BitArray2Bytes(ba_SGTIN96);
 					//文本加载值
@@ -224,7 +224,7 @@ namespace BarCode
 						tbxProduct = "";
 					}
 
-					BitArray ba_SSCC96 = m_RensaRelBinaryEncoding.SSCC96ToBinary(tbxCompanyPrefix, tbxProduct, tbxDigit, tbxSerial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+					BitArray ba_SSCC96 = rensaRelBinaryEncoding.SSCC96ToBinary(tbxCompanyPrefix, tbxProduct, tbxDigit, tbxSerial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_SSCC96);
 					byte[] bytes_SSCC96 = RensaRelCommon.BitArray2Bytes(ba_SSCC96);
 					//文本加载值
@@ -245,7 +245,7 @@ namespace BarCode
 					tbxProduct = tagUri.Split(':')[4].Split('.')[2];
 					tbxSerial = tagUri.Split(':')[4].Split('.')[3];
 
-					BitArray ba_SGLN195 = m_RensaRelBinaryEncoding.SGLN195ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+					BitArray ba_SGLN195 = rensaRelBinaryEncoding.SGLN195ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_SGLN195);
 					byte[] bytes_SGLN195 = RensaRelCommon.BitArray2Bytes(ba_SGLN195);
 					//文本加载值
@@ -265,7 +265,7 @@ namespace BarCode
 					tbxProduct = tagUri.Split(':')[4].Split('.')[2];
 					tbxSerial = tagUri.Split(':')[4].Split('.')[3];
 
-					BitArray ba_SGLN96 = m_RensaRelBinaryEncoding.SGLN96ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+					BitArray ba_SGLN96 = rensaRelBinaryEncoding.SGLN96ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_SGLN96);
 					byte[] bytes_SGLN96 = RensaRelCommon.BitArray2Bytes(ba_SGLN96);
 					//文本加载值
@@ -285,7 +285,7 @@ namespace BarCode
 					tbxProduct = tagUri.Split(':')[4].Split('.')[2];
 					tbxSerial = tagUri.Split(':')[4].Split('.')[3];
 
-					BitArray ba_GRAI96 = m_RensaRelBinaryEncoding.GRAI96ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+					BitArray ba_GRAI96 = rensaRelBinaryEncoding.GRAI96ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_GRAI96);
 					byte[] bytes_GRAI96 = RensaRelCommon.BitArray2Bytes(ba_GRAI96);
 					//文本加载值
@@ -305,7 +305,7 @@ namespace BarCode
 					tbxProduct = tagUri.Split(':')[4].Split('.')[2];
 					tbxSerial = tagUri.Split(':')[4].Split('.')[3];
 
-					BitArray ba_GRAI170 = m_RensaRelBinaryEncoding.GRAI170ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+					BitArray ba_GRAI170 = rensaRelBinaryEncoding.GRAI170ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_GRAI170);
 					byte[] bytes_GRAI170 = RensaRelCommon.BitArray2Bytes(ba_GRAI170);
 					//文本加载值
@@ -324,7 +324,7 @@ namespace BarCode
 					tbxCompanyPrefix = tagUri.Split(':')[4].Split('.')[1];
 					tbxProduct = tagUri.Split(':')[4].Split('.')[2];
 
-					BitArray ba_GIAI202 = m_RensaRelBinaryEncoding.GIAI202ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+					BitArray ba_GIAI202 = rensaRelBinaryEncoding.GIAI202ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_GIAI202);
 					byte[] bytes_GIAI202 = RensaRelCommon.BitArray2Bytes(ba_GIAI202);
 					//文本加载值
@@ -343,7 +343,7 @@ namespace BarCode
 					tbxCompanyPrefix = tagUri.Split(':')[4].Split('.')[1];
 					tbxProduct = tagUri.Split(':')[4].Split('.')[2];
 
-					BitArray ba_GIAI96 = m_RensaRelBinaryEncoding.GIAI96ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+					BitArray ba_GIAI96 = rensaRelBinaryEncoding.GIAI96ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_GIAI96);
 					byte[] bytes_GIAI96 = RensaRelCommon.BitArray2Bytes(ba_GIAI96);
 					//文本加载值
@@ -365,7 +365,7 @@ namespace BarCode
 					tbxProduct = tagUri.Split(':')[4].Split('.')[1];
 					tbxSerial = tagUri.Split(':')[4].Split('.')[2];
 
-					BitArray ba_GID96 = m_RensaRelBinaryEncoding.GID96ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial);
+					BitArray ba_GID96 = rensaRelBinaryEncoding.GID96ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_GID96);
 					byte[] bytes_GID96 = RensaRelCommon.BitArray2Bytes(ba_GID96);
 					//文本加载值
@@ -395,7 +395,7 @@ namespace BarCode
 					}
 					tbxSerial = tagUri.Split(':')[4].Split('.')[3];
 
-					BitArray ba_SGTIN198 = m_RensaRelBinaryEncoding.SGTIN198ToBinary(tbxCompanyPrefix, tbxProduct, tbxDigit, tbxSerial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+					BitArray ba_SGTIN198 = rensaRelBinaryEncoding.SGTIN198ToBinary(tbxCompanyPrefix, tbxProduct, tbxDigit, tbxSerial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_SGTIN198);
 					byte[] bytes__SGTIN198 = RensaRelCommon.BitArray2Bytes(ba_SGTIN198);
 					//文本加载值
@@ -416,7 +416,7 @@ namespace BarCode
 					tbxDigit = "0";
 					tbxSerial = tagUri.Split(':')[4].Split('.')[3];
 
-					BitArray ba_CPIVar = m_RensaRelBinaryEncoding.CPI_varToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+					BitArray ba_CPIVar = rensaRelBinaryEncoding.CPI_varToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (CPIFilterValue)crownComboBox7.SelectedIndex);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_CPIVar);
 					byte[] bytes_CPIVar = RensaRelCommon.BitArray2Bytes(ba_CPIVar);
 					//文本加载值
@@ -437,7 +437,7 @@ namespace BarCode
 					tbxDigit = "0";
 					tbxSerial = tagUri.Split(':')[4].Split('.')[3];
 
-					BitArray ba_CPI96 = m_RensaRelBinaryEncoding.CPI96ToBinary(tbxCompanyPrefix, tbxProduct, tbxDigit, tbxSerial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+					BitArray ba_CPI96 = rensaRelBinaryEncoding.CPI96ToBinary(tbxCompanyPrefix, tbxProduct, tbxDigit, tbxSerial, (CPIFilterValue)crownComboBox7.SelectedIndex);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_CPI96);
 					byte[] bytes_CPI96 = RensaRelCommon.BitArray2Bytes(ba_CPI96);
 					//文本加载值
@@ -457,7 +457,7 @@ namespace BarCode
 					tbxProduct = tagUri.Split(':')[4].Split('.')[2];
 					tbxSerial = tagUri.Split(':')[4].Split('.')[3];
 
-					BitArray ba_SGCN96 = m_RensaRelBinaryEncoding.SGCN96ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+					BitArray ba_SGCN96 = rensaRelBinaryEncoding.SGCN96ToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_SGCN96);
 					byte[] bytes_SGCN96 = RensaRelCommon.BitArray2Bytes(ba_SGCN96);
 					//文本加载值
@@ -481,7 +481,7 @@ namespace BarCode
 					tbxProduct = tagUri.Split(':')[4].Split('.')[2];
 					tbxSerial = tagUri.Split(':')[4].Split('.')[3];
 
-					BitArray ba_SylaVan = m_RensaRelBinaryEncoding.ADI_varToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (ADIFilterValue)crownComboBox7.SelectedIndex);
+					BitArray ba_SylaVan = rensaRelBinaryEncoding.ADI_varToBinary(tbxCompanyPrefix, tbxProduct, tbxSerial, (ADIFilterValue)crownComboBox7.SelectedIndex);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_SylaVan);
 					byte[] bytes_SylaVan = RensaRelCommon.BitArray2Bytes(ba_SylaVan);
 					//文本加载值
@@ -506,7 +506,7 @@ namespace BarCode
 					// The three literal arguments are fixed inputs to the encoder, not values read
 					// from the tag. The URIs built below insert the literal "1025" between product
 					// and serial in the same way.
-					BitArray ba_ITIP110 = m_RensaRelBinaryEncoding.ITIP110ToBinary(tbxCompanyPrefix, tbxProduct, "0", "10", "25", tbxSerial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+					BitArray ba_ITIP110 = rensaRelBinaryEncoding.ITIP110ToBinary(tbxCompanyPrefix, tbxProduct, "0", "10", "25", tbxSerial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_ITIP110);
 					byte[] bytes_ITIP110 = RensaRelCommon.BitArray2Bytes(ba_ITIP110);
 					//文本加载值
@@ -526,7 +526,7 @@ namespace BarCode
 					tbxProduct = tagUri.Split(':')[4].Split('.')[2];
 					tbxSerial = tagUri.Split(':')[4].Split('.')[4];
 
-					BitArray ba_ITIP212 = m_RensaRelBinaryEncoding.ITIP212ToBinary(tbxCompanyPrefix, tbxProduct, "0", "10", "25", tbxSerial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+					BitArray ba_ITIP212 = rensaRelBinaryEncoding.ITIP212ToBinary(tbxCompanyPrefix, tbxProduct, "0", "10", "25", tbxSerial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 					labBinary = RensaRelCommon.BitArray2BinaryString(ba_ITIP212);
 					byte[] bytes_ITIP212 = RensaRelCommon.BitArray2Bytes(ba_ITIP212);
 					//文本加载值
