@@ -380,7 +380,7 @@ namespace BarCode
                 #region RFID标签编码
                 // Tag encoding uses its own copies of the fields so that blank fields can be given
                 // default values below without touching the text boxes or the URIs already shown.
-                RensaRelBinaryEncoding BinaryEncoding = new RensaRelBinaryEncoding();
+                RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
                 string rawBinaryStr = "";
                 string hexStr = "";
 
@@ -419,7 +419,7 @@ namespace BarCode
 
                         break;
                     case 1:
-                        BitArray GID96 = BinaryEncoding.GID96ToBinary(gs1CompanyPrefix, productNo, serialNo);
+                        BitArray GID96 = rensaRelBinaryEncoding.GID96ToBinary(gs1CompanyPrefix, productNo, serialNo);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(GID96);
                         RensaRelCommon.BitArray2Bytes(GID96);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
                         hexStr = RensaRelCommon.BitArray2HexString(GID96);
@@ -430,7 +430,7 @@ namespace BarCode
                     // 2 and 3 share one encoder, as do 6/7, 8/9 and 10/11, so those menu pairs
                     // produce identical tag bits for the same input.
                     case 3:
-                        BitArray SGTIN96 = BinaryEncoding.SGTIN96ToBinary(gs1CompanyPrefix, productNo, CPIClassValue, serialNo,
+                        BitArray SGTIN96 = rensaRelBinaryEncoding.SGTIN96ToBinary(gs1CompanyPrefix, productNo, CPIClassValue, serialNo,
                             (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(SGTIN96);
                         RensaRelCommon.BitArray2Bytes(SGTIN96);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -439,7 +439,7 @@ namespace BarCode
                         crownTextBox10.Text = rawBinaryStr;
                         break;
                     case 14:
-                        BitArray SGTIN198 = BinaryEncoding.SGTIN198ToBinary(gs1CompanyPrefix, productNo, CPIClassValue, serialNo,
+                        BitArray SGTIN198 = rensaRelBinaryEncoding.SGTIN198ToBinary(gs1CompanyPrefix, productNo, CPIClassValue, serialNo,
                             (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(SGTIN198);
                         RensaRelCommon.BitArray2Bytes(SGTIN198);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -450,7 +450,7 @@ namespace BarCode
                     case 4:
                         // 4 and 5 call the same encoder with the same arguments through separate
                         // cases, so their output is identical.
-                        BitArray SSCC96 = BinaryEncoding.SSCC96ToBinary(gs1CompanyPrefix, productNo,
+                        BitArray SSCC96 = rensaRelBinaryEncoding.SSCC96ToBinary(gs1CompanyPrefix, productNo,
                             CPIClassValue, serialNo, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(SSCC96);
                         RensaRelCommon.BitArray2Bytes(SSCC96);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -459,7 +459,7 @@ namespace BarCode
                         crownTextBox10.Text = rawBinaryStr;
                         break;
                     case 5:
-                        BitArray SSCC96_3 = BinaryEncoding.SSCC96ToBinary(gs1CompanyPrefix, productNo,
+                        BitArray SSCC96_3 = rensaRelBinaryEncoding.SSCC96ToBinary(gs1CompanyPrefix, productNo,
                             CPIClassValue, serialNo, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(SSCC96_3);
                         RensaRelCommon.BitArray2Bytes(SSCC96_3);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -469,7 +469,7 @@ namespace BarCode
                         break;
                     case 6:
                     case 7:
-                        BitArray GLN96 = BinaryEncoding.SGLN96ToBinary(gs1CompanyPrefix, productNo,
+                        BitArray GLN96 = rensaRelBinaryEncoding.SGLN96ToBinary(gs1CompanyPrefix, productNo,
                             serialNo, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(GLN96);
                         RensaRelCommon.BitArray2Bytes(GLN96);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -478,7 +478,7 @@ namespace BarCode
                         crownTextBox10.Text = rawBinaryStr;
                         break;
                     case 15:
-                        BitArray GLN195 = BinaryEncoding.SGLN195ToBinary(gs1CompanyPrefix, productNo,
+                        BitArray GLN195 = rensaRelBinaryEncoding.SGLN195ToBinary(gs1CompanyPrefix, productNo,
                             serialNo, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(GLN195);
                         RensaRelCommon.BitArray2Bytes(GLN195);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -488,7 +488,7 @@ namespace BarCode
                         break;
                     case 8:
                     case 9:
-                        BitArray GRAI96 = BinaryEncoding.GRAI96ToBinary(gs1CompanyPrefix, productNo,
+                        BitArray GRAI96 = rensaRelBinaryEncoding.GRAI96ToBinary(gs1CompanyPrefix, productNo,
                             serialNo, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(GRAI96);
                         RensaRelCommon.BitArray2Bytes(GRAI96);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -497,7 +497,7 @@ namespace BarCode
                         crownTextBox10.Text = rawBinaryStr;
                         break;
                     case 16:
-                        BitArray GRAI170 = BinaryEncoding.GRAI170ToBinary(gs1CompanyPrefix, productNo, serialNo,
+                        BitArray GRAI170 = rensaRelBinaryEncoding.GRAI170ToBinary(gs1CompanyPrefix, productNo, serialNo,
                             (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(GRAI170);
                         RensaRelCommon.BitArray2Bytes(GRAI170);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -507,7 +507,7 @@ namespace BarCode
                         break;
                     case 10:
                     case 11:
-                        BitArray GIAI96 = BinaryEncoding.GIAI96ToBinary(gs1CompanyPrefix, productNo,
+                        BitArray GIAI96 = rensaRelBinaryEncoding.GIAI96ToBinary(gs1CompanyPrefix, productNo,
                             serialNo, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(GIAI96);
                         RensaRelCommon.BitArray2Bytes(GIAI96);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -516,7 +516,7 @@ namespace BarCode
                         crownTextBox10.Text = rawBinaryStr;
                         break;
                     case 17:
-                        BitArray GIAI202 = BinaryEncoding.GIAI202ToBinary(gs1CompanyPrefix, productNo,
+                        BitArray GIAI202 = rensaRelBinaryEncoding.GIAI202ToBinary(gs1CompanyPrefix, productNo,
                             serialNo, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(GIAI202);
                         RensaRelCommon.BitArray2Bytes(GIAI202);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -525,7 +525,7 @@ namespace BarCode
                         crownTextBox10.Text = rawBinaryStr;
                         break;
                     case 18:
-                        BitArray GDTI96 = BinaryEncoding.GDTI96ToBinary(gs1CompanyPrefix, productNo,
+                        BitArray GDTI96 = rensaRelBinaryEncoding.GDTI96ToBinary(gs1CompanyPrefix, productNo,
                             serialNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(GDTI96);
                         RensaRelCommon.BitArray2Bytes(GDTI96);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -534,7 +534,7 @@ namespace BarCode
                         crownTextBox10.Text = rawBinaryStr;
                         break;
                     case 19:
-                        BitArray GDTI113 = BinaryEncoding.GDTI113ToBinary(gs1CompanyPrefix, productNo,
+                        BitArray GDTI113 = rensaRelBinaryEncoding.GDTI113ToBinary(gs1CompanyPrefix, productNo,
                             serialNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(GDTI113);
                         RensaRelCommon.BitArray2Bytes(GDTI113);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -543,7 +543,7 @@ namespace BarCode
                         crownTextBox10.Text = rawBinaryStr;
                         break;
                     case 20:
-                        BitArray GDTI174 = BinaryEncoding.GDTI174ToBinary(gs1CompanyPrefix, productNo,
+                        BitArray GDTI174 = rensaRelBinaryEncoding.GDTI174ToBinary(gs1CompanyPrefix, productNo,
                             serialNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(GDTI174);
                         RensaRelCommon.BitArray2Bytes(GDTI174);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -553,7 +553,7 @@ namespace BarCode
                         break;
                     case 21:
                         // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
-                        BitArray GSRNP = BinaryEncoding.GSRN96ToBinary(gs1CompanyPrefix, productNo,
+                        BitArray GSRNP = rensaRelBinaryEncoding.GSRN96ToBinary(gs1CompanyPrefix, productNo,
                             serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(GSRNP);
                         RensaRelCommon.BitArray2Bytes(GSRNP);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -562,7 +562,7 @@ namespace BarCode
                         crownTextBox10.Text = rawBinaryStr;
                         break;
                     case 22:
-                        BitArray GSRNP1 = BinaryEncoding.GSRNPToBinary(gs1CompanyPrefix, productNo,
+                        BitArray GSRNP1 = rensaRelBinaryEncoding.GSRNPToBinary(gs1CompanyPrefix, productNo,
                             serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(GSRNP1);
                         RensaRelCommon.BitArray2Bytes(GSRNP1);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -571,7 +571,7 @@ namespace BarCode
                         crownTextBox10.Text = rawBinaryStr;
                         break;
                     case 23:
-                        BitArray CPI96 = BinaryEncoding.CPI96ToBinary(gs1CompanyPrefix, productNo,
+                        BitArray CPI96 = rensaRelBinaryEncoding.CPI96ToBinary(gs1CompanyPrefix, productNo,
                             CPIClassValue, serialNo, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(CPI96);
                         RensaRelCommon.BitArray2Bytes(CPI96);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -580,7 +580,7 @@ namespace BarCode
                         crownTextBox10.Text = rawBinaryStr;
                         break;
                     case 24:
-                        BitArray SGCN96 = BinaryEncoding.SGCN96ToBinary(gs1CompanyPrefix, productNo, serialNo,
+                        BitArray SGCN96 = rensaRelBinaryEncoding.SGCN96ToBinary(gs1CompanyPrefix, productNo, serialNo,
                             (SGCNFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(SGCN96);
                         RensaRelCommon.BitArray2Bytes(SGCN96);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -596,7 +596,7 @@ namespace BarCode
                         // result keeps its last character. A result shorter than 13 characters
                         // makes Substring throw, which the outer catch reports as bad input.
                         extraValue = extraValue.Substring(12, 1);
-                        BitArray SGTINPlus1 = BinaryEncoding.SGTINPlusToBinary(true, gs1CompanyPrefix, productNo,
+                        BitArray SGTINPlus1 = rensaRelBinaryEncoding.SGTINPlusToBinary(true, gs1CompanyPrefix, productNo,
                             extraValue, CPIClassValue, EncodingIndicator.VariableLength7bitASCII, serialNo,
                             (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(SGTINPlus1);
@@ -608,7 +608,7 @@ namespace BarCode
                     case 26:
                         extraValue = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gs1CompanyPrefix + productNo);
                         extraValue = extraValue.Substring(12, 1);
-                        BitArray DSGTINPlus1 = BinaryEncoding.DSGTINPlusToBinary(true, gs1CompanyPrefix, productNo,
+                        BitArray DSGTINPlus1 = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, gs1CompanyPrefix, productNo,
                             extraValue, CPIClassValue, EncodingIndicator.VariableLength7bitASCII, serialNo,
                             DateTypeIndicator.ExpirationDate, "230115"
                             , (SGTINFilterValue)crownComboBox7.SelectedIndex);
@@ -622,7 +622,7 @@ namespace BarCode
                         // The class index, prefix and reference are passed as one concatenated
                         // string rather than as separate fields. For example, index "0" with
                         // prefix "6901234" and reference "56789" becomes "0690123456789".
-                        BitArray SSCCPlus1 = BinaryEncoding.SSCCPlusToBinary(true, CPIClassValue + gs1CompanyPrefix
+                        BitArray SSCCPlus1 = rensaRelBinaryEncoding.SSCCPlusToBinary(true, CPIClassValue + gs1CompanyPrefix
                             + productNo, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(SSCCPlus1);
                         RensaRelCommon.BitArray2Bytes(SSCCPlus1);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -632,7 +632,7 @@ namespace BarCode
                         break;
                     case 28:
                         extraValue = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gs1CompanyPrefix + productNo).Substring(12, 1);
-                        BitArray SGLNPlus1 = BinaryEncoding.SGLNPlusToBinary(true, gs1CompanyPrefix, productNo, extraValue,
+                        BitArray SGLNPlus1 = rensaRelBinaryEncoding.SGLNPlusToBinary(true, gs1CompanyPrefix, productNo, extraValue,
                             EncodingIndicator.VariableLength7bitASCII, serialNo, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(SGLNPlus1);
                         RensaRelCommon.BitArray2Bytes(SGLNPlus1);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -642,7 +642,7 @@ namespace BarCode
                         break;
                     case 29:
                         extraValue = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gs1CompanyPrefix + productNo).Substring(12, 1);
-                        BitArray GRAIPlus1 = BinaryEncoding.GRAIPlusToBinary(true, gs1CompanyPrefix, productNo, extraValue,
+                        BitArray GRAIPlus1 = rensaRelBinaryEncoding.GRAIPlusToBinary(true, gs1CompanyPrefix, productNo, extraValue,
                             EncodingIndicator.VariableLength7bitASCII, serialNo, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(GRAIPlus1);
                         RensaRelCommon.BitArray2Bytes(GRAIPlus1);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -654,7 +654,7 @@ namespace BarCode
                         // In this call the encoding indicator comes before the reference and
                         // serial, unlike the SGTIN+ call where it follows the extra value.
                         // Argument order must follow each encoder's own signature.
-                        BitArray GIAIPlus1 = BinaryEncoding.GIAIPlusToBinary(true, gs1CompanyPrefix,
+                        BitArray GIAIPlus1 = rensaRelBinaryEncoding.GIAIPlusToBinary(true, gs1CompanyPrefix,
                             EncodingIndicator.VariableLength7bitASCII, productNo, serialNo, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(GIAIPlus1);
                         RensaRelCommon.BitArray2Bytes(GIAIPlus1);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -664,7 +664,7 @@ namespace BarCode
                         break;
                     case 31:
                         extraValue = "0";
-                        BitArray GSRNPlus1 = BinaryEncoding.GSRNPlusToBinary(true, gs1CompanyPrefix, productNo, extraValue,
+                        BitArray GSRNPlus1 = rensaRelBinaryEncoding.GSRNPlusToBinary(true, gs1CompanyPrefix, productNo, extraValue,
                             serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(GSRNPlus1);
                         RensaRelCommon.BitArray2Bytes(GSRNPlus1);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -674,7 +674,7 @@ namespace BarCode
                         break;
                     case 32:
                         extraValue = "0";
-                        BitArray GSRNPPlus1 = BinaryEncoding.GSRNPPlusToBinary(true, gs1CompanyPrefix, productNo, extraValue,
+                        BitArray GSRNPPlus1 = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, gs1CompanyPrefix, productNo, extraValue,
                             serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(GSRNPPlus1);
                         RensaRelCommon.BitArray2Bytes(GSRNPPlus1);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -684,7 +684,7 @@ namespace BarCode
                         break;
                     case 33:
                         extraValue = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gs1CompanyPrefix + productNo).Substring(12, 1);
-                        BitArray GDTIPlus1 = BinaryEncoding.GDTIPlusToBinary(true, gs1CompanyPrefix, productNo, extraValue,
+                        BitArray GDTIPlus1 = rensaRelBinaryEncoding.GDTIPlusToBinary(true, gs1CompanyPrefix, productNo, extraValue,
                             EncodingIndicator.VariableLength7bitASCII, serialNo,
                             (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(GDTIPlus1);
@@ -694,7 +694,7 @@ namespace BarCode
                         crownTextBox10.Text = rawBinaryStr;
                         break;
                     case 34:
-                        BitArray CPI_var1 = BinaryEncoding.CPI_varToBinary(gs1CompanyPrefix, productNo,
+                        BitArray CPI_var1 = rensaRelBinaryEncoding.CPI_varToBinary(gs1CompanyPrefix, productNo,
                             serialNo, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(CPI_var1);
                         RensaRelCommon.BitArray2Bytes(CPI_var1);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -703,7 +703,7 @@ namespace BarCode
                         crownTextBox10.Text = rawBinaryStr;
                         break;
                     case 35:
-                        BitArray CPIPlus1 = BinaryEncoding.CPIPlusToBinary(true, gs1CompanyPrefix,
+                        BitArray CPIPlus1 = rensaRelBinaryEncoding.CPIPlusToBinary(true, gs1CompanyPrefix,
                             EncodingIndicator.VariableLength7bitASCII, productNo, serialNo, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(CPIPlus1);
                         RensaRelCommon.BitArray2Bytes(CPIPlus1);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -715,7 +715,7 @@ namespace BarCode
                         extraValue = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gs1CompanyPrefix + productNo).Substring(12, 1);
                         // This encoder takes the crownComboBox6 index as an int, not the
                         // CPIClassValue string used elsewhere.
-                        BitArray SGCNPlus1 = BinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, gs1CompanyPrefix, productNo, extraValue,
+                        BitArray SGCNPlus1 = rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, gs1CompanyPrefix, productNo, extraValue,
                             serialNo, ((SGCNFilterValue)crownComboBox7.SelectedIndex));
 
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(SGCNPlus1);
@@ -727,7 +727,7 @@ namespace BarCode
                     case 37:
                         // The three literal arguments are fixed for every click; only the prefix,
                         // reference, serial and filter come from the form.
-                        BitArray itip11 = BinaryEncoding.ITIP110ToBinary(gs1CompanyPrefix, productNo, "0", "15"
+                        BitArray itip11 = rensaRelBinaryEncoding.ITIP110ToBinary(gs1CompanyPrefix, productNo, "0", "15"
                             , "26", serialNo, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(itip11);
                         RensaRelCommon.BitArray2Bytes(itip11);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -738,7 +738,7 @@ namespace BarCode
                     case 38:
                         // Case 38 calls a different encoder from 37, and its URIs name that
                         // scheme, so both the tag bits and the URIs shown differ from 37.
-                        BitArray itip21 = BinaryEncoding.ITIP212ToBinary(gs1CompanyPrefix, productNo, "0", "15"
+                        BitArray itip21 = rensaRelBinaryEncoding.ITIP212ToBinary(gs1CompanyPrefix, productNo, "0", "15"
                             , "26", serialNo, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(itip21);
                         RensaRelCommon.BitArray2Bytes(itip21);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
@@ -748,7 +748,7 @@ namespace BarCode
                         break;
                     case 39:
                         extraValue = "0";
-                        BitArray itip1 = BinaryEncoding.ITIPPlusToBinary(true, gs1CompanyPrefix, productNo, extraValue,
+                        BitArray itip1 = rensaRelBinaryEncoding.ITIPPlusToBinary(true, gs1CompanyPrefix, productNo, extraValue,
                             "0", "15", "26", serialNo,
                             EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(itip1);
@@ -758,7 +758,7 @@ namespace BarCode
                         crownTextBox10.Text = rawBinaryStr;
                         break;
                     case 40:
-                        BitArray adi1 = BinaryEncoding.ADI_varToBinary(gs1CompanyPrefix, productNo,
+                        BitArray adi1 = rensaRelBinaryEncoding.ADI_varToBinary(gs1CompanyPrefix, productNo,
                             serialNo, (ADIFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(adi1);
                         RensaRelCommon.BitArray2Bytes(adi1);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
