@@ -360,7 +360,7 @@ namespace BarCode
                 // account key that was read from the same box at the start of this method.
                 crownTextBox3.Text = url11 + Environment.NewLine + symbol;
 
-                RensaRelBinaryEncoding hcbc = new RensaRelBinaryEncoding();
+                RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
                 string Bself = "";
                 string HEXself = "";
 
@@ -392,7 +392,7 @@ namespace BarCode
                 switch (crownComboBox1.SelectedIndex)
                 {
                     case 1:
-                        BitArray CodeGID = hcbc.GID96ToBinary(cp, or, sr);
+                        BitArray CodeGID = rensaRelBinaryEncoding.GID96ToBinary(cp, or, sr);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeGID);
                         RensaRelCommon.BitArray2Bytes(CodeGID);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeGID);
@@ -401,7 +401,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 2:
-                        BitArray CodeSGTIN96 = hcbc.SGTIN96ToBinary(cp, or, fi, sr, (SGTINFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeSGTIN96 = rensaRelBinaryEncoding.SGTIN96ToBinary(cp, or, fi, sr, (SGTINFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeSGTIN96);
                         RensaRelCommon.BitArray2Bytes(CodeSGTIN96);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeSGTIN96);
@@ -409,7 +409,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 3:
-                        CodeSGTIN96 = hcbc.SGTIN96ToBinary(cp, or, fi, sr, (SGTINFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        CodeSGTIN96 = rensaRelBinaryEncoding.SGTIN96ToBinary(cp, or, fi, sr, (SGTINFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeSGTIN96);
                         RensaRelCommon.BitArray2Bytes(CodeSGTIN96);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeSGTIN96);
@@ -417,7 +417,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 14:
-                        BitArray CodeSGTIN198 = hcbc.SGTIN198ToBinary(cp, or, fi, sr, (SGTINFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeSGTIN198 = rensaRelBinaryEncoding.SGTIN198ToBinary(cp, or, fi, sr, (SGTINFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeSGTIN198);
                         RensaRelCommon.BitArray2Bytes(CodeSGTIN198);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeSGTIN198);
@@ -425,7 +425,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 4:
-                        BitArray CodeSSCC96 = hcbc.SSCC96ToBinary(cp, or, fi, sr, (SSCCFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeSSCC96 = rensaRelBinaryEncoding.SSCC96ToBinary(cp, or, fi, sr, (SSCCFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeSSCC96);
                         RensaRelCommon.BitArray2Bytes(CodeSSCC96);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeSSCC96);
@@ -433,7 +433,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 5:
-                        BitArray CodeSSCC96a = hcbc.SSCC96ToBinary(cp, or, fi, sr, (SSCCFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeSSCC96a = rensaRelBinaryEncoding.SSCC96ToBinary(cp, or, fi, sr, (SSCCFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeSSCC96a);
                         RensaRelCommon.BitArray2Bytes(CodeSSCC96a);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeSSCC96a);
@@ -441,7 +441,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 6:
-                        BitArray CodeSGLN96 = hcbc.SGLN96ToBinary(cp, or, sr, (SGLNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeSGLN96 = rensaRelBinaryEncoding.SGLN96ToBinary(cp, or, sr, (SGLNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeSGLN96);
                         RensaRelCommon.BitArray2Bytes(CodeSGLN96);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeSGLN96);
@@ -449,7 +449,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 7:
-                        BitArray CodeSGLN96a = hcbc.SGLN96ToBinary(cp, or, sr, (SGLNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeSGLN96a = rensaRelBinaryEncoding.SGLN96ToBinary(cp, or, sr, (SGLNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeSGLN96a);
                         RensaRelCommon.BitArray2Bytes(CodeSGLN96a);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeSGLN96a);
@@ -457,7 +457,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 15:
-                        BitArray CodeSGLN195 = hcbc.SGLN195ToBinary(cp, or, sr, (SGLNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeSGLN195 = rensaRelBinaryEncoding.SGLN195ToBinary(cp, or, sr, (SGLNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeSGLN195);
                         RensaRelCommon.BitArray2Bytes(CodeSGLN195);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeSGLN195);
@@ -466,7 +466,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 8:
-                        BitArray CodeGRAI96 = hcbc.GRAI96ToBinary(cp, or, sr, (drivers.RensaRelRFIDrivers.GRAIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeGRAI96 = rensaRelBinaryEncoding.GRAI96ToBinary(cp, or, sr, (drivers.RensaRelRFIDrivers.GRAIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeGRAI96);
                         RensaRelCommon.BitArray2Bytes(CodeGRAI96);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeGRAI96);
@@ -475,7 +475,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 9:
-                        BitArray CodeGRAI96a = hcbc.GRAI96ToBinary(cp, or, sr, (drivers.RensaRelRFIDrivers.GRAIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeGRAI96a = rensaRelBinaryEncoding.GRAI96ToBinary(cp, or, sr, (drivers.RensaRelRFIDrivers.GRAIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeGRAI96a);
                         RensaRelCommon.BitArray2Bytes(CodeGRAI96a);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeGRAI96a);
@@ -484,7 +484,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 16:
-                        BitArray CodeGRAI170 = hcbc.GRAI170ToBinary(cp, or, sr, (GRAIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeGRAI170 = rensaRelBinaryEncoding.GRAI170ToBinary(cp, or, sr, (GRAIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeGRAI170);
                         RensaRelCommon.BitArray2Bytes(CodeGRAI170);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeGRAI170);
@@ -493,7 +493,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 10:
-                        BitArray CodeGIAI96 = hcbc.GIAI96ToBinary(cp, or, sr, (GIAIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeGIAI96 = rensaRelBinaryEncoding.GIAI96ToBinary(cp, or, sr, (GIAIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeGIAI96);
                         RensaRelCommon.BitArray2Bytes(CodeGIAI96);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeGIAI96);
@@ -502,7 +502,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 11:
-                        BitArray CodeGIAI96a = hcbc.GIAI96ToBinary(cp, or, sr, (GIAIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeGIAI96a = rensaRelBinaryEncoding.GIAI96ToBinary(cp, or, sr, (GIAIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeGIAI96a);
                         RensaRelCommon.BitArray2Bytes(CodeGIAI96a);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeGIAI96a);
@@ -511,7 +511,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 17:
-                        BitArray CodeGIAI202 = hcbc.GIAI202ToBinary(cp, or, sr, (GIAIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeGIAI202 = rensaRelBinaryEncoding.GIAI202ToBinary(cp, or, sr, (GIAIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeGIAI202);
                         RensaRelCommon.BitArray2Bytes(CodeGIAI202);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeGIAI202);
@@ -520,7 +520,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 18:
-                        BitArray CodeGDTI96 = hcbc.GDTI96ToBinary(cp, or, sr, (GDTIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeGDTI96 = rensaRelBinaryEncoding.GDTI96ToBinary(cp, or, sr, (GDTIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeGDTI96);
                         RensaRelCommon.BitArray2Bytes(CodeGDTI96);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeGDTI96);
@@ -529,7 +529,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 19:
-                        BitArray CodeGDTI113 = hcbc.GDTI113ToBinary(cp, or, sr, (GDTIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeGDTI113 = rensaRelBinaryEncoding.GDTI113ToBinary(cp, or, sr, (GDTIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeGDTI113);
                         RensaRelCommon.BitArray2Bytes(CodeGDTI113);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeGDTI113);
@@ -538,7 +538,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 20:
-                        BitArray CodeGDTI174 = hcbc.GDTI174ToBinary(cp, or, sr, (GDTIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeGDTI174 = rensaRelBinaryEncoding.GDTI174ToBinary(cp, or, sr, (GDTIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeGDTI174);
                         RensaRelCommon.BitArray2Bytes(CodeGDTI174);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeGDTI174);
@@ -547,7 +547,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 21:
-                        BitArray CodeGSRNP = hcbc.GSRN96ToBinary(cp, or, sr, (GSRNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeGSRNP = rensaRelBinaryEncoding.GSRN96ToBinary(cp, or, sr, (GSRNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeGSRNP);
                         RensaRelCommon.BitArray2Bytes(CodeGSRNP);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeGSRNP);
@@ -556,7 +556,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 22:
-                        BitArray CodeGSRNPa = hcbc.GSRNPToBinary(cp, or, sr, (GSRNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeGSRNPa = rensaRelBinaryEncoding.GSRNPToBinary(cp, or, sr, (GSRNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeGSRNPa);
                         RensaRelCommon.BitArray2Bytes(CodeGSRNPa);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeGSRNPa);
@@ -565,7 +565,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 23:
-                        BitArray CodeCPI96 = hcbc.CPI96ToBinary(cp, or, fi, sr, (CPIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeCPI96 = rensaRelBinaryEncoding.CPI96ToBinary(cp, or, fi, sr, (CPIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeCPI96);
                         RensaRelCommon.BitArray2Bytes(CodeCPI96);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeCPI96);
@@ -574,7 +574,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 24:
-                        BitArray CodeSGCN96 = hcbc.SGCN96ToBinary(cp, or, sr, (SGCNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeSGCN96 = rensaRelBinaryEncoding.SGCN96ToBinary(cp, or, sr, (SGCNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeSGCN96);
                         RensaRelCommon.BitArray2Bytes(CodeSGCN96);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeSGCN96);
@@ -588,7 +588,7 @@ namespace BarCode
                         // outer catch then reports an input error.
                         string CS = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cp + or);
                         CS = CS.Substring(12, 1);
-                        BitArray CodeSGTINPlus = hcbc.SGTINPlusToBinary(true, cp, or, CS, fi, EncodingIndicator.VariableLength7bitASCII, sr, (SGTINFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeSGTINPlus = rensaRelBinaryEncoding.SGTINPlusToBinary(true, cp, or, CS, fi, EncodingIndicator.VariableLength7bitASCII, sr, (SGTINFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeSGTINPlus);
                         RensaRelCommon.BitArray2Bytes(CodeSGTINPlus);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeSGTINPlus);
@@ -602,7 +602,7 @@ namespace BarCode
 
                         // The DSGTIN+ encoding always uses the expiration-date type with a fixed
                         // date literal; no date field on the form feeds it.
-                        BitArray CodeDSGTINPlus = hcbc.DSGTINPlusToBinary(true, cp, or, CS, fi, EncodingIndicator.VariableLength7bitASCII, sr, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeDSGTINPlus = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, cp, or, CS, fi, EncodingIndicator.VariableLength7bitASCII, sr, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeDSGTINPlus);
                         RensaRelCommon.BitArray2Bytes(CodeDSGTINPlus);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeDSGTINPlus);
@@ -614,7 +614,7 @@ namespace BarCode
                         // SSCC+ takes one string made of the crownComboBox6 index, then the
                         // prefix, then the reference. With index 0, prefix 0614141 and reference
                         // 1234567890 the string is 006141411234567890.
-                        BitArray CodeSSCCPlus = hcbc.SSCCPlusToBinary(true, fi + cp + or, (SSCCFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeSSCCPlus = rensaRelBinaryEncoding.SSCCPlusToBinary(true, fi + cp + or, (SSCCFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeSSCCPlus);
                         RensaRelCommon.BitArray2Bytes(CodeSSCCPlus);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeSSCCPlus);
@@ -624,7 +624,7 @@ namespace BarCode
                         break;
                     case 28:
                         CS = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cp + or).Substring(12, 1);
-                        BitArray CodeSGLNPlus = hcbc.SGLNPlusToBinary(true, cp, or, CS, EncodingIndicator.VariableLength7bitASCII, sr, (SGLNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeSGLNPlus = rensaRelBinaryEncoding.SGLNPlusToBinary(true, cp, or, CS, EncodingIndicator.VariableLength7bitASCII, sr, (SGLNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeSGLNPlus);
                         RensaRelCommon.BitArray2Bytes(CodeSGLNPlus);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeSGLNPlus);
@@ -634,7 +634,7 @@ namespace BarCode
                         break;
                     case 29:
                         CS = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cp + or).Substring(12, 1);
-                        BitArray CodeGRAIPlus = hcbc.GRAIPlusToBinary(true, cp, or, CS, EncodingIndicator.VariableLength7bitASCII, sr, (GRAIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeGRAIPlus = rensaRelBinaryEncoding.GRAIPlusToBinary(true, cp, or, CS, EncodingIndicator.VariableLength7bitASCII, sr, (GRAIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeGRAIPlus);
                         RensaRelCommon.BitArray2Bytes(CodeGRAIPlus);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeGRAIPlus);
@@ -646,7 +646,7 @@ namespace BarCode
                         // For GIAI+ and CPI+ the encoding indicator comes before the reference
                         // argument, which is the reverse of the order used by the other "Plus"
                         // calls.
-                        BitArray CodeGIAIPlus = hcbc.GIAIPlusToBinary(true, cp, EncodingIndicator.VariableLength7bitASCII, or, sr, (GIAIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeGIAIPlus = rensaRelBinaryEncoding.GIAIPlusToBinary(true, cp, EncodingIndicator.VariableLength7bitASCII, or, sr, (GIAIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeGIAIPlus);
                         RensaRelCommon.BitArray2Bytes(CodeGIAIPlus);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeGIAIPlus);
@@ -656,7 +656,7 @@ namespace BarCode
                         break;
                     case 31:
                         CS = "0";
-                        BitArray CodeGSRNPlus = hcbc.GSRNPlusToBinary(true, cp, or, CS, sr, (GSRNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeGSRNPlus = rensaRelBinaryEncoding.GSRNPlusToBinary(true, cp, or, CS, sr, (GSRNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeGSRNPlus);
                         RensaRelCommon.BitArray2Bytes(CodeGSRNPlus);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeGSRNPlus);
@@ -667,7 +667,7 @@ namespace BarCode
                     case 32:
                         CS = "0";
 
-                        BitArray CodeGSRNPPlus = hcbc.GSRNPPlusToBinary(true, cp, or, CS, sr, (GSRNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeGSRNPPlus = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, cp, or, CS, sr, (GSRNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeGSRNPPlus);
                         RensaRelCommon.BitArray2Bytes(CodeGSRNPPlus);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeGSRNPPlus);
@@ -678,7 +678,7 @@ namespace BarCode
                     case 33:
                         CS = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cp + or).Substring(12, 1);
 
-                        BitArray CodeGDTIPlus = hcbc.GDTIPlusToBinary(true, cp, or, CS, EncodingIndicator.VariableLength7bitASCII, sr, (GDTIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeGDTIPlus = rensaRelBinaryEncoding.GDTIPlusToBinary(true, cp, or, CS, EncodingIndicator.VariableLength7bitASCII, sr, (GDTIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeGDTIPlus);
                         RensaRelCommon.BitArray2Bytes(CodeGDTIPlus);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeGDTIPlus);
@@ -687,7 +687,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 34:
-                        BitArray CodeCPI_var = hcbc.CPI_varToBinary(cp, or, sr, (CPIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeCPI_var = rensaRelBinaryEncoding.CPI_varToBinary(cp, or, sr, (CPIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeCPI_var);
                         RensaRelCommon.BitArray2Bytes(CodeCPI_var);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeCPI_var);
@@ -696,7 +696,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 35:
-                        BitArray CodeCPIPlus = hcbc.CPIPlusToBinary(true, cp, EncodingIndicator.VariableLength7bitASCII, or, sr, (CPIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeCPIPlus = rensaRelBinaryEncoding.CPIPlusToBinary(true, cp, EncodingIndicator.VariableLength7bitASCII, or, sr, (CPIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeCPIPlus);
                         RensaRelCommon.BitArray2Bytes(CodeCPIPlus);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeCPIPlus);
@@ -708,7 +708,7 @@ namespace BarCode
                         CS = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cp + or).Substring(12, 1);
                         // SGCN+ receives the crownComboBox6 index as an integer rather than as a
                         // string.
-                        BitArray CodeSGCNPlus = hcbc.SGCNPlusToBinary(true, ((ListControl)crownComboBox6).SelectedIndex, cp, or, CS, sr, (SGCNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeSGCNPlus = rensaRelBinaryEncoding.SGCNPlusToBinary(true, ((ListControl)crownComboBox6).SelectedIndex, cp, or, CS, sr, (SGCNFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeSGCNPlus);
                         RensaRelCommon.BitArray2Bytes(CodeSGCNPlus);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeSGCNPlus);
@@ -719,7 +719,7 @@ namespace BarCode
                     case 37:
                         // ITIP encoders receive fixed values "0", "15" and "26" for their three
                         // middle parameters instead of values from the form.
-                        BitArray CodeITIP110 = hcbc.ITIP110ToBinary(cp, or, "0", "15", "26", sr, (ITIPFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeITIP110 = rensaRelBinaryEncoding.ITIP110ToBinary(cp, or, "0", "15", "26", sr, (ITIPFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeITIP110);
                         RensaRelCommon.BitArray2Bytes(CodeITIP110);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeITIP110);
@@ -728,7 +728,7 @@ namespace BarCode
                         crownTextBox10.Text = Bself;
                         break;
                     case 38:
-                        BitArray CodeITIP212 = hcbc.ITIP212ToBinary(cp, or, "0", "15", "26", sr, (ITIPFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeITIP212 = rensaRelBinaryEncoding.ITIP212ToBinary(cp, or, "0", "15", "26", sr, (ITIPFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeITIP212);
                         RensaRelCommon.BitArray2Bytes(CodeITIP212);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeITIP212);
@@ -738,7 +738,7 @@ namespace BarCode
                         break;
                     case 39:
                         CS = "0";
-                        BitArray CodeITIPPlus = hcbc.ITIPPlusToBinary(true, cp, or, CS, "0", "15", "26", sr, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeITIPPlus = rensaRelBinaryEncoding.ITIPPlusToBinary(true, cp, or, CS, "0", "15", "26", sr, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeITIPPlus);
                         RensaRelCommon.BitArray2Bytes(CodeITIPPlus);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeITIPPlus);
@@ -748,7 +748,7 @@ namespace BarCode
                         break;
                     case 40:
                         CS = "0";
-                        BitArray CodeADI_var = hcbc.ADI_varToBinary(cp, or, sr, (ADIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        BitArray CodeADI_var = rensaRelBinaryEncoding.ADI_varToBinary(cp, or, sr, (ADIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeADI_var);
                         RensaRelCommon.BitArray2Bytes(CodeADI_var);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeADI_var);
