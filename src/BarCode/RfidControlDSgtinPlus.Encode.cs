@@ -374,7 +374,7 @@ namespace BarCode
                 // The identity URI and the tag URI are shown on two lines. This replaces the text
                 // that was passed to consume above, so the next click charges against this text.
                 crownTextBox3.Text = data + Environment.NewLine + data2;
-                RensaRelBinaryEncoding rfidHandle = new RensaRelBinaryEncoding();
+                RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
                 string text = "";
                 string text2 = "";
                 string cmpPrefix = crownTextBox4.Text;
@@ -395,7 +395,7 @@ namespace BarCode
                 {
                     case 1:
                         {
-                            BitArray bitArray9 = rfidHandle.GID96ToBinary(cmpPrefix, itemRef, serialNumber);
+                            BitArray bitArray9 = rensaRelBinaryEncoding.GID96ToBinary(cmpPrefix, itemRef, serialNumber);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray9);
                             // The byte form is computed but not kept. Only the hex and binary
                             // strings are shown.
@@ -412,7 +412,7 @@ namespace BarCode
                         {
                             // Indexes 2 and 3 share this encoder and differ only in the URIs built
                             // above.
-                            BitArray bitArray13 = rfidHandle.SGTIN96ToBinary(cmpPrefix, itemRef, filter, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray13 = rensaRelBinaryEncoding.SGTIN96ToBinary(cmpPrefix, itemRef, filter, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray13);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray13);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray13);
@@ -422,7 +422,7 @@ namespace BarCode
                         }
                     case 14:
                         {
-                            BitArray bitArray25 = rfidHandle.SGTIN198ToBinary(cmpPrefix, itemRef, filter, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray25 = rensaRelBinaryEncoding.SGTIN198ToBinary(cmpPrefix, itemRef, filter, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray25);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray25);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray25);
@@ -434,7 +434,7 @@ namespace BarCode
                         {
                             // Indexes 4 and 5 run identical code. The serial is passed to the SSCC
                             // encoder even though the SSCC URIs above leave it out.
-                            BitArray bitArray17 = rfidHandle.SSCC96ToBinary(cmpPrefix, itemRef, filter, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray17 = rensaRelBinaryEncoding.SSCC96ToBinary(cmpPrefix, itemRef, filter, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray17);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray17);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray17);
@@ -444,7 +444,7 @@ namespace BarCode
                         }
                     case 5:
                         {
-                            BitArray bitArray21 = rfidHandle.SSCC96ToBinary(cmpPrefix, itemRef, filter, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray21 = rensaRelBinaryEncoding.SSCC96ToBinary(cmpPrefix, itemRef, filter, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray21);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray21);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray21);
@@ -457,7 +457,7 @@ namespace BarCode
                         {
                             // The SGLN encoders take no filter string. Only the crownComboBox7
                             // enum is passed.
-                            BitArray bitArray12 = rfidHandle.SGLN96ToBinary(cmpPrefix, itemRef, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray12 = rensaRelBinaryEncoding.SGLN96ToBinary(cmpPrefix, itemRef, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray12);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray12);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray12);
@@ -467,7 +467,7 @@ namespace BarCode
                         }
                     case 15:
                         {
-                            BitArray bitArray16 = rfidHandle.SGLN195ToBinary(cmpPrefix, itemRef, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray16 = rensaRelBinaryEncoding.SGLN195ToBinary(cmpPrefix, itemRef, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray16);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray16);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray16);
@@ -478,7 +478,7 @@ namespace BarCode
                     case 8:
                     case 9:
                         {
-                            BitArray bitArray10 = rfidHandle.GRAI96ToBinary(cmpPrefix, itemRef, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray10 = rensaRelBinaryEncoding.GRAI96ToBinary(cmpPrefix, itemRef, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray10);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray10);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray10);
@@ -488,7 +488,7 @@ namespace BarCode
                         }
                     case 16:
                         {
-                            BitArray bitArray23 = rfidHandle.GRAI170ToBinary(cmpPrefix, itemRef, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray23 = rensaRelBinaryEncoding.GRAI170ToBinary(cmpPrefix, itemRef, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray23);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray23);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray23);
@@ -499,7 +499,7 @@ namespace BarCode
                     case 10:
                     case 11:
                         {
-                            BitArray bitArray24 = rfidHandle.GIAI96ToBinary(cmpPrefix, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray24 = rensaRelBinaryEncoding.GIAI96ToBinary(cmpPrefix, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray24);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray24);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray24);
@@ -509,7 +509,7 @@ namespace BarCode
                         }
                     case 17:
                         {
-                            BitArray bitArray20 = rfidHandle.GIAI202ToBinary(cmpPrefix, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray20 = rensaRelBinaryEncoding.GIAI202ToBinary(cmpPrefix, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray20);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray20);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray20);
@@ -519,7 +519,7 @@ namespace BarCode
                         }
                     case 18:
                         {
-                            BitArray bitArray4 = rfidHandle.GDTI96ToBinary(cmpPrefix, itemRef, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray4 = rensaRelBinaryEncoding.GDTI96ToBinary(cmpPrefix, itemRef, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray4);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray4);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray4);
@@ -529,7 +529,7 @@ namespace BarCode
                         }
                     case 19:
                         {
-                            BitArray bitArray5 = rfidHandle.GDTI113ToBinary(cmpPrefix, itemRef, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray5 = rensaRelBinaryEncoding.GDTI113ToBinary(cmpPrefix, itemRef, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray5);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray5);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray5);
@@ -539,7 +539,7 @@ namespace BarCode
                         }
                     case 20:
                         {
-                            BitArray bitArray6 = rfidHandle.GDTI174ToBinary(cmpPrefix, itemRef, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray6 = rensaRelBinaryEncoding.GDTI174ToBinary(cmpPrefix, itemRef, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray6);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray6);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray6);
@@ -549,7 +549,7 @@ namespace BarCode
                         }
                     case 21:
                         {
-                            BitArray bitArray19 = rfidHandle.GSRN96ToBinary(cmpPrefix, itemRef, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray19 = rensaRelBinaryEncoding.GSRN96ToBinary(cmpPrefix, itemRef, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray19);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray19);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray19);
@@ -559,7 +559,7 @@ namespace BarCode
                         }
                     case 22:
                         {
-                            BitArray bitArray = rfidHandle.GSRNPToBinary(cmpPrefix, itemRef, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray = rensaRelBinaryEncoding.GSRNPToBinary(cmpPrefix, itemRef, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray);
@@ -569,7 +569,7 @@ namespace BarCode
                         }
                     case 23:
                         {
-                            BitArray bitArray7 = rfidHandle.CPI96ToBinary(cmpPrefix, itemRef, filter, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray7 = rensaRelBinaryEncoding.CPI96ToBinary(cmpPrefix, itemRef, filter, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray7);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray7);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray7);
@@ -579,7 +579,7 @@ namespace BarCode
                         }
                     case 24:
                         {
-                            BitArray bitArray3 = rfidHandle.SGCN96ToBinary(cmpPrefix, itemRef, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray3 = rensaRelBinaryEncoding.SGCN96ToBinary(cmpPrefix, itemRef, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray3);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray3);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray3);
@@ -594,7 +594,7 @@ namespace BarCode
                             // and the catch at the end reports bad input.
                             string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef);
                             text15 = text15.Substring(12, 1);
-                            BitArray bitArray14 = rfidHandle.SGTINPlusToBinary(true, cmpPrefix, itemRef, text15, filter, (EncodingIndicator)crownComboBox9.SelectedIndex, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray14 = rensaRelBinaryEncoding.SGTINPlusToBinary(true, cmpPrefix, itemRef, text15, filter, (EncodingIndicator)crownComboBox9.SelectedIndex, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray14);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray14);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray14);
@@ -613,7 +613,7 @@ namespace BarCode
                             // Convert.ToBoolean turns crownComboBox11 index 0 into false and any
                             // other index into true. crownTextBox11 supplies the date value read
                             // under the crownComboBox10 date type.
-                            BitArray bitArray15 = rfidHandle.DSGTINPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), cmpPrefix, itemRef, text15, filter, (EncodingIndicator)crownComboBox9.SelectedIndex, serialNumber, (DateTypeIndicator)crownComboBox10.SelectedIndex, crownTextBox11.Text, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray15 = rensaRelBinaryEncoding.DSGTINPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), cmpPrefix, itemRef, text15, filter, (EncodingIndicator)crownComboBox9.SelectedIndex, serialNumber, (DateTypeIndicator)crownComboBox10.SelectedIndex, crownTextBox11.Text, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray15);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray15);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray15);
@@ -627,7 +627,7 @@ namespace BarCode
                         {
                             string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef);
                             text15 = text15.Substring(12, 1);
-                            BitArray bitArray18 = rfidHandle.DSGTINPlusPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), cmpPrefix, itemRef, text15, filter, (EncodingIndicator)crownComboBox9.SelectedIndex, serialNumber, (DateTypeIndicator)crownComboBox10.SelectedIndex, crownTextBox11.Text, (SGTINFilterValue)crownComboBox7.SelectedIndex, crownTextBox13.Text, (HostNameEncodingIndicator)crownComboBox12.SelectedIndex);
+                            BitArray bitArray18 = rensaRelBinaryEncoding.DSGTINPlusPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), cmpPrefix, itemRef, text15, filter, (EncodingIndicator)crownComboBox9.SelectedIndex, serialNumber, (DateTypeIndicator)crownComboBox10.SelectedIndex, crownTextBox11.Text, (SGTINFilterValue)crownComboBox7.SelectedIndex, crownTextBox13.Text, (HostNameEncodingIndicator)crownComboBox12.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray18);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray18);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray18);
@@ -641,7 +641,7 @@ namespace BarCode
                             // Filter, prefix and item reference are joined into a single digit
                             // string. For example, filter index 3, prefix "0614141" and item
                             // "12345" give "3061414112345".
-                            BitArray bitArray11 = rfidHandle.SSCCPlusToBinary(true, filter + cmpPrefix + itemRef, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray11 = rensaRelBinaryEncoding.SSCCPlusToBinary(true, filter + cmpPrefix + itemRef, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray11);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray11);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray11);
@@ -652,7 +652,7 @@ namespace BarCode
                     case 28:
                         {
                             string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef).Substring(12, 1);
-                            BitArray bitArray22 = rfidHandle.SGLNPlusToBinary(true, cmpPrefix, itemRef, text15, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray22 = rensaRelBinaryEncoding.SGLNPlusToBinary(true, cmpPrefix, itemRef, text15, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray22);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray22);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray22);
@@ -663,7 +663,7 @@ namespace BarCode
                     case 29:
                         {
                             string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef).Substring(12, 1);
-                            BitArray bitArray8 = rfidHandle.GRAIPlusToBinary(true, cmpPrefix, itemRef, text15, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray8 = rensaRelBinaryEncoding.GRAIPlusToBinary(true, cmpPrefix, itemRef, text15, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray8);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray8);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray8);
@@ -675,7 +675,7 @@ namespace BarCode
                         {
                             // Prefix and item reference are passed on either side of the encoding
                             // indicator. This argument order differs from the other Plus encoders.
-                            BitArray bitArray2 = rfidHandle.GIAIPlusToBinary(true, cmpPrefix, EncodingIndicator.VariableLength7bitASCII, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray2 = rensaRelBinaryEncoding.GIAIPlusToBinary(true, cmpPrefix, EncodingIndicator.VariableLength7bitASCII, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray2);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray2);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray2);
@@ -686,7 +686,7 @@ namespace BarCode
                     case 31:
                         {
                             string text15 = "0";
-                            BitArray bitArray = rfidHandle.GSRNPlusToBinary(true, cmpPrefix, itemRef, text15, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray = rensaRelBinaryEncoding.GSRNPlusToBinary(true, cmpPrefix, itemRef, text15, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray);
@@ -697,7 +697,7 @@ namespace BarCode
                     case 32:
                         {
                             string text15 = "0";
-                            BitArray bitArray = rfidHandle.GSRNPPlusToBinary(true, cmpPrefix, itemRef, text15, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, cmpPrefix, itemRef, text15, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray);
@@ -708,7 +708,7 @@ namespace BarCode
                     case 33:
                         {
                             string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef).Substring(12, 1);
-                            BitArray bitArray = rfidHandle.GDTIPlusToBinary(true, cmpPrefix, itemRef, text15, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray = rensaRelBinaryEncoding.GDTIPlusToBinary(true, cmpPrefix, itemRef, text15, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray);
@@ -718,7 +718,7 @@ namespace BarCode
                         }
                     case 34:
                         {
-                            BitArray bitArray26 = rfidHandle.CPI_varToBinary(cmpPrefix, itemRef, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray26 = rensaRelBinaryEncoding.CPI_varToBinary(cmpPrefix, itemRef, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray26);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray26);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray26);
@@ -728,7 +728,7 @@ namespace BarCode
                         }
                     case 35:
                         {
-                            BitArray bitArray27 = rfidHandle.CPIPlusToBinary(true, cmpPrefix, EncodingIndicator.VariableLength7bitASCII, itemRef, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray27 = rensaRelBinaryEncoding.CPIPlusToBinary(true, cmpPrefix, EncodingIndicator.VariableLength7bitASCII, itemRef, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray27);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray27);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray27);
@@ -741,7 +741,7 @@ namespace BarCode
                             string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef).Substring(12, 1);
                             // The crownComboBox6 index goes in as an integer rather than as the
                             // filter string.
-                            BitArray bitArray1 = rfidHandle.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, cmpPrefix, itemRef, text15, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray1 = rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, cmpPrefix, itemRef, text15, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray1);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray1);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray1);
@@ -753,7 +753,7 @@ namespace BarCode
                         {
                             // The literals "0", "15" and "26" are passed unchanged on every call.
                             // Only prefix, item reference, serial and filter vary.
-                            BitArray bitArray30 = rfidHandle.ITIP110ToBinary(cmpPrefix, itemRef, "0", "15", "26", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray30 = rensaRelBinaryEncoding.ITIP110ToBinary(cmpPrefix, itemRef, "0", "15", "26", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray30);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray30);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray30);
@@ -763,7 +763,7 @@ namespace BarCode
                         }
                     case 38:
                         {
-                            BitArray bitArray28 = rfidHandle.ITIP212ToBinary(cmpPrefix, itemRef, "0", "15", "26", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray28 = rensaRelBinaryEncoding.ITIP212ToBinary(cmpPrefix, itemRef, "0", "15", "26", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray28);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray28);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray28);
@@ -776,7 +776,7 @@ namespace BarCode
                             string text15 = "0";
                             // The check-digit argument is the literal "0", and the same three
                             // fixed literals follow it.
-                            BitArray bitArray29 = rfidHandle.ITIPPlusToBinary(true, cmpPrefix, itemRef, text15, "0", "15", "26", serialNumber, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray29 = rensaRelBinaryEncoding.ITIPPlusToBinary(true, cmpPrefix, itemRef, text15, "0", "15", "26", serialNumber, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray29);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray29);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray29);
@@ -787,7 +787,7 @@ namespace BarCode
                     case 40:
                         {
                             string text15 = "0";
-                            BitArray bitArray31 = rfidHandle.ADI_varToBinary(cmpPrefix, itemRef, serialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray31 = rensaRelBinaryEncoding.ADI_varToBinary(cmpPrefix, itemRef, serialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
                             text = RensaRelCommon.BitArray2BinaryString(bitArray31);
                             _ = RensaRelCommon.BitArray2Bytes(bitArray31);
                             text2 = RensaRelCommon.BitArray2HexString(bitArray31);
