@@ -360,7 +360,7 @@ namespace BarCode
         // Identity form on the first line and tag form on the second. This replaces whatever
         // account text the box held.
         crownTextBox3.Text = url1 + Environment.NewLine + url2;
-        RensaRelBinaryEncoding binaryEncoding = new RensaRelBinaryEncoding();
+        RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
 
 
         // The defaults below apply only to the binary encoding. The URIs above were already built
@@ -390,7 +390,7 @@ namespace BarCode
           case 1:
             {
               #region 
-              BitArray bg = binaryEncoding.GID96ToBinary(companyPrefix, itemRef, serialNumber);
+              BitArray bg = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemRef, serialNumber);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -404,7 +404,7 @@ namespace BarCode
               #region 
               // The precise argument is the crownComboBox6 index as text, the same digit placed in
               // front of the reference in the URIs.
-              BitArray bg = binaryEncoding.SGTIN96ToBinary(companyPrefix, itemRef, precise, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemRef, precise, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -417,7 +417,7 @@ namespace BarCode
           case 3:
             {
               #region 
-              BitArray bg = binaryEncoding.SGTIN96ToBinary(companyPrefix, itemRef, precise, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemRef, precise, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -430,7 +430,7 @@ namespace BarCode
             {
               #region 
 
-              BitArray bg = binaryEncoding.SGTIN198ToBinary(companyPrefix, itemRef, precise, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.SGTIN198ToBinary(companyPrefix, itemRef, precise, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -443,7 +443,7 @@ namespace BarCode
             {
               #region 
 
-              BitArray bg = binaryEncoding.SSCC96ToBinary(companyPrefix, itemRef, precise, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemRef, precise, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -458,7 +458,7 @@ namespace BarCode
               #region
 
 
-              BitArray bg = binaryEncoding.SSCC96ToBinary(companyPrefix, itemRef, precise, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemRef, precise, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -472,7 +472,7 @@ namespace BarCode
             {
               #region 
 
-              BitArray bg = binaryEncoding.SGLN96ToBinary(companyPrefix, itemRef, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemRef, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -486,7 +486,7 @@ namespace BarCode
             {
               #region 
 
-              BitArray bg = binaryEncoding.SGLN96ToBinary(companyPrefix, itemRef, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemRef, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -499,7 +499,7 @@ namespace BarCode
             {
               #region 
 
-              BitArray bg = binaryEncoding.SGLN195ToBinary(companyPrefix, itemRef, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.SGLN195ToBinary(companyPrefix, itemRef, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -512,7 +512,7 @@ namespace BarCode
           case 8:
             {
               #region 
-              BitArray bg = binaryEncoding.GRAI96ToBinary(companyPrefix, itemRef, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemRef, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -526,7 +526,7 @@ namespace BarCode
           case 9:
             {
               #region 
-              BitArray bg = binaryEncoding.GRAI96ToBinary(companyPrefix, itemRef, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemRef, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -540,7 +540,7 @@ namespace BarCode
           case 16:
             {
               #region 
-              BitArray bg = binaryEncoding.GRAI170ToBinary(companyPrefix, itemRef, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.GRAI170ToBinary(companyPrefix, itemRef, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -554,7 +554,7 @@ namespace BarCode
           case 10:
             {
               #region 
-              BitArray bg = binaryEncoding.GIAI96ToBinary(companyPrefix, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -567,7 +567,7 @@ namespace BarCode
           case 11:
             {
               #region
-              BitArray bg = binaryEncoding.GIAI96ToBinary(companyPrefix, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -579,7 +579,7 @@ namespace BarCode
           case 17:
             {
               #region 
-              BitArray bg = binaryEncoding.GIAI202ToBinary(companyPrefix, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -592,7 +592,7 @@ namespace BarCode
           case 18:
             {
               #region 
-              BitArray bg = binaryEncoding.GDTI96ToBinary(companyPrefix, itemRef, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemRef, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -605,7 +605,7 @@ namespace BarCode
           case 19:
             {
               #region 
-              BitArray bg = binaryEncoding.GDTI113ToBinary(companyPrefix, itemRef, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.GDTI113ToBinary(companyPrefix, itemRef, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -618,7 +618,7 @@ namespace BarCode
           case 20:
             {
               #region 
-              BitArray bg = binaryEncoding.GDTI174ToBinary(companyPrefix, itemRef, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.GDTI174ToBinary(companyPrefix, itemRef, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -632,7 +632,7 @@ namespace BarCode
           case 21:
             {
               #region 
-              BitArray bg = binaryEncoding.GSRN96ToBinary(companyPrefix, itemRef, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, itemRef, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -646,7 +646,7 @@ namespace BarCode
           case 22:
             {
               #region 
-              BitArray bg = binaryEncoding.GSRNPToBinary(companyPrefix, itemRef, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemRef, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -659,7 +659,7 @@ namespace BarCode
           case 23:
             {
               #region 
-              BitArray bg = binaryEncoding.CPI96ToBinary(companyPrefix, itemRef, precise, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemRef, precise, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -671,7 +671,7 @@ namespace BarCode
           case 24:
             {
               #region 
-              BitArray bg = binaryEncoding.SGCN96ToBinary(companyPrefix, itemRef, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemRef, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -689,7 +689,7 @@ namespace BarCode
               // Only the character at index 12 is kept, and it is passed as its own argument next
               // to the prefix and reference.
               gtin = gtin.Substring(12, 1);
-              BitArray bg = binaryEncoding.SGTINPlusToBinary(true, companyPrefix, itemRef, gtin, precise, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.SGTINPlusToBinary(true, companyPrefix, itemRef, gtin, precise, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -705,7 +705,7 @@ namespace BarCode
               gtin = gtin.Substring(12, 1);
               // The date type and date value are constants here, so every encoding of this type
               // carries the same date whatever is typed.
-              BitArray bg = binaryEncoding.DSGTINPlusToBinary(true, companyPrefix, itemRef, gtin, precise, EncodingIndicator.VariableLength7bitASCII, serialNumber, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, companyPrefix, itemRef, gtin, precise, EncodingIndicator.VariableLength7bitASCII, serialNumber, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -719,7 +719,7 @@ namespace BarCode
               #region 
               // Precise digit, prefix and reference are passed as one joined string. For example,
               // index 3, "0614141" and "1234567890" become "306141411234567890".
-              BitArray bg = binaryEncoding.SSCCPlusToBinary(true, precise + companyPrefix + itemRef, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.SSCCPlusToBinary(true, precise + companyPrefix + itemRef, (SSCCFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -735,7 +735,7 @@ namespace BarCode
               string gln = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + itemRef);
               // Unlike the GTIN cases, the full helper result is passed here, not a single
               // character.
-              BitArray bg = binaryEncoding.SGLNPlusToBinary(true, companyPrefix, itemRef, gln, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.SGLNPlusToBinary(true, companyPrefix, itemRef, gln, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -751,7 +751,7 @@ namespace BarCode
               // A fixed "0" is passed in the class position, so the typed serial is the only
               // varying part after the prefix and reference.
               string forBinaryClassgrai = "0";
-              BitArray bg = binaryEncoding.GRAIPlusToBinary(true, companyPrefix, itemRef, forBinaryClassgrai, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.GRAIPlusToBinary(true, companyPrefix, itemRef, forBinaryClassgrai, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -764,7 +764,7 @@ namespace BarCode
           case 30:
             {
               #region 
-              BitArray bg = binaryEncoding.GIAIPlusToBinary(true, companyPrefix, EncodingIndicator.VariableLength7bitASCII, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.GIAIPlusToBinary(true, companyPrefix, EncodingIndicator.VariableLength7bitASCII, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -777,7 +777,7 @@ namespace BarCode
             {
               #region 
               string forBinaryClassgsrn = "0";
-              BitArray bg = binaryEncoding.GSRNPlusToBinary(true, companyPrefix, itemRef, forBinaryClassgsrn, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.GSRNPlusToBinary(true, companyPrefix, itemRef, forBinaryClassgsrn, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -790,7 +790,7 @@ namespace BarCode
             {
               #region 
               string forBinaryClassgsrnp = "0";
-              BitArray bg = binaryEncoding.GSRNPPlusToBinary(true, companyPrefix, itemRef, forBinaryClassgsrnp, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, companyPrefix, itemRef, forBinaryClassgsrnp, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -803,7 +803,7 @@ namespace BarCode
             {
               #region 
               string forBinarygdti = "0";
-              BitArray bg = binaryEncoding.GDTIPlusToBinary(true, companyPrefix, itemRef, forBinarygdti, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.GDTIPlusToBinary(true, companyPrefix, itemRef, forBinarygdti, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -815,7 +815,7 @@ namespace BarCode
           case 34:
             {
               #region 
-              BitArray bg = binaryEncoding.CPI_varToBinary(companyPrefix, itemRef, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, itemRef, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -827,7 +827,7 @@ namespace BarCode
           case 35:
             {
               #region 
-              BitArray bg = binaryEncoding.CPIPlusToBinary(true, companyPrefix, EncodingIndicator.VariableLength7bitASCII, itemRef, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.CPIPlusToBinary(true, companyPrefix, EncodingIndicator.VariableLength7bitASCII, itemRef, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -842,7 +842,7 @@ namespace BarCode
               string forBinaryclasssgcn = "0";
               // The crownComboBox6 index is passed as a number here, not as text as in the other
               // cases.
-              BitArray bg = binaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, companyPrefix, itemRef, forBinaryclasssgcn, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, companyPrefix, itemRef, forBinaryclasssgcn, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -856,7 +856,7 @@ namespace BarCode
               #region 
               // Fixed string arguments sit between the reference and the serial, so only prefix,
               // reference, serial and filter come from the form.
-              BitArray bg = binaryEncoding.ITIP110ToBinary(companyPrefix, itemRef, "0", "15", "26", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, itemRef, "0", "15", "26", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -868,7 +868,7 @@ namespace BarCode
           case 38:
             {
               #region 
-              BitArray bg = binaryEncoding.ITIP212ToBinary(companyPrefix, itemRef, "0", "15", "26", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, itemRef, "0", "15", "26", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -881,7 +881,7 @@ namespace BarCode
             {
               #region 
               string forBinaryclass_gcp_ir = "0";
-              BitArray bg = binaryEncoding.ITIPPlusToBinary(true, companyPrefix, itemRef, forBinaryclass_gcp_ir, "0", "15", "26", serialNumber, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.ITIPPlusToBinary(true, companyPrefix, itemRef, forBinaryclass_gcp_ir, "0", "15", "26", serialNumber, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
@@ -894,7 +894,7 @@ namespace BarCode
             {
               #region 
               string forBinaryclass_SAM = "0";
-              BitArray bg = binaryEncoding.ADI_varToBinary(companyPrefix, itemRef, serialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
+              BitArray bg = rensaRelBinaryEncoding.ADI_varToBinary(companyPrefix, itemRef, serialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
               byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
