@@ -406,7 +406,7 @@ namespace BarCode
                 #region 合成EPC
                 // The binary section reads the raw box values again, so the URI text above does
                 // not affect what is encoded.
-                RensaRelBinaryEncoding encoding = new RensaRelBinaryEncoding();
+                RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
                 string binaryString = "";
                 string hexString = "";
                 // Copies the box values so the defaults below change only the encoder inputs, not
@@ -445,7 +445,7 @@ namespace BarCode
 
                     // GID takes no filter value, unlike every other encoder called here.
                     case 1: //gdti96
-                        var gidBin = encoding.GID96ToBinary(cpyString, itemNumber, sln);
+                        var gidBin = rensaRelBinaryEncoding.GID96ToBinary(cpyString, itemNumber, sln);
                         // The bytes from BitArray2Bytes are not used further in any case; only the
                         // binary and hex strings are shown.
                         binaryString = RensaRelCommon.BitArray2BinaryString(gidBin);
@@ -461,7 +461,7 @@ namespace BarCode
                         // The crownComboBox7 index is cast straight to the filter enum, so the
                         // combo items must follow that enum's order; an index outside its range is
                         // still cast without error.
-                        var sgtin96 = encoding.SGTIN96ToBinary(cpyString, itemNumber, extDigitSizeString, sln, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        var sgtin96 = rensaRelBinaryEncoding.SGTIN96ToBinary(cpyString, itemNumber, extDigitSizeString, sln, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(sgtin96);
                         var sgtin96Bytes = RensaRelCommon.BitArray2Bytes(sgtin96);
                         hexString = RensaRelCommon.BitArray2HexString(sgtin96);
@@ -470,7 +470,7 @@ namespace BarCode
                         break;
 
                     case 14: //sgtin198
-                        var sgtin198 = encoding.SGTIN198ToBinary(cpyString, itemNumber, extDigitSizeString, sln, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        var sgtin198 = rensaRelBinaryEncoding.SGTIN198ToBinary(cpyString, itemNumber, extDigitSizeString, sln, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(sgtin198);
                         var sgtin198Bytes = RensaRelCommon.BitArray2Bytes(sgtin198);
                         hexString = RensaRelCommon.BitArray2HexString(sgtin198);
@@ -481,7 +481,7 @@ namespace BarCode
                     case 4: //sscc64
                         // The plain SSCC case and the zero-suppress case below call the same
                         // SSCC-96 encoder with the same arguments and give the same bits.
-                        var sscc64 = encoding.SSCC96ToBinary(cpyString, itemNumber, extDigitSizeString, sln, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        var sscc64 = rensaRelBinaryEncoding.SSCC96ToBinary(cpyString, itemNumber, extDigitSizeString, sln, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(sscc64);
                         var sscc96bbs = RensaRelCommon.BitArray2Bytes(sscc64);
                         hexString = RensaRelCommon.BitArray2HexString(sscc64);
@@ -491,7 +491,7 @@ namespace BarCode
 
 
                     case 5: //sscczs
-                        var sscczs = encoding.SSCC96ToBinary(cpyString, itemNumber, extDigitSizeString, sln, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        var sscczs = rensaRelBinaryEncoding.SSCC96ToBinary(cpyString, itemNumber, extDigitSizeString, sln, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(sscczs);
                         var sscczsBytes = RensaRelCommon.BitArray2Bytes(sscczs);
                         hexString = RensaRelCommon.BitArray2HexString(sscczs);
@@ -501,7 +501,7 @@ namespace BarCode
 
                     case 6:
                     case 7: //sgln
-                        var sgln96 = encoding.SGLN96ToBinary(cpyString, itemNumber, sln, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        var sgln96 = rensaRelBinaryEncoding.SGLN96ToBinary(cpyString, itemNumber, sln, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(sgln96);
                         var sgln96Bts = RensaRelCommon.BitArray2Bytes(sgln96);
                         hexString = RensaRelCommon.BitArray2HexString(sgln96);
@@ -510,7 +510,7 @@ namespace BarCode
                         break;
 
                     case 15: //sgln195
-                        var sgln195 = encoding.SGLN195ToBinary(cpyString, itemNumber, sln, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        var sgln195 = rensaRelBinaryEncoding.SGLN195ToBinary(cpyString, itemNumber, sln, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(sgln195);
                         var sgln195Bytes = RensaRelCommon.BitArray2Bytes(sgln195);
                         hexString = RensaRelCommon.BitArray2HexString(sgln195);
@@ -520,7 +520,7 @@ namespace BarCode
 
                     case 8: //gari96
                     case 9:
-                        var grai96 = encoding.GRAI96ToBinary(cpyString, itemNumber, sln, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        var grai96 = rensaRelBinaryEncoding.GRAI96ToBinary(cpyString, itemNumber, sln, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(grai96);
                         var grai96Bytes = RensaRelCommon.BitArray2Bytes(grai96);
                         hexString = RensaRelCommon.BitArray2HexString(grai96);
@@ -529,7 +529,7 @@ namespace BarCode
                         break;
 
                     case 16: //gari170
-                        var grai170 = encoding.GRAI170ToBinary(cpyString, itemNumber, sln, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        var grai170 = rensaRelBinaryEncoding.GRAI170ToBinary(cpyString, itemNumber, sln, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(grai170);
                         var grai170Bytes = RensaRelCommon.BitArray2Bytes(grai170);
                         hexString = RensaRelCommon.BitArray2HexString(grai170);
@@ -539,7 +539,7 @@ namespace BarCode
 
                     case 10: //gai
                     case 11:
-                        var giai96 = encoding.GIAI96ToBinary(cpyString, itemNumber, sln, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        var giai96 = rensaRelBinaryEncoding.GIAI96ToBinary(cpyString, itemNumber, sln, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(giai96);
                         var giai96Bytes = RensaRelCommon.BitArray2Bytes(giai96);
                         hexString = RensaRelCommon.BitArray2HexString(giai96);
@@ -548,7 +548,7 @@ namespace BarCode
                         break;
 
                     case 17: //giai202
-                        var giai202 = encoding.GIAI202ToBinary(cpyString, itemNumber, sln, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        var giai202 = rensaRelBinaryEncoding.GIAI202ToBinary(cpyString, itemNumber, sln, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(giai202);
                         var giai202Bytes = RensaRelCommon.BitArray2Bytes(giai202);
                         hexString = RensaRelCommon.BitArray2HexString(giai202);
@@ -557,7 +557,7 @@ namespace BarCode
                         break;
 
                     case 18://gdti96
-                        var gdti96 = encoding.GDTI96ToBinary(cpyString, itemNumber, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        var gdti96 = rensaRelBinaryEncoding.GDTI96ToBinary(cpyString, itemNumber, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(gdti96);
                         var gdti96Bytes = RensaRelCommon.BitArray2Bytes(gdti96);
                         hexString = RensaRelCommon.BitArray2HexString(gdti96);
@@ -566,7 +566,7 @@ namespace BarCode
                         break;
 
                     case 19://gdti113
-                        var gdti113 = encoding.GDTI113ToBinary(cpyString, itemNumber, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        var gdti113 = rensaRelBinaryEncoding.GDTI113ToBinary(cpyString, itemNumber, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(gdti113);
                         var gdti113Bytes = RensaRelCommon.BitArray2Bytes(gdti113);
                         hexString = RensaRelCommon.BitArray2HexString(gdti113);
@@ -575,7 +575,7 @@ namespace BarCode
                         break;
 
                     case 20://gdti174
-                        var gdti174 = encoding.GDTI174ToBinary(cpyString, itemNumber, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        var gdti174 = rensaRelBinaryEncoding.GDTI174ToBinary(cpyString, itemNumber, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(gdti174);
                         var gdti174Bytes = RensaRelCommon.BitArray2Bytes(gdti174);
                         hexString = RensaRelCommon.BitArray2HexString(gdti174);
@@ -585,7 +585,7 @@ namespace BarCode
 
                     // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
                     case 21://gsrn96
-                        var gsrn96 = encoding.GSRN96ToBinary(cpyString, itemNumber, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        var gsrn96 = rensaRelBinaryEncoding.GSRN96ToBinary(cpyString, itemNumber, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(gsrn96);
                         var gsrn96Bytes = RensaRelCommon.BitArray2Bytes(gsrn96);
                         hexString = RensaRelCommon.BitArray2HexString(gsrn96);
@@ -593,7 +593,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
                     case 22://gsrnp96
-                        var gsrnp96 = encoding.GSRNPToBinary(cpyString, itemNumber, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        var gsrnp96 = rensaRelBinaryEncoding.GSRNPToBinary(cpyString, itemNumber, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(gsrnp96);
                         var gsrnp96Bytes = RensaRelCommon.BitArray2Bytes(gsrnp96);
                         hexString = RensaRelCommon.BitArray2HexString(gsrnp96);
@@ -604,7 +604,7 @@ namespace BarCode
                     case 23://CPI
                         // CPI-96 is one of the few encoders that also receives the extension digit
                         // string.
-                        var cpi96 = encoding.CPI96ToBinary(cpyString, itemNumber, extDigitSizeString, sln, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                        var cpi96 = rensaRelBinaryEncoding.CPI96ToBinary(cpyString, itemNumber, extDigitSizeString, sln, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(cpi96);
                         var cpi96Bytes = RensaRelCommon.BitArray2Bytes(cpi96);
                         hexString = RensaRelCommon.BitArray2HexString(cpi96);
@@ -613,7 +613,7 @@ namespace BarCode
                         break;
 
                     case 24://sgcn96
-                        var sgcn96 = encoding.SGCN96ToBinary(cpyString, itemNumber, sln, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                        var sgcn96 = rensaRelBinaryEncoding.SGCN96ToBinary(cpyString, itemNumber, sln, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(sgcn96);
                         var sgcn96Bytes = RensaRelCommon.BitArray2Bytes(sgcn96);
                         hexString = RensaRelCommon.BitArray2HexString(sgcn96);
@@ -631,7 +631,7 @@ namespace BarCode
                         // passed on as the check digit, so that result must be at least 13
                         // characters or Substring throws and the generic error is shown.
                         sgtin96gtinweb = sgtin96gtinweb.Substring(12, 1);
-                        var DLsgtin96 = encoding.SGTINPlusToBinary(true, cpyString, itemNumber, sgtin96gtinweb, extDigitSizeString, EncodingIndicator.VariableLength7bitASCII, sln, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        var DLsgtin96 = rensaRelBinaryEncoding.SGTINPlusToBinary(true, cpyString, itemNumber, sgtin96gtinweb, extDigitSizeString, EncodingIndicator.VariableLength7bitASCII, sln, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(DLsgtin96);
                         var DLsgtin96Bts = RensaRelCommon.BitArray2Bytes(DLsgtin96);
                         hexString = RensaRelCommon.BitArray2HexString(DLsgtin96);
@@ -644,7 +644,7 @@ namespace BarCode
                         sgtin96gtinwebgsn = sgtin96gtinwebgsn.Substring(12, 1);
                         // The date indicator and the date "230115" are fixed in code; the form
                         // offers no field for them.
-                        var DLsgtin96gsn = encoding.DSGTINPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebgsn, extDigitSizeString, EncodingIndicator.VariableLength7bitASCII, sln, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        var DLsgtin96gsn = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebgsn, extDigitSizeString, EncodingIndicator.VariableLength7bitASCII, sln, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(DLsgtin96gsn);
                         var DLsgtin96gsnBytes = RensaRelCommon.BitArray2Bytes(DLsgtin96gsn);
                         hexString = RensaRelCommon.BitArray2HexString(DLsgtin96gsn);
@@ -655,7 +655,7 @@ namespace BarCode
                     case 27:
                         // For SSCC the extension digit, prefix and reference are joined into one
                         // string with no separators, e.g. "3" + prefix + reference.
-                        var DLsscc = encoding.SSCCPlusToBinary(true, extDigitSizeString + cpyString + itemNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        var DLsscc = rensaRelBinaryEncoding.SSCCPlusToBinary(true, extDigitSizeString + cpyString + itemNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(DLsscc);
                         var DLssccBytes = RensaRelCommon.BitArray2Bytes(DLsscc);
                         hexString = RensaRelCommon.BitArray2HexString(DLsscc);
@@ -667,7 +667,7 @@ namespace BarCode
                         string sgtin96gtinwebz = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cpyString + itemNumber);
                         // Unlike the SGTIN cases, the GLN case passes the whole EAN13_CRC_TEST
                         // result rather than one character from it.
-                        var DLsgln = encoding.SGLNPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebz, EncodingIndicator.VariableLength7bitASCII, sln, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        var DLsgln = rensaRelBinaryEncoding.SGLNPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebz, EncodingIndicator.VariableLength7bitASCII, sln, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(DLsgln);
                         var DLsglnBytes = RensaRelCommon.BitArray2Bytes(DLsgln);
                         hexString = RensaRelCommon.BitArray2HexString(DLsgln);
@@ -681,7 +681,7 @@ namespace BarCode
 
                         // The GLN-extension web scheme is encoded with the GRAI encoder here,
                         // while its URI uses the 8003 path.
-                        var DLgari = encoding.GRAIPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebga, EncodingIndicator.VariableLength7bitASCII, sln, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        var DLgari = rensaRelBinaryEncoding.GRAIPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebga, EncodingIndicator.VariableLength7bitASCII, sln, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(DLgari);
                         var DLgariBytes = RensaRelCommon.BitArray2Bytes(DLgari);
                         hexString = RensaRelCommon.BitArray2HexString(DLgari);
@@ -692,7 +692,7 @@ namespace BarCode
                     case 30:
                         // The GRAI web scheme is encoded with the GIAI encoder here, and that
                         // encoder takes the encoding indicator before the reference.
-                        var giaiPlus = encoding.GIAIPlusToBinary(true, cpyString, EncodingIndicator.VariableLength7bitASCII, itemNumber, sln, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        var giaiPlus = rensaRelBinaryEncoding.GIAIPlusToBinary(true, cpyString, EncodingIndicator.VariableLength7bitASCII, itemNumber, sln, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(giaiPlus);
                         var giaiPlusBytes = RensaRelCommon.BitArray2Bytes(giaiPlus);
                         hexString = RensaRelCommon.BitArray2HexString(giaiPlus);
@@ -704,7 +704,7 @@ namespace BarCode
                     case 31:
                         string sgtin96gtinwebc = "0";
 
-                        var gsrnPlus = encoding.GSRNPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebc, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        var gsrnPlus = rensaRelBinaryEncoding.GSRNPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebc, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(gsrnPlus);
                         var gsrnPlusBytes = RensaRelCommon.BitArray2Bytes(gsrnPlus);
                         hexString = RensaRelCommon.BitArray2HexString(gsrnPlus);
@@ -715,7 +715,7 @@ namespace BarCode
                     case 32:
                         string sgtin96gtinwebp = "0";
 
-                        var gsrnpPlus = encoding.GSRNPPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebp, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        var gsrnpPlus = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebp, sln, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(gsrnpPlus);
                         var gsrnpPlusBytes = RensaRelCommon.BitArray2Bytes(gsrnpPlus);
                         hexString = RensaRelCommon.BitArray2HexString(gsrnpPlus);
@@ -726,7 +726,7 @@ namespace BarCode
                     case 33:
                         string sgtin96gtinwebd = "0";
 
-                        var gdtiPlus = encoding.GDTIPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebd, EncodingIndicator.VariableLength7bitASCII, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        var gdtiPlus = rensaRelBinaryEncoding.GDTIPlusToBinary(true, cpyString, itemNumber, sgtin96gtinwebd, EncodingIndicator.VariableLength7bitASCII, sln, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(gdtiPlus);
                         var gdtiPlusBytes = RensaRelCommon.BitArray2Bytes(gdtiPlus);
                         hexString = RensaRelCommon.BitArray2HexString(gdtiPlus);
@@ -735,7 +735,7 @@ namespace BarCode
                         break;
 
                     case 34:
-                        var cpiVar = encoding.CPI_varToBinary(cpyString, itemNumber, sln, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                        var cpiVar = rensaRelBinaryEncoding.CPI_varToBinary(cpyString, itemNumber, sln, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(cpiVar);
                         var cpiVarBytes = RensaRelCommon.BitArray2Bytes(cpiVar);
                         hexString = RensaRelCommon.BitArray2HexString(cpiVar);
@@ -743,7 +743,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
                     case 35:
-                        var cpiPlus = encoding.CPIPlusToBinary(true, cpyString, EncodingIndicator.VariableLength7bitASCII, itemNumber, sln, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                        var cpiPlus = rensaRelBinaryEncoding.CPIPlusToBinary(true, cpyString, EncodingIndicator.VariableLength7bitASCII, itemNumber, sln, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(cpiPlus);
                         var cpiPlusBytes = RensaRelCommon.BitArray2Bytes(cpiPlus);
                         hexString = RensaRelCommon.BitArray2HexString(cpiPlus);
@@ -754,7 +754,7 @@ namespace BarCode
                         string cipvartgtin = "0";
                         // The CPI web scheme is encoded with the SGCN encoder and also receives
                         // the crownComboBox6 index as an int.
-                        var sgcnPlus = encoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, cpyString, itemNumber, cipvartgtin, sln, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                        var sgcnPlus = rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, cpyString, itemNumber, cipvartgtin, sln, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(sgcnPlus);
                         var sgcnPlusBytes = RensaRelCommon.BitArray2Bytes(sgcnPlus);
                         hexString = RensaRelCommon.BitArray2HexString(sgcnPlus);
@@ -765,7 +765,7 @@ namespace BarCode
                     case 37:
                         // "0", "15" and "26" are fixed in code and are not taken from the form;
                         // the ITIP-212 and ITIP web cases pass the same three values.
-                        var itip110 = encoding.ITIP110ToBinary(cpyString, itemNumber, "0", "15", "26", sln, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        var itip110 = rensaRelBinaryEncoding.ITIP110ToBinary(cpyString, itemNumber, "0", "15", "26", sln, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(itip110);
                         var itip110Bytes = RensaRelCommon.BitArray2Bytes(itip110);
                         hexString = RensaRelCommon.BitArray2HexString(itip110);
@@ -775,7 +775,7 @@ namespace BarCode
 
                     case 38:
 
-                        var itip212 = encoding.ITIP212ToBinary(cpyString, itemNumber, "0", "15", "26", sln, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        var itip212 = rensaRelBinaryEncoding.ITIP212ToBinary(cpyString, itemNumber, "0", "15", "26", sln, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(itip212);
                         var itip212Bytes = RensaRelCommon.BitArray2Bytes(itip212);
                         hexString = RensaRelCommon.BitArray2HexString(itip212);
@@ -785,7 +785,7 @@ namespace BarCode
                     case 39:
                         string itipgtin = "0";
 
-                        var itipPlus = encoding.ITIPPlusToBinary(true, cpyString, itemNumber, itipgtin, "0", "15", "26", sln, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        var itipPlus = rensaRelBinaryEncoding.ITIPPlusToBinary(true, cpyString, itemNumber, itipgtin, "0", "15", "26", sln, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(itipPlus);
                         var itipPlusBytes = RensaRelCommon.BitArray2Bytes(itipPlus);
                         hexString = RensaRelCommon.BitArray2HexString(itipPlus);
@@ -793,7 +793,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryString;
                         break;
                     case 40:
-                        var adiVar = encoding.ADI_varToBinary(cpyString, itemNumber, sln, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                        var adiVar = rensaRelBinaryEncoding.ADI_varToBinary(cpyString, itemNumber, sln, (ADIFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(adiVar);
                         var adiVarBytes = RensaRelCommon.BitArray2Bytes(adiVar);
                         hexString = RensaRelCommon.BitArray2HexString(adiVar);
