@@ -331,7 +331,7 @@ namespace BarCode
 						break;
 					}
 					crownTextBox3.Text = text + Environment.NewLine + text2;
-					RensaRelBinaryEncoding rensaRelG1DigitalLinkComm = new RensaRelBinaryEncoding();
+					RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
 					string text3 = "";
 					string text4 = "";
 					string text5 = crownTextBox4.Text;
@@ -356,7 +356,7 @@ namespace BarCode
 					{
 					case 1:
 					{
-						BitArray val36 = rensaRelG1DigitalLinkComm.GID96ToBinary(text5, text6, text7);
+						BitArray val36 = rensaRelBinaryEncoding.GID96ToBinary(text5, text6, text7);
 						text3 = RensaRelCommon.BitArray2BinaryString(val36);
 						RensaRelCommon.BitArray2Bytes(val36);
 						text4 = RensaRelCommon.BitArray2HexString(val36);
@@ -367,7 +367,7 @@ namespace BarCode
 					case 2:
 					case 3:
 					{
-						BitArray val35 = rensaRelG1DigitalLinkComm.SGTIN96ToBinary(text5, text6, text8, text7, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val35 = rensaRelBinaryEncoding.SGTIN96ToBinary(text5, text6, text8, text7, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val35);
 						RensaRelCommon.BitArray2Bytes(val35);
 						text4 = RensaRelCommon.BitArray2HexString(val35);
@@ -377,7 +377,7 @@ namespace BarCode
 					}
 					case 14:
 					{
-						BitArray val34 = rensaRelG1DigitalLinkComm.SGTIN198ToBinary(text5, text6, text8, text7, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val34 = rensaRelBinaryEncoding.SGTIN198ToBinary(text5, text6, text8, text7, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val34);
 						RensaRelCommon.BitArray2Bytes(val34);
 						text4 = RensaRelCommon.BitArray2HexString(val34);
@@ -387,7 +387,7 @@ namespace BarCode
 					}
 					case 4:
 					{
-						BitArray val33 = rensaRelG1DigitalLinkComm.SSCC96ToBinary(text5, text6, text8, text7, (RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val33 = rensaRelBinaryEncoding.SSCC96ToBinary(text5, text6, text8, text7, (RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val33);
 						RensaRelCommon.BitArray2Bytes(val33);
 						text4 = RensaRelCommon.BitArray2HexString(val33);
@@ -397,7 +397,7 @@ namespace BarCode
 					}
 					case 5:
 					{
-						BitArray val32 = rensaRelG1DigitalLinkComm.SSCC96ToBinary(text5, text6, text8, text7, (RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val32 = rensaRelBinaryEncoding.SSCC96ToBinary(text5, text6, text8, text7, (RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val32);
 						RensaRelCommon.BitArray2Bytes(val32);
 						text4 = RensaRelCommon.BitArray2HexString(val32);
@@ -408,7 +408,7 @@ namespace BarCode
 					case 6:
 					case 7:
 					{
-						BitArray val31 = rensaRelG1DigitalLinkComm.SGLN96ToBinary(text5, text6, text7, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val31 = rensaRelBinaryEncoding.SGLN96ToBinary(text5, text6, text7, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val31);
 						RensaRelCommon.BitArray2Bytes(val31);
 						text4 = RensaRelCommon.BitArray2HexString(val31);
@@ -418,7 +418,7 @@ namespace BarCode
 					}
 					case 15:
 					{
-						BitArray val30 = rensaRelG1DigitalLinkComm.SGLN195ToBinary(text5, text6, text7, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val30 = rensaRelBinaryEncoding.SGLN195ToBinary(text5, text6, text7, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val30);
 						RensaRelCommon.BitArray2Bytes(val30);
 						text4 = RensaRelCommon.BitArray2HexString(val30);
@@ -429,7 +429,7 @@ namespace BarCode
 					case 8:
 					case 9:
 					{
-						BitArray val29 = rensaRelG1DigitalLinkComm.GRAI96ToBinary(text5, text6, text7, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val29 = rensaRelBinaryEncoding.GRAI96ToBinary(text5, text6, text7, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val29);
 						RensaRelCommon.BitArray2Bytes(val29);
 						text4 = RensaRelCommon.BitArray2HexString(val29);
@@ -439,7 +439,7 @@ namespace BarCode
 					}
 					case 16:
 					{
-						BitArray val28 = rensaRelG1DigitalLinkComm.GRAI170ToBinary(text5, text6, text7, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val28 = rensaRelBinaryEncoding.GRAI170ToBinary(text5, text6, text7, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val28);
 						RensaRelCommon.BitArray2Bytes(val28);
 						text4 = RensaRelCommon.BitArray2HexString(val28);
@@ -450,7 +450,7 @@ namespace BarCode
 					case 10:
 					case 11:
 					{
-						BitArray val27 = rensaRelG1DigitalLinkComm.GIAI96ToBinary(text5, text6, text7, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val27 = rensaRelBinaryEncoding.GIAI96ToBinary(text5, text6, text7, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val27);
 						RensaRelCommon.BitArray2Bytes(val27);
 						text4 = RensaRelCommon.BitArray2HexString(val27);
@@ -460,7 +460,7 @@ namespace BarCode
 					}
 					case 17:
 					{
-						BitArray val26 = rensaRelG1DigitalLinkComm.GIAI202ToBinary(text5, text6, text7, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val26 = rensaRelBinaryEncoding.GIAI202ToBinary(text5, text6, text7, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val26);
 						RensaRelCommon.BitArray2Bytes(val26);
 						text4 = RensaRelCommon.BitArray2HexString(val26);
@@ -470,7 +470,7 @@ namespace BarCode
 					}
 					case 18:
 					{
-						BitArray val25 = rensaRelG1DigitalLinkComm.GDTI96ToBinary(text5, text6, text7, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val25 = rensaRelBinaryEncoding.GDTI96ToBinary(text5, text6, text7, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val25);
 						RensaRelCommon.BitArray2Bytes(val25);
 						text4 = RensaRelCommon.BitArray2HexString(val25);
@@ -480,7 +480,7 @@ namespace BarCode
 					}
 					case 19:
 					{
-						BitArray val24 = rensaRelG1DigitalLinkComm.GDTI113ToBinary(text5, text6, text7, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val24 = rensaRelBinaryEncoding.GDTI113ToBinary(text5, text6, text7, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val24);
 						RensaRelCommon.BitArray2Bytes(val24);
 						text4 = RensaRelCommon.BitArray2HexString(val24);
@@ -490,7 +490,7 @@ namespace BarCode
 					}
 					case 20:
 					{
-						BitArray val23 = rensaRelG1DigitalLinkComm.GDTI174ToBinary(text5, text6, text7, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val23 = rensaRelBinaryEncoding.GDTI174ToBinary(text5, text6, text7, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val23);
 						RensaRelCommon.BitArray2Bytes(val23);
 						text4 = RensaRelCommon.BitArray2HexString(val23);
@@ -500,7 +500,7 @@ namespace BarCode
 					}
 					case 21:
 					{
-						BitArray val22 = rensaRelG1DigitalLinkComm.GSRN96ToBinary(text5, text6, text7, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val22 = rensaRelBinaryEncoding.GSRN96ToBinary(text5, text6, text7, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val22);
 						RensaRelCommon.BitArray2Bytes(val22);
 						text4 = RensaRelCommon.BitArray2HexString(val22);
@@ -510,7 +510,7 @@ namespace BarCode
 					}
 					case 22:
 					{
-						BitArray val21 = rensaRelG1DigitalLinkComm.GSRNPToBinary(text5, text6, text7, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val21 = rensaRelBinaryEncoding.GSRNPToBinary(text5, text6, text7, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val21);
 						RensaRelCommon.BitArray2Bytes(val21);
 						text4 = RensaRelCommon.BitArray2HexString(val21);
@@ -520,7 +520,7 @@ namespace BarCode
 					}
 					case 23:
 					{
-						BitArray val20 = rensaRelG1DigitalLinkComm.CPI96ToBinary(text5, text6, text8, text7, (RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val20 = rensaRelBinaryEncoding.CPI96ToBinary(text5, text6, text8, text7, (RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val20);
 						RensaRelCommon.BitArray2Bytes(val20);
 						text4 = RensaRelCommon.BitArray2HexString(val20);
@@ -530,7 +530,7 @@ namespace BarCode
 					}
 					case 24:
 					{
-						BitArray val19 = rensaRelG1DigitalLinkComm.SGCN96ToBinary(text5, text6, text7, (RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val19 = rensaRelBinaryEncoding.SGCN96ToBinary(text5, text6, text7, (RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val19);
 						RensaRelCommon.BitArray2Bytes(val19);
 						text4 = RensaRelCommon.BitArray2HexString(val19);
@@ -542,7 +542,7 @@ namespace BarCode
 					{
 						text9 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text5 + text6);
 						text9 = text9.Substring(12, 1);
-						BitArray val18 = rensaRelG1DigitalLinkComm.SGTINPlusToBinary(true, text5, text6, text9, text8, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val18 = rensaRelBinaryEncoding.SGTINPlusToBinary(true, text5, text6, text9, text8, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val18);
 						RensaRelCommon.BitArray2Bytes(val18);
 						text4 = RensaRelCommon.BitArray2HexString(val18);
@@ -554,7 +554,7 @@ namespace BarCode
 					{
 						text9 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text5 + text6);
 						text9 = text9.Substring(12, 1);
-						BitArray val17 = rensaRelG1DigitalLinkComm.DSGTINPlusToBinary(true, text5, text6, text9, text8, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, RensaRelRFIDrivers.DateTypeIndicator.ExpirationDate, "230115", (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val17 = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, text5, text6, text9, text8, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, RensaRelRFIDrivers.DateTypeIndicator.ExpirationDate, "230115", (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val17);
 						RensaRelCommon.BitArray2Bytes(val17);
 						text4 = RensaRelCommon.BitArray2HexString(val17);
@@ -564,7 +564,7 @@ namespace BarCode
 					}
 					case 27:
 					{
-						BitArray val16 = rensaRelG1DigitalLinkComm.SSCCPlusToBinary(true, text8 + text5 + text6, (RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val16 = rensaRelBinaryEncoding.SSCCPlusToBinary(true, text8 + text5 + text6, (RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val16);
 						RensaRelCommon.BitArray2Bytes(val16);
 						text4 = RensaRelCommon.BitArray2HexString(val16);
@@ -575,7 +575,7 @@ namespace BarCode
 					case 28:
 					{
 						text9 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text5 + text6).Substring(12, 1);
-						BitArray val15 = rensaRelG1DigitalLinkComm.SGLNPlusToBinary(true, text5, text6, text9, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val15 = rensaRelBinaryEncoding.SGLNPlusToBinary(true, text5, text6, text9, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val15);
 						RensaRelCommon.BitArray2Bytes(val15);
 						text4 = RensaRelCommon.BitArray2HexString(val15);
@@ -586,7 +586,7 @@ namespace BarCode
 					case 29:
 					{
 						text9 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text5 + text6).Substring(12, 1);
-						BitArray val14 = rensaRelG1DigitalLinkComm.GRAIPlusToBinary(true, text5, text6, text9, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val14 = rensaRelBinaryEncoding.GRAIPlusToBinary(true, text5, text6, text9, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val14);
 						RensaRelCommon.BitArray2Bytes(val14);
 						text4 = RensaRelCommon.BitArray2HexString(val14);
@@ -596,7 +596,7 @@ namespace BarCode
 					}
 					case 30:
 					{
-						BitArray val13 = rensaRelG1DigitalLinkComm.GIAIPlusToBinary(true, text5, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text6, text7, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val13 = rensaRelBinaryEncoding.GIAIPlusToBinary(true, text5, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text6, text7, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val13);
 						RensaRelCommon.BitArray2Bytes(val13);
 						text4 = RensaRelCommon.BitArray2HexString(val13);
@@ -607,7 +607,7 @@ namespace BarCode
 					case 31:
 					{
 						text9 = "0";
-						BitArray val12 = rensaRelG1DigitalLinkComm.GSRNPlusToBinary(true, text5, text6, text9, text7, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val12 = rensaRelBinaryEncoding.GSRNPlusToBinary(true, text5, text6, text9, text7, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val12);
 						RensaRelCommon.BitArray2Bytes(val12);
 						text4 = RensaRelCommon.BitArray2HexString(val12);
@@ -618,7 +618,7 @@ namespace BarCode
 					case 32:
 					{
 						text9 = "0";
-						BitArray val11 = rensaRelG1DigitalLinkComm.GSRNPPlusToBinary(true, text5, text6, text9, text7, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val11 = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, text5, text6, text9, text7, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val11);
 						RensaRelCommon.BitArray2Bytes(val11);
 						text4 = RensaRelCommon.BitArray2HexString(val11);
@@ -629,7 +629,7 @@ namespace BarCode
 					case 33:
 					{
 						text9 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text5 + text6).Substring(12, 1);
-						BitArray val10 = rensaRelG1DigitalLinkComm.GDTIPlusToBinary(true, text5, text6, text9, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val10 = rensaRelBinaryEncoding.GDTIPlusToBinary(true, text5, text6, text9, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text7, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val10);
 						RensaRelCommon.BitArray2Bytes(val10);
 						text4 = RensaRelCommon.BitArray2HexString(val10);
@@ -639,7 +639,7 @@ namespace BarCode
 					}
 					case 34:
 					{
-						BitArray val9 = rensaRelG1DigitalLinkComm.CPI_varToBinary(text5, text6, text7, (RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val9 = rensaRelBinaryEncoding.CPI_varToBinary(text5, text6, text7, (RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val9);
 						RensaRelCommon.BitArray2Bytes(val9);
 						text4 = RensaRelCommon.BitArray2HexString(val9);
@@ -649,7 +649,7 @@ namespace BarCode
 					}
 					case 35:
 					{
-						BitArray val8 = rensaRelG1DigitalLinkComm.CPIPlusToBinary(true, text5, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text6, text7, (RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val8 = rensaRelBinaryEncoding.CPIPlusToBinary(true, text5, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, text6, text7, (RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val8);
 						RensaRelCommon.BitArray2Bytes(val8);
 						text4 = RensaRelCommon.BitArray2HexString(val8);
@@ -660,7 +660,7 @@ namespace BarCode
 					case 36:
 					{
 						text9 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text5 + text6).Substring(12, 1);
-						BitArray val7 = rensaRelG1DigitalLinkComm.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, text5, text6, text9, text7, (RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val7 = rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, text5, text6, text9, text7, (RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val7);
 						RensaRelCommon.BitArray2Bytes(val7);
 						text4 = RensaRelCommon.BitArray2HexString(val7);
@@ -674,7 +674,7 @@ namespace BarCode
 						text8 = num.ToString();
 						string arg2 = crownTextBox11.Text.Substring(0, 2);
 						string arg = crownTextBox12.Text.Substring(0, 2);
-						BitArray val6 = rensaRelG1DigitalLinkComm.ITIP110ToBinary(text5, text6, text8, arg2, arg, text7, (RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val6 = rensaRelBinaryEncoding.ITIP110ToBinary(text5, text6, text8, arg2, arg, text7, (RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val6);
 						RensaRelCommon.BitArray2Bytes(val6);
 						text4 = RensaRelCommon.BitArray2HexString(val6);
@@ -688,7 +688,7 @@ namespace BarCode
 						text8 = num.ToString();
 						string arg2 = crownTextBox11.Text.Substring(0, 2);
 						string arg = crownTextBox12.Text.Substring(0, 2);
-						BitArray val5 = rensaRelG1DigitalLinkComm.ITIP212ToBinary(text5, text6, text8, arg2, arg, text7, (RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val5 = rensaRelBinaryEncoding.ITIP212ToBinary(text5, text6, text8, arg2, arg, text7, (RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val5);
 						RensaRelCommon.BitArray2Bytes(val5);
 						text4 = RensaRelCommon.BitArray2HexString(val5);
@@ -703,7 +703,7 @@ namespace BarCode
 						text8 = num.ToString();
 						string arg2 = crownTextBox11.Text.Substring(0, 2);
 						string arg = crownTextBox12.Text.Substring(0, 2);
-						BitArray val4 = rensaRelG1DigitalLinkComm.ITIPPlusToBinary(true, text5, text6, text9, text8, arg2, arg, text7, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, (RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val4 = rensaRelBinaryEncoding.ITIPPlusToBinary(true, text5, text6, text9, text8, arg2, arg, text7, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, (RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val4);
 						RensaRelCommon.BitArray2Bytes(val4);
 						text4 = RensaRelCommon.BitArray2HexString(val4);
@@ -713,7 +713,7 @@ namespace BarCode
 					}
 					case 40:
 					{
-						BitArray val3 = rensaRelG1DigitalLinkComm.ADI_varToBinary(text5, text6, text7, (RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
+						BitArray val3 = rensaRelBinaryEncoding.ADI_varToBinary(text5, text6, text7, (RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
 						text3 = RensaRelCommon.BitArray2BinaryString(val3);
 						RensaRelCommon.BitArray2Bytes(val3);
 						text4 = RensaRelCommon.BitArray2HexString(val3);
