@@ -441,7 +441,7 @@ namespace BarCode
 				// Both URIs are shown together, one per line, in the same box that supplied the
 				// account key.
 				crownTextBox3.Text = urnuri + Environment.NewLine + completeurnuri;
-				RensaRelBinaryEncoding encoding = new RensaRelBinaryEncoding();
+				RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
 				string binStr = "";
 				string hexStr = "";
 
@@ -481,7 +481,7 @@ namespace BarCode
 						break;
 
 					case 1:
-						BitArray msgbinary = encoding.GID96ToBinary(gtin, companyprefix, serial);
+						BitArray msgbinary = rensaRelBinaryEncoding.GID96ToBinary(gtin, companyprefix, serial);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary);
 						// The byte array this returns is not stored. Only the binary string and
 						// hex string reach the form.
@@ -491,7 +491,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 2:
-						BitArray msgbinary2 = encoding.SGTIN96ToBinary(gtin, companyprefix,
+						BitArray msgbinary2 = rensaRelBinaryEncoding.SGTIN96ToBinary(gtin, companyprefix,
 							filtervalue, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary2);
 						RensaRelCommon.BitArray2Bytes(msgbinary2);
@@ -500,7 +500,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 3:
-						BitArray msgbinary3 = encoding.SGTIN96ToBinary(gtin, companyprefix,
+						BitArray msgbinary3 = rensaRelBinaryEncoding.SGTIN96ToBinary(gtin, companyprefix,
 							filtervalue, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary3);
 						RensaRelCommon.BitArray2Bytes(msgbinary3);
@@ -509,7 +509,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 14:
-						BitArray msgbinary4 = encoding.SGTIN198ToBinary(gtin, companyprefix,
+						BitArray msgbinary4 = rensaRelBinaryEncoding.SGTIN198ToBinary(gtin, companyprefix,
 							filtervalue, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary4);
 						RensaRelCommon.BitArray2Bytes(msgbinary4);
@@ -519,7 +519,7 @@ namespace BarCode
 						break;
 
 					case 4:
-						BitArray msgbinary5 = encoding.SSCC96ToBinary(gtin, companyprefix,
+						BitArray msgbinary5 = rensaRelBinaryEncoding.SSCC96ToBinary(gtin, companyprefix,
 							filtervalue, serial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary5);
 						RensaRelCommon.BitArray2Bytes(msgbinary5);
@@ -528,7 +528,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 5:
-						BitArray msgbinary6 = encoding.SSCC96ToBinary(gtin, companyprefix,
+						BitArray msgbinary6 = rensaRelBinaryEncoding.SSCC96ToBinary(gtin, companyprefix,
 							filtervalue, serial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary6);
 						RensaRelCommon.BitArray2Bytes(msgbinary6);
@@ -537,7 +537,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 6:
-						BitArray msgbinary7 = encoding.SGLN96ToBinary(gtin, companyprefix,
+						BitArray msgbinary7 = rensaRelBinaryEncoding.SGLN96ToBinary(gtin, companyprefix,
 							serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
 
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary7);
@@ -547,7 +547,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 7:
-						BitArray msgbinary8 = encoding.SGLN96ToBinary(gtin, companyprefix,
+						BitArray msgbinary8 = rensaRelBinaryEncoding.SGLN96ToBinary(gtin, companyprefix,
 							serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
 
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary8);
@@ -557,7 +557,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 15:
-						BitArray msgbinary9 = encoding.SGLN195ToBinary(gtin, companyprefix,
+						BitArray msgbinary9 = rensaRelBinaryEncoding.SGLN195ToBinary(gtin, companyprefix,
 							serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
 
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary9);
@@ -567,7 +567,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 8:
-						BitArray msgbinary10 = encoding.GRAI96ToBinary(gtin, companyprefix,
+						BitArray msgbinary10 = rensaRelBinaryEncoding.GRAI96ToBinary(gtin, companyprefix,
 							serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary10);
 						RensaRelCommon.BitArray2Bytes(msgbinary10);
@@ -576,7 +576,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 9:
-						BitArray msgbinary11 = encoding.GRAI96ToBinary(gtin, companyprefix,
+						BitArray msgbinary11 = rensaRelBinaryEncoding.GRAI96ToBinary(gtin, companyprefix,
 							serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary11);
 						RensaRelCommon.BitArray2Bytes(msgbinary11);
@@ -585,7 +585,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 16:
-						BitArray msgbinary12 = encoding.GRAI170ToBinary(gtin, companyprefix,
+						BitArray msgbinary12 = rensaRelBinaryEncoding.GRAI170ToBinary(gtin, companyprefix,
 							serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary12);
 						RensaRelCommon.BitArray2Bytes(msgbinary12);
@@ -594,7 +594,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 10:
-						BitArray msgbinary13 = encoding.GIAI96ToBinary(gtin, companyprefix,
+						BitArray msgbinary13 = rensaRelBinaryEncoding.GIAI96ToBinary(gtin, companyprefix,
 							serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary13);
 						RensaRelCommon.BitArray2Bytes(msgbinary13);
@@ -603,7 +603,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 11:
-						BitArray msgbinary14 = encoding.GIAI96ToBinary(gtin, companyprefix,
+						BitArray msgbinary14 = rensaRelBinaryEncoding.GIAI96ToBinary(gtin, companyprefix,
 							serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary14);
 						RensaRelCommon.BitArray2Bytes(msgbinary14);
@@ -612,7 +612,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 17:
-						BitArray msgbinary15 = encoding.GIAI202ToBinary(gtin, companyprefix,
+						BitArray msgbinary15 = rensaRelBinaryEncoding.GIAI202ToBinary(gtin, companyprefix,
 							serial,
 							(GIAIFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary15);
@@ -622,7 +622,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 18:
-						BitArray msgbinary16 = encoding.GDTI96ToBinary(gtin, companyprefix,
+						BitArray msgbinary16 = rensaRelBinaryEncoding.GDTI96ToBinary(gtin, companyprefix,
 							serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary16);
 						RensaRelCommon.BitArray2Bytes(msgbinary16);
@@ -631,7 +631,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 19:
-						BitArray msgbinary17 = encoding.GDTI113ToBinary(gtin, companyprefix,
+						BitArray msgbinary17 = rensaRelBinaryEncoding.GDTI113ToBinary(gtin, companyprefix,
 							serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary17);
 						RensaRelCommon.BitArray2Bytes(msgbinary17);
@@ -640,7 +640,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 20:
-						BitArray msgbinary18 = encoding.GDTI174ToBinary(gtin, companyprefix,
+						BitArray msgbinary18 = rensaRelBinaryEncoding.GDTI174ToBinary(gtin, companyprefix,
 							serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary18);
 						RensaRelCommon.BitArray2Bytes(msgbinary18);
@@ -649,7 +649,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 21:
-						BitArray msgbinary19 = encoding.GSRN96ToBinary(gtin, companyprefix,
+						BitArray msgbinary19 = rensaRelBinaryEncoding.GSRN96ToBinary(gtin, companyprefix,
 							serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary19);
 						RensaRelCommon.BitArray2Bytes(msgbinary19);
@@ -658,7 +658,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 22:
-						BitArray msgbinary20 = encoding.GSRNPToBinary(gtin, companyprefix,
+						BitArray msgbinary20 = rensaRelBinaryEncoding.GSRNPToBinary(gtin, companyprefix,
 							serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary20);
 						RensaRelCommon.BitArray2Bytes(msgbinary20);
@@ -667,7 +667,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 23:
-						BitArray msgbinary21 = encoding.CPI96ToBinary(gtin, companyprefix,
+						BitArray msgbinary21 = rensaRelBinaryEncoding.CPI96ToBinary(gtin, companyprefix,
 							filtervalue, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary21);
 						RensaRelCommon.BitArray2Bytes(msgbinary21);
@@ -676,7 +676,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 24:
-						BitArray msgbinary22 = encoding.SGCN96ToBinary(gtin, companyprefix,
+						BitArray msgbinary22 = rensaRelBinaryEncoding.SGCN96ToBinary(gtin, companyprefix,
 							serial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary22);
 						RensaRelCommon.BitArray2Bytes(msgbinary22);
@@ -691,7 +691,7 @@ namespace BarCode
 						// returns at least 13 characters; if it does not, Substring throws and the
 						// general error message appears.
 						g1gtin25 = g1gtin25.Substring(12, 1);
-						BitArray msgbinary23 = encoding.SGTINPlusToBinary(true, gtin,
+						BitArray msgbinary23 = rensaRelBinaryEncoding.SGTINPlusToBinary(true, gtin,
 							companyprefix, g1gtin25, filtervalue,
 							EncodingIndicator.VariableLength7bitASCII, serial,
 							(SGTINFilterValue)crownComboBox7.SelectedIndex);
@@ -704,7 +704,7 @@ namespace BarCode
 					case 26:
 						string g1gtin26 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gtin + companyprefix);
 						g1gtin26 = g1gtin26.Substring(12, 1);
-						BitArray msgbinary24 = encoding.DSGTINPlusToBinary(true, gtin,
+						BitArray msgbinary24 = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, gtin,
 							companyprefix, g1gtin26, filtervalue,
 							EncodingIndicator.VariableLength7bitASCII, serial,
 							DateTypeIndicator.ExpirationDate, "230115",
@@ -716,7 +716,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 27:
-						BitArray msgbinary25 = encoding.SSCCPlusToBinary(true,
+						BitArray msgbinary25 = rensaRelBinaryEncoding.SSCCPlusToBinary(true,
 							filtervalue + gtin + companyprefix,
 							(SSCCFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary25);
@@ -727,7 +727,7 @@ namespace BarCode
 						break;
 					case 28:
 						string g1gln28 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gtin + companyprefix).Substring(12, 1);
-						BitArray msgbinary26 = encoding.SGLNPlusToBinary(true, gtin,
+						BitArray msgbinary26 = rensaRelBinaryEncoding.SGLNPlusToBinary(true, gtin,
 							companyprefix, g1gln28,
 							EncodingIndicator.VariableLength7bitASCII, serial,
 							(SGLNFilterValue)crownComboBox7.SelectedIndex);
@@ -741,7 +741,7 @@ namespace BarCode
 						// The check-digit argument is computed here; in the others that set it
 						// to "0", it is not computed from the input.
 						string g1gtin29 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gtin + companyprefix).Substring(12, 1);
-						BitArray msgbinary27 = encoding.GRAIPlusToBinary(true, gtin,
+						BitArray msgbinary27 = rensaRelBinaryEncoding.GRAIPlusToBinary(true, gtin,
 							companyprefix, g1gtin29,
 							EncodingIndicator.VariableLength7bitASCII, serial,
 							(GRAIFilterValue)crownComboBox7.SelectedIndex);
@@ -752,7 +752,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 30:
-						BitArray msgbinary28 = encoding.GIAIPlusToBinary(true, gtin,
+						BitArray msgbinary28 = rensaRelBinaryEncoding.GIAIPlusToBinary(true, gtin,
 							EncodingIndicator.VariableLength7bitASCII, companyprefix,
 							serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary28);
@@ -763,7 +763,7 @@ namespace BarCode
 						break;
 					case 31:
 						string g1gtin31 = "0";
-						BitArray msgbinary29 = encoding.GSRNPlusToBinary(true, gtin,
+						BitArray msgbinary29 = rensaRelBinaryEncoding.GSRNPlusToBinary(true, gtin,
 							companyprefix, g1gtin31, serial,
 							(GSRNFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary29);
@@ -774,7 +774,7 @@ namespace BarCode
 						break;
 					case 32:
 						string g1gtin32 = "0";
-						BitArray msgbinary30 = encoding.GSRNPPlusToBinary(true, gtin,
+						BitArray msgbinary30 = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, gtin,
 							companyprefix, g1gtin32, serial,
 							(GSRNFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary30);
@@ -785,7 +785,7 @@ namespace BarCode
 						break;
 					case 33:
 						string g1gtin33 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gtin + companyprefix).Substring(12, 1);
-						BitArray msgbinary31 = encoding.GDTIPlusToBinary(true, gtin,
+						BitArray msgbinary31 = rensaRelBinaryEncoding.GDTIPlusToBinary(true, gtin,
 							companyprefix, g1gtin33,
 							EncodingIndicator.VariableLength7bitASCII, serial,
 							(GDTIFilterValue)crownComboBox7.SelectedIndex);
@@ -796,7 +796,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 34:
-						BitArray msgbinary32 = encoding.CPI_varToBinary(gtin, companyprefix,
+						BitArray msgbinary32 = rensaRelBinaryEncoding.CPI_varToBinary(gtin, companyprefix,
 							serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary32);
 						RensaRelCommon.BitArray2Bytes(msgbinary32);
@@ -805,7 +805,7 @@ namespace BarCode
 						crownTextBox10.Text = binStr;
 						break;
 					case 35:
-						BitArray msgbinary33 = encoding.CPIPlusToBinary(true, gtin,
+						BitArray msgbinary33 = rensaRelBinaryEncoding.CPIPlusToBinary(true, gtin,
 							EncodingIndicator.VariableLength7bitASCII, companyprefix,
 							serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary33);
@@ -816,7 +816,7 @@ namespace BarCode
 						break;
 					case 36:
 						string g1gtin36 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gtin + companyprefix).Substring(12, 1);
-						BitArray msgbinary34 = encoding.SGCNPlusToBinary(true,
+						BitArray msgbinary34 = rensaRelBinaryEncoding.SGCNPlusToBinary(true,
 							crownComboBox6.SelectedIndex, gtin, companyprefix,
 							g1gtin36,  serial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary34);
@@ -831,7 +831,7 @@ namespace BarCode
 						// Without that check, a shorter input would throw here.
 						string piece = this.crownTextBox11.Text.Substring(0, 2);
 						string total = this.crownTextBox12.Text.Substring(0, 2);
-						BitArray msgbidnary35 = encoding.ITIP110ToBinary(gtin,
+						BitArray msgbidnary35 = rensaRelBinaryEncoding.ITIP110ToBinary(gtin,
 							companyprefix, filtervalue, piece, total, serial,
 							(ITIPFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbidnary35);
@@ -844,7 +844,7 @@ namespace BarCode
 						filtervalue = crownComboBox6.SelectedIndex.ToString();
 						string piece2 = this.crownTextBox11.Text.Substring(0, 2);
 						string total2 = this.crownTextBox12.Text.Substring(0, 2);
-						BitArray msgbidnary36 = encoding.ITIP212ToBinary(gtin,
+						BitArray msgbidnary36 = rensaRelBinaryEncoding.ITIP212ToBinary(gtin,
 							companyprefix, filtervalue, piece2, total2, serial,
 							(ITIPFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbidnary36);
@@ -855,7 +855,7 @@ namespace BarCode
 						break;
 					case 39:
 						string g1gtin39 = Gtin14CheckDigit(crownComboBox6.SelectedIndex + gtin + companyprefix);
-						BitArray msgbidnary37 = encoding.ITIPPlusToBinary(true, gtin,
+						BitArray msgbidnary37 = rensaRelBinaryEncoding.ITIPPlusToBinary(true, gtin,
 							companyprefix, g1gtin39, crownComboBox6.SelectedIndex.ToString(), crownTextBox11.Text, crownTextBox12.Text,
 							serial,
 							EncodingIndicator.VariableLength7bitASCII,
@@ -868,7 +868,7 @@ namespace BarCode
 						break;
 					case 40:
 						string g1gtin40 = "0";
-						BitArray msgbindary38 = encoding.ADI_varToBinary(gtin, companyprefix,
+						BitArray msgbindary38 = rensaRelBinaryEncoding.ADI_varToBinary(gtin, companyprefix,
 							serial, (ADIFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbindary38);
 						RensaRelCommon.BitArray2Bytes(msgbindary38);
