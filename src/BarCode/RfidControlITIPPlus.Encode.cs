@@ -348,7 +348,7 @@ namespace BarCode
                 // Both strings go to the same box on two lines. This replaces the text that was
                 // passed to consume above.
                 crownTextBox3.Text = DigitalLinkStr + Environment.NewLine + RFIDDataStr;
-                RensaRelBinaryEncoding encoding = new RensaRelBinaryEncoding();
+                RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
                 string binaryStr = "";
                 string hexStr = "";
                 string Value0_12 = crownTextBox4.Text;
@@ -376,7 +376,7 @@ namespace BarCode
                 switch (crownComboBox1.SelectedIndex)
                 {
                     case 1:
-                        BitArray bitArray_GID96 = encoding.GID96ToBinary(Value0_12, Value13_15, serial);
+                        BitArray bitArray_GID96 = rensaRelBinaryEncoding.GID96ToBinary(Value0_12, Value13_15, serial);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_GID96);
                         byte[] byteArr_GID96 = RensaRelCommon.BitArray2Bytes(bitArray_GID96);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_GID96);
@@ -388,7 +388,7 @@ namespace BarCode
                         // The filter combo index is cast straight to the enum, so the combo item
                         // order must follow the enum's numeric values. The same holds for every
                         // filter cast below.
-                        BitArray bitArray_SGTIN96 = encoding.SGTIN96ToBinary(Value0_12, Value13_15, partition, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_SGTIN96 = rensaRelBinaryEncoding.SGTIN96ToBinary(Value0_12, Value13_15, partition, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_SGTIN96);
                         byte[] byteArr_SGTIN96 = RensaRelCommon.BitArray2Bytes(bitArray_SGTIN96);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_SGTIN96);
@@ -396,7 +396,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                         break;
                     case 14:
-                        BitArray bitArray_SGTIN198 = encoding.SGTIN198ToBinary(Value0_12, Value13_15, partition, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_SGTIN198 = rensaRelBinaryEncoding.SGTIN198ToBinary(Value0_12, Value13_15, partition, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_SGTIN198);
                         byte[] byteArr_SGTIN198 = RensaRelCommon.BitArray2Bytes(bitArray_SGTIN198);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_SGTIN198);
@@ -404,7 +404,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                         break;
                     case 4:
-                        BitArray bitArray_SSCC96 = encoding.SSCC96ToBinary(Value0_12, Value13_15, partition, serial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_SSCC96 = rensaRelBinaryEncoding.SSCC96ToBinary(Value0_12, Value13_15, partition, serial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_SSCC96);
                         byte[] byteArr_SSCC96 = RensaRelCommon.BitArray2Bytes(bitArray_SSCC96);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_SSCC96);
@@ -412,7 +412,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                         break;
                     case 5:
-                        BitArray bitArray_SSCC96_1 = encoding.SSCC96ToBinary(Value0_12, Value13_15, partition, serial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_SSCC96_1 = rensaRelBinaryEncoding.SSCC96ToBinary(Value0_12, Value13_15, partition, serial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_SSCC96_1);
                         byte[] byteArr_SSCC96_1 = RensaRelCommon.BitArray2Bytes(bitArray_SSCC96_1);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_SSCC96_1);
@@ -421,7 +421,7 @@ namespace BarCode
                         break;
                     case 6:
                     case 7:
-                        BitArray bitArray_SGLN96 = encoding.SGLN96ToBinary(Value0_12, Value13_15, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_SGLN96 = rensaRelBinaryEncoding.SGLN96ToBinary(Value0_12, Value13_15, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_SGLN96);
                         byte[] byteArr_SGLN96 = RensaRelCommon.BitArray2Bytes(bitArray_SGLN96);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_SGLN96);
@@ -429,7 +429,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                         break;
                     case 15:
-                        BitArray bitArray_SGLN195 = encoding.SGLN195ToBinary(Value0_12, Value13_15, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_SGLN195 = rensaRelBinaryEncoding.SGLN195ToBinary(Value0_12, Value13_15, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_SGLN195);
                         byte[] byteArr_SGLN195 = RensaRelCommon.BitArray2Bytes(bitArray_SGLN195);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_SGLN195);
@@ -438,7 +438,7 @@ namespace BarCode
                         break;
                     case 8:
                     case 9:
-                        BitArray bitArray_GRAI96 = encoding.GRAI96ToBinary(Value0_12, Value13_15, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_GRAI96 = rensaRelBinaryEncoding.GRAI96ToBinary(Value0_12, Value13_15, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_GRAI96);
                         byte[] byteArr_GRAI96 = RensaRelCommon.BitArray2Bytes(bitArray_GRAI96);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_GRAI96);
@@ -446,7 +446,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                         break;
                     case 16:
-                        BitArray bitArray_GRAI170 = encoding.GRAI170ToBinary(Value0_12, Value13_15, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_GRAI170 = rensaRelBinaryEncoding.GRAI170ToBinary(Value0_12, Value13_15, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_GRAI170);
                         byte[] byteArr_GRAI170 = RensaRelCommon.BitArray2Bytes(bitArray_GRAI170);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_GRAI170);
@@ -455,7 +455,7 @@ namespace BarCode
                         break;
                     case 10:
                     case 11:
-                        BitArray bitArray_GIAI96 = encoding.GIAI96ToBinary(Value0_12, Value13_15, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_GIAI96 = rensaRelBinaryEncoding.GIAI96ToBinary(Value0_12, Value13_15, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_GIAI96);
                         byte[] byteArr_GIAI96 = RensaRelCommon.BitArray2Bytes(bitArray_GIAI96);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_GIAI96);
@@ -463,7 +463,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                         break;
                     case 17:
-                        BitArray bitArray_GIAI202 = encoding.GIAI202ToBinary(Value0_12, Value13_15, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_GIAI202 = rensaRelBinaryEncoding.GIAI202ToBinary(Value0_12, Value13_15, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_GIAI202);
                         byte[] byteArr_GIAI202 = RensaRelCommon.BitArray2Bytes(bitArray_GIAI202);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_GIAI202);
@@ -471,7 +471,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                         break;
                     case 18:
-                        BitArray bitArray_GDTI96 = encoding.GDTI96ToBinary(Value0_12, Value13_15, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_GDTI96 = rensaRelBinaryEncoding.GDTI96ToBinary(Value0_12, Value13_15, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_GDTI96);
                         byte[] byteArr_GDTI96 = RensaRelCommon.BitArray2Bytes(bitArray_GDTI96);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_GDTI96);
@@ -479,7 +479,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                         break;
                     case 19:
-                        BitArray bitArray_GDTI113 = encoding.GDTI113ToBinary(Value0_12, Value13_15, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_GDTI113 = rensaRelBinaryEncoding.GDTI113ToBinary(Value0_12, Value13_15, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_GDTI113);
                         byte[] byteArr_GDTI113 = RensaRelCommon.BitArray2Bytes(bitArray_GDTI113);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_GDTI113);
@@ -487,7 +487,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                         break;
                     case 20:
-                        BitArray bitArray_GDTI174 = encoding.GDTI174ToBinary(Value0_12, Value13_15, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_GDTI174 = rensaRelBinaryEncoding.GDTI174ToBinary(Value0_12, Value13_15, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_GDTI174);
                         byte[] byteArr_GDTI174 = RensaRelCommon.BitArray2Bytes(bitArray_GDTI174);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_GDTI174);
@@ -495,7 +495,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                         break;
                     case 21:
-                        BitArray bitArray_GSRN96 = encoding.GSRN96ToBinary(Value0_12, Value13_15, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_GSRN96 = rensaRelBinaryEncoding.GSRN96ToBinary(Value0_12, Value13_15, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_GSRN96);
                         byte[] byteArr_GSRN96 = RensaRelCommon.BitArray2Bytes(bitArray_GSRN96);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_GSRN96);
@@ -503,7 +503,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                         break;
                     case 22:
-                        BitArray bitArray_GSRNP96 = encoding.GSRNPToBinary(Value0_12, Value13_15, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_GSRNP96 = rensaRelBinaryEncoding.GSRNPToBinary(Value0_12, Value13_15, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_GSRNP96);
                         byte[] byteArr_GSRNP96 = RensaRelCommon.BitArray2Bytes(bitArray_GSRNP96);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_GSRNP96);
@@ -511,7 +511,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                         break;
                     case 23:
-                        BitArray bitArray_CPI96 = encoding.CPI96ToBinary(Value0_12, Value13_15, partition, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_CPI96 = rensaRelBinaryEncoding.CPI96ToBinary(Value0_12, Value13_15, partition, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_CPI96);
                         byte[] byteArr_CPI96 = RensaRelCommon.BitArray2Bytes(bitArray_CPI96);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_CPI96);
@@ -519,7 +519,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                         break;
                     case 24:
-                        BitArray bitArray_SGCN96 = encoding.SGCN96ToBinary(Value0_12, Value13_15, serial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_SGCN96 = rensaRelBinaryEncoding.SGCN96ToBinary(Value0_12, Value13_15, serial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_SGCN96);
                         byte[] byteArr_SGCN96 = RensaRelCommon.BitArray2Bytes(bitArray_SGCN96);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_SGCN96);
@@ -533,7 +533,7 @@ namespace BarCode
                         // Only the character at index 12 is kept, i.e. the check digit. For
                         // example, "6901234567892" keeps "2".
                         ckdeight01 = ckdeight01.Substring(12, 1);
-                        BitArray bitArray_GTIN = encoding.SGTINPlusToBinary(true, Value0_12, Value13_15, ckdeight01, partition, EncodingIndicator.VariableLength7bitASCII, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_GTIN = rensaRelBinaryEncoding.SGTINPlusToBinary(true, Value0_12, Value13_15, ckdeight01, partition, EncodingIndicator.VariableLength7bitASCII, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_GTIN);
                         byte[] byteArr_GTIN = RensaRelCommon.BitArray2Bytes(bitArray_GTIN);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_GTIN);
@@ -545,7 +545,7 @@ namespace BarCode
                         ckdeight02 = ckdeight02.Substring(12, 1);
                         // The date is the fixed string "230115" tagged as an expiration date. It
                         // is not read from the form.
-                        BitArray bitArray_SGTINDE_A4 = encoding.DSGTINPlusToBinary(true, Value0_12, Value13_15, ckdeight02, partition, EncodingIndicator.VariableLength7bitASCII, serial, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_SGTINDE_A4 = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, Value0_12, Value13_15, ckdeight02, partition, EncodingIndicator.VariableLength7bitASCII, serial, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_SGTINDE_A4);
                         byte[] byteArr_SGTINPlus03 = RensaRelCommon.BitArray2Bytes(bitArray_SGTINDE_A4);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_SGTINDE_A4);
@@ -555,7 +555,7 @@ namespace BarCode
                     case 27:
                         // The partition index is placed in front of the 12 digits and passed as a
                         // single string.
-                        BitArray bitArray_SSCCPlus = encoding.SSCCPlusToBinary(true, partition + Value0_12 + Value13_15, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_SSCCPlus = rensaRelBinaryEncoding.SSCCPlusToBinary(true, partition + Value0_12 + Value13_15, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_SSCCPlus);
                         byte[] byteArr_SSCCPlus = RensaRelCommon.BitArray2Bytes(bitArray_SSCCPlus);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_SSCCPlus);
@@ -565,7 +565,7 @@ namespace BarCode
                     case 28:
                         string ckdeight03 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(Value0_12 + Value13_15);
                         ckdeight03 = ckdeight03.Substring(12, 1);
-                        BitArray bitArray_SGLNPlus = encoding.SGLNPlusToBinary(true, Value0_12, Value13_15, ckdeight03, EncodingIndicator.VariableLength7bitASCII, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_SGLNPlus = rensaRelBinaryEncoding.SGLNPlusToBinary(true, Value0_12, Value13_15, ckdeight03, EncodingIndicator.VariableLength7bitASCII, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_SGLNPlus);
                         byte[] byteArr_SGLNPlus = RensaRelCommon.BitArray2Bytes(bitArray_SGLNPlus);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_SGLNPlus);
@@ -574,7 +574,7 @@ namespace BarCode
                         break;
                     case 29:
                         string ckdeight04 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(Value0_12 + Value13_15).Substring(12, 1);
-                        BitArray bitArray_GRAIPlus = encoding.GRAIPlusToBinary(true, Value0_12, Value13_15, ckdeight04, EncodingIndicator.VariableLength7bitASCII, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_GRAIPlus = rensaRelBinaryEncoding.GRAIPlusToBinary(true, Value0_12, Value13_15, ckdeight04, EncodingIndicator.VariableLength7bitASCII, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_GRAIPlus);
                         byte[] byteArr_GRAIPlus = RensaRelCommon.BitArray2Bytes(bitArray_GRAIPlus);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_GRAIPlus);
@@ -582,7 +582,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                         break;
                     case 30:
-                        BitArray bitArray_GIAIPlus = encoding.GIAIPlusToBinary(true, Value0_12, EncodingIndicator.VariableLength7bitASCII, Value13_15, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_GIAIPlus = rensaRelBinaryEncoding.GIAIPlusToBinary(true, Value0_12, EncodingIndicator.VariableLength7bitASCII, Value13_15, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_GIAIPlus);
                         byte[] byteArr_GIAIPlus = RensaRelCommon.BitArray2Bytes(bitArray_GIAIPlus);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_GIAIPlus);
@@ -591,7 +591,7 @@ namespace BarCode
                         break;
                     case 31:
                         string ckdeight05 = "0";
-                        BitArray bitArray_GSRNPlus = encoding.GSRNPlusToBinary(true, Value0_12, Value13_15, ckdeight05, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_GSRNPlus = rensaRelBinaryEncoding.GSRNPlusToBinary(true, Value0_12, Value13_15, ckdeight05, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_GSRNPlus);
                         byte[] byteArr_GSRNPlus = RensaRelCommon.BitArray2Bytes(bitArray_GSRNPlus);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_GSRNPlus);
@@ -600,7 +600,7 @@ namespace BarCode
                         break;
                     case 32:
                         string ckdeight06 = "0";
-                        BitArray bitArray_GSRNPPlus = encoding.GSRNPPlusToBinary(true, Value0_12, Value13_15, ckdeight06, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_GSRNPPlus = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, Value0_12, Value13_15, ckdeight06, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_GSRNPPlus);
                         byte[] byteArr_GSRNPPlus = RensaRelCommon.BitArray2Bytes(bitArray_GSRNPPlus);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_GSRNPPlus);
@@ -609,7 +609,7 @@ namespace BarCode
                         break;
                     case 33:
                         string ckdeight07 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(Value0_12 + Value13_15).Substring(12, 1);
-                        BitArray bitArray_GDTIPlus = encoding.GDTIPlusToBinary(true, Value0_12, Value13_15, ckdeight07, EncodingIndicator.VariableLength7bitASCII, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_GDTIPlus = rensaRelBinaryEncoding.GDTIPlusToBinary(true, Value0_12, Value13_15, ckdeight07, EncodingIndicator.VariableLength7bitASCII, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_GDTIPlus);
                         byte[] byteArr_GDTIPlus = RensaRelCommon.BitArray2Bytes(bitArray_GDTIPlus);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_GDTIPlus);
@@ -617,7 +617,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                         break;
                     case 34:
-                        BitArray bitArray_CPI_var = encoding.CPI_varToBinary(Value0_12, Value13_15, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_CPI_var = rensaRelBinaryEncoding.CPI_varToBinary(Value0_12, Value13_15, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_CPI_var);
                         byte[] byteArr_CPI_var = RensaRelCommon.BitArray2Bytes(bitArray_CPI_var);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_CPI_var);
@@ -625,7 +625,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryStr;
                         break;
                     case 35:
-                        BitArray bitArray_CPIPlus = encoding.CPIPlusToBinary(true, Value0_12, EncodingIndicator.VariableLength7bitASCII, Value13_15, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_CPIPlus = rensaRelBinaryEncoding.CPIPlusToBinary(true, Value0_12, EncodingIndicator.VariableLength7bitASCII, Value13_15, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_CPIPlus);
                         byte[] byteArr_CPIPlus = RensaRelCommon.BitArray2Bytes(bitArray_CPIPlus);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_CPIPlus);
@@ -636,7 +636,7 @@ namespace BarCode
                         string ckdeight08 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(Value0_12 + Value13_15).Substring(12, 1);
                         // This encoder takes the partition as the raw combo index, not its string
                         // form.
-                        BitArray bitArray_SGCNPlus = encoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, Value0_12, Value13_15, ckdeight08, serial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_SGCNPlus = rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, Value0_12, Value13_15, ckdeight08, serial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_SGCNPlus);
                         byte[] byteArr_SGCNPlus = RensaRelCommon.BitArray2Bytes(bitArray_SGCNPlus);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_SGCNPlus);
@@ -650,7 +650,7 @@ namespace BarCode
                         // both boxes to exactly 2 characters.
                         string cnshang = crownTextBox11.Text.Substring(0, 2);
                         string cnxia = crownTextBox12.Text.Substring(0, 2);
-                        BitArray bitArray_ITIP110 = encoding.ITIP110ToBinary(Value0_12, Value13_15, partition, cnshang, cnxia, serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_ITIP110 = rensaRelBinaryEncoding.ITIP110ToBinary(Value0_12, Value13_15, partition, cnshang, cnxia, serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_ITIP110);
                         byte[] byteArr_ITIP110 = RensaRelCommon.BitArray2Bytes(bitArray_ITIP110);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_ITIP110);
@@ -661,7 +661,7 @@ namespace BarCode
                         partition = crownComboBox6.SelectedIndex.ToString();
                         string cnshang212 = crownTextBox11.Text.Substring(0, 2);
                         string cnxia212 = crownTextBox12.Text.Substring(0, 2);
-                        BitArray bitArray_ITIP212 = encoding.ITIP212ToBinary(Value0_12, Value13_15, partition, cnshang212, cnxia212, serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_ITIP212 = rensaRelBinaryEncoding.ITIP212ToBinary(Value0_12, Value13_15, partition, cnshang212, cnxia212, serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_ITIP212);
                         byte[] byteArr_ITIP212 = RensaRelCommon.BitArray2Bytes(bitArray_ITIP212);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_ITIP212);
@@ -685,7 +685,7 @@ namespace BarCode
                             // Convert.ToBoolean on the combo index gives false for 0 and true for
                             // any other index. The encoding indicator combo order must follow
                             // EncodingIndicator values.
-                            BitArray bitArray_ITIPPlus = encoding.ITIPPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), Value0_12, Value13_15, ckdeight09, partition, cnshang09, cnxia09, serial, (EncodingIndicator)crownComboBox9.SelectedIndex, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                            BitArray bitArray_ITIPPlus = rensaRelBinaryEncoding.ITIPPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), Value0_12, Value13_15, ckdeight09, partition, cnshang09, cnxia09, serial, (EncodingIndicator)crownComboBox9.SelectedIndex, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                             binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_ITIPPlus);
                             byte[] byteArr_ITIPPlus = RensaRelCommon.BitArray2Bytes(bitArray_ITIPPlus);
                             hexStr = RensaRelCommon.BitArray2HexString(bitArray_ITIPPlus);
@@ -703,7 +703,7 @@ namespace BarCode
                             // Also takes the host name typed in crownTextBox13 and its encoding
                             // from crownComboBox10. The combo order must follow
                             // HostNameEncodingIndicator.
-                            BitArray bitArray_ITIPPlusPlus = encoding.ITIPPlusPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), Value0_12, Value13_15, ckdeight09, partition, cnshang52, cnxia52, serial, (EncodingIndicator)crownComboBox9.SelectedIndex, (ITIPFilterValue)crownComboBox7.SelectedIndex, crownTextBox13.Text, (HostNameEncodingIndicator)crownComboBox10.SelectedIndex);
+                            BitArray bitArray_ITIPPlusPlus = rensaRelBinaryEncoding.ITIPPlusPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), Value0_12, Value13_15, ckdeight09, partition, cnshang52, cnxia52, serial, (EncodingIndicator)crownComboBox9.SelectedIndex, (ITIPFilterValue)crownComboBox7.SelectedIndex, crownTextBox13.Text, (HostNameEncodingIndicator)crownComboBox10.SelectedIndex);
                             binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_ITIPPlusPlus);
                             byte[] byteArr_ITIPPlusPlus = RensaRelCommon.BitArray2Bytes(bitArray_ITIPPlusPlus);
                             hexStr = RensaRelCommon.BitArray2HexString(bitArray_ITIPPlusPlus);
@@ -712,7 +712,7 @@ namespace BarCode
                         }
                         break;
                     case 40:
-                        BitArray bitArray_ADI_var = encoding.ADI_varToBinary(Value0_12, Value13_15, serial, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray bitArray_ADI_var = rensaRelBinaryEncoding.ADI_varToBinary(Value0_12, Value13_15, serial, (ADIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_ADI_var);
                         byte[] byteArr_ADI_var = RensaRelCommon.BitArray2Bytes(bitArray_ADI_var);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_ADI_var);
