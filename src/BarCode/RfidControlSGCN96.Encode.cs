@@ -616,7 +616,7 @@ namespace BarCode
                 crownTextBox3.Text = epc_uri + Environment.NewLine + tag_uri;
 
                 // One encoder instance serves whichever branch below runs.
-                RensaRelBinaryEncoding drv = new RensaRelBinaryEncoding();
+                RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
 
                 string BinaryStr = "";
                 string HexStr = "";
@@ -646,7 +646,7 @@ namespace BarCode
                 {     //EPC GID
                     BitArray ba;
                     // GID takes no filter value. Only the three field strings are passed.
-                    ba = drv.GID96ToBinary(tmpStr1, tmpStr2, tmpStr3);
+                    ba = rensaRelBinaryEncoding.GID96ToBinary(tmpStr1, tmpStr2, tmpStr3);
                     // Each branch shows the same BitArray in two forms: hex in crownTextBox9 and a
                     // 0/1 string in crownTextBox10.
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
@@ -662,7 +662,7 @@ namespace BarCode
                     // crownComboBox7 must match the enum's numeric values. An index of -1 produces
                     // an enum value with no name, and how the encoder treats it is up to the
                     // encoder.
-                    ba = drv.SGTIN96ToBinary(tmpStr1, tmpStr2, ipStr, tmpStr3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    ba = rensaRelBinaryEncoding.SGTIN96ToBinary(tmpStr1, tmpStr2, ipStr, tmpStr3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
                     HexStr = RensaRelCommon.BitArray2HexString(ba);
@@ -672,7 +672,7 @@ namespace BarCode
                 else if (crownComboBox1.SelectedIndex == 14)
                 {     //EPC SGTIN-198 1.12版加入
                     BitArray ba;
-                    ba = drv.SGTIN198ToBinary(tmpStr1, tmpStr2, ipStr, tmpStr3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    ba = rensaRelBinaryEncoding.SGTIN198ToBinary(tmpStr1, tmpStr2, ipStr, tmpStr3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
                     HexStr = RensaRelCommon.BitArray2HexString(ba);
@@ -684,7 +684,7 @@ namespace BarCode
                 {     //SSCC-96(96位)EPCg global协议1.9标准   SSCC-198(EPC V1.13:可选) 注：SSCC-198协议1.12以上支持
                     BitArray ba;
                     // SSCC-96 and SSCC-198 selections both go to the 96-bit SSCC encoder.
-                    ba = drv.SSCC96ToBinary(tmpStr1, tmpStr2, ipStr,
+                    ba = rensaRelBinaryEncoding.SSCC96ToBinary(tmpStr1, tmpStr2, ipStr,
                             tmpStr3, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
@@ -698,7 +698,7 @@ namespace BarCode
                     BitArray ba;
                     // SGLN takes no indicator digit. Its three fields go to the encoder as entered
                     // or defaulted.
-                    ba = drv.SGLN96ToBinary(tmpStr1, tmpStr2, tmpStr3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    ba = rensaRelBinaryEncoding.SGLN96ToBinary(tmpStr1, tmpStr2, tmpStr3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
                     HexStr = RensaRelCommon.BitArray2HexString(ba);
@@ -709,7 +709,7 @@ namespace BarCode
                 {     //SGLN-195(EPC 1.13版加入，V3.1.2版加入编解码，有此版本的读写器才支持)
                     BitArray ba;
                     // Same argument set as SGLN96ToBinary. Only the encoder's bit layout differs.
-                    ba = drv.SGLN195ToBinary(tmpStr1, tmpStr2, tmpStr3,
+                    ba = rensaRelBinaryEncoding.SGLN195ToBinary(tmpStr1, tmpStr2, tmpStr3,
                                 (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
@@ -721,7 +721,7 @@ namespace BarCode
                     || crownComboBox1.SelectedIndex == 9)
                 {     //GRAI-96
                     BitArray ba;
-                    ba = drv.GRAI96ToBinary(tmpStr1, tmpStr2, tmpStr3,
+                    ba = rensaRelBinaryEncoding.GRAI96ToBinary(tmpStr1, tmpStr2, tmpStr3,
                             (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
@@ -733,7 +733,7 @@ namespace BarCode
                 {     //GRAI-170 defaultIndicator全部编码1.8协议加入OK
                     BitArray ba;
                     // GRAI-170 takes the same arguments as GRAI-96.
-                    ba = drv.GRAI170ToBinary(tmpStr1, tmpStr2, tmpStr3,
+                    ba = rensaRelBinaryEncoding.GRAI170ToBinary(tmpStr1, tmpStr2, tmpStr3,
                             (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
@@ -747,7 +747,7 @@ namespace BarCode
                     BitArray ba;
                     // Indices 10 and 11 share this encoder. The serial string is passed here even
                     // though neither GIAI URI includes it.
-                    ba = drv.GIAI96ToBinary(tmpStr1, tmpStr2, tmpStr3,
+                    ba = rensaRelBinaryEncoding.GIAI96ToBinary(tmpStr1, tmpStr2, tmpStr3,
                             (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
@@ -759,7 +759,7 @@ namespace BarCode
                 {     //GIAI-202(1.8协议加入)
                     BitArray ba;
                     // GIAI-202 takes the same argument order as GIAI-96.
-                    ba = drv.GIAI202ToBinary(tmpStr1, tmpStr2, tmpStr3,
+                    ba = rensaRelBinaryEncoding.GIAI202ToBinary(tmpStr1, tmpStr2, tmpStr3,
                             (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
@@ -772,7 +772,7 @@ namespace BarCode
                     BitArray ba;
                     // GDTI-96, GDTI-113 and GDTI-174 all take the prefix, reference, serial and
                     // filter in this order.
-                    ba = drv.GDTI96ToBinary(tmpStr1, tmpStr2, tmpStr3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    ba = rensaRelBinaryEncoding.GDTI96ToBinary(tmpStr1, tmpStr2, tmpStr3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
                     HexStr = RensaRelCommon.BitArray2HexString(ba);
@@ -782,7 +782,7 @@ namespace BarCode
                 if (crownComboBox1.SelectedIndex == 19)
                 {     //GDTI-113(1.10增加)
                     BitArray ba;
-                    ba = drv.GDTI113ToBinary(tmpStr1, tmpStr2, tmpStr3,
+                    ba = rensaRelBinaryEncoding.GDTI113ToBinary(tmpStr1, tmpStr2, tmpStr3,
                             (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
@@ -793,7 +793,7 @@ namespace BarCode
                 else if (crownComboBox1.SelectedIndex == 20)
                 {     //GDTI-174(1.10 增加)
                     BitArray ba;
-                    ba = drv.GDTI174ToBinary(tmpStr1, tmpStr2, tmpStr3,
+                    ba = rensaRelBinaryEncoding.GDTI174ToBinary(tmpStr1, tmpStr2, tmpStr3,
                             (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
@@ -805,7 +805,7 @@ namespace BarCode
                 {     //GSRN-96(1.11增加)
                     BitArray ba;
                     // GSRN-96 calls the GSRN-96 encoder and GSRNP-96 the GSRNP encoder.
-                    ba = drv.GSRN96ToBinary(tmpStr1, tmpStr2, tmpStr3,
+                    ba = rensaRelBinaryEncoding.GSRN96ToBinary(tmpStr1, tmpStr2, tmpStr3,
                             (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
@@ -816,7 +816,7 @@ namespace BarCode
                 else if (crownComboBox1.SelectedIndex == 22)
                 {     //GSRNP-96
                     BitArray ba;
-                    ba = drv.GSRNPToBinary(tmpStr1, tmpStr2, tmpStr3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    ba = rensaRelBinaryEncoding.GSRNPToBinary(tmpStr1, tmpStr2, tmpStr3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
                     HexStr = RensaRelCommon.BitArray2HexString(ba);
@@ -828,7 +828,7 @@ namespace BarCode
                     BitArray ba;
                     // CPI-96 is the only fixed-length scheme here besides SGTIN and SSCC that
                     // takes the indicator text.
-                    ba = drv.CPI96ToBinary(tmpStr1, tmpStr2, ipStr,
+                    ba = rensaRelBinaryEncoding.CPI96ToBinary(tmpStr1, tmpStr2, ipStr,
                             tmpStr3, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
@@ -840,7 +840,7 @@ namespace BarCode
                 {     //SGCN-96(V1.13以上支持,V2.22增加)
                     BitArray ba;
                     // SGCN-96 takes no indicator digit here, although SGCN+ does.
-                    ba = drv.SGCN96ToBinary(tmpStr1, tmpStr2, tmpStr3,
+                    ba = rensaRelBinaryEncoding.SGCN96ToBinary(tmpStr1, tmpStr2, tmpStr3,
                             (SGCNFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
@@ -860,7 +860,7 @@ namespace BarCode
                     // The leading true and the VariableLength7bitASCII setting are passed
                     // unchanged for every "Plus" scheme that takes them. The serial goes to the
                     // encoder as 7-bit ASCII text, not as a number.
-                    ba = drv.SGTINPlusToBinary(true, tmpStr1, tmpStr2, crc13, ipStr, EncodingIndicator.VariableLength7bitASCII, tmpStr3,
+                    ba = rensaRelBinaryEncoding.SGTINPlusToBinary(true, tmpStr1, tmpStr2, crc13, ipStr, EncodingIndicator.VariableLength7bitASCII, tmpStr3,
                         (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
 
@@ -876,7 +876,7 @@ namespace BarCode
                     BitArray ba;
                     // The date type and the date value "230115" are fixed here. The encoded tag
                     // carries this date whatever the user entered.
-                    ba = drv.DSGTINPlusToBinary(true, tmpStr1, tmpStr2, crc13, ipStr,
+                    ba = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, tmpStr1, tmpStr2, crc13, ipStr,
                         EncodingIndicator.VariableLength7bitASCII, tmpStr3, DateTypeIndicator.ExpirationDate, "230115",
                         (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
@@ -891,7 +891,7 @@ namespace BarCode
                     // SSCC+ takes one joined string: the extension digit, then the prefix, then
                     // the reference. With extension "0", a 6-digit prefix and a 6-digit reference,
                     // that gives 13 characters.
-                    ba = drv.SSCCPlusToBinary(true, ipStr + tmpStr1 + tmpStr2, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    ba = rensaRelBinaryEncoding.SSCCPlusToBinary(true, ipStr + tmpStr1 + tmpStr2, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
                     HexStr = RensaRelCommon.BitArray2HexString(ba);
@@ -903,7 +903,7 @@ namespace BarCode
                     var crc13 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tmpStr1 + tmpStr2).Substring(12, 1);
 
                     BitArray ba;
-                    ba = drv.SGLNPlusToBinary(true, tmpStr1, tmpStr2, crc13, EncodingIndicator.VariableLength7bitASCII, tmpStr3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    ba = rensaRelBinaryEncoding.SGLNPlusToBinary(true, tmpStr1, tmpStr2, crc13, EncodingIndicator.VariableLength7bitASCII, tmpStr3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
                     HexStr = RensaRelCommon.BitArray2HexString(ba);
@@ -915,7 +915,7 @@ namespace BarCode
                     var crc13 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tmpStr1 + tmpStr2).Substring(12, 1);
 
                     BitArray ba;
-                    ba = drv.GRAIPlusToBinary(true, tmpStr1, tmpStr2, crc13, EncodingIndicator.VariableLength7bitASCII, tmpStr3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    ba = rensaRelBinaryEncoding.GRAIPlusToBinary(true, tmpStr1, tmpStr2, crc13, EncodingIndicator.VariableLength7bitASCII, tmpStr3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
                     HexStr = RensaRelCommon.BitArray2HexString(ba);
@@ -927,7 +927,7 @@ namespace BarCode
                     BitArray ba;
                     // GIAI+ takes the encoding indicator before the reference and serial, a
                     // different argument order from the other Plus encoders.
-                    ba = drv.GIAIPlusToBinary(true, tmpStr1, EncodingIndicator.VariableLength7bitASCII, tmpStr2, tmpStr3, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    ba = rensaRelBinaryEncoding.GIAIPlusToBinary(true, tmpStr1, EncodingIndicator.VariableLength7bitASCII, tmpStr2, tmpStr3, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
                     HexStr = RensaRelCommon.BitArray2HexString(ba);
@@ -939,7 +939,7 @@ namespace BarCode
                     var crc13 = "0";
 
                     BitArray ba;
-                    ba = drv.GSRNPlusToBinary(true, tmpStr1, tmpStr2, crc13, tmpStr3,
+                    ba = rensaRelBinaryEncoding.GSRNPlusToBinary(true, tmpStr1, tmpStr2, crc13, tmpStr3,
                         (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
@@ -952,7 +952,7 @@ namespace BarCode
                     var crc13 = "0";
 
                     BitArray ba;
-                    ba = drv.GSRNPPlusToBinary(true, tmpStr1, tmpStr2, crc13, tmpStr3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    ba = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, tmpStr1, tmpStr2, crc13, tmpStr3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
                     HexStr = RensaRelCommon.BitArray2HexString(ba);
@@ -964,7 +964,7 @@ namespace BarCode
                     var crc13 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tmpStr1 + tmpStr2).Substring(12, 1);
 
                     BitArray ba;
-                    ba = drv.GDTIPlusToBinary(true, tmpStr1, tmpStr2, crc13, EncodingIndicator.VariableLength7bitASCII, tmpStr3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    ba = rensaRelBinaryEncoding.GDTIPlusToBinary(true, tmpStr1, tmpStr2, crc13, EncodingIndicator.VariableLength7bitASCII, tmpStr3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
                     HexStr = RensaRelCommon.BitArray2HexString(ba);
@@ -975,7 +975,7 @@ namespace BarCode
                 {
                     BitArray ba;
                     // The variable-length CPI encoder takes no indicator text, unlike CPI-96.
-                    ba = drv.CPI_varToBinary(tmpStr1, tmpStr2, tmpStr3,
+                    ba = rensaRelBinaryEncoding.CPI_varToBinary(tmpStr1, tmpStr2, tmpStr3,
                             (CPIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
@@ -988,7 +988,7 @@ namespace BarCode
                     BitArray ba;
                     // CPI+ follows the GIAI+ argument order, with the encoding indicator before
                     // the reference and serial.
-                    ba = drv.CPIPlusToBinary(true, tmpStr1, EncodingIndicator.VariableLength7bitASCII, tmpStr2, tmpStr3, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    ba = rensaRelBinaryEncoding.CPIPlusToBinary(true, tmpStr1, EncodingIndicator.VariableLength7bitASCII, tmpStr2, tmpStr3, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
                     HexStr = RensaRelCommon.BitArray2HexString(ba);
@@ -1001,7 +1001,7 @@ namespace BarCode
                     BitArray ba;
                     // SGCN+ receives the indicator as the raw int index, not as the string form
                     // held in ipStr.
-                    ba = drv.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, tmpStr1, tmpStr2, crc13, tmpStr3, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    ba = rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, tmpStr1, tmpStr2, crc13, tmpStr3, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
                     HexStr = RensaRelCommon.BitArray2HexString(ba);
@@ -1013,7 +1013,7 @@ namespace BarCode
                     BitArray ba;
                     // The literal "0", "15" and "26" are passed unchanged to ITIP-110, ITIP-212
                     // and ITIP+. They do not come from the form.
-                    ba = drv.ITIP110ToBinary(tmpStr1, tmpStr2, "0", "15", "26", tmpStr3,
+                    ba = rensaRelBinaryEncoding.ITIP110ToBinary(tmpStr1, tmpStr2, "0", "15", "26", tmpStr3,
                         (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
@@ -1025,7 +1025,7 @@ namespace BarCode
                 {     //ITIP-212
                     BitArray ba;
                     // ITIP-212 takes the same arguments as ITIP-110. Only the encoder differs.
-                    ba = drv.ITIP212ToBinary(tmpStr1, tmpStr2, "0", "15", "26", tmpStr3,
+                    ba = rensaRelBinaryEncoding.ITIP212ToBinary(tmpStr1, tmpStr2, "0", "15", "26", tmpStr3,
                         (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
@@ -1041,7 +1041,7 @@ namespace BarCode
                     // ITIP+ places the encoding indicator after the serial, unlike the other Plus
                     // encoders.
                     ba =
-                        drv.ITIPPlusToBinary(true, tmpStr1, tmpStr2, crc13, "0", "15", "26", tmpStr3, EncodingIndicator.VariableLength7bitASCII,
+                        rensaRelBinaryEncoding.ITIPPlusToBinary(true, tmpStr1, tmpStr2, crc13, "0", "15", "26", tmpStr3, EncodingIndicator.VariableLength7bitASCII,
                                 (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
@@ -1056,7 +1056,7 @@ namespace BarCode
                     BitArray ba;
                     // Only the three fields and the filter reach the ADI encoder. The local crc13
                     // is not passed.
-                    ba = drv.ADI_varToBinary(tmpStr1, tmpStr2, tmpStr3,
+                    ba = rensaRelBinaryEncoding.ADI_varToBinary(tmpStr1, tmpStr2, tmpStr3,
                             (ADIFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelCommon.BitArray2Bytes(ba);
