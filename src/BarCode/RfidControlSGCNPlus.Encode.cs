@@ -417,7 +417,7 @@ namespace BarCode
                 // Both URIs are shown in crownTextBox3, one per line. For a scheme with no case in
                 // either switch, only the line break remains.
                 crownTextBox3.Text = strEPCIdentifier + Environment.NewLine + binascii;
-                RensaRelBinaryEncoding tag = new RensaRelBinaryEncoding();
+                RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
                 string writeDataBin = "";
                 string writeDataHex = "";
                 // The values below feed only the binary encoders. The URIs above were built from
@@ -451,7 +451,7 @@ namespace BarCode
                 {
                     case 1:
                         {
-                            var bits12 = tag.GID96ToBinary(prefilter, compPartRef, serialNo);
+                            var bits12 = rensaRelBinaryEncoding.GID96ToBinary(prefilter, compPartRef, serialNo);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits12);
                             RensaRelCommon.BitArray2Bytes(bits12);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits12);
@@ -464,7 +464,7 @@ namespace BarCode
                         {
                             // The combo index is cast straight to the filter enum, so the order of
                             // crownComboBox7's items must match that enum's values.
-                            var bits = tag.SGTIN96ToBinary(prefilter, compPartRef, partition, serialNo, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                            var bits = rensaRelBinaryEncoding.SGTIN96ToBinary(prefilter, compPartRef, partition, serialNo, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits);
                             RensaRelCommon.BitArray2Bytes(bits);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits);
@@ -474,7 +474,7 @@ namespace BarCode
                         }
                     case 14:
                         {
-                            var bits196 = tag.SGTIN198ToBinary(prefilter, compPartRef, partition, serialNo, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                            var bits196 = rensaRelBinaryEncoding.SGTIN198ToBinary(prefilter, compPartRef, partition, serialNo, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits196);
                             RensaRelCommon.BitArray2Bytes(bits196);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits196);
@@ -486,7 +486,7 @@ namespace BarCode
                     // entry the user picked.
                     case 4:
                         {
-                            var bits198 = tag.SSCC96ToBinary(prefilter, compPartRef, partition, serialNo, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                            var bits198 = rensaRelBinaryEncoding.SSCC96ToBinary(prefilter, compPartRef, partition, serialNo, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits198);
                             RensaRelCommon.BitArray2Bytes(bits198);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits198);
@@ -496,7 +496,7 @@ namespace BarCode
                         }
                     case 5:
                         {
-                            var bits197 = tag.SSCC96ToBinary(prefilter, compPartRef, partition, serialNo, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                            var bits197 = rensaRelBinaryEncoding.SSCC96ToBinary(prefilter, compPartRef, partition, serialNo, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits197);
                             RensaRelCommon.BitArray2Bytes(bits197);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits197);
@@ -508,7 +508,7 @@ namespace BarCode
                     case 6:
                     case 7:
                         {
-                            var bits199 = tag.SGLN96ToBinary(prefilter, compPartRef, serialNo, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                            var bits199 = rensaRelBinaryEncoding.SGLN96ToBinary(prefilter, compPartRef, serialNo, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits199);
                             RensaRelCommon.BitArray2Bytes(bits199);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits199);
@@ -518,7 +518,7 @@ namespace BarCode
                         }
                     case 15:
                         {
-                            var bits2 = tag.SGLN195ToBinary(prefilter, compPartRef, serialNo, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                            var bits2 = rensaRelBinaryEncoding.SGLN195ToBinary(prefilter, compPartRef, serialNo, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits2);
                             RensaRelCommon.BitArray2Bytes(bits2);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits2);
@@ -529,7 +529,7 @@ namespace BarCode
                     case 8:
                     case 9:
                         {
-                            var bits3 = tag.GRAI96ToBinary(prefilter, compPartRef, serialNo, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                            var bits3 = rensaRelBinaryEncoding.GRAI96ToBinary(prefilter, compPartRef, serialNo, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits3);
                             RensaRelCommon.BitArray2Bytes(bits3);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits3);
@@ -539,7 +539,7 @@ namespace BarCode
                         }
                     case 16:
                         {
-                            var bits4 = tag.GRAI170ToBinary(prefilter, compPartRef, serialNo, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                            var bits4 = rensaRelBinaryEncoding.GRAI170ToBinary(prefilter, compPartRef, serialNo, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits4);
                             RensaRelCommon.BitArray2Bytes(bits4);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits4);
@@ -550,7 +550,7 @@ namespace BarCode
                     case 10:
                     case 11:
                         {
-                            var bits5 = tag.GIAI96ToBinary(prefilter, compPartRef, serialNo, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                            var bits5 = rensaRelBinaryEncoding.GIAI96ToBinary(prefilter, compPartRef, serialNo, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits5);
                             RensaRelCommon.BitArray2Bytes(bits5);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits5);
@@ -560,7 +560,7 @@ namespace BarCode
                         }
                     case 17:
                         {
-                            var bits6 = tag.GIAI202ToBinary(prefilter, compPartRef, serialNo, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                            var bits6 = rensaRelBinaryEncoding.GIAI202ToBinary(prefilter, compPartRef, serialNo, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits6);
                             RensaRelCommon.BitArray2Bytes(bits6);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits6);
@@ -570,7 +570,7 @@ namespace BarCode
                         }
                     case 18:
                         {
-                            var bits8 = tag.GDTI96ToBinary(prefilter, compPartRef, serialNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                            var bits8 = rensaRelBinaryEncoding.GDTI96ToBinary(prefilter, compPartRef, serialNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits8);
                             RensaRelCommon.BitArray2Bytes(bits8);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits8);
@@ -580,7 +580,7 @@ namespace BarCode
                         }
                     case 19:
                         {
-                            var bits9 = tag.GDTI113ToBinary(prefilter, compPartRef, serialNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                            var bits9 = rensaRelBinaryEncoding.GDTI113ToBinary(prefilter, compPartRef, serialNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits9);
                             RensaRelCommon.BitArray2Bytes(bits9);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits9);
@@ -590,7 +590,7 @@ namespace BarCode
                         }
                     case 20:
                         {
-                            var bits7 = tag.GDTI174ToBinary(prefilter, compPartRef, serialNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                            var bits7 = rensaRelBinaryEncoding.GDTI174ToBinary(prefilter, compPartRef, serialNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits7);
                             RensaRelCommon.BitArray2Bytes(bits7);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits7);
@@ -601,7 +601,7 @@ namespace BarCode
                     // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
                     case 21:
                         {
-                            var bits10 = tag.GSRN96ToBinary(prefilter, compPartRef, serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            var bits10 = rensaRelBinaryEncoding.GSRN96ToBinary(prefilter, compPartRef, serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits10);
                             RensaRelCommon.BitArray2Bytes(bits10);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits10);
@@ -611,7 +611,7 @@ namespace BarCode
                         }
                     case 22:
                         {
-                            var bits11 = tag.GSRNPToBinary(prefilter, compPartRef, serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            var bits11 = rensaRelBinaryEncoding.GSRNPToBinary(prefilter, compPartRef, serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits11);
                             RensaRelCommon.BitArray2Bytes(bits11);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits11);
@@ -621,7 +621,7 @@ namespace BarCode
                         }
                     case 23:
                         {
-                            var bits13 = tag.CPI96ToBinary(prefilter, compPartRef, partition, serialNo, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                            var bits13 = rensaRelBinaryEncoding.CPI96ToBinary(prefilter, compPartRef, partition, serialNo, (CPIFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits13);
                             RensaRelCommon.BitArray2Bytes(bits13);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits13);
@@ -631,7 +631,7 @@ namespace BarCode
                         }
                     case 24:
                         {
-                            var bits14 = tag.SGCN96ToBinary(prefilter, compPartRef, serialNo, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                            var bits14 = rensaRelBinaryEncoding.SGCN96ToBinary(prefilter, compPartRef, serialNo, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits14);
                             RensaRelCommon.BitArray2Bytes(bits14);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits14);
@@ -651,7 +651,7 @@ namespace BarCode
                             // crownComboBox11 item other than the first sets the flag. The
                             // encoding indicator is also a straight cast of a combo index, here
                             // crownComboBox9.
-                            var bits15 = tag.SGTINPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), prefilter, compPartRef, checkDigit, partition, (EncodingIndicator)crownComboBox9.SelectedIndex, serialNo, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                            var bits15 = rensaRelBinaryEncoding.SGTINPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), prefilter, compPartRef, checkDigit, partition, (EncodingIndicator)crownComboBox9.SelectedIndex, serialNo, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits15);
                             RensaRelCommon.BitArray2Bytes(bits15);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits15);
@@ -665,7 +665,7 @@ namespace BarCode
                             checkDigit = checkDigit.Substring(12, 1);
                             // The date-type indicator, the literal "230115" value and the encoding
                             // indicator are fixed here and do not come from the form.
-                            var bits199999 = tag.DSGTINPlusToBinary(true, prefilter, compPartRef, checkDigit, partition,
+                            var bits199999 = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, prefilter, compPartRef, checkDigit, partition,
                                 EncodingIndicator.VariableLength7bitASCII, serialNo, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits199999);
                             RensaRelCommon.BitArray2Bytes(bits199999);
@@ -679,7 +679,7 @@ namespace BarCode
                             // Partition, prefix and reference are concatenated into a single digit
                             // string. For example, "5" + "0614141" + "12345" gives
                             // "5061414112345".
-                            var bits16 = tag.SSCCPlusToBinary(true, partition + prefilter + compPartRef, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                            var bits16 = rensaRelBinaryEncoding.SSCCPlusToBinary(true, partition + prefilter + compPartRef, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits16);
                             RensaRelCommon.BitArray2Bytes(bits16);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits16);
@@ -693,7 +693,7 @@ namespace BarCode
                             // Only character index 12 of the helper result is kept as the check
                             // digit, as in the other check-digit branches.
                             checkDigit = checkDigit.Substring(12, 1);
-                            var bits17 = tag.SGLNPlusToBinary(true, prefilter, compPartRef, checkDigit, EncodingIndicator.VariableLength7bitASCII, serialNo, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                            var bits17 = rensaRelBinaryEncoding.SGLNPlusToBinary(true, prefilter, compPartRef, checkDigit, EncodingIndicator.VariableLength7bitASCII, serialNo, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits17);
                             RensaRelCommon.BitArray2Bytes(bits17);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits17);
@@ -704,7 +704,7 @@ namespace BarCode
                     case 29:
                         {
                             string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(prefilter + compPartRef).Substring(12, 1);
-                            var bits18 = tag.GRAIPlusToBinary(true, prefilter, compPartRef, checkDigit, EncodingIndicator.VariableLength7bitASCII, serialNo, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                            var bits18 = rensaRelBinaryEncoding.GRAIPlusToBinary(true, prefilter, compPartRef, checkDigit, EncodingIndicator.VariableLength7bitASCII, serialNo, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits18);
                             RensaRelCommon.BitArray2Bytes(bits18);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits18);
@@ -716,7 +716,7 @@ namespace BarCode
                         {
                             // For this encoder the encoding indicator comes before the reference
                             // argument, unlike the GRAI+ and GDTI+ calls.
-                            var bits19 = tag.GIAIPlusToBinary(true, prefilter, EncodingIndicator.VariableLength7bitASCII, compPartRef, serialNo, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                            var bits19 = rensaRelBinaryEncoding.GIAIPlusToBinary(true, prefilter, EncodingIndicator.VariableLength7bitASCII, compPartRef, serialNo, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits19);
                             RensaRelCommon.BitArray2Bytes(bits19);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits19);
@@ -727,7 +727,7 @@ namespace BarCode
                     case 31:
                         {
                             string checkDigit = "0";
-                            var bits20 = tag.GSRNPlusToBinary(true, prefilter, compPartRef, checkDigit, serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            var bits20 = rensaRelBinaryEncoding.GSRNPlusToBinary(true, prefilter, compPartRef, checkDigit, serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits20);
                             RensaRelCommon.BitArray2Bytes(bits20);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits20);
@@ -738,7 +738,7 @@ namespace BarCode
                     case 32:
                         {
                             string checkDigit = "0";
-                            var bits21 = tag.GSRNPPlusToBinary(true, prefilter, compPartRef, checkDigit, serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            var bits21 = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, prefilter, compPartRef, checkDigit, serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits21);
                             RensaRelCommon.BitArray2Bytes(bits21);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits21);
@@ -749,7 +749,7 @@ namespace BarCode
                     case 33:
                         {
                             string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(prefilter + compPartRef).Substring(12, 1);
-                            var bits22 = tag.GDTIPlusToBinary(true, prefilter, compPartRef, checkDigit, EncodingIndicator.VariableLength7bitASCII, serialNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                            var bits22 = rensaRelBinaryEncoding.GDTIPlusToBinary(true, prefilter, compPartRef, checkDigit, EncodingIndicator.VariableLength7bitASCII, serialNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits22);
                             RensaRelCommon.BitArray2Bytes(bits22);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits22);
@@ -759,7 +759,7 @@ namespace BarCode
                         }
                     case 34:
                         {
-                            var bits23 = tag.CPI_varToBinary(prefilter, compPartRef, serialNo, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                            var bits23 = rensaRelBinaryEncoding.CPI_varToBinary(prefilter, compPartRef, serialNo, (CPIFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits23);
                             RensaRelCommon.BitArray2Bytes(bits23);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits23);
@@ -769,7 +769,7 @@ namespace BarCode
                         }
                     case 35:
                         {
-                            var bits24 = tag.CPIPlusToBinary(true, prefilter, EncodingIndicator.VariableLength7bitASCII, compPartRef, serialNo, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                            var bits24 = rensaRelBinaryEncoding.CPIPlusToBinary(true, prefilter, EncodingIndicator.VariableLength7bitASCII, compPartRef, serialNo, (CPIFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits24);
                             RensaRelCommon.BitArray2Bytes(bits24);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits24);
@@ -790,7 +790,7 @@ namespace BarCode
                                 // The partition goes in as the integer combo index, not the text
                                 // form used by the other encoders. The check digit is also shown
                                 // in crownTextBox11, which only the 36 and 51 paths update.
-                                var bits25 = tag.SGCNPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), crownComboBox6.SelectedIndex, prefilter, compPartRef, checkDigit, serialNo, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                                var bits25 = rensaRelBinaryEncoding.SGCNPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), crownComboBox6.SelectedIndex, prefilter, compPartRef, checkDigit, serialNo, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                                 writeDataBin = RensaRelCommon.BitArray2BinaryString(bits25);
                                 RensaRelCommon.BitArray2Bytes(bits25);
                                 writeDataHex = RensaRelCommon.BitArray2HexString(bits25);
@@ -806,7 +806,7 @@ namespace BarCode
                                 // Adds the host name from crownTextBox12 and its encoding
                                 // indicator, a straight cast of crownComboBox10's index, to the
                                 // arguments of the index 36 call.
-                                var bits25 = tag.SGCNPlusPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), crownComboBox6.SelectedIndex, prefilter, compPartRef, checkDigit, serialNo, (SGCNFilterValue)crownComboBox7.SelectedIndex,crownTextBox12.Text, (HostNameEncodingIndicator)crownComboBox10.SelectedIndex);
+                                var bits25 = rensaRelBinaryEncoding.SGCNPlusPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), crownComboBox6.SelectedIndex, prefilter, compPartRef, checkDigit, serialNo, (SGCNFilterValue)crownComboBox7.SelectedIndex,crownTextBox12.Text, (HostNameEncodingIndicator)crownComboBox10.SelectedIndex);
                                 writeDataBin = RensaRelCommon.BitArray2BinaryString(bits25);
                                 RensaRelCommon.BitArray2Bytes(bits25);
                                 writeDataHex = RensaRelCommon.BitArray2HexString(bits25);
@@ -821,7 +821,7 @@ namespace BarCode
                         {
                             // The three literals "0", "15" and "26" are fixed arguments, the same
                             // in both ITIP encoders and in ITIP+.
-                            var bits26 = tag.ITIP110ToBinary(prefilter, compPartRef, "0", "15", "26", serialNo, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                            var bits26 = rensaRelBinaryEncoding.ITIP110ToBinary(prefilter, compPartRef, "0", "15", "26", serialNo, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits26);
                             RensaRelCommon.BitArray2Bytes(bits26);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits26);
@@ -831,7 +831,7 @@ namespace BarCode
                         }
                     case 38:
                         {
-                            var bits27 = tag.ITIP212ToBinary(prefilter, compPartRef, "0", "15", "26", serialNo, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                            var bits27 = rensaRelBinaryEncoding.ITIP212ToBinary(prefilter, compPartRef, "0", "15", "26", serialNo, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits27);
                             RensaRelCommon.BitArray2Bytes(bits27);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits27);
@@ -842,7 +842,7 @@ namespace BarCode
                     case 39:
                         {
                             string checkDigit = "0";
-                            var bits28 = tag.ITIPPlusToBinary(true, prefilter, compPartRef, checkDigit, "0", "15", "26", serialNo, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                            var bits28 = rensaRelBinaryEncoding.ITIPPlusToBinary(true, prefilter, compPartRef, checkDigit, "0", "15", "26", serialNo, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits28);
                             RensaRelCommon.BitArray2Bytes(bits28);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits28);
@@ -852,7 +852,7 @@ namespace BarCode
                         }
                     case 40:
                         {
-                            var bits29 = tag.ADI_varToBinary(prefilter, compPartRef, serialNo, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                            var bits29 = rensaRelBinaryEncoding.ADI_varToBinary(prefilter, compPartRef, serialNo, (ADIFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(bits29);
                             RensaRelCommon.BitArray2Bytes(bits29);
                             writeDataHex = RensaRelCommon.BitArray2HexString(bits29);
