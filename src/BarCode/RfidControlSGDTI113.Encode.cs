@@ -364,7 +364,7 @@ namespace BarCode
                 // This replaces the account text read at line 64. The identity URI goes on the
                 // first line and the tag URI on the second, and either may be empty.
                 crownTextBox3.Text = EPCUri + Environment.NewLine + TAGUri;
-                RensaRelBinaryEncoding gs1Url = new RensaRelBinaryEncoding();
+                RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
                 string binaryOut = "";
                 string hexOut = "";
                 string tmp_val1 = crownTextBox4.Text;
@@ -394,7 +394,7 @@ namespace BarCode
                 switch (crownComboBox1.SelectedIndex)
                 {
                     case 1:
-                        var gid96ba = gs1Url.GID96ToBinary(tmp_val1, tmp_val2, tmp_val3);
+                        var gid96ba = rensaRelBinaryEncoding.GID96ToBinary(tmp_val1, tmp_val2, tmp_val3);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(gid96ba);
                         RensaRelCommon.BitArray2Bytes(gid96ba);
                         hexOut = RensaRelCommon.BitArray2HexString(gid96ba);
@@ -405,7 +405,7 @@ namespace BarCode
                         // The crownComboBox7 index is cast straight to the filter enum. A C# enum
                         // cast does not check the range, so the list order must match the enum
                         // values.
-                        var sgtin96ba = gs1Url.SGTIN96ToBinary(tmp_val1, tmp_val2, tmp_val4, tmp_val3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        var sgtin96ba = rensaRelBinaryEncoding.SGTIN96ToBinary(tmp_val1, tmp_val2, tmp_val4, tmp_val3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(sgtin96ba);
                         RensaRelCommon.BitArray2Bytes(sgtin96ba);
                         hexOut = RensaRelCommon.BitArray2HexString(sgtin96ba);
@@ -413,7 +413,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 3:
-                        var sgtin96ba2 = gs1Url.SGTIN96ToBinary(tmp_val1, tmp_val2, tmp_val4, tmp_val3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        var sgtin96ba2 = rensaRelBinaryEncoding.SGTIN96ToBinary(tmp_val1, tmp_val2, tmp_val4, tmp_val3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(sgtin96ba2);
                         RensaRelCommon.BitArray2Bytes(sgtin96ba2);
                         hexOut = RensaRelCommon.BitArray2HexString(sgtin96ba2);
@@ -421,7 +421,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 14:
-                        var sgtin198ba = gs1Url.SGTIN198ToBinary(tmp_val1, tmp_val2, tmp_val4, tmp_val3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        var sgtin198ba = rensaRelBinaryEncoding.SGTIN198ToBinary(tmp_val1, tmp_val2, tmp_val4, tmp_val3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(sgtin198ba);
                         RensaRelCommon.BitArray2Bytes(sgtin198ba);
                         hexOut = RensaRelCommon.BitArray2HexString(sgtin198ba);
@@ -429,7 +429,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 4:
-                        var sscc96ba = gs1Url.SSCC96ToBinary(tmp_val1, tmp_val2, tmp_val4, tmp_val3, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        var sscc96ba = rensaRelBinaryEncoding.SSCC96ToBinary(tmp_val1, tmp_val2, tmp_val4, tmp_val3, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(sscc96ba);
                         RensaRelCommon.BitArray2Bytes(sscc96ba);
                         hexOut = RensaRelCommon.BitArray2HexString(sscc96ba);
@@ -437,7 +437,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 5:
-                        var sscc96ba2 = gs1Url.SSCC96ToBinary(tmp_val1, tmp_val2, tmp_val4, tmp_val3, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        var sscc96ba2 = rensaRelBinaryEncoding.SSCC96ToBinary(tmp_val1, tmp_val2, tmp_val4, tmp_val3, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(sscc96ba2);
                         RensaRelCommon.BitArray2Bytes(sscc96ba2);
                         hexOut = RensaRelCommon.BitArray2HexString(sscc96ba2);
@@ -445,7 +445,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 6:
-                        var sgln96ba = gs1Url.SGLN96ToBinary( tmp_val1, tmp_val2, tmp_val3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        var sgln96ba = rensaRelBinaryEncoding.SGLN96ToBinary( tmp_val1, tmp_val2, tmp_val3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(sgln96ba);
                         RensaRelCommon.BitArray2Bytes(sgln96ba);
                         hexOut = RensaRelCommon.BitArray2HexString(sgln96ba);
@@ -453,7 +453,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 7:
-                        var sgln96ba2 = gs1Url.SGLN96ToBinary(tmp_val1, tmp_val2, tmp_val3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        var sgln96ba2 = rensaRelBinaryEncoding.SGLN96ToBinary(tmp_val1, tmp_val2, tmp_val3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(sgln96ba2);
                         RensaRelCommon.BitArray2Bytes(sgln96ba2);
                         hexOut = RensaRelCommon.BitArray2HexString(sgln96ba2);
@@ -461,7 +461,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 15:
-                        var sgln195ba = gs1Url.SGLN195ToBinary(tmp_val1, tmp_val2, tmp_val3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        var sgln195ba = rensaRelBinaryEncoding.SGLN195ToBinary(tmp_val1, tmp_val2, tmp_val3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(sgln195ba);
                         RensaRelCommon.BitArray2Bytes(sgln195ba);
                         hexOut = RensaRelCommon.BitArray2HexString(sgln195ba);
@@ -469,7 +469,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 8:
-                        var gri96ba = gs1Url.GRAI96ToBinary(tmp_val1, tmp_val2, tmp_val3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        var gri96ba = rensaRelBinaryEncoding.GRAI96ToBinary(tmp_val1, tmp_val2, tmp_val3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(gri96ba);
                         RensaRelCommon.BitArray2Bytes(gri96ba);
                         hexOut = RensaRelCommon.BitArray2HexString(gri96ba);
@@ -477,7 +477,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 9:
-                        var gri96ba2 = gs1Url.GRAI96ToBinary(tmp_val1, tmp_val2, tmp_val3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        var gri96ba2 = rensaRelBinaryEncoding.GRAI96ToBinary(tmp_val1, tmp_val2, tmp_val3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(gri96ba2);
                         RensaRelCommon.BitArray2Bytes(gri96ba2);
                         hexOut = RensaRelCommon.BitArray2HexString(gri96ba2);
@@ -485,7 +485,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 16:
-                        var grai170ba = gs1Url.GRAI170ToBinary(tmp_val1, tmp_val2, tmp_val3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        var grai170ba = rensaRelBinaryEncoding.GRAI170ToBinary(tmp_val1, tmp_val2, tmp_val3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(grai170ba);
                         RensaRelCommon.BitArray2Bytes(grai170ba);
                         hexOut = RensaRelCommon.BitArray2HexString(grai170ba);
@@ -493,7 +493,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 10:
-                        var giai96ba = gs1Url.GIAI96ToBinary(tmp_val1, tmp_val2, tmp_val3, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        var giai96ba = rensaRelBinaryEncoding.GIAI96ToBinary(tmp_val1, tmp_val2, tmp_val3, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(giai96ba);
                         RensaRelCommon.BitArray2Bytes(giai96ba);
                         hexOut = RensaRelCommon.BitArray2HexString(giai96ba);
@@ -501,7 +501,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 11:
-                        var giai96ba2 = gs1Url.GIAI96ToBinary(tmp_val1, tmp_val2, tmp_val3, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        var giai96ba2 = rensaRelBinaryEncoding.GIAI96ToBinary(tmp_val1, tmp_val2, tmp_val3, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(giai96ba2);
                         RensaRelCommon.BitArray2Bytes(giai96ba2);
                         hexOut = RensaRelCommon.BitArray2HexString(giai96ba2);
@@ -509,7 +509,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 17:
-                        var giai202ba = gs1Url.GIAI202ToBinary(tmp_val1, tmp_val2, tmp_val3, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        var giai202ba = rensaRelBinaryEncoding.GIAI202ToBinary(tmp_val1, tmp_val2, tmp_val3, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(giai202ba);
                         RensaRelCommon.BitArray2Bytes(giai202ba);
                         hexOut = RensaRelCommon.BitArray2HexString(giai202ba);
@@ -517,7 +517,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 18:
-                        var gdti96ba = gs1Url.GDTI96ToBinary(tmp_val1, tmp_val2, tmp_val3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        var gdti96ba = rensaRelBinaryEncoding.GDTI96ToBinary(tmp_val1, tmp_val2, tmp_val3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(gdti96ba);
                         RensaRelCommon.BitArray2Bytes(gdti96ba);
                         hexOut = RensaRelCommon.BitArray2HexString(gdti96ba);
@@ -525,7 +525,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 19:
-                        var gdti113ba = gs1Url.GDTI113ToBinary(tmp_val1, tmp_val2, tmp_val3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        var gdti113ba = rensaRelBinaryEncoding.GDTI113ToBinary(tmp_val1, tmp_val2, tmp_val3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(gdti113ba);
                         RensaRelCommon.BitArray2Bytes(gdti113ba);
                         hexOut = RensaRelCommon.BitArray2HexString(gdti113ba);
@@ -533,7 +533,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 20:
-                        var gdti174ba = gs1Url.GDTI174ToBinary(tmp_val1, tmp_val2, tmp_val3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        var gdti174ba = rensaRelBinaryEncoding.GDTI174ToBinary(tmp_val1, tmp_val2, tmp_val3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(gdti174ba);
                         RensaRelCommon.BitArray2Bytes(gdti174ba);
                         hexOut = RensaRelCommon.BitArray2HexString(gdti174ba);
@@ -541,7 +541,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 21:
-                        var gsrn96ba = gs1Url.GSRN96ToBinary(tmp_val1, tmp_val2, tmp_val3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        var gsrn96ba = rensaRelBinaryEncoding.GSRN96ToBinary(tmp_val1, tmp_val2, tmp_val3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(gsrn96ba);
                         RensaRelCommon.BitArray2Bytes(gsrn96ba);
                         hexOut = RensaRelCommon.BitArray2HexString(gsrn96ba);
@@ -549,7 +549,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 22:
-                        var gsrnp96ba = gs1Url.GSRNPToBinary(tmp_val1, tmp_val2, tmp_val3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        var gsrnp96ba = rensaRelBinaryEncoding.GSRNPToBinary(tmp_val1, tmp_val2, tmp_val3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(gsrnp96ba);
                         RensaRelCommon.BitArray2Bytes(gsrnp96ba);
                         hexOut = RensaRelCommon.BitArray2HexString(gsrnp96ba);
@@ -559,7 +559,7 @@ namespace BarCode
                     case 23:
                         // CPI is the only 96-bit scheme here, apart from SGTIN and SSCC, that also
                         // takes the crownComboBox6 index as text.
-                        var cpi96ba = gs1Url.CPI96ToBinary(tmp_val1, tmp_val2, tmp_val4, tmp_val3, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                        var cpi96ba = rensaRelBinaryEncoding.CPI96ToBinary(tmp_val1, tmp_val2, tmp_val4, tmp_val3, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(cpi96ba);
                         RensaRelCommon.BitArray2Bytes(cpi96ba);
                         hexOut = RensaRelCommon.BitArray2HexString(cpi96ba);
@@ -567,7 +567,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 24:
-                        var sgcn96ba = gs1Url.SGCN96ToBinary(tmp_val1, tmp_val2, tmp_val3, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                        var sgcn96ba = rensaRelBinaryEncoding.SGCN96ToBinary(tmp_val1, tmp_val2, tmp_val3, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(sgcn96ba);
                         RensaRelCommon.BitArray2Bytes(sgcn96ba);
                         hexOut = RensaRelCommon.BitArray2HexString(sgcn96ba);
@@ -580,7 +580,7 @@ namespace BarCode
                         // characters, Substring throws. The outer catch then reports bad input
                         // after the credit has already been spent.
                         pcheck8 = pcheck8.Substring(12,1);
-                        var sgtinplus09ba = gs1Url.SGTINPlusToBinary(true, tmp_val1, tmp_val2, pcheck8, tmp_val4, EncodingIndicator.VariableLength7bitASCII, tmp_val3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        var sgtinplus09ba = rensaRelBinaryEncoding.SGTINPlusToBinary(true, tmp_val1, tmp_val2, pcheck8, tmp_val4, EncodingIndicator.VariableLength7bitASCII, tmp_val3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(sgtinplus09ba);
                         RensaRelCommon.BitArray2Bytes(sgtinplus09ba);
                         hexOut = RensaRelCommon.BitArray2HexString(sgtinplus09ba);
@@ -592,7 +592,7 @@ namespace BarCode
                         pcheck9 = pcheck9.Substring(12, 1);
                         // The date argument is the fixed literal "230115" for every call, not a
                         // value taken from the form.
-                        var sgtinplus20ba = gs1Url.DSGTINPlusToBinary(true, tmp_val1, tmp_val2, pcheck9, tmp_val4, EncodingIndicator.VariableLength7bitASCII, tmp_val3, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        var sgtinplus20ba = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, tmp_val1, tmp_val2, pcheck9, tmp_val4, EncodingIndicator.VariableLength7bitASCII, tmp_val3, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(sgtinplus20ba);
                         RensaRelCommon.BitArray2Bytes(sgtinplus20ba);
                         hexOut = RensaRelCommon.BitArray2HexString(sgtinplus20ba);
@@ -602,7 +602,7 @@ namespace BarCode
                     case 27:
                         // Here the int sel_id is concatenated with strings, so its decimal text
                         // leads. Example: 3, "6901234" and "56789" give "3690123456789".
-                        var sscc00plusba = gs1Url.SSCCPlusToBinary(true, sel_id + tmp_val1 + tmp_val2, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        var sscc00plusba = rensaRelBinaryEncoding.SSCCPlusToBinary(true, sel_id + tmp_val1 + tmp_val2, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(sscc00plusba);
                         RensaRelCommon.BitArray2Bytes(sscc00plusba);
                         hexOut = RensaRelCommon.BitArray2HexString(sscc00plusba);
@@ -611,7 +611,7 @@ namespace BarCode
                         break;
                     case 28:
                         string plocationret = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tmp_val1 + tmp_val2).Substring(12, 1);
-                        var sglnplusba = gs1Url.SGLNPlusToBinary(true, tmp_val1, tmp_val2, plocationret, EncodingIndicator.VariableLength7bitASCII, tmp_val3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        var sglnplusba = rensaRelBinaryEncoding.SGLNPlusToBinary(true, tmp_val1, tmp_val2, plocationret, EncodingIndicator.VariableLength7bitASCII, tmp_val3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(sglnplusba);
                         RensaRelCommon.BitArray2Bytes(sglnplusba);
                         hexOut = RensaRelCommon.BitArray2HexString(sglnplusba);
@@ -620,7 +620,7 @@ namespace BarCode
                         break;
                     case 29:
                         string serialretexp = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tmp_val1 + tmp_val2).Substring(12, 1);
-                        var graiplusba = gs1Url.GRAIPlusToBinary(true, tmp_val1, tmp_val2, serialretexp, EncodingIndicator.VariableLength7bitASCII, tmp_val3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        var graiplusba = rensaRelBinaryEncoding.GRAIPlusToBinary(true, tmp_val1, tmp_val2, serialretexp, EncodingIndicator.VariableLength7bitASCII, tmp_val3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(graiplusba);
                         RensaRelCommon.BitArray2Bytes(graiplusba);
                         hexOut = RensaRelCommon.BitArray2HexString(graiplusba);
@@ -628,7 +628,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 30:
-                        var giaiplusba = gs1Url.GIAIPlusToBinary(true, tmp_val1, EncodingIndicator.VariableLength7bitASCII, tmp_val2, tmp_val3, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        var giaiplusba = rensaRelBinaryEncoding.GIAIPlusToBinary(true, tmp_val1, EncodingIndicator.VariableLength7bitASCII, tmp_val2, tmp_val3, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(giaiplusba);
                         RensaRelCommon.BitArray2Bytes(giaiplusba);
                         hexOut = RensaRelCommon.BitArray2HexString(giaiplusba);
@@ -638,7 +638,7 @@ namespace BarCode
                     case 31:
                         string irand32ret = "0";
                         // The literal "0" is passed, not a value taken from the form.
-                        var gsrnplusba = gs1Url.GSRNPlusToBinary(true, tmp_val1, tmp_val2, irand32ret, tmp_val3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        var gsrnplusba = rensaRelBinaryEncoding.GSRNPlusToBinary(true, tmp_val1, tmp_val2, irand32ret, tmp_val3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(gsrnplusba);
                         RensaRelCommon.BitArray2Bytes(gsrnplusba);
                         hexOut = RensaRelCommon.BitArray2HexString(gsrnplusba);
@@ -647,7 +647,7 @@ namespace BarCode
                         break;
                     case 32:
                         string irand32retp = "0";
-                        var gsrnpplusba = gs1Url.GSRNPPlusToBinary(true, tmp_val1, tmp_val2, irand32retp, tmp_val3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        var gsrnpplusba = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, tmp_val1, tmp_val2, irand32retp, tmp_val3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(gsrnpplusba);
                         RensaRelCommon.BitArray2Bytes(gsrnpplusba);
                         hexOut = RensaRelCommon.BitArray2HexString(gsrnpplusba);
@@ -656,7 +656,7 @@ namespace BarCode
                         break;
                     case 33:
                         string irand32retv96 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tmp_val1 + tmp_val2).Substring(12, 1);
-                        var gdtiplusba = gs1Url.GDTIPlusToBinary(true, tmp_val1, tmp_val2, irand32retv96, EncodingIndicator.VariableLength7bitASCII, tmp_val3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        var gdtiplusba = rensaRelBinaryEncoding.GDTIPlusToBinary(true, tmp_val1, tmp_val2, irand32retv96, EncodingIndicator.VariableLength7bitASCII, tmp_val3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(gdtiplusba);
                         RensaRelCommon.BitArray2Bytes(gdtiplusba);
                         hexOut = RensaRelCommon.BitArray2HexString(gdtiplusba);
@@ -664,7 +664,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 34:
-                        var cpi_varba = gs1Url.CPI_varToBinary(tmp_val1, tmp_val2, tmp_val3, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                        var cpi_varba = rensaRelBinaryEncoding.CPI_varToBinary(tmp_val1, tmp_val2, tmp_val3, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(cpi_varba);
                         RensaRelCommon.BitArray2Bytes(cpi_varba);
                         hexOut = RensaRelCommon.BitArray2HexString(cpi_varba);
@@ -672,7 +672,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 35:
-                        var cpiplusba = gs1Url.CPIPlusToBinary(true, tmp_val1, EncodingIndicator.VariableLength7bitASCII, tmp_val2, tmp_val3, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                        var cpiplusba = rensaRelBinaryEncoding.CPIPlusToBinary(true, tmp_val1, EncodingIndicator.VariableLength7bitASCII, tmp_val2, tmp_val3, (CPIFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(cpiplusba);
                         RensaRelCommon.BitArray2Bytes(cpiplusba);
                         hexOut = RensaRelCommon.BitArray2HexString(cpiplusba);
@@ -683,7 +683,7 @@ namespace BarCode
                         string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(tmp_val1 + tmp_val2).Substring(12, 1);
                         // This call takes the crownComboBox6 index as an int, where the other
                         // calls take it as the string tmp_val4.
-                        var sgcnplusba = gs1Url.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, tmp_val1, tmp_val2, checkDigit, tmp_val3, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                        var sgcnplusba = rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, tmp_val1, tmp_val2, checkDigit, tmp_val3, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(sgcnplusba);
                         RensaRelCommon.BitArray2Bytes(sgcnplusba);
                         hexOut = RensaRelCommon.BitArray2HexString(sgcnplusba);
@@ -693,7 +693,7 @@ namespace BarCode
                     case 37:
                         // The three middle arguments are the fixed literals "0", "15" and "26" on
                         // every call. Cases 38 and 39 pass the same values.
-                        var itip110 = gs1Url.ITIP110ToBinary(tmp_val1, tmp_val2, "0", "15" , "26", tmp_val3, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        var itip110 = rensaRelBinaryEncoding.ITIP110ToBinary(tmp_val1, tmp_val2, "0", "15" , "26", tmp_val3, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(itip110);
                         RensaRelCommon.BitArray2Bytes(itip110);
                         hexOut = RensaRelCommon.BitArray2HexString(itip110);
@@ -701,7 +701,7 @@ namespace BarCode
                         crownTextBox10.Text = binaryOut;
                         break;
                     case 38:
-                        var itip212 = gs1Url.ITIP212ToBinary(tmp_val1, tmp_val2, "0", "15", "26", tmp_val3, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        var itip212 = rensaRelBinaryEncoding.ITIP212ToBinary(tmp_val1, tmp_val2, "0", "15", "26", tmp_val3, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(itip212);
                         RensaRelCommon.BitArray2Bytes(itip212);
                         hexOut = RensaRelCommon.BitArray2HexString(itip212);
@@ -710,7 +710,7 @@ namespace BarCode
                         break;
                     case 39:
                         string itip110exp = "0";
-                        var itipplusba = gs1Url.ITIPPlusToBinary(true, tmp_val1, tmp_val2, itip110exp, "0", "15", "26", tmp_val3, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        var itipplusba = rensaRelBinaryEncoding.ITIPPlusToBinary(true, tmp_val1, tmp_val2, itip110exp, "0", "15", "26", tmp_val3, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(itipplusba);
                         RensaRelCommon.BitArray2Bytes(itipplusba);
                         hexOut = RensaRelCommon.BitArray2HexString(itipplusba);
@@ -719,7 +719,7 @@ namespace BarCode
                         break;
                     case 40:
                         string randomsn = "0";
-                        var giaiplusbaadi = gs1Url.ADI_varToBinary(tmp_val1, tmp_val2, tmp_val3, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                        var giaiplusbaadi = rensaRelBinaryEncoding.ADI_varToBinary(tmp_val1, tmp_val2, tmp_val3, (ADIFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(giaiplusbaadi);
                         RensaRelCommon.BitArray2Bytes(giaiplusbaadi);
                         hexOut = RensaRelCommon.BitArray2HexString(giaiplusbaadi);
