@@ -369,7 +369,7 @@ namespace BarCode
 
                 // The encoding section uses copies of the inputs, so the fallbacks below change
                 // only what is encoded. The URIs already displayed keep the raw text.
-                drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding bit1 = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+                drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
                 string rfid_bitString = "";
                 string rfid_hexString = "";
                 string rfid_pc = crownTextBox4.Text;
@@ -404,7 +404,7 @@ namespace BarCode
                 switch (crownComboBox1.SelectedIndex)
                 {
                     case 1:
-                        System.Collections.BitArray gid96 = bit1.GID96ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber);
+                        System.Collections.BitArray gid96 = rensaRelBinaryEncoding.GID96ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber);
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gid96);
                         // The byte array returned here is not kept. The hex text comes from
                         // BitArray2HexString on the next line.
@@ -415,7 +415,7 @@ namespace BarCode
                         break;
                     case 2:
                     case 3:
-                        System.Collections.BitArray sgtin96 = bit1.SGTIN96ToBinary(rfid_pc, rfid_itemreference, rfid_type, rfid_serialnumber, (drivers.RensaRelRFIDrivers.SGTINFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray sgtin96 = rensaRelBinaryEncoding.SGTIN96ToBinary(rfid_pc, rfid_itemreference, rfid_type, rfid_serialnumber, (drivers.RensaRelRFIDrivers.SGTINFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgtin96);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgtin96);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgtin96);
@@ -423,7 +423,7 @@ namespace BarCode
                         crownTextBox10.Text = rfid_bitString;
                         break;
                     case 14:
-                        System.Collections.BitArray sgtin198 = bit1.SGTIN198ToBinary(rfid_pc, rfid_itemreference, rfid_type, rfid_serialnumber, (drivers.RensaRelRFIDrivers.SGTINFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray sgtin198 = rensaRelBinaryEncoding.SGTIN198ToBinary(rfid_pc, rfid_itemreference, rfid_type, rfid_serialnumber, (drivers.RensaRelRFIDrivers.SGTINFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgtin198);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgtin198);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgtin198);
@@ -431,7 +431,7 @@ namespace BarCode
                         crownTextBox10.Text = rfid_bitString;
                         break;
                     case 4:
-                        System.Collections.BitArray sscc96 = bit1.SSCC96ToBinary(rfid_pc, rfid_itemreference, rfid_type, rfid_serialnumber, (drivers.RensaRelRFIDrivers.SSCCFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray sscc96 = rensaRelBinaryEncoding.SSCC96ToBinary(rfid_pc, rfid_itemreference, rfid_type, rfid_serialnumber, (drivers.RensaRelRFIDrivers.SSCCFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sscc96);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sscc96);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sscc96);
@@ -439,7 +439,7 @@ namespace BarCode
                         crownTextBox10.Text = rfid_bitString;
                         break;
                     case 5:
-                        System.Collections.BitArray sscc96t = bit1.SSCC96ToBinary(rfid_pc, rfid_itemreference, rfid_type, rfid_serialnumber, (drivers.RensaRelRFIDrivers.SSCCFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray sscc96t = rensaRelBinaryEncoding.SSCC96ToBinary(rfid_pc, rfid_itemreference, rfid_type, rfid_serialnumber, (drivers.RensaRelRFIDrivers.SSCCFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sscc96t);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sscc96t);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sscc96t);
@@ -448,7 +448,7 @@ namespace BarCode
                         break;
                     case 6:
                     case 7:
-                        System.Collections.BitArray sgln96 = bit1.SGLN96ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.SGLNFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray sgln96 = rensaRelBinaryEncoding.SGLN96ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.SGLNFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgln96);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgln96);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgln96);
@@ -456,7 +456,7 @@ namespace BarCode
                         crownTextBox10.Text = rfid_bitString;
                         break;
                     case 15:
-                        System.Collections.BitArray sgln195 = bit1.SGLN195ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.SGLNFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray sgln195 = rensaRelBinaryEncoding.SGLN195ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.SGLNFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgln195);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgln195);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgln195);
@@ -465,7 +465,7 @@ namespace BarCode
                         break;
                     case 8:
                     case 9:
-                        System.Collections.BitArray grai96 = bit1.GRAI96ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GRAIFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray grai96 = rensaRelBinaryEncoding.GRAI96ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GRAIFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(grai96);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(grai96);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(grai96);
@@ -473,7 +473,7 @@ namespace BarCode
                         crownTextBox10.Text = rfid_bitString;
                         break;
                     case 16:
-                        System.Collections.BitArray grai170 = bit1.GRAI170ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GRAIFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray grai170 = rensaRelBinaryEncoding.GRAI170ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GRAIFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(grai170);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(grai170);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(grai170);
@@ -482,7 +482,7 @@ namespace BarCode
                         break;
                     case 10:
                     case 11:
-                        System.Collections.BitArray giai96 = bit1.GIAI96ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GIAIFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray giai96 = rensaRelBinaryEncoding.GIAI96ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GIAIFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(giai96);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(giai96);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(giai96);
@@ -490,7 +490,7 @@ namespace BarCode
                         crownTextBox10.Text = rfid_bitString;
                         break;
                     case 17:
-                        System.Collections.BitArray giai202 = bit1.GIAI202ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GIAIFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray giai202 = rensaRelBinaryEncoding.GIAI202ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GIAIFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(giai202);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(giai202);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(giai202);
@@ -498,7 +498,7 @@ namespace BarCode
                         crownTextBox10.Text = rfid_bitString;
                         break;
                     case 18:
-                        System.Collections.BitArray gdti96 = bit1.GDTI96ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GDTIFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray gdti96 = rensaRelBinaryEncoding.GDTI96ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GDTIFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gdti96);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gdti96);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gdti96);
@@ -506,7 +506,7 @@ namespace BarCode
                         crownTextBox10.Text = rfid_bitString;
                         break;
                     case 19:
-                        System.Collections.BitArray gdti113 = bit1.GDTI113ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GDTIFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray gdti113 = rensaRelBinaryEncoding.GDTI113ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GDTIFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gdti113);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gdti113);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gdti113);
@@ -514,7 +514,7 @@ namespace BarCode
                         crownTextBox10.Text = rfid_bitString;
                         break;
                     case 20:
-                        System.Collections.BitArray gdti174 = bit1.GDTI174ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GDTIFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray gdti174 = rensaRelBinaryEncoding.GDTI174ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GDTIFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gdti174);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gdti174);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gdti174);
@@ -523,7 +523,7 @@ namespace BarCode
                         break;
                     case 21://GSRN
                         // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
-                        System.Collections.BitArray gsrn96 = bit1.GSRN96ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GSRNFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray gsrn96 = rensaRelBinaryEncoding.GSRN96ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GSRNFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gsrn96);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gsrn96);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsrn96);
@@ -531,7 +531,7 @@ namespace BarCode
                         crownTextBox10.Text = rfid_bitString;
                         break;
                     case 22://GSRNP
-                        System.Collections.BitArray gsrnp96 = bit1.GSRNPToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GSRNFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray gsrnp96 = rensaRelBinaryEncoding.GSRNPToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GSRNFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gsrnp96);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gsrnp96);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsrnp96);
@@ -539,7 +539,7 @@ namespace BarCode
                         crownTextBox10.Text = rfid_bitString;
                         break;
                     case 23:
-                        System.Collections.BitArray cpi96 = bit1.CPI96ToBinary(rfid_pc, rfid_itemreference, rfid_type, rfid_serialnumber, (drivers.RensaRelRFIDrivers.CPIFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray cpi96 = rensaRelBinaryEncoding.CPI96ToBinary(rfid_pc, rfid_itemreference, rfid_type, rfid_serialnumber, (drivers.RensaRelRFIDrivers.CPIFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(cpi96);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(cpi96);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(cpi96);
@@ -547,7 +547,7 @@ namespace BarCode
                         crownTextBox10.Text = rfid_bitString;
                         break;
                     case 24:
-                        System.Collections.BitArray sgcn96 = bit1.SGCN96ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.SGCNFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray sgcn96 = rensaRelBinaryEncoding.SGCN96ToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.SGCNFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgcn96);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgcn96);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgcn96);
@@ -563,7 +563,7 @@ namespace BarCode
                         // of the result. With 12 input digits this is the appended check digit. A
                         // shorter result makes Substring throw, and the outer catch reports it.
                         itemCode = itemCode.Substring(12, 1);
-                        System.Collections.BitArray sgtinplus = bit1.SGTINPlusToBinary(true, rfid_pc, rfid_itemreference, itemCode, rfid_type, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, rfid_serialnumber, (drivers.RensaRelRFIDrivers.SGTINFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray sgtinplus = rensaRelBinaryEncoding.SGTINPlusToBinary(true, rfid_pc, rfid_itemreference, itemCode, rfid_type, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, rfid_serialnumber, (drivers.RensaRelRFIDrivers.SGTINFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgtinplus);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgtinplus);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgtinplus);
@@ -575,7 +575,7 @@ namespace BarCode
                         itemCodeX = itemCodeX.Substring(12, 1);
                         // The date text "230115" and the ExpirationDate indicator are fixed
                         // literals. Nothing the user enters reaches this field.
-                        System.Collections.BitArray dsgtinplus = bit1.DSGTINPlusToBinary(true, rfid_pc, rfid_itemreference, itemCodeX, rfid_type, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, rfid_serialnumber, drivers.RensaRelRFIDrivers.DateTypeIndicator.ExpirationDate, "230115", (drivers.RensaRelRFIDrivers.SGTINFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray dsgtinplus = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, rfid_pc, rfid_itemreference, itemCodeX, rfid_type, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, rfid_serialnumber, drivers.RensaRelRFIDrivers.DateTypeIndicator.ExpirationDate, "230115", (drivers.RensaRelRFIDrivers.SGTINFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(dsgtinplus);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(dsgtinplus);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(dsgtinplus);
@@ -585,7 +585,7 @@ namespace BarCode
                     case 27:
                         // The crownComboBox6 index, prefix and reference are passed as one string.
                         // With a single-digit index this makes 13 characters.
-                        System.Collections.BitArray sscc96plus = bit1.SSCCPlusToBinary(true, rfid_type + rfid_pc + rfid_itemreference, (drivers.RensaRelRFIDrivers.SSCCFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray sscc96plus = rensaRelBinaryEncoding.SSCCPlusToBinary(true, rfid_type + rfid_pc + rfid_itemreference, (drivers.RensaRelRFIDrivers.SSCCFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sscc96plus);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sscc96plus);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sscc96plus);
@@ -594,7 +594,7 @@ namespace BarCode
                         break;
                     case 28:
                         string sglnitemCode = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(rfid_pc + rfid_itemreference).Substring(12, 1);
-                        System.Collections.BitArray sglnplus = bit1.SGLNPlusToBinary(true, rfid_pc, rfid_itemreference, sglnitemCode, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, rfid_serialnumber, (drivers.RensaRelRFIDrivers.SGLNFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray sglnplus = rensaRelBinaryEncoding.SGLNPlusToBinary(true, rfid_pc, rfid_itemreference, sglnitemCode, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, rfid_serialnumber, (drivers.RensaRelRFIDrivers.SGLNFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sglnplus);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sglnplus);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sglnplus);
@@ -603,7 +603,7 @@ namespace BarCode
                         break;
                     case 29:
                         string graiitemCode = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(rfid_pc + rfid_itemreference).Substring(12, 1);
-                        System.Collections.BitArray graiplus = bit1.GRAIPlusToBinary(true, rfid_pc, rfid_itemreference, graiitemCode, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GRAIFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray graiplus = rensaRelBinaryEncoding.GRAIPlusToBinary(true, rfid_pc, rfid_itemreference, graiitemCode, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GRAIFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(graiplus);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(graiplus);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(graiplus);
@@ -611,7 +611,7 @@ namespace BarCode
                         crownTextBox10.Text = rfid_bitString;
                         break;
                     case 30:
-                        System.Collections.BitArray giaiplus = bit1.GIAIPlusToBinary(true, rfid_pc, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GIAIFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray giaiplus = rensaRelBinaryEncoding.GIAIPlusToBinary(true, rfid_pc, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GIAIFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(giaiplus);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(giaiplus);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(giaiplus);
@@ -620,7 +620,7 @@ namespace BarCode
                         break;
                     case 31:
                         string gsrnplusitemCode = "0";
-                        System.Collections.BitArray gsrnplus = bit1.GSRNPlusToBinary(true, rfid_pc, rfid_itemreference, gsrnplusitemCode, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GSRNFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray gsrnplus = rensaRelBinaryEncoding.GSRNPlusToBinary(true, rfid_pc, rfid_itemreference, gsrnplusitemCode, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GSRNFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gsrnplus);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gsrnplus);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsrnplus);
@@ -629,7 +629,7 @@ namespace BarCode
                         break;
                     case 32:
                         string gsrnpplusitemCode = "0";
-                        System.Collections.BitArray gsrnpplus = bit1.GSRNPPlusToBinary(true, rfid_pc, rfid_itemreference, gsrnpplusitemCode, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GSRNFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray gsrnpplus = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, rfid_pc, rfid_itemreference, gsrnpplusitemCode, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GSRNFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gsrnpplus);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gsrnpplus);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsrnpplus);
@@ -638,7 +638,7 @@ namespace BarCode
                         break;
                     case 33:
                         string gdtiplusitemCode = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(rfid_pc + rfid_itemreference).Substring(12, 1);
-                        System.Collections.BitArray gdtiplus = bit1.GDTIPlusToBinary(true, rfid_pc, rfid_itemreference, gdtiplusitemCode, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GDTIFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray gdtiplus = rensaRelBinaryEncoding.GDTIPlusToBinary(true, rfid_pc, rfid_itemreference, gdtiplusitemCode, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, rfid_serialnumber, (drivers.RensaRelRFIDrivers.GDTIFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gdtiplus);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gdtiplus);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gdtiplus);
@@ -646,7 +646,7 @@ namespace BarCode
                         crownTextBox10.Text = rfid_bitString;
                         break;
                     case 34://CPI_Var
-                        System.Collections.BitArray _cpi_var = bit1.CPI_varToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.CPIFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray _cpi_var = rensaRelBinaryEncoding.CPI_varToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.CPIFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(_cpi_var);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(_cpi_var);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(_cpi_var);
@@ -654,7 +654,7 @@ namespace BarCode
                         crownTextBox10.Text = rfid_bitString;
                         break;
                     case 35://CPI8010+8011
-                        System.Collections.BitArray _cpiplus = bit1.CPIPlusToBinary(true, rfid_pc, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.CPIFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray _cpiplus = rensaRelBinaryEncoding.CPIPlusToBinary(true, rfid_pc, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.CPIFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(_cpiplus);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(_cpiplus);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(_cpiplus);
@@ -665,7 +665,7 @@ namespace BarCode
                         string sgcnplusitemCode = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(rfid_pc + rfid_itemreference).Substring(12, 1);
                         // The raw crownComboBox6 index is passed here as an int, not as the digit
                         // string held in rfid_type.
-                        System.Collections.BitArray sgcnplus = bit1.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, rfid_pc, rfid_itemreference, sgcnplusitemCode, rfid_serialnumber, (drivers.RensaRelRFIDrivers.SGCNFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray sgcnplus = rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, rfid_pc, rfid_itemreference, sgcnplusitemCode, rfid_serialnumber, (drivers.RensaRelRFIDrivers.SGCNFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgcnplus);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgcnplus);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgcnplus);
@@ -675,7 +675,7 @@ namespace BarCode
                     case 37://itip-110
                         // "0", "15" and "26" are passed as fixed literals. No user input reaches
                         // those parameters. The same literals appear in cases 38 and 39.
-                        System.Collections.BitArray itip110 = bit1.ITIP110ToBinary(rfid_pc, rfid_itemreference, "0", "15", "26", rfid_serialnumber, (drivers.RensaRelRFIDrivers.ITIPFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray itip110 = rensaRelBinaryEncoding.ITIP110ToBinary(rfid_pc, rfid_itemreference, "0", "15", "26", rfid_serialnumber, (drivers.RensaRelRFIDrivers.ITIPFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(itip110);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(itip110);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(itip110);
@@ -683,7 +683,7 @@ namespace BarCode
                         crownTextBox10.Text = rfid_bitString;
                         break;
                     case 38://itip-212
-                        System.Collections.BitArray itip212 = bit1.ITIP212ToBinary(rfid_pc, rfid_itemreference, "0", "15", "26", rfid_serialnumber, (drivers.RensaRelRFIDrivers.ITIPFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray itip212 = rensaRelBinaryEncoding.ITIP212ToBinary(rfid_pc, rfid_itemreference, "0", "15", "26", rfid_serialnumber, (drivers.RensaRelRFIDrivers.ITIPFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(itip212);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(itip212);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(itip212);
@@ -692,7 +692,7 @@ namespace BarCode
                         break;
                     case 39:
                         string itipplusitemCode = "0";
-                        System.Collections.BitArray itipplus = bit1.ITIPPlusToBinary(true, rfid_pc, rfid_itemreference, itipplusitemCode, "0", "15", "26", rfid_serialnumber, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, (drivers.RensaRelRFIDrivers.ITIPFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray itipplus = rensaRelBinaryEncoding.ITIPPlusToBinary(true, rfid_pc, rfid_itemreference, itipplusitemCode, "0", "15", "26", rfid_serialnumber, drivers.RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, (drivers.RensaRelRFIDrivers.ITIPFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(itipplus);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(itipplus);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(itipplus);
@@ -703,7 +703,7 @@ namespace BarCode
                         string adiitemCode = "0";
                         // Only the three entered fields and the filter are encoded here.
                         // adiitemCode is not passed to the encoder.
-                        System.Collections.BitArray adi_var = bit1.ADI_varToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.ADIFilterValue)(crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray adi_var = rensaRelBinaryEncoding.ADI_varToBinary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.ADIFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(adi_var);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(adi_var);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(adi_var);
