@@ -22,7 +22,7 @@ namespace BarCode
         /// </summary>
         private void DeCoding(string epc)
         {
-            RensaRelBinaryDecoding Decoding = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
 
             byte[] epcList;
             //字符窜 转 byte[]
@@ -30,9 +30,9 @@ namespace BarCode
             // TagFormat is colon-separated; everything below reads field [4], which is
             // dot-separated. For most schemes part [0] of that field is the filter value and parts
             // [1] onward are company, item or reference, and serial.
-            String TagFormat = Decoding.DeCoding2TagFormat(epcList);
+            String TagFormat = rensaRelBinaryDecoding.DeCoding2TagFormat(epcList);
 
-            RensaRelBinaryEncoding Encoding = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string strTempBinaryStr = "";
             string strTempEPCHex = "";
 
@@ -66,7 +66,7 @@ namespace BarCode
                     // The parts are encoded again rather than showing the input hex. Hex and
                     // binary therefore always reflect what the encoder makes from the parsed
                     // parts.
-                    BitArray XsYy = Encoding.GDTI174ToBinary(strTemp1, strTemp2, strTemp3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray XsYy = rensaRelBinaryEncoding.GDTI174ToBinary(strTemp1, strTemp2, strTemp3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(XsYy);
                     byte[] bytesXsYY = RensaRelCommon.BitArray2Bytes(XsYy);
                     strTempEPCHex = RensaRelCommon.BitArray2HexString(XsYy);
@@ -94,7 +94,7 @@ namespace BarCode
                     strTemp2 = TagFormat.Split(':')[4].Split('.')[2];
                     strTemp3 = TagFormat.Split(':')[4].Split('.')[3];
 
-                    BitArray XXYS = Encoding.GDTI113ToBinary(strTemp1, strTemp2, strTemp3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray XXYS = rensaRelBinaryEncoding.GDTI113ToBinary(strTemp1, strTemp2, strTemp3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(XXYS);
                     byte[] bytesxyS = RensaRelCommon.BitArray2Bytes(XXYS);
                     strTempEPCHex = RensaRelCommon.BitArray2HexString(XXYS);
@@ -119,7 +119,7 @@ namespace BarCode
                     strTemp2 = TagFormat.Split(':')[4].Split('.')[2];
                     strTemp3 = TagFormat.Split(':')[4].Split('.')[3];
 
-                    BitArray XYSs = Encoding.GDTI96ToBinary(strTemp1, strTemp2, strTemp3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray XYSs = rensaRelBinaryEncoding.GDTI96ToBinary(strTemp1, strTemp2, strTemp3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(XYSs);
                     byte[] bytesXYs = RensaRelCommon.BitArray2Bytes(XYSs);
                     strTempEPCHex = RensaRelCommon.BitArray2HexString(XYSs);
@@ -145,7 +145,7 @@ namespace BarCode
                     strTemp1 = TagFormat.Split(':')[4].Split('.')[1];
                     strTemp2 = TagFormat.Split(':')[4].Split('.')[2];
 
-                    BitArray YYX = Encoding.GSRNPToBinary(strTemp1, strTemp2, strTemp3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray YYX = rensaRelBinaryEncoding.GSRNPToBinary(strTemp1, strTemp2, strTemp3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(YYX);
                     byte[] bytesYYX = RensaRelCommon.BitArray2Bytes(YYX);
                     strTempEPCHex = RensaRelCommon.BitArray2HexString(YYX);
@@ -164,7 +164,7 @@ namespace BarCode
                     strTemp1 = TagFormat.Split(':')[4].Split('.')[1];
                     strTemp2 = TagFormat.Split(':')[4].Split('.')[2];
 
-                    BitArray ZYX = Encoding.GSRNPToBinary(strTemp1, strTemp2, strTemp3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ZYX = rensaRelBinaryEncoding.GSRNPToBinary(strTemp1, strTemp2, strTemp3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(ZYX);
                     byte[] bytesZYX = RensaRelCommon.BitArray2Bytes(ZYX);
                     strTempEPCHex = RensaRelCommon.BitArray2HexString(ZYX);
@@ -196,7 +196,7 @@ namespace BarCode
 
                     // The separated digit goes in as its own argument, so the encoder receives it
                     // apart from the item reference.
-                    BitArray X1X2S = Encoding.SGTIN96ToBinary(strTemp1, strTemp2, strTemp, strTemp3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray X1X2S = rensaRelBinaryEncoding.SGTIN96ToBinary(strTemp1, strTemp2, strTemp, strTemp3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(X1X2S);
                     byte[] bytesX1X2S = RensaRelCommon.BitArray2Bytes(X1X2S);
                     strTempEPCHex = RensaRelCommon.BitArray2HexString(X1X2S);
@@ -224,7 +224,7 @@ namespace BarCode
                     else
                         strTemp2 = "";
 
-                    BitArray X3X4S = Encoding.SSCC96ToBinary(strTemp1, strTemp2, strTemp, strTemp3, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray X3X4S = rensaRelBinaryEncoding.SSCC96ToBinary(strTemp1, strTemp2, strTemp, strTemp3, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(X3X4S);
                     byte[] bytesX3X4S = RensaRelCommon.BitArray2Bytes(X3X4S);
                     strTempEPCHex = RensaRelCommon.BitArray2HexString(X3X4S);
@@ -248,7 +248,7 @@ namespace BarCode
 
                     // SGLN-195 keeps company, location reference and extension as three plain
                     // parts, with no digit split.
-                    BitArray Y2X7X8X9_ = Encoding.SGLN195ToBinary(strTemp1, strTemp2, strTemp3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray Y2X7X8X9_ = rensaRelBinaryEncoding.SGLN195ToBinary(strTemp1, strTemp2, strTemp3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(Y2X7X8X9_);
                     byte[] bytesY2X7X8X9_ = RensaRelCommon.BitArray2Bytes(Y2X7X8X9_);
                     strTempEPCHex = RensaRelCommon.BitArray2HexString(Y2X7X8X9_);
@@ -268,7 +268,7 @@ namespace BarCode
                     strTemp2 = TagFormat.Split(':')[4].Split('.')[2];
                     strTemp3 = TagFormat.Split(':')[4].Split('.')[3];
 
-                    BitArray Y2X7X8X9 = Encoding.SGLN96ToBinary(strTemp1, strTemp2, strTemp3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray Y2X7X8X9 = rensaRelBinaryEncoding.SGLN96ToBinary(strTemp1, strTemp2, strTemp3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(Y2X7X8X9);
                     byte[] bytesY2X7X8X9 = RensaRelCommon.BitArray2Bytes(Y2X7X8X9);
                     strTempEPCHex = RensaRelCommon.BitArray2HexString(Y2X7X8X9);
@@ -288,7 +288,7 @@ namespace BarCode
                     strTemp2 = TagFormat.Split(':')[4].Split('.')[2];
                     strTemp3 = TagFormat.Split(':')[4].Split('.')[3];
 
-                    BitArray X5X6Y6 = Encoding.GRAI96ToBinary(strTemp1, strTemp2, strTemp3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray X5X6Y6 = rensaRelBinaryEncoding.GRAI96ToBinary(strTemp1, strTemp2, strTemp3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(X5X6Y6);
                     byte[] bytesX5X6Y6 = RensaRelCommon.BitArray2Bytes(X5X6Y6);
                     strTempEPCHex = RensaRelCommon.BitArray2HexString(X5X6Y6);
@@ -308,7 +308,7 @@ namespace BarCode
                     strTemp2 = TagFormat.Split(':')[4].Split('.')[2];
                     strTemp3 = TagFormat.Split(':')[4].Split('.')[3];
 
-                    BitArray X5X6Y6_ = Encoding.GRAI170ToBinary(strTemp1, strTemp2, strTemp3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray X5X6Y6_ = rensaRelBinaryEncoding.GRAI170ToBinary(strTemp1, strTemp2, strTemp3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(X5X6Y6_);
                     byte[] bytesX5X6Y6_ = RensaRelCommon.BitArray2Bytes(X5X6Y6_);
                     strTempEPCHex = RensaRelCommon.BitArray2HexString(X5X6Y6_);
@@ -329,7 +329,7 @@ namespace BarCode
                     // The asset reference is taken whole; nothing is split off.
                     strTemp2 = TagFormat.Split(':')[4].Split('.')[2];
 
-                    BitArray Y7X10 = Encoding.GIAI202ToBinary(strTemp1, strTemp2, strTemp3, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray Y7X10 = rensaRelBinaryEncoding.GIAI202ToBinary(strTemp1, strTemp2, strTemp3, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(Y7X10);
                     byte[] bytesY7X10 = RensaRelCommon.BitArray2Bytes(Y7X10);
                     strTempEPCHex = RensaRelCommon.BitArray2HexString(Y7X10);
@@ -348,7 +348,7 @@ namespace BarCode
                     strTemp1 = TagFormat.Split(':')[4].Split('.')[1];
                     strTemp2 = TagFormat.Split(':')[4].Split('.')[2];
 
-                    BitArray Y7X10_ = Encoding.GIAI96ToBinary(strTemp1, strTemp2, strTemp3, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray Y7X10_ = rensaRelBinaryEncoding.GIAI96ToBinary(strTemp1, strTemp2, strTemp3, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(Y7X10_);
                     byte[] bytesY7X10_ = RensaRelCommon.BitArray2Bytes(Y7X10_);
                     strTempEPCHex = RensaRelCommon.BitArray2HexString(Y7X10_);
@@ -368,7 +368,7 @@ namespace BarCode
                     strTemp2 = TagFormat.Split(':')[4].Split('.')[1];
 
                     // No filter argument is passed for GID.
-                    BitArray Y8X11_Y10X12 = Encoding.GID96ToBinary(strTemp1, strTemp2, strTemp3);
+                    BitArray Y8X11_Y10X12 = rensaRelBinaryEncoding.GID96ToBinary(strTemp1, strTemp2, strTemp3);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(Y8X11_Y10X12);
                     byte[] bytesY8X11_Y10X12 = RensaRelCommon.BitArray2Bytes(Y8X11_Y10X12);
                     strTempEPCHex = RensaRelCommon.BitArray2HexString(Y8X11_Y10X12);
@@ -398,7 +398,7 @@ namespace BarCode
                         strTemp2 = "";
                     strTemp3 = TagFormat.Split(':')[4].Split('.')[3];
 
-                    BitArray X1X2_S_ = Encoding.SGTIN96ToBinary(strTemp1, strTemp2, strTemp, strTemp3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray X1X2_S_ = rensaRelBinaryEncoding.SGTIN96ToBinary(strTemp1, strTemp2, strTemp, strTemp3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(X1X2_S_);
                     byte[] bytesX1X2_S_ = RensaRelCommon.BitArray2Bytes(X1X2_S_);
                     strTempEPCHex = RensaRelCommon.BitArray2HexString(X1X2_S_);
@@ -426,7 +426,7 @@ namespace BarCode
 
                     // Unlike CPI-96 below, the split digit is joined back onto the part reference
                     // for this encoder rather than passed as its own argument.
-                    BitArray QSSR = Encoding.CPI_varToBinary(strTemp1, strTemp + strTemp2, strTemp3, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray QSSR = rensaRelBinaryEncoding.CPI_varToBinary(strTemp1, strTemp + strTemp2, strTemp3, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(QSSR);
                     byte[] bytesQSSR = RensaRelCommon.BitArray2Bytes(QSSR);
                     strTempEPCHex = RensaRelCommon.BitArray2HexString(QSSR);
@@ -453,7 +453,7 @@ namespace BarCode
                     strTemp3 = TagFormat.Split(':')[4].Split('.')[3];//sn 串号
 
                     // CPI-96 passes the split digit to the encoder as its own argument.
-                    BitArray SSRR = Encoding.CPI96ToBinary(strTemp1, strTemp2, strTemp, strTemp3, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray SSRR = rensaRelBinaryEncoding.CPI96ToBinary(strTemp1, strTemp2, strTemp, strTemp3, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(SSRR);
                     byte[] bytesSSRR = RensaRelCommon.BitArray2Bytes(SSRR);
                     strTempEPCHex = RensaRelCommon.BitArray2HexString(SSRR);
@@ -476,7 +476,7 @@ namespace BarCode
                     strTemp3 = TagFormat.Split(':')[4].Split('.')[3];
 
 
-                    BitArray JX1X2 = Encoding.SGCN96ToBinary(strTemp1, strTemp2, strTemp3, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray JX1X2 = rensaRelBinaryEncoding.SGCN96ToBinary(strTemp1, strTemp2, strTemp3, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(JX1X2);
                     byte[] bytesJX1X2 = RensaRelCommon.BitArray2Bytes(JX1X2);
                     strTempEPCHex = RensaRelCommon.BitArray2HexString(JX1X2);
@@ -501,7 +501,7 @@ namespace BarCode
 
                     strTemp3 = TagFormat.Split(':')[4].Split('.')[3];
 
-                    BitArray signList2 = Encoding.ADI_varToBinary(strTemp1, strTemp2, strTemp3, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray signList2 = rensaRelBinaryEncoding.ADI_varToBinary(strTemp1, strTemp2, strTemp3, (ADIFilterValue)crownComboBox7.SelectedIndex);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(signList2);
                     byte[] bytesSignList2 = RensaRelCommon.BitArray2Bytes(signList2);
                     strTempEPCHex = RensaRelCommon.BitArray2HexString(signList2);
@@ -524,7 +524,7 @@ namespace BarCode
 
                     // The fixed "0", "10" and "25" go into the encoder. The URI builders below
                     // append "1025" to match the last two.
-                    BitArray signList3 = Encoding.ITIP110ToBinary(strTemp1, strTemp2, "0", "10", "25", strTemp3, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray signList3 = rensaRelBinaryEncoding.ITIP110ToBinary(strTemp1, strTemp2, "0", "10", "25", strTemp3, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(signList3);
                     byte[] bytesSignList3 = RensaRelCommon.BitArray2Bytes(signList3);
                     strTempEPCHex = RensaRelCommon.BitArray2HexString(signList3);
@@ -546,7 +546,7 @@ namespace BarCode
                     strTemp3 = TagFormat.Split(':')[4].Split('.')[4];
 
                     // Same fixed extra arguments as ITIP-110.
-                    BitArray extensive_information = Encoding.ITIP212ToBinary(strTemp1, strTemp2, "0", "10", "25", strTemp3, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray extensive_information = rensaRelBinaryEncoding.ITIP212ToBinary(strTemp1, strTemp2, "0", "10", "25", strTemp3, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     strTempBinaryStr = RensaRelCommon.BitArray2BinaryString(extensive_information);
                     byte[] bytesextensive_information = RensaRelCommon.BitArray2Bytes(extensive_information);
                     strTempEPCHex = RensaRelCommon.BitArray2HexString(extensive_information);

@@ -448,8 +448,8 @@ namespace BarCode
 			datatable.dataCols = 5;
 			datatable.dataConent = new List<string>();
 			long ls = 0L;
-			drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensarelBD = new drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
-			drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensarelBE = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+			drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+			drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
 			drivers.RensaRelG1DigitalLinkDrivers.RensaRelGS1DigitalLinkCompression rensarelcom = new drivers.RensaRelG1DigitalLinkDrivers.RensaRelGS1DigitalLinkCompression();
 			switch (numberType)
 			{
@@ -497,9 +497,9 @@ namespace BarCode
 				// Each row has five comma-separated columns: hex, binary, web link, compressed
 				// link, and element string.
 				string context = "";
-				BitArray bitArrays = rensarelBE.CPI96ToBinary(Prefix, Item, indicat.ToString(), serialNumber, (drivers.RensaRelRFIDrivers.CPIFilterValue)filter);
+				BitArray bitArrays = rensaRelBinaryEncoding.CPI96ToBinary(Prefix, Item, indicat.ToString(), serialNumber, (drivers.RensaRelRFIDrivers.CPIFilterValue)filter);
 				byte[] barray = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitArrays);
-				string s = rensarelBD.DeCodingCPI96(barray);
+				string s = rensaRelBinaryDecoding.DeCodingCPI96(barray);
 				// The decoded string must have at least five colon-separated fields, with the
 				// fifth starting with "prefix.item.". For example,
 				// "urn:epc:id:cpi:0614141.123ABC.9" gives "0614141" and "123ABC". Fewer fields

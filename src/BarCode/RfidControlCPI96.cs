@@ -161,7 +161,7 @@ namespace BarCode
             }
             else
             {
-                RensaRelBinaryDecoding RensaRelBinaryDecoding = new RensaRelBinaryDecoding();
+                RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
                 HexString2Bytes(gbcl.RfidContent);
                 DeCoding(gbcl.RfidContent, gbcl.EPCType);
             }
