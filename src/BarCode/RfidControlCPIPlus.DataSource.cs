@@ -41,7 +41,7 @@ public partial class RfidControlCPIPlus : LostForm
 	/// </summary>
 	private void crownButton4_Click(object sender, EventArgs e)
 	{
-		RensaRelBinaryEncoding encoding = new RensaRelBinaryEncoding();
+		RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
 		string binaryString = "";
 		string hexString = "";
 		string prefix = crownTextBox4.Text;
@@ -76,7 +76,7 @@ public partial class RfidControlCPIPlus : LostForm
 			return;
 		case 1:
 		{
-			BitArray bitArray = encoding.GID96ToBinary(prefix, component, serial);
+			BitArray bitArray = rensaRelBinaryEncoding.GID96ToBinary(prefix, component, serial);
 			binaryString = RensaRelCommon.BitArray2BinaryString(bitArray);
 			byte[] binaryStr2byte2 = RensaRelCommon.BitArray2Bytes(bitArray);
 			hexString = RensaRelCommon.BitArray2HexString(bitArray);
@@ -87,7 +87,7 @@ public partial class RfidControlCPIPlus : LostForm
 		case 3:
 		case 14:
 		{
-			BitArray bitArray = encoding.SGTIN96ToBinary(prefix, component, partition, serial, SGTINFilterValue.AllOthers);
+			BitArray bitArray = rensaRelBinaryEncoding.SGTIN96ToBinary(prefix, component, partition, serial, SGTINFilterValue.AllOthers);
 			binaryString = RensaRelCommon.BitArray2BinaryString(bitArray);
 			byte[] binaryStr2byte2 = RensaRelCommon.BitArray2Bytes(bitArray);
 			hexString = RensaRelCommon.BitArray2HexString(bitArray);
@@ -97,7 +97,7 @@ public partial class RfidControlCPIPlus : LostForm
 		case 4:
 		case 5:
 		{
-			BitArray bitArray = encoding.SSCC96ToBinary(prefix, component, partition, serial, SSCCFilterValue.AllOthers);
+			BitArray bitArray = rensaRelBinaryEncoding.SSCC96ToBinary(prefix, component, partition, serial, SSCCFilterValue.AllOthers);
 			binaryString = RensaRelCommon.BitArray2BinaryString(bitArray);
 			byte[] binaryStr2byte2 = RensaRelCommon.BitArray2Bytes(bitArray);
 			hexString = RensaRelCommon.BitArray2HexString(bitArray);
@@ -108,7 +108,7 @@ public partial class RfidControlCPIPlus : LostForm
 		case 7:
 		case 15:
 		{
-			BitArray bitArray = encoding.SGLN96ToBinary(prefix, component, serial, SGLNFilterValue.AllOthers);
+			BitArray bitArray = rensaRelBinaryEncoding.SGLN96ToBinary(prefix, component, serial, SGLNFilterValue.AllOthers);
 			binaryString = RensaRelCommon.BitArray2BinaryString(bitArray);
 			byte[] binaryStr2byte2 = RensaRelCommon.BitArray2Bytes(bitArray);
 			hexString = RensaRelCommon.BitArray2HexString(bitArray);
@@ -119,7 +119,7 @@ public partial class RfidControlCPIPlus : LostForm
 		case 9:
 		case 16:
 		{
-			BitArray bitArray = encoding.GRAI96ToBinary(prefix, component, serial, GRAIFilterValue.AllOthers);
+			BitArray bitArray = rensaRelBinaryEncoding.GRAI96ToBinary(prefix, component, serial, GRAIFilterValue.AllOthers);
 			binaryString = RensaRelCommon.BitArray2BinaryString(bitArray);
 			byte[] binaryStr2byte2 = RensaRelCommon.BitArray2Bytes(bitArray);
 			hexString = RensaRelCommon.BitArray2HexString(bitArray);
@@ -130,7 +130,7 @@ public partial class RfidControlCPIPlus : LostForm
 		case 11:
 		case 17:
 		{
-			BitArray bitArray = encoding.GIAI96ToBinary(prefix, component, serial, GIAIFilterValue.AllOthers);
+			BitArray bitArray = rensaRelBinaryEncoding.GIAI96ToBinary(prefix, component, serial, GIAIFilterValue.AllOthers);
 			binaryString = RensaRelCommon.BitArray2BinaryString(bitArray);
 			byte[] binaryStr2byte2 = RensaRelCommon.BitArray2Bytes(bitArray);
 			hexString = RensaRelCommon.BitArray2HexString(bitArray);
@@ -141,7 +141,7 @@ public partial class RfidControlCPIPlus : LostForm
 		case 19:
 		case 20:
 		{
-			BitArray bitArray = encoding.GDTI96ToBinary(prefix, component, serial, GDTIFilterValue.AllOthers);
+			BitArray bitArray = rensaRelBinaryEncoding.GDTI96ToBinary(prefix, component, serial, GDTIFilterValue.AllOthers);
 			binaryString = RensaRelCommon.BitArray2BinaryString(bitArray);
 			byte[] binaryStr2byte2 = RensaRelCommon.BitArray2Bytes(bitArray);
 			hexString = RensaRelCommon.BitArray2HexString(bitArray);
@@ -150,7 +150,7 @@ public partial class RfidControlCPIPlus : LostForm
 		}
 		case 21:
 		{
-			BitArray bitArray = encoding.GSRN96ToBinary(prefix, component, serial, GSRNFilterValue.AllOthers);
+			BitArray bitArray = rensaRelBinaryEncoding.GSRN96ToBinary(prefix, component, serial, GSRNFilterValue.AllOthers);
 			binaryString = RensaRelCommon.BitArray2BinaryString(bitArray);
 			byte[] binaryStr2byte2 = RensaRelCommon.BitArray2Bytes(bitArray);
 			hexString = RensaRelCommon.BitArray2HexString(bitArray);
@@ -159,7 +159,7 @@ public partial class RfidControlCPIPlus : LostForm
 		}
 		case 22:
 		{
-			BitArray bitArray = encoding.GSRNPToBinary(prefix, component, serial, GSRNFilterValue.AllOthers);
+			BitArray bitArray = rensaRelBinaryEncoding.GSRNPToBinary(prefix, component, serial, GSRNFilterValue.AllOthers);
 			binaryString = RensaRelCommon.BitArray2BinaryString(bitArray);
 			byte[] binaryStr2byte2 = RensaRelCommon.BitArray2Bytes(bitArray);
 			hexString = RensaRelCommon.BitArray2HexString(bitArray);
@@ -168,7 +168,7 @@ public partial class RfidControlCPIPlus : LostForm
 		}
 		case 23:
 		{
-			BitArray bitArray = encoding.CPI96ToBinary(prefix, component, partition, serial, CPIFilterValue.AllOthers);
+			BitArray bitArray = rensaRelBinaryEncoding.CPI96ToBinary(prefix, component, partition, serial, CPIFilterValue.AllOthers);
 			binaryString = RensaRelCommon.BitArray2BinaryString(bitArray);
 			byte[] binaryStr2byte2 = RensaRelCommon.BitArray2Bytes(bitArray);
 			hexString = RensaRelCommon.BitArray2HexString(bitArray);
@@ -177,7 +177,7 @@ public partial class RfidControlCPIPlus : LostForm
 		}
 		case 24:
 		{
-			BitArray bitArray = encoding.SGCN96ToBinary(prefix, component, serial, SGCNFilterValue.AllOthers);
+			BitArray bitArray = rensaRelBinaryEncoding.SGCN96ToBinary(prefix, component, serial, SGCNFilterValue.AllOthers);
 			binaryString = RensaRelCommon.BitArray2BinaryString(bitArray);
 			byte[] binaryStr2byte2 = RensaRelCommon.BitArray2Bytes(bitArray);
 			hexString = RensaRelCommon.BitArray2HexString(bitArray);

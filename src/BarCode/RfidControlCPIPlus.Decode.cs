@@ -24,14 +24,14 @@ namespace BarCode
         /// </summary>
         void DeCoding(string epc)
         {
-            drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding h = new drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+            drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
             byte[] rfid = HexString2Bytes(epc);
             // The tag URI is expected to have at least five colon-separated parts, with the body
             // in part [4]. Every branch below indexes that body by '.', so a decoder result with
             // fewer parts or dots throws IndexOutOfRangeException before any field is written.
-            string tagstyle = h.DeCoding2TagFormat(rfid);
+            string tagstyle = rensaRelBinaryDecoding.DeCoding2TagFormat(rfid);
 
-            drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding he = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+            drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
             string getbinary = "";
             string gethex = "";
             // The form's current texts are read first. This matters for the schemes whose branch
@@ -66,7 +66,7 @@ namespace BarCode
                     companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
                     itemReference = tagstyle.Split(':')[4].Split('.')[2];
                     serialNumber = tagstyle.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray gdti174 = he.GDTI174ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray gdti174 = rensaRelBinaryEncoding.GDTI174ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(gdti174);
                     byte[] bytes1 = RensaRelCommon.BitArray2Bytes(gdti174);
                     gethex = RensaRelCommon.BitArray2HexString(gdti174);
@@ -85,7 +85,7 @@ namespace BarCode
                     companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
                     itemReference = tagstyle.Split(':')[4].Split('.')[2];
                     serialNumber = tagstyle.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray gdti113 = he.GDTI113ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray gdti113 = rensaRelBinaryEncoding.GDTI113ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(gdti113);
                     byte[] bytes2 = RensaRelCommon.BitArray2Bytes(gdti113);
                     gethex = RensaRelCommon.BitArray2HexString(gdti113);
@@ -101,7 +101,7 @@ namespace BarCode
                     companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
                     itemReference = tagstyle.Split(':')[4].Split('.')[2];
                     serialNumber = tagstyle.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray gdti96 = he.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray gdti96 = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(gdti96);
                     byte[] bytes = RensaRelCommon.BitArray2Bytes(gdti96);
                     gethex = RensaRelCommon.BitArray2HexString(gdti96);
@@ -117,7 +117,7 @@ namespace BarCode
                     itemReference = tagstyle.Split(':')[4].Split('.')[2];
                     // Only the filter, company prefix and one further part are taken here. The
                     // serial argument is the value read from crownTextBox7 at entry.
-                    System.Collections.BitArray gsrn96 = he.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray gsrn96 = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(gsrn96);
                     byte[] bytes3 = RensaRelCommon.BitArray2Bytes(gsrn96);
                     gethex = RensaRelCommon.BitArray2HexString(gsrn96);
@@ -131,7 +131,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagstyle.Split(':')[4].Split('.')[0]);
                     companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
                     itemReference = tagstyle.Split(':')[4].Split('.')[2];
-                    System.Collections.BitArray gsrnp96 = he.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray gsrnp96 = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(gsrnp96);
                     byte[] bytes4 = RensaRelCommon.BitArray2Bytes(gsrnp96);
                     gethex = RensaRelCommon.BitArray2HexString(gsrnp96);
@@ -168,7 +168,7 @@ namespace BarCode
                     // The serial is the fourth dotted part. It must be read after Heder is split,
                     // since the split only touches itemReference.
                     serialNumber = tagstyle.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray sgtin96 = he.SGTIN96ToBinary(companyPrefix, itemReference, Heder, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray sgtin96 = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, Heder, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(sgtin96);
                     byte[] bytes5 = RensaRelCommon.BitArray2Bytes(sgtin96);
                     gethex = RensaRelCommon.BitArray2HexString(sgtin96);
@@ -196,7 +196,7 @@ namespace BarCode
 
                     // No serial is parsed for this scheme, so serialNumber still holds the form's
                     // earlier text when it reaches the encoder.
-                    System.Collections.BitArray sggtin96 = he.SSCC96ToBinary(companyPrefix, itemReference, Heder, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray sggtin96 = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemReference, Heder, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(sggtin96);
                     byte[] bytes7 = RensaRelCommon.BitArray2Bytes(sggtin96);
                     gethex = RensaRelCommon.BitArray2HexString(sggtin96);
@@ -211,7 +211,7 @@ namespace BarCode
                     companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
                     itemReference = tagstyle.Split(':')[4].Split('.')[2];
                     serialNumber = tagstyle.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray sgln195 = he.SGLN195ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray sgln195 = rensaRelBinaryEncoding.SGLN195ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(sgln195);
                     byte[] bytes8 = RensaRelCommon.BitArray2Bytes(sgln195);
                     gethex = RensaRelCommon.BitArray2HexString(sgln195);
@@ -226,7 +226,7 @@ namespace BarCode
                     companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
                     itemReference = tagstyle.Split(':')[4].Split('.')[2];
                     serialNumber = tagstyle.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray sgln96 = he.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray sgln96 = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(sgln96);
                     byte[] bytes9 = RensaRelCommon.BitArray2Bytes(sgln96);
                     gethex = RensaRelCommon.BitArray2HexString(sgln96);
@@ -241,7 +241,7 @@ namespace BarCode
                     companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
                     itemReference = tagstyle.Split(':')[4].Split('.')[2];
                     serialNumber = tagstyle.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray grai96 = he.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray grai96 = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(grai96);
                     byte[] bytesi = RensaRelCommon.BitArray2Bytes(grai96);
                     gethex = RensaRelCommon.BitArray2HexString(grai96);
@@ -256,7 +256,7 @@ namespace BarCode
                     companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
                     itemReference = tagstyle.Split(':')[4].Split('.')[2];
                     serialNumber = tagstyle.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray grai170 = he.GRAI170ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray grai170 = rensaRelBinaryEncoding.GRAI170ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(grai170);
                     byte[] bytesj = RensaRelCommon.BitArray2Bytes(grai170);
                     gethex = RensaRelCommon.BitArray2HexString(grai170);
@@ -270,7 +270,7 @@ namespace BarCode
 
                     companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
                     itemReference = tagstyle.Split(':')[4].Split('.')[2];
-                    System.Collections.BitArray giai202 = he.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray giai202 = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(giai202);
                     byte[] bytesz = RensaRelCommon.BitArray2Bytes(giai202);
                     gethex = RensaRelCommon.BitArray2HexString(giai202);
@@ -284,7 +284,7 @@ namespace BarCode
 
                     companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
                     itemReference = tagstyle.Split(':')[4].Split('.')[2];
-                    System.Collections.BitArray giai96 = he.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray giai96 = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(giai96);
                     byte[] bytesX = RensaRelCommon.BitArray2Bytes(giai96);
                     gethex = RensaRelCommon.BitArray2HexString(giai96);
@@ -299,7 +299,7 @@ namespace BarCode
                     // field at index 0. The filter box is reset to 0 below instead of being read.
                     companyPrefix = tagstyle.Split(':')[4].Split('.')[0];
                     itemReference = tagstyle.Split(':')[4].Split('.')[1];
-                    System.Collections.BitArray gid96 = he.GID96ToBinary(companyPrefix, itemReference, serialNumber);
+                    System.Collections.BitArray gid96 = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
                     getbinary = RensaRelCommon.BitArray2BinaryString(gid96);
                     byte[] bytesig = RensaRelCommon.BitArray2Bytes(gid96);
                     gethex = RensaRelCommon.BitArray2HexString(gid96);
@@ -327,7 +327,7 @@ namespace BarCode
                     }
 
                     serialNumber = tagstyle.Split(':')[4].Split('.')[2];
-                    System.Collections.BitArray sgtin198 = he.SGTIN96ToBinary(companyPrefix, itemReference, Heder, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray sgtin198 = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, Heder, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(sgtin198);
                     byte[] bytesie = RensaRelCommon.BitArray2Bytes(sgtin198);
                     gethex = RensaRelCommon.BitArray2HexString(sgtin198);
@@ -354,7 +354,7 @@ namespace BarCode
                     serialNumber = tagstyle.Split(':')[4].Split('.')[3];
                     // The split digit is shown in crownComboBox6 but is not passed to this
                     // encoder, unlike the cpi-96 call further down.
-                    System.Collections.BitArray cpi_var = he.CPI_varToBinary(companyPrefix, itemReference, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray cpi_var = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, itemReference, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(cpi_var);
                     byte[] bytescps = RensaRelCommon.BitArray2Bytes(cpi_var);
                     gethex = RensaRelCommon.BitArray2HexString(cpi_var);
@@ -378,7 +378,7 @@ namespace BarCode
                         itemReference = "";
                     }
                     serialNumber = tagstyle.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray cpi96 = he.CPI96ToBinary(companyPrefix, itemReference, Heder, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray cpi96 = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemReference, Heder, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(cpi96);
                     byte[] bytescpi = RensaRelCommon.BitArray2Bytes(cpi96);
                     gethex = RensaRelCommon.BitArray2HexString(cpi96);
@@ -393,7 +393,7 @@ namespace BarCode
                     companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
                     itemReference = tagstyle.Split(':')[4].Split('.')[2];
                     serialNumber = tagstyle.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray sgcn96 = he.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray sgcn96 = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(sgcn96);
                     byte[] bytesSS = RensaRelCommon.BitArray2Bytes(sgcn96);
                     gethex = RensaRelCommon.BitArray2HexString(sgcn96);
@@ -409,7 +409,7 @@ namespace BarCode
                     companyPrefix = tagstyle.Split(':')[4].Split('.')[1];
                     itemReference = tagstyle.Split(':')[4].Split('.')[2];
                     serialNumber = tagstyle.Split(':')[4].Split('.')[3];
-                    System.Collections.BitArray adi_var = he.ADI_varToBinary(companyPrefix, itemReference, serialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray adi_var = rensaRelBinaryEncoding.ADI_varToBinary(companyPrefix, itemReference, serialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
                     getbinary = RensaRelCommon.BitArray2BinaryString(adi_var);
                     byte[] bytescq = RensaRelCommon.BitArray2Bytes(adi_var);
                     gethex = RensaRelCommon.BitArray2HexString(adi_var);
@@ -430,7 +430,7 @@ namespace BarCode
                     serialNumber = tagstyle.Split(':')[4].Split('.')[4];
                     // The encoder output fills the hex and binary fields. The fixed values also
                     // appear as the literal "1025" in the URIs built for this scheme.
-                    System.Collections.BitArray itip110 = he.ITIP110ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray itip110 = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 
                     getbinary = RensaRelCommon.BitArray2BinaryString(itip110);
                     byte[] bytescw = RensaRelCommon.BitArray2Bytes(itip110);
@@ -448,7 +448,7 @@ namespace BarCode
                     // Same layout as the scheme above: filter, two fields, then the serial at
                     // index [4].
                     serialNumber = tagstyle.Split(':')[4].Split('.')[4];
-                    System.Collections.BitArray itip212 = he.ITIP212ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray itip212 = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 
                     getbinary = RensaRelCommon.BitArray2BinaryString(itip212);
                     byte[] bytessw = RensaRelCommon.BitArray2Bytes(itip212);
