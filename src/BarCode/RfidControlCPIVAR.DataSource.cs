@@ -30,7 +30,7 @@ namespace BarCode
 
         private void crownButton4_Click(object sender, EventArgs e)
         {
-            RensaRelBinaryEncoding encoding = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string sBinary = "";
             string hexstring = "";
             string sfgroup = crownTextBox4.Text ;
@@ -60,7 +60,7 @@ namespace BarCode
             switch (crownComboBox1.SelectedIndex)
             {
                 case 1:
-                    BitArray bitArray1 = encoding.GID96ToBinary(sfgroup, spro, sser);
+                    BitArray bitArray1 = rensaRelBinaryEncoding.GID96ToBinary(sfgroup, spro, sser);
                     sBinary = RensaRelCommon.BitArray2BinaryString(bitArray1);
                     RensaRelCommon.BitArray2Bytes(bitArray1);
                     hexstring = RensaRelCommon.BitArray2HexString(bitArray1);
@@ -70,7 +70,7 @@ namespace BarCode
                 case 3:
                 case 14:
                     {
-                        BitArray bitArray3 = encoding.SGTIN96ToBinary(sfgroup, spro, filter, sser, SGTINFilterValue.AllOthers);
+                        BitArray bitArray3 = rensaRelBinaryEncoding.SGTIN96ToBinary(sfgroup, spro, filter, sser, SGTINFilterValue.AllOthers);
                         sBinary = RensaRelCommon.BitArray2BinaryString(bitArray3);
                         RensaRelCommon.BitArray2Bytes(bitArray3);
                         hexstring = RensaRelCommon.BitArray2HexString(bitArray3);
@@ -80,7 +80,7 @@ namespace BarCode
                 case 4:
                 case 5:
                     {
-                        BitArray bitArray5 = encoding.SSCC96ToBinary(sfgroup, spro, filter, sser, SSCCFilterValue.AllOthers);
+                        BitArray bitArray5 = rensaRelBinaryEncoding.SSCC96ToBinary(sfgroup, spro, filter, sser, SSCCFilterValue.AllOthers);
                         sBinary = RensaRelCommon.BitArray2BinaryString(bitArray5);
                         RensaRelCommon.BitArray2Bytes(bitArray5);
                         hexstring = RensaRelCommon.BitArray2HexString(bitArray5);
@@ -91,7 +91,7 @@ namespace BarCode
                 case 7:
                 case 15:
                     {
-                        BitArray bitArray7 = encoding.SGLN96ToBinary(sfgroup, spro, sser, SGLNFilterValue.AllOthers);
+                        BitArray bitArray7 = rensaRelBinaryEncoding.SGLN96ToBinary(sfgroup, spro, sser, SGLNFilterValue.AllOthers);
                         sBinary = RensaRelCommon.BitArray2BinaryString(bitArray7);
                         RensaRelCommon.BitArray2Bytes(bitArray7);
                         hexstring = RensaRelCommon.BitArray2HexString(bitArray7);
@@ -102,7 +102,7 @@ namespace BarCode
                 case 9:
                 case 16:
                     {
-                        BitArray bitArray9 = encoding.GRAI96ToBinary(sfgroup, spro, sser, GRAIFilterValue.AllOthers);
+                        BitArray bitArray9 = rensaRelBinaryEncoding.GRAI96ToBinary(sfgroup, spro, sser, GRAIFilterValue.AllOthers);
                         sBinary = RensaRelCommon.BitArray2BinaryString(bitArray9);
                         RensaRelCommon.BitArray2Bytes(bitArray9);
                         hexstring = RensaRelCommon.BitArray2HexString(bitArray9);
@@ -113,7 +113,7 @@ namespace BarCode
                 case 11:
                 case 17:
                     {
-                        BitArray bitArray11 = encoding.GIAI96ToBinary(sfgroup, spro, sser, GIAIFilterValue.AllOthers);
+                        BitArray bitArray11 = rensaRelBinaryEncoding.GIAI96ToBinary(sfgroup, spro, sser, GIAIFilterValue.AllOthers);
                         sBinary = RensaRelCommon.BitArray2BinaryString(bitArray11);
                         RensaRelCommon.BitArray2Bytes(bitArray11);
                         hexstring = RensaRelCommon.BitArray2HexString(bitArray11);
@@ -124,7 +124,7 @@ namespace BarCode
                 case 19:
                 case 20:
                     {
-                        BitArray bitArray15 = encoding.GDTI96ToBinary(sfgroup, spro, sser, GDTIFilterValue.AllOthers);
+                        BitArray bitArray15 = rensaRelBinaryEncoding.GDTI96ToBinary(sfgroup, spro, sser, GDTIFilterValue.AllOthers);
                         sBinary = RensaRelCommon.BitArray2BinaryString(bitArray15);
                         RensaRelCommon.BitArray2Bytes(bitArray15);
                         hexstring = RensaRelCommon.BitArray2HexString(bitArray15);
@@ -133,7 +133,7 @@ namespace BarCode
                     }
                 case 21:
                     {
-                        BitArray bitArray17 = encoding.GSRN96ToBinary(sfgroup, spro, sser, GSRNFilterValue.AllOthers);
+                        BitArray bitArray17 = rensaRelBinaryEncoding.GSRN96ToBinary(sfgroup, spro, sser, GSRNFilterValue.AllOthers);
                         sBinary = RensaRelCommon.BitArray2BinaryString(bitArray17);
                         RensaRelCommon.BitArray2Bytes(bitArray17);
                         hexstring = RensaRelCommon.BitArray2HexString(bitArray17);
@@ -143,7 +143,7 @@ namespace BarCode
                 // Index 22 calls the GSRNP encoder and index 21 the GSRN-96 encoder.
                 case 22:
                     {
-                        BitArray bitArray19 = encoding.GSRNPToBinary(sfgroup, spro, sser, GSRNFilterValue.AllOthers);
+                        BitArray bitArray19 = rensaRelBinaryEncoding.GSRNPToBinary(sfgroup, spro, sser, GSRNFilterValue.AllOthers);
                         sBinary = RensaRelCommon.BitArray2BinaryString(bitArray19);
                         RensaRelCommon.BitArray2Bytes(bitArray19);
                         hexstring = RensaRelCommon.BitArray2HexString(bitArray19);
@@ -152,7 +152,7 @@ namespace BarCode
                     }
                 case 23:
                     {
-                        BitArray bitArray21 = encoding.CPI96ToBinary(sfgroup, spro, filter, sser, CPIFilterValue.AllOthers);
+                        BitArray bitArray21 = rensaRelBinaryEncoding.CPI96ToBinary(sfgroup, spro, filter, sser, CPIFilterValue.AllOthers);
                         sBinary = RensaRelCommon.BitArray2BinaryString(bitArray21);
                         RensaRelCommon.BitArray2Bytes(bitArray21);
                         hexstring = RensaRelCommon.BitArray2HexString(bitArray21);
@@ -161,7 +161,7 @@ namespace BarCode
                     }
                 case 24:
                     {
-                        BitArray bitArray23 = encoding.SGCN96ToBinary(sfgroup, spro, sser, SGCNFilterValue.AllOthers);
+                        BitArray bitArray23 = rensaRelBinaryEncoding.SGCN96ToBinary(sfgroup, spro, sser, SGCNFilterValue.AllOthers);
                         sBinary = RensaRelCommon.BitArray2BinaryString(bitArray23);
                         RensaRelCommon.BitArray2Bytes(bitArray23);
                         hexstring = RensaRelCommon.BitArray2HexString(bitArray23);
@@ -225,7 +225,7 @@ namespace BarCode
             try
             {
                 string sresult = "";
-                RensaRelBinaryDecoding decoding = new RensaRelBinaryDecoding();
+                RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
                 byte[] ss = HexString2Bytes(crownTextBox9.Text.Trim());
                 // The cast assumes the scheme combo's item order matches the EPCT values one for
                 // one.

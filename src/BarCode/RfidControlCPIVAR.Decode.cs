@@ -27,7 +27,7 @@ namespace BarCode
             // and no branch guards against that.
             string decodingResult = rensaRelBinaryDecoding.DeCoding2TagFormat(epcBytes);
 
-            RensaRelBinaryEncoding encoder = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
 
             string RensaRelbinStr = "";
             string RensaRelHexStr = "";
@@ -65,7 +65,7 @@ namespace BarCode
                         // show what the form would write for these values. The result does not
                         // come from the input bytes, so a decoder and encoder that disagree show
                         // up as a difference between the original code and the hex box.
-                        BitArray hbin = encoder.GDTI174ToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                        BitArray hbin = rensaRelBinaryEncoding.GDTI174ToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
                         RensaRelbinStr = RensaRelCommon.BitArray2BinaryString(hbin);
                         // The byte array returned here is discarded, so this call has no effect on
                         // the boxes that are filled below.
@@ -92,7 +92,7 @@ namespace BarCode
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         m_TempSerial = decodingResult.Split(':')[4].Split('.')[3];
-                        BitArray hbin = encoder.GDTI113ToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                        BitArray hbin = rensaRelBinaryEncoding.GDTI113ToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
                         RensaRelbinStr = RensaRelCommon.BitArray2BinaryString(hbin);
                         RensaRelCommon.BitArray2Bytes(hbin);
                         RensaRelHexStr = RensaRelCommon.BitArray2HexString(hbin);
@@ -113,7 +113,7 @@ namespace BarCode
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         m_TempSerial = decodingResult.Split(':')[4].Split('.')[3];
-                        BitArray hbin = encoder.GDTI96ToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                        BitArray hbin = rensaRelBinaryEncoding.GDTI96ToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
                         RensaRelbinStr = RensaRelCommon.BitArray2BinaryString(hbin);
                         RensaRelCommon.BitArray2Bytes(hbin);
                         RensaRelHexStr = RensaRelCommon.BitArray2HexString(hbin);
@@ -136,7 +136,7 @@ namespace BarCode
                         // For this scheme only company and product are read. The serial argument
                         // is the serial box's current text, and the same text is written back to
                         // that box.
-                        BitArray hbin = encoder.GSRNPToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                        BitArray hbin = rensaRelBinaryEncoding.GSRNPToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
                         RensaRelbinStr = RensaRelCommon.BitArray2BinaryString(hbin);
                         RensaRelCommon.BitArray2Bytes(hbin);
                         RensaRelHexStr = RensaRelCommon.BitArray2HexString(hbin);
@@ -158,7 +158,7 @@ namespace BarCode
                         // This header reads the same two parts as the one above and uses the same
                         // encoder, but it selects scheme 22, so the URIs are built with the gsrnp
                         // prefix.
-                        BitArray hbin = encoder.GSRNPToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                        BitArray hbin = rensaRelBinaryEncoding.GSRNPToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
                         RensaRelbinStr = RensaRelCommon.BitArray2BinaryString(hbin);
                         RensaRelCommon.BitArray2Bytes(hbin);
                         RensaRelHexStr = RensaRelCommon.BitArray2HexString(hbin);
@@ -194,7 +194,7 @@ namespace BarCode
                             m_TempProduct = "";
                         }
                         m_TempSerial = decodingResult.Split(':')[4].Split('.')[3];
-                        BitArray hbin = encoder.SGTIN96ToBinary(m_TempCompany, m_TempProduct, str_FL, m_TempSerial, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                        BitArray hbin = rensaRelBinaryEncoding.SGTIN96ToBinary(m_TempCompany, m_TempProduct, str_FL, m_TempSerial, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
                         RensaRelbinStr = RensaRelCommon.BitArray2BinaryString(hbin);
                         RensaRelCommon.BitArray2Bytes(hbin);
                         RensaRelHexStr = RensaRelCommon.BitArray2HexString(hbin);
@@ -228,7 +228,7 @@ namespace BarCode
                         {
                             m_TempProduct = "";
                         }
-                        BitArray hbin = encoder.SSCC96ToBinary(m_TempCompany, m_TempProduct, str_FL, m_TempSerial, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
+                        BitArray hbin = rensaRelBinaryEncoding.SSCC96ToBinary(m_TempCompany, m_TempProduct, str_FL, m_TempSerial, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
                         RensaRelbinStr = RensaRelCommon.BitArray2BinaryString(hbin);
                         RensaRelCommon.BitArray2Bytes(hbin);
                         RensaRelHexStr = RensaRelCommon.BitArray2HexString(hbin);
@@ -248,7 +248,7 @@ namespace BarCode
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         m_TempSerial = decodingResult.Split(':')[4].Split('.')[3];
-                        BitArray hbin = encoder.SGLN195ToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                        BitArray hbin = rensaRelBinaryEncoding.SGLN195ToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
                         RensaRelbinStr = RensaRelCommon.BitArray2BinaryString(hbin);
                         RensaRelCommon.BitArray2Bytes(hbin);
                         RensaRelHexStr = RensaRelCommon.BitArray2HexString(hbin);
@@ -268,7 +268,7 @@ namespace BarCode
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         m_TempSerial = decodingResult.Split(':')[4].Split('.')[3];
-                        BitArray hbin = encoder.SGLN96ToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                        BitArray hbin = rensaRelBinaryEncoding.SGLN96ToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
                         RensaRelbinStr = RensaRelCommon.BitArray2BinaryString(hbin);
                         RensaRelCommon.BitArray2Bytes(hbin);
                         RensaRelHexStr = RensaRelCommon.BitArray2HexString(hbin);
@@ -288,7 +288,7 @@ namespace BarCode
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         m_TempSerial = decodingResult.Split(':')[4].Split('.')[3];
-                        BitArray hbin = encoder.GRAI96ToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        BitArray hbin = rensaRelBinaryEncoding.GRAI96ToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
                         RensaRelbinStr = RensaRelCommon.BitArray2BinaryString(hbin);
                         RensaRelCommon.BitArray2Bytes(hbin);
                         RensaRelHexStr = RensaRelCommon.BitArray2HexString(hbin);
@@ -308,7 +308,7 @@ namespace BarCode
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         m_TempSerial = decodingResult.Split(':')[4].Split('.')[3];
-                        BitArray hbin = encoder.GRAI170ToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        BitArray hbin = rensaRelBinaryEncoding.GRAI170ToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
                         RensaRelbinStr = RensaRelCommon.BitArray2BinaryString(hbin);
                         RensaRelCommon.BitArray2Bytes(hbin);
                         RensaRelHexStr = RensaRelCommon.BitArray2HexString(hbin);
@@ -329,7 +329,7 @@ namespace BarCode
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         // Only company and asset reference are read for this scheme. The serial
                         // argument comes from the serial box as it is.
-                        BitArray hbin = encoder.GIAI202ToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        BitArray hbin = rensaRelBinaryEncoding.GIAI202ToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
                         RensaRelbinStr = RensaRelCommon.BitArray2BinaryString(hbin);
                         RensaRelCommon.BitArray2Bytes(hbin);
                         RensaRelHexStr = RensaRelCommon.BitArray2HexString(hbin);
@@ -348,7 +348,7 @@ namespace BarCode
                         this.crownComboBox7.SelectedIndex = Convert.ToInt16(decodingResult.Split(':')[4].Split('.')[0]);
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
-                        BitArray hbin = encoder.GIAI96ToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        BitArray hbin = rensaRelBinaryEncoding.GIAI96ToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
                         RensaRelbinStr = RensaRelCommon.BitArray2BinaryString(hbin);
                         RensaRelCommon.BitArray2Bytes(hbin);
                         RensaRelHexStr = RensaRelCommon.BitArray2HexString(hbin);
@@ -372,7 +372,7 @@ namespace BarCode
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[0];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[1];
 
-                        BitArray hbin = encoder.GID96ToBinary(m_TempCompany, m_TempProduct, m_TempSerial);
+                        BitArray hbin = rensaRelBinaryEncoding.GID96ToBinary(m_TempCompany, m_TempProduct, m_TempSerial);
                         RensaRelbinStr = RensaRelCommon.BitArray2BinaryString(hbin);
                         RensaRelCommon.BitArray2Bytes(hbin);
                         RensaRelHexStr = RensaRelCommon.BitArray2HexString(hbin);
@@ -404,7 +404,7 @@ namespace BarCode
                             m_TempProduct = "";
                         }
                         m_TempSerial = decodingResult.Split(':')[4].Split('.')[3];
-                        BitArray hbin = encoder.SGTIN96ToBinary(m_TempCompany, m_TempProduct, str_FL, m_TempSerial, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                        BitArray hbin = rensaRelBinaryEncoding.SGTIN96ToBinary(m_TempCompany, m_TempProduct, str_FL, m_TempSerial, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
                         RensaRelbinStr = RensaRelCommon.BitArray2BinaryString(hbin);
                         RensaRelCommon.BitArray2Bytes(hbin);
                         RensaRelHexStr = RensaRelCommon.BitArray2HexString(hbin);
@@ -436,7 +436,7 @@ namespace BarCode
                             m_TempProduct = "";
                         }
                         m_TempSerial = decodingResult.Split(':')[4].Split('.')[3];
-                        BitArray hbin = encoder.CPI_varToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                        BitArray hbin = rensaRelBinaryEncoding.CPI_varToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
                         RensaRelbinStr = RensaRelCommon.BitArray2BinaryString(hbin);
                         RensaRelCommon.BitArray2Bytes(hbin);
                         RensaRelHexStr = RensaRelCommon.BitArray2HexString(hbin);
@@ -467,7 +467,7 @@ namespace BarCode
                         m_TempSerial = decodingResult.Split(':')[4].Split('.')[3];
                         // Unlike the variable-length branch above, this encoder takes the
                         // indicator digit as an argument.
-                        BitArray hbin = encoder.CPI96ToBinary(m_TempCompany, m_TempProduct, str_FL, m_TempSerial, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                        BitArray hbin = rensaRelBinaryEncoding.CPI96ToBinary(m_TempCompany, m_TempProduct, str_FL, m_TempSerial, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
                         RensaRelbinStr = RensaRelCommon.BitArray2BinaryString(hbin);
                         RensaRelCommon.BitArray2Bytes(hbin);
                         RensaRelHexStr = RensaRelCommon.BitArray2HexString(hbin);
@@ -488,7 +488,7 @@ namespace BarCode
                         m_TempSerial = decodingResult.Split(':')[4].Split('.')[3];
                         // This scheme has no indicator digit, so the product part is passed to the
                         // encoder whole.
-                        BitArray hbin = encoder.SGCN96ToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
+                        BitArray hbin = rensaRelBinaryEncoding.SGCN96ToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
                         RensaRelbinStr = RensaRelCommon.BitArray2BinaryString(hbin);
                         RensaRelCommon.BitArray2Bytes(hbin);
                         RensaRelHexStr = RensaRelCommon.BitArray2HexString(hbin);
@@ -513,7 +513,7 @@ namespace BarCode
                         m_TempCompany = decodingResult.Split(':')[4].Split('.')[1];
                         m_TempProduct = decodingResult.Split(':')[4].Split('.')[2];
                         m_TempSerial = decodingResult.Split(':')[4].Split('.')[3];
-                        BitArray hbin = encoder.ADI_varToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (ADIFilterValue)this.crownComboBox7.SelectedIndex);
+                        BitArray hbin = rensaRelBinaryEncoding.ADI_varToBinary(m_TempCompany, m_TempProduct, m_TempSerial, (ADIFilterValue)this.crownComboBox7.SelectedIndex);
                         RensaRelbinStr = RensaRelCommon.BitArray2BinaryString(hbin);
                         RensaRelCommon.BitArray2Bytes(hbin);
                         RensaRelHexStr = RensaRelCommon.BitArray2HexString(hbin);
@@ -538,7 +538,7 @@ namespace BarCode
                         // The three middle arguments are passed as fixed literals instead of being
                         // taken from the decoded text, so whatever the tag held in those positions
                         // is not reflected in the re-encoding.
-                        BitArray hbin = encoder.ITIP110ToBinary(m_TempCompany, m_TempProduct, "0", "10", "25", m_TempSerial, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
+                        BitArray hbin = rensaRelBinaryEncoding.ITIP110ToBinary(m_TempCompany, m_TempProduct, "0", "10", "25", m_TempSerial, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
                         RensaRelbinStr = RensaRelCommon.BitArray2BinaryString(hbin);
                         RensaRelCommon.BitArray2Bytes(hbin);
                         RensaRelHexStr = RensaRelCommon.BitArray2HexString(hbin);
@@ -560,7 +560,7 @@ namespace BarCode
                         m_TempSerial = decodingResult.Split(':')[4].Split('.')[4];
                         // This uses the same fixed middle arguments and serial position (dot index
                         // 4) as the header above, but goes through the 212-bit encoder.
-                        BitArray hbin = encoder.ITIP212ToBinary(m_TempCompany, m_TempProduct, "0", "10", "25", m_TempSerial, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
+                        BitArray hbin = rensaRelBinaryEncoding.ITIP212ToBinary(m_TempCompany, m_TempProduct, "0", "10", "25", m_TempSerial, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
                         RensaRelbinStr = RensaRelCommon.BitArray2BinaryString(hbin);
                         RensaRelCommon.BitArray2Bytes(hbin);
                         RensaRelHexStr = RensaRelCommon.BitArray2HexString(hbin);

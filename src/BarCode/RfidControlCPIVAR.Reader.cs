@@ -502,8 +502,8 @@ namespace BarCode
             dsc.dataCols = cols;
             dsc.dataConent = new System.Collections.Generic.List<string>();
             long startSn = 0;
-            drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelDecoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
-            drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelEncoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+            drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+            drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
             drivers.RensaRelG1DigitalLinkDrivers.RensaRelGS1DigitalLinkCompression rensaRelGS1 = new drivers.RensaRelG1DigitalLinkDrivers.RensaRelGS1DigitalLinkCompression();
             switch (numberType)
             {
@@ -553,9 +553,9 @@ namespace BarCode
                 System.Collections.BitArray bits;
                 string _url0 = "";
                 string _url1 = "";
-                bits = rensaRelEncoding.CPI_varToBinary(Prefix,Item, _sn, (drivers.RensaRelRFIDrivers.CPIFilterValue)filter);
+                bits = rensaRelBinaryEncoding.CPI_varToBinary(Prefix,Item, _sn, (drivers.RensaRelRFIDrivers.CPIFilterValue)filter);
                 byte[] db = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bits);
-                string dCode = rensaRelDecoding.DeCodingCPI_var(db);
+                string dCode = rensaRelBinaryDecoding.DeCodingCPI_var(db);
                 // The two key parts come from the fifth colon-separated field of the decoded
                 // string, split on '.'. The URL and element string are built from them and from
                 // _sn.

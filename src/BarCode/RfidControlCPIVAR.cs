@@ -155,7 +155,7 @@ namespace BarCode
             {
                 // This instance is not used afterwards, and the HexString2Bytes result is
                 // discarded. Only DeCoding fills the dialog.
-                RensaRelBinaryDecoding epcEncoding = new RensaRelBinaryDecoding();
+                RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
                 this.HexString2Bytes(gbcl.RfidContent);
                 DeCoding(gbcl.RfidContent, gbcl.EPCType);
             }
