@@ -35,7 +35,7 @@ namespace BarCode
         /// </summary>
         private void crownButton4_Click(object sender, EventArgs e)
         {
-            RensaRelBinaryEncoding binaryEncoding = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string binaryString = "", hexString = "";
             string GS1Prefix = crownTextBox4.Text, ItemCode = crownTextBox5.Text,serial= crownTextBox7.Text;
             string Indicator;
@@ -61,7 +61,7 @@ namespace BarCode
             switch (crownComboBox1.SelectedIndex)
             {
                 case 1:
-                    BitArray bitArray11 = binaryEncoding.GID96ToBinary(GS1Prefix, ItemCode, serial);
+                    BitArray bitArray11 = rensaRelBinaryEncoding.GID96ToBinary(GS1Prefix, ItemCode, serial);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray11);
                     // The returned bytes are not used here. Only the binary and hex strings reach
                     // the output.
@@ -74,7 +74,7 @@ namespace BarCode
                 case 14:
                     // Only the SGTIN, SSCC and CPI encoders take the indicator digit. The other
                     // schemes ignore the indicator combo.
-                    BitArray bitArray = binaryEncoding.SGTIN96ToBinary(GS1Prefix, ItemCode, Indicator, serial, SGTINFilterValue.AllOthers);
+                    BitArray bitArray = rensaRelBinaryEncoding.SGTIN96ToBinary(GS1Prefix, ItemCode, Indicator, serial, SGTINFilterValue.AllOthers);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray);
                     RensaRelCommon.BitArray2Bytes(bitArray);
                     hexString = RensaRelCommon.BitArray2HexString(bitArray);
@@ -82,7 +82,7 @@ namespace BarCode
                     break;
                 case 4://'urn:epc:tag:sscc-96:
                 case 5:
-                    BitArray bitArray1 = binaryEncoding.SSCC96ToBinary(GS1Prefix, ItemCode, Indicator, serial, SSCCFilterValue.AllOthers);
+                    BitArray bitArray1 = rensaRelBinaryEncoding.SSCC96ToBinary(GS1Prefix, ItemCode, Indicator, serial, SSCCFilterValue.AllOthers);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray1);
                     RensaRelCommon.BitArray2Bytes(bitArray1);
                     hexString = RensaRelCommon.BitArray2HexString(bitArray1);
@@ -91,7 +91,7 @@ namespace BarCode
                 case 6:
                 case 7:
                 case 15://'urn:epc:tag:sgln-96:
-                    BitArray bitArray2 = binaryEncoding.SGLN96ToBinary(GS1Prefix, ItemCode, serial, SGLNFilterValue.AllOthers);
+                    BitArray bitArray2 = rensaRelBinaryEncoding.SGLN96ToBinary(GS1Prefix, ItemCode, serial, SGLNFilterValue.AllOthers);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray2);
                     RensaRelCommon.BitArray2Bytes(bitArray2);
                     hexString = RensaRelCommon.BitArray2HexString(bitArray2);
@@ -100,7 +100,7 @@ namespace BarCode
                 case 8://'urn:epc:tag:grai-96:
                 case 9:
                 case 16:
-                    BitArray bitArray3 = binaryEncoding.GRAI96ToBinary(GS1Prefix, ItemCode, serial, GRAIFilterValue.AllOthers);
+                    BitArray bitArray3 = rensaRelBinaryEncoding.GRAI96ToBinary(GS1Prefix, ItemCode, serial, GRAIFilterValue.AllOthers);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray3);
                     RensaRelCommon.BitArray2Bytes(bitArray3);
                     hexString = RensaRelCommon.BitArray2HexString(bitArray3);
@@ -109,7 +109,7 @@ namespace BarCode
                 case 10://'urn:epc:tag:giai-96:
                 case 11:
                 case 17:
-                    BitArray bitArray4 = binaryEncoding.GIAI96ToBinary(GS1Prefix, ItemCode, serial, GIAIFilterValue.AllOthers);
+                    BitArray bitArray4 = rensaRelBinaryEncoding.GIAI96ToBinary(GS1Prefix, ItemCode, serial, GIAIFilterValue.AllOthers);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray4);
                     RensaRelCommon.BitArray2Bytes(bitArray4);
                     hexString = RensaRelCommon.BitArray2HexString(bitArray4);
@@ -118,7 +118,7 @@ namespace BarCode
                 case 18:
                 case 19:
                 case 20://'urn:epc:tag:gdti-96:
-                    BitArray bitArray5 = binaryEncoding.GDTI96ToBinary(GS1Prefix, ItemCode, serial, GDTIFilterValue.AllOthers);
+                    BitArray bitArray5 = rensaRelBinaryEncoding.GDTI96ToBinary(GS1Prefix, ItemCode, serial, GDTIFilterValue.AllOthers);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray5);
                     RensaRelCommon.BitArray2Bytes(bitArray5);
                     hexString = RensaRelCommon.BitArray2HexString(bitArray5);
@@ -126,28 +126,28 @@ namespace BarCode
                     break;
                 // Index 21 calls the GSRN-96 encoder and index 22 calls the GSRNP encoder.
                 case 21://'urn:epc:tag:gsrn-96:
-                    BitArray bitArray6 = binaryEncoding.GSRN96ToBinary(GS1Prefix, ItemCode, serial, GSRNFilterValue.AllOthers);
+                    BitArray bitArray6 = rensaRelBinaryEncoding.GSRN96ToBinary(GS1Prefix, ItemCode, serial, GSRNFilterValue.AllOthers);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray6);
                     RensaRelCommon.BitArray2Bytes(bitArray6);
                     hexString = RensaRelCommon.BitArray2HexString(bitArray6);
                     crownTextBox3.Text = "二进制：" + binaryString + Environment.NewLine + "十六进制：" + hexString;
                     break;
                 case 22://gsrnp
-                    BitArray bitArray13 = binaryEncoding.GSRNPToBinary(GS1Prefix, ItemCode, serial, GSRNFilterValue.AllOthers);
+                    BitArray bitArray13 = rensaRelBinaryEncoding.GSRNPToBinary(GS1Prefix, ItemCode, serial, GSRNFilterValue.AllOthers);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray13);
                     RensaRelCommon.BitArray2Bytes(bitArray13);
                     hexString = RensaRelCommon.BitArray2HexString(bitArray13);
                     crownTextBox3.Text = "二进制：" + binaryString + Environment.NewLine + "十六进制：" + hexString;
                     break;
                 case 23:
-                    BitArray bitArray12 = binaryEncoding.CPI96ToBinary(GS1Prefix, ItemCode, Indicator, serial, CPIFilterValue.AllOthers);
+                    BitArray bitArray12 = rensaRelBinaryEncoding.CPI96ToBinary(GS1Prefix, ItemCode, Indicator, serial, CPIFilterValue.AllOthers);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray12);
                     RensaRelCommon.BitArray2Bytes(bitArray12);
                     hexString = RensaRelCommon.BitArray2HexString(bitArray12);
                     crownTextBox3.Text = "二进制：" + binaryString + Environment.NewLine + "十六进制：" + hexString;
                     break;
                 case 24://'urn:epc:tag:sgcn-96:
-                    BitArray bitArray7 = binaryEncoding.SGCN96ToBinary(GS1Prefix, ItemCode, serial, SGCNFilterValue.AllOthers);
+                    BitArray bitArray7 = rensaRelBinaryEncoding.SGCN96ToBinary(GS1Prefix, ItemCode, serial, SGCNFilterValue.AllOthers);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray7);
                     RensaRelCommon.BitArray2Bytes(bitArray7);
                     hexString = RensaRelCommon.BitArray2HexString(bitArray7);
@@ -205,7 +205,7 @@ namespace BarCode
             {
                 string tempstr = "";
                 byte[] tempEPCCode;
-                RensaRelBinaryDecoding RensaRelBinaryDe = new RensaRelBinaryDecoding();
+                RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
                 // Bytes are parsed before DeCoding runs, so bad hex reaches the catch below before
                 // any field is touched.
                 tempEPCCode = HexString2Bytes(crownTextBox9.Text.Trim());
@@ -221,10 +221,10 @@ namespace BarCode
                 MessageBox.Show(tempstr);
                 // The detected type alone decides which fields get filled. Any other type leaves
                 // the form fields as they were.
-                EPCT epc_type = RensaRelBinaryDe.Detect(tempEPCCode);
+                EPCT epc_type = rensaRelBinaryDecoding.Detect(tempEPCCode);
                 if (epc_type == EPCT.DSGTINPlus)
                 {
-                    DSGTINPuls epc_info = RensaRelBinaryDe.DeCodingDSGTINPlusStruct(tempEPCCode);
+                    DSGTINPuls epc_info = rensaRelBinaryDecoding.DeCodingDSGTINPlusStruct(tempEPCCode);
                     // Enum values are used directly as combo indices, so the combo item order must
                     // match the enum order. A value out of range throws and ends in the hex-check
                     // message.
@@ -253,7 +253,7 @@ namespace BarCode
                 // fills the host name and its encoding.
                 if (epc_type == EPCT.DSGTINPlusPlus)
                 {
-                    DSGTINPulsPuls epc_info = RensaRelBinaryDe.DeCodingDSGTINPlusPlusStruct(tempEPCCode);
+                    DSGTINPulsPuls epc_info = rensaRelBinaryDecoding.DeCodingDSGTINPlusPlusStruct(tempEPCCode);
                     crownComboBox7.SelectedIndex = (int)epc_info.sGTINFilterValue;
                     crownComboBox6.SelectedIndex = Convert.ToInt32(epc_info.Indicator); ;
                     crownTextBox4.Text = epc_info.Prefx;

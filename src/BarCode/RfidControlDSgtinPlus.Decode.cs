@@ -16,7 +16,7 @@ namespace BarCode
         /// </summary>
         private void DeCoding(string epc)
         {
-            RensaRelBinaryDecoding Decoding = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
 
             byte[] data;
             // The epc string must be even-length hex. data[0] is read below with no length check,
@@ -29,9 +29,9 @@ namespace BarCode
             // field 4 holds the dot-separated parts. For example, in
             // "urn:epc:tag:sgtin-96:1.0614141.812345.6789", field 4 is "1.0614141.812345.6789". If
             // there are fewer fields, the Split indexing throws IndexOutOfRangeException.
-            rawData = Decoding.DeCoding2TagFormat(data);
+            rawData = rensaRelBinaryDecoding.DeCoding2TagFormat(data);
 
-            RensaRelBinaryEncoding Encoding = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
 
             // These stay empty when data[0] matches no case below. The hex and binary boxes are
             // then left unchanged, because they are only written inside the matched cases.
@@ -74,7 +74,7 @@ namespace BarCode
 
                     // The filter enum is cast from the combo index, so the combo items must stay
                     // in the same order as the enum values.
-                    BitArray binaryDataDW1 = Encoding.GDTI174ToBinary(code1, code2, code3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryDataDW1 = rensaRelBinaryEncoding.GDTI174ToBinary(code1, code2, code3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryDataDW1);
                     byte[] byteDataDW1 = RensaRelCommon.BitArray2Bytes(binaryDataDW1);
@@ -102,7 +102,7 @@ namespace BarCode
                     code2 = rawData.Split(':')[4].Split('.')[2];
                     code3 = rawData.Split(':')[4].Split('.')[3];
 
-                    BitArray binaryDataE1 = Encoding.GDTI113ToBinary(code1, code2, code3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryDataE1 = rensaRelBinaryEncoding.GDTI113ToBinary(code1, code2, code3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryDataE1);
                     byte[] byteDataE1 = RensaRelCommon.BitArray2Bytes(binaryDataE1);
@@ -126,7 +126,7 @@ namespace BarCode
                     code2 = rawData.Split(':')[4].Split('.')[2];
                     code3 = rawData.Split(':')[4].Split('.')[3];
 
-                    BitArray binaryDataAC = Encoding.GDTI96ToBinary(code1, code2, code3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryDataAC = rensaRelBinaryEncoding.GDTI96ToBinary(code1, code2, code3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryDataAC);
                     byte[] byteDataAC = RensaRelCommon.BitArray2Bytes(binaryDataAC);
@@ -155,7 +155,7 @@ namespace BarCode
                     // Uses the same encoder as the 0x2E case. The two differ only in the form
                     // index chosen above, 21 or 22, which picks the gsrn-96 or gsrnp-96 URI prefix
                     // below.
-                    BitArray binaryData2D = Encoding.GSRNPToBinary(code1, code2, code3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryData2D = rensaRelBinaryEncoding.GSRNPToBinary(code1, code2, code3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryData2D);
                     byte[] byteData2D = RensaRelCommon.BitArray2Bytes(binaryData2D);
@@ -177,7 +177,7 @@ namespace BarCode
                     code1 = rawData.Split(':')[4].Split('.')[1];
                     code2 = rawData.Split(':')[4].Split('.')[2];
 
-                    BitArray binaryData2E = Encoding.GSRNPToBinary(code1, code2, code3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryData2E = rensaRelBinaryEncoding.GSRNPToBinary(code1, code2, code3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryData2E);
                     byte[] byteData2E = RensaRelCommon.BitArray2Bytes(binaryData2E);
@@ -220,7 +220,7 @@ namespace BarCode
 
                     // The encoder takes the check digit separately from the shortened item
                     // reference, so the split above must happen first.
-                    BitArray binaryData30 = Encoding.SGTIN96ToBinary(code1, code2, checkdigit, code3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryData30 = rensaRelBinaryEncoding.SGTIN96ToBinary(code1, code2, checkdigit, code3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryData30);
                     byte[] byteData30 = RensaRelCommon.BitArray2Bytes(binaryData30);
@@ -259,7 +259,7 @@ namespace BarCode
                     }
                     
 
-                    BitArray binaryData31 = Encoding.SSCC96ToBinary(code1, code2, checkdigit, code3, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryData31 = rensaRelBinaryEncoding.SSCC96ToBinary(code1, code2, checkdigit, code3, (SSCCFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryData31);
                     byte[] byteData31 = RensaRelCommon.BitArray2Bytes(binaryData31);
@@ -284,7 +284,7 @@ namespace BarCode
                     code2 = rawData.Split(':')[4].Split('.')[2];
                     code3 = rawData.Split(':')[4].Split('.')[3];
 
-                    BitArray binaryData39 = Encoding.SGLN195ToBinary(code1, code2, code3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryData39 = rensaRelBinaryEncoding.SGLN195ToBinary(code1, code2, code3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryData39);
                     byte[] byteData39 = RensaRelCommon.BitArray2Bytes(binaryData39);
@@ -307,7 +307,7 @@ namespace BarCode
                     code2 = rawData.Split(':')[4].Split('.')[2];
                     code3 = rawData.Split(':')[4].Split('.')[3];
 
-                    BitArray binaryData32 = Encoding.SGLN96ToBinary(code1, code2, code3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryData32 = rensaRelBinaryEncoding.SGLN96ToBinary(code1, code2, code3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryData32);
                     byte[] byteData32 = RensaRelCommon.BitArray2Bytes(binaryData32);
@@ -330,7 +330,7 @@ namespace BarCode
                     code2 = rawData.Split(':')[4].Split('.')[2];
                     code3 = rawData.Split(':')[4].Split('.')[3];
 
-                    BitArray binaryData33 = Encoding.GRAI96ToBinary(code1, code2, code3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryData33 = rensaRelBinaryEncoding.GRAI96ToBinary(code1, code2, code3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryData33);
                     byte[] byteData33 = RensaRelCommon.BitArray2Bytes(binaryData33);
@@ -353,7 +353,7 @@ namespace BarCode
                     code2 = rawData.Split(':')[4].Split('.')[2];
                     code3 = rawData.Split(':')[4].Split('.')[3];
 
-                    BitArray binaryData37 = Encoding.GRAI170ToBinary(code1, code2, code3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryData37 = rensaRelBinaryEncoding.GRAI170ToBinary(code1, code2, code3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryData37);
                     byte[] byteData37 = RensaRelCommon.BitArray2Bytes(binaryData37);
@@ -377,7 +377,7 @@ namespace BarCode
                     code1 = rawData.Split(':')[4].Split('.')[1];
                     code2 = rawData.Split(':')[4].Split('.')[2];
 
-                    BitArray binaryData38 = Encoding.GIAI202ToBinary(code1, code2, code3, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryData38 = rensaRelBinaryEncoding.GIAI202ToBinary(code1, code2, code3, (GIAIFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryData38);
                     byte[] byteData38 = RensaRelCommon.BitArray2Bytes(binaryData38);
@@ -400,7 +400,7 @@ namespace BarCode
                     code1 = rawData.Split(':')[4].Split('.')[1];
                     code2 = rawData.Split(':')[4].Split('.')[2];
 
-                    BitArray binaryData34 = Encoding.GIAI96ToBinary(code1, code2, code3, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryData34 = rensaRelBinaryEncoding.GIAI96ToBinary(code1, code2, code3, (GIAIFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryData34);
                     byte[] byteData34 = RensaRelCommon.BitArray2Bytes(binaryData34);
@@ -425,7 +425,7 @@ namespace BarCode
 
                     // GID96ToBinary takes no filter argument. The filter combo is therefore reset
                     // to 0 only after encoding, at the line that sets it below.
-                    BitArray binaryData35 = Encoding.GID96ToBinary(code1, code2, code3);
+                    BitArray binaryData35 = rensaRelBinaryEncoding.GID96ToBinary(code1, code2, code3);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryData35);
                     byte[] byteData35 = RensaRelCommon.BitArray2Bytes(binaryData35);
@@ -464,7 +464,7 @@ namespace BarCode
 
                     code3 = rawData.Split(':')[4].Split('.')[3];
 
-                    BitArray binaryData36 = Encoding.SGTIN198ToBinary(code1, code2, checkdigit, code3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryData36 = rensaRelBinaryEncoding.SGTIN198ToBinary(code1, code2, checkdigit, code3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryData36);
                     byte[] byteData36 = RensaRelCommon.BitArray2Bytes(binaryData36);
@@ -505,7 +505,7 @@ namespace BarCode
                     // reassigned.
                     code3 = rawData.Split(':')[4].Split('.')[3];
 
-                    BitArray binaryData3D = Encoding.CPI_varToBinary(code1, checkdigit + code2, code3, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryData3D = rensaRelBinaryEncoding.CPI_varToBinary(code1, checkdigit + code2, code3, (CPIFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryData3D);
                     byte[] byteData3D = RensaRelCommon.BitArray2Bytes(binaryData3D);
@@ -542,7 +542,7 @@ namespace BarCode
 
                     code3 = rawData.Split(':')[4].Split('.')[3];
 
-                    BitArray binaryData3C = Encoding.CPI96ToBinary(code1, code2, checkdigit, code3, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryData3C = rensaRelBinaryEncoding.CPI96ToBinary(code1, code2, checkdigit, code3, (CPIFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryData3C);
                     byte[] byteData3C = RensaRelCommon.BitArray2Bytes(binaryData3C);
@@ -565,7 +565,7 @@ namespace BarCode
                     code2 = rawData.Split(':')[4].Split('.')[2];
                     code3 = rawData.Split(':')[4].Split('.')[3];
 
-                    BitArray binaryData3F = Encoding.SGCN96ToBinary(code1, code2, code3, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryData3F = rensaRelBinaryEncoding.SGCN96ToBinary(code1, code2, code3, (SGCNFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryData3F);
                     byte[] byteData3F = RensaRelCommon.BitArray2Bytes(binaryData3F);
@@ -593,7 +593,7 @@ namespace BarCode
                     code2 = rawData.Split(':')[4].Split('.')[2];
                     code3 = rawData.Split(':')[4].Split('.')[3];
 
-                    BitArray binaryData3B = Encoding.ADI_varToBinary(code1, code2, code3, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryData3B = rensaRelBinaryEncoding.ADI_varToBinary(code1, code2, code3, (ADIFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryData3B);
                     byte[] byteData3B = RensaRelCommon.BitArray2Bytes(binaryData3B);
@@ -621,7 +621,7 @@ namespace BarCode
 
                     // The fixed strings "0", "10" and "25" are passed in place of values parsed
                     // from the tag. The ITIP URIs below use the matching literal "1025".
-                    BitArray binaryData40 = Encoding.ITIP110ToBinary(code1, code2, "0", "10", "25", code3, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryData40 = rensaRelBinaryEncoding.ITIP110ToBinary(code1, code2, "0", "10", "25", code3, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryData40);
                     byte[] byteData40 = RensaRelCommon.BitArray2Bytes(binaryData40);
@@ -645,7 +645,7 @@ namespace BarCode
                     // Same part layout as ITIP-110: serial from index 4, index 3 unused.
                     code3 = rawData.Split(':')[4].Split('.')[4];
 
-                    BitArray binaryData41 = Encoding.ITIP212ToBinary(code1, code2, "0", "10", "25", code3, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryData41 = rensaRelBinaryEncoding.ITIP212ToBinary(code1, code2, "0", "10", "25", code3, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryData41);
                     byte[] byteData41 = RensaRelCommon.BitArray2Bytes(binaryData41);
