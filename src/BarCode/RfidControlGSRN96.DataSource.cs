@@ -17,7 +17,7 @@ namespace BarCode {
         }
 
         private void crownButton4_Click(System.Object sender, System.EventArgs e) {
-            drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding hbe = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+            drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
             string binaryString = "";
             string HexString = "";
             string companyPrefix = this.crownTextBox4.Text;
@@ -41,7 +41,7 @@ namespace BarCode {
             // and indexes not listed here leave the output unchanged.
             switch (selectedIndex) {
                 case 1: {
-                        System.Collections.BitArray bity = hbe.GID96ToBinary(companyPrefix, indicatorDigit, serialNumber);
+                        System.Collections.BitArray bity = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, indicatorDigit, serialNumber);
                         binaryString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bity);
                         // The byte array is built but not used; only the binary and hex strings
                         // are shown.
@@ -55,7 +55,7 @@ namespace BarCode {
                 case 14: {
                         // Only SGTIN, SSCC and CPI receive the filter text from the combo box; the
                         // other encoders receive only the AllOthers enum value.
-                        System.Collections.BitArray bity = hbe.SGTIN96ToBinary(companyPrefix, indicatorDigit, filter, serialNumber, drivers.RensaRelRFIDrivers.SGTINFilterValue.AllOthers);
+                        System.Collections.BitArray bity = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, indicatorDigit, filter, serialNumber, drivers.RensaRelRFIDrivers.SGTINFilterValue.AllOthers);
                         binaryString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bity);
                         byte[] session = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bity);
                         HexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bity);
@@ -64,7 +64,7 @@ namespace BarCode {
                     }
                 case 4:
                 case 5: {
-                        System.Collections.BitArray bity = hbe.SSCC96ToBinary(companyPrefix, indicatorDigit, filter, serialNumber, SSCCFilterValue.AllOthers);
+                        System.Collections.BitArray bity = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, indicatorDigit, filter, serialNumber, SSCCFilterValue.AllOthers);
                         binaryString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bity);
                         byte[] session = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bity);
                         HexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bity);
@@ -74,7 +74,7 @@ namespace BarCode {
                 case 6:
                 case 7:
                 case 15: {
-                        System.Collections.BitArray bity = hbe.SGLN96ToBinary(companyPrefix, indicatorDigit, serialNumber, SGLNFilterValue.AllOthers);
+                        System.Collections.BitArray bity = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, indicatorDigit, serialNumber, SGLNFilterValue.AllOthers);
                         binaryString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bity);
                         byte[] session = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bity);
                         HexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bity);
@@ -84,7 +84,7 @@ namespace BarCode {
                 case 8:
                 case 9:
                 case 16: {
-                        System.Collections.BitArray bity = hbe.GRAI96ToBinary(companyPrefix, indicatorDigit, serialNumber, GRAIFilterValue.AllOthers);
+                        System.Collections.BitArray bity = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, indicatorDigit, serialNumber, GRAIFilterValue.AllOthers);
                         binaryString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bity);
                         byte[] session = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bity);
                         HexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bity);
@@ -94,7 +94,7 @@ namespace BarCode {
                 case 10:
                 case 11:
                 case 17: {
-                        System.Collections.BitArray bity = hbe.GIAI96ToBinary(companyPrefix, indicatorDigit, serialNumber, GIAIFilterValue.AllOthers);
+                        System.Collections.BitArray bity = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, indicatorDigit, serialNumber, GIAIFilterValue.AllOthers);
                         binaryString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bity);
                         byte[] session = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bity);
                         HexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bity);
@@ -104,7 +104,7 @@ namespace BarCode {
                 case 18:
                 case 19:
                 case 20: {
-                        System.Collections.BitArray bity = hbe.GDTI96ToBinary(companyPrefix, indicatorDigit, serialNumber, GDTIFilterValue.AllOthers);
+                        System.Collections.BitArray bity = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, indicatorDigit, serialNumber, GDTIFilterValue.AllOthers);
                         binaryString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bity);
                         byte[] session = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bity);
                         HexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bity);
@@ -112,7 +112,7 @@ namespace BarCode {
                         break;
                     }
                 case 21: {
-                        System.Collections.BitArray bity = hbe.GSRN96ToBinary(companyPrefix, indicatorDigit, serialNumber, GSRNFilterValue.AllOthers);
+                        System.Collections.BitArray bity = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, indicatorDigit, serialNumber, GSRNFilterValue.AllOthers);
                         binaryString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bity);
                         byte[] session = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bity);
                         HexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bity);
@@ -120,7 +120,7 @@ namespace BarCode {
                         break;
                     }
                 case 22: {
-                        System.Collections.BitArray bity = hbe.GSRNPToBinary(companyPrefix, indicatorDigit, serialNumber, GSRNFilterValue.AllOthers);
+                        System.Collections.BitArray bity = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, indicatorDigit, serialNumber, GSRNFilterValue.AllOthers);
                         binaryString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bity);
                         byte[] session = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bity);
                         HexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bity);
@@ -128,7 +128,7 @@ namespace BarCode {
                         break;
                     }
                 case 23: {
-                        System.Collections.BitArray bity = hbe.CPI96ToBinary(companyPrefix, indicatorDigit, filter, serialNumber, CPIFilterValue.AllOthers);
+                        System.Collections.BitArray bity = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, indicatorDigit, filter, serialNumber, CPIFilterValue.AllOthers);
                         binaryString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bity);
                         byte[] session = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bity);
                         HexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bity);
@@ -136,7 +136,7 @@ namespace BarCode {
                         break;
                     }
                 case 24: {
-                        System.Collections.BitArray bity = hbe.SGCN96ToBinary(companyPrefix, indicatorDigit, serialNumber, SGCNFilterValue.AllOthers);
+                        System.Collections.BitArray bity = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, indicatorDigit, serialNumber, SGCNFilterValue.AllOthers);
                         binaryString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bity);
                         byte[] session = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bity);
                         HexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bity);
@@ -188,7 +188,7 @@ namespace BarCode {
 
                 string outStr = "";
 
-                drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding hBinary = new drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+                drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
                 // The converted bytes are not passed on; only the trimmed text goes to DeCoding,
                 // so this call mainly throws early on malformed hex.
                 var bytes = HexString2Bytes(this.crownTextBox9.Text.Trim());
