@@ -26,7 +26,7 @@ namespace BarCode
         }
         private void crownButton4_Click(object sender, EventArgs e)
         {
-            RensaRelBinaryEncoding rensarelBinaryEncoding = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string epc_bin_info = "";
             string epc_hex_info = "";
             string CompanyPrefix = crownTextBox4.Text;
@@ -52,7 +52,7 @@ namespace BarCode
             switch (crownComboBox1.SelectedIndex)
             {
                 case 1:
-                    BitArray SGTIN96ToBinary = rensarelBinaryEncoding.GID96ToBinary(CompanyPrefix, ItmRef, Item_Ref);
+                    BitArray SGTIN96ToBinary = rensaRelBinaryEncoding.GID96ToBinary(CompanyPrefix, ItmRef, Item_Ref);
                     epc_bin_info = RensaRelCommon.BitArray2BinaryString(SGTIN96ToBinary);
                     byte[] SGTIN96_BYTE = RensaRelCommon.BitArray2Bytes(SGTIN96ToBinary);
                     epc_hex_info = RensaRelCommon.BitArray2HexString(SGTIN96ToBinary);
@@ -65,7 +65,7 @@ namespace BarCode
                 case 14:
                     // SGTIN, SSCC and CPI take the serial argument. The other schemes are encoded
                     // from prefix and the two reference fields only.
-                    BitArray SGTIN96_2B = rensarelBinaryEncoding.SGTIN96ToBinary(CompanyPrefix, ItmRef, SerialNum, Item_Ref, SGTINFilterValue.AllOthers);
+                    BitArray SGTIN96_2B = rensaRelBinaryEncoding.SGTIN96ToBinary(CompanyPrefix, ItmRef, SerialNum, Item_Ref, SGTINFilterValue.AllOthers);
                     epc_bin_info = RensaRelCommon.BitArray2BinaryString(SGTIN96_2B);
                     byte[] SGTIN96BYTE = RensaRelCommon.BitArray2Bytes(SGTIN96_2B);
                     epc_hex_info = RensaRelCommon.BitArray2HexString(SGTIN96_2B);
@@ -73,7 +73,7 @@ namespace BarCode
                     break;
                 case 4:
                 case 5:
-                    BitArray SSCC96ToBinary = rensarelBinaryEncoding.SSCC96ToBinary(CompanyPrefix, ItmRef, SerialNum, Item_Ref, SSCCFilterValue.AllOthers);
+                    BitArray SSCC96ToBinary = rensaRelBinaryEncoding.SSCC96ToBinary(CompanyPrefix, ItmRef, SerialNum, Item_Ref, SSCCFilterValue.AllOthers);
                     epc_bin_info = RensaRelCommon.BitArray2BinaryString(SSCC96ToBinary);
                     byte[] SSCC96_BYTE = RensaRelCommon.BitArray2Bytes(SSCC96ToBinary);
                     epc_hex_info = RensaRelCommon.BitArray2HexString(SSCC96ToBinary);
@@ -82,7 +82,7 @@ namespace BarCode
                 case 6:
                 case 7:
                 case 15:
-                    BitArray SGLN96_2B = rensarelBinaryEncoding.SGLN96ToBinary(CompanyPrefix, ItmRef, Item_Ref, SGLNFilterValue.AllOthers);
+                    BitArray SGLN96_2B = rensaRelBinaryEncoding.SGLN96ToBinary(CompanyPrefix, ItmRef, Item_Ref, SGLNFilterValue.AllOthers);
                     epc_bin_info = RensaRelCommon.BitArray2BinaryString(SGLN96_2B);
                     byte[] SGLN96BYTE = RensaRelCommon.BitArray2Bytes(SGLN96_2B);
                     epc_hex_info = RensaRelCommon.BitArray2HexString(SGLN96_2B);
@@ -91,7 +91,7 @@ namespace BarCode
                 case 8:
                 case 9:
                 case 16:
-                    BitArray GRAI96_2B = rensarelBinaryEncoding.GRAI96ToBinary(CompanyPrefix, ItmRef, Item_Ref, GRAIFilterValue.AllOthers);
+                    BitArray GRAI96_2B = rensaRelBinaryEncoding.GRAI96ToBinary(CompanyPrefix, ItmRef, Item_Ref, GRAIFilterValue.AllOthers);
                     epc_bin_info = RensaRelCommon.BitArray2BinaryString(GRAI96_2B);
                     byte[] GRAI96BYTE = RensaRelCommon.BitArray2Bytes(GRAI96_2B);
                     epc_hex_info = RensaRelCommon.BitArray2HexString(GRAI96_2B);
@@ -100,7 +100,7 @@ namespace BarCode
                 case 10:
                 case 11:
                 case 17:
-                    BitArray GIAI96ToBinary = rensarelBinaryEncoding.GIAI96ToBinary(CompanyPrefix, ItmRef, Item_Ref, GIAIFilterValue.AllOthers);
+                    BitArray GIAI96ToBinary = rensaRelBinaryEncoding.GIAI96ToBinary(CompanyPrefix, ItmRef, Item_Ref, GIAIFilterValue.AllOthers);
                     epc_bin_info = RensaRelCommon.BitArray2BinaryString(GIAI96ToBinary);
                     byte[] GIAI96BYTE = RensaRelCommon.BitArray2Bytes(GIAI96ToBinary);
                     epc_hex_info = RensaRelCommon.BitArray2HexString(GIAI96ToBinary);
@@ -109,35 +109,35 @@ namespace BarCode
                 case 18:
                 case 19:
                 case 20:
-                    BitArray GDTI96ToBinary = rensarelBinaryEncoding.GDTI96ToBinary(CompanyPrefix, ItmRef, Item_Ref, GDTIFilterValue.AllOthers);
+                    BitArray GDTI96ToBinary = rensaRelBinaryEncoding.GDTI96ToBinary(CompanyPrefix, ItmRef, Item_Ref, GDTIFilterValue.AllOthers);
                     epc_bin_info = RensaRelCommon.BitArray2BinaryString(GDTI96ToBinary);
                     byte[] GDTI96BYTE = RensaRelCommon.BitArray2Bytes(GDTI96ToBinary);
                     epc_hex_info = RensaRelCommon.BitArray2HexString(GDTI96ToBinary);
                     crownTextBox3.Text = "二进制：" + epc_bin_info + Environment.NewLine + "十六进制：" + epc_hex_info;
                     break;
                 case 21:
-                    BitArray GSRN96_2B = rensarelBinaryEncoding.GSRN96ToBinary(CompanyPrefix, ItmRef, Item_Ref, GSRNFilterValue.AllOthers);
+                    BitArray GSRN96_2B = rensaRelBinaryEncoding.GSRN96ToBinary(CompanyPrefix, ItmRef, Item_Ref, GSRNFilterValue.AllOthers);
                     epc_bin_info = RensaRelCommon.BitArray2BinaryString(GSRN96_2B);
                     byte[] GSRN96_2BYTE = RensaRelCommon.BitArray2Bytes(GSRN96_2B);
                     epc_hex_info = RensaRelCommon.BitArray2HexString(GSRN96_2B);
                     crownTextBox3.Text = "二进制：" + epc_bin_info + Environment.NewLine + "十六进制：" + epc_hex_info;
                     break;
                 case 22:
-                    BitArray GSRNP_96_2B = rensarelBinaryEncoding.GSRNPToBinary(CompanyPrefix, ItmRef, Item_Ref, GSRNFilterValue.AllOthers);
+                    BitArray GSRNP_96_2B = rensaRelBinaryEncoding.GSRNPToBinary(CompanyPrefix, ItmRef, Item_Ref, GSRNFilterValue.AllOthers);
                     epc_bin_info = RensaRelCommon.BitArray2BinaryString(GSRNP_96_2B);
                     byte[] GSRNP96_2BYTE = RensaRelCommon.BitArray2Bytes(GSRNP_96_2B);
                     epc_hex_info = RensaRelCommon.BitArray2HexString(GSRNP_96_2B);
                     crownTextBox3.Text = "二进制：" + epc_bin_info + Environment.NewLine + "十六进制：" + epc_hex_info;
                     break;
                 case 23:
-                    BitArray CPI96_2B = rensarelBinaryEncoding.CPI96ToBinary(CompanyPrefix, ItmRef, SerialNum, Item_Ref, CPIFilterValue.AllOthers);
+                    BitArray CPI96_2B = rensaRelBinaryEncoding.CPI96ToBinary(CompanyPrefix, ItmRef, SerialNum, Item_Ref, CPIFilterValue.AllOthers);
                     epc_bin_info = RensaRelCommon.BitArray2BinaryString(CPI96_2B);
                     byte[] CPI96BYTE = RensaRelCommon.BitArray2Bytes(CPI96_2B);
                     epc_hex_info = RensaRelCommon.BitArray2HexString(CPI96_2B);
                     crownTextBox3.Text = "二进制：" + epc_bin_info + Environment.NewLine + "十六进制：" + epc_hex_info;
                     break;
                 case 24:
-                    BitArray SGCN96_2B = rensarelBinaryEncoding.SGCN96ToBinary(CompanyPrefix, ItmRef, Item_Ref, SGCNFilterValue.AllOthers);
+                    BitArray SGCN96_2B = rensaRelBinaryEncoding.SGCN96ToBinary(CompanyPrefix, ItmRef, Item_Ref, SGCNFilterValue.AllOthers);
                     epc_bin_info = RensaRelCommon.BitArray2BinaryString(SGCN96_2B);
                     byte[] SGCN96BYTE = RensaRelCommon.BitArray2Bytes(SGCN96_2B);
                     epc_hex_info = RensaRelCommon.BitArray2HexString(SGCN96_2B);
@@ -189,7 +189,7 @@ namespace BarCode
             {
                 string output = "";
                 byte[] data;
-                RensaRelBinaryDecoding binary = new RensaRelBinaryDecoding();
+                RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
                 // This runs before DeCoding, so input that cannot be parsed as hex stops the
                 // decode here.
                 data = HexString2Bytes(crownTextBox9.Text.Trim());
@@ -205,10 +205,10 @@ namespace BarCode
                 // Detection runs on the parsed bytes after the message box is closed. Only the two
                 // GSRN variants below fill the form fields back in; other types just leave them as
                 // they were.
-                BarCodePrint.EPCT EPC_Type = binary.Detect(data);
+                BarCodePrint.EPCT EPC_Type = rensaRelBinaryDecoding.Detect(data);
                 if (EPC_Type == BarCodePrint.EPCT.GSRNPPlus)
                 {
-                    GSRNPPlus gSRNPPlus = binary.DeCodingGSRNPPlusStruct(data);
+                    GSRNPPlus gSRNPPlus = rensaRelBinaryDecoding.DeCodingGSRNPPlusStruct(data);
                     // The filter enum is cast straight to a combo index, so the combo items must
                     // stay in the same order as the enum values.
                     crownComboBox7.SelectedIndex = (int)gSRNPPlus.gSRNFilter;
@@ -228,7 +228,7 @@ namespace BarCode
                 }
                 if (EPC_Type == BarCodePrint.EPCT.GSRNPPlusPlus)
                 {
-                    GSRNPPlusPlus gSRNPPlusPlus = binary.DeCodingGSRNPPlusPlusStruct(data);
+                    GSRNPPlusPlus gSRNPPlusPlus = rensaRelBinaryDecoding.DeCodingGSRNPPlusPlusStruct(data);
                     crownComboBox7.SelectedIndex = (int)gSRNPPlusPlus.gSRNFilter;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox4.Text = gSRNPPlusPlus.Prefx;

@@ -13,10 +13,10 @@ namespace BarCode
             // Turns the raw tag bytes into a tag-URI string whose fifth colon-separated part holds
             // the dot-separated fields read below. An example of such a string is
             // "urn:epc:tag:sgtin-96:3.0614141.812345.6789".
-            RensaRelBinaryDecoding deCoding = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
             byte[] bytes = HexString2Bytes(epc);
-            string s = deCoding.DeCoding2TagFormat(bytes);
-            RensaRelBinaryEncoding encoding = new RensaRelBinaryEncoding();
+            string s = rensaRelBinaryDecoding.DeCoding2TagFormat(bytes);
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string thevalue = "";
             string thevalue_hex = "";
             string EPCcompany = crownTextBox4.Text;
@@ -54,7 +54,7 @@ namespace BarCode
                     // The filter is read back from the combo box index and cast to the scheme's
                     // filter enum. The combo box items must therefore stay in the same order as
                     // the enum values.
-                    BitArray epc174 = encoding.GDTI174ToBinary(EPCcompany, EPCitem, epcserial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray epc174 = rensaRelBinaryEncoding.GDTI174ToBinary(EPCcompany, EPCitem, epcserial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     thevalue = RensaRelCommon.BitArray2BinaryString(epc174);
                     // The returned byte array is not stored. Only the binary and hex strings are
                     // shown.
@@ -82,7 +82,7 @@ namespace BarCode
                     EPCitem = (s.Split(':')[4]).Split('.')[2];
                     epcserial = (s.Split(':')[4]).Split('.')[3];
 
-                    BitArray epc113 = encoding.GDTI113ToBinary(EPCcompany, EPCitem, epcserial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray epc113 = rensaRelBinaryEncoding.GDTI113ToBinary(EPCcompany, EPCitem, epcserial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     thevalue = RensaRelCommon.BitArray2BinaryString(epc113);
                     RensaRelCommon.BitArray2Bytes(epc113);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(epc113);
@@ -100,7 +100,7 @@ namespace BarCode
                     EPCcompany = (s.Split(':')[4]).Split('.')[1];
                     EPCitem = (s.Split(':')[4]).Split('.')[2];
                     epcserial = (s.Split(':')[4]).Split('.')[3];
-                    BitArray epc96 = encoding.GDTI96ToBinary(EPCcompany, EPCitem, epcserial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray epc96 = rensaRelBinaryEncoding.GDTI96ToBinary(EPCcompany, EPCitem, epcserial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     thevalue = RensaRelCommon.BitArray2BinaryString(epc96);
                     RensaRelCommon.BitArray2Bytes(epc96);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(epc96);
@@ -121,7 +121,7 @@ namespace BarCode
                     // This case reads no serial from the decoded string. epcserial keeps the value
                     // taken from crownTextBox7 at the start of the method, and that text box is
                     // written back unchanged.
-                    BitArray GSRN96 = encoding.GSRNPToBinary(EPCcompany, EPCitem, epcserial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray GSRN96 = rensaRelBinaryEncoding.GSRNPToBinary(EPCcompany, EPCitem, epcserial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     thevalue = RensaRelCommon.BitArray2BinaryString(GSRN96);
                     RensaRelCommon.BitArray2Bytes(GSRN96);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(GSRN96);
@@ -137,7 +137,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16((s.Split(':')[4]).Split('.')[0]);
                     EPCcompany = (s.Split(':')[4]).Split('.')[1];
                     EPCitem = (s.Split(':')[4]).Split('.')[2];
-                    BitArray GSRNP96 = encoding.GSRNPToBinary(EPCcompany, EPCitem, epcserial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray GSRNP96 = rensaRelBinaryEncoding.GSRNPToBinary(EPCcompany, EPCitem, epcserial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     thevalue = RensaRelCommon.BitArray2BinaryString(GSRNP96);
                     RensaRelCommon.BitArray2Bytes(GSRNP96);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(GSRNP96);
@@ -169,7 +169,7 @@ namespace BarCode
                         EPCitem = "";
                     }
                     epcserial = (s.Split(':')[4]).Split('.')[3];
-                    BitArray SGTIN96 = encoding.SGTIN96ToBinary(EPCcompany, EPCitem, epcfilter, epcserial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray SGTIN96 = rensaRelBinaryEncoding.SGTIN96ToBinary(EPCcompany, EPCitem, epcfilter, epcserial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     thevalue = RensaRelCommon.BitArray2BinaryString(SGTIN96);
                     RensaRelCommon.BitArray2Bytes(SGTIN96);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(SGTIN96);
@@ -201,7 +201,7 @@ namespace BarCode
                     }
                     // No serial is read for SSCC. The encoder gets epcserial exactly as it came
                     // from crownTextBox7.
-                    BitArray SSCC96 = encoding.SSCC96ToBinary(EPCcompany, EPCitem, epcfilter, epcserial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray SSCC96 = rensaRelBinaryEncoding.SSCC96ToBinary(EPCcompany, EPCitem, epcfilter, epcserial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                     thevalue = RensaRelCommon.BitArray2BinaryString(SSCC96);
                     RensaRelCommon.BitArray2Bytes(SSCC96);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(SSCC96);
@@ -218,7 +218,7 @@ namespace BarCode
                     EPCcompany = (s.Split(':')[4]).Split('.')[1];
                     EPCitem = (s.Split(':')[4]).Split('.')[2];
                     epcserial = (s.Split(':')[4]).Split('.')[3];
-                    BitArray GLN195 = encoding.SGLN195ToBinary(EPCcompany, EPCitem, epcserial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray GLN195 = rensaRelBinaryEncoding.SGLN195ToBinary(EPCcompany, EPCitem, epcserial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     thevalue = RensaRelCommon.BitArray2BinaryString(GLN195);
                     RensaRelCommon.BitArray2Bytes(GLN195);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(GLN195);
@@ -235,7 +235,7 @@ namespace BarCode
                     EPCcompany = (s.Split(':')[4]).Split('.')[1];
                     EPCitem = (s.Split(':')[4]).Split('.')[2];
                     epcserial = (s.Split(':')[4]).Split('.')[3];
-                    BitArray GLN96 = encoding.SGLN96ToBinary(EPCcompany, EPCitem, epcserial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray GLN96 = rensaRelBinaryEncoding.SGLN96ToBinary(EPCcompany, EPCitem, epcserial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     thevalue = RensaRelCommon.BitArray2BinaryString(GLN96);
                     RensaRelCommon.BitArray2Bytes(GLN96);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(GLN96);
@@ -253,7 +253,7 @@ namespace BarCode
                     EPCitem = (s.Split(':')[4]).Split('.')[2];
                     epcserial = (s.Split(':')[4]).Split('.')[3];
 
-                    BitArray GRAI96 = encoding.GRAI96ToBinary(EPCcompany, EPCitem, epcserial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray GRAI96 = rensaRelBinaryEncoding.GRAI96ToBinary(EPCcompany, EPCitem, epcserial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     thevalue = RensaRelCommon.BitArray2BinaryString(GRAI96);
                     RensaRelCommon.BitArray2Bytes(GRAI96);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(GRAI96);
@@ -271,7 +271,7 @@ namespace BarCode
                     EPCitem = (s.Split(':')[4]).Split('.')[2];
                     epcserial = (s.Split(':')[4]).Split('.')[3];
 
-                    BitArray GRAI170 = encoding.GRAI170ToBinary(EPCcompany, EPCitem, epcserial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray GRAI170 = rensaRelBinaryEncoding.GRAI170ToBinary(EPCcompany, EPCitem, epcserial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     thevalue = RensaRelCommon.BitArray2BinaryString(GRAI170);
                     RensaRelCommon.BitArray2Bytes(GRAI170);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(GRAI170);
@@ -289,7 +289,7 @@ namespace BarCode
                     EPCitem = (s.Split(':')[4]).Split('.')[2];
                     // GIAI carries only company and asset fields. epcserial stays at the value
                     // taken from crownTextBox7.
-                    BitArray GIAI202 = encoding.GIAI202ToBinary(EPCcompany, EPCitem, epcserial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray GIAI202 = rensaRelBinaryEncoding.GIAI202ToBinary(EPCcompany, EPCitem, epcserial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     thevalue = RensaRelCommon.BitArray2BinaryString(GIAI202);
                     RensaRelCommon.BitArray2Bytes(GIAI202);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(GIAI202);
@@ -305,7 +305,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16((s.Split(':')[4]).Split('.')[0]);
                     EPCcompany = (s.Split(':')[4]).Split('.')[1];
                     EPCitem = (s.Split(':')[4]).Split('.')[2];
-                    BitArray GIAI96 = encoding.GIAI96ToBinary(EPCcompany, EPCitem, epcserial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray GIAI96 = rensaRelBinaryEncoding.GIAI96ToBinary(EPCcompany, EPCitem, epcserial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     thevalue = RensaRelCommon.BitArray2BinaryString(GIAI96);
                     RensaRelCommon.BitArray2Bytes(GIAI96);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(GIAI96);
@@ -323,7 +323,7 @@ namespace BarCode
                     EPCcompany = (s.Split(':')[4]).Split('.')[0];
                     EPCitem = (s.Split(':')[4]).Split('.')[1];
                     epcserial = (s.Split(':')[4]).Split('.')[2];
-                    BitArray GID96 = encoding.GID96ToBinary(EPCcompany, EPCitem, epcserial);
+                    BitArray GID96 = rensaRelBinaryEncoding.GID96ToBinary(EPCcompany, EPCitem, epcserial);
                     thevalue = RensaRelCommon.BitArray2BinaryString(GID96);
                     RensaRelCommon.BitArray2Bytes(GID96);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(GID96);
@@ -354,7 +354,7 @@ namespace BarCode
                     // The serial here comes from dot index 3. The filter index is still taken
                     // from dot index 0.
                     epcserial = (s.Split(':')[4]).Split('.')[3];
-                    BitArray GIAI174 = encoding.SGTIN96ToBinary(EPCcompany, EPCitem, epcfilter, epcserial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray GIAI174 = rensaRelBinaryEncoding.SGTIN96ToBinary(EPCcompany, EPCitem, epcfilter, epcserial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     thevalue = RensaRelCommon.BitArray2BinaryString(GIAI174);
                     RensaRelCommon.BitArray2Bytes(GIAI174);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(GIAI174);
@@ -382,7 +382,7 @@ namespace BarCode
                         EPCitem = "";
                     }
                     epcserial = (s.Split(':')[4]).Split('.')[3];
-                    BitArray CPIVAR = encoding.CPI_varToBinary(EPCcompany, epcfilter + EPCitem, epcserial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray CPIVAR = rensaRelBinaryEncoding.CPI_varToBinary(EPCcompany, epcfilter + EPCitem, epcserial, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     thevalue = RensaRelCommon.BitArray2BinaryString(CPIVAR);
                     RensaRelCommon.BitArray2Bytes(CPIVAR);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(CPIVAR);
@@ -409,7 +409,7 @@ namespace BarCode
                         EPCitem = "";
                     }
                     epcserial = (s.Split(':')[4]).Split('.')[3];
-                    BitArray CPI96 = encoding.CPI96ToBinary(EPCcompany, EPCitem, epcfilter, epcserial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray CPI96 = rensaRelBinaryEncoding.CPI96ToBinary(EPCcompany, EPCitem, epcfilter, epcserial, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     thevalue = RensaRelCommon.BitArray2BinaryString(CPI96);
                     RensaRelCommon.BitArray2Bytes(CPI96);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(CPI96);
@@ -427,7 +427,7 @@ namespace BarCode
                     EPCcompany = (s.Split(':')[4]).Split('.')[1];
                     EPCitem = (s.Split(':')[4]).Split('.')[2];
                     epcserial = (s.Split(':')[4]).Split('.')[3];
-                    BitArray SGCN96 = encoding.SGCN96ToBinary(EPCcompany, EPCitem, epcserial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray SGCN96 = rensaRelBinaryEncoding.SGCN96ToBinary(EPCcompany, EPCitem, epcserial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                     thevalue = RensaRelCommon.BitArray2BinaryString(SGCN96);
                     RensaRelCommon.BitArray2Bytes(SGCN96);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(SGCN96);
@@ -450,7 +450,7 @@ namespace BarCode
                     EPCcompany = (s.Split(':')[4]).Split('.')[1];
                     EPCitem = (s.Split(':')[4]).Split('.')[2];
                     epcserial = (s.Split(':')[4]).Split('.')[3];
-                    BitArray CPIVAR240 = encoding.ADI_varToBinary(EPCcompany, EPCitem, epcserial, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray CPIVAR240 = rensaRelBinaryEncoding.ADI_varToBinary(EPCcompany, EPCitem, epcserial, (ADIFilterValue)crownComboBox7.SelectedIndex);
                     thevalue = RensaRelCommon.BitArray2BinaryString(CPIVAR240);
                     RensaRelCommon.BitArray2Bytes(CPIVAR240);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(CPIVAR240);
@@ -472,7 +472,7 @@ namespace BarCode
 
                     // The three string constants are passed through to the encoder as they are,
                     // not read from the tag.
-                    BitArray ITIPVAR = encoding.ITIP110ToBinary(EPCcompany, EPCitem, "0", "10", "25", epcserial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ITIPVAR = rensaRelBinaryEncoding.ITIP110ToBinary(EPCcompany, EPCitem, "0", "10", "25", epcserial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     thevalue = RensaRelCommon.BitArray2BinaryString(ITIPVAR);
                     RensaRelCommon.BitArray2Bytes(ITIPVAR);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(ITIPVAR);
@@ -491,7 +491,7 @@ namespace BarCode
                     epcserial = (s.Split(':')[4]).Split('.')[4];
 
 
-                    BitArray ITIP212VAR = encoding.ITIP212ToBinary(EPCcompany, EPCitem, "0", "10", "25", epcserial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ITIP212VAR = rensaRelBinaryEncoding.ITIP212ToBinary(EPCcompany, EPCitem, "0", "10", "25", epcserial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     thevalue = RensaRelCommon.BitArray2BinaryString(ITIP212VAR);
                     RensaRelCommon.BitArray2Bytes(ITIP212VAR);
                     thevalue_hex = RensaRelCommon.BitArray2HexString(ITIP212VAR);
