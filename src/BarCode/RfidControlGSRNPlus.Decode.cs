@@ -29,7 +29,7 @@ namespace BarCode
         /// </summary>
         private void DeCoding(string epc)
         {
-            RensaRelBinaryDecoding decoder = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
             // The header is the first byte of the converted array, so an empty or odd hex string
             // must be handled by HexString2Bytes before newEPC[0] is read, or that read throws.
             byte[] newEPC = HexString2Bytes(epc);
@@ -37,9 +37,9 @@ namespace BarCode
             // fields at index 4. For "urn:epc:tag:sgtin-96:3.0614141.812345.6789" that gives
             // "3.0614141.812345.6789": field 0 is the filter, 1 the company prefix, 2 the item
             // reference, 3 the serial.
-            string tagFormat = decoder.DeCoding2TagFormat(newEPC);
+            string tagFormat = rensaRelBinaryDecoding.DeCoding2TagFormat(newEPC);
 
-            RensaRelBinaryEncoding encoder = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
 
             string binaryString = ""; string hexTagCode = "";
 
@@ -75,7 +75,7 @@ namespace BarCode
                     // The filter goes to the encoder as the combo's selected index cast to the
                     // enum, not as the parsed text. The combo positions must therefore equal the
                     // filter values.
-                    BitArray gdti174Bits = encoder.GDTI174ToBinary(companyPrefix, itemRef, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gdti174Bits = rensaRelBinaryEncoding.GDTI174ToBinary(companyPrefix, itemRef, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(gdti174Bits);
                     RensaRelCommon.BitArray2Bytes(gdti174Bits);
                     hexTagCode = RensaRelCommon.BitArray2HexString(gdti174Bits);
@@ -98,7 +98,7 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     itemRef = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     serial = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray gdti113Bits = encoder.GDTI113ToBinary(companyPrefix, itemRef, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gdti113Bits = rensaRelBinaryEncoding.GDTI113ToBinary(companyPrefix, itemRef, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(gdti113Bits);
                     RensaRelCommon.BitArray2Bytes(gdti113Bits);
                     hexTagCode = RensaRelCommon.BitArray2HexString(gdti113Bits);
@@ -119,7 +119,7 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     itemRef = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     serial = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray gdti96Bits = encoder.GDTI96ToBinary(companyPrefix, itemRef, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gdti96Bits = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemRef, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(gdti96Bits);
                     RensaRelCommon.BitArray2Bytes(gdti96Bits);
                     hexTagCode = RensaRelCommon.BitArray2HexString(gdti96Bits);
@@ -144,7 +144,7 @@ namespace BarCode
                     // GSRN-96 is encoded with the same GSRNPToBinary call as GSRNP-96. Only the
                     // list position (21 vs 22) tells the two apart, and the URI prefix follows
                     // that position.
-                    BitArray gsrnBits = encoder.GSRNPToBinary(companyPrefix, itemRef, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gsrnBits = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemRef, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(gsrnBits);
                     RensaRelCommon.BitArray2Bytes(gsrnBits);
                     hexTagCode = RensaRelCommon.BitArray2HexString(gsrnBits);
@@ -163,7 +163,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     itemRef = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
-                    BitArray bitArray122 = encoder.GSRNPToBinary(companyPrefix, itemRef, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bitArray122 = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemRef, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(bitArray122);
                     RensaRelCommon.BitArray2Bytes(bitArray122);
                     hexTagCode = RensaRelCommon.BitArray2HexString(bitArray122);
@@ -198,7 +198,7 @@ namespace BarCode
                         itemRef = "";
                     }
                     serial = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray sgtin96Bits = encoder.SGTIN96ToBinary(companyPrefix, itemRef, indicator, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray sgtin96Bits = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemRef, indicator, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(sgtin96Bits);
                     RensaRelCommon.BitArray2Bytes(sgtin96Bits);
                     hexTagCode = RensaRelCommon.BitArray2HexString(sgtin96Bits);
@@ -233,7 +233,7 @@ namespace BarCode
                     {
                         itemRef = "";
                     }
-                    BitArray ssccBits = encoder.SSCC96ToBinary(companyPrefix, itemRef, indicator, serial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ssccBits = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemRef, indicator, serial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(ssccBits);
                     RensaRelCommon.BitArray2Bytes(ssccBits);
                     hexTagCode = RensaRelCommon.BitArray2HexString(ssccBits);
@@ -253,7 +253,7 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     itemRef = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     serial = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray sgln195Bits = encoder.SGLN195ToBinary(companyPrefix, itemRef, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray sgln195Bits = rensaRelBinaryEncoding.SGLN195ToBinary(companyPrefix, itemRef, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(sgln195Bits);
                     RensaRelCommon.BitArray2Bytes(sgln195Bits);
                     hexTagCode = RensaRelCommon.BitArray2HexString(sgln195Bits);
@@ -273,7 +273,7 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     itemRef = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     serial = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray sgln96Bits = encoder.SGLN96ToBinary(companyPrefix, itemRef, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray sgln96Bits = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemRef, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(sgln96Bits);
                     RensaRelCommon.BitArray2Bytes(sgln96Bits);
                     hexTagCode = RensaRelCommon.BitArray2HexString(sgln96Bits);
@@ -293,7 +293,7 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     itemRef = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     serial = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray grai96Bits = encoder.GRAI96ToBinary(companyPrefix, itemRef, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray grai96Bits = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemRef, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(grai96Bits);
                     RensaRelCommon.BitArray2Bytes(grai96Bits);
                     hexTagCode = RensaRelCommon.BitArray2HexString(grai96Bits);
@@ -313,7 +313,7 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     itemRef = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     serial = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray grai170Bits = encoder.GRAI170ToBinary(companyPrefix, itemRef, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray grai170Bits = rensaRelBinaryEncoding.GRAI170ToBinary(companyPrefix, itemRef, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(grai170Bits);
                     RensaRelCommon.BitArray2Bytes(grai170Bits);
                     hexTagCode = RensaRelCommon.BitArray2HexString(grai170Bits);
@@ -334,7 +334,7 @@ namespace BarCode
                     itemRef = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     // The GIAI branches parse only filter, prefix and asset reference. The serial
                     // argument is the on-screen value from crownTextBox7.
-                    BitArray giai202Bits = encoder.GIAI202ToBinary(companyPrefix, itemRef, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray giai202Bits = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemRef, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(giai202Bits);
                     RensaRelCommon.BitArray2Bytes(giai202Bits);
                     hexTagCode = RensaRelCommon.BitArray2HexString(giai202Bits);
@@ -353,7 +353,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     itemRef = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
-                    BitArray giai96Bits = encoder.GIAI96ToBinary(companyPrefix, itemRef, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray giai96Bits = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemRef, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(giai96Bits);
                     RensaRelCommon.BitArray2Bytes(giai96Bits);
                     hexTagCode = RensaRelCommon.BitArray2HexString(giai96Bits);
@@ -374,7 +374,7 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 1;
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0];
                     itemRef = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
-                    BitArray gidBits = encoder.GID96ToBinary(companyPrefix, itemRef, serial);
+                    BitArray gidBits = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemRef, serial);
                     binaryString = RensaRelCommon.BitArray2BinaryString(gidBits);
                     RensaRelCommon.BitArray2Bytes(gidBits);
                     hexTagCode = RensaRelCommon.BitArray2HexString(gidBits);
@@ -406,7 +406,7 @@ namespace BarCode
                         itemRef = "";
                     }
                     serial = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray sgtin198Bits = encoder.SGTIN96ToBinary(companyPrefix, itemRef, indicator, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray sgtin198Bits = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemRef, indicator, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(sgtin198Bits);
                     RensaRelCommon.BitArray2Bytes(sgtin198Bits);
                     hexTagCode = RensaRelCommon.BitArray2HexString(sgtin198Bits);
@@ -438,7 +438,7 @@ namespace BarCode
                         itemRef = "";
                     }
                     serial = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray cpiVarBits = encoder.CPI_varToBinary(companyPrefix, itemRef, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray cpiVarBits = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, itemRef, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(cpiVarBits);
                     RensaRelCommon.BitArray2Bytes(cpiVarBits);
                     hexTagCode = RensaRelCommon.BitArray2HexString(cpiVarBits);
@@ -467,7 +467,7 @@ namespace BarCode
                         itemRef = "";
                     }
                     serial = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray cpi96Bits = encoder.CPI96ToBinary(companyPrefix, itemRef, indicator, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray cpi96Bits = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemRef, indicator, serial, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(cpi96Bits);
                     RensaRelCommon.BitArray2Bytes(cpi96Bits);
                     hexTagCode = RensaRelCommon.BitArray2HexString(cpi96Bits);
@@ -487,7 +487,7 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     itemRef = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     serial = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray sgcnBits = encoder.SGCN96ToBinary(companyPrefix, itemRef, serial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray sgcnBits = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemRef, serial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(sgcnBits);
                     RensaRelCommon.BitArray2Bytes(sgcnBits);
                     hexTagCode = RensaRelCommon.BitArray2HexString(sgcnBits);
@@ -511,7 +511,7 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     itemRef = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     serial = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray adiBits = encoder.ADI_varToBinary(companyPrefix, itemRef, serial, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray adiBits = rensaRelBinaryEncoding.ADI_varToBinary(companyPrefix, itemRef, serial, (ADIFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(adiBits);
                     RensaRelCommon.BitArray2Bytes(adiBits);
                     hexTagCode = RensaRelCommon.BitArray2HexString(adiBits);
@@ -535,7 +535,7 @@ namespace BarCode
                     serial = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[4];
                     // These constants must agree with the literal "1025" appended in the ITIP
                     // URIs, or the shown URI and the encoded tag describe different values.
-                    BitArray itip110Bits = encoder.ITIP110ToBinary(companyPrefix, itemRef, "0", "10", "25", serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray itip110Bits = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, itemRef, "0", "10", "25", serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(itip110Bits);
                     RensaRelCommon.BitArray2Bytes(itip110Bits);
                     hexTagCode = RensaRelCommon.BitArray2HexString(itip110Bits);
@@ -555,7 +555,7 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     itemRef = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     serial = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[4];
-                    BitArray itip212Bits = encoder.ITIP212ToBinary(companyPrefix, itemRef, "0", "10", "25", serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray itip212Bits = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, itemRef, "0", "10", "25", serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(itip212Bits);
                     RensaRelCommon.BitArray2Bytes(itip212Bits);
                     hexTagCode = RensaRelCommon.BitArray2HexString(itip212Bits);

@@ -171,7 +171,7 @@ namespace BarCode
             else
             {
                 byte[] tutu;
-                RensaRelBinaryDecoding gSRN = new RensaRelBinaryDecoding();
+                RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
                 // HexString2Bytes turns the stored hex text into the raw tag bytes. Detect and
                 // both struct decoders below read from these bytes.
                 tutu = HexString2Bytes(gbcl.RfidContent);
@@ -183,10 +183,10 @@ namespace BarCode
                 // fields are filled to match what the data actually holds. Only GSRNPlus and
                 // GSRNPlusPlus fill the fields; any other result leaves the defaults set above
                 // (index 0, empty text).
-                var epctdetect =  gSRN.Detect(tutu);
+                var epctdetect =  rensaRelBinaryDecoding.Detect(tutu);
                 if (epctdetect == EPCT.GSRNPlus)
                 {
-                    GSRNPlus gsrnPlusTemp = gSRN.DeCodingGSRNPlusStruct(tutu);
+                    GSRNPlus gsrnPlusTemp = rensaRelBinaryDecoding.DeCodingGSRNPlusStruct(tutu);
                     // The filter value is cast straight to a combo index, so the filter enum's
                     // numbering must match the order of items in crownComboBox7.
                     crownComboBox7.SelectedIndex = (int)gsrnPlusTemp.gSRNFilter;
@@ -209,7 +209,7 @@ namespace BarCode
                 }
                 if (epctdetect == EPCT.GSRNPlusPlus)
                 {
-                    GSRNPlusPlus gsrnPlusTemp = gSRN.DeCodingGSRNPlusPlusStruct(tutu);
+                    GSRNPlusPlus gsrnPlusTemp = rensaRelBinaryDecoding.DeCodingGSRNPlusPlusStruct(tutu);
                     crownComboBox7.SelectedIndex = (int)gsrnPlusTemp.gSRNFilter;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox4.Text = gsrnPlusTemp.Prefx;
