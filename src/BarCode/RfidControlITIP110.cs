@@ -158,7 +158,7 @@ namespace BarCode
             }
             else
             {
-                BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding BD = new RensaRelBinaryDecoding();
+                BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
                 HexString2Bytes(gbcl.RfidContent);
                 DeCoding(gbcl.RfidContent, gbcl.EPCType);
             }
