@@ -26,7 +26,7 @@ namespace BarCode
 
 		private void crownButton4_Click(object sender, EventArgs e)
 		{
-			RensaRelBinaryEncoding rensarelBinaryEncoding = new RensaRelBinaryEncoding();
+			RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
 			string binaryStr = "";
 			string hexStr = "";
 			string company = this.crownTextBox4.Text;
@@ -57,7 +57,7 @@ namespace BarCode
 			{
 			case 1:
 			{
-				global::System.Collections.BitArray gid96Bits = rensarelBinaryEncoding.GID96ToBinary(company, item, serNo);
+				global::System.Collections.BitArray gid96Bits = rensaRelBinaryEncoding.GID96ToBinary(company, item, serNo);
 				binaryStr = RensaRelCommon.BitArray2BinaryString(gid96Bits);
 				RensaRelCommon.BitArray2Bytes(gid96Bits);
 				hexStr = RensaRelCommon.BitArray2HexString(gid96Bits);
@@ -70,7 +70,7 @@ namespace BarCode
 			{
 				// The combo-box filter string and the fixed AllOthers value are both passed to the
 				// encoder.
-				global::System.Collections.BitArray sgtin96Bits = rensarelBinaryEncoding.SGTIN96ToBinary(company, item, indicator, serNo, SGTINFilterValue.AllOthers);
+				global::System.Collections.BitArray sgtin96Bits = rensaRelBinaryEncoding.SGTIN96ToBinary(company, item, indicator, serNo, SGTINFilterValue.AllOthers);
 				binaryStr = RensaRelCommon.BitArray2BinaryString(sgtin96Bits);
 				RensaRelCommon.BitArray2Bytes(sgtin96Bits);
 				hexStr = RensaRelCommon.BitArray2HexString(sgtin96Bits);
@@ -80,7 +80,7 @@ namespace BarCode
 			case 4:
 			case 5:
 			{
-				global::System.Collections.BitArray sscc96Bits = rensarelBinaryEncoding.SSCC96ToBinary(company, item, indicator, serNo, SSCCFilterValue.AllOthers);
+				global::System.Collections.BitArray sscc96Bits = rensaRelBinaryEncoding.SSCC96ToBinary(company, item, indicator, serNo, SSCCFilterValue.AllOthers);
 				binaryStr = RensaRelCommon.BitArray2BinaryString(sscc96Bits);
 				RensaRelCommon.BitArray2Bytes(sscc96Bits);
 				hexStr = RensaRelCommon.BitArray2HexString(sscc96Bits);
@@ -91,7 +91,7 @@ namespace BarCode
 			case 7:
 			case 15:
 			{
-				global::System.Collections.BitArray sgln96Bits = rensarelBinaryEncoding.SGLN96ToBinary(company, item, serNo, SGLNFilterValue.AllOthers);
+				global::System.Collections.BitArray sgln96Bits = rensaRelBinaryEncoding.SGLN96ToBinary(company, item, serNo, SGLNFilterValue.AllOthers);
 				binaryStr = RensaRelCommon.BitArray2BinaryString(sgln96Bits);
 				RensaRelCommon.BitArray2Bytes(sgln96Bits);
 				hexStr = RensaRelCommon.BitArray2HexString(sgln96Bits);
@@ -102,7 +102,7 @@ namespace BarCode
 			case 9:
 			case 16:
 			{
-				global::System.Collections.BitArray grai96Bits = rensarelBinaryEncoding.GRAI96ToBinary(company, item, serNo, GRAIFilterValue.AllOthers);
+				global::System.Collections.BitArray grai96Bits = rensaRelBinaryEncoding.GRAI96ToBinary(company, item, serNo, GRAIFilterValue.AllOthers);
 				binaryStr = RensaRelCommon.BitArray2BinaryString(grai96Bits);
 				RensaRelCommon.BitArray2Bytes(grai96Bits);
 				hexStr = RensaRelCommon.BitArray2HexString(grai96Bits);
@@ -113,7 +113,7 @@ namespace BarCode
 			case 11:
 			case 17:
 			{
-				global::System.Collections.BitArray giai96Bits = rensarelBinaryEncoding.GIAI96ToBinary(company, item, serNo, GIAIFilterValue.AllOthers);
+				global::System.Collections.BitArray giai96Bits = rensaRelBinaryEncoding.GIAI96ToBinary(company, item, serNo, GIAIFilterValue.AllOthers);
 				binaryStr = RensaRelCommon.BitArray2BinaryString(giai96Bits);
 				RensaRelCommon.BitArray2Bytes(giai96Bits);
 				hexStr = RensaRelCommon.BitArray2HexString(giai96Bits);
@@ -124,7 +124,7 @@ namespace BarCode
 			case 19:
 			case 20:
 			{
-				global::System.Collections.BitArray gdti96Bits = rensarelBinaryEncoding.GDTI96ToBinary(company, item, serNo, GDTIFilterValue.AllOthers);
+				global::System.Collections.BitArray gdti96Bits = rensaRelBinaryEncoding.GDTI96ToBinary(company, item, serNo, GDTIFilterValue.AllOthers);
 				binaryStr = RensaRelCommon.BitArray2BinaryString(gdti96Bits);
 				RensaRelCommon.BitArray2Bytes(gdti96Bits);
 				hexStr = RensaRelCommon.BitArray2HexString(gdti96Bits);
@@ -133,7 +133,7 @@ namespace BarCode
 			}
 			case 21:
 			{
-				global::System.Collections.BitArray gsrn96Bits = rensarelBinaryEncoding.GSRN96ToBinary(company, item, serNo, GSRNFilterValue.AllOthers);
+				global::System.Collections.BitArray gsrn96Bits = rensaRelBinaryEncoding.GSRN96ToBinary(company, item, serNo, GSRNFilterValue.AllOthers);
 				binaryStr = RensaRelCommon.BitArray2BinaryString(gsrn96Bits);
 				RensaRelCommon.BitArray2Bytes(gsrn96Bits);
 				hexStr = RensaRelCommon.BitArray2HexString(gsrn96Bits);
@@ -142,7 +142,7 @@ namespace BarCode
 			}
 			case 22:
 			{
-				global::System.Collections.BitArray gsrnpBits = rensarelBinaryEncoding.GSRNPToBinary(company, item, serNo, GSRNFilterValue.AllOthers);
+				global::System.Collections.BitArray gsrnpBits = rensaRelBinaryEncoding.GSRNPToBinary(company, item, serNo, GSRNFilterValue.AllOthers);
 				binaryStr = RensaRelCommon.BitArray2BinaryString(gsrnpBits);
 				RensaRelCommon.BitArray2Bytes(gsrnpBits);
 				hexStr = RensaRelCommon.BitArray2HexString(gsrnpBits);
@@ -151,7 +151,7 @@ namespace BarCode
 			}
 			case 23:
 			{
-				global::System.Collections.BitArray cpi96Bits = rensarelBinaryEncoding.CPI96ToBinary(company, item, indicator, serNo, CPIFilterValue.AllOthers);
+				global::System.Collections.BitArray cpi96Bits = rensaRelBinaryEncoding.CPI96ToBinary(company, item, indicator, serNo, CPIFilterValue.AllOthers);
 				binaryStr = RensaRelCommon.BitArray2BinaryString(cpi96Bits);
 				RensaRelCommon.BitArray2Bytes(cpi96Bits);
 				hexStr = RensaRelCommon.BitArray2HexString(cpi96Bits);
@@ -160,7 +160,7 @@ namespace BarCode
 			}
 			case 24:
 			{
-				global::System.Collections.BitArray sgcn96Bits = rensarelBinaryEncoding.SGCN96ToBinary(company, item, serNo, SGCNFilterValue.AllOthers);
+				global::System.Collections.BitArray sgcn96Bits = rensaRelBinaryEncoding.SGCN96ToBinary(company, item, serNo, SGCNFilterValue.AllOthers);
 				binaryStr = RensaRelCommon.BitArray2BinaryString(sgcn96Bits);
 				RensaRelCommon.BitArray2Bytes(sgcn96Bits);
 				hexStr = RensaRelCommon.BitArray2HexString(sgcn96Bits);

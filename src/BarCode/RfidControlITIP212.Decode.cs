@@ -28,7 +28,7 @@ namespace BarCode
             // IndexOutOfRangeException.
             string tag_format = HBinDecoding.DeCoding2TagFormat(bytes);
 
-            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding HBinEncoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
 
             string binary_string = "";
             string hex_string = "";
@@ -64,7 +64,7 @@ namespace BarCode
                     value2 = tag_format.Split(':')[4].Split('.')[2];
                     value3 = tag_format.Split(':')[4].Split('.')[3];
 
-                    BitArray barray10 = HBinEncoding.GDTI174ToBinary(value1, value2, value3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray barray10 = rensaRelBinaryEncoding.GDTI174ToBinary(value1, value2, value3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray10);
                     byte[] bs174 = RensaRelCommon.BitArray2Bytes(barray10);
                     hex_string = RensaRelCommon.BitArray2HexString(barray10);
@@ -86,7 +86,7 @@ namespace BarCode
                     value2 = tag_format.Split(':')[4].Split('.')[2];
                     value3 = tag_format.Split(':')[4].Split('.')[3];
 
-                    BitArray barray5 = HBinEncoding.GDTI113ToBinary(value1, value2, value3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray barray5 = rensaRelBinaryEncoding.GDTI113ToBinary(value1, value2, value3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray5);
                     byte[] bs113 = RensaRelCommon.BitArray2Bytes(barray5);
                     hex_string = RensaRelCommon.BitArray2HexString(barray5);
@@ -109,7 +109,7 @@ namespace BarCode
                     value2 = tag_format.Split(':')[4].Split('.')[2];
                     value3 = tag_format.Split(':')[4].Split('.')[3];
 
-                    BitArray barray49 = HBinEncoding.GDTI96ToBinary(value1, value2, value3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray barray49 = rensaRelBinaryEncoding.GDTI96ToBinary(value1, value2, value3, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray49);
                     byte[] bs96 = RensaRelCommon.BitArray2Bytes(barray49);
                     hex_string = RensaRelCommon.BitArray2HexString(barray49);
@@ -134,7 +134,7 @@ namespace BarCode
 
                     // The method called is GSRNPToBinary, even though this branch sets format
                     // index 21.
-                    BitArray barray50 = HBinEncoding.GSRNPToBinary(value1, value2, value3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray barray50 = rensaRelBinaryEncoding.GSRNPToBinary(value1, value2, value3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray50);
                     byte[] bs51 = RensaRelCommon.BitArray2Bytes(barray50);
                     hex_string = RensaRelCommon.BitArray2HexString(barray50);
@@ -154,7 +154,7 @@ namespace BarCode
                     value1 = tag_format.Split(':')[4].Split('.')[1];
                     value2 = tag_format.Split(':')[4].Split('.')[2];
 
-                    BitArray barray51 = HBinEncoding.GSRNPToBinary(value1, value2, value3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray barray51 = rensaRelBinaryEncoding.GSRNPToBinary(value1, value2, value3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray51);
                     byte[] bs5 = RensaRelCommon.BitArray2Bytes(barray51);
                     hex_string = RensaRelCommon.BitArray2HexString(barray51);
@@ -185,7 +185,7 @@ namespace BarCode
 
                     value3 = tag_format.Split(':')[4].Split('.')[3];
 
-                    BitArray barray1 = HBinEncoding.SGTIN96ToBinary(value1, value2, ftmp, value3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray barray1 = rensaRelBinaryEncoding.SGTIN96ToBinary(value1, value2, ftmp, value3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray1);
                     byte[] bs1 = RensaRelCommon.BitArray2Bytes(barray1);
                     hex_string = RensaRelCommon.BitArray2HexString(barray1);
@@ -214,7 +214,7 @@ namespace BarCode
                     }
                     else value2 = "";
 
-                    BitArray barray2 = HBinEncoding.SSCC96ToBinary(value1, value2, ftmp, value3, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray barray2 = rensaRelBinaryEncoding.SSCC96ToBinary(value1, value2, ftmp, value3, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray2);
                     byte[] bs2 = RensaRelCommon.BitArray2Bytes(barray2);
                     hex_string = RensaRelCommon.BitArray2HexString(barray2);
@@ -234,7 +234,7 @@ namespace BarCode
                     value2 = tag_format.Split(':')[4].Split('.')[2];
                     value3 = tag_format.Split(':')[4].Split('.')[3];
 
-                    BitArray barray3 = HBinEncoding.SGLN195ToBinary(value1, value2, value3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray barray3 = rensaRelBinaryEncoding.SGLN195ToBinary(value1, value2, value3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray3);
                     byte[] bs13 = RensaRelCommon.BitArray2Bytes(barray3);
                     hex_string = RensaRelCommon.BitArray2HexString(barray3);
@@ -254,7 +254,7 @@ namespace BarCode
                     value2 = tag_format.Split(':')[4].Split('.')[2];
                     value3 = tag_format.Split(':')[4].Split('.')[3];
 
-                    BitArray barray52 = HBinEncoding.SGLN96ToBinary(value1, value2, value3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray barray52 = rensaRelBinaryEncoding.SGLN96ToBinary(value1, value2, value3, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray52);
                     byte[] bs9 = RensaRelCommon.BitArray2Bytes(barray52);
                     hex_string = RensaRelCommon.BitArray2HexString(barray52);
@@ -274,7 +274,7 @@ namespace BarCode
                     value2 = tag_format.Split(':')[4].Split('.')[2];
                     value3 = tag_format.Split(':')[4].Split('.')[3];
 
-                    BitArray barray53 = HBinEncoding.GRAI96ToBinary(value1, value2, value3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray barray53 = rensaRelBinaryEncoding.GRAI96ToBinary(value1, value2, value3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray53);
                     byte[] bs7 = RensaRelCommon.BitArray2Bytes(barray53);
                     hex_string = RensaRelCommon.BitArray2HexString(barray53);
@@ -294,7 +294,7 @@ namespace BarCode
                     value2 = tag_format.Split(':')[4].Split('.')[2];
                     value3 = tag_format.Split(':')[4].Split('.')[3];
 
-                    BitArray barray12 = HBinEncoding.GRAI170ToBinary(value1, value2, value3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray barray12 = rensaRelBinaryEncoding.GRAI170ToBinary(value1, value2, value3, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray12);
                     byte[] bs16 = RensaRelCommon.BitArray2Bytes(barray12);
                     hex_string = RensaRelCommon.BitArray2HexString(barray12);
@@ -315,7 +315,7 @@ namespace BarCode
                     // crownTextBox7.
                     value2 = tag_format.Split(':')[4].Split('.')[2];
 
-                    BitArray barray4 = HBinEncoding.GIAI202ToBinary(value1, value2, value3, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray barray4 = rensaRelBinaryEncoding.GIAI202ToBinary(value1, value2, value3, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray4);
                     byte[] bs4 = RensaRelCommon.BitArray2Bytes(barray4);
                     hex_string = RensaRelCommon.BitArray2HexString(barray4);
@@ -336,7 +336,7 @@ namespace BarCode
                     // crownTextBox7.
                     value2 = tag_format.Split(':')[4].Split('.')[2];
 
-                    BitArray barray11 = HBinEncoding.GIAI96ToBinary(value1, value2, value3, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray barray11 = rensaRelBinaryEncoding.GIAI96ToBinary(value1, value2, value3, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray11);
                     byte[] bs11 = RensaRelCommon.BitArray2Bytes(barray11);
                     hex_string = RensaRelCommon.BitArray2HexString(barray11);
@@ -357,7 +357,7 @@ namespace BarCode
                     value2 = tag_format.Split(':')[4].Split('.')[1];
                     value3 = tag_format.Split(':')[4].Split('.')[2];
 
-                    BitArray barray6 = HBinEncoding.GID96ToBinary(value1, value2, value3);
+                    BitArray barray6 = rensaRelBinaryEncoding.GID96ToBinary(value1, value2, value3);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray6);
                     byte[] bs6 = RensaRelCommon.BitArray2Bytes(barray6);
                     hex_string = RensaRelCommon.BitArray2HexString(barray6);
@@ -385,7 +385,7 @@ namespace BarCode
 
                     value3 = tag_format.Split(':')[4].Split('.')[3];
 
-                    BitArray barray7 = HBinEncoding.SGTIN96ToBinary(value1, value2, ftmp, value3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray barray7 = rensaRelBinaryEncoding.SGTIN96ToBinary(value1, value2, ftmp, value3, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray7);
                     byte[] bs7s = RensaRelCommon.BitArray2Bytes(barray7);
                     hex_string = RensaRelCommon.BitArray2HexString(barray7);
@@ -414,7 +414,7 @@ namespace BarCode
 
                     value3 = tag_format.Split(':')[4].Split('.')[3];
 
-                    BitArray barray8 = HBinEncoding.CPI_varToBinary(value1, ftmp + value2, value3, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray barray8 = rensaRelBinaryEncoding.CPI_varToBinary(value1, ftmp + value2, value3, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray8);
                     byte[] bs8 = RensaRelCommon.BitArray2Bytes(barray8);
                     hex_string = RensaRelCommon.BitArray2HexString(barray8);
@@ -441,7 +441,7 @@ namespace BarCode
 
                     value3 = tag_format.Split(':')[4].Split('.')[3];
 
-                    BitArray barray21 = HBinEncoding.CPI96ToBinary(value1, value2, ftmp, value3, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray barray21 = rensaRelBinaryEncoding.CPI96ToBinary(value1, value2, ftmp, value3, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray21);
                     byte[] bsarray21 = RensaRelCommon.BitArray2Bytes(barray21);
                     hex_string = RensaRelCommon.BitArray2HexString(barray21);
@@ -461,7 +461,7 @@ namespace BarCode
                     value2 = tag_format.Split(':')[4].Split('.')[2];
                     value3 = tag_format.Split(':')[4].Split('.')[3];
 
-                    BitArray barray22 = HBinEncoding.SGCN96ToBinary(value1, value2, value3, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray barray22 = rensaRelBinaryEncoding.SGCN96ToBinary(value1, value2, value3, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray22);
                     byte[] bsarray22 = RensaRelCommon.BitArray2Bytes(barray22);
                     hex_string = RensaRelCommon.BitArray2HexString(barray22);
@@ -485,7 +485,7 @@ namespace BarCode
                     value2 = tag_format.Split(':')[4].Split('.')[2];
                     value3 = tag_format.Split(':')[4].Split('.')[3];
 
-                    BitArray barray9 = HBinEncoding.ADI_varToBinary(value1, value2, value3, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray barray9 = rensaRelBinaryEncoding.ADI_varToBinary(value1, value2, value3, (ADIFilterValue)crownComboBox7.SelectedIndex);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray9);
                     byte[] bsarray24 = RensaRelCommon.BitArray2Bytes(barray9);
                     hex_string = RensaRelCommon.BitArray2HexString(barray9);
@@ -508,7 +508,7 @@ namespace BarCode
                     // encoder match the "10" and "25" fields written in the ITIP URNs below.
                     value3 = tag_format.Split(':')[4].Split('.')[4];
 
-                    BitArray barray25 = HBinEncoding.ITIP110ToBinary(value1, value2, "0", "10", "25", value3, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray barray25 = rensaRelBinaryEncoding.ITIP110ToBinary(value1, value2, "0", "10", "25", value3, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray25);
                     byte[] bsarray25 = RensaRelCommon.BitArray2Bytes(barray25);
                     hex_string = RensaRelCommon.BitArray2HexString(barray25);
@@ -530,7 +530,7 @@ namespace BarCode
                     // literals "0", "10", "25" are passed.
                     value3 = tag_format.Split(':')[4].Split('.')[4];
 
-                    BitArray barray26 = HBinEncoding.ITIP212ToBinary(value1, value2, "0", "10", "25", value3, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray barray26 = rensaRelBinaryEncoding.ITIP212ToBinary(value1, value2, "0", "10", "25", value3, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     binary_string = RensaRelCommon.BitArray2BinaryString(barray26);
                     byte[] bsarray26 = RensaRelCommon.BitArray2Bytes(barray26);
                     hex_string = RensaRelCommon.BitArray2HexString(barray26);

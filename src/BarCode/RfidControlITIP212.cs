@@ -155,7 +155,7 @@ namespace BarCode
             else
             {
                 //解析出itip数据库的管理者代码，制造码，对象代码，EPC长度
-                drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding code = new drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+                drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
                 // The return value is discarded, so this call matters only if it has side effects
                 // or throws on content that is not hexadecimal.
                 HexString2Bytes(gbcl.RfidContent);
