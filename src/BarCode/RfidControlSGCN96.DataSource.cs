@@ -199,7 +199,7 @@ namespace BarCode
             try
             {
                 string str = "";
-                RensaRelBinaryDecoding m_decode = new RensaRelBinaryDecoding();
+                RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
                 // Convert.ToInt32 with base 16 throws FormatException on any non-hex pair, which
                 // lands in the catch below and shows the hex-check message before DeCoding runs.
                 HexString2Bytes(crownTextBox9.Text.Trim());
