@@ -28,7 +28,7 @@ namespace BarCode
         private void crownButton4_Click(object sender, EventArgs e)
         {
             //使用类库：数值转换为各种格式编码
-            RensaRelBinaryEncoding BinaryEncoding = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string binaryResult = ""; //二进制：来保存结果 01101010101*******
             string hexResult = ""; //十六进制：来保存结果ABBFC
 
@@ -62,7 +62,7 @@ namespace BarCode
                 case 13:
                     break;
                 case 1: //GID-96
-                    BitArray gid96 = BinaryEncoding.GID96ToBinary(GS1Company, Product, SerialNumber);
+                    BitArray gid96 = rensaRelBinaryEncoding.GID96ToBinary(GS1Company, Product, SerialNumber);
                     binaryResult = RensaRelCommon.BitArray2BinaryString(gid96);
                     byte[] gid96Result = RensaRelCommon.BitArray2Bytes(gid96);
                     hexResult = RensaRelCommon.BitArray2HexString(gid96);
@@ -73,7 +73,7 @@ namespace BarCode
                 case 2: //SGTIN-64
                 case 3: //SGTIN-96
                 case 14:
-                    BitArray sgtin96 = BinaryEncoding.SGTIN96ToBinary(GS1Company, Product, Level, SerialNumber, SGTINFilterValue.AllOthers);
+                    BitArray sgtin96 = rensaRelBinaryEncoding.SGTIN96ToBinary(GS1Company, Product, Level, SerialNumber, SGTINFilterValue.AllOthers);
                     binaryResult = RensaRelCommon.BitArray2BinaryString(sgtin96);
                     byte[] sgtin96Result = RensaRelCommon.BitArray2Bytes(sgtin96);
                     hexResult = RensaRelCommon.BitArray2HexString(sgtin96);
@@ -81,7 +81,7 @@ namespace BarCode
                     break;
                 case 4: //SSCC-64
                 case 5: //SSCC-96
-                    BitArray sscc = BinaryEncoding.SSCC96ToBinary(GS1Company, Product, Level, SerialNumber, SSCCFilterValue.AllOthers);
+                    BitArray sscc = rensaRelBinaryEncoding.SSCC96ToBinary(GS1Company, Product, Level, SerialNumber, SSCCFilterValue.AllOthers);
                     binaryResult = RensaRelCommon.BitArray2BinaryString(sscc);
                     byte[] ssccResult = RensaRelCommon.BitArray2Bytes(sscc);
                     hexResult = RensaRelCommon.BitArray2HexString(sscc);
@@ -90,7 +90,7 @@ namespace BarCode
                 case 6: //SGLN-64
                 case 7: //SGLN-96
                 case 15:
-                    BitArray sgln = BinaryEncoding.SGLN96ToBinary(GS1Company, Product, SerialNumber, SGLNFilterValue.AllOthers);
+                    BitArray sgln = rensaRelBinaryEncoding.SGLN96ToBinary(GS1Company, Product, SerialNumber, SGLNFilterValue.AllOthers);
                     binaryResult = RensaRelCommon.BitArray2BinaryString(sgln);
                     byte[] slgnResult = RensaRelCommon.BitArray2Bytes(sgln);
                     hexResult = RensaRelCommon.BitArray2HexString(sgln);
@@ -99,7 +99,7 @@ namespace BarCode
                 case 8: //GRAI-64
                 case 9: //GRAI-96
                 case 16:
-                    BitArray grai = BinaryEncoding.GRAI96ToBinary(GS1Company, Product, SerialNumber, GRAIFilterValue.AllOthers);
+                    BitArray grai = rensaRelBinaryEncoding.GRAI96ToBinary(GS1Company, Product, SerialNumber, GRAIFilterValue.AllOthers);
                     binaryResult = RensaRelCommon.BitArray2BinaryString(grai);
                     byte[] graiResult = RensaRelCommon.BitArray2Bytes(grai);
                     hexResult = RensaRelCommon.BitArray2HexString(grai);
@@ -108,7 +108,7 @@ namespace BarCode
                 case 10: //GIAI-64
                 case 11: //GIAI-96
                 case 17:
-                    BitArray giai = BinaryEncoding.GIAI96ToBinary(GS1Company, Product, SerialNumber, GIAIFilterValue.AllOthers);
+                    BitArray giai = rensaRelBinaryEncoding.GIAI96ToBinary(GS1Company, Product, SerialNumber, GIAIFilterValue.AllOthers);
                     binaryResult = RensaRelCommon.BitArray2BinaryString(giai);
                     byte[] giaiResult = RensaRelCommon.BitArray2Bytes(giai);
                     hexResult = RensaRelCommon.BitArray2HexString(giai);
@@ -117,35 +117,35 @@ namespace BarCode
                 case 18: //GDTI-64
                 case 19: //GDTI-96
                 case 20:
-                    BitArray gdti = BinaryEncoding.GDTI96ToBinary(GS1Company, Product, SerialNumber, GDTIFilterValue.AllOthers);
+                    BitArray gdti = rensaRelBinaryEncoding.GDTI96ToBinary(GS1Company, Product, SerialNumber, GDTIFilterValue.AllOthers);
                     binaryResult = RensaRelCommon.BitArray2BinaryString(gdti);
                     byte[] gdtiResult = RensaRelCommon.BitArray2Bytes(gdti);
                     hexResult = RensaRelCommon.BitArray2HexString(gdti);
                     crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
                 case 21: //GSRN-96
-                    BitArray gsrn64 = BinaryEncoding.GSRN96ToBinary(GS1Company, Product, SerialNumber, GSRNFilterValue.AllOthers);
+                    BitArray gsrn64 = rensaRelBinaryEncoding.GSRN96ToBinary(GS1Company, Product, SerialNumber, GSRNFilterValue.AllOthers);
                     binaryResult = RensaRelCommon.BitArray2BinaryString(gsrn64);
                     byte[] gsrn64Result = RensaRelCommon.BitArray2Bytes(gsrn64);
                     hexResult = RensaRelCommon.BitArray2HexString(gsrn64);
                     crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
                 case 22: //GSRNP-96
-                    BitArray gsrn96 = BinaryEncoding.GSRNPToBinary(GS1Company, Product, SerialNumber, GSRNFilterValue.AllOthers);
+                    BitArray gsrn96 = rensaRelBinaryEncoding.GSRNPToBinary(GS1Company, Product, SerialNumber, GSRNFilterValue.AllOthers);
                     binaryResult = RensaRelCommon.BitArray2BinaryString(gsrn96);
                     byte[] gsrn96Result = RensaRelCommon.BitArray2Bytes(gsrn96);
                     hexResult = RensaRelCommon.BitArray2HexString(gsrn96);
                     crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
                 case 23: //CPI-64
-                    BitArray cpi = BinaryEncoding.CPI96ToBinary(GS1Company, Product, Level, SerialNumber, CPIFilterValue.AllOthers);
+                    BitArray cpi = rensaRelBinaryEncoding.CPI96ToBinary(GS1Company, Product, Level, SerialNumber, CPIFilterValue.AllOthers);
                     binaryResult = RensaRelCommon.BitArray2BinaryString(cpi);
                     byte[] cpiResult = RensaRelCommon.BitArray2Bytes(cpi);
                     hexResult = RensaRelCommon.BitArray2HexString(cpi);
                     crownTextBox3.Text = "二进制：" + binaryResult + Environment.NewLine + "十六进制：" + hexResult;
                     break;
                 case 24:
-                    BitArray sgcn = BinaryEncoding.SGCN96ToBinary(GS1Company, Product, SerialNumber, SGCNFilterValue.AllOthers);
+                    BitArray sgcn = rensaRelBinaryEncoding.SGCN96ToBinary(GS1Company, Product, SerialNumber, SGCNFilterValue.AllOthers);
                     binaryResult = RensaRelCommon.BitArray2BinaryString(sgcn);
                     byte[] sgcnResult = RensaRelCommon.BitArray2Bytes(sgcn);
                     hexResult = RensaRelCommon.BitArray2HexString(sgcn);
