@@ -217,7 +217,7 @@ namespace BarCode
             try
             {
                 string temp_result = "";
-                RensaRelBinaryDecoding decode = new RensaRelBinaryDecoding();
+                RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
                 // The conversion here acts as hex validation: a malformed string throws before
                 // DeCoding runs.
                 byte[] _Gtn = HexString2Bytes(crownTextBox9.Text.Trim());

@@ -16,10 +16,10 @@ namespace BarCode
         void DeCoding(String epc)
         {
 
-            RensaRelBinaryDecoding objNumberBinaryDecoding = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
 
             byte[] a = HexString2Bytes(epc);
-            string b = objNumberBinaryDecoding.DeCoding2TagFormat(a);
+            string b = rensaRelBinaryDecoding.DeCoding2TagFormat(a);
 
 
             RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();

@@ -149,7 +149,7 @@ namespace BarCode
                 crownTextBox9.Text = this.gbcl.RfidContent;
             else
             {
-                RensaRelBinaryDecoding parse = new RensaRelBinaryDecoding();
+                RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
                 HexString2Bytes(this.gbcl.RfidContent);
                 DeCoding(this.gbcl.RfidContent, this.gbcl.EPCType);
             }
