@@ -30,7 +30,7 @@ namespace BarCode
 
         private void crownButton4_Click(object sender, EventArgs e)
         {
-            RensaRelBinaryEncoding binaryEncoding = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string str = "";
             string str2 = "";
             string text = crownTextBox4.Text;
@@ -58,7 +58,7 @@ namespace BarCode
                 case 1:
                     {
                         // 将GID96二进制数组转成字符串
-                        BitArray ds = binaryEncoding.GID96ToBinary(text, text2, text3);
+                        BitArray ds = rensaRelBinaryEncoding.GID96ToBinary(text, text2, text3);
                         str = RensaRelCommon.BitArray2BinaryString(ds);
 
                         // 将GID96二进制数组转换成16进制数组
@@ -78,7 +78,7 @@ namespace BarCode
                         // first item gives "0", and no selection gives "-1".
                         int xx = crownComboBox6.SelectedIndex;
                         string serial = xx.ToString();
-                        BitArray ds = binaryEncoding.SGTIN96ToBinary(text, text2, serial, text3, SGTINFilterValue.AllOthers);
+                        BitArray ds = rensaRelBinaryEncoding.SGTIN96ToBinary(text, text2, serial, text3, SGTINFilterValue.AllOthers);
                         str = RensaRelCommon.BitArray2BinaryString(ds);
 
 
@@ -95,7 +95,7 @@ namespace BarCode
                       
                         int xx = crownComboBox6.SelectedIndex;
                         string serial = xx.ToString();
-                        BitArray ds = binaryEncoding.SSCC96ToBinary(text, text2, serial, text3, SSCCFilterValue.AllOthers);
+                        BitArray ds = rensaRelBinaryEncoding.SSCC96ToBinary(text, text2, serial, text3, SSCCFilterValue.AllOthers);
                         str = RensaRelCommon.BitArray2BinaryString(ds);
 
 
@@ -110,7 +110,7 @@ namespace BarCode
                 case 7:
                 case 15:
                     {
-                        BitArray ds = binaryEncoding.SGLN96ToBinary(text, text2, text3, SGLNFilterValue.AllOthers);
+                        BitArray ds = rensaRelBinaryEncoding.SGLN96ToBinary(text, text2, text3, SGLNFilterValue.AllOthers);
                         str = RensaRelCommon.BitArray2BinaryString(ds);
 
 
@@ -125,7 +125,7 @@ namespace BarCode
                 case 9:
                 case 16:
                     {
-                        BitArray ds = binaryEncoding.GRAI96ToBinary(text, text2, text3, GRAIFilterValue.AllOthers);
+                        BitArray ds = rensaRelBinaryEncoding.GRAI96ToBinary(text, text2, text3, GRAIFilterValue.AllOthers);
                         str = RensaRelCommon.BitArray2BinaryString(ds);
 
 
@@ -140,7 +140,7 @@ namespace BarCode
                 case 11:
                 case 17:
                     {
-                        BitArray ds = binaryEncoding.GIAI96ToBinary(text, text2, text3, GIAIFilterValue.AllOthers);
+                        BitArray ds = rensaRelBinaryEncoding.GIAI96ToBinary(text, text2, text3, GIAIFilterValue.AllOthers);
                         str = RensaRelCommon.BitArray2BinaryString(ds);
 
 
@@ -155,7 +155,7 @@ namespace BarCode
                 case 19:
                 case 20:
                         {
-                            BitArray ds = binaryEncoding.GDTI96ToBinary(text, text2, text3, GDTIFilterValue.AllOthers);
+                            BitArray ds = rensaRelBinaryEncoding.GDTI96ToBinary(text, text2, text3, GDTIFilterValue.AllOthers);
                             str = RensaRelCommon.BitArray2BinaryString(ds);
 
 
@@ -169,7 +169,7 @@ namespace BarCode
                 
                 case 21:
                     {
-                        BitArray ds = binaryEncoding.GSRN96ToBinary(text, text2, text3, GSRNFilterValue.AllOthers);
+                        BitArray ds = rensaRelBinaryEncoding.GSRN96ToBinary(text, text2, text3, GSRNFilterValue.AllOthers);
                         str = RensaRelCommon.BitArray2BinaryString(ds);
 
                         // 将二进制数组转换成16进制数组
@@ -182,7 +182,7 @@ namespace BarCode
                 case 22:
                     {
                         // Index 22 runs the same GSRNP encoding as index 21.
-                        BitArray ds = binaryEncoding.GSRNPToBinary(text, text2, text3, GSRNFilterValue.AllOthers);
+                        BitArray ds = rensaRelBinaryEncoding.GSRNPToBinary(text, text2, text3, GSRNFilterValue.AllOthers);
                         str = RensaRelCommon.BitArray2BinaryString(ds);
 
 
@@ -197,7 +197,7 @@ namespace BarCode
                     {
                         int xx = crownComboBox6.SelectedIndex;
                         string serial = xx.ToString();
-                        BitArray ds = binaryEncoding.CPI96ToBinary(text, text2, serial, text3, CPIFilterValue.AllOthers);
+                        BitArray ds = rensaRelBinaryEncoding.CPI96ToBinary(text, text2, serial, text3, CPIFilterValue.AllOthers);
                         str = RensaRelCommon.BitArray2BinaryString(ds);
 
 
@@ -211,7 +211,7 @@ namespace BarCode
                    
                 case 24:
                     {
-                        BitArray ds = binaryEncoding.SGCN96ToBinary(text, text2, text3, SGCNFilterValue.AllOthers);
+                        BitArray ds = rensaRelBinaryEncoding.SGCN96ToBinary(text, text2, text3, SGCNFilterValue.AllOthers);
                         str = RensaRelCommon.BitArray2BinaryString(ds);
 
 
@@ -271,7 +271,7 @@ namespace BarCode
             try
             {
                 string showprod = "";
-                RensaRelBinaryDecoding binary = new RensaRelBinaryDecoding();
+                RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
 
                 byte[] bytes = HexString2Bytes((crownTextBox9.Text.Trim()));
                 // The crownComboBox1 index is cast straight to BarCodePrint.EPCT, so the combo

@@ -25,7 +25,7 @@ namespace BarCode
         /// </summary>
         private void DeCoding(string epc)
         {
-            RensaRelBinaryDecoding bcode = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
 
             // The byte order from here drives everything below: ePC[0] is the scheme header. An
             // empty string gives no bytes, and reading ePC[0] then throws.
@@ -35,9 +35,9 @@ namespace BarCode
             // If the decoder returns text with fewer parts, the indexing throws
             // IndexOutOfRangeException. Nothing here catches it, so the form keeps whatever fields
             // were already set.
-            string epcstring = bcode.DeCoding2TagFormat(ePC);
+            string epcstring = rensaRelBinaryDecoding.DeCoding2TagFormat(ePC);
 
-            RensaRelBinaryEncoding converter = new RensaRelBinaryEncoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
 
             string binaryString = "";
 
@@ -71,7 +71,7 @@ namespace BarCode
                     temp1 = epcstring.Split(':')[4].Split('.')[1];
                     temp2 = epcstring.Split(':')[4].Split('.')[2];
                     temp3 = epcstring.Split(':')[4].Split('.')[3];
-                    BitArray outVarBA = converter.GDTI174ToBinary(temp1, temp2, temp3,(GDTIFilterValue)(crownComboBox7.SelectedIndex));
+                    BitArray outVarBA = rensaRelBinaryEncoding.GDTI174ToBinary(temp1, temp2, temp3,(GDTIFilterValue)(crownComboBox7.SelectedIndex));
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA);
                     // The byte array returned here is discarded. Only the binary and hex strings
                     // are shown.
@@ -97,7 +97,7 @@ namespace BarCode
                     temp1 = epcstring.Split(':')[4].Split('.')[1];
                     temp2 = epcstring.Split(':')[4].Split('.')[2];
                     temp3 = epcstring.Split(':')[4].Split('.')[3];
-                    BitArray outVarBA3 = converter.GDTI113ToBinary(temp1, temp2, temp3,(GDTIFilterValue)(crownComboBox7.SelectedIndex));
+                    BitArray outVarBA3 = rensaRelBinaryEncoding.GDTI113ToBinary(temp1, temp2, temp3,(GDTIFilterValue)(crownComboBox7.SelectedIndex));
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA3);
                     RensaRelCommon.BitArray2Bytes(outVarBA3);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA3);
@@ -117,7 +117,7 @@ namespace BarCode
                     temp1 = epcstring.Split(':')[4].Split('.')[1];
                     temp2 = epcstring.Split(':')[4].Split('.')[2];
                     temp3 = epcstring.Split(':')[4].Split('.')[3];
-                    BitArray outVarBA2 = converter.GDTI96ToBinary(temp1, temp2, temp3,(GDTIFilterValue)(crownComboBox7.SelectedIndex));
+                    BitArray outVarBA2 = rensaRelBinaryEncoding.GDTI96ToBinary(temp1, temp2, temp3,(GDTIFilterValue)(crownComboBox7.SelectedIndex));
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA2);
                     RensaRelCommon.BitArray2Bytes(outVarBA2);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA2);
@@ -142,7 +142,7 @@ namespace BarCode
                     temp2 = epcstring.Split(':')[4].Split('.')[2]; 
                     // The case with index 21 and the case with index 22 both encode with the same
                     // GSRNP converter.
-                    BitArray outVarBA4 = converter.GSRNPToBinary(temp1, temp2, temp3,(GSRNFilterValue)(crownComboBox7.SelectedIndex));
+                    BitArray outVarBA4 = rensaRelBinaryEncoding.GSRNPToBinary(temp1, temp2, temp3,(GSRNFilterValue)(crownComboBox7.SelectedIndex));
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA4);
                     RensaRelCommon.BitArray2Bytes(outVarBA4);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA4);
@@ -160,7 +160,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(epcstring.Split(':')[4].Split('.')[0]);
                     temp1 =epcstring.Split(':')[4].Split('.')[1];
                     temp2 = epcstring.Split(':')[4].Split('.')[2]; 
-                    BitArray outVarBA5 = converter.GSRNPToBinary(temp1, temp2, temp3,(GSRNFilterValue)(crownComboBox7.SelectedIndex));
+                    BitArray outVarBA5 = rensaRelBinaryEncoding.GSRNPToBinary(temp1, temp2, temp3,(GSRNFilterValue)(crownComboBox7.SelectedIndex));
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA5);
                     RensaRelCommon.BitArray2Bytes(outVarBA5);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA5);
@@ -200,7 +200,7 @@ namespace BarCode
                         temp2 = "";
                     }
                     temp3 = epcstring.Split(':')[4].Split('.')[3];
-                    BitArray outVarBA6 = converter.SGTIN96ToBinary(temp1, temp2, temp4, temp3, (SGTINFilterValue)(crownComboBox7.SelectedIndex));
+                    BitArray outVarBA6 = rensaRelBinaryEncoding.SGTIN96ToBinary(temp1, temp2, temp4, temp3, (SGTINFilterValue)(crownComboBox7.SelectedIndex));
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA6);
                     RensaRelCommon.BitArray2Bytes(outVarBA6);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA6);
@@ -232,7 +232,7 @@ namespace BarCode
                     }
                     // For this header temp3 is not read from the decoded text, so the value on the
                     // form goes into the encoder.
-                    BitArray outVarBA7 = converter.SSCC96ToBinary(temp1, temp2, temp4, temp3,(SSCCFilterValue)(crownComboBox7.SelectedIndex));
+                    BitArray outVarBA7 = rensaRelBinaryEncoding.SSCC96ToBinary(temp1, temp2, temp4, temp3,(SSCCFilterValue)(crownComboBox7.SelectedIndex));
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA7);
                     RensaRelCommon.BitArray2Bytes(outVarBA7);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA7);
@@ -252,7 +252,7 @@ namespace BarCode
                     temp1 = epcstring.Split(':')[4].Split('.')[1];
                     temp2 = epcstring.Split(':')[4].Split('.')[2];
                     temp3 = epcstring.Split(':')[4].Split('.')[3];
-                    BitArray outVarBA8 = converter.SGLN195ToBinary(temp1, temp2, temp3, (SGLNFilterValue)(crownComboBox7.SelectedIndex));
+                    BitArray outVarBA8 = rensaRelBinaryEncoding.SGLN195ToBinary(temp1, temp2, temp3, (SGLNFilterValue)(crownComboBox7.SelectedIndex));
                     binaryString =RensaRelCommon.BitArray2BinaryString(outVarBA8);
                     RensaRelCommon.BitArray2Bytes(outVarBA8);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA8);
@@ -272,7 +272,7 @@ namespace BarCode
                     temp1 = epcstring.Split(':')[4].Split('.')[1];
                     temp2 = epcstring.Split(':')[4].Split('.')[2];
                     temp3 = epcstring.Split(':')[4].Split('.')[3];
-                    BitArray outVarBA9 = converter.SGLN96ToBinary(temp1, temp2, temp3,(SGLNFilterValue)(crownComboBox7.SelectedIndex));
+                    BitArray outVarBA9 = rensaRelBinaryEncoding.SGLN96ToBinary(temp1, temp2, temp3,(SGLNFilterValue)(crownComboBox7.SelectedIndex));
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA9);
                     RensaRelCommon.BitArray2Bytes(outVarBA9);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA9);
@@ -291,7 +291,7 @@ namespace BarCode
                     temp1 = epcstring.Split(':')[4].Split('.')[1];
                     temp2 = epcstring.Split(':')[4].Split('.')[2];
                     temp3 = epcstring.Split(':')[4].Split('.')[3];
-                    BitArray outVarBA10 = converter.GRAI96ToBinary(temp1, temp2, temp3,(GRAIFilterValue)(crownComboBox7.SelectedIndex));
+                    BitArray outVarBA10 = rensaRelBinaryEncoding.GRAI96ToBinary(temp1, temp2, temp3,(GRAIFilterValue)(crownComboBox7.SelectedIndex));
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA10);
                     RensaRelCommon.BitArray2Bytes(outVarBA10);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA10);
@@ -311,7 +311,7 @@ namespace BarCode
                     temp1 = epcstring.Split(':')[4].Split('.')[1];
                     temp2 = epcstring.Split(':')[4].Split('.')[2];
                     temp3 = epcstring.Split(':')[4].Split('.')[3];
-                    BitArray outVarBA11 = converter.GRAI170ToBinary(temp1, temp2, temp3,(GRAIFilterValue)(crownComboBox7.SelectedIndex));
+                    BitArray outVarBA11 = rensaRelBinaryEncoding.GRAI170ToBinary(temp1, temp2, temp3,(GRAIFilterValue)(crownComboBox7.SelectedIndex));
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA11);
                     RensaRelCommon.BitArray2Bytes(outVarBA11);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA11);
@@ -334,7 +334,7 @@ namespace BarCode
 
                     // Only two dotted parts are taken for GIAI, and temp3 keeps the form's value
                     // for the third field.
-                    BitArray outVarBA12 = converter.GIAI202ToBinary(temp1, temp2, temp3, (GIAIFilterValue)(crownComboBox7.SelectedIndex));
+                    BitArray outVarBA12 = rensaRelBinaryEncoding.GIAI202ToBinary(temp1, temp2, temp3, (GIAIFilterValue)(crownComboBox7.SelectedIndex));
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA12);
                     RensaRelCommon.BitArray2Bytes(outVarBA12);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA12);
@@ -353,7 +353,7 @@ namespace BarCode
                     temp1 = epcstring.Split(':')[4].Split('.')[1];
                     temp2 = epcstring.Split(':')[4].Split('.')[2];
                    
-                    BitArray outVarBA13 = converter.GIAI96ToBinary(temp1, temp2, temp3, (GIAIFilterValue)(crownComboBox7.SelectedIndex));
+                    BitArray outVarBA13 = rensaRelBinaryEncoding.GIAI96ToBinary(temp1, temp2, temp3, (GIAIFilterValue)(crownComboBox7.SelectedIndex));
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA13);
                     RensaRelCommon.BitArray2Bytes(outVarBA13);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA13);
@@ -373,7 +373,7 @@ namespace BarCode
                     // read from index 0. The filter combo is then set to 0.
                     temp1 = epcstring.Split(':')[4].Split('.')[0];
                     temp2 = epcstring.Split(':')[4].Split('.')[1];
-                    BitArray outVarBA15 = converter.GID96ToBinary(temp1, temp2, temp3);
+                    BitArray outVarBA15 = rensaRelBinaryEncoding.GID96ToBinary(temp1, temp2, temp3);
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA15);
                     RensaRelCommon.BitArray2Bytes(outVarBA15);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA15);
@@ -406,7 +406,7 @@ namespace BarCode
                     // This takes part 2 again, the whole field before the leading digit was
                     // stripped, not part 3.
                     temp3 = epcstring.Split(':')[4].Split('.')[2];
-                    BitArray outVarBA16 = converter.SGTIN96ToBinary(temp1, temp2, temp4, temp3, (SGTINFilterValue)(crownComboBox7.SelectedIndex));
+                    BitArray outVarBA16 = rensaRelBinaryEncoding.SGTIN96ToBinary(temp1, temp2, temp4, temp3, (SGTINFilterValue)(crownComboBox7.SelectedIndex));
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA16);
                     RensaRelCommon.BitArray2Bytes(outVarBA16);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA16);
@@ -437,7 +437,7 @@ namespace BarCode
                     temp3 = epcstring.Split(':')[4].Split('.')[3];
                     // Unlike 0x3c, the digit split off as temp4 is not passed to this encoder. It
                     // only sets crownComboBox6.
-                    BitArray outVarBA18 = converter.CPI_varToBinary(temp1, temp2, temp3, (CPIFilterValue)(crownComboBox7.SelectedIndex));
+                    BitArray outVarBA18 = rensaRelBinaryEncoding.CPI_varToBinary(temp1, temp2, temp3, (CPIFilterValue)(crownComboBox7.SelectedIndex));
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA18);
                     RensaRelCommon.BitArray2Bytes(outVarBA18);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA18);
@@ -466,7 +466,7 @@ namespace BarCode
                         temp2 = "";
                     }
                     temp3 = epcstring.Split(':')[4].Split('.')[3];
-                    BitArray outVarBA19 = converter.CPI96ToBinary(temp1, temp2, temp4, temp3,(CPIFilterValue)(crownComboBox7.SelectedIndex));
+                    BitArray outVarBA19 = rensaRelBinaryEncoding.CPI96ToBinary(temp1, temp2, temp4, temp3,(CPIFilterValue)(crownComboBox7.SelectedIndex));
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA19);
                     RensaRelCommon.BitArray2Bytes(outVarBA19);
                     hexString =  RensaRelCommon.BitArray2HexString(outVarBA19);
@@ -486,7 +486,7 @@ namespace BarCode
                     temp1 = epcstring.Split(':')[4].Split('.')[1];
                     temp2 = epcstring.Split(':')[4].Split('.')[2];
                     temp3 = epcstring.Split(':')[4].Split('.')[3];
-                    BitArray outVarBA20 = converter.SGCN96ToBinary(temp1, temp2, temp3,(SGCNFilterValue)(crownComboBox7.SelectedIndex));
+                    BitArray outVarBA20 = rensaRelBinaryEncoding.SGCN96ToBinary(temp1, temp2, temp3,(SGCNFilterValue)(crownComboBox7.SelectedIndex));
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA20);
                     RensaRelCommon.BitArray2Bytes(outVarBA20);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA20);
@@ -510,7 +510,7 @@ namespace BarCode
                     temp1 = epcstring.Split(':')[4].Split('.')[1];
                     temp2 = epcstring.Split(':')[4].Split('.')[2];
                     temp3 = epcstring.Split(':')[4].Split('.')[3];
-                    BitArray outVarBA21 = converter.ADI_varToBinary(temp1, temp2, temp3,(ADIFilterValue)(crownComboBox7.SelectedIndex));
+                    BitArray outVarBA21 = rensaRelBinaryEncoding.ADI_varToBinary(temp1, temp2, temp3,(ADIFilterValue)(crownComboBox7.SelectedIndex));
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA21);
                     RensaRelCommon.BitArray2Bytes(outVarBA21);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA21);
@@ -531,7 +531,7 @@ namespace BarCode
                     // Part 3 is skipped and part 4 is used as the third field. The encoder also
                     // gets fixed string arguments "0", "10" and "25".
                     temp3 = epcstring.Split(':')[4].Split('.')[4];
-                    BitArray outVarBA22 = converter.ITIP110ToBinary(temp1, temp2, "0", "10", "25", temp3,(ITIPFilterValue)(crownComboBox7.SelectedIndex));
+                    BitArray outVarBA22 = rensaRelBinaryEncoding.ITIP110ToBinary(temp1, temp2, "0", "10", "25", temp3,(ITIPFilterValue)(crownComboBox7.SelectedIndex));
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA22);
                     RensaRelCommon.BitArray2Bytes(outVarBA22);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA22);
@@ -551,7 +551,7 @@ namespace BarCode
                     temp1 = epcstring.Split(':')[4].Split('.')[1];
                     temp2 = epcstring.Split(':')[4].Split('.')[2];
                     temp3 = epcstring.Split(':')[4].Split('.')[4];
-                    BitArray outVarBA23 = converter.ITIP212ToBinary(temp1, temp2, "0", "10", "25", temp3,(ITIPFilterValue)(crownComboBox7.SelectedIndex));
+                    BitArray outVarBA23 = rensaRelBinaryEncoding.ITIP212ToBinary(temp1, temp2, "0", "10", "25", temp3,(ITIPFilterValue)(crownComboBox7.SelectedIndex));
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA23);
                     RensaRelCommon.BitArray2Bytes(outVarBA23);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA23);
