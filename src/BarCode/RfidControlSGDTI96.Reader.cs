@@ -565,8 +565,8 @@ namespace BarCode
             ds.dataCols = 5;
             ds.dataConent = new List<string>();
             long serialNumber=0;
-            RensaRelBinaryDecoding decoding = new RensaRelBinaryDecoding();
-            RensaRelBinaryEncoding encoding = new RensaRelBinaryEncoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             RensaRelGS1DigitalLinkCompression tools = new RensaRelGS1DigitalLinkCompression();
             switch(numberType)
             {
@@ -616,9 +616,9 @@ namespace BarCode
                 checkNum = ZintNet.CheckSum.Mod10CheckDigit((Prefix + Item).ToCharArray())+"";
                 // The row is encoded to 96 bits and decoded back, so the link and text forms use
                 // the prefix, type and serial exactly as the binary holds them.
-                BitArray ba = encoding.GDTI96ToBinary(Prefix, Item, tempsn, (GDTIFilterValue)filter);
+                BitArray ba = rensaRelBinaryEncoding.GDTI96ToBinary(Prefix, Item, tempsn, (GDTIFilterValue)filter);
                 byte[] ba_byte = RensaRelCommon.BitArray2Bytes(ba);
-                string decodeString = decoding.DeCodingGDTI96(ba_byte);
+                string decodeString = rensaRelBinaryDecoding.DeCodingGDTI96(ba_byte);
                 // The fifth ':'-separated field of the decoded string is expected to be
                 // prefix.type.serial. Index 0 of the '.' split is the prefix, 1 the type and 2 the
                 // serial.
