@@ -17,12 +17,12 @@ namespace BarCode
         {
             // Decodes the tag hex into a tag URI string, re-encodes the decoded fields to binary
             // and hex, and fills the form. It then rebuilds both URIs from the form state.
-            RensaRelBinaryDecoding binaryDecoding = new RensaRelBinaryDecoding();
+            RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
             // The first byte is the EPC header and is the only value the scheme switch below looks
             // at.
             byte[] bytes = HexString2Bytes(epc);
-            string decoding = binaryDecoding.DeCoding2TagFormat(bytes);
-            RensaRelBinaryEncoding binaryEncoding = new RensaRelBinaryEncoding();
+            string decoding = rensaRelBinaryDecoding.DeCoding2TagFormat(bytes);
+            RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string strBinary = "";
             string strHex = "";
             // These start from the current text boxes. A scheme that never reads a serial from the
@@ -52,7 +52,7 @@ namespace BarCode
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     tempSerial = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray gdti174bitArray = binaryEncoding.GDTI174ToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gdti174bitArray = rensaRelBinaryEncoding.GDTI174ToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(gdti174bitArray);
                     RensaRelCommon.BitArray2Bytes(gdti174bitArray);
                     strHex = RensaRelCommon.BitArray2HexString(gdti174bitArray);
@@ -72,7 +72,7 @@ namespace BarCode
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     tempSerial = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray gdti113bitArray = binaryEncoding.GDTI113ToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gdti113bitArray = rensaRelBinaryEncoding.GDTI113ToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(gdti113bitArray);
                     RensaRelCommon.BitArray2Bytes(gdti113bitArray);
                     strHex = RensaRelCommon.BitArray2HexString(gdti113bitArray);
@@ -92,7 +92,7 @@ namespace BarCode
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     tempSerial = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray gdti96bitArray = binaryEncoding.GDTI96ToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gdti96bitArray = rensaRelBinaryEncoding.GDTI96ToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(gdti96bitArray);
                     RensaRelCommon.BitArray2Bytes(gdti96bitArray);
                     strHex = RensaRelCommon.BitArray2HexString(gdti96bitArray);
@@ -111,7 +111,7 @@ namespace BarCode
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
 
-                    BitArray srnpbitArray = binaryEncoding.GSRNPToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray srnpbitArray = rensaRelBinaryEncoding.GSRNPToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(srnpbitArray);
                     RensaRelCommon.BitArray2Bytes(srnpbitArray);
                     strHex = RensaRelCommon.BitArray2HexString(srnpbitArray);
@@ -129,7 +129,7 @@ namespace BarCode
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
 
-                    BitArray srnpxbitArray = binaryEncoding.GSRNPToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray srnpxbitArray = rensaRelBinaryEncoding.GSRNPToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(srnpxbitArray);
                     RensaRelCommon.BitArray2Bytes(srnpxbitArray);
                     strHex = RensaRelCommon.BitArray2HexString(srnpxbitArray);
@@ -162,7 +162,7 @@ namespace BarCode
                     }
                     tempSerial = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray sgtin96bitArray = binaryEncoding.SGTIN96ToBinary(tempCompanyPrefix, tempItemReference, tempIndicatorDigit, tempSerial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray sgtin96bitArray = rensaRelBinaryEncoding.SGTIN96ToBinary(tempCompanyPrefix, tempItemReference, tempIndicatorDigit, tempSerial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(sgtin96bitArray);
                     RensaRelCommon.BitArray2Bytes(sgtin96bitArray);
                     strHex = RensaRelCommon.BitArray2HexString(sgtin96bitArray);
@@ -192,7 +192,7 @@ namespace BarCode
                     {
                         tempItemReference = "";
                     }
-                    BitArray sscc96bitArray = binaryEncoding.SSCC96ToBinary(tempCompanyPrefix, tempItemReference, tempIndicatorDigit, tempSerial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray sscc96bitArray = rensaRelBinaryEncoding.SSCC96ToBinary(tempCompanyPrefix, tempItemReference, tempIndicatorDigit, tempSerial, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(sscc96bitArray);
                     RensaRelCommon.BitArray2Bytes(sscc96bitArray);
                     strHex = RensaRelCommon.BitArray2HexString(sscc96bitArray);
@@ -211,7 +211,7 @@ namespace BarCode
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     tempSerial = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray loc198bitArray = binaryEncoding.SGLN195ToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray loc198bitArray = rensaRelBinaryEncoding.SGLN195ToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(loc198bitArray);
                     RensaRelCommon.BitArray2Bytes(loc198bitArray);
                     strHex = RensaRelCommon.BitArray2HexString(loc198bitArray);
@@ -230,7 +230,7 @@ namespace BarCode
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     tempSerial = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray loc96bitArray = binaryEncoding.SGLN96ToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray loc96bitArray = rensaRelBinaryEncoding.SGLN96ToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(loc96bitArray);
                     RensaRelCommon.BitArray2Bytes(loc96bitArray);
                     strHex = RensaRelCommon.BitArray2HexString(loc96bitArray);
@@ -249,7 +249,7 @@ namespace BarCode
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     tempSerial = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray grai96bitArray = binaryEncoding.GRAI96ToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray grai96bitArray = rensaRelBinaryEncoding.GRAI96ToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(grai96bitArray);
                     RensaRelCommon.BitArray2Bytes(grai96bitArray);
                     strHex = RensaRelCommon.BitArray2HexString(grai96bitArray);
@@ -268,7 +268,7 @@ namespace BarCode
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     tempSerial = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray grai170bitArray = binaryEncoding.GRAI170ToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray grai170bitArray = rensaRelBinaryEncoding.GRAI170ToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(grai170bitArray);
                     RensaRelCommon.BitArray2Bytes(grai170bitArray);
                     strHex = RensaRelCommon.BitArray2HexString(grai170bitArray);
@@ -286,7 +286,7 @@ namespace BarCode
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
 
-                    BitArray giai202bitArray = binaryEncoding.GIAI202ToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray giai202bitArray = rensaRelBinaryEncoding.GIAI202ToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(giai202bitArray);
                     RensaRelCommon.BitArray2Bytes(giai202bitArray);
                     strHex = RensaRelCommon.BitArray2HexString(giai202bitArray);
@@ -304,7 +304,7 @@ namespace BarCode
                     tempCompanyPrefix = decoding.Split(':')[4].Split('.')[1];
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
 
-                    BitArray giai96bitArray = binaryEncoding.GIAI96ToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray giai96bitArray = rensaRelBinaryEncoding.GIAI96ToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(giai96bitArray);
                     RensaRelCommon.BitArray2Bytes(giai96bitArray);
                     strHex = RensaRelCommon.BitArray2HexString(giai96bitArray);
@@ -324,7 +324,7 @@ namespace BarCode
                     tempItemReference = decoding.Split(':')[4].Split('.')[1];
                     tempSerial = decoding.Split(':')[4].Split('.')[2];
 
-                    BitArray gid96bitArray = binaryEncoding.GID96ToBinary(tempCompanyPrefix, tempItemReference, tempSerial);
+                    BitArray gid96bitArray = rensaRelBinaryEncoding.GID96ToBinary(tempCompanyPrefix, tempItemReference, tempSerial);
                     strBinary = RensaRelCommon.BitArray2BinaryString(gid96bitArray);
                     RensaRelCommon.BitArray2Bytes(gid96bitArray);
                     strHex = RensaRelCommon.BitArray2HexString(gid96bitArray);
@@ -353,7 +353,7 @@ namespace BarCode
                     }
                     tempSerial = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray bytes14 = binaryEncoding.SGTIN198ToBinary(tempCompanyPrefix, tempItemReference, tempIndicatorDigit, tempSerial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bytes14 = rensaRelBinaryEncoding.SGTIN198ToBinary(tempCompanyPrefix, tempItemReference, tempIndicatorDigit, tempSerial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(bytes14);
                     RensaRelCommon.BitArray2Bytes(bytes14);
                     strHex = RensaRelCommon.BitArray2HexString(bytes14);
@@ -384,7 +384,7 @@ namespace BarCode
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     tempSerial = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray cpiVarBitArray = binaryEncoding.CPI_varToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray cpiVarBitArray = rensaRelBinaryEncoding.CPI_varToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(cpiVarBitArray);
                     RensaRelCommon.BitArray2Bytes(cpiVarBitArray);
                     strHex = RensaRelCommon.BitArray2HexString(cpiVarBitArray);
@@ -412,7 +412,7 @@ namespace BarCode
                     }
                     tempSerial = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray cpi96bitArray = binaryEncoding.CPI96ToBinary(tempCompanyPrefix, tempItemReference, tempIndicatorDigit, tempSerial, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray cpi96bitArray = rensaRelBinaryEncoding.CPI96ToBinary(tempCompanyPrefix, tempItemReference, tempIndicatorDigit, tempSerial, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(cpi96bitArray);
                     RensaRelCommon.BitArray2Bytes(cpi96bitArray);
                     strHex = RensaRelCommon.BitArray2HexString(cpi96bitArray);
@@ -431,7 +431,7 @@ namespace BarCode
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     tempSerial = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray sgcn96bitArray = binaryEncoding.SGCN96ToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray sgcn96bitArray = rensaRelBinaryEncoding.SGCN96ToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(sgcn96bitArray);
                     RensaRelCommon.BitArray2Bytes(sgcn96bitArray);
                     strHex = RensaRelCommon.BitArray2HexString(sgcn96bitArray);
@@ -452,7 +452,7 @@ namespace BarCode
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     tempSerial = decoding.Split(':')[4].Split('.')[3];
 
-                    BitArray sylaVanBitArray = binaryEncoding.ADI_varToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray sylaVanBitArray = rensaRelBinaryEncoding.ADI_varToBinary(tempCompanyPrefix, tempItemReference, tempSerial, (ADIFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(sylaVanBitArray);
                     RensaRelCommon.BitArray2Bytes(sylaVanBitArray);
                     strHex = RensaRelCommon.BitArray2HexString(sylaVanBitArray);
@@ -475,7 +475,7 @@ namespace BarCode
 
                     // The literal arguments here match the "1025" text that the ITIP URI builders
                     // below insert between the item reference and the serial.
-                    BitArray itip110bitArray = binaryEncoding.ITIP110ToBinary(tempCompanyPrefix, tempItemReference, "0", "10", "25", tempSerial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray itip110bitArray = rensaRelBinaryEncoding.ITIP110ToBinary(tempCompanyPrefix, tempItemReference, "0", "10", "25", tempSerial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(itip110bitArray);
                     RensaRelCommon.BitArray2Bytes(itip110bitArray);
                     strHex = RensaRelCommon.BitArray2HexString(itip110bitArray);
@@ -494,7 +494,7 @@ namespace BarCode
                     tempItemReference = decoding.Split(':')[4].Split('.')[2];
                     tempSerial = decoding.Split(':')[4].Split('.')[4];
 
-                    BitArray itip212bitArray = binaryEncoding.ITIP212ToBinary(tempCompanyPrefix, tempItemReference, "0", "10", "25", tempSerial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray itip212bitArray = rensaRelBinaryEncoding.ITIP212ToBinary(tempCompanyPrefix, tempItemReference, "0", "10", "25", tempSerial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     strBinary = RensaRelCommon.BitArray2BinaryString(itip212bitArray);
                     RensaRelCommon.BitArray2Bytes(itip212bitArray);
                     strHex = RensaRelCommon.BitArray2HexString(itip212bitArray);

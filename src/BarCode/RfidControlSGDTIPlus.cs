@@ -271,17 +271,17 @@ namespace BarCode
             else
             {
                 byte[] gtinBinaryContent = Array.Empty<byte>();
-                RensaRelBinaryDecoding rensarel = new RensaRelBinaryDecoding();
+                RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
                 // Content is treated as a hex string and turned into bytes for detection; the
                 // detected type comes from the bytes, not from the stored EPCType.
                 gtinBinaryContent = HexString2Bytes(this.gbcl.RfidContent);
                 DeCoding(this.gbcl.RfidContent, this.gbcl.EPCType);
-                EPCT gtin = rensarel.Detect(gtinBinaryContent);
+                EPCT gtin = rensaRelBinaryDecoding.Detect(gtinBinaryContent);
                 // Only the GDTIPlus and GDTIPlusPlus layouts fill the fields; any other detected
                 // type leaves the defaults set above.
                 if (gtin == EPCT.GDTIPlus)
                 {
-                    GDTIPlus gtinstruc = rensarel.DeCodingGDTIPlusStruct(gtinBinaryContent);
+                    GDTIPlus gtinstruc = rensaRelBinaryDecoding.DeCodingGDTIPlusStruct(gtinBinaryContent);
                     // The filter enum value is used directly as a combo index, so the filter list
                     // must hold at least that many entries or this throws.
                     this.crownComboBox7.SelectedIndex = (int)gtinstruc.gDTIFilter;
@@ -305,7 +305,7 @@ namespace BarCode
                 // indicator, and ticks the host-name checkbox.
                 if (gtin == EPCT.GDTIPlusPlus)
                 {
-                    GDTIPlusPlus gtinstruc2 = rensarel.DeCodingGDTIPlusPlusStruct(gtinBinaryContent);
+                    GDTIPlusPlus gtinstruc2 = rensaRelBinaryDecoding.DeCodingGDTIPlusPlusStruct(gtinBinaryContent);
                     this.crownComboBox7.SelectedIndex = (int)gtinstruc2.gDTIFilter;
                     this.crownComboBox6.SelectedIndex = 0;
                     this.crownTextBox4.Text = gtinstruc2.Prefx;
