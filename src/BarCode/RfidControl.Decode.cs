@@ -17,16 +17,16 @@ namespace BarCode
         /// </summary>
         private void DeCoding(string epc)
         {
-            drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding mCoder = new drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+            drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
 
             byte[] data = HexString2Bytes(epc);
 
             //解析数据格式
-            string tagFormatContent = mCoder.DeCoding2TagFormat(data);
+            string tagFormatContent = rensaRelBinaryDecoding.DeCoding2TagFormat(data);
 
            
 
-            drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding mCoder2 = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+            drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
 
             // These defaults come from the current form. A scheme branch that does not parse a
             // third field keeps the form's existing crownTextBox7 value in ID3_Value, passes it to
@@ -62,7 +62,7 @@ namespace BarCode
 
                         // The encoder takes the decoded strings, not the form, so the hex and
                         // binary shown are rebuilt from what the tag held.
-                        System.Collections.BitArray temp = mCoder2.GDTI174ToBinary(ID1_Value, ID2_Value, ID3_Value, mGDTIFilterValue);
+                        System.Collections.BitArray temp = rensaRelBinaryEncoding.GDTI174ToBinary(ID1_Value, ID2_Value, ID3_Value, mGDTIFilterValue);
 
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(temp);
 
@@ -95,7 +95,7 @@ namespace BarCode
 
                         BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue mGDTIFilterValue = (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)(crownComboBox7.SelectedIndex);
 
-                        System.Collections.BitArray temp = mCoder2.GDTI113ToBinary(ID1_Value, ID2_Value, ID3_Value, mGDTIFilterValue);
+                        System.Collections.BitArray temp = rensaRelBinaryEncoding.GDTI113ToBinary(ID1_Value, ID2_Value, ID3_Value, mGDTIFilterValue);
 
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(temp);
 
@@ -123,7 +123,7 @@ namespace BarCode
 
                         BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue mGDTIFilterValue = (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)(crownComboBox7.SelectedIndex);
 
-                        System.Collections.BitArray temp = mCoder2.GDTI96ToBinary(ID1_Value, ID2_Value, ID3_Value, mGDTIFilterValue);
+                        System.Collections.BitArray temp = rensaRelBinaryEncoding.GDTI96ToBinary(ID1_Value, ID2_Value, ID3_Value, mGDTIFilterValue);
 
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(temp);
 
@@ -150,7 +150,7 @@ namespace BarCode
 
                         BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue mGSRNFilterValue = (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)(crownComboBox7.SelectedIndex);
 
-                        System.Collections.BitArray temp = mCoder2.GSRNPToBinary(ID1_Value, ID2_Value, ID3_Value, mGSRNFilterValue);
+                        System.Collections.BitArray temp = rensaRelBinaryEncoding.GSRNPToBinary(ID1_Value, ID2_Value, ID3_Value, mGSRNFilterValue);
 
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(temp);
 
@@ -176,7 +176,7 @@ namespace BarCode
 
                         BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue mGSRNFilterValue = (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)(crownComboBox7.SelectedIndex);
 
-                        System.Collections.BitArray temp = mCoder2.GSRNPToBinary(ID1_Value, ID2_Value, ID3_Value, mGSRNFilterValue);
+                        System.Collections.BitArray temp = rensaRelBinaryEncoding.GSRNPToBinary(ID1_Value, ID2_Value, ID3_Value, mGSRNFilterValue);
 
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(temp);
 
@@ -223,7 +223,7 @@ namespace BarCode
 
                         // The indicator digit is passed to the encoder separately from the
                         // reference, matching how it was split off above.
-                        System.Collections.BitArray temp = mCoder2.SGTIN96ToBinary(ID1_Value, ID2_Value, tempNumber, ID3_Value, mSGTINFilterValue);
+                        System.Collections.BitArray temp = rensaRelBinaryEncoding.SGTIN96ToBinary(ID1_Value, ID2_Value, tempNumber, ID3_Value, mSGTINFilterValue);
 
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(temp);
 
@@ -265,7 +265,7 @@ namespace BarCode
                        
                         BarCode.drivers.RensaRelRFIDrivers.SSCCFilterValue mSSCCFilterValue = (BarCode.drivers.RensaRelRFIDrivers.SSCCFilterValue)(crownComboBox7.SelectedIndex);
 
-                        System.Collections.BitArray temp = mCoder2.SSCC96ToBinary(ID1_Value, ID2_Value, tempNumber, ID3_Value, mSSCCFilterValue);
+                        System.Collections.BitArray temp = rensaRelBinaryEncoding.SSCC96ToBinary(ID1_Value, ID2_Value, tempNumber, ID3_Value, mSSCCFilterValue);
 
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(temp);
 
@@ -294,7 +294,7 @@ namespace BarCode
 
                         BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue mSGLNFilterValue = (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)(crownComboBox7.SelectedIndex);
 
-                        System.Collections.BitArray temp = mCoder2.SGLN195ToBinary(ID1_Value, ID2_Value, ID3_Value, mSGLNFilterValue);
+                        System.Collections.BitArray temp = rensaRelBinaryEncoding.SGLN195ToBinary(ID1_Value, ID2_Value, ID3_Value, mSGLNFilterValue);
 
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(temp);
 
@@ -321,7 +321,7 @@ namespace BarCode
 
                         BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue mSGLNFilterValue = (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)(crownComboBox7.SelectedIndex);
 
-                        System.Collections.BitArray temp = mCoder2.SGLN96ToBinary(ID1_Value, ID2_Value, ID3_Value, mSGLNFilterValue);
+                        System.Collections.BitArray temp = rensaRelBinaryEncoding.SGLN96ToBinary(ID1_Value, ID2_Value, ID3_Value, mSGLNFilterValue);
 
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(temp);
 
@@ -348,7 +348,7 @@ namespace BarCode
 
                         BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue mGRAIFilterValue = (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)(crownComboBox7.SelectedIndex);
 
-                        System.Collections.BitArray temp = mCoder2.GRAI96ToBinary(ID1_Value, ID2_Value, ID3_Value, mGRAIFilterValue);
+                        System.Collections.BitArray temp = rensaRelBinaryEncoding.GRAI96ToBinary(ID1_Value, ID2_Value, ID3_Value, mGRAIFilterValue);
 
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(temp);
 
@@ -375,7 +375,7 @@ namespace BarCode
 
                         BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue mGRAIFilterValue = (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)(crownComboBox7.SelectedIndex);
 
-                        System.Collections.BitArray temp = mCoder2.GRAI170ToBinary(ID1_Value, ID2_Value, ID3_Value, mGRAIFilterValue);
+                        System.Collections.BitArray temp = rensaRelBinaryEncoding.GRAI170ToBinary(ID1_Value, ID2_Value, ID3_Value, mGRAIFilterValue);
 
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(temp);
 
@@ -401,7 +401,7 @@ namespace BarCode
 
                         BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue mGIAIFilterValue = (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)(crownComboBox7.SelectedIndex);
 
-                        System.Collections.BitArray temp = mCoder2.GIAI202ToBinary(ID1_Value, ID2_Value, ID3_Value, mGIAIFilterValue);
+                        System.Collections.BitArray temp = rensaRelBinaryEncoding.GIAI202ToBinary(ID1_Value, ID2_Value, ID3_Value, mGIAIFilterValue);
 
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(temp);
 
@@ -427,7 +427,7 @@ namespace BarCode
 
                         BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue mGIAIFilterValue = (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)(crownComboBox7.SelectedIndex);
 
-                        System.Collections.BitArray temp = mCoder2.GIAI96ToBinary(ID1_Value, ID2_Value, ID3_Value, mGIAIFilterValue);
+                        System.Collections.BitArray temp = rensaRelBinaryEncoding.GIAI96ToBinary(ID1_Value, ID2_Value, ID3_Value, mGIAIFilterValue);
 
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(temp);
 
@@ -456,7 +456,7 @@ namespace BarCode
 
                         // No filter argument is passed. The third field is the serial and is
                         // encoded with the other two.
-                        System.Collections.BitArray temp = mCoder2.GID96ToBinary(ID1_Value, ID2_Value, ID3_Value);
+                        System.Collections.BitArray temp = rensaRelBinaryEncoding.GID96ToBinary(ID1_Value, ID2_Value, ID3_Value);
 
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(temp);
 
@@ -499,7 +499,7 @@ namespace BarCode
                         
                         BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue mSGTINFilterValue = (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)(crownComboBox7.SelectedIndex);
 
-                        System.Collections.BitArray temp = mCoder2.SGTIN96ToBinary(ID1_Value, ID2_Value, tempNumber, ID3_Value, mSGTINFilterValue);
+                        System.Collections.BitArray temp = rensaRelBinaryEncoding.SGTIN96ToBinary(ID1_Value, ID2_Value, tempNumber, ID3_Value, mSGTINFilterValue);
 
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(temp);
 
@@ -542,7 +542,7 @@ namespace BarCode
 
                         BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue mCPIFilterValue = (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)(crownComboBox7.SelectedIndex);
 
-                        System.Collections.BitArray temp = mCoder2.CPI_varToBinary(ID1_Value, ID2_Value, ID3_Value, mCPIFilterValue);
+                        System.Collections.BitArray temp = rensaRelBinaryEncoding.CPI_varToBinary(ID1_Value, ID2_Value, ID3_Value, mCPIFilterValue);
 
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(temp);
 
@@ -583,7 +583,7 @@ namespace BarCode
                         
                         BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue mCPIFilterValue =  (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue ) (crownComboBox7.SelectedIndex);
 
-                        System.Collections.BitArray temp = mCoder2.CPI96ToBinary(ID1_Value, ID2_Value, tempNumber, ID3_Value, mCPIFilterValue);
+                        System.Collections.BitArray temp = rensaRelBinaryEncoding.CPI96ToBinary(ID1_Value, ID2_Value, tempNumber, ID3_Value, mCPIFilterValue);
                             
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(temp);
                         
@@ -612,7 +612,7 @@ namespace BarCode
 
                         BarCode.drivers.RensaRelRFIDrivers.SGCNFilterValue mSGCNFilterValue = (BarCode.drivers.RensaRelRFIDrivers.SGCNFilterValue)(crownComboBox7.SelectedIndex);
 
-                        System.Collections.BitArray temp = mCoder2.SGCN96ToBinary(ID1_Value, ID2_Value, ID3_Value, mSGCNFilterValue);
+                        System.Collections.BitArray temp = rensaRelBinaryEncoding.SGCN96ToBinary(ID1_Value, ID2_Value, ID3_Value, mSGCNFilterValue);
 
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(temp);
 
@@ -644,7 +644,7 @@ namespace BarCode
 
                         BarCode.drivers.RensaRelRFIDrivers.ADIFilterValue mADIFilterValue = (BarCode.drivers.RensaRelRFIDrivers.ADIFilterValue)(crownComboBox7.SelectedIndex);
 
-                        System.Collections.BitArray temp = mCoder2.ADI_varToBinary(ID1_Value, ID2_Value, ID3_Value, mADIFilterValue);
+                        System.Collections.BitArray temp = rensaRelBinaryEncoding.ADI_varToBinary(ID1_Value, ID2_Value, ID3_Value, mADIFilterValue);
 
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(temp);
 
@@ -675,7 +675,7 @@ namespace BarCode
                         // The three middle arguments are fixed strings, not decoded values. The
                         // URI code below appends the literal "1025", which is "10" followed by
                         // "25".
-                        System.Collections.BitArray temp = mCoder2.ITIP110ToBinary(ID1_Value, ID2_Value, "0", "10", "25", ID3_Value, mITIPFilterValue);
+                        System.Collections.BitArray temp = rensaRelBinaryEncoding.ITIP110ToBinary(ID1_Value, ID2_Value, "0", "10", "25", ID3_Value, mITIPFilterValue);
 
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(temp);
 
@@ -703,7 +703,7 @@ namespace BarCode
 
                         // The fixed arguments are the same as in the 110-bit branch. Only the
                         // encoder method differs.
-                        System.Collections.BitArray temp = mCoder2.ITIP212ToBinary(ID1_Value, ID2_Value, "0", "10", "25", ID3_Value, mITIPFilterValue);
+                        System.Collections.BitArray temp = rensaRelBinaryEncoding.ITIP212ToBinary(ID1_Value, ID2_Value, "0", "10", "25", ID3_Value, mITIPFilterValue);
 
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(temp);
 

@@ -171,7 +171,7 @@ namespace BarCode
             }
             else
             {
-                RensaRelBinaryDecoding decoding = new RensaRelBinaryDecoding();
+                RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
                 // HexString2Bytes and DeCoding both receive the raw stored content, so RfidContent
                 // must be valid hex for any EPC type other than index 0.
                 byte[] bytes = HexString2Bytes(gbcl.RfidContent);
