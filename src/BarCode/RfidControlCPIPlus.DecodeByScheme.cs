@@ -22,15 +22,15 @@ namespace BarCode {
         /// one, so the order of the two stages must stay as it is.
         /// </summary>
         private void DeCoding(string epc, BarCodePrint.EPCT ePCT) {
-            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding decoder = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
             byte[] epcBytes = HexString2Bytes(epc);
             // tagFormat is a tag URI whose first field is the filter value. The per-scheme cases
             // below read the filter and the identity fields from it by position.
-            string tagFormat = decoder.DeCoding2TagFormat(epcBytes, ePCT);
+            string tagFormat = rensaRelBinaryDecoding.DeCoding2TagFormat(epcBytes, ePCT);
             // pureFormat is shown as the middle line of the summary. For the "Plus" schemes it
             // also becomes the identity line.
-            string pureFormat = decoder.DeCoding(epcBytes, ePCT);
-            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding encoder = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+            string pureFormat = rensaRelBinaryDecoding.DeCoding(epcBytes, ePCT);
+            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
             string binaryText = "";
             string hexText = "";
             // These three start from what the boxes already hold. A case that does not overwrite
@@ -60,7 +60,7 @@ namespace BarCode {
                 serial = UriField(tagFormat, 3);
                 // The encoder is fed the fields just parsed, so the hex and binary shown come from
                 // the decoded values rather than from the raw epc string.
-                System.Collections.BitArray gdti174Bits = encoder.GDTI174ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                System.Collections.BitArray gdti174Bits = rensaRelBinaryEncoding.GDTI174ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gdti174Bits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gdti174Bits);
                 hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gdti174Bits);
@@ -81,7 +81,7 @@ namespace BarCode {
                 prefix = UriField(tagFormat, 1);
                 reference = UriField(tagFormat, 2);
                 serial = UriField(tagFormat, 3);
-                System.Collections.BitArray gdti113Bits = encoder.GDTI113ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                System.Collections.BitArray gdti113Bits = rensaRelBinaryEncoding.GDTI113ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gdti113Bits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gdti113Bits);
                 hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gdti113Bits);
@@ -99,7 +99,7 @@ namespace BarCode {
                 prefix = UriField(tagFormat, 1);
                 reference = UriField(tagFormat, 2);
                 serial = UriField(tagFormat, 3);
-                System.Collections.BitArray gdti96Bits = encoder.GDTI96ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                System.Collections.BitArray gdti96Bits = rensaRelBinaryEncoding.GDTI96ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gdti96Bits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gdti96Bits);
                 hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gdti96Bits);
@@ -118,7 +118,7 @@ namespace BarCode {
                 reference = UriField(tagFormat, 2);
                 // The serial here is the box's existing text, because no serial field is read from
                 // tagFormat in this case.
-                System.Collections.BitArray gsrnBits = encoder.GSRN96ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                System.Collections.BitArray gsrnBits = rensaRelBinaryEncoding.GSRN96ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gsrnBits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gsrnBits);
                 hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsrnBits);
@@ -134,7 +134,7 @@ namespace BarCode {
                 crownComboBox7.SelectedIndex = System.Convert.ToInt16(UriField(tagFormat, 0));
                 prefix = UriField(tagFormat, 1);
                 reference = UriField(tagFormat, 2);
-                System.Collections.BitArray gsrnpBits = encoder.GSRNPToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                System.Collections.BitArray gsrnpBits = rensaRelBinaryEncoding.GSRNPToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gsrnpBits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gsrnpBits);
                 hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsrnpBits);
@@ -164,7 +164,7 @@ namespace BarCode {
                 serial = UriField(tagFormat, 3);
                 // The indicator is passed separately from the reference, so the encoder receives
                 // the split values and not the combined field.
-                System.Collections.BitArray sgtin96Bits = encoder.SGTIN96ToBinary(prefix, reference, indicator, serial, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+                System.Collections.BitArray sgtin96Bits = rensaRelBinaryEncoding.SGTIN96ToBinary(prefix, reference, indicator, serial, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgtin96Bits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgtin96Bits);
                 hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgtin96Bits);
@@ -190,7 +190,7 @@ namespace BarCode {
                 } else {
                     reference = "";
                 }
-                System.Collections.BitArray sscc96Bits = encoder.SSCC96ToBinary(prefix, reference, indicator, serial, (BarCode.drivers.RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
+                System.Collections.BitArray sscc96Bits = rensaRelBinaryEncoding.SSCC96ToBinary(prefix, reference, indicator, serial, (BarCode.drivers.RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sscc96Bits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sscc96Bits);
                 hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sscc96Bits);
@@ -207,7 +207,7 @@ namespace BarCode {
                 prefix = UriField(tagFormat, 1);
                 reference = UriField(tagFormat, 2);
                 serial = UriField(tagFormat, 3);
-                System.Collections.BitArray sgln195Bits = encoder.SGLN195ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+                System.Collections.BitArray sgln195Bits = rensaRelBinaryEncoding.SGLN195ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgln195Bits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgln195Bits);
                 hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgln195Bits);
@@ -224,7 +224,7 @@ namespace BarCode {
                 prefix = UriField(tagFormat, 1);
                 reference = UriField(tagFormat, 2);
                 serial = UriField(tagFormat, 3);
-                System.Collections.BitArray sgln96Bits = encoder.SGLN96ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+                System.Collections.BitArray sgln96Bits = rensaRelBinaryEncoding.SGLN96ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgln96Bits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgln96Bits);
                 hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgln96Bits);
@@ -241,7 +241,7 @@ namespace BarCode {
                 prefix = UriField(tagFormat, 1);
                 reference = UriField(tagFormat, 2);
                 serial = UriField(tagFormat, 3);
-                System.Collections.BitArray grai96Bits = encoder.GRAI96ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+                System.Collections.BitArray grai96Bits = rensaRelBinaryEncoding.GRAI96ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(grai96Bits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(grai96Bits);
                 hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(grai96Bits);
@@ -258,7 +258,7 @@ namespace BarCode {
                 prefix = UriField(tagFormat, 1);
                 reference = UriField(tagFormat, 2);
                 serial = UriField(tagFormat, 3);
-                System.Collections.BitArray grai170Bits = encoder.GRAI170ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+                System.Collections.BitArray grai170Bits = rensaRelBinaryEncoding.GRAI170ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(grai170Bits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(grai170Bits);
                 hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(grai170Bits);
@@ -274,7 +274,7 @@ namespace BarCode {
                 crownComboBox7.SelectedIndex = System.Convert.ToInt16(UriField(tagFormat, 0));
                 prefix = UriField(tagFormat, 1);
                 reference = UriField(tagFormat, 2);
-                System.Collections.BitArray giai202Bits = encoder.GIAI202ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+                System.Collections.BitArray giai202Bits = rensaRelBinaryEncoding.GIAI202ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(giai202Bits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(giai202Bits);
                 hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(giai202Bits);
@@ -290,7 +290,7 @@ namespace BarCode {
                 crownComboBox7.SelectedIndex = System.Convert.ToInt16(UriField(tagFormat, 0));
                 prefix = UriField(tagFormat, 1);
                 reference = UriField(tagFormat, 2);
-                System.Collections.BitArray giai96Bits = encoder.GIAI96ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+                System.Collections.BitArray giai96Bits = rensaRelBinaryEncoding.GIAI96ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(giai96Bits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(giai96Bits);
                 hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(giai96Bits);
@@ -308,7 +308,7 @@ namespace BarCode {
                 prefix = UriField(tagFormat, 0);
                 reference = UriField(tagFormat, 1);
                 serial = UriField(tagFormat, 2);
-                System.Collections.BitArray gid96Bits = encoder.GID96ToBinary(prefix, reference, serial);
+                System.Collections.BitArray gid96Bits = rensaRelBinaryEncoding.GID96ToBinary(prefix, reference, serial);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gid96Bits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gid96Bits);
                 hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gid96Bits);
@@ -332,7 +332,7 @@ namespace BarCode {
                     reference = "";
                 }
                 serial = UriField(tagFormat, 3);
-                System.Collections.BitArray sgtin198Bits = encoder.SGTIN198ToBinary(prefix, reference, indicator, serial, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+                System.Collections.BitArray sgtin198Bits = rensaRelBinaryEncoding.SGTIN198ToBinary(prefix, reference, indicator, serial, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgtin198Bits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgtin198Bits);
                 hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgtin198Bits);
@@ -350,7 +350,7 @@ namespace BarCode {
                 reference = UriField(tagFormat, 2);
                 indicator = "0";
                 serial = UriField(tagFormat, 3);
-                System.Collections.BitArray cpiVarBits = encoder.CPI_varToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
+                System.Collections.BitArray cpiVarBits = rensaRelBinaryEncoding.CPI_varToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(cpiVarBits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(cpiVarBits);
                 hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(cpiVarBits);
@@ -368,7 +368,7 @@ namespace BarCode {
                 reference = UriField(tagFormat, 2);
                 indicator = "0";
                 serial = UriField(tagFormat, 3);
-                System.Collections.BitArray cpi96Bits = encoder.CPI96ToBinary(prefix, reference, indicator, serial, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
+                System.Collections.BitArray cpi96Bits = rensaRelBinaryEncoding.CPI96ToBinary(prefix, reference, indicator, serial, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(cpi96Bits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(cpi96Bits);
                 hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(cpi96Bits);
@@ -385,7 +385,7 @@ namespace BarCode {
                 prefix = UriField(tagFormat, 1);
                 reference = UriField(tagFormat, 2);
                 serial = UriField(tagFormat, 3);
-                System.Collections.BitArray sgcn96Bits = encoder.SGCN96ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
+                System.Collections.BitArray sgcn96Bits = rensaRelBinaryEncoding.SGCN96ToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgcn96Bits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgcn96Bits);
                 hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgcn96Bits);
@@ -406,7 +406,7 @@ namespace BarCode {
                 prefix = UriField(tagFormat, 1);
                 reference = UriField(tagFormat, 2);
                 serial = UriField(tagFormat, 3);
-                System.Collections.BitArray sylaVanBits = encoder.ADI_varToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
+                System.Collections.BitArray sylaVanBits = rensaRelBinaryEncoding.ADI_varToBinary(prefix, reference, serial, (BarCode.drivers.RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sylaVanBits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sylaVanBits);
                 hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sylaVanBits);
@@ -427,7 +427,7 @@ namespace BarCode {
                 // The literals "0", "10" and "25" are passed as fixed fields. The ITIP identity
                 // and tag URIs below insert "1025" as literal text between the reference and the
                 // serial to match the last two.
-                System.Collections.BitArray itip110Bits = encoder.ITIP110ToBinary(prefix, reference, "0", "10", "25", serial, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
+                System.Collections.BitArray itip110Bits = rensaRelBinaryEncoding.ITIP110ToBinary(prefix, reference, "0", "10", "25", serial, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(itip110Bits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(itip110Bits);
                 hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(itip110Bits);
@@ -444,7 +444,7 @@ namespace BarCode {
                 prefix = UriField(tagFormat, 1);
                 reference = UriField(tagFormat, 2);
                 serial = UriField(tagFormat, 4);
-                System.Collections.BitArray itip212Bits = encoder.ITIP212ToBinary(prefix, reference, "0", "10", "25", serial, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
+                System.Collections.BitArray itip212Bits = rensaRelBinaryEncoding.ITIP212ToBinary(prefix, reference, "0", "10", "25", serial, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
                 binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(itip212Bits);
                 BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(itip212Bits);
                 hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(itip212Bits);

@@ -196,7 +196,7 @@ namespace BarCode
             else
             {
                 byte[] epc;
-                RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinary = new RensaRelRFIDrivers.RensaRelBinaryDecoding();
+                RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelRFIDrivers.RensaRelBinaryDecoding();
                 // The stored content is turned into bytes here and then passed to Detect. Only the
                 // type that Detect reports decides which structure is decoded, not the EPC type
                 // the element was saved with.
@@ -205,7 +205,7 @@ namespace BarCode
 
 
 
-                EPCT detect = rensaRelBinary.Detect(epc);
+                EPCT detect = rensaRelBinaryDecoding.Detect(epc);
 
                 // For CPIPlus, the filter and encoding indicator values are used directly as combo
                 // indices. They must stay inside the item ranges of crownComboBox7 and
@@ -213,7 +213,7 @@ namespace BarCode
                 if (detect == EPCT.CPIPlus)
                 {
 
-                    RensaRelRFIDrivers.CPIPlus cPIPlus = rensaRelBinary.DeCodingCPIPlusStruct(epc);
+                    RensaRelRFIDrivers.CPIPlus cPIPlus = rensaRelBinaryDecoding.DeCodingCPIPlusStruct(epc);
 
                     crownComboBox7.SelectedIndex = (int)cPIPlus.cPIFilter;
                     crownComboBox6.SelectedIndex = 0;
@@ -243,7 +243,7 @@ namespace BarCode
                 // crownCheckBox2 to show that a host name is present.
                 if (detect == EPCT.CPIPlusPlus)
                 {
-                    RensaRelRFIDrivers.CPIPlusPlus cPIPlusPlus = rensaRelBinary.DeCodingCPIPlusPlusStruct(epc);
+                    RensaRelRFIDrivers.CPIPlusPlus cPIPlusPlus = rensaRelBinaryDecoding.DeCodingCPIPlusPlusStruct(epc);
 
                     crownComboBox7.SelectedIndex = (int)cPIPlusPlus.cPIFilter;
                     crownComboBox6.SelectedIndex = 0;
