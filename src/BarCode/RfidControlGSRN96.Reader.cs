@@ -484,9 +484,9 @@ namespace BarCode
             long sn = 0;
            
 
-            var ct = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
-            var ce = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
-            var ce_digitallink_compression = new BarCode.drivers.RensaRelG1DigitalLinkDrivers.RensaRelGS1DigitalLinkCompression();
+            var rensaRelBinaryDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+            var rensaRelBinaryEncoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+            var rensaRelGS1DigitalLinkCompression = new BarCode.drivers.RensaRelG1DigitalLinkDrivers.RensaRelGS1DigitalLinkCompression();
 
 
             // 起始位置
@@ -537,9 +537,9 @@ namespace BarCode
                 checkNum = ZintNet.CheckSum.Mod10CheckDigit((Prefix + code).ToCharArray()).ToString();
 
 
-                var r = ce.GSRN96ToBinary(Prefix, code, code, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)filter);
+                var r = rensaRelBinaryEncoding.GSRN96ToBinary(Prefix, code, code, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)filter);
                 var result = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(r);
-                var result1 = ct.DeCodingGSRN96(result);
+                var result1 = rensaRelBinaryDecoding.DeCodingGSRN96(result);
 
                 var result2 = result1.Split(':')[4].Split('.')[0];
                 var result3 = result1.Split(':')[4].Split('.')[1];
@@ -554,7 +554,7 @@ namespace BarCode
                 str += Global.g_fm.sp + gs1;
 
 
-                str += Global.g_fm.sp + ce_digitallink_compression.Compression(gs1, BarCode.drivers.RensaRelGS1DigitalLinkHeader.GS1DigitalLinkEncodingIndicator.VariableLength7bitASCII, BarCode.drivers.RensaRelGS1DigitalLinkHeader.CompressionType.Fully);
+                str += Global.g_fm.sp + rensaRelGS1DigitalLinkCompression.Compression(gs1, BarCode.drivers.RensaRelGS1DigitalLinkHeader.GS1DigitalLinkEncodingIndicator.VariableLength7bitASCII, BarCode.drivers.RensaRelGS1DigitalLinkHeader.CompressionType.Fully);
                 str += Global.g_fm.sp + "(8018)" + result2 + result3 + checkNum;
                 Global.g_fm.contentList.Add(str);
 

@@ -144,7 +144,7 @@ namespace BarCode
             }
             else
             {
-                BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding HBD = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+                BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
                 HexString2Bytes(gbcl.RfidContent);
                 DeCoding(gbcl.RfidContent, gbcl.EPCType);
             }
