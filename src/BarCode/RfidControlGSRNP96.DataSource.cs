@@ -25,7 +25,7 @@ namespace BarCode
         private void crownButton4_Click(object sender, EventArgs e)
         {
             //创建默认帮助类
-            RensaRelRFIDrivers.RensaRelBinaryEncoding HEncoding = new RensaRelRFIDrivers.RensaRelBinaryEncoding();
+            RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelRFIDrivers.RensaRelBinaryEncoding();
             //定义七种不同类型参数
             string HBinary = "";
             string HHexString = "";
@@ -69,7 +69,7 @@ namespace BarCode
 
                 //GID-96 Encoding
                 case 1:
-                    BitArray GID96dataBits1 = HEncoding.GID96ToBinary(stringValue1, stringValue2, stringValue3);
+                    BitArray GID96dataBits1 = rensaRelBinaryEncoding.GID96ToBinary(stringValue1, stringValue2, stringValue3);
                     HBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GID96dataBits1);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GID96dataBits1);
                     HHexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GID96dataBits1);
@@ -84,7 +84,7 @@ namespace BarCode
                 case 14:
                     // SGTIN, SSCC and CPI take the extra selected-index field as their fourth
                     // argument. The other schemes do not use it.
-                    BitArray SGTIN96dataBits1 = HEncoding.SGTIN96ToBinary(stringValue1, stringValue2, fieldvalue4, stringValue3, RensaRelRFIDrivers.SGTINFilterValue.AllOthers);
+                    BitArray SGTIN96dataBits1 = rensaRelBinaryEncoding.SGTIN96ToBinary(stringValue1, stringValue2, fieldvalue4, stringValue3, RensaRelRFIDrivers.SGTINFilterValue.AllOthers);
                     HBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(SGTIN96dataBits1);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(SGTIN96dataBits1);
                     HHexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(SGTIN96dataBits1);
@@ -94,7 +94,7 @@ namespace BarCode
                 //SSCC-96 EPC encoding
                 case 4:
                 case 5:
-                    BitArray SSCC96dataBits1 = HEncoding.SSCC96ToBinary(stringValue1, stringValue2, fieldvalue4, stringValue3, RensaRelRFIDrivers.SSCCFilterValue.AllOthers);
+                    BitArray SSCC96dataBits1 = rensaRelBinaryEncoding.SSCC96ToBinary(stringValue1, stringValue2, fieldvalue4, stringValue3, RensaRelRFIDrivers.SSCCFilterValue.AllOthers);
                     HBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(SSCC96dataBits1);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(SSCC96dataBits1);
                     HHexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(SSCC96dataBits1);
@@ -107,7 +107,7 @@ namespace BarCode
                 case 15:
                     // Every scheme is encoded with the AllOthers filter value. The form offers no
                     // way to pick another filter.
-                    BitArray SGLN96dataBits1 = HEncoding.SGLN96ToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.SGLNFilterValue.AllOthers);
+                    BitArray SGLN96dataBits1 = rensaRelBinaryEncoding.SGLN96ToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.SGLNFilterValue.AllOthers);
                     HBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(SGLN96dataBits1);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(SGLN96dataBits1);
                     HHexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(SGLN96dataBits1);
@@ -118,7 +118,7 @@ namespace BarCode
                 case 8:
                 case 9:
                 case 16:
-                    BitArray GRAI96dataBits1 = HEncoding.GRAI96ToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.GRAIFilterValue.AllOthers);
+                    BitArray GRAI96dataBits1 = rensaRelBinaryEncoding.GRAI96ToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.GRAIFilterValue.AllOthers);
                     HBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GRAI96dataBits1);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GRAI96dataBits1);
                     HHexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GRAI96dataBits1);
@@ -129,7 +129,7 @@ namespace BarCode
                 case 10:
                 case 11:
                 case 17:
-                    BitArray GIAI96dataBits1 = HEncoding.GIAI96ToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.GIAIFilterValue.AllOthers);
+                    BitArray GIAI96dataBits1 = rensaRelBinaryEncoding.GIAI96ToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.GIAIFilterValue.AllOthers);
                     HBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GIAI96dataBits1);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GIAI96dataBits1);
                     HHexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GIAI96dataBits1);
@@ -140,7 +140,7 @@ namespace BarCode
                 case 18:
                 case 19:
                 case 20:
-                    BitArray GDTI96dataBits1 = HEncoding.GDTI96ToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.GDTIFilterValue.AllOthers);
+                    BitArray GDTI96dataBits1 = rensaRelBinaryEncoding.GDTI96ToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.GDTIFilterValue.AllOthers);
                     HBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GDTI96dataBits1);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GDTI96dataBits1);
                     HHexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GDTI96dataBits1);
@@ -149,7 +149,7 @@ namespace BarCode
 
                 //GSRN EPC encoding
                 case 21:
-                    BitArray GSRN96dataBits1 = HEncoding.GSRN96ToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
+                    BitArray GSRN96dataBits1 = rensaRelBinaryEncoding.GSRN96ToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
                     HBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GSRN96dataBits1);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GSRN96dataBits1);
                     HHexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GSRN96dataBits1);
@@ -158,7 +158,7 @@ namespace BarCode
 
                 //GSRN Rxx-xxx EPC encoding
                 case 22:
-                    BitArray GSRN96dataBits2 = HEncoding.GSRNPToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
+                    BitArray GSRN96dataBits2 = rensaRelBinaryEncoding.GSRNPToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
                     HBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GSRN96dataBits2);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GSRN96dataBits2);
                     HHexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GSRN96dataBits2);
@@ -167,7 +167,7 @@ namespace BarCode
 
                 //CPI-96 EPC encoding
                 case 23:
-                    BitArray CPI96dataBits1 = HEncoding.CPI96ToBinary(stringValue1, stringValue2, fieldvalue4, stringValue3, RensaRelRFIDrivers.CPIFilterValue.AllOthers);
+                    BitArray CPI96dataBits1 = rensaRelBinaryEncoding.CPI96ToBinary(stringValue1, stringValue2, fieldvalue4, stringValue3, RensaRelRFIDrivers.CPIFilterValue.AllOthers);
                     HBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(CPI96dataBits1);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(CPI96dataBits1);
                     HHexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(CPI96dataBits1);
@@ -176,7 +176,7 @@ namespace BarCode
 
                 //SGCN-96 EPC encoding
                 case 24:
-                    BitArray SGCN96dataBits1 = HEncoding.SGCN96ToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.SGCNFilterValue.AllOthers);
+                    BitArray SGCN96dataBits1 = rensaRelBinaryEncoding.SGCN96ToBinary(stringValue1, stringValue2, stringValue3, RensaRelRFIDrivers.SGCNFilterValue.AllOthers);
                     HBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(SGCN96dataBits1);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(SGCN96dataBits1);
                     HHexString = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(SGCN96dataBits1);

@@ -13,11 +13,11 @@ namespace BarCode
     {
         private void DeCoding(string epc)
         {
-            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding b = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
             byte[] data = HexString2Bytes(epc);
-            var tagFormat = b.DeCoding2TagFormat(data);
+            var tagFormat = rensaRelBinaryDecoding.DeCoding2TagFormat(data);
 
-            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding bh = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
             var sBinary = "";
             var sHex = "";
 
@@ -34,7 +34,7 @@ namespace BarCode
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
                     p3 = tagFormat.Split(':')[4].Split('.')[2];//规则文件代码
                     p4 = tagFormat.Split(':')[4].Split('.')[3];//物品编码
-                    BitArray ba = bh.GDTI174ToBinary(p2, p3, p4, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba = rensaRelBinaryEncoding.GDTI174ToBinary(p2, p3, p4, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba);
@@ -54,7 +54,7 @@ namespace BarCode
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
                     p3 = tagFormat.Split(':')[4].Split('.')[2];//规则文件代码
                     p4 = tagFormat.Split(':')[4].Split('.')[3];//物品编码
-                    BitArray ba1 = bh.GDTI113ToBinary(p2, p3, p4, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba1 = rensaRelBinaryEncoding.GDTI113ToBinary(p2, p3, p4, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba1);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba1);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba1);
@@ -75,7 +75,7 @@ namespace BarCode
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
                     p3 = tagFormat.Split(':')[4].Split('.')[2];//规则文件代码
                     p4 = tagFormat.Split(':')[4].Split('.')[3];//物品编码
-                    BitArray ba2 = bh.GDTI96ToBinary(p2, p3, p4, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba2 = rensaRelBinaryEncoding.GDTI96ToBinary(p2, p3, p4, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba2);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba2);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba2);
@@ -94,7 +94,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
                     p3 = tagFormat.Split(':')[4].Split('.')[2];//物品编码
-                    BitArray ba3 = bh.GSRNPToBinary(p2, p3, p4, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba3 = rensaRelBinaryEncoding.GSRNPToBinary(p2, p3, p4, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba3);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba3);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba3);
@@ -112,7 +112,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
                     p3 = tagFormat.Split(':')[4].Split('.')[2];//物品编码
-                    BitArray ba4 = bh.GSRNPToBinary(p2, p3, p4, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba4 = rensaRelBinaryEncoding.GSRNPToBinary(p2, p3, p4, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba4);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba4);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba4);
@@ -140,7 +140,7 @@ namespace BarCode
                         p3 = ("");
                     }
                     p4 = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray ba5 = bh.SGTIN96ToBinary(p2, p3, indicator, p4, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba5 = rensaRelBinaryEncoding.SGTIN96ToBinary(p2, p3, indicator, p4, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba5);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba5);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba5);
@@ -167,7 +167,7 @@ namespace BarCode
                         p3 = ("");
                     }
 
-                    BitArray ba6 = bh.SSCC96ToBinary(p2, p3, indicator, p4, (RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba6 = rensaRelBinaryEncoding.SSCC96ToBinary(p2, p3, indicator, p4, (RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba6);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba6);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba6);
@@ -185,7 +185,7 @@ namespace BarCode
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
                     p3 = tagFormat.Split(':')[4].Split('.')[2];//物品编码
                     p4 = tagFormat.Split(':')[4].Split('.')[3];//extension
-                    BitArray ba7 = bh.SGLN195ToBinary(p2, p3, p4, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba7 = rensaRelBinaryEncoding.SGLN195ToBinary(p2, p3, p4, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba7);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba7);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba7);
@@ -205,7 +205,7 @@ namespace BarCode
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
                     p3 = tagFormat.Split(':')[4].Split('.')[2];//物品编码
                     p4 = tagFormat.Split(':')[4].Split('.')[3];//extension
-                    BitArray ba8 = bh.SGLN96ToBinary(p2, p3, p4, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba8 = rensaRelBinaryEncoding.SGLN96ToBinary(p2, p3, p4, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba8);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba8);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba8);
@@ -225,7 +225,7 @@ namespace BarCode
                     p3 = tagFormat.Split(':')[4].Split('.')[2];//物品编码
                     p4 = tagFormat.Split(':')[4].Split('.')[3];//serialNumber
 
-                    BitArray ba9 = bh.GRAI96ToBinary(p2, p3, p4, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba9 = rensaRelBinaryEncoding.GRAI96ToBinary(p2, p3, p4, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba9);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba9);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba9);
@@ -246,7 +246,7 @@ namespace BarCode
                     p3 = tagFormat.Split(':')[4].Split('.')[2];//物品编码
                     p4 = tagFormat.Split(':')[4].Split('.')[3];//serialNumber
 
-                    BitArray ba10 = bh.GRAI170ToBinary(p2, p3, p4, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba10 = rensaRelBinaryEncoding.GRAI170ToBinary(p2, p3, p4, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba10);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba10);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba10);
@@ -265,7 +265,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
                     p3 = tagFormat.Split(':')[4].Split('.')[2];//物品编码
-                    BitArray ba11 = bh.GIAI202ToBinary(p2, p3, p4, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba11 = rensaRelBinaryEncoding.GIAI202ToBinary(p2, p3, p4, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba11);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba11);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba11);
@@ -283,7 +283,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = System.Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);//指标
                     p2 = tagFormat.Split(':')[4].Split('.')[1];//公司识别代码
                     p3 = tagFormat.Split(':')[4].Split('.')[2];//物品编码
-                    BitArray ba12 = bh.GIAI96ToBinary(p2, p3, p4, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba12 = rensaRelBinaryEncoding.GIAI96ToBinary(p2, p3, p4, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba12);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba12);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba12);
@@ -301,7 +301,7 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 1;
                     p2 = tagFormat.Split(':')[4].Split('.')[0];//GeneralManagerNumber
                     p3 = tagFormat.Split(':')[4].Split('.')[1];//ObjectClass
-                    BitArray ba13 = bh.GID96ToBinary(p2, p3, p4);
+                    BitArray ba13 = rensaRelBinaryEncoding.GID96ToBinary(p2, p3, p4);
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba13);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba13);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba13);
@@ -333,7 +333,7 @@ namespace BarCode
                     }
                     p4 = tagFormat.Split(':')[4].Split('.')[2];
 
-                    BitArray ba14 = bh.SGTIN96ToBinary(p2, p3, indicator, p4, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba14 = rensaRelBinaryEncoding.SGTIN96ToBinary(p2, p3, indicator, p4, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba14);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba14);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba14);
@@ -361,7 +361,7 @@ namespace BarCode
                     }
                     p4 = tagFormat.Split(':')[4].Split('.')[3];//serialNumber
 
-                    BitArray ba15 = bh.CPI_varToBinary(p2, p3, p4, (RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba15 = rensaRelBinaryEncoding.CPI_varToBinary(p2, p3, p4, (RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba15);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba15);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba15);
@@ -389,7 +389,7 @@ namespace BarCode
                     }
                     p4 = tagFormat.Split(':')[4].Split('.')[3];//serialNumber
 
-                    BitArray ba16 = bh.CPI96ToBinary(p2, p3, indicator, p4, (RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba16 = rensaRelBinaryEncoding.CPI96ToBinary(p2, p3, indicator, p4, (RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba16);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba16);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba16);
@@ -408,7 +408,7 @@ namespace BarCode
                     p3 = tagFormat.Split(':')[4].Split('.')[2];//物品编码
                     p4 = tagFormat.Split(':')[4].Split('.')[3];//serialNumber
 
-                    BitArray ba17 = bh.SGCN96ToBinary(p2, p3, p4, (RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba17 = rensaRelBinaryEncoding.SGCN96ToBinary(p2, p3, p4, (RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba17);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba17);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba17);
@@ -431,7 +431,7 @@ namespace BarCode
                     p3 = tagFormat.Split(':')[4].Split('.')[2];//物品编码
                     p4 = tagFormat.Split(':')[4].Split('.')[3];//serialNumber
 
-                    BitArray ba18 = bh.ADI_varToBinary(p2, p3, p4, (RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba18 = rensaRelBinaryEncoding.ADI_varToBinary(p2, p3, p4, (RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba18);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba18);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba18);
@@ -452,7 +452,7 @@ namespace BarCode
                     p3 = tagFormat.Split(':')[4].Split('.')[2];//物品编码
                     p4 = tagFormat.Split(':')[4].Split('.')[4];//serialNumber
 
-                    BitArray ba19 = bh.ITIP110ToBinary(p2, p3, "0", "10", "25", p4, (RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba19 = rensaRelBinaryEncoding.ITIP110ToBinary(p2, p3, "0", "10", "25", p4, (RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba19);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba19);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba19);
@@ -472,7 +472,7 @@ namespace BarCode
                     p3 = tagFormat.Split(':')[4].Split('.')[2];//物品编码
                     p4 = tagFormat.Split(':')[4].Split('.')[4];//serialNumber
 
-                    BitArray ba20 = bh.ITIP212ToBinary(p2, p3, "0", "10", "25", p4, (RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba20 = rensaRelBinaryEncoding.ITIP212ToBinary(p2, p3, "0", "10", "25", p4, (RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
                     sBinary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ba20);
                     RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ba20);
                     sHex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ba20);
