@@ -174,16 +174,16 @@ namespace BarCode
             else
             {
                 byte[] sourceRfidC;
-                RensaRelRFIDrivers.RensaRelBinaryDecoding p = new RensaRelRFIDrivers.RensaRelBinaryDecoding();
+                RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelRFIDrivers.RensaRelBinaryDecoding();
                 sourceRfidC = HexString2Bytes(gbcl.RfidContent);
                 DeCoding(gbcl.RfidContent, gbcl.EPCType);
                 // The scheme is detected from the bytes themselves, so the fields below are filled
                 // only when the content really is one of the two service-relation forms, whatever
                 // EPC type is selected.
-                BarCodePrint.EPCT rfidC = p.Detect(sourceRfidC);
+                BarCodePrint.EPCT rfidC = rensaRelBinaryDecoding.Detect(sourceRfidC);
                 if (rfidC == BarCodePrint.EPCT.GSRNPPlus)
                 {
-                    RensaRelRFIDrivers.GSRNPPlus GSRNObj = p.DeCodingGSRNPPlusStruct(sourceRfidC);
+                    RensaRelRFIDrivers.GSRNPPlus GSRNObj = rensaRelBinaryDecoding.DeCodingGSRNPPlusStruct(sourceRfidC);
                     // The decoded filter is cast straight to a combo index, so it must lie inside
                     // the range of items in that list, or the assignment throws.
                     crownComboBox7.SelectedIndex = (int)GSRNObj.gSRNFilter;
@@ -204,7 +204,7 @@ namespace BarCode
                 }
                 if (rfidC == BarCodePrint.EPCT.GSRNPPlusPlus)
                 {
-                    RensaRelRFIDrivers.GSRNPPlusPlus GSRNObj = p.DeCodingGSRNPPlusPlusStruct(sourceRfidC);
+                    RensaRelRFIDrivers.GSRNPPlusPlus GSRNObj = rensaRelBinaryDecoding.DeCodingGSRNPPlusPlusStruct(sourceRfidC);
                     crownComboBox7.SelectedIndex = (int)GSRNObj.gSRNFilter;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox4.Text = GSRNObj.Prefx;
