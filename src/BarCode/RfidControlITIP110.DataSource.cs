@@ -170,7 +170,7 @@ public partial class RfidControlITIP110 : ReaLTaiizor.Forms.LostForm {
         }
         try {
             string text = "";
-            var drive = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+            var rensaRelBinaryDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
             byte[] value = this.HexString2Bytes(this.crownTextBox9.Text.Trim());
             // The combo box index is cast straight to EPCT, so the list order must match that
             // enum's values. The decoded result is read back from crownTextBox3 on the next line.

@@ -14,19 +14,19 @@ namespace BarCode
         /// </summary>
         private void DeCoding(string epc, BarCodePrint.EPCT ePCT)
         {
-            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding RensaRelBinaryDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
             byte[] EPC = HexString2Bytes(epc);
 
             // r is the tag URI, of the form "urn:epc:tag:<scheme>:<fields>", so r.Split(':')[4]
             // below is the dot-separated field list and Split('.')[0] is the filter value wherever
             // the scheme carries one.
-            string r = RensaRelBinaryDecoding.DeCoding2TagFormat(EPC, ePCT);//解码为标签uri
+            string r = rensaRelBinaryDecoding.DeCoding2TagFormat(EPC, ePCT);//解码为标签uri
 
             // uri is the identity URI. It is shown as-is only for the "Plus" schemes; every other
             // scheme rebuilds its URIs from the form fields.
-            string uri = RensaRelBinaryDecoding.DeCoding(EPC, ePCT);//解码为编码uri
+            string uri = rensaRelBinaryDecoding.DeCoding(EPC, ePCT);//解码为编码uri
 
-            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding RensaRelBinaryEncoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
 
             string test = "";
             string test1 = "";
@@ -62,7 +62,7 @@ namespace BarCode
                     crownTextBox5_value = r.Split(':')[4].Split('.')[2];
                     crownTextBox7_value = r.Split(':')[4].Split('.')[3];
 
-                    BitArray bit_win3 = RensaRelBinaryEncoding.GDTI174ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bit_win3 = rensaRelBinaryEncoding.GDTI174ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win3);
 
                     byte[] epc9999 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win3);
@@ -89,7 +89,7 @@ namespace BarCode
                     crownTextBox5_value = r.Split(':')[4].Split('.')[2];
                     crownTextBox7_value = r.Split(':')[4].Split('.')[3];
 
-                    BitArray bit_win4 = RensaRelBinaryEncoding.GDTI113ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bit_win4 = rensaRelBinaryEncoding.GDTI113ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win4);
 
                     byte[] epc8888 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win4);
@@ -115,7 +115,7 @@ namespace BarCode
                     crownTextBox5_value = r.Split(':')[4].Split('.')[2];
                     crownTextBox7_value = r.Split(':')[4].Split('.')[3];
 
-                    BitArray bit_win5 = RensaRelBinaryEncoding.GDTI96ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bit_win5 = rensaRelBinaryEncoding.GDTI96ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win5);
 
                     byte[] epc77777 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win5);
@@ -141,7 +141,7 @@ namespace BarCode
                     crownTextBox4_value = r.Split(':')[4].Split('.')[1];
                     crownTextBox5_value = r.Split(':')[4].Split('.')[2];
 
-                    BitArray bit_win6 = RensaRelBinaryEncoding.GSRN96ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bit_win6 = rensaRelBinaryEncoding.GSRN96ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win6);
 
                     byte[] epc9995 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win6);
@@ -163,7 +163,7 @@ namespace BarCode
                     crownTextBox4_value = r.Split(':')[4].Split('.')[1];
                     crownTextBox5_value = r.Split(':')[4].Split('.')[2];
 
-                    BitArray bit_win7 = RensaRelBinaryEncoding.GSRNPToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bit_win7 = rensaRelBinaryEncoding.GSRNPToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win7);
 
                     byte[] epc9994 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win7);
@@ -199,7 +199,7 @@ namespace BarCode
                     }
                     crownTextBox7_value = r.Split(':')[4].Split('.')[3];
 
-                    BitArray bit_win1 = RensaRelBinaryEncoding.SGTIN96ToBinary(crownTextBox4_value, crownTextBox5_value, SGTINVal, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bit_win1 = rensaRelBinaryEncoding.SGTIN96ToBinary(crownTextBox4_value, crownTextBox5_value, SGTINVal, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win1);
 
                     byte[] epc90002 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win1);
@@ -235,7 +235,7 @@ namespace BarCode
                         crownTextBox5_value = "";
                     }
 
-                    BitArray bit_win2 = RensaRelBinaryEncoding.SSCC96ToBinary(crownTextBox4_value, crownTextBox5_value, SGTINVal, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bit_win2 = rensaRelBinaryEncoding.SSCC96ToBinary(crownTextBox4_value, crownTextBox5_value, SGTINVal, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win2);
 
                     byte[] epc9998 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win2);
@@ -261,7 +261,7 @@ namespace BarCode
                     crownTextBox7_value = r.Split(':')[4].Split('.')[3];
 
 
-                    BitArray bit_win8 = RensaRelBinaryEncoding.SGLN195ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bit_win8 = rensaRelBinaryEncoding.SGLN195ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win8);
 
                     byte[] epc9993 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win8);
@@ -286,7 +286,7 @@ namespace BarCode
 
                     crownTextBox7_value = r.Split(':')[4].Split('.')[3];
 
-                    BitArray bit_win9 = RensaRelBinaryEncoding.SGLN96ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bit_win9 = rensaRelBinaryEncoding.SGLN96ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win9);
 
                     byte[] epc9992 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win9);
@@ -312,7 +312,7 @@ namespace BarCode
                     crownTextBox7_value = r.Split(':')[4].Split('.')[3];
 
 
-                    BitArray bit_win10 = RensaRelBinaryEncoding.GRAI96ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bit_win10 = rensaRelBinaryEncoding.GRAI96ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win10);
 
                     byte[] epc9991 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win10);
@@ -338,7 +338,7 @@ namespace BarCode
                     crownTextBox7_value = r.Split(':')[4].Split('.')[3];
 
 
-                    BitArray bit_win11 = RensaRelBinaryEncoding.GRAI170ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bit_win11 = rensaRelBinaryEncoding.GRAI170ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win11);
 
                     byte[] epc999 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win11);
@@ -363,7 +363,7 @@ namespace BarCode
 
                     crownTextBox5_value = r.Split(':')[4].Split('.')[2];
 
-                    BitArray bit_win12 = RensaRelBinaryEncoding.GIAI202ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bit_win12 = rensaRelBinaryEncoding.GIAI202ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win12);
 
                     byte[] epc707 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win12);
@@ -385,7 +385,7 @@ namespace BarCode
                     crownTextBox4_value = r.Split(':')[4].Split('.')[1];
 
                     crownTextBox5_value = r.Split(':')[4].Split('.')[2];
-                    BitArray bit_win13 = RensaRelBinaryEncoding.GIAI96ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bit_win13 = rensaRelBinaryEncoding.GIAI96ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win13);
 
                     byte[] epc708 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win13);
@@ -408,7 +408,7 @@ namespace BarCode
                     crownTextBox5_value = r.Split(':')[4].Split('.')[1];
                     // The serial is the third field read from r.
                     crownTextBox7_value = r.Split(':')[4].Split('.')[2];
-                    BitArray bit_win14 = RensaRelBinaryEncoding.GID96ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value);
+                    BitArray bit_win14 = rensaRelBinaryEncoding.GID96ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win14);
 
                     byte[] epc709 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win14);
@@ -440,7 +440,7 @@ namespace BarCode
                     }
                     crownTextBox7_value = r.Split(':')[4].Split('.')[3];
 
-                    BitArray bit_win15 = RensaRelBinaryEncoding.SGTIN198ToBinary(crownTextBox4_value, crownTextBox5_value, SGTINVal, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bit_win15 = rensaRelBinaryEncoding.SGTIN198ToBinary(crownTextBox4_value, crownTextBox5_value, SGTINVal, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win15);
 
                     byte[] epc9990 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win15);
@@ -465,7 +465,7 @@ namespace BarCode
                     crownTextBox5_value = r.Split(':')[4].Split('.')[2];
                     crownTextBox7_value = r.Split(':')[4].Split('.')[3];
 
-                    BitArray bit_win16 = RensaRelBinaryEncoding.CPI_varToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bit_win16 = rensaRelBinaryEncoding.CPI_varToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win16);
 
                     byte[] epc9989 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win16);
@@ -490,7 +490,7 @@ namespace BarCode
                     crownTextBox5_value = r.Split(':')[4].Split('.')[2];
                     crownTextBox7_value = r.Split(':')[4].Split('.')[3];
 
-                    BitArray bit_win17 = RensaRelBinaryEncoding.CPI96ToBinary(crownTextBox4_value, crownTextBox5_value, SGTINVal, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bit_win17 = rensaRelBinaryEncoding.CPI96ToBinary(crownTextBox4_value, crownTextBox5_value, SGTINVal, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win17);
 
                     byte[] epc9988 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win17);
@@ -514,7 +514,7 @@ namespace BarCode
                     crownTextBox5_value = r.Split(':')[4].Split('.')[2];
                     crownTextBox7_value = r.Split(':')[4].Split('.')[3];
 
-                    BitArray bit_win18 = RensaRelBinaryEncoding.SGCN96ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bit_win18 = rensaRelBinaryEncoding.SGCN96ToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win18);
 
                     byte[] epc9987 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win18);
@@ -544,7 +544,7 @@ namespace BarCode
 
                     crownTextBox7_value = r.Split(':')[4].Split('.')[3];
 
-                    BitArray bit_win19 = RensaRelBinaryEncoding.ADI_varToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bit_win19 = rensaRelBinaryEncoding.ADI_varToBinary(crownTextBox4_value, crownTextBox5_value, crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win19);
 
                     byte[] epc9986 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win19);
@@ -589,7 +589,7 @@ namespace BarCode
 
                     
 
-                    BitArray bit_win20 = RensaRelBinaryEncoding.ITIP110ToBinary(
+                    BitArray bit_win20 = rensaRelBinaryEncoding.ITIP110ToBinary(
                                                                              crownTextBox4_value,
                                                                              crownTextBox5_value,
                                                                              SGTINVal,
@@ -636,7 +636,7 @@ namespace BarCode
                     crownTextBox7_value = r.Split(':')[4].Split('.')[4];
                     // As in the ITIP-110 case, the third field is split into the indicator digit
                     // and the item reference, and the fourth holds the piece and total.
-                    BitArray bit_win21 = RensaRelBinaryEncoding.ITIP212ToBinary(crownTextBox4_value, crownTextBox5_value, SGTINVal, ITIP110_decoding_company_prefix_index_Str.Substring(0, 2), ITIP110_decoding_company_prefix_index_Str.Substring(2, 2), crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray bit_win21 = rensaRelBinaryEncoding.ITIP212ToBinary(crownTextBox4_value, crownTextBox5_value, SGTINVal, ITIP110_decoding_company_prefix_index_Str.Substring(0, 2), ITIP110_decoding_company_prefix_index_Str.Substring(2, 2), crownTextBox7_value, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
                     test = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bit_win21);
 
                     byte[] epc7023 = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bit_win21);
