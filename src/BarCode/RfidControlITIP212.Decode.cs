@@ -17,7 +17,7 @@ namespace BarCode
         /// </summary>
         private void DeCoding(string epc)
         {
-            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding HBinDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
 
             // The first byte of this array is the EPC header, and the header alone picks the
             // branch below.
@@ -26,7 +26,7 @@ namespace BarCode
             // tag_format is split on ':' throughout, and element 4 is split again on '.'. Each
             // branch assumes enough dot fields for the indexes it reads, otherwise it throws
             // IndexOutOfRangeException.
-            string tag_format = HBinDecoding.DeCoding2TagFormat(bytes);
+            string tag_format = rensaRelBinaryDecoding.DeCoding2TagFormat(bytes);
 
             BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
 
