@@ -8,12 +8,12 @@ namespace BarCode
     {
         private void DeCoding(string epc, BarCodePrint.EPCT ePCT)
         {
-            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding Decoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
             Byte[] epcValue = HexString2Bytes(epc);
-            String tagFormat = Decoding.DeCoding2TagFormat(epcValue, ePCT);
-            String decoded = Decoding.DeCoding(epcValue, ePCT);
+            String tagFormat = rensaRelBinaryDecoding.DeCoding2TagFormat(epcValue, ePCT);
+            String decoded = rensaRelBinaryDecoding.DeCoding(epcValue, ePCT);
 
-            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding Encoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
             String binaryValue = "";
             String hexValue = "";
             String companyPrefix = this.crownTextBox4.Text;
@@ -30,7 +30,7 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b1 = Encoding.GDTI174ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray b1 = rensaRelBinaryEncoding.GDTI174ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b1);
                     byte[] bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b1);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b1);
@@ -49,7 +49,7 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b2 = Encoding.GDTI113ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray b2 = rensaRelBinaryEncoding.GDTI113ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b2);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b2);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b2);
@@ -68,7 +68,7 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b3 = Encoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray b3 = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b3);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b3);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b3);
@@ -86,7 +86,7 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
-                    BitArray b4 = Encoding.GSRN96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray b4 = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b4);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b4);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b4);
@@ -104,7 +104,7 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
-                    BitArray b5 = Encoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray b5 = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b5);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b5);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b5);
@@ -132,7 +132,7 @@ namespace BarCode
                         itemReference = "";
                     }
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b6 = Encoding.SGTIN96ToBinary(companyPrefix, itemReference, companyPrefixDigit, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray b6 = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, companyPrefixDigit, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b6);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b6);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b6);
@@ -159,7 +159,7 @@ namespace BarCode
                     {
                         itemReference = "";
                     }
-                    BitArray b7 = Encoding.SSCC96ToBinary(companyPrefix, itemReference, companyPrefixDigit, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SSCCFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray b7 = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemReference, companyPrefixDigit, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SSCCFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b7);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b7);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b7);
@@ -178,7 +178,7 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b8 = Encoding.SGLN195ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray b8 = rensaRelBinaryEncoding.SGLN195ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b8);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b8);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b8);
@@ -196,7 +196,7 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b9 = Encoding.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray b9 = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b9);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b9);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b9);
@@ -214,7 +214,7 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b10 = Encoding.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray b10 = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b10);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b10);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b10);
@@ -232,7 +232,7 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b11 = Encoding.GRAI170ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray b11 = rensaRelBinaryEncoding.GRAI170ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b11);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b11);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b11);
@@ -249,7 +249,7 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
-                    BitArray b12 = Encoding.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray b12 = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b12);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b12);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b12);
@@ -266,7 +266,7 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
-                    BitArray b13 = Encoding.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray b13 = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b13);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b13);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b13);
@@ -283,7 +283,7 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[0];
                     itemReference = tagFormat.Split(':')[4].Split('.')[1];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[2];
-                    BitArray b14 = Encoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
+                    BitArray b14 = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b14);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b14);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b14);
@@ -311,7 +311,7 @@ namespace BarCode
                         itemReference = "";
                     }
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b15 = Encoding.SGTIN198ToBinary(companyPrefix, itemReference, companyPrefixDigit, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray b15 = rensaRelBinaryEncoding.SGTIN198ToBinary(companyPrefix, itemReference, companyPrefixDigit, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b15);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b15);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b15);
@@ -330,7 +330,7 @@ namespace BarCode
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     companyPrefixDigit = "0";
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b16 = Encoding.CPI_varToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray b16 = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b16);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b16);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b16);
@@ -349,7 +349,7 @@ namespace BarCode
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     companyPrefixDigit = "0";
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b17 = Encoding.CPI96ToBinary(companyPrefix, itemReference, companyPrefixDigit, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray b17 = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemReference, companyPrefixDigit, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b17);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b17);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b17);
@@ -367,7 +367,7 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b18 = Encoding.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SGCNFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray b18 = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SGCNFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b18);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b18);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b18);
@@ -388,7 +388,7 @@ namespace BarCode
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
 
-                    BitArray b19 = Encoding.ADI_varToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.ADIFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray b19 = rensaRelBinaryEncoding.ADI_varToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.ADIFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b19);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b19);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b19);
@@ -407,7 +407,7 @@ namespace BarCode
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[4];
 
-                    BitArray b20 = Encoding.ITIP110ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray b20 = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b20);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b20);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b20);
@@ -426,7 +426,7 @@ namespace BarCode
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[4];
 
-                    BitArray b21 = Encoding.ITIP212ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)this.crownComboBox7.SelectedIndex);
+                    BitArray b21 = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)this.crownComboBox7.SelectedIndex);
                     binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b21);
                     bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b21);
                     hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b21);
