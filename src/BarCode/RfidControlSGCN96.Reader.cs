@@ -479,9 +479,9 @@ namespace BarCode
             data.dataConent = new List<string>();
 
             long serialStart = 0;
-            var rfid = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
-            var rfid2 = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
-            var rfid3 = new BarCode.drivers.RensaRelG1DigitalLinkDrivers.RensaRelGS1DigitalLinkCompression();
+            var rensaRelBinaryDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+            var rensaRelBinaryEncoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+            var rensaRelGS1DigitalLinkCompression = new BarCode.drivers.RensaRelG1DigitalLinkDrivers.RensaRelGS1DigitalLinkCompression();
 
             switch (numberType)
             {
@@ -531,11 +531,11 @@ namespace BarCode
 
                 string SGCN96 = "";
 
-                baTemp = rfid2.SGCN96ToBinary(Prefix, Item, serialIncrease, (BarCode.drivers.RensaRelRFIDrivers.SGCNFilterValue)filter);
+                baTemp = rensaRelBinaryEncoding.SGCN96ToBinary(Prefix, Item, serialIncrease, (BarCode.drivers.RensaRelRFIDrivers.SGCNFilterValue)filter);
 
                 byte[] rfidbuffer = RensaRelCommon.BitArray2Bytes(baTemp);
 
-                string newURI0 = rfid.DeCodingSGCN96(rfidbuffer);
+                string newURI0 = rensaRelBinaryDecoding.DeCodingSGCN96(rfidbuffer);
 
                 string newGTIN1 = newURI0.Split(':')[4].Split('.')[0];
 
@@ -552,7 +552,7 @@ namespace BarCode
                 temp = RensaRelCommon.BitArray2HexString(baTemp);
                 temp += BarCodePrint.Global.g_fm.sp + SGCN96;
                 temp += BarCodePrint.Global.g_fm.sp + gS1WEB;
-                temp += BarCodePrint.Global.g_fm.sp + rfid3.Compression(gS1WEB,BarCode.drivers.RensaRelGS1DigitalLinkHeader.GS1DigitalLinkEncodingIndicator.VariableLength7bitASCII, BarCode.drivers.RensaRelGS1DigitalLinkHeader.CompressionType.Fully);
+                temp += BarCodePrint.Global.g_fm.sp + rensaRelGS1DigitalLinkCompression.Compression(gS1WEB,BarCode.drivers.RensaRelGS1DigitalLinkHeader.GS1DigitalLinkEncodingIndicator.VariableLength7bitASCII, BarCode.drivers.RensaRelGS1DigitalLinkHeader.CompressionType.Fully);
 
                 temp += BarCodePrint.Global.g_fm.sp + "(255)" + newGTIN1 + newGTIN2 + checkNum + "(21)" + newSerial;
 
