@@ -206,7 +206,7 @@ namespace BarCode
             {
                 string returnstr = "";
                 byte[] bytes;
-                RensaRelRFIDrivers.RensaRelBinaryDecoding hcd = new RensaRelRFIDrivers.RensaRelBinaryDecoding();
+                RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelRFIDrivers.RensaRelBinaryDecoding();
                 // The hex text is converted to bytes once here, and Detect and the struct decoders
                 // below work on these bytes. An odd trailing character is dropped by
                 // HexString2Bytes, and any non-hex pair throws into the catch below.
@@ -230,12 +230,12 @@ namespace BarCode
                 // Detect runs after the message box has been closed. Only the SGCNPlus and
                 // SGCNPlusPlus results write back into the form, and any other format leaves the
                 // fields as DeCoding set them.
-                EPCT ecp = hcd.Detect(bytes);
+                EPCT ecp = rensaRelBinaryDecoding.Detect(bytes);
 
 
                 if (ecp == EPCT.SGCNPlus)
                 {
-                    RensaRelRFIDrivers.SGCNPlus sp = hcd.DeCodingSGCNPlusStruct(bytes);
+                    RensaRelRFIDrivers.SGCNPlus sp = rensaRelBinaryDecoding.DeCodingSGCNPlusStruct(bytes);
 
 
                     // The filter enum value is used directly as the list index, so the combo items
@@ -261,7 +261,7 @@ namespace BarCode
 
                 if (ecp == EPCT.SGCNPlusPlus)
                 {
-                    RensaRelRFIDrivers.SGCNPlusPlus spp = hcd.DeCodingSGCNPlusPlusStruct(bytes);
+                    RensaRelRFIDrivers.SGCNPlusPlus spp = rensaRelBinaryDecoding.DeCodingSGCNPlusPlusStruct(bytes);
 
 
                     this.crownComboBox7.SelectedIndex = (int)spp.sGCNFilter;
