@@ -15,7 +15,7 @@ namespace BarCode {
         }
 
         private void crownButton4_Click(object sender, EventArgs e) {
-            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding encoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
+            BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryEncoding();
             string binaryText = "", hexText = "";
             string companyPrefix = crownTextBox4.Text;
             string itemReference = crownTextBox5.Text;
@@ -33,7 +33,7 @@ namespace BarCode {
             }
             switch (crownComboBox1.SelectedIndex) {
                 case 1://GID
-                    System.Collections.BitArray GID96 = encoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
+                    System.Collections.BitArray GID96 = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
                     binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GID96);
                     BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GID96);
                     hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GID96);
@@ -42,7 +42,7 @@ namespace BarCode {
                 case 3:
                 case 2:
                 case 14:
-                    System.Collections.BitArray SGTIN96 = encoding.SGTIN96ToBinary(companyPrefix, itemReference, extensionDigit, serialNumber, drivers.RensaRelRFIDrivers.SGTINFilterValue.AllOthers);
+                    System.Collections.BitArray SGTIN96 = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, extensionDigit, serialNumber, drivers.RensaRelRFIDrivers.SGTINFilterValue.AllOthers);
                     binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(SGTIN96);
                     BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(SGTIN96);
                     hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(SGTIN96);
@@ -50,7 +50,7 @@ namespace BarCode {
                     break;
                 case 4:
                 case 5:
-                    System.Collections.BitArray SSCC96 = encoding.SSCC96ToBinary(companyPrefix, itemReference, extensionDigit, serialNumber, drivers.RensaRelRFIDrivers.SSCCFilterValue.AllOthers);
+                    System.Collections.BitArray SSCC96 = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemReference, extensionDigit, serialNumber, drivers.RensaRelRFIDrivers.SSCCFilterValue.AllOthers);
                     binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(SSCC96);
                     BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(SSCC96);
                     hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(SSCC96);
@@ -60,7 +60,7 @@ namespace BarCode {
                 case 6:
                 case 7:
                 case 15:
-                    System.Collections.BitArray SGLN96 = encoding.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.SGLNFilterValue.AllOthers);
+                    System.Collections.BitArray SGLN96 = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.SGLNFilterValue.AllOthers);
                     binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(SGLN96);
                     BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(SGLN96);
                     hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(SGLN96);
@@ -69,7 +69,7 @@ namespace BarCode {
                 case 8:
                 case 9:
                 case 16:
-                    System.Collections.BitArray GRAI96 = encoding.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.GRAIFilterValue.AllOthers);
+                    System.Collections.BitArray GRAI96 = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.GRAIFilterValue.AllOthers);
                     binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GRAI96);
                     BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GRAI96);
                     hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GRAI96);
@@ -78,7 +78,7 @@ namespace BarCode {
                 case 10:
                 case 11:
                 case 17:
-                    System.Collections.BitArray GIAI96 = encoding.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.GIAIFilterValue.AllOthers);
+                    System.Collections.BitArray GIAI96 = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.GIAIFilterValue.AllOthers);
                     binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GIAI96);
                     BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GIAI96);
                     hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GIAI96);
@@ -87,35 +87,35 @@ namespace BarCode {
                 case 18:
                 case 19:
                 case 20:
-                    System.Collections.BitArray GDTI96 = encoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.GDTIFilterValue.AllOthers);
+                    System.Collections.BitArray GDTI96 = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.GDTIFilterValue.AllOthers);
                     binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GDTI96);
                     BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GDTI96);
                     hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GDTI96);
                     crownTextBox3.Text = "二进制：" + binaryText + Environment.NewLine + "十六进制：" + hexText;
                     break;
                 case 21:
-                    System.Collections.BitArray GSRNP = encoding.GSRN96ToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
+                    System.Collections.BitArray GSRNP = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
                     binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GSRNP);
                     BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GSRNP);
                     hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GSRNP);
                     crownTextBox3.Text = "二进制：" + binaryText + Environment.NewLine + "十六进制：" + hexText;
                     break;
                 case 22:
-                    GSRNP = encoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
+                    GSRNP = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.GSRNFilterValue.AllOthers);
                     binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(GSRNP);
                     BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(GSRNP);
                     hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(GSRNP);
                     crownTextBox3.Text = "二进制：" + binaryText + Environment.NewLine + "十六进制：" + hexText;
                     break;
                 case 23:
-                    System.Collections.BitArray CPI96 = encoding.CPI96ToBinary(companyPrefix, itemReference, extensionDigit, serialNumber, drivers.RensaRelRFIDrivers.CPIFilterValue.AllOthers);
+                    System.Collections.BitArray CPI96 = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemReference, extensionDigit, serialNumber, drivers.RensaRelRFIDrivers.CPIFilterValue.AllOthers);
                     binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(CPI96);
                     BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(CPI96);
                     hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(CPI96);
                     crownTextBox3.Text = "二进制：" + binaryText + Environment.NewLine + "十六进制：" + hexText;
                     break;
                 case 24://SGCN
-                    System.Collections.BitArray SGCN96 = encoding.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.SGCNFilterValue.AllOthers);
+                    System.Collections.BitArray SGCN96 = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, drivers.RensaRelRFIDrivers.SGCNFilterValue.AllOthers);
                     binaryText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(SGCN96);
                     BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(SGCN96);
                     hexText = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(SGCN96);
@@ -149,7 +149,7 @@ namespace BarCode {
 
             try {
                 string strcc = "";
-                BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding hb = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
+                BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding rensaRelBinaryDecoding = new BarCode.drivers.RensaRelRFIDrivers.RensaRelBinaryDecoding();
                 byte[] ss = HexString2Bytes(crownTextBox9.Text.Trim());
 
                 DeCoding(crownTextBox9.Text.Trim(), (BarCodePrint.EPCT)crownComboBox1.SelectedIndex);
