@@ -285,7 +285,7 @@ namespace BarCode
                 crownTextBox3.Text = pureEPCTagURI + System.Environment.NewLine + pureEPCLabelURI;
                 #endregion
                 #region//EPC编码
-                RensaRelRFIDrivers.RensaRelBinaryEncoding RensaRelBinaryEncoding = new RensaRelRFIDrivers.RensaRelBinaryEncoding();
+                RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelRFIDrivers.RensaRelBinaryEncoding();
                 string Binary = "";
                 string Hex = "";
                 string CompanyPrefix = crownTextBox4.Text;
@@ -309,7 +309,7 @@ namespace BarCode
                 switch (crownComboBox1.SelectedIndex)
                 {
                     case 1:
-                        System.Collections.BitArray gid96 = RensaRelBinaryEncoding.GID96ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber);
+                        System.Collections.BitArray gid96 = rensaRelBinaryEncoding.GID96ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gid96);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gid96);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gid96);
@@ -318,7 +318,7 @@ namespace BarCode
                         break;
                     case 2:
                     case 3:
-                        System.Collections.BitArray sgtin96 = RensaRelBinaryEncoding.SGTIN96ToBinary(CompanyPrefix, CompanyPrefixIndex, Indicator, SerialNumber, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray sgtin96 = rensaRelBinaryEncoding.SGTIN96ToBinary(CompanyPrefix, CompanyPrefixIndex, Indicator, SerialNumber, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgtin96);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgtin96);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgtin96);
@@ -326,7 +326,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 14:
-                        System.Collections.BitArray sgtin198 = RensaRelBinaryEncoding.SGTIN198ToBinary(CompanyPrefix, CompanyPrefixIndex, Indicator, SerialNumber, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray sgtin198 = rensaRelBinaryEncoding.SGTIN198ToBinary(CompanyPrefix, CompanyPrefixIndex, Indicator, SerialNumber, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgtin198);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgtin198);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgtin198);
@@ -334,7 +334,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 4:
-                        System.Collections.BitArray sscc96 = RensaRelBinaryEncoding.SSCC96ToBinary(CompanyPrefix, CompanyPrefixIndex, Indicator, SerialNumber, (RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray sscc96 = rensaRelBinaryEncoding.SSCC96ToBinary(CompanyPrefix, CompanyPrefixIndex, Indicator, SerialNumber, (RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sscc96);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sscc96);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sscc96);
@@ -342,7 +342,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 5:
-                        System.Collections.BitArray sscc96_zk = RensaRelBinaryEncoding.SSCC96ToBinary(CompanyPrefix, CompanyPrefixIndex, Indicator, SerialNumber, (RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray sscc96_zk = rensaRelBinaryEncoding.SSCC96ToBinary(CompanyPrefix, CompanyPrefixIndex, Indicator, SerialNumber, (RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sscc96_zk);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sscc96_zk);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sscc96_zk);
@@ -351,7 +351,7 @@ namespace BarCode
                         break;
                     case 6:
                     case 7:
-                        System.Collections.BitArray sgln96 = RensaRelBinaryEncoding.SGLN96ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray sgln96 = rensaRelBinaryEncoding.SGLN96ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgln96);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgln96);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgln96);
@@ -359,7 +359,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 15:
-                        System.Collections.BitArray sgln195 = RensaRelBinaryEncoding.SGLN195ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray sgln195 = rensaRelBinaryEncoding.SGLN195ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgln195);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgln195);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgln195);
@@ -368,7 +368,7 @@ namespace BarCode
                         break;
                     case 8:
                     case 9:
-                        System.Collections.BitArray grai96 = RensaRelBinaryEncoding.GRAI96ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray grai96 = rensaRelBinaryEncoding.GRAI96ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(grai96);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(grai96);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(grai96);
@@ -376,7 +376,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 16:
-                        System.Collections.BitArray grai170 = RensaRelBinaryEncoding.GRAI170ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray grai170 = rensaRelBinaryEncoding.GRAI170ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(grai170);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(grai170);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(grai170);
@@ -385,7 +385,7 @@ namespace BarCode
                         break;
                     case 10:
                     case 11:
-                        System.Collections.BitArray giai96 = RensaRelBinaryEncoding.GIAI96ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray giai96 = rensaRelBinaryEncoding.GIAI96ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(giai96);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(giai96);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(giai96);
@@ -393,7 +393,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 17:
-                        System.Collections.BitArray giai202 = RensaRelBinaryEncoding.GIAI202ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray giai202 = rensaRelBinaryEncoding.GIAI202ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(giai202);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(giai202);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(giai202);
@@ -401,7 +401,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 18:
-                        System.Collections.BitArray gdti96 = RensaRelBinaryEncoding.GDTI96ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray gdti96 = rensaRelBinaryEncoding.GDTI96ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gdti96);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gdti96);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gdti96);
@@ -409,7 +409,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 19:
-                        System.Collections.BitArray gdti113 = RensaRelBinaryEncoding.GDTI113ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray gdti113 = rensaRelBinaryEncoding.GDTI113ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gdti113);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gdti113);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gdti113);
@@ -417,7 +417,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 20:
-                        System.Collections.BitArray gdti174 = RensaRelBinaryEncoding.GDTI174ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray gdti174 = rensaRelBinaryEncoding.GDTI174ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gdti174);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gdti174);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gdti174);
@@ -425,7 +425,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 21:
-                        System.Collections.BitArray gsrnp = RensaRelBinaryEncoding.GSRN96ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray gsrnp = rensaRelBinaryEncoding.GSRN96ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gsrnp);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gsrnp);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsrnp);
@@ -433,7 +433,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 22:
-                        System.Collections.BitArray gsrnpp = RensaRelBinaryEncoding.GSRNPToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray gsrnpp = rensaRelBinaryEncoding.GSRNPToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gsrnpp);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gsrnpp);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsrnpp);
@@ -441,7 +441,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 23:
-                        System.Collections.BitArray cpi96 = RensaRelBinaryEncoding.CPI96ToBinary(CompanyPrefix, CompanyPrefixIndex, Indicator, SerialNumber, (RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray cpi96 = rensaRelBinaryEncoding.CPI96ToBinary(CompanyPrefix, CompanyPrefixIndex, Indicator, SerialNumber, (RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(cpi96);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(cpi96);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(cpi96);
@@ -449,7 +449,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 24:
-                        System.Collections.BitArray sgcn96 = RensaRelBinaryEncoding.SGCN96ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray sgcn96 = rensaRelBinaryEncoding.SGCN96ToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgcn96);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgcn96);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgcn96);
@@ -459,7 +459,7 @@ namespace BarCode
                     case 25:
                         string temp_00 = BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + CompanyPrefixIndex);
                         temp_00 = temp_00.Substring(12, 1);
-                        System.Collections.BitArray sgtinplus = RensaRelBinaryEncoding.SGTINPlusToBinary(true, CompanyPrefix, CompanyPrefixIndex, temp_00, Indicator, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, SerialNumber, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray sgtinplus = rensaRelBinaryEncoding.SGTINPlusToBinary(true, CompanyPrefix, CompanyPrefixIndex, temp_00, Indicator, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, SerialNumber, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgtinplus);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgtinplus);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgtinplus);
@@ -469,7 +469,7 @@ namespace BarCode
                     case 26:
                         temp_00 = BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + CompanyPrefixIndex);
                         temp_00 = temp_00.Substring(12, 1);
-                        System.Collections.BitArray dsgtinplus = RensaRelBinaryEncoding.DSGTINPlusToBinary(true, CompanyPrefix, CompanyPrefixIndex, temp_00, Indicator, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, SerialNumber, RensaRelRFIDrivers.DateTypeIndicator.ExpirationDate, "230115", (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray dsgtinplus = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, CompanyPrefix, CompanyPrefixIndex, temp_00, Indicator, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, SerialNumber, RensaRelRFIDrivers.DateTypeIndicator.ExpirationDate, "230115", (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(dsgtinplus);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(dsgtinplus);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(dsgtinplus);
@@ -477,7 +477,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 27:
-                        System.Collections.BitArray ssccplus = RensaRelBinaryEncoding.SSCCPlusToBinary(true, Indicator + CompanyPrefix + CompanyPrefixIndex, (RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray ssccplus = rensaRelBinaryEncoding.SSCCPlusToBinary(true, Indicator + CompanyPrefix + CompanyPrefixIndex, (RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(ssccplus);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(ssccplus);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(ssccplus);
@@ -486,7 +486,7 @@ namespace BarCode
                         break;
                     case 28:
                         temp_00 = BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + CompanyPrefixIndex).Substring(12, 1);
-                        System.Collections.BitArray sglnplus = RensaRelBinaryEncoding.SGLNPlusToBinary(true, CompanyPrefix, CompanyPrefixIndex, temp_00, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, SerialNumber, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray sglnplus = rensaRelBinaryEncoding.SGLNPlusToBinary(true, CompanyPrefix, CompanyPrefixIndex, temp_00, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, SerialNumber, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sglnplus);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sglnplus);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sglnplus);
@@ -495,7 +495,7 @@ namespace BarCode
                         break;
                     case 29:
                         temp_00 = BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + CompanyPrefixIndex).Substring(12, 1);
-                        System.Collections.BitArray graiplus = RensaRelBinaryEncoding.GRAIPlusToBinary(true, CompanyPrefix, CompanyPrefixIndex, temp_00, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, SerialNumber, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray graiplus = rensaRelBinaryEncoding.GRAIPlusToBinary(true, CompanyPrefix, CompanyPrefixIndex, temp_00, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, SerialNumber, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(graiplus);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(graiplus);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(graiplus);
@@ -503,7 +503,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 30:
-                        System.Collections.BitArray giaiplus = RensaRelBinaryEncoding.GIAIPlusToBinary(true, CompanyPrefix, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray giaiplus = rensaRelBinaryEncoding.GIAIPlusToBinary(true, CompanyPrefix, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(giaiplus);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(giaiplus);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(giaiplus);
@@ -512,7 +512,7 @@ namespace BarCode
                         break;
                     case 31:
                         temp_00 = "0";
-                        System.Collections.BitArray gsrnplus = RensaRelBinaryEncoding.GSRNPlusToBinary(true, CompanyPrefix, CompanyPrefixIndex, temp_00, SerialNumber, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray gsrnplus = rensaRelBinaryEncoding.GSRNPlusToBinary(true, CompanyPrefix, CompanyPrefixIndex, temp_00, SerialNumber, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gsrnplus);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gsrnplus);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsrnplus);
@@ -521,7 +521,7 @@ namespace BarCode
                         break;
                     case 32:
                         temp_00 = "0";
-                        System.Collections.BitArray gsrnpplus = RensaRelBinaryEncoding.GSRNPPlusToBinary(true, CompanyPrefix, CompanyPrefixIndex, temp_00, SerialNumber, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray gsrnpplus = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, CompanyPrefix, CompanyPrefixIndex, temp_00, SerialNumber, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gsrnpplus);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gsrnpplus);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsrnpplus);
@@ -530,7 +530,7 @@ namespace BarCode
                         break;
                     case 33:
                         temp_00 = BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + CompanyPrefixIndex).Substring(12, 1);
-                        System.Collections.BitArray gdtiplus = RensaRelBinaryEncoding.GDTIPlusToBinary(true, CompanyPrefix, CompanyPrefixIndex, temp_00, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, SerialNumber, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray gdtiplus = rensaRelBinaryEncoding.GDTIPlusToBinary(true, CompanyPrefix, CompanyPrefixIndex, temp_00, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, SerialNumber, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gdtiplus);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gdtiplus);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gdtiplus);
@@ -538,7 +538,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 34:
-                        System.Collections.BitArray cpivar96 = RensaRelBinaryEncoding.CPI_varToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray cpivar96 = rensaRelBinaryEncoding.CPI_varToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(cpivar96);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(cpivar96);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(cpivar96);
@@ -546,7 +546,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 35:
-                        System.Collections.BitArray cpiplus = RensaRelBinaryEncoding.CPIPlusToBinary(true, CompanyPrefix, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray cpiplus = rensaRelBinaryEncoding.CPIPlusToBinary(true, CompanyPrefix, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(cpiplus);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(cpiplus);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(cpiplus);
@@ -555,7 +555,7 @@ namespace BarCode
                         break;
                     case 36:
                         temp_00 = BarCodeHelper.EAN13_CRC_TEST(CompanyPrefix + CompanyPrefixIndex).Substring(12, 1);
-                        System.Collections.BitArray sgcnplus = RensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, CompanyPrefix, CompanyPrefixIndex, temp_00, SerialNumber, (RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray sgcnplus = rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, CompanyPrefix, CompanyPrefixIndex, temp_00, SerialNumber, (RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgcnplus);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgcnplus);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgcnplus);
@@ -563,7 +563,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 37:
-                        System.Collections.BitArray itip110 = RensaRelBinaryEncoding.ITIP110ToBinary(CompanyPrefix, CompanyPrefixIndex, "0", "15", "26", SerialNumber, (RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray itip110 = rensaRelBinaryEncoding.ITIP110ToBinary(CompanyPrefix, CompanyPrefixIndex, "0", "15", "26", SerialNumber, (RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(itip110);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(itip110);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(itip110);
@@ -571,7 +571,7 @@ namespace BarCode
                         crownTextBox10.Text = Binary;
                         break;
                     case 38:
-                        System.Collections.BitArray itip212 = RensaRelBinaryEncoding.ITIP212ToBinary(CompanyPrefix, CompanyPrefixIndex, "0", "15", "26", SerialNumber, (RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray itip212 = rensaRelBinaryEncoding.ITIP212ToBinary(CompanyPrefix, CompanyPrefixIndex, "0", "15", "26", SerialNumber, (RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(itip212);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(itip212);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(itip212);
@@ -580,7 +580,7 @@ namespace BarCode
                         break;
                     case 39:
                         temp_00 = "0";
-                        System.Collections.BitArray itipplus = RensaRelBinaryEncoding.ITIPPlusToBinary(true, CompanyPrefix, CompanyPrefixIndex, temp_00, "0", "15", "26", SerialNumber, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, (RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray itipplus = rensaRelBinaryEncoding.ITIPPlusToBinary(true, CompanyPrefix, CompanyPrefixIndex, temp_00, "0", "15", "26", SerialNumber, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, (RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(itipplus);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(itipplus);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(itipplus);
@@ -589,7 +589,7 @@ namespace BarCode
                         break;
                     case 40:
                         temp_00 = "0";
-                        System.Collections.BitArray advvar = RensaRelBinaryEncoding.ADI_varToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray advvar = rensaRelBinaryEncoding.ADI_varToBinary(CompanyPrefix, CompanyPrefixIndex, SerialNumber, (RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
                         Binary = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(advvar);
                         RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(advvar);
                         Hex = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(advvar);
