@@ -10,7 +10,7 @@ namespace BarCode
         /// <summary>
         /// Decodes a hex tag value, picks the numbering scheme from its first byte, fills the form
         /// fields, re-encodes the fields to binary and hex, and writes an identity string and a tag
-        /// string into crownTextBox3. The input must hold at least one byte, because a[0] is read
+        /// string into crownTextBox3. The input must hold at least one byte, because epcBytes[0] is read
         /// without a length check.
         /// </summary>
         void DeCoding(String epc)
@@ -18,8 +18,8 @@ namespace BarCode
 
             RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
 
-            byte[] a = HexString2Bytes(epc);
-            string b = rensaRelBinaryDecoding.DeCoding2TagFormat(a);
+            byte[] epcBytes = HexString2Bytes(epc);
+            string tagFormat = rensaRelBinaryDecoding.DeCoding2TagFormat(epcBytes);
 
 
             RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
@@ -27,33 +27,33 @@ namespace BarCode
             string ByteString = "";
             string HexStr = "";
 
-            string f = crownTextBox4.Text;
-            string g = crownTextBox5.Text;
-            string h = crownTextBox7.Text;
-            int ip = crownComboBox6.SelectedIndex;
+            string company = crownTextBox4.Text;
+            string item = crownTextBox5.Text;
+            string serNo = crownTextBox7.Text;
+            int comboIndex = crownComboBox6.SelectedIndex;
 
-            string ib = ip.ToString();
+            string indicator = comboIndex.ToString();
 
-            byte nByte = a[0];
+            byte nByte = epcBytes[0];
             switch (nByte)
             {
                 case 0x3e:
                     //GDTI-t174数字签名渲染标签3E领域为t174底层参数字节匹配回显
                     crownComboBox1.SelectedIndex = 20;
-                    // Every branch that reads fields expects b to have at least five ':'-separated
+                    // Every branch that reads fields expects tagFormat to have at least five ':'-separated
                     // parts, with the fields of the fifth part separated by '.'. A shorter string
                     // throws IndexOutOfRangeException. Field 0 is taken as the filter value and
                     // becomes the crownComboBox7 index. A value past the combo's item count makes
                     // the SelectedIndex setter throw ArgumentOutOfRangeException.
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
-                    f = b.Split(':')[4].Split('.')[1];
-                    g = b.Split(':')[4].Split('.')[2];
-                    h = b.Split(':')[4].Split('.')[3];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                    company = tagFormat.Split(':')[4].Split('.')[1];
+                    item = tagFormat.Split(':')[4].Split('.')[2];
+                    serNo = tagFormat.Split(':')[4].Split('.')[3];
 
                     // The filter passed to the encoder is cast from crownComboBox7.SelectedIndex,
                     // not from the parsed text. The value therefore has to be set on the combo box
                     // before this call.
-                    BitArray resgdti174 = rensaRelBinaryEncoding.GDTI174ToBinary(f, g, h, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray resgdti174 = rensaRelBinaryEncoding.GDTI174ToBinary(company, item, serNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(resgdti174);
                     RensaRelCommon.BitArray2Bytes(resgdti174);
                     HexStr = RensaRelCommon.BitArray2HexString(resgdti174);
@@ -63,9 +63,9 @@ namespace BarCode
                     // crownComboBox1 at the end of the switch is what both string builders below
                     // read, so here they build the gdti-174 strings.
                     crownComboBox1.SelectedIndex = 20;
-                    crownTextBox4.Text = f;
-                    crownTextBox5.Text = g;
-                    crownTextBox7.Text = h;
+                    crownTextBox4.Text = company;
+                    crownTextBox5.Text = item;
+                    crownTextBox7.Text = serNo;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexStr;
                     crownTextBox10.Text = ByteString;
@@ -73,20 +73,20 @@ namespace BarCode
                 case 0x3a:
                     //GDTI-t113数字签名渲染标签3A领域为t113底层参数字节匹配回显
                     crownComboBox1.SelectedIndex = 19;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
-                    f = b.Split(':')[4].Split('.')[1];
-                    g = b.Split(':')[4].Split('.')[2];
-                    h = b.Split(':')[4].Split('.')[3];
-                    BitArray resgdti113 = rensaRelBinaryEncoding.GDTI113ToBinary(f, g, h, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                    company = tagFormat.Split(':')[4].Split('.')[1];
+                    item = tagFormat.Split(':')[4].Split('.')[2];
+                    serNo = tagFormat.Split(':')[4].Split('.')[3];
+                    BitArray resgdti113 = rensaRelBinaryEncoding.GDTI113ToBinary(company, item, serNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(resgdti113);
                     RensaRelCommon.BitArray2Bytes(resgdti113);
                     HexStr = RensaRelCommon.BitArray2HexString(resgdti113);
 
 
                     crownComboBox1.SelectedIndex = 19;
-                    crownTextBox4.Text = f;
-                    crownTextBox5.Text = g;
-                    crownTextBox7.Text = h;
+                    crownTextBox4.Text = company;
+                    crownTextBox5.Text = item;
+                    crownTextBox7.Text = serNo;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexStr;
                     crownTextBox10.Text = ByteString;
@@ -95,11 +95,11 @@ namespace BarCode
                 case 0x2c:
                     //GDTI-t96数字签名渲染标签2C领域为t96底层参数字节匹配回显
                     crownComboBox1.SelectedIndex = 18;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
-                    f = b.Split(':')[4].Split('.')[1];
-                    g = b.Split(':')[4].Split('.')[2];
-                    h = b.Split(':')[4].Split('.')[3];
-                    BitArray resgdti96 = rensaRelBinaryEncoding.GDTI96ToBinary(f, g, h, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                    company = tagFormat.Split(':')[4].Split('.')[1];
+                    item = tagFormat.Split(':')[4].Split('.')[2];
+                    serNo = tagFormat.Split(':')[4].Split('.')[3];
+                    BitArray resgdti96 = rensaRelBinaryEncoding.GDTI96ToBinary(company, item, serNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(resgdti96);
                     RensaRelCommon.BitArray2Bytes(resgdti96);
                     HexStr = RensaRelCommon.BitArray2HexString(resgdti96);
@@ -109,9 +109,9 @@ namespace BarCode
                     // encoding, here to the 18 set at the top of this case. The string builders
                     // below therefore follow 18.
                     crownComboBox1.SelectedIndex = 18;
-                    crownTextBox4.Text = f;
-                    crownTextBox5.Text = g;
-                    crownTextBox7.Text = h;
+                    crownTextBox4.Text = company;
+                    crownTextBox5.Text = item;
+                    crownTextBox7.Text = serNo;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexStr;
                     crownTextBox10.Text = ByteString;
@@ -119,22 +119,22 @@ namespace BarCode
                 case 0x2d:
                     //GSRN数字签名渲染标签2D领域为SGRN底层参数字节匹配回显
                     crownComboBox1.SelectedIndex = 21;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
-                    f = b.Split(':')[4].Split('.')[1];
-                    g = b.Split(':')[4].Split('.')[2];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                    company = tagFormat.Split(':')[4].Split('.')[1];
+                    item = tagFormat.Split(':')[4].Split('.')[2];
 
-                    // Only fields 0 to 2 are parsed here. h still holds the text crownTextBox7 had
+                    // Only fields 0 to 2 are parsed here. serNo still holds the text crownTextBox7 had
                     // before decoding, so that old value is passed to the encoder and written back
                     // unchanged.
-                    BitArray resgsrn96 = rensaRelBinaryEncoding.GSRNPToBinary(f, g, h, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray resgsrn96 = rensaRelBinaryEncoding.GSRNPToBinary(company, item, serNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(resgsrn96);
                     RensaRelCommon.BitArray2Bytes(resgsrn96);
                     HexStr = RensaRelCommon.BitArray2HexString(resgsrn96);
 
 
-                    crownTextBox4.Text = f;
-                    crownTextBox5.Text = g;
-                    crownTextBox7.Text = h;
+                    crownTextBox4.Text = company;
+                    crownTextBox5.Text = item;
+                    crownTextBox7.Text = serNo;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexStr;
                     crownTextBox10.Text = ByteString;
@@ -143,20 +143,20 @@ namespace BarCode
                 case 0x2e:
                     //GSRNP数字签名渲染标签2E领域为GSRNP底层参数字节匹配回显
                     crownComboBox1.SelectedIndex = 22;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
-                    f = b.Split(':')[4].Split('.')[1];
-                    g = b.Split(':')[4].Split('.')[2];
-                    // As in the GSRN branch, h is not taken from the tag and keeps crownTextBox7's
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                    company = tagFormat.Split(':')[4].Split('.')[1];
+                    item = tagFormat.Split(':')[4].Split('.')[2];
+                    // As in the GSRN branch, serNo is not taken from the tag and keeps crownTextBox7's
                     // previous text.
-                    BitArray resgsrnp96 = rensaRelBinaryEncoding.GSRNPToBinary(f, g, h, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray resgsrnp96 = rensaRelBinaryEncoding.GSRNPToBinary(company, item, serNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(resgsrnp96);
                     RensaRelCommon.BitArray2Bytes(resgsrnp96);
                     HexStr = RensaRelCommon.BitArray2HexString(resgsrnp96);
 
 
-                    crownTextBox4.Text = f;
-                    crownTextBox5.Text = g;
-                    crownTextBox7.Text = h;
+                    crownTextBox4.Text = company;
+                    crownTextBox5.Text = item;
+                    crownTextBox7.Text = serNo;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexStr;
                     crownTextBox10.Text = ByteString;
@@ -164,86 +164,86 @@ namespace BarCode
                 case 0x30:
                     //SSGTIN96数字签名渲染标签30领域为SGTIN96底层参数字节匹配回显
                     crownComboBox1.SelectedIndex = 3;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
-                    f = b.Split(':')[4].Split('.')[1];
-                    g = b.Split(':')[4].Split('.')[2];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                    company = tagFormat.Split(':')[4].Split('.')[1];
+                    item = tagFormat.Split(':')[4].Split('.')[2];
                     // The first character of the second field is split off as a separate digit and
-                    // shown through crownComboBox6. For example, "7123456" gives ib = "7" and g =
-                    // "123456". A one-character field leaves g empty. An empty field makes
+                    // shown through crownComboBox6. For example, "7123456" gives indicator = "7" and item =
+                    // "123456". A one-character field leaves item empty. An empty field makes
                     // Substring(0, 1) throw.
-                    ib = g.Substring(0, 1);
-                    if (g.Length > 1)
+                    indicator = item.Substring(0, 1);
+                    if (item.Length > 1)
                     {
-                        g = g.Substring(1, g.Length - 1);
+                        item = item.Substring(1, item.Length - 1);
                     }
                     else
                     {
-                        g = "";
+                        item = "";
                     }
-                    h = b.Split(':')[4].Split('.')[3];
+                    serNo = tagFormat.Split(':')[4].Split('.')[3];
 
                     // The split-off digit is passed separately, so the encoder receives the digit
                     // and the rest of the field as two arguments.
-                    BitArray ressgtin96 = rensaRelBinaryEncoding.SGTIN96ToBinary(f, g, ib, h, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ressgtin96 = rensaRelBinaryEncoding.SGTIN96ToBinary(company, item, indicator, serNo, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(ressgtin96);
                     RensaRelCommon.BitArray2Bytes(ressgtin96);
                     HexStr = RensaRelCommon.BitArray2HexString(ressgtin96);
 
-                    crownTextBox4.Text = f;
-                    crownTextBox5.Text = g;
-                    crownTextBox7.Text = h;
-                    // ib is a single character, so the resulting index is 0 to 9. The combo box
+                    crownTextBox4.Text = company;
+                    crownTextBox5.Text = item;
+                    crownTextBox7.Text = serNo;
+                    // indicator is a single character, so the resulting index is 0 to 9. The combo box
                     // needs that many items, or the setter throws.
-                    crownComboBox6.SelectedIndex = Convert.ToInt32(ib);
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
                     crownTextBox9.Text = HexStr;
                     crownTextBox10.Text = ByteString;
                     break;
                 case 0x31:
                     //SSCC96数字签名渲染标签31领域为SSCC96底层参数字节匹配回显
                     crownComboBox1.SelectedIndex = 5;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
-                    f = b.Split(':')[4].Split('.')[1];
-                    g = b.Split(':')[4].Split('.')[2];
-                    ib = g.Substring(0, 1);
-                    if (g.Length > 1)
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                    company = tagFormat.Split(':')[4].Split('.')[1];
+                    item = tagFormat.Split(':')[4].Split('.')[2];
+                    indicator = item.Substring(0, 1);
+                    if (item.Length > 1)
                     {
-                        g = g.Substring(1, g.Length - 1);
+                        item = item.Substring(1, item.Length - 1);
                     }
                     else
                     {
-                        g = "";
+                        item = "";
                     }
-                    // h is not parsed in this branch. The encoder receives crownTextBox7's
+                    // serNo is not parsed in this branch. The encoder receives crownTextBox7's
                     // previous text, and the same text is written back.
-                    BitArray ressscc96 = rensaRelBinaryEncoding.SSCC96ToBinary(f, g, ib, h, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ressscc96 = rensaRelBinaryEncoding.SSCC96ToBinary(company, item, indicator, serNo, (SSCCFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(ressscc96);
                     RensaRelCommon.BitArray2Bytes(ressscc96);
                     HexStr = RensaRelCommon.BitArray2HexString(ressscc96);
 
-                    crownTextBox4.Text = f;
-                    crownTextBox5.Text = g;
-                    crownTextBox7.Text = h;
-                    crownComboBox6.SelectedIndex = Convert.ToInt32(ib);
+                    crownTextBox4.Text = company;
+                    crownTextBox5.Text = item;
+                    crownTextBox7.Text = serNo;
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
                     crownTextBox9.Text = HexStr;
                     crownTextBox10.Text = ByteString;
                     break;
                 case 0x39:
                     //SSGLN96数字签名渲染标签39领域为SGLN195底层参数字节匹配回显
                     crownComboBox1.SelectedIndex = 15;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
-                    f = b.Split(':')[4].Split('.')[1];
-                    g = b.Split(':')[4].Split('.')[2];
-                    h = b.Split(':')[4].Split('.')[3];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                    company = tagFormat.Split(':')[4].Split('.')[1];
+                    item = tagFormat.Split(':')[4].Split('.')[2];
+                    serNo = tagFormat.Split(':')[4].Split('.')[3];
                     // This branch and the 96-bit SGLN branch read the same three fields in the
                     // same order. They differ only in the encoder used and the scheme index.
-                    BitArray ressgln195 = rensaRelBinaryEncoding.SGLN195ToBinary(f, g, h, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ressgln195 = rensaRelBinaryEncoding.SGLN195ToBinary(company, item, serNo, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(ressgln195);
                     RensaRelCommon.BitArray2Bytes(ressgln195);
                     HexStr = RensaRelCommon.BitArray2HexString(ressgln195);
 
-                    crownTextBox4.Text = f;
-                    crownTextBox5.Text = g;
-                    crownTextBox7.Text = h;
+                    crownTextBox4.Text = company;
+                    crownTextBox5.Text = item;
+                    crownTextBox7.Text = serNo;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexStr;
                     crownTextBox10.Text = ByteString;
@@ -251,20 +251,20 @@ namespace BarCode
                 case 0x32:
                     //SSGLN96数字签名渲染标签32领域为SGLN96底层参数字节匹配回显
                     crownComboBox1.SelectedIndex = 7;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
-                    f = b.Split(':')[4].Split('.')[1];
-                    g = b.Split(':')[4].Split('.')[2];
-                    h = b.Split(':')[4].Split('.')[3];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                    company = tagFormat.Split(':')[4].Split('.')[1];
+                    item = tagFormat.Split(':')[4].Split('.')[2];
+                    serNo = tagFormat.Split(':')[4].Split('.')[3];
 
 
-                    BitArray ressgln96 = rensaRelBinaryEncoding.SGLN96ToBinary(f, g, h, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ressgln96 = rensaRelBinaryEncoding.SGLN96ToBinary(company, item, serNo, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(ressgln96);
                     RensaRelCommon.BitArray2Bytes(ressgln96);
                     HexStr = RensaRelCommon.BitArray2HexString(ressgln96);
 
-                    crownTextBox4.Text = f;
-                    crownTextBox5.Text = g;
-                    crownTextBox7.Text = h;
+                    crownTextBox4.Text = company;
+                    crownTextBox5.Text = item;
+                    crownTextBox7.Text = serNo;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexStr;
                     crownTextBox10.Text = ByteString;
@@ -272,19 +272,19 @@ namespace BarCode
                 case 0x33:
                     //SSGRAI96数字签名渲染标签33领域为GRAI96底层参数字节匹配回显
                     crownComboBox1.SelectedIndex = 9;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
-                    f = b.Split(':')[4].Split('.')[1];
-                    g = b.Split(':')[4].Split('.')[2];
-                    h = b.Split(':')[4].Split('.')[3];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                    company = tagFormat.Split(':')[4].Split('.')[1];
+                    item = tagFormat.Split(':')[4].Split('.')[2];
+                    serNo = tagFormat.Split(':')[4].Split('.')[3];
 
-                    BitArray resgrai96 = rensaRelBinaryEncoding.GRAI96ToBinary(f, g, h, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray resgrai96 = rensaRelBinaryEncoding.GRAI96ToBinary(company, item, serNo, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(resgrai96);
                     RensaRelCommon.BitArray2Bytes(resgrai96);
                     HexStr = RensaRelCommon.BitArray2HexString(resgrai96);
 
-                    crownTextBox4.Text = f;
-                    crownTextBox5.Text = g;
-                    crownTextBox7.Text = h;
+                    crownTextBox4.Text = company;
+                    crownTextBox5.Text = item;
+                    crownTextBox7.Text = serNo;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexStr;
                     crownTextBox10.Text = ByteString;
@@ -292,18 +292,18 @@ namespace BarCode
                 case 0x37:
                     //SSGRAI170数字签名渲染标签37领域为GRAI170底层参数字节匹配回显
                     crownComboBox1.SelectedIndex = 16;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
-                    f = b.Split(':')[4].Split('.')[1];
-                    g = b.Split(':')[4].Split('.')[2];
-                    h = b.Split(':')[4].Split('.')[3];
-                    BitArray resgrai170 = rensaRelBinaryEncoding.GRAI170ToBinary(f, g, h, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                    company = tagFormat.Split(':')[4].Split('.')[1];
+                    item = tagFormat.Split(':')[4].Split('.')[2];
+                    serNo = tagFormat.Split(':')[4].Split('.')[3];
+                    BitArray resgrai170 = rensaRelBinaryEncoding.GRAI170ToBinary(company, item, serNo, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(resgrai170);
                     RensaRelCommon.BitArray2Bytes(resgrai170);
                     HexStr = RensaRelCommon.BitArray2HexString(resgrai170);
 
-                    crownTextBox4.Text = f;
-                    crownTextBox5.Text = g;
-                    crownTextBox7.Text = h;
+                    crownTextBox4.Text = company;
+                    crownTextBox5.Text = item;
+                    crownTextBox7.Text = serNo;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexStr;
                     crownTextBox10.Text = ByteString;
@@ -313,19 +313,19 @@ namespace BarCode
                     //SS202数字签名渲染标签38领域为GIAI202底层参数字节匹配回显
 
                     crownComboBox1.SelectedIndex = 17;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
-                    f = b.Split(':')[4].Split('.')[1];
-                    g = b.Split(':')[4].Split('.')[2];
-                    // Only fields 0 to 2 are parsed. h keeps crownTextBox7's previous text, both
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                    company = tagFormat.Split(':')[4].Split('.')[1];
+                    item = tagFormat.Split(':')[4].Split('.')[2];
+                    // Only fields 0 to 2 are parsed. serNo keeps crownTextBox7's previous text, both
                     // for encoding and for the field written back.
-                    BitArray resgiai202 = rensaRelBinaryEncoding.GIAI202ToBinary(f, g, h, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray resgiai202 = rensaRelBinaryEncoding.GIAI202ToBinary(company, item, serNo, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(resgiai202);
                     RensaRelCommon.BitArray2Bytes(resgiai202);
                     HexStr = RensaRelCommon.BitArray2HexString(resgiai202);
 
-                    crownTextBox4.Text = f;
-                    crownTextBox5.Text = g;
-                    crownTextBox7.Text = h;
+                    crownTextBox4.Text = company;
+                    crownTextBox5.Text = item;
+                    crownTextBox7.Text = serNo;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexStr;
                     crownTextBox10.Text = ByteString;
@@ -333,19 +333,19 @@ namespace BarCode
                 case 0x34:
                     //SSGIAI96数字签名渲染标签34领域为GIAI96底层参数字节匹配回显
                     crownComboBox1.SelectedIndex = 11;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
-                    f = b.Split(':')[4].Split('.')[1];
-                    g = b.Split(':')[4].Split('.')[2];
-                    // h is handled as in the 202-bit branch and stays as crownTextBox7's previous
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                    company = tagFormat.Split(':')[4].Split('.')[1];
+                    item = tagFormat.Split(':')[4].Split('.')[2];
+                    // serNo is handled as in the 202-bit branch and stays as crownTextBox7's previous
                     // text.
-                    BitArray resgiai96 = rensaRelBinaryEncoding.GIAI96ToBinary(f, g, h, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray resgiai96 = rensaRelBinaryEncoding.GIAI96ToBinary(company, item, serNo, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(resgiai96);
                     RensaRelCommon.BitArray2Bytes(resgiai96);
                     HexStr = RensaRelCommon.BitArray2HexString(resgiai96);
 
-                    crownTextBox4.Text = f;
-                    crownTextBox5.Text = g;
-                    crownTextBox7.Text = h;
+                    crownTextBox4.Text = company;
+                    crownTextBox5.Text = item;
+                    crownTextBox7.Text = serNo;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexStr;
                     crownTextBox10.Text = ByteString;
@@ -354,18 +354,18 @@ namespace BarCode
                     //GID96数字签名渲染标签35领域为GID96底层参数字节匹配回显
                     crownComboBox1.SelectedIndex = 1;
                     // GID carries no filter field, so fields 0 and 1 are read directly and the
-                    // encoder takes no filter argument. h is read from field 2.
-                    f = b.Split(':')[4].Split('.')[0];
-                    h = b.Split(':')[4].Split('.')[2];
-                    g = b.Split(':')[4].Split('.')[1];
-                    BitArray resgid96 = rensaRelBinaryEncoding.GID96ToBinary(f, g, h);
+                    // encoder takes no filter argument. serNo is read from field 2.
+                    company = tagFormat.Split(':')[4].Split('.')[0];
+                    serNo = tagFormat.Split(':')[4].Split('.')[2];
+                    item = tagFormat.Split(':')[4].Split('.')[1];
+                    BitArray resgid96 = rensaRelBinaryEncoding.GID96ToBinary(company, item, serNo);
                     ByteString = RensaRelCommon.BitArray2BinaryString(resgid96);
                     RensaRelCommon.BitArray2Bytes(resgid96);
                     HexStr = RensaRelCommon.BitArray2HexString(resgid96);
 
-                    crownTextBox4.Text = f;
-                    crownTextBox5.Text = g;
-                    crownTextBox7.Text = h;
+                    crownTextBox4.Text = company;
+                    crownTextBox5.Text = item;
+                    crownTextBox7.Text = serNo;
                     // The filter combo is reset to 0 because this scheme has none. Otherwise the
                     // value from an earlier decode would remain visible.
                     crownComboBox7.SelectedIndex = 0;
@@ -376,62 +376,62 @@ namespace BarCode
                 case 0x36:
                     //SSGTIN195x数字签名渲染标签36领域为SGTIN195底层参数字节匹配回显
                     crownComboBox1.SelectedIndex = 14;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
-                    f = b.Split(':')[4].Split('.')[1];
-                    g = b.Split(':')[4].Split('.')[2];
-                    ib = g.Substring(0, 1);
-                    if (g.Length > 1)
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                    company = tagFormat.Split(':')[4].Split('.')[1];
+                    item = tagFormat.Split(':')[4].Split('.')[2];
+                    indicator = item.Substring(0, 1);
+                    if (item.Length > 1)
                     {
-                        g = g.Substring(1, g.Length - 1);
+                        item = item.Substring(1, item.Length - 1);
                     }
                     else
                     {
-                        g = "";
+                        item = "";
                     }
 
-                    h = b.Split(':')[4].Split('.')[3];
+                    serNo = tagFormat.Split(':')[4].Split('.')[3];
 
                     // This branch splits off the leading digit the same way as the 96-bit SGTIN
                     // branch and encodes through the same SGTIN96ToBinary call.
-                    BitArray ressgtin198 = rensaRelBinaryEncoding.SGTIN96ToBinary(f, g, ib, h, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ressgtin198 = rensaRelBinaryEncoding.SGTIN96ToBinary(company, item, indicator, serNo, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(ressgtin198);
                     RensaRelCommon.BitArray2Bytes(ressgtin198);
                     HexStr = RensaRelCommon.BitArray2HexString(ressgtin198);
 
-                    crownTextBox4.Text = f;
-                    crownTextBox5.Text = g;
-                    crownTextBox7.Text = h;
-                    crownComboBox6.SelectedIndex = Convert.ToInt32(ib);
+                    crownTextBox4.Text = company;
+                    crownTextBox5.Text = item;
+                    crownTextBox7.Text = serNo;
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
                     crownTextBox9.Text = HexStr;
                     crownTextBox10.Text = ByteString;
                     break;
                 case 0x3d:
                     //SSCPI_Var数字签名渲染标签3D领域为CPI_Var底层参数字节匹配回显
                     crownComboBox1.SelectedIndex = 34;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
-                    f = b.Split(':')[4].Split('.')[1];
-                    g = b.Split(':')[4].Split('.')[2];
-                    // ib is split off here, but the encoder call below receives only f, g and h.
-                    ib = g.Substring(0, 1);
-                    if (g.Length > 1)
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                    company = tagFormat.Split(':')[4].Split('.')[1];
+                    item = tagFormat.Split(':')[4].Split('.')[2];
+                    // indicator is split off here, but the encoder call below receives only company, item and serNo.
+                    indicator = item.Substring(0, 1);
+                    if (item.Length > 1)
                     {
-                        g = g.Substring(1, g.Length - 1);
+                        item = item.Substring(1, item.Length - 1);
                     }
                     else
                     {
-                        g = "";
+                        item = "";
                     }
 
-                    h = b.Split(':')[4].Split('.')[3];
-                    // g is read again so that the encoder receives the whole field.
-                    g = b.Split(':')[4].Split('.')[2];
-                    BitArray rescpi_var = rensaRelBinaryEncoding.CPI_varToBinary(f, g, h, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    serNo = tagFormat.Split(':')[4].Split('.')[3];
+                    // item is read again so that the encoder receives the whole field.
+                    item = tagFormat.Split(':')[4].Split('.')[2];
+                    BitArray rescpi_var = rensaRelBinaryEncoding.CPI_varToBinary(company, item, serNo, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(rescpi_var);
                     RensaRelCommon.BitArray2Bytes(rescpi_var);
                     HexStr = RensaRelCommon.BitArray2HexString(rescpi_var);
-                    crownTextBox4.Text = f;
-                    crownTextBox5.Text = g;
-                    crownTextBox7.Text = h;
+                    crownTextBox4.Text = company;
+                    crownTextBox5.Text = item;
+                    crownTextBox7.Text = serNo;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexStr;
                     crownTextBox10.Text = ByteString;
@@ -439,49 +439,49 @@ namespace BarCode
                 case 0x3c:
                     //SSGIN_96数字签名渲染标签3C领域为SIN96底层参数字节匹配回显
                     crownComboBox1.SelectedIndex = 23;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
-                    f = b.Split(':')[4].Split('.')[1];
-                    g = b.Split(':')[4].Split('.')[2];
-                    ib = g.Substring(0, 1);
-                    if (g.Length > 1)
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                    company = tagFormat.Split(':')[4].Split('.')[1];
+                    item = tagFormat.Split(':')[4].Split('.')[2];
+                    indicator = item.Substring(0, 1);
+                    if (item.Length > 1)
                     {
-                        g = g.Substring(1, g.Length - 1);
+                        item = item.Substring(1, item.Length - 1);
                     }
                     else
                     {
-                        g = "";
+                        item = "";
                     }
 
-                    h = b.Split(':')[4].Split('.')[3];
+                    serNo = tagFormat.Split(':')[4].Split('.')[3];
 
                     // The CPI-96 encoder takes the split-off digit as its own argument, like the
                     // SGTIN and SSCC encoders.
-                    BitArray rescpi96 = rensaRelBinaryEncoding.CPI96ToBinary(f, g, ib, h, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray rescpi96 = rensaRelBinaryEncoding.CPI96ToBinary(company, item, indicator, serNo, (CPIFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(rescpi96);
                     RensaRelCommon.BitArray2Bytes(rescpi96);
                     HexStr = RensaRelCommon.BitArray2HexString(rescpi96);
-                    crownTextBox4.Text = f;
-                    crownTextBox5.Text = g;
-                    crownTextBox7.Text = h;
-                    crownComboBox6.SelectedIndex = Convert.ToInt32(ib);
+                    crownTextBox4.Text = company;
+                    crownTextBox5.Text = item;
+                    crownTextBox7.Text = serNo;
+                    crownComboBox6.SelectedIndex = Convert.ToInt32(indicator);
                     crownTextBox9.Text = HexStr;
                     crownTextBox10.Text = ByteString;
                     break;
                 case 0x3f:
                     //SSGCN96数字签名渲染标签3F领域为SGCN96底层参数字节匹配回显
                     crownComboBox1.SelectedIndex = 24;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
-                    f = b.Split(':')[4].Split('.')[1];
-                    g = b.Split(':')[4].Split('.')[2];
-                    h = b.Split(':')[4].Split('.')[3];
-                    BitArray ressgcn96 = rensaRelBinaryEncoding.SGCN96ToBinary(f, g, h, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                    company = tagFormat.Split(':')[4].Split('.')[1];
+                    item = tagFormat.Split(':')[4].Split('.')[2];
+                    serNo = tagFormat.Split(':')[4].Split('.')[3];
+                    BitArray ressgcn96 = rensaRelBinaryEncoding.SGCN96ToBinary(company, item, serNo, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(ressgcn96);
                     RensaRelCommon.BitArray2Bytes(ressgcn96);
                     HexStr = RensaRelCommon.BitArray2HexString(ressgcn96);
 
-                    crownTextBox4.Text = f;
-                    crownTextBox5.Text = g;
-                    crownTextBox7.Text = h;
+                    crownTextBox4.Text = company;
+                    crownTextBox5.Text = item;
+                    crownTextBox7.Text = serNo;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexStr;
                     crownTextBox10.Text = ByteString;
@@ -489,23 +489,23 @@ namespace BarCode
                 case 0x3b:
                     //SSADI96数字签名渲染标签3B领域为ADI_Var底层参数字节匹配回显
                     crownComboBox1.SelectedIndex = 40;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
                     // The filter index is assigned twice from the same field. The second
                     // assignment determines the value, and both assignments throw if the field is
                     // not numeric.
-                    int ia = System.Convert.ToInt32(b.Split(':')[4].Split('.')[0]);
+                    int ia = System.Convert.ToInt32(tagFormat.Split(':')[4].Split('.')[0]);
                     crownComboBox7.SelectedIndex = ia;
-                    f = b.Split(':')[4].Split('.')[1];
-                    g = b.Split(':')[4].Split('.')[2];
-                    h = b.Split(':')[4].Split('.')[3];
-                    BitArray resadi_var = rensaRelBinaryEncoding.ADI_varToBinary(f, g, h, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                    company = tagFormat.Split(':')[4].Split('.')[1];
+                    item = tagFormat.Split(':')[4].Split('.')[2];
+                    serNo = tagFormat.Split(':')[4].Split('.')[3];
+                    BitArray resadi_var = rensaRelBinaryEncoding.ADI_varToBinary(company, item, serNo, (ADIFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(resadi_var);
                     RensaRelCommon.BitArray2Bytes(resadi_var);
                     HexStr = RensaRelCommon.BitArray2HexString(resadi_var);
 
-                    crownTextBox4.Text = f;
-                    crownTextBox5.Text = g;
-                    crownTextBox7.Text = h;
+                    crownTextBox4.Text = company;
+                    crownTextBox5.Text = item;
+                    crownTextBox7.Text = serNo;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexStr;
                     crownTextBox10.Text = ByteString;
@@ -513,22 +513,22 @@ namespace BarCode
                 case 0x40:
                     //SSITIP110数字签名渲染标签40领域为ITIP-110底层参数字节匹配回显
                     crownComboBox1.SelectedIndex = 37;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
-                    f = b.Split(':')[4].Split('.')[1];
-                    g = b.Split(':')[4].Split('.')[2];
-                    // For this scheme h comes from field 4, and field 3 is skipped.
-                    h = b.Split(':')[4].Split('.')[4];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                    company = tagFormat.Split(':')[4].Split('.')[1];
+                    item = tagFormat.Split(':')[4].Split('.')[2];
+                    // For this scheme serNo comes from field 4, and field 3 is skipped.
+                    serNo = tagFormat.Split(':')[4].Split('.')[4];
                     // The literals "0", "10" and "25" are fixed encoder arguments rather than
                     // values read from the tag. The string builders below likewise insert the
                     // fixed text "1025" between crownTextBox5 and crownTextBox7.
-                    BitArray resitip110 = rensaRelBinaryEncoding.ITIP110ToBinary(f, g, "0", "10", "25", h, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray resitip110 = rensaRelBinaryEncoding.ITIP110ToBinary(company, item, "0", "10", "25", serNo, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(resitip110);
                     RensaRelCommon.BitArray2Bytes(resitip110);
                     HexStr = RensaRelCommon.BitArray2HexString(resitip110);
 
-                    crownTextBox4.Text = f;
-                    crownTextBox5.Text = g;
-                    crownTextBox7.Text = h;
+                    crownTextBox4.Text = company;
+                    crownTextBox5.Text = item;
+                    crownTextBox7.Text = serNo;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexStr;
                     crownTextBox10.Text = ByteString;
@@ -536,19 +536,19 @@ namespace BarCode
                 case 0x41:
                     //SSITIP212数字签名渲染标签41领域为ITIP-212底层参数字节匹配回显
                     crownComboBox1.SelectedIndex = 38;
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(b.Split(':')[4].Split('.')[0]);
-                    f = b.Split(':')[4].Split('.')[1];
-                    g = b.Split(':')[4].Split('.')[2];
-                    // h again comes from field 4, as in the 110-bit branch.
-                    h = b.Split(':')[4].Split('.')[4];
-                    BitArray resitip212 = rensaRelBinaryEncoding.ITIP212ToBinary(f, g, "0", "10", "25", h, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
+                    company = tagFormat.Split(':')[4].Split('.')[1];
+                    item = tagFormat.Split(':')[4].Split('.')[2];
+                    // serNo again comes from field 4, as in the 110-bit branch.
+                    serNo = tagFormat.Split(':')[4].Split('.')[4];
+                    BitArray resitip212 = rensaRelBinaryEncoding.ITIP212ToBinary(company, item, "0", "10", "25", serNo, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     ByteString = RensaRelCommon.BitArray2BinaryString(resitip212);
                     RensaRelCommon.BitArray2Bytes(resitip212);
                     HexStr = RensaRelCommon.BitArray2HexString(resitip212);
 
-                    crownTextBox4.Text = f;
-                    crownTextBox5.Text = g;
-                    crownTextBox7.Text = h;
+                    crownTextBox4.Text = company;
+                    crownTextBox5.Text = item;
+                    crownTextBox7.Text = serNo;
                     crownComboBox6.SelectedIndex = 0;
                     crownTextBox9.Text = HexStr;
                     crownTextBox10.Text = ByteString;
@@ -616,7 +616,7 @@ namespace BarCode
                     break;
                 case 2:
                     // The crownComboBox6 digit is prefixed directly to crownTextBox5, reversing
-                    // the split made during decoding. For example, ib 7 and "123456" give
+                    // the split made during decoding. For example, indicator 7 and "123456" give
                     // "7123456".
                     dgstr1 = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex.ToString() + crownTextBox5.Text + "." + crownTextBox7.Text + "";
                     break;
