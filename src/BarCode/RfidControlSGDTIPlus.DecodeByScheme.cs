@@ -27,22 +27,22 @@ namespace BarCode
         {
 
             RensaRelBinaryDecoding rensaRelBinaryDecoding = new RensaRelBinaryDecoding();
-            byte[] binarytmp = HexString2Bytes(epc);
-            // str is the tag-format URI and drives all field parsing below. Its fifth ':' segment
+            byte[] epcBytes = HexString2Bytes(epc);
+            // tagFormat is the tag-format URI and drives all field parsing below. Its fifth ':' segment
             // (index 4) holds the '.' separated values, so a string with fewer than five ':' parts
             // throws IndexOutOfRangeException.
-            String str = rensaRelBinaryDecoding.DeCoding2TagFormat(binarytmp, ePCT);
+            String tagFormat = rensaRelBinaryDecoding.DeCoding2TagFormat(epcBytes, ePCT);
             string tmp;
             // epcFormatStr is the decoder's second rendering of the same bits. For the Plus
             // schemes it is shown as-is in place of a URI built from the text boxes.
-            String epcFormatStr = rensaRelBinaryDecoding.DeCoding(binarytmp, ePCT);
+            String epcFormatStr = rensaRelBinaryDecoding.DeCoding(epcBytes, ePCT);
             RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
             string bString = "";
             string hex = "";
             string tag = "";
 
             // These start from the current text box values. A case that never reads a field from
-            // str (serial for GSRN, GIAI, SSCC) therefore encodes and shows whatever the user
+            // tagFormat (serial for GSRN, GIAI, SSCC) therefore encodes and shows whatever the user
             // last typed.
             string companyPrefix = crownTextBox4.Text;
             string itemRef = crownTextBox5.Text;
@@ -61,10 +61,10 @@ namespace BarCode
                     // Field 0 of the tag body is the filter value. It becomes the filter combo's
                     // index, so a filter outside the combo's item range makes the setter throw
                     // ArgumentOutOfRangeException.
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
-                    companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
-                    itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
-                    serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
+                    companyPrefix = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
+                    itemRef = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
+                    serial = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     // The fields are re-encoded from the parsed text rather than reused from the
                     // input bytes. The hex and binary shown are what the encoder produces for
                     // those fields and filter.
@@ -84,11 +84,11 @@ namespace BarCode
                 case BarCodePrint.EPCT.GDTI113://GDTI
                     crownComboBox1.SelectedIndex = 19;
 
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
-                    companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
+                    companyPrefix = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
 
-                    itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
-                    serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
+                    itemRef = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
+                    serial = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     BitArray gDTI113 = rensaRelBinaryEncoding.GDTI113ToBinary(companyPrefix, itemRef, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(gDTI113);
                     RensaRelCommon.BitArray2Bytes(gDTI113);
@@ -104,11 +104,11 @@ namespace BarCode
                 case BarCodePrint.EPCT.GDTI96://GDTI
                     crownComboBox1.SelectedIndex = 18;
 
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
-                    companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
+                    companyPrefix = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
 
-                    itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
-                    serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
+                    itemRef = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
+                    serial = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     BitArray gDTI96 = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemRef, serial, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(gDTI96);
                     RensaRelCommon.BitArray2Bytes(gDTI96);
@@ -123,9 +123,9 @@ namespace BarCode
                 case BarCodePrint.EPCT.GSRN96://GSRN
                     crownComboBox1.SelectedIndex = 21;
 
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
-                    companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
-                    itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
+                    companyPrefix = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
+                    itemRef = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     BitArray gSRN = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, itemRef, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(gSRN);
                     RensaRelCommon.BitArray2Bytes(gSRN);
@@ -141,9 +141,9 @@ namespace BarCode
                 case BarCodePrint.EPCT.GSRNP96://GSRNP
                     crownComboBox1.SelectedIndex = 22;
 
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
-                    companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
-                    itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
+                    companyPrefix = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
+                    itemRef = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     BitArray gSRNP = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemRef, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(gSRNP);
                     RensaRelCommon.BitArray2Bytes(gSRNP);
@@ -159,10 +159,10 @@ namespace BarCode
                 case BarCodePrint.EPCT.SGTIN96://SGTIN
                     crownComboBox1.SelectedIndex = 3;
 
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
 
-                    companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
-                    tmp = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
+                    companyPrefix = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
+                    tmp = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     // The SGTIN tag URI stores the indicator digit in front of the item reference.
                     // For example, field "812345" gives indicator "8" and item reference "12345".
                     // An empty field throws on Substring(0, 1).
@@ -173,7 +173,7 @@ namespace BarCode
                         itemRef = tmp.Substring(1, tmp.Length - 1);
                     else
                         itemRef = "";
-                    serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
+                    serial = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     // The indicator goes to the encoder separately, so the item reference passed
                     // here must not still carry it.
                     BitArray tmpB = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemRef, indicatorDigit, serial,
@@ -195,10 +195,10 @@ namespace BarCode
                 case BarCodePrint.EPCT.SSCC96://SSCC
                     crownComboBox1.SelectedIndex = 5;
 
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
 
-                    companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
-                    tmp = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
+                    companyPrefix = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
+                    tmp = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     // SSCC uses the same indicator-prefix layout. For example, field "3123456"
                     // gives indicator "3" and reference "123456". No serial field is read; SSCC
                     // has none beyond this one.
@@ -222,10 +222,10 @@ namespace BarCode
                 case BarCodePrint.EPCT.SGLN195://SGLN
                     crownComboBox1.SelectedIndex = 15;
 
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
-                    companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
-                    itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
-                    serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
+                    companyPrefix = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
+                    itemRef = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
+                    serial = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     BitArray SGLN195 = rensaRelBinaryEncoding.SGLN195ToBinary(companyPrefix, itemRef, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(SGLN195);
                     RensaRelCommon.BitArray2Bytes(SGLN195);
@@ -241,10 +241,10 @@ namespace BarCode
                 case BarCodePrint.EPCT.SGLN96://SGLN
                     crownComboBox1.SelectedIndex = 7;
 
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
-                    companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
-                    itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
-                    serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
+                    companyPrefix = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
+                    itemRef = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
+                    serial = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     BitArray SGLN96 = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemRef, serial, (SGLNFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(SGLN96);
                     RensaRelCommon.BitArray2Bytes(SGLN96);
@@ -259,10 +259,10 @@ namespace BarCode
                 case BarCodePrint.EPCT.GRAI96://GRAI
                     crownComboBox1.SelectedIndex = 9;
 
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
-                    companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
-                    itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
-                    serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
+                    companyPrefix = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
+                    itemRef = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
+                    serial = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
 
                     BitArray GRAI96 = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemRef, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(GRAI96);
@@ -278,10 +278,10 @@ namespace BarCode
                 case BarCodePrint.EPCT.GRAI170://GRAI
                     crownComboBox1.SelectedIndex = 16;
 
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
-                    companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
-                    itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
-                    serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
+                    companyPrefix = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
+                    itemRef = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
+                    serial = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
 
                     BitArray GRAI170 = rensaRelBinaryEncoding.GRAI170ToBinary(companyPrefix, itemRef, serial, (GRAIFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(GRAI170);
@@ -297,9 +297,9 @@ namespace BarCode
                 case BarCodePrint.EPCT.GIAI202://GIAI
                     crownComboBox1.SelectedIndex = 17;
 
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
-                    companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
-                    itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
+                    companyPrefix = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
+                    itemRef = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
 
                     BitArray tmpC = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemRef, serial,
                             (GIAIFilterValue)crownComboBox7.SelectedIndex);
@@ -316,9 +316,9 @@ namespace BarCode
                 case BarCodePrint.EPCT.GIAI96://GIAI
                     crownComboBox1.SelectedIndex = 11;
 
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
-                    companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
-                    itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
+                    companyPrefix = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
+                    itemRef = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
 
                     BitArray GIAI96 = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemRef, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(GIAI96);
@@ -338,9 +338,9 @@ namespace BarCode
 
                     // GID has no filter, so the body starts with the company prefix at field 0,
                     // one position earlier than the other schemes.
-                    companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0];
-                    itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
-                    serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
+                    companyPrefix = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0];
+                    itemRef = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
+                    serial = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
 
                     BitArray tmpC1 = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemRef, serial);
                     bString = RensaRelCommon.BitArray2BinaryString(tmpC1);
@@ -359,16 +359,16 @@ namespace BarCode
                 case BarCodePrint.EPCT.SGTIN198://SGTIN198
                     crownComboBox1.SelectedIndex = 14;
 
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
 
-                    companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
-                    tmp = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
+                    companyPrefix = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
+                    tmp = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     indicatorDigit = tmp.Substring(0, 1);
                     if (tmp.Length > 1)
                         itemRef = tmp.Substring(1, tmp.Length - 1);
                     else
                         itemRef = "";
-                    serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
+                    serial = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     BitArray tmpC2 = rensaRelBinaryEncoding.SGTIN198ToBinary(companyPrefix, itemRef, indicatorDigit, serial,
                             (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(tmpC2);
@@ -385,13 +385,13 @@ namespace BarCode
                 case BarCodePrint.EPCT.CPIVar://CPI-Var
                     crownComboBox1.SelectedIndex = 34;
 
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
 
-                    companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
-                    tmp = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
+                    companyPrefix = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
+                    tmp = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     indicatorDigit = "0";
                     itemRef = tmp;
-                    serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
+                    serial = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     BitArray tmpC3 = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, itemRef, serial,
                             (CPIFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(tmpC3);
@@ -407,13 +407,13 @@ namespace BarCode
                 case BarCodePrint.EPCT.CPI96://CPI
                     crownComboBox1.SelectedIndex = 23;
 
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
 
-                    companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
-                    tmp = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
+                    companyPrefix = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
+                    tmp = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     indicatorDigit = "0";
                     itemRef = tmp;
-                    serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
+                    serial = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     BitArray tmpC4 = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemRef, indicatorDigit, serial,
                             (CPIFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(tmpC4);
@@ -429,10 +429,10 @@ namespace BarCode
                 case BarCodePrint.EPCT.SGCN96://SGCN
                     crownComboBox1.SelectedIndex = 24;
 
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
-                    companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
-                    itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
-                    serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
+                    companyPrefix = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
+                    itemRef = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
+                    serial = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     BitArray SGCN96 = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemRef, serial, (SGCNFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(SGCN96);
                     RensaRelCommon.BitArray2Bytes(SGCN96);
@@ -447,15 +447,15 @@ namespace BarCode
                 case BarCodePrint.EPCT.SylaVan://ADI_VAR
                     crownComboBox1.SelectedIndex = 40;
 
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
                     // Parses the same filter field again as Int32 and assigns it once more, so the
                     // combo ends at this value either way.
-                    int result = Convert.ToInt32(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
+                    int result = Convert.ToInt32(tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
                     crownComboBox7.SelectedIndex = result;
-                    companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
+                    companyPrefix = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
 
-                    itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
-                    serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
+                    itemRef = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
+                    serial = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[3];
                     BitArray aDI_Var = rensaRelBinaryEncoding.ADI_varToBinary(companyPrefix, itemRef, serial, (ADIFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(aDI_Var);
                     RensaRelCommon.BitArray2Bytes(aDI_Var);
@@ -472,12 +472,12 @@ namespace BarCode
                     crownComboBox1.SelectedIndex = 37;
 
 
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
-                    companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
-                    itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
+                    companyPrefix = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
+                    itemRef = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
                     // ITIP's body has an extra field before the serial, so the serial is taken
                     // from field 4, not 3.
-                    serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[4];
+                    serial = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[4];
                     // The encoder is passed fixed strings "0", "10" and "25" rather than values
                     // from the tag. The URIs below likewise append the constant "1025" after the
                     // item reference.
@@ -495,10 +495,10 @@ namespace BarCode
                 case BarCodePrint.EPCT.ITIP212://ITIP212
                     crownComboBox1.SelectedIndex = 38;
 
-                    crownComboBox7.SelectedIndex = Convert.ToInt16(str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
-                    companyPrefix = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
-                    itemRef = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
-                    serial = str.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[4];
+                    crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[0]);
+                    companyPrefix = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[1];
+                    itemRef = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[2];
+                    serial = tagFormat.Split(new Char[] { ':' })[4].Split(new Char[] { '.' })[4];
                     BitArray ITIP212 = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, itemRef, "0", "10", "25", serial, (ITIPFilterValue)crownComboBox7.SelectedIndex);
                     bString = RensaRelCommon.BitArray2BinaryString(ITIP212);
                     RensaRelCommon.BitArray2Bytes(ITIP212);
@@ -716,48 +716,48 @@ namespace BarCode
                 case 25:
                     //SGTINPlus
                     epc = epcFormatStr;
-                    tag = str;
+                    tag = tagFormat;
 
                     break;
                 case 26:
                     //DSGTINPlus
                     epc = epcFormatStr;
-                    tag = str;
+                    tag = tagFormat;
                     break;
                 case 27:
                     //SSCCPlus
                     epc = epcFormatStr;
-                    tag = str;
+                    tag = tagFormat;
                     break;
                 case 28:
                     //SGLNPlus
                     epc = epcFormatStr;
-                    tag = str;
+                    tag = tagFormat;
                     break;
                 case 29:
                     //GRAIPlus
                     epc = epcFormatStr;
-                    tag = str;
+                    tag = tagFormat;
                     break;
                 case 30:
                     //GIAIPlus
                     epc = epcFormatStr;
-                    tag = str;
+                    tag = tagFormat;
                     break;
                 case 31:
                     //GSRNPlus
                     epc = epcFormatStr;
-                    tag = str;
+                    tag = tagFormat;
                     break;
                 case 32:
                     //GSRNPPlus
                     epc = epcFormatStr;
-                    tag = str;
+                    tag = tagFormat;
                     break;
                 case 33:
                     //GDTIPlus
                     epc = epcFormatStr;
-                    tag = str;
+                    tag = tagFormat;
                     break;
                 case 34:
                     //CPIVar
@@ -767,12 +767,12 @@ namespace BarCode
                 case 35:
                     //CPIPlus
                     epc = epcFormatStr;
-                    tag = str;
+                    tag = tagFormat;
                     break;
                 case 36:
                     //SGCNPlus
                     epc = epcFormatStr;
-                    tag = str;
+                    tag = tagFormat;
                     break;
                 case 38:
                     //ITIP212
@@ -789,7 +789,7 @@ namespace BarCode
                 case 39:
                     //ITIPPlus
                     epc = epcFormatStr;
-                    tag = str;
+                    tag = tagFormat;
                     break;
                 case 40:
                     //SylaVan
@@ -971,44 +971,44 @@ namespace BarCode
                     break;
                 case 25:
                     //SGTINPlus
-                    epc = str;
+                    epc = tagFormat;
                     tag = epcFormatStr;
 
                     break;
                 case 26:
                     //DSGTINPlus
                     epc = epcFormatStr;
-                    tag = str;
+                    tag = tagFormat;
                     break;
                 case 27:
                     //SSCCPlus
                     epc = epcFormatStr;
-                    tag = str;
+                    tag = tagFormat;
                     break;
                 case 28:
                     //SGLNPlus
                     epc = epcFormatStr;
-                    tag = str;
+                    tag = tagFormat;
                     break;
                 case 29:
                     //GRAIPlus
                     epc = epcFormatStr;
-                    tag = str;
+                    tag = tagFormat;
                     break;
                 case 30:
                     //GIAIPlus
                     epc = epcFormatStr;
-                    tag = str;
+                    tag = tagFormat;
                     break;
                 case 31:
                     //GSRNPlus
                     epc = epcFormatStr;
-                    tag = str;
+                    tag = tagFormat;
                     break;
                 case 32:
                     //GSRNPPlus
                     epc = epcFormatStr;
-                    tag = str;
+                    tag = tagFormat;
                     break;
                 case 34:
                     //CPIVar
@@ -1020,12 +1020,12 @@ namespace BarCode
                 case 35:
                     //CPIPlus
                     epc = epcFormatStr;
-                    tag = str;
+                    tag = tagFormat;
                     break;
                 case 36:
                     //SGCNPlus
                     epc = epcFormatStr;
-                    tag = str;
+                    tag = tagFormat;
                     break;
                 case 37:
                     //ITIP110
@@ -1044,7 +1044,7 @@ namespace BarCode
                 case 39:
                     //ITIPPlus
                     epc = epcFormatStr;
-                    tag = str;
+                    tag = tagFormat;
                     break;
                 case 40:
                     //SylaVan
