@@ -31,25 +31,25 @@ namespace BarCode
         private void crownButton4_Click(object sender, EventArgs e)
         {
             RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
-            string str = "";
-            string str2 = "";
-            string text = crownTextBox4.Text;
-            string text2 = crownTextBox5.Text;
-            string text3 = crownTextBox7.Text;
+            string binaryStr = "";
+            string hexStr = "";
+            string company = crownTextBox4.Text;
+            string item = crownTextBox5.Text;
+            string serNo = crownTextBox7.Text;
             // Empty inputs fall back to fixed defaults, so an encode always runs even with blank
             // fields. The defaults are "999999999999" for box 4, "0" for box 5 and "12345" for box
             // 7.
             if (crownTextBox4.Text == "")
             {
-                text = "999999999999";
+                company = "999999999999";
             }
             if (crownTextBox5.Text == "")
             {
-                text2 = "0";
+                item = "0";
             }
             if (crownTextBox7.Text == "")
             {
-                text3 = "12345";
+                serNo = "12345";
             }
             // The case labels are crownComboBox1 indices, and several indices share one encoder.
             // Index 0 and any unlisted index leave crownTextBox3 unchanged.
@@ -58,15 +58,15 @@ namespace BarCode
                 case 1:
                     {
                         // 将GID96二进制数组转成字符串
-                        BitArray ds = rensaRelBinaryEncoding.GID96ToBinary(text, text2, text3);
-                        str = RensaRelCommon.BitArray2BinaryString(ds);
+                        BitArray ds = rensaRelBinaryEncoding.GID96ToBinary(company, item, serNo);
+                        binaryStr = RensaRelCommon.BitArray2BinaryString(ds);
 
                         // 将GID96二进制数组转换成16进制数组
                         byte[]   bytes = RensaRelCommon.BitArray2Bytes(ds);
-                        str2 = RensaRelCommon.BitArray2HexString(ds);
+                        hexStr = RensaRelCommon.BitArray2HexString(ds);
 
                         // 显示EPC
-                        crownTextBox3.Text = "二进制：" + str + Environment.NewLine + "十六进制：" + str2;
+                        crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
 
                         break;
                     }
@@ -78,15 +78,15 @@ namespace BarCode
                         // first item gives "0", and no selection gives "-1".
                         int xx = crownComboBox6.SelectedIndex;
                         string serial = xx.ToString();
-                        BitArray ds = rensaRelBinaryEncoding.SGTIN96ToBinary(text, text2, serial, text3, SGTINFilterValue.AllOthers);
-                        str = RensaRelCommon.BitArray2BinaryString(ds);
+                        BitArray ds = rensaRelBinaryEncoding.SGTIN96ToBinary(company, item, serial, serNo, SGTINFilterValue.AllOthers);
+                        binaryStr = RensaRelCommon.BitArray2BinaryString(ds);
 
 
                         // 将二进制数组转换成16进制数组
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(ds);
-                        str2 = RensaRelCommon.BitArray2HexString(ds);
+                        hexStr = RensaRelCommon.BitArray2HexString(ds);
                         // 显示EPC
-                        crownTextBox3.Text = "二进制：" + str + Environment.NewLine + "十六进制：" + str2;
+                        crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
                         break;
                     }
                 case 4:
@@ -95,131 +95,131 @@ namespace BarCode
                       
                         int xx = crownComboBox6.SelectedIndex;
                         string serial = xx.ToString();
-                        BitArray ds = rensaRelBinaryEncoding.SSCC96ToBinary(text, text2, serial, text3, SSCCFilterValue.AllOthers);
-                        str = RensaRelCommon.BitArray2BinaryString(ds);
+                        BitArray ds = rensaRelBinaryEncoding.SSCC96ToBinary(company, item, serial, serNo, SSCCFilterValue.AllOthers);
+                        binaryStr = RensaRelCommon.BitArray2BinaryString(ds);
 
 
                         // 将二进制数组转换成16进制数组
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(ds);
-                        str2 = RensaRelCommon.BitArray2HexString(ds);
+                        hexStr = RensaRelCommon.BitArray2HexString(ds);
                         // 显示EPC
-                        crownTextBox3.Text = "二进制：" + str + Environment.NewLine + "十六进制：" + str2;
+                        crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
                         break;
                     }
                 case 6:
                 case 7:
                 case 15:
                     {
-                        BitArray ds = rensaRelBinaryEncoding.SGLN96ToBinary(text, text2, text3, SGLNFilterValue.AllOthers);
-                        str = RensaRelCommon.BitArray2BinaryString(ds);
+                        BitArray ds = rensaRelBinaryEncoding.SGLN96ToBinary(company, item, serNo, SGLNFilterValue.AllOthers);
+                        binaryStr = RensaRelCommon.BitArray2BinaryString(ds);
 
 
                         // 将二进制数组转换成16进制数组
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(ds);
-                        str2 = RensaRelCommon.BitArray2HexString(ds);
+                        hexStr = RensaRelCommon.BitArray2HexString(ds);
                         // 显示EPC
-                        crownTextBox3.Text = "二进制：" + str + Environment.NewLine + "十六进制：" + str2;
+                        crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
                         break;
                     }
                 case 8:
                 case 9:
                 case 16:
                     {
-                        BitArray ds = rensaRelBinaryEncoding.GRAI96ToBinary(text, text2, text3, GRAIFilterValue.AllOthers);
-                        str = RensaRelCommon.BitArray2BinaryString(ds);
+                        BitArray ds = rensaRelBinaryEncoding.GRAI96ToBinary(company, item, serNo, GRAIFilterValue.AllOthers);
+                        binaryStr = RensaRelCommon.BitArray2BinaryString(ds);
 
 
                         // 将二进制数组转换成16进制数组
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(ds);
-                        str2 = RensaRelCommon.BitArray2HexString(ds);
+                        hexStr = RensaRelCommon.BitArray2HexString(ds);
                         // 显示EPC
-                        crownTextBox3.Text = "二进制：" + str + Environment.NewLine + "十六进制：" + str2;
+                        crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
                         break;
                     }
                 case 10:
                 case 11:
                 case 17:
                     {
-                        BitArray ds = rensaRelBinaryEncoding.GIAI96ToBinary(text, text2, text3, GIAIFilterValue.AllOthers);
-                        str = RensaRelCommon.BitArray2BinaryString(ds);
+                        BitArray ds = rensaRelBinaryEncoding.GIAI96ToBinary(company, item, serNo, GIAIFilterValue.AllOthers);
+                        binaryStr = RensaRelCommon.BitArray2BinaryString(ds);
 
 
                         // 将二进制数组转换成16进制数组
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(ds);
-                        str2 = RensaRelCommon.BitArray2HexString(ds);
+                        hexStr = RensaRelCommon.BitArray2HexString(ds);
                         // 显示EPC
-                        crownTextBox3.Text = "二进制：" + str + Environment.NewLine + "十六进制：" + str2;
+                        crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
                         break;
                     }
                 case 18:
                 case 19:
                 case 20:
                         {
-                            BitArray ds = rensaRelBinaryEncoding.GDTI96ToBinary(text, text2, text3, GDTIFilterValue.AllOthers);
-                            str = RensaRelCommon.BitArray2BinaryString(ds);
+                            BitArray ds = rensaRelBinaryEncoding.GDTI96ToBinary(company, item, serNo, GDTIFilterValue.AllOthers);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(ds);
 
 
                         // 将二进制数组转换成16进制数组
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(ds);
-                        str2 = RensaRelCommon.BitArray2HexString(ds);
+                        hexStr = RensaRelCommon.BitArray2HexString(ds);
                         // 显示EPC
-                        crownTextBox3.Text = "二进制：" + str + Environment.NewLine + "十六进制：" + str2;
+                        crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
                             break;
                         }
                 
                 case 21:
                     {
-                        BitArray ds = rensaRelBinaryEncoding.GSRN96ToBinary(text, text2, text3, GSRNFilterValue.AllOthers);
-                        str = RensaRelCommon.BitArray2BinaryString(ds);
+                        BitArray ds = rensaRelBinaryEncoding.GSRN96ToBinary(company, item, serNo, GSRNFilterValue.AllOthers);
+                        binaryStr = RensaRelCommon.BitArray2BinaryString(ds);
 
                         // 将二进制数组转换成16进制数组
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(ds);
-                        str2 = RensaRelCommon.BitArray2HexString(ds);
+                        hexStr = RensaRelCommon.BitArray2HexString(ds);
                         // 显示EPC
-                        crownTextBox3.Text = "二进制：" + str + Environment.NewLine + "十六进制：" + str2;
+                        crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
                         break;
                     }
                 case 22:
                     {
                         // Index 22 runs the same GSRNP encoding as index 21.
-                        BitArray ds = rensaRelBinaryEncoding.GSRNPToBinary(text, text2, text3, GSRNFilterValue.AllOthers);
-                        str = RensaRelCommon.BitArray2BinaryString(ds);
+                        BitArray ds = rensaRelBinaryEncoding.GSRNPToBinary(company, item, serNo, GSRNFilterValue.AllOthers);
+                        binaryStr = RensaRelCommon.BitArray2BinaryString(ds);
 
 
                         // 将二进制数组转换成16进制数组
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(ds);
-                        str2 = RensaRelCommon.BitArray2HexString(ds);
+                        hexStr = RensaRelCommon.BitArray2HexString(ds);
                         // 显示EPC
-                        crownTextBox3.Text = "二进制：" + str + Environment.NewLine + "十六进制：" + str2;
+                        crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
                         break;
                     }
                 case 23:
                     {
                         int xx = crownComboBox6.SelectedIndex;
                         string serial = xx.ToString();
-                        BitArray ds = rensaRelBinaryEncoding.CPI96ToBinary(text, text2, serial, text3, CPIFilterValue.AllOthers);
-                        str = RensaRelCommon.BitArray2BinaryString(ds);
+                        BitArray ds = rensaRelBinaryEncoding.CPI96ToBinary(company, item, serial, serNo, CPIFilterValue.AllOthers);
+                        binaryStr = RensaRelCommon.BitArray2BinaryString(ds);
 
 
                         // 将二进制数组转换成16进制数组
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(ds);
-                        str2 = RensaRelCommon.BitArray2HexString(ds);
+                        hexStr = RensaRelCommon.BitArray2HexString(ds);
                         // 显示EPC
-                        crownTextBox3.Text = "二进制：" + str + Environment.NewLine + "十六进制：" + str2;
+                        crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
                         break;
                     }
                    
                 case 24:
                     {
-                        BitArray ds = rensaRelBinaryEncoding.SGCN96ToBinary(text, text2, text3, SGCNFilterValue.AllOthers);
-                        str = RensaRelCommon.BitArray2BinaryString(ds);
+                        BitArray ds = rensaRelBinaryEncoding.SGCN96ToBinary(company, item, serNo, SGCNFilterValue.AllOthers);
+                        binaryStr = RensaRelCommon.BitArray2BinaryString(ds);
 
 
                         // 将二进制数组转换成16进制数组
                         byte[] bytes = RensaRelCommon.BitArray2Bytes(ds);
-                        str2 = RensaRelCommon.BitArray2HexString(ds);
+                        hexStr = RensaRelCommon.BitArray2HexString(ds);
                         // 显示EPC
-                        crownTextBox3.Text = "二进制：" + str + Environment.NewLine + "十六进制：" + str2;
+                        crownTextBox3.Text = "二进制：" + binaryStr + Environment.NewLine + "十六进制：" + hexStr;
                         break;
                     }
             }
@@ -234,8 +234,8 @@ namespace BarCode
             byte[] buffer = new byte[HexString.Length / 2];
             for (int i = 0; i < buffer.Length; i++)
             {
-                int num2 = Convert.ToInt32(HexString.Substring(i * 2, 2), 0x10);
-                buffer[i] = (byte)num2;
+                int byteValue = Convert.ToInt32(HexString.Substring(i * 2, 2), 0x10);
+                buffer[i] = (byte)byteValue;
             }
             return buffer;
         }
