@@ -54,8 +54,8 @@ namespace BarCode
 			}
 			try
 			{
-				string text = "";
-				string text2 = "";
+				string pureUri = "";
+				string tagUri = "";
 				// Only index 31 pads the reference with leading zeros to reach 17 digits and
 				// recomputes the check digit into crownTextBox11. This must run before the URI
 				// switch, because index 31 appends crownTextBox11 to its Digital Link. Example:
@@ -74,7 +74,7 @@ namespace BarCode
 				// Where crownComboBox6.SelectedIndex is placed in front of the reference, that
 				// index becomes the leading digit. Example: index 0 with reference "1234" gives
 				// "01234".
-				text = crownComboBox1.SelectedIndex switch
+				pureUri = crownComboBox1.SelectedIndex switch
 				{
 					1 => "urn:epc:id:gid:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text,
 					2 => "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text,
@@ -122,7 +122,7 @@ namespace BarCode
 				// index, the same value later cast to the filter enums, first. Digital Link
 				// indices repeat the identity text unchanged. Index 31 does not append the check
 				// digit here, although the identity form does.
-				text2 = crownComboBox1.SelectedIndex switch
+				tagUri = crownComboBox1.SelectedIndex switch
 				{
 					1 => "urn:epc:tag:gid-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text,
 					2 => "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text,
@@ -167,31 +167,31 @@ namespace BarCode
 					_ => "",
 				};
 				// Shows both URIs in one box, separated by a newline.
-				crownTextBox3.Text = text + Environment.NewLine + text2;
+				crownTextBox3.Text = pureUri + Environment.NewLine + tagUri;
 				RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
 				string sourceString = "";
 				string sourceString2 = "";
 				// Working copies, so the defaults below feed the encoders without being written
 				// back to the text boxes.
-				string text3 = crownTextBox4.Text;
-				string text4 = crownTextBox5.Text;
-				string text5 = crownTextBox7.Text;
-				string text6 = crownComboBox6.SelectedIndex.ToString();
-				string text7 = crownTextBox11.Text;
+				string companyPrefix = crownTextBox4.Text;
+				string itemReference = crownTextBox5.Text;
+				string serialNumber = crownTextBox7.Text;
+				string indicator = crownComboBox6.SelectedIndex.ToString();
+				string checkNum = crownTextBox11.Text;
 				// An empty field gets a placeholder value so the encoders receive a value of the
 				// expected shape. The URIs above are already built from the raw, possibly empty,
 				// text.
 				if (crownTextBox4.Text == "")
 				{
-					text3 = "999999999999";
+					companyPrefix = "999999999999";
 				}
 				if (crownTextBox5.Text == "")
 				{
-					text4 = "0";
+					itemReference = "0";
 				}
 				if (crownTextBox7.Text == "")
 				{
-					text5 = "12345";
+					serialNumber = "12345";
 				}
 				// Binary encoding. It is keyed by the same combo index as the URIs, but not every
 				// index has a case. Indices with no case leave the previous hex and binary text in
@@ -200,7 +200,7 @@ namespace BarCode
 				{
 					case 1:
 						{
-							BitArray bits3 = rensaRelBinaryEncoding.GID96ToBinary(text3, text4, text5);
+							BitArray bits3 = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits3);
 							// The byte array is computed and dropped; only the binary string and
 							// hex string are shown.
@@ -213,10 +213,10 @@ namespace BarCode
 					case 2:
 					case 3:
 						{
-							// For SGTIN the crownComboBox6 index is passed as a string in text6.
+							// For SGTIN the crownComboBox6 index is passed as a string in indicator.
 							// It acts as the indicator/extension digit that the URIs prefix to the
 							// reference.
-							BitArray bits14 = rensaRelBinaryEncoding.SGTIN96ToBinary(text3, text4, text6, text5, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits14 = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits14);
 							RensaRelCommon.BitArray2Bytes(bits14);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits14);
@@ -226,7 +226,7 @@ namespace BarCode
 						}
 					case 14:
 						{
-							BitArray bits11 = rensaRelBinaryEncoding.SGTIN198ToBinary(text3, text4, text6, text5, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits11 = rensaRelBinaryEncoding.SGTIN198ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits11);
 							RensaRelCommon.BitArray2Bytes(bits11);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits11);
@@ -237,7 +237,7 @@ namespace BarCode
 					// Cases 4 and 5 make the same call; they are kept as separate blocks.
 					case 4:
 						{
-							BitArray bits7 = rensaRelBinaryEncoding.SSCC96ToBinary(text3, text4, text6, text5, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits7 = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits7);
 							RensaRelCommon.BitArray2Bytes(bits7);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits7);
@@ -247,7 +247,7 @@ namespace BarCode
 						}
 					case 5:
 						{
-							BitArray bits6 = rensaRelBinaryEncoding.SSCC96ToBinary(text3, text4, text6, text5, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits6 = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits6);
 							RensaRelCommon.BitArray2Bytes(bits6);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits6);
@@ -258,7 +258,7 @@ namespace BarCode
 					case 6:
 					case 7:
 						{
-							BitArray bits5 = rensaRelBinaryEncoding.SGLN96ToBinary(text3, text4, text5, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits5 = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits5);
 							RensaRelCommon.BitArray2Bytes(bits5);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits5);
@@ -268,7 +268,7 @@ namespace BarCode
 						}
 					case 15:
 						{
-							BitArray bits4 = rensaRelBinaryEncoding.SGLN195ToBinary(text3, text4, text5, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits4 = rensaRelBinaryEncoding.SGLN195ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits4);
 							RensaRelCommon.BitArray2Bytes(bits4);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits4);
@@ -279,7 +279,7 @@ namespace BarCode
 					case 8:
 					case 9:
 						{
-							BitArray bits12 = rensaRelBinaryEncoding.GRAI96ToBinary(text3, text4, text5, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits12 = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits12);
 							RensaRelCommon.BitArray2Bytes(bits12);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits12);
@@ -289,7 +289,7 @@ namespace BarCode
 						}
 					case 16:
 						{
-							BitArray bits10 = rensaRelBinaryEncoding.GRAI170ToBinary(text3, text4, text5, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits10 = rensaRelBinaryEncoding.GRAI170ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits10);
 							RensaRelCommon.BitArray2Bytes(bits10);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits10);
@@ -300,7 +300,7 @@ namespace BarCode
 					case 10:
 					case 11:
 						{
-							BitArray bits9 = rensaRelBinaryEncoding.GIAI96ToBinary(text3, text4, text5, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits9 = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits9);
 							RensaRelCommon.BitArray2Bytes(bits9);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits9);
@@ -310,7 +310,7 @@ namespace BarCode
 						}
 					case 17:
 						{
-							BitArray bits8 = rensaRelBinaryEncoding.GIAI202ToBinary(text3, text4, text5, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits8 = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits8);
 							RensaRelCommon.BitArray2Bytes(bits8);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits8);
@@ -320,7 +320,7 @@ namespace BarCode
 						}
 					case 18:
 						{
-							BitArray bits13 = rensaRelBinaryEncoding.GDTI96ToBinary(text3, text4, text5, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits13 = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits13);
 							RensaRelCommon.BitArray2Bytes(bits13);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits13);
@@ -330,7 +330,7 @@ namespace BarCode
 						}
 					case 19:
 						{
-							BitArray bits17 = rensaRelBinaryEncoding.GDTI113ToBinary(text3, text4, text5, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits17 = rensaRelBinaryEncoding.GDTI113ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits17);
 							RensaRelCommon.BitArray2Bytes(bits17);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits17);
@@ -340,7 +340,7 @@ namespace BarCode
 						}
 					case 20:
 						{
-							BitArray bits15 = rensaRelBinaryEncoding.GDTI174ToBinary(text3, text4, text5, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits15 = rensaRelBinaryEncoding.GDTI174ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits15);
 							RensaRelCommon.BitArray2Bytes(bits15);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits15);
@@ -351,7 +351,7 @@ namespace BarCode
 					// Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
 					case 21:
 						{
-							BitArray bits16 = rensaRelBinaryEncoding.GSRN96ToBinary(text3, text4, text5, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits16 = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits16);
 							RensaRelCommon.BitArray2Bytes(bits16);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits16);
@@ -361,7 +361,7 @@ namespace BarCode
 						}
 					case 22:
 						{
-							BitArray bits23 = rensaRelBinaryEncoding.GSRNPToBinary(text3, text4, text5, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits23 = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits23);
 							RensaRelCommon.BitArray2Bytes(bits23);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits23);
@@ -371,7 +371,7 @@ namespace BarCode
 						}
 					case 23:
 						{
-							BitArray bits24 = rensaRelBinaryEncoding.CPI96ToBinary(text3, text4, text6, text5, (CPIFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits24 = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits24);
 							RensaRelCommon.BitArray2Bytes(bits24);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits24);
@@ -381,7 +381,7 @@ namespace BarCode
 						}
 					case 24:
 						{
-							BitArray bits25 = rensaRelBinaryEncoding.SGCN96ToBinary(text3, text4, text5, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits25 = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits25);
 							RensaRelCommon.BitArray2Bytes(bits25);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits25);
@@ -394,9 +394,9 @@ namespace BarCode
 					// Substring throws and lands in the generic error message.
 					case 25:
 						{
-							string text8 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text3 + text4);
-							text8 = text8.Substring(12, 1);
-							BitArray bits28 = rensaRelBinaryEncoding.SGTINPlusToBinary(true, text3, text4, text8, text6, EncodingIndicator.VariableLength7bitASCII, text5, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+							string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + itemReference);
+							checkDigit = checkDigit.Substring(12, 1);
+							BitArray bits28 = rensaRelBinaryEncoding.SGTINPlusToBinary(true, companyPrefix, itemReference, checkDigit, indicator, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits28);
 							RensaRelCommon.BitArray2Bytes(bits28);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits28);
@@ -406,11 +406,11 @@ namespace BarCode
 						}
 					case 26:
 						{
-							string text8 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text3 + text4);
-							text8 = text8.Substring(12, 1);
+							string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + itemReference);
+							checkDigit = checkDigit.Substring(12, 1);
 							// The date is a fixed YYMMDD literal passed as an expiration date. It
 							// does not come from any form field.
-							BitArray bits27 = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, text3, text4, text8, text6, EncodingIndicator.VariableLength7bitASCII, text5, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits27 = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, companyPrefix, itemReference, checkDigit, indicator, EncodingIndicator.VariableLength7bitASCII, serialNumber, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits27);
 							RensaRelCommon.BitArray2Bytes(bits27);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits27);
@@ -424,7 +424,7 @@ namespace BarCode
 							// crownComboBox11, as index 0 for false and nonzero for true; the
 							// others pass true. The SSCC is concatenated as digit index, prefix,
 							// reference, then the crownTextBox11 value.
-							BitArray bits26 = rensaRelBinaryEncoding.SSCCPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), text6 + text3 + text4 + text7, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits26 = rensaRelBinaryEncoding.SSCCPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), indicator + companyPrefix + itemReference + checkNum, (SSCCFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits26);
 							RensaRelCommon.BitArray2Bytes(bits26);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits26);
@@ -436,8 +436,8 @@ namespace BarCode
 						{
 							// The full helper output is passed here, while cases 25 and 26 pass
 							// only its last character.
-							string modelString2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text3 + text4);
-							BitArray bits20 = rensaRelBinaryEncoding.SGLNPlusToBinary(true, text3, text4, modelString2, EncodingIndicator.VariableLength7bitASCII, text5, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+							string modelString2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + itemReference);
+							BitArray bits20 = rensaRelBinaryEncoding.SGLNPlusToBinary(true, companyPrefix, itemReference, modelString2, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits20);
 							RensaRelCommon.BitArray2Bytes(bits20);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits20);
@@ -450,7 +450,7 @@ namespace BarCode
 							// A constant "0" is passed where cases 25, 26 and 28 pass a computed
 							// value.
 							string modelString2 = "0";
-							BitArray bits22 = rensaRelBinaryEncoding.GRAIPlusToBinary(true, text3, text4, modelString2, EncodingIndicator.VariableLength7bitASCII, text5, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits22 = rensaRelBinaryEncoding.GRAIPlusToBinary(true, companyPrefix, itemReference, modelString2, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits22);
 							RensaRelCommon.BitArray2Bytes(bits22);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits22);
@@ -460,7 +460,7 @@ namespace BarCode
 						}
 					case 30:
 						{
-							BitArray bits21 = rensaRelBinaryEncoding.GIAIPlusToBinary(true, text3, EncodingIndicator.VariableLength7bitASCII, text4, text5, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits21 = rensaRelBinaryEncoding.GIAIPlusToBinary(true, companyPrefix, EncodingIndicator.VariableLength7bitASCII, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits21);
 							RensaRelCommon.BitArray2Bytes(bits21);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits21);
@@ -471,7 +471,7 @@ namespace BarCode
 					case 33:
 						{
 							string modelString2 = "0";
-							BitArray bits29 = rensaRelBinaryEncoding.GDTIPlusToBinary(true, text3, text4, modelString2, EncodingIndicator.VariableLength7bitASCII, text5, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits29 = rensaRelBinaryEncoding.GDTIPlusToBinary(true, companyPrefix, itemReference, modelString2, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits29);
 							RensaRelCommon.BitArray2Bytes(bits29);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits29);
@@ -481,7 +481,7 @@ namespace BarCode
 						}
 					case 34:
 						{
-							BitArray bits34 = rensaRelBinaryEncoding.CPI_varToBinary(text3, text4, text5, (CPIFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits34 = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, itemReference, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits34);
 							RensaRelCommon.BitArray2Bytes(bits34);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits34);
@@ -491,7 +491,7 @@ namespace BarCode
 						}
 					case 35:
 						{
-							BitArray bits3 = rensaRelBinaryEncoding.CPIPlusToBinary(true, text3, EncodingIndicator.VariableLength7bitASCII, text4, text5, (CPIFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits3 = rensaRelBinaryEncoding.CPIPlusToBinary(true, companyPrefix, EncodingIndicator.VariableLength7bitASCII, itemReference, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits3);
 							RensaRelCommon.BitArray2Bytes(bits3);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits3);
@@ -502,7 +502,7 @@ namespace BarCode
 					case 32:
 						{
 							string modelString = "0";
-							BitArray bits33 = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, text3, text4, modelString, text5, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits33 = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, companyPrefix, itemReference, modelString, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits33);
 							RensaRelCommon.BitArray2Bytes(bits33);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits33);
@@ -520,7 +520,7 @@ namespace BarCode
 								// Uses the check digit written to crownTextBox11 at the top of the
 								// method for index 31.
 								string modelString = crownTextBox11.Text;
-								BitArray bits35 = rensaRelBinaryEncoding.GSRNPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), text3, text4, modelString, text5, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+								BitArray bits35 = rensaRelBinaryEncoding.GSRNPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), companyPrefix, itemReference, modelString, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 								sourceString = RensaRelCommon.BitArray2BinaryString(bits35);
 								RensaRelCommon.BitArray2Bytes(bits35);
 								sourceString2 = RensaRelCommon.BitArray2HexString(bits35);
@@ -534,7 +534,7 @@ namespace BarCode
 								// Adds the host name from crownTextBox12 and its encoding chosen
 								// by the crownComboBox10 index. The index is cast straight to the
 								// enum, so the combo order must match the enum order.
-								BitArray bits30 = rensaRelBinaryEncoding.GSRNPlusPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), text3, text4, modelString, text5, (GSRNFilterValue)crownComboBox7.SelectedIndex, crownTextBox12.Text, (HostNameEncodingIndicator)crownComboBox10.SelectedIndex);
+								BitArray bits30 = rensaRelBinaryEncoding.GSRNPlusPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), companyPrefix, itemReference, modelString, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex, crownTextBox12.Text, (HostNameEncodingIndicator)crownComboBox10.SelectedIndex);
 								sourceString = RensaRelCommon.BitArray2BinaryString(bits30);
 								RensaRelCommon.BitArray2Bytes(bits30);
 								sourceString2 = RensaRelCommon.BitArray2HexString(bits30);
@@ -547,7 +547,7 @@ namespace BarCode
 					case 36:
 						{
 							string modelString = "0";
-							BitArray bits32 = rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, text3, text4, modelString, text5, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits32 = rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, companyPrefix, itemReference, modelString, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits32);
 							RensaRelCommon.BitArray2Bytes(bits32);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits32);
@@ -559,7 +559,7 @@ namespace BarCode
 						{
 							// The fixed strings "0", "15" and "26" are passed as they stand for
 							// every ITIP encoding. They are not read from the form.
-							BitArray bits38 = rensaRelBinaryEncoding.ITIP110ToBinary(text3, text4, "0", "15", "26", text5, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits38 = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, itemReference, "0", "15", "26", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits38);
 							RensaRelCommon.BitArray2Bytes(bits38);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits38);
@@ -569,7 +569,7 @@ namespace BarCode
 						}
 					case 38:
 						{
-							BitArray bits37 = rensaRelBinaryEncoding.ITIP212ToBinary(text3, text4, "0", "15", "26", text5, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits37 = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, itemReference, "0", "15", "26", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits37);
 							RensaRelCommon.BitArray2Bytes(bits37);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits37);
@@ -580,7 +580,7 @@ namespace BarCode
 					case 39:
 						{
 							string modelString = "0";
-							BitArray bits36 = rensaRelBinaryEncoding.ITIPPlusToBinary(true, text3, text4, modelString, "0", "15", "26", text5, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits36 = rensaRelBinaryEncoding.ITIPPlusToBinary(true, companyPrefix, itemReference, modelString, "0", "15", "26", serialNumber, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits36);
 							RensaRelCommon.BitArray2Bytes(bits36);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits36);
@@ -590,7 +590,7 @@ namespace BarCode
 						}
 					case 40:
 						{
-							BitArray bits31 = rensaRelBinaryEncoding.ADI_varToBinary(text3, text4, text5, (ADIFilterValue)crownComboBox7.SelectedIndex);
+							BitArray bits31 = rensaRelBinaryEncoding.ADI_varToBinary(companyPrefix, itemReference, serialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits31);
 							RensaRelCommon.BitArray2Bytes(bits31);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits31);
