@@ -53,95 +53,95 @@ namespace BarCode
             }
             try
             {
-                string str = "";
-                string str2 = "";
+                string pureUri = "";
+                string tagUri = "";
                 // The first switch builds the pure identity text, either an urn:epc:id URI or an
-                // id.gs1.org link. Index 0, and any index not listed, leaves str empty. Several
+                // id.gs1.org link. Index 0, and any index not listed, leaves pureUri empty. Several
                 // index pairs (2/3, 4/5, 6/7, 8/9, 10/11, 12/13, 25/26) produce the same text
                 // here; they differ only in the binary encoder chosen later.
                 switch (crownComboBox1.SelectedIndex)
                 {
                     case 1:
-                        str = "urn:epc:id:gid:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:gid:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 2:
                         // The crownComboBox6 index is concatenated as a digit straight in front of
                         // the reference. Index 1 with reference "23456" gives ".123456.", so the
                         // combo order decides the digit written.
-                        str = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 3:
-                        str = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:sgtin-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 14:
-                        str = "urn:epc:id:sgtin-198:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:sgtin-198:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 4:
                         // No serial is used for this scheme; only prefix, the crownComboBox6 digit
                         // and the reference appear.
-                        str = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
+                        pureUri = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
                         break;
                     case 5:
-                        str = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
+                        pureUri = "urn:epc:id:sscc-96:" + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
                         break;
                     case 6:
-                        str = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 7:
-                        str = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:sgln-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 15:
-                        str = "urn:epc:id:sgln-195:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:sgln-195:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 8:
-                        str = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 9:
-                        str = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:grai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 16:
-                        str = "urn:epc:id:grai-170:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:grai-170:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 10:
                         // No serial is used for this scheme; the reference field is the whole
                         // asset reference after the prefix.
-                        str = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        pureUri = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     case 11:
-                        str = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        pureUri = "urn:epc:id:giai-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     case 17:
-                        str = "urn:epc:id:giai-202:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        pureUri = "urn:epc:id:giai-202:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     case 12:
                         // Only the prefix and serial are used here; the reference field is
                         // ignored.
-                        str = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                         break;
                     case 13:
-                        str = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                         break;
                     case 18:
-                        str = "urn:epc:id:gdti-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:gdti-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 19:
-                        str = "urn:epc:id:gdti-113:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:gdti-113:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 20:
-                        str = "urn:epc:id:gdti-174:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:gdti-174:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 21:
                         // No serial is used for this scheme; only prefix and reference appear.
-                        str = "urn:epc:id:gsrn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        pureUri = "urn:epc:id:gsrn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     case 22:
-                        str = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        pureUri = "urn:epc:id:gsrnp-96:" + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     case 23:
-                        str = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:cpi-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 24:
-                        str = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:sgcn-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 25:
                         {
@@ -149,94 +149,94 @@ namespace BarCode
                             // goes to EAN13_CRC_TEST. Its full result is placed in the link. The
                             // binary step later takes the character at index 12, so the result is
                             // relied on to be at least 13 characters long.
-                            string str6 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                             // The literal "0" in front of the EAN13_CRC_TEST result makes the 01
                             // key one character longer than that result. A 13-character result
                             // gives a 14-digit key.
-                            str = "https://id.gs1.org/01/0" + str6 + "/21/" + crownTextBox7.Text;
+                            pureUri = "https://id.gs1.org/01/0" + gs1Key + "/21/" + crownTextBox7.Text;
                             break;
                         }
                     case 26:
                         {
-                            string str6 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                            str = "https://id.gs1.org/01/0" + str6 + "/21/" + crownTextBox7.Text;
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            pureUri = "https://id.gs1.org/01/0" + gs1Key + "/21/" + crownTextBox7.Text;
                             break;
                         }
                     case 27:
                         // No check-digit call is made here. The link is "0" followed by the raw 12
                         // input digits.
-                        str = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
+                        pureUri = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
                     case 28:
                         {
-                            string str6 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                             // The location number and its extension go in two separate path
                             // segments, 414 and 254.
-                            str = "https://id.gs1.org/414/" + str6 + "/254/" + crownTextBox7.Text;
+                            pureUri = "https://id.gs1.org/414/" + gs1Key + "/254/" + crownTextBox7.Text;
                             break;
                         }
                     case 29:
                         {
-                            string str6 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                             // The serial is appended with no separator directly after the checked
                             // number, so it has no segment of its own.
-                            str = "https://id.gs1.org/8003/0" + str6 + crownTextBox7.Text;
+                            pureUri = "https://id.gs1.org/8003/0" + gs1Key + crownTextBox7.Text;
                             break;
                         }
                     case 30:
                         // The raw 12 digits are used without a check-digit call. The same holds
                         // for the 8018 and 8017 links below.
-                        str = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
+                        pureUri = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
                     case 31:
-                        str = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
+                        pureUri = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
                     case 32:
-                        str = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
+                        pureUri = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
                     case 33:
                         {
-                            string str6 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                             // The serial is appended directly after the checked number, with no
                             // separator.
-                            str = "https://id.gs1.org/253/" + str6 + crownTextBox7.Text;
+                            pureUri = "https://id.gs1.org/253/" + gs1Key + crownTextBox7.Text;
                             break;
                         }
                     case 34:
-                        str = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:cpi-var:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 35:
                         // Unlike index 36, this path uses the raw 12 digits with the serial in its
                         // own 8011 segment.
-                        str = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
+                        pureUri = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
                         break;
                     case 36:
                         {
-                            string str6 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                             // Unlike index 35, this path adds the checked number and then the
                             // serial with no separator.
-                            str = "https://id.gs1.org/255/" + str6 + crownTextBox7.Text;
+                            pureUri = "https://id.gs1.org/255/" + gs1Key + crownTextBox7.Text;
                             break;
                         }
                     case 37:
                         // The literal "1025" is inserted between the reference and the serial.
                         // Index 38 builds the text of index 37 under the itip-212 name; the binary
                         // step picks the 110 or the 212 encoder.
-                        str = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        str = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
                         {
                             // The crownComboBox7 index is the leading digit of this key, followed
                             // by prefix, reference and the literal "1025".
-                            string str6 = crownComboBox7.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text + "1025";
-                            str = "https://id.gs1.org/8006/" + str6 + "/21/" + crownTextBox7.Text;
+                            string gs1Key = crownComboBox7.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text + "1025";
+                            pureUri = "https://id.gs1.org/8006/" + gs1Key + "/21/" + crownTextBox7.Text;
                             break;
                         }
                     case 40:
-                        str = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        pureUri = "urn:epc:id:adi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 0:
                         break;
@@ -248,147 +248,147 @@ namespace BarCode
                 switch (crownComboBox1.SelectedIndex)
                 {
                     case 1:
-                        str2 = "urn:epc:tag:gid-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:gid-96:" + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 2:
-                        str2 = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 3:
-                        str2 = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:sgtin-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 14:
-                        str2 = "urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:sgtin-198:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 4:
                         // Both combo indexes take part here: crownComboBox7 as its own field, and
                         // crownComboBox6 as a digit in front of the reference.
-                        str2 = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
+                        tagUri = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
                         break;
                     case 5:
-                        str2 = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
+                        tagUri = "urn:epc:tag:sscc-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
                         break;
                     case 6:
-                        str2 = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 7:
-                        str2 = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:sgln-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 15:
-                        str2 = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:sgln-195:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 8:
-                        str2 = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 9:
-                        str2 = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:grai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 16:
-                        str2 = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:grai-170:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 10:
-                        str2 = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        tagUri = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     case 11:
-                        str2 = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        tagUri = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     case 17:
-                        str2 = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        tagUri = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     case 12:
-                        str2 = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                         break;
                     case 13:
-                        str2 = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text;
                         break;
                     case 18:
-                        str2 = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 19:
-                        str2 = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:gdti-113:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 20:
-                        str2 = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:gdti-174:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 21:
-                        str2 = "urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        tagUri = "urn:epc:tag:gsrn-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     case 22:
-                        str2 = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
+                        tagUri = "urn:epc:tag:gsrnp-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     case 23:
-                        str2 = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:cpi-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 24:
-                        str2 = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:sgcn-96:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 25:
                         {
-                            string str5 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                            str2 = "https://id.gs1.org/01/0" + str5 + "/21/" + crownTextBox7.Text;
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            tagUri = "https://id.gs1.org/01/0" + gs1Key + "/21/" + crownTextBox7.Text;
                             break;
                         }
                     case 26:
                         {
-                            string str5 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                            str2 = "https://id.gs1.org/01/0" + str5 + "/21/" + crownTextBox7.Text;
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            tagUri = "https://id.gs1.org/01/0" + gs1Key + "/21/" + crownTextBox7.Text;
                             break;
                         }
                     case 27:
-                        str2 = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
+                        tagUri = "https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
                     case 28:
                         {
-                            string str5 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                            str2 = "https://id.gs1.org/414/" + str5 + "/254/" + crownTextBox7.Text;
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            tagUri = "https://id.gs1.org/414/" + gs1Key + "/254/" + crownTextBox7.Text;
                             break;
                         }
                     case 29:
                         {
-                            string str5 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                            str2 = "https://id.gs1.org/8003/0" + str5 + crownTextBox7.Text;
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            tagUri = "https://id.gs1.org/8003/0" + gs1Key + crownTextBox7.Text;
                             break;
                         }
                     case 30:
-                        str2 = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
+                        tagUri = "https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
                     case 31:
-                        str2 = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
+                        tagUri = "https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
                     case 32:
-                        str2 = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
+                        tagUri = "https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
                     case 33:
                         {
-                            string str5 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                            str2 = "https://id.gs1.org/253/" + str5 + crownTextBox7.Text;
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            tagUri = "https://id.gs1.org/253/" + gs1Key + crownTextBox7.Text;
                             break;
                         }
                     case 34:
-                        str2 = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:cpi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 35:
-                        str2 = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
+                        tagUri = "https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
                         break;
                     case 36:
                         {
-                            string str5 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                            str2 = "https://id.gs1.org/255/" + str5 + crownTextBox7.Text;
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            tagUri = "https://id.gs1.org/255/" + gs1Key + crownTextBox7.Text;
                             break;
                         }
                     case 37:
-                        str2 = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:itip-110:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        str2 = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:itip-212:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
                         {
-                            string str5 = crownComboBox7.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text + "1025";
-                            str2 = "https://id.gs1.org/8006/" + str5 + "/21/" + crownTextBox7.Text;
+                            string gs1Key = crownComboBox7.SelectedIndex + crownTextBox4.Text + crownTextBox5.Text + "1025";
+                            tagUri = "https://id.gs1.org/8006/" + gs1Key + "/21/" + crownTextBox7.Text;
                             break;
                         }
                     case 40:
-                        str2 = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
+                        tagUri = "urn:epc:tag:adi-var:" + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 0:
                         break;
@@ -397,19 +397,19 @@ namespace BarCode
                 // the value passed to consume above, so its content on the next click is whatever
                 // was written here. It is set before the binary step, so it keeps its value even
                 // if the encoding below throws.
-                crownTextBox3.Text = str + Environment.NewLine + str2;
+                crownTextBox3.Text = pureUri + Environment.NewLine + tagUri;
                 // From here on, only the encoders and the two output boxes depend on the selected
                 // index. Index 0 and unlisted indices leave crownTextBox9 and crownTextBox10 as
                 // they were before the click.
                 RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
-                string text = "";
-                string text2 = "";
-                string text3 = crownTextBox4.Text;
-                string text4 = crownTextBox5.Text;
-                string text5 = crownTextBox7.Text;
+                string binaryStr = "";
+                string hexStr = "";
+                string companyPrefix = crownTextBox4.Text;
+                string itemReference = crownTextBox5.Text;
+                string serialNumber = crownTextBox7.Text;
                 // The crownComboBox6 index as a decimal string is passed to some encoders and is
                 // prepended in the SSCC+ case. An empty selection gives "-1".
-                string text6 = crownComboBox6.SelectedIndex.ToString();
+                string indicator = crownComboBox6.SelectedIndex.ToString();
                 // The fallbacks below apply only to the binary encoding. The URI text above was
                 // already built from the raw fields, so an empty field shows as empty there but is
                 // encoded with a substitute value here.
@@ -417,18 +417,18 @@ namespace BarCode
                 {
                     // A blank prefix is encoded as twelve 9s. The top check still needs the
                     // reference alone to be 12 digits in that case.
-                    text3 = "999999999999";
+                    companyPrefix = "999999999999";
                 }
                 if (crownTextBox5.Text == "")
                 {
                     // A blank reference is encoded as "0".
-                    text4 = "0";
+                    itemReference = "0";
                 }
                 if (crownTextBox7.Text == "")
                 {
                     // A blank serial is encoded as "12345", so the hex output is not empty even
                     // though the URI shows no serial.
-                    text5 = "12345";
+                    serialNumber = "12345";
                 }
                 switch (crownComboBox1.SelectedIndex)
                 {
@@ -438,12 +438,12 @@ namespace BarCode
                     // click's values stay on screen.
                     case 1:
                         {
-                            BitArray bitArray2 = rensaRelBinaryEncoding.GID96ToBinary(text3, text4, text5);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray2);
-                            byte[] bytes2 = RensaRelCommon.BitArray2Bytes(bitArray2);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray2);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray gid96Bits = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(gid96Bits);
+                            RensaRelCommon.BitArray2Bytes(gid96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(gid96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 2:
@@ -452,44 +452,44 @@ namespace BarCode
                             // crownComboBox7.SelectedIndex is cast straight to the scheme's filter
                             // enum. The combo's item order must match the enum values, and an
                             // empty selection casts -1.
-                            BitArray bitArray3 = rensaRelBinaryEncoding.SGTIN96ToBinary(text3, text4, text6, text5, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray3);
-                            byte[] bytes3 = RensaRelCommon.BitArray2Bytes(bitArray3);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray3);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray sgtin96Bits = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(sgtin96Bits);
+                            RensaRelCommon.BitArray2Bytes(sgtin96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(sgtin96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 14:
                         {
-                            BitArray bitArray15 = rensaRelBinaryEncoding.SGTIN198ToBinary(text3, text4, text6, text5, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray15);
-                            byte[] bytes15 = RensaRelCommon.BitArray2Bytes(bitArray15);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray15);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray sgtin198Bits = rensaRelBinaryEncoding.SGTIN198ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(sgtin198Bits);
+                            RensaRelCommon.BitArray2Bytes(sgtin198Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(sgtin198Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 4:
                         {
                             // Index 4 and index 5 call the same 96-bit SSCC encoder with the same
                             // arguments.
-                            BitArray bitArray4 = rensaRelBinaryEncoding.SSCC96ToBinary(text3, text4, text6, text5, (SSCCFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray4);
-                            byte[] bytes4 = RensaRelCommon.BitArray2Bytes(bitArray4);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray4);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray sscc96Bits = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(sscc96Bits);
+                            RensaRelCommon.BitArray2Bytes(sscc96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(sscc96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 5:
                         {
-                            BitArray bitArray5 = rensaRelBinaryEncoding.SSCC96ToBinary(text3, text4, text6, text5, (SSCCFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray5);
-                            byte[] bytes5 = RensaRelCommon.BitArray2Bytes(bitArray5);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray5);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray sscc96Bits = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(sscc96Bits);
+                            RensaRelCommon.BitArray2Bytes(sscc96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(sscc96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 6:
@@ -497,169 +497,169 @@ namespace BarCode
                         {
                             // The SGLN encoders take no crownComboBox6 digit; only prefix,
                             // location reference and extension are passed.
-                            BitArray bitArray6 = rensaRelBinaryEncoding.SGLN96ToBinary(text3, text4, text5, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray6);
-                            byte[] bytes6 = RensaRelCommon.BitArray2Bytes(bitArray6);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray6);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray sgln96Bits = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(sgln96Bits);
+                            RensaRelCommon.BitArray2Bytes(sgln96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(sgln96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 15:
                         {
-                            BitArray bitArray16 = rensaRelBinaryEncoding.SGLN195ToBinary(text3, text4, text5, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray16);
-                            byte[] bytes16 = RensaRelCommon.BitArray2Bytes(bitArray16);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray16);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray sgln195Bits = rensaRelBinaryEncoding.SGLN195ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(sgln195Bits);
+                            RensaRelCommon.BitArray2Bytes(sgln195Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(sgln195Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 8:
                     case 9:
                         {
-                            BitArray bitArray7 = rensaRelBinaryEncoding.GRAI96ToBinary(text3, text4, text5, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray7);
-                            byte[] bytes7 = RensaRelCommon.BitArray2Bytes(bitArray7);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray7);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray grai96Bits = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(grai96Bits);
+                            RensaRelCommon.BitArray2Bytes(grai96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(grai96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 16:
                         {
-                            BitArray bitArray17 = rensaRelBinaryEncoding.GRAI170ToBinary(text3, text4, text5, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray17);
-                            byte[] bytes17 = RensaRelCommon.BitArray2Bytes(bitArray17);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray17);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray grai170Bits = rensaRelBinaryEncoding.GRAI170ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(grai170Bits);
+                            RensaRelCommon.BitArray2Bytes(grai170Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(grai170Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 10:
                     case 11:
                         {
-                            BitArray bitArray8 = rensaRelBinaryEncoding.GIAI96ToBinary(text3, text4, text5, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray8);
-                            byte[] bytes8 = RensaRelCommon.BitArray2Bytes(bitArray8);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray8);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray giai96Bits = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(giai96Bits);
+                            RensaRelCommon.BitArray2Bytes(giai96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(giai96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 17:
                         {
-                            BitArray bitArray18 = rensaRelBinaryEncoding.GIAI202ToBinary(text3, text4, text5, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray18);
-                            byte[] bytes18 = RensaRelCommon.BitArray2Bytes(bitArray18);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray18);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray giai202Bits = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(giai202Bits);
+                            RensaRelCommon.BitArray2Bytes(giai202Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(giai202Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 18:
                         {
-                            BitArray bitArray9 = rensaRelBinaryEncoding.GDTI96ToBinary(text3, text4, text5, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray9);
-                            byte[] bytes9 = RensaRelCommon.BitArray2Bytes(bitArray9);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray9);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray gdti96Bits = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(gdti96Bits);
+                            RensaRelCommon.BitArray2Bytes(gdti96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(gdti96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 19:
                         {
-                            BitArray bitArray10 = rensaRelBinaryEncoding.GDTI113ToBinary(text3, text4, text5, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray10);
-                            byte[] bytes10 = RensaRelCommon.BitArray2Bytes(bitArray10);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray10);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray gdti113Bits = rensaRelBinaryEncoding.GDTI113ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(gdti113Bits);
+                            RensaRelCommon.BitArray2Bytes(gdti113Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(gdti113Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 20:
                         {
-                            BitArray bitArray19 = rensaRelBinaryEncoding.GDTI174ToBinary(text3, text4, text5, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray19);
-                            byte[] bytes19 = RensaRelCommon.BitArray2Bytes(bitArray19);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray19);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray gdti174Bits = rensaRelBinaryEncoding.GDTI174ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(gdti174Bits);
+                            RensaRelCommon.BitArray2Bytes(gdti174Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(gdti174Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 21:
                         {
                             // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
-                            BitArray bitArray11 = rensaRelBinaryEncoding.GSRN96ToBinary(text3, text4, text5, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray11);
-                            byte[] bytes11 = RensaRelCommon.BitArray2Bytes(bitArray11);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray11);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray gsrn96Bits = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(gsrn96Bits);
+                            RensaRelCommon.BitArray2Bytes(gsrn96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(gsrn96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 22:
                         {
-                            BitArray bitArray12 = rensaRelBinaryEncoding.GSRNPToBinary(text3, text4, text5, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray12);
-                            byte[] bytes12 = RensaRelCommon.BitArray2Bytes(bitArray12);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray12);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray gsrnpBits = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(gsrnpBits);
+                            RensaRelCommon.BitArray2Bytes(gsrnpBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(gsrnpBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 23:
                         {
-                            BitArray bitArray13 = rensaRelBinaryEncoding.CPI96ToBinary(text3, text4, text6, text5, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray13);
-                            byte[] bytes13 = RensaRelCommon.BitArray2Bytes(bitArray13);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray13);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray cpi96Bits = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(cpi96Bits);
+                            RensaRelCommon.BitArray2Bytes(cpi96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(cpi96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 24:
                         {
-                            BitArray bitArray14 = rensaRelBinaryEncoding.SGCN96ToBinary(text3, text4, text5, (SGCNFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray14);
-                            byte[] bytes14 = RensaRelCommon.BitArray2Bytes(bitArray14);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray14);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray sgcn96Bits = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(sgcn96Bits);
+                            RensaRelCommon.BitArray2Bytes(sgcn96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(sgcn96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 25:
                         {
                             // The check-digit result is computed from the substituted values,
-                            // text3 and text4, not from the raw boxes. A blank prefix therefore
+                            // companyPrefix and itemReference, not from the raw boxes. A blank prefix therefore
                             // yields a check digit over twelve 9s plus the reference.
-                            string str3 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text3 + text4);
+                            string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + itemReference);
                             // Only the character at index 12, the 13th, is kept and passed as the
                             // check digit. A shorter result from EAN13_CRC_TEST throws, and the
                             // catch below reports it.
-                            str3 = str3.Substring(12, 1);
+                            checkDigit = checkDigit.Substring(12, 1);
                             // The leading true and VariableLength7bitASCII are fixed for this
                             // path, so serial characters must fit the encoder's 7-bit set.
-                            BitArray bitArray20 = rensaRelBinaryEncoding.SGTINPlusToBinary(true, text3, text4, str3, text6, EncodingIndicator.VariableLength7bitASCII, text5, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray20);
-                            byte[] bytes20 = RensaRelCommon.BitArray2Bytes(bitArray20);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray20);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray sgtinPlusBits = rensaRelBinaryEncoding.SGTINPlusToBinary(true, companyPrefix, itemReference, checkDigit, indicator, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(sgtinPlusBits);
+                            RensaRelCommon.BitArray2Bytes(sgtinPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(sgtinPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 26:
                         {
-                            string str4 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text3 + text4);
-                            str4 = str4.Substring(12, 1);
+                            string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + itemReference);
+                            checkDigit = checkDigit.Substring(12, 1);
                             // The date indicator and the "230115" value are fixed literals. Every
                             // tag from this path carries them no matter what the user entered.
-                            BitArray bitArray21 = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, text3, text4, str4, text6, EncodingIndicator.VariableLength7bitASCII, text5, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray21);
-                            byte[] bytes21 = RensaRelCommon.BitArray2Bytes(bitArray21);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray21);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray dsgtinPlusBits = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, companyPrefix, itemReference, checkDigit, indicator, EncodingIndicator.VariableLength7bitASCII, serialNumber, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(dsgtinPlusBits);
+                            RensaRelCommon.BitArray2Bytes(dsgtinPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(dsgtinPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 27:
@@ -667,164 +667,164 @@ namespace BarCode
                             // The crownComboBox6 digit is placed in front of prefix and reference
                             // as one string. The encoder gets a single key rather than separate
                             // fields.
-                            BitArray bitArray90 = rensaRelBinaryEncoding.SSCCPlusToBinary(true, text6 + text3 + text4, (SSCCFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray90);
-                            byte[] bytes90 = RensaRelCommon.BitArray2Bytes(bitArray90);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray90);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray ssccPlusBits = rensaRelBinaryEncoding.SSCCPlusToBinary(true, indicator + companyPrefix + itemReference, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(ssccPlusBits);
+                            RensaRelCommon.BitArray2Bytes(ssccPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(ssccPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 28:
                         {
-                            string registrationNumber2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text3 + text4).Substring(12, 1);
-                            BitArray bitArray22 = rensaRelBinaryEncoding.SGLNPlusToBinary(true, text3, text4, registrationNumber2, EncodingIndicator.VariableLength7bitASCII, text5, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray22);
-                            byte[] bytes22 = RensaRelCommon.BitArray2Bytes(bitArray22);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray22);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + itemReference).Substring(12, 1);
+                            BitArray sglnPlusBits = rensaRelBinaryEncoding.SGLNPlusToBinary(true, companyPrefix, itemReference, checkDigit, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(sglnPlusBits);
+                            RensaRelCommon.BitArray2Bytes(sglnPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(sglnPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 29:
                         {
-                            string tyoe2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text3 + text4).Substring(12, 1);
-                            BitArray bitArray49 = rensaRelBinaryEncoding.GRAIPlusToBinary(true, text3, text4, tyoe2, EncodingIndicator.VariableLength7bitASCII, text5, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray49);
-                            byte[] bytes49 = RensaRelCommon.BitArray2Bytes(bitArray49);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray49);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + itemReference).Substring(12, 1);
+                            BitArray graiPlusBits = rensaRelBinaryEncoding.GRAIPlusToBinary(true, companyPrefix, itemReference, checkDigit, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(graiPlusBits);
+                            RensaRelCommon.BitArray2Bytes(graiPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(graiPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 30:
                         {
                             // This argument order differs from the GRAI+ call: the encoding
                             // indicator comes before the reference and serial.
-                            BitArray bitArray23 = rensaRelBinaryEncoding.GIAIPlusToBinary(true, text3, EncodingIndicator.VariableLength7bitASCII, text4, text5, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray23);
-                            byte[] bytes23 = RensaRelCommon.BitArray2Bytes(bitArray23);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray23);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray giaiPlusBits = rensaRelBinaryEncoding.GIAIPlusToBinary(true, companyPrefix, EncodingIndicator.VariableLength7bitASCII, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(giaiPlusBits);
+                            RensaRelCommon.BitArray2Bytes(giaiPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(giaiPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 31:
                         {
-                            string tyoe = "0";
+                            string checkDigit = "0";
                             // The GSRN+ encoders get the serial box as their last string. The URI
                             // text above leaves the serial out.
-                            BitArray bitArray24 = rensaRelBinaryEncoding.GSRNPlusToBinary(true, text3, text4, tyoe, text5, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray24);
-                            byte[] bytes24 = RensaRelCommon.BitArray2Bytes(bitArray24);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray24);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray gsrnPlusBits = rensaRelBinaryEncoding.GSRNPlusToBinary(true, companyPrefix, itemReference, checkDigit, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(gsrnPlusBits);
+                            RensaRelCommon.BitArray2Bytes(gsrnPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(gsrnPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 32:
                         {
-                            string tyoe3 = "0";
-                            BitArray bitArray91 = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, text3, text4, tyoe3, text5, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray91);
-                            byte[] bytes91 = RensaRelCommon.BitArray2Bytes(bitArray91);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray91);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            string checkDigit = "0";
+                            BitArray gsrnpPlusBits = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, companyPrefix, itemReference, checkDigit, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(gsrnpPlusBits);
+                            RensaRelCommon.BitArray2Bytes(gsrnpPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(gsrnpPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 33:
                         {
-                            string tyoe = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text3 + text4).Substring(12, 1);
-                            BitArray bitArray25 = rensaRelBinaryEncoding.GDTIPlusToBinary(true, text3, text4, tyoe, EncodingIndicator.VariableLength7bitASCII, text5, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray25);
-                            byte[] bytes25 = RensaRelCommon.BitArray2Bytes(bitArray25);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray25);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + itemReference).Substring(12, 1);
+                            BitArray gdtiPlusBits = rensaRelBinaryEncoding.GDTIPlusToBinary(true, companyPrefix, itemReference, checkDigit, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(gdtiPlusBits);
+                            RensaRelCommon.BitArray2Bytes(gdtiPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(gdtiPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 34:
                         {
-                            BitArray bitArray26 = rensaRelBinaryEncoding.CPI_varToBinary(text3, text4, text5, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray26);
-                            byte[] bytes26 = RensaRelCommon.BitArray2Bytes(bitArray26);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray26);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray cpiVarBits = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, itemReference, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(cpiVarBits);
+                            RensaRelCommon.BitArray2Bytes(cpiVarBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(cpiVarBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 35:
                         {
-                            BitArray bitArray27 = rensaRelBinaryEncoding.CPIPlusToBinary(true, text3, EncodingIndicator.VariableLength7bitASCII, text4, text5, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray27);
-                            byte[] bytes27 = RensaRelCommon.BitArray2Bytes(bitArray27);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray27);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray cpiPlusBits = rensaRelBinaryEncoding.CPIPlusToBinary(true, companyPrefix, EncodingIndicator.VariableLength7bitASCII, itemReference, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(cpiPlusBits);
+                            RensaRelCommon.BitArray2Bytes(cpiPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(cpiPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 36:
                         {
-                            string tyoe = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(text3 + text4).Substring(12, 1);
-                            // The crownComboBox6 index is passed as an int here, not as the text6
+                            string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(companyPrefix + itemReference).Substring(12, 1);
+                            // The crownComboBox6 index is passed as an int here, not as the indicator
                             // string the other encoders get.
-                            BitArray bitArray28 = rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, text3, text4, tyoe, text5, (SGCNFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray28);
-                            byte[] bytes28 = RensaRelCommon.BitArray2Bytes(bitArray28);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray28);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray sgcnPlusBits = rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, companyPrefix, itemReference, checkDigit, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(sgcnPlusBits);
+                            RensaRelCommon.BitArray2Bytes(sgcnPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(sgcnPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 37:
                         {
                             // The "0", "15" and "26" passed here are fixed literals shared by the
                             // 110, 212 and + paths. They are not taken from the form.
-                            BitArray bitArray29 = rensaRelBinaryEncoding.ITIP110ToBinary(text3, text4, "0", "15", "26", text5, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray29);
-                            byte[] bytes29 = RensaRelCommon.BitArray2Bytes(bitArray29);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray29);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray itip110Bits = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, itemReference, "0", "15", "26", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(itip110Bits);
+                            RensaRelCommon.BitArray2Bytes(itip110Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(itip110Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 38:
                         {
                             // Index 38 builds its URI under the itip-212 name, and this call uses the
                             // 212 encoder.
-                            BitArray bitArray30 = rensaRelBinaryEncoding.ITIP212ToBinary(text3, text4, "0", "15", "26", text5, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray30);
-                            byte[] bytes30 = RensaRelCommon.BitArray2Bytes(bitArray30);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray30);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray itip212Bits = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, itemReference, "0", "15", "26", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(itip212Bits);
+                            RensaRelCommon.BitArray2Bytes(itip212Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(itip212Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 39:
                         {
-                            string tyoe4 = "0";
-                            string registrationNumber = "0";
+                            string itipIndicator = "0";
+                            string checkDigit = "0";
                             // Both "0" strings here are literals, and the check-digit helper is
                             // not called on this path.
-                            BitArray bitArray50 = rensaRelBinaryEncoding.ITIPPlusToBinary(true, text3, text4, registrationNumber, tyoe4, "15", "26", text5, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray50);
-                            byte[] bytes50 = RensaRelCommon.BitArray2Bytes(bitArray50);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray50);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray itipPlusBits = rensaRelBinaryEncoding.ITIPPlusToBinary(true, companyPrefix, itemReference, checkDigit, itipIndicator, "15", "26", serialNumber, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(itipPlusBits);
+                            RensaRelCommon.BitArray2Bytes(itipPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(itipPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 40:
                         {
                             // The variable-length ADI encoder gets the same three fields plus the
                             // filter cast as the fixed-length schemes.
-                            BitArray bitArray31 = rensaRelBinaryEncoding.ADI_varToBinary(text3, text4, text5, (ADIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray31);
-                            byte[] bytes31 = RensaRelCommon.BitArray2Bytes(bitArray31);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray31);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray adiVarBits = rensaRelBinaryEncoding.ADI_varToBinary(companyPrefix, itemReference, serialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(adiVarBits);
+                            RensaRelCommon.BitArray2Bytes(adiVarBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(adiVarBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 0:
