@@ -456,20 +456,20 @@ namespace BarCode
                 // validation passed, the 16 digits still need not fill both boxes, so one box may
                 // be empty here while the other is not. If an earlier switch threw, these defaults
                 // are never applied.
-                string SerialNumber = this.crownTextBox4.Text;
-                string ObjectCode = this.crownTextBox5.Text;
-                string valueString = this.crownTextBox7.Text;
+                string companyPrefix = this.crownTextBox4.Text;
+                string itemReference = this.crownTextBox5.Text;
+                string serialNumber = this.crownTextBox7.Text;
                 // The crownComboBox6 index is passed on as a decimal string. No item selected
                 // gives -1, which becomes "-1".
-                int valueString_qianzhui = this.crownComboBox6.SelectedIndex;
-                string valueString_qian = valueString_qianzhui.ToString();
+                int indicatorIndex = this.crownComboBox6.SelectedIndex;
+                string indicator = indicatorIndex.ToString();
                 // An empty prefix box falls back to "999999999999". An empty reference box falls
                 // back to "0", and an empty serial box falls back to "12345". These values only
                 // reach the binary encoders. The identity and tag text above still show the empty
                 // fields.
-                if (this.crownTextBox4.Text == "") { SerialNumber = "999999999999"; }
-                if (this.crownTextBox5.Text == "") { ObjectCode = "0"; }
-                if (this.crownTextBox7.Text == "") { valueString = "12345"; }
+                if (this.crownTextBox4.Text == "") { companyPrefix = "999999999999"; }
+                if (this.crownTextBox5.Text == "") { itemReference = "0"; }
+                if (this.crownTextBox7.Text == "") { serialNumber = "12345"; }
                 // The third switch encodes the scheme as bits. Each case writes the hex text to
                 // crownTextBox9 and the bit string to crownTextBox10. The result of BitArray2Bytes
                 // is discarded in every case. For index 0 or any index with no case, both boxes
@@ -481,233 +481,233 @@ namespace BarCode
                         // crownComboBox7 index to a scheme-specific filter enum. A cast from int
                         // to an enum does not check the range, so an index of -1 reaches the
                         // encoder unchanged.
-                        System.Collections.BitArray a1 = rensaRelBinaryEncoding.GID96ToBinary(SerialNumber, ObjectCode, valueString);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a1));
-                        RensaRelCommon.BitArray2Bytes(a1);
-                        hex = RensaRelCommon.BitArray2HexString(a1);
+                        System.Collections.BitArray gid96Bits = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(gid96Bits));
+                        RensaRelCommon.BitArray2Bytes(gid96Bits);
+                        hex = RensaRelCommon.BitArray2HexString(gid96Bits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 2: //SGTIN-96
-                        System.Collections.BitArray a2 = rensaRelBinaryEncoding.SGTIN96ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a2));
-                        RensaRelCommon.BitArray2Bytes(a2);
-                        hex = RensaRelCommon.BitArray2HexString(a2);
+                        System.Collections.BitArray sgtin96BitsForSgtin64 = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(sgtin96BitsForSgtin64));
+                        RensaRelCommon.BitArray2Bytes(sgtin96BitsForSgtin64);
+                        hex = RensaRelCommon.BitArray2HexString(sgtin96BitsForSgtin64);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 3: //SGTIN-198
                         // Index 3 calls the 96-bit SGTIN encoder, the same call as index 2. Only
                         // index 14 uses SGTIN198ToBinary.
-                        System.Collections.BitArray a3 = rensaRelBinaryEncoding.SGTIN96ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a3));
-                        RensaRelCommon.BitArray2Bytes(a3);
-                        hex = RensaRelCommon.BitArray2HexString(a3);
+                        System.Collections.BitArray sgtin96Bits = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(sgtin96Bits));
+                        RensaRelCommon.BitArray2Bytes(sgtin96Bits);
+                        hex = RensaRelCommon.BitArray2HexString(sgtin96Bits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 14: //SGTIN-198*
-                        System.Collections.BitArray a14 = rensaRelBinaryEncoding.SGTIN198ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a14));
-                        RensaRelCommon.BitArray2Bytes(a14);
-                        hex = RensaRelCommon.BitArray2HexString(a14);
+                        System.Collections.BitArray sgtin198Bits = rensaRelBinaryEncoding.SGTIN198ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(sgtin198Bits));
+                        RensaRelCommon.BitArray2Bytes(sgtin198Bits);
+                        hex = RensaRelCommon.BitArray2HexString(sgtin198Bits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 4: //SSCC-96
-                        System.Collections.BitArray a4 = rensaRelBinaryEncoding.SSCC96ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a4));
-                        RensaRelCommon.BitArray2Bytes(a4);
-                        hex = RensaRelCommon.BitArray2HexString(a4);
+                        System.Collections.BitArray sscc96BitsForSscc64 = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(sscc96BitsForSscc64));
+                        RensaRelCommon.BitArray2Bytes(sscc96BitsForSscc64);
+                        hex = RensaRelCommon.BitArray2HexString(sscc96BitsForSscc64);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 5: //SSCC-96*
-                        System.Collections.BitArray a5 = rensaRelBinaryEncoding.SSCC96ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a5));
-                        RensaRelCommon.BitArray2Bytes(a5);
-                        hex = RensaRelCommon.BitArray2HexString(a5);
+                        System.Collections.BitArray sscc96Bits = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(sscc96Bits));
+                        RensaRelCommon.BitArray2Bytes(sscc96Bits);
+                        hex = RensaRelCommon.BitArray2HexString(sscc96Bits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 6: //SGLN-96
-                        System.Collections.BitArray a6 = rensaRelBinaryEncoding.SGLN96ToBinary(SerialNumber, ObjectCode, valueString, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a6));
-                        RensaRelCommon.BitArray2Bytes(a6);
-                        hex = RensaRelCommon.BitArray2HexString(a6);
+                        System.Collections.BitArray sgln96BitsForSgln64 = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(sgln96BitsForSgln64));
+                        RensaRelCommon.BitArray2Bytes(sgln96BitsForSgln64);
+                        hex = RensaRelCommon.BitArray2HexString(sgln96BitsForSgln64);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 7: //SGLN-96*                 
-                        System.Collections.BitArray a7 = rensaRelBinaryEncoding.SGLN96ToBinary(SerialNumber, ObjectCode, valueString, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a7));
-                        RensaRelCommon.BitArray2Bytes(a7);
-                        hex = RensaRelCommon.BitArray2HexString(a7);
+                        System.Collections.BitArray sgln96Bits = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(sgln96Bits));
+                        RensaRelCommon.BitArray2Bytes(sgln96Bits);
+                        hex = RensaRelCommon.BitArray2HexString(sgln96Bits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 15: //SGLN-195*  
-                        System.Collections.BitArray a15 = rensaRelBinaryEncoding.SGLN195ToBinary(SerialNumber, ObjectCode, valueString, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a15));
-                        RensaRelCommon.BitArray2Bytes(a15);
-                        hex = RensaRelCommon.BitArray2HexString(a15);
+                        System.Collections.BitArray sgln195Bits = rensaRelBinaryEncoding.SGLN195ToBinary(companyPrefix, itemReference, serialNumber, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(sgln195Bits));
+                        RensaRelCommon.BitArray2Bytes(sgln195Bits);
+                        hex = RensaRelCommon.BitArray2HexString(sgln195Bits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 8: // GRAI-96
-                        System.Collections.BitArray a8 = rensaRelBinaryEncoding.GRAI96ToBinary(SerialNumber, ObjectCode, valueString, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a8));
-                        RensaRelCommon.BitArray2Bytes(a8);
-                        hex = RensaRelCommon.BitArray2HexString(a8);
+                        System.Collections.BitArray grai96BitsForGrai64 = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(grai96BitsForGrai64));
+                        RensaRelCommon.BitArray2Bytes(grai96BitsForGrai64);
+                        hex = RensaRelCommon.BitArray2HexString(grai96BitsForGrai64);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 9: // GRAI-96*
-                        System.Collections.BitArray a9 = rensaRelBinaryEncoding.GRAI96ToBinary(SerialNumber, ObjectCode, valueString, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a9));
-                        RensaRelCommon.BitArray2Bytes(a9);
-                        hex = RensaRelCommon.BitArray2HexString(a9);
+                        System.Collections.BitArray grai96Bits = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(grai96Bits));
+                        RensaRelCommon.BitArray2Bytes(grai96Bits);
+                        hex = RensaRelCommon.BitArray2HexString(grai96Bits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 16: //GRAI-170
-                        System.Collections.BitArray a16 = rensaRelBinaryEncoding.GRAI170ToBinary(SerialNumber, ObjectCode, valueString, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a16));
-                        RensaRelCommon.BitArray2Bytes(a16);
-                        hex = RensaRelCommon.BitArray2HexString(a16);
+                        System.Collections.BitArray grai170Bits = rensaRelBinaryEncoding.GRAI170ToBinary(companyPrefix, itemReference, serialNumber, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(grai170Bits));
+                        RensaRelCommon.BitArray2Bytes(grai170Bits);
+                        hex = RensaRelCommon.BitArray2HexString(grai170Bits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 10: // GIAI-96
-                        System.Collections.BitArray a10 = rensaRelBinaryEncoding.GIAI96ToBinary(SerialNumber, ObjectCode, valueString, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a10));
-                        RensaRelCommon.BitArray2Bytes(a10);
-                        hex = RensaRelCommon.BitArray2HexString(a10);
+                        System.Collections.BitArray giai96BitsForGiai64 = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(giai96BitsForGiai64));
+                        RensaRelCommon.BitArray2Bytes(giai96BitsForGiai64);
+                        hex = RensaRelCommon.BitArray2HexString(giai96BitsForGiai64);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 11: // GIAI-96*
-                        System.Collections.BitArray a11 = rensaRelBinaryEncoding.GIAI96ToBinary(SerialNumber, ObjectCode, valueString, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a11));
-                        RensaRelCommon.BitArray2Bytes(a11);
-                        hex = RensaRelCommon.BitArray2HexString(a11);
+                        System.Collections.BitArray giai96Bits = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(giai96Bits));
+                        RensaRelCommon.BitArray2Bytes(giai96Bits);
+                        hex = RensaRelCommon.BitArray2HexString(giai96Bits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 17: //GIAI-202
-                        System.Collections.BitArray a17 = rensaRelBinaryEncoding.GIAI202ToBinary(SerialNumber, ObjectCode, valueString, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a17));
-                        RensaRelCommon.BitArray2Bytes(a17);
-                        hex = RensaRelCommon.BitArray2HexString(a17);
+                        System.Collections.BitArray giai202Bits = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(giai202Bits));
+                        RensaRelCommon.BitArray2Bytes(giai202Bits);
+                        hex = RensaRelCommon.BitArray2HexString(giai202Bits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 18: //GDTI-96
-                        System.Collections.BitArray a18 = rensaRelBinaryEncoding.GDTI96ToBinary(SerialNumber, ObjectCode, valueString, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a18));
-                        RensaRelCommon.BitArray2Bytes(a18);
-                        hex = RensaRelCommon.BitArray2HexString(a18);
+                        System.Collections.BitArray gdti96Bits = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(gdti96Bits));
+                        RensaRelCommon.BitArray2Bytes(gdti96Bits);
+                        hex = RensaRelCommon.BitArray2HexString(gdti96Bits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 19: //GDTI-113
-                        System.Collections.BitArray a19 = rensaRelBinaryEncoding.GDTI113ToBinary(SerialNumber, ObjectCode, valueString, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a19));
-                        RensaRelCommon.BitArray2Bytes(a19);
-                        hex = RensaRelCommon.BitArray2HexString(a19);
+                        System.Collections.BitArray gdti113Bits = rensaRelBinaryEncoding.GDTI113ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(gdti113Bits));
+                        RensaRelCommon.BitArray2Bytes(gdti113Bits);
+                        hex = RensaRelCommon.BitArray2HexString(gdti113Bits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 20: //GDTI-174
-                        System.Collections.BitArray a20 = rensaRelBinaryEncoding.GDTI174ToBinary(SerialNumber, ObjectCode, valueString, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a20));
-                        RensaRelCommon.BitArray2Bytes(a20);
-                        hex = RensaRelCommon.BitArray2HexString(a20);
+                        System.Collections.BitArray gdti174Bits = rensaRelBinaryEncoding.GDTI174ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(gdti174Bits));
+                        RensaRelCommon.BitArray2Bytes(gdti174Bits);
+                        hex = RensaRelCommon.BitArray2HexString(gdti174Bits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 21: //GSRN-96
                         // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
-                        System.Collections.BitArray a21 = rensaRelBinaryEncoding.GSRN96ToBinary(SerialNumber, ObjectCode, valueString, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a21));
-                        RensaRelCommon.BitArray2Bytes(a21);
-                        hex = RensaRelCommon.BitArray2HexString(a21);
+                        System.Collections.BitArray gsrn96Bits = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(gsrn96Bits));
+                        RensaRelCommon.BitArray2Bytes(gsrn96Bits);
+                        hex = RensaRelCommon.BitArray2HexString(gsrn96Bits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 22: //GSRNP-96
-                        System.Collections.BitArray a22 = rensaRelBinaryEncoding.GSRNPToBinary(SerialNumber, ObjectCode, valueString, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a22));
-                        RensaRelCommon.BitArray2Bytes(a22);
-                        hex = RensaRelCommon.BitArray2HexString(a22);
+                        System.Collections.BitArray gsrnpBits = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(gsrnpBits));
+                        RensaRelCommon.BitArray2Bytes(gsrnpBits);
+                        hex = RensaRelCommon.BitArray2HexString(gsrnpBits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 23: //CPI-96
-                        System.Collections.BitArray a23 = rensaRelBinaryEncoding.CPI96ToBinary(SerialNumber, ObjectCode, valueString_qian, valueString, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a23));
-                        RensaRelCommon.BitArray2Bytes(a23);
-                        hex = RensaRelCommon.BitArray2HexString(a23);
+                        System.Collections.BitArray cpi96Bits = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(cpi96Bits));
+                        RensaRelCommon.BitArray2Bytes(cpi96Bits);
+                        hex = RensaRelCommon.BitArray2HexString(cpi96Bits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 24: //SGCN-96                 
-                        System.Collections.BitArray a24 = rensaRelBinaryEncoding.SGCN96ToBinary(SerialNumber, ObjectCode, valueString, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a24));
-                        RensaRelCommon.BitArray2Bytes(a24);
-                        hex = RensaRelCommon.BitArray2HexString(a24);
+                        System.Collections.BitArray sgcn96Bits = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(sgcn96Bits));
+                        RensaRelCommon.BitArray2Bytes(sgcn96Bits);
+                        hex = RensaRelCommon.BitArray2HexString(sgcn96Bits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 25:
                         //GTIN-13
-                        string gtinResult = SerialNumber + ObjectCode;
+                        string gtinResult = companyPrefix + itemReference;
                         // Substring(12, 1) keeps only the 13th character of the EAN13_CRC_TEST
                         // result, which is passed on as the check digit. A result shorter than 13
                         // characters throws ArgumentOutOfRangeException, and that ends in the
                         // generic input message.
                         string new_checkCode = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gtinResult);
                         new_checkCode = new_checkCode.Substring(12, 1);
-                        System.Collections.BitArray a25 = rensaRelBinaryEncoding.SGTINPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode, valueString_qian,
-                            EncodingIndicator.VariableLength7bitASCII, valueString, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a25));
-                        RensaRelCommon.BitArray2Bytes(a25);
-                        hex = RensaRelCommon.BitArray2HexString(a25);
+                        System.Collections.BitArray sgtinPlusBits = rensaRelBinaryEncoding.SGTINPlusToBinary(true, companyPrefix, itemReference, new_checkCode, indicator,
+                            EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(sgtinPlusBits));
+                        RensaRelCommon.BitArray2Bytes(sgtinPlusBits);
+                        hex = RensaRelCommon.BitArray2HexString(sgtinPlusBits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 26:
                         //GTIN-14
-                        string gtinResult14 = SerialNumber + ObjectCode;
+                        string gtinResult14 = companyPrefix + itemReference;
                         string new_checkCode14 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(gtinResult14);
                         new_checkCode14 = new_checkCode14.Substring(12, 1);
-                        System.Collections.BitArray a26 = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode14, valueString_qian, EncodingIndicator.VariableLength7bitASCII, valueString
+                        System.Collections.BitArray dsgtinPlusBits = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, companyPrefix, itemReference, new_checkCode14, indicator, EncodingIndicator.VariableLength7bitASCII, serialNumber
                             , DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a26));
-                        RensaRelCommon.BitArray2Bytes(a26);
-                        hex = RensaRelCommon.BitArray2HexString(a26);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(dsgtinPlusBits));
+                        RensaRelCommon.BitArray2Bytes(dsgtinPlusBits);
+                        hex = RensaRelCommon.BitArray2HexString(dsgtinPlusBits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 27:
                         //GS1-128
-                        string sscc17 = valueString_qian + SerialNumber + ObjectCode;
-                        System.Collections.BitArray a27 = rensaRelBinaryEncoding.SSCCPlusToBinary(true, sscc17 + ZintNet.CheckSum.Mod10CheckDigit(sscc17.ToCharArray()), (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a27));
-                        RensaRelCommon.BitArray2Bytes(a27);
-                        hex = RensaRelCommon.BitArray2HexString(a27);
+                        string sscc17 = indicator + companyPrefix + itemReference;
+                        System.Collections.BitArray ssccPlusBits = rensaRelBinaryEncoding.SSCCPlusToBinary(true, sscc17 + ZintNet.CheckSum.Mod10CheckDigit(sscc17.ToCharArray()), (SSCCFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(ssccPlusBits));
+                        RensaRelCommon.BitArray2Bytes(ssccPlusBits);
+                        hex = RensaRelCommon.BitArray2HexString(ssccPlusBits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 28: // GLN
-                        string glnResult = SerialNumber + ObjectCode;
+                        string glnResult = companyPrefix + itemReference;
                         string new_checkCode_glct = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(glnResult);
                         // Here the full EAN13_CRC_TEST result is passed, not trimmed to one
                         // character as in indexes 25 and 26.
-                        System.Collections.BitArray a28 = rensaRelBinaryEncoding.SGLNPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_glct, EncodingIndicator.VariableLength7bitASCII, valueString, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a28));
-                        RensaRelCommon.BitArray2Bytes(a28);
-                        hex = RensaRelCommon.BitArray2HexString(a28);
+                        System.Collections.BitArray sglnPlusBits = rensaRelBinaryEncoding.SGLNPlusToBinary(true, companyPrefix, itemReference, new_checkCode_glct, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(sglnPlusBits));
+                        RensaRelCommon.BitArray2Bytes(sglnPlusBits);
+                        hex = RensaRelCommon.BitArray2HexString(sglnPlusBits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
@@ -715,10 +715,10 @@ namespace BarCode
                         // For indexes 29, 31, 32, 33, 36 and 39 the check-digit argument is the
                         // fixed text "0" and is not computed from the digits.
                         string new_checkCode_gcn = "0";
-                        System.Collections.BitArray a29 = rensaRelBinaryEncoding.GRAIPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_gcn, EncodingIndicator.VariableLength7bitASCII, valueString, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a29));
-                        RensaRelCommon.BitArray2Bytes(a29);
-                        hex = RensaRelCommon.BitArray2HexString(a29);
+                        System.Collections.BitArray graiPlusBits = rensaRelBinaryEncoding.GRAIPlusToBinary(true, companyPrefix, itemReference, new_checkCode_gcn, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(graiPlusBits));
+                        RensaRelCommon.BitArray2Bytes(graiPlusBits);
+                        hex = RensaRelCommon.BitArray2HexString(graiPlusBits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
@@ -726,65 +726,65 @@ namespace BarCode
                         // GIAIPlusToBinary takes the encoding indicator before the reference, an
                         // argument order different from the other Plus encoders. CPIPlusToBinary
                         // at index 35 uses the same order.
-                        System.Collections.BitArray a30 = rensaRelBinaryEncoding.GIAIPlusToBinary(true, SerialNumber, EncodingIndicator.VariableLength7bitASCII, ObjectCode, valueString, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a30));
-                        RensaRelCommon.BitArray2Bytes(a30);
-                        hex = RensaRelCommon.BitArray2HexString(a30);
+                        System.Collections.BitArray giaiPlusBits = rensaRelBinaryEncoding.GIAIPlusToBinary(true, companyPrefix, EncodingIndicator.VariableLength7bitASCII, itemReference, serialNumber, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(giaiPlusBits));
+                        RensaRelCommon.BitArray2Bytes(giaiPlusBits);
+                        hex = RensaRelCommon.BitArray2HexString(giaiPlusBits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 31: //SSCC
                         string new_checkCode_sscc = "0";
-                        System.Collections.BitArray a31 = rensaRelBinaryEncoding.GSRNPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_sscc, valueString, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a31));
-                        RensaRelCommon.BitArray2Bytes(a31);
-                        hex = RensaRelCommon.BitArray2HexString(a31);
+                        System.Collections.BitArray gsrnPlusBits = rensaRelBinaryEncoding.GSRNPlusToBinary(true, companyPrefix, itemReference, new_checkCode_sscc, serialNumber, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(gsrnPlusBits));
+                        RensaRelCommon.BitArray2Bytes(gsrnPlusBits);
+                        hex = RensaRelCommon.BitArray2HexString(gsrnPlusBits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 32: //GIAI
                         string new_checkCode_giai = "0";
-                        System.Collections.BitArray a32 = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_giai, valueString, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a32));
-                        RensaRelCommon.BitArray2Bytes(a32);
-                        hex = RensaRelCommon.BitArray2HexString(a32);
+                        System.Collections.BitArray gsrnpPlusBits = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, companyPrefix, itemReference, new_checkCode_giai, serialNumber, (GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(gsrnpPlusBits));
+                        RensaRelCommon.BitArray2Bytes(gsrnpPlusBits);
+                        hex = RensaRelCommon.BitArray2HexString(gsrnpPlusBits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 33:
                         string new_checkCode_gdti = "0";
-                        System.Collections.BitArray a33 = rensaRelBinaryEncoding.GDTIPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_gdti, EncodingIndicator.VariableLength7bitASCII, valueString, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a33));
-                        RensaRelCommon.BitArray2Bytes(a33);
-                        hex = RensaRelCommon.BitArray2HexString(a33);
+                        System.Collections.BitArray gdtiPlusBits = rensaRelBinaryEncoding.GDTIPlusToBinary(true, companyPrefix, itemReference, new_checkCode_gdti, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(gdtiPlusBits));
+                        RensaRelCommon.BitArray2Bytes(gdtiPlusBits);
+                        hex = RensaRelCommon.BitArray2HexString(gdtiPlusBits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 34:
                         //CPI-VAR
-                        System.Collections.BitArray a34 = rensaRelBinaryEncoding.CPI_varToBinary(SerialNumber, ObjectCode, valueString, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a34));
-                        RensaRelCommon.BitArray2Bytes(a34);
-                        hex = RensaRelCommon.BitArray2HexString(a34);
+                        System.Collections.BitArray cpiVarBits = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, itemReference, serialNumber, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(cpiVarBits));
+                        RensaRelCommon.BitArray2Bytes(cpiVarBits);
+                        hex = RensaRelCommon.BitArray2HexString(cpiVarBits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 35: //SGTIN+
-                        System.Collections.BitArray a35 = rensaRelBinaryEncoding.CPIPlusToBinary(true, SerialNumber, EncodingIndicator.VariableLength7bitASCII, ObjectCode, valueString, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a35));
-                        RensaRelCommon.BitArray2Bytes(a35);
-                        hex = RensaRelCommon.BitArray2HexString(a35);
+                        System.Collections.BitArray cpiPlusBits = rensaRelBinaryEncoding.CPIPlusToBinary(true, companyPrefix, EncodingIndicator.VariableLength7bitASCII, itemReference, serialNumber, (CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(cpiPlusBits));
+                        RensaRelCommon.BitArray2Bytes(cpiPlusBits);
+                        hex = RensaRelCommon.BitArray2HexString(cpiPlusBits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 36: //SGTIN+*
                         string new_checkCode_sgtinp = "0";
                         // SGCNPlusToBinary receives the crownComboBox6 index as an int, where the
-                        // other encoders get the string valueString_qian.
-                        System.Collections.BitArray a36 = rensaRelBinaryEncoding.SGCNPlusToBinary(true, this.crownComboBox6.SelectedIndex, SerialNumber, ObjectCode, new_checkCode_sgtinp, valueString, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a36));
-                        RensaRelCommon.BitArray2Bytes(a36);
-                        hex = RensaRelCommon.BitArray2HexString(a36);
+                        // other encoders get the string indicator.
+                        System.Collections.BitArray sgcnPlusBits = rensaRelBinaryEncoding.SGCNPlusToBinary(true, this.crownComboBox6.SelectedIndex, companyPrefix, itemReference, new_checkCode_sgtinp, serialNumber, (SGCNFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(sgcnPlusBits));
+                        RensaRelCommon.BitArray2Bytes(sgcnPlusBits);
+                        hex = RensaRelCommon.BitArray2HexString(sgcnPlusBits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
@@ -792,38 +792,38 @@ namespace BarCode
                         // The three fixed texts "0", "15" and "26" are passed to the ITIP encoders
                         // in place of values from the form. Indexes 37, 38 and 39 all use the same
                         // three.
-                        System.Collections.BitArray a37 = rensaRelBinaryEncoding.ITIP110ToBinary(SerialNumber, ObjectCode, "0", "15", "26", valueString
+                        System.Collections.BitArray itip110Bits = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, itemReference, "0", "15", "26", serialNumber
                             , (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a37));
-                        RensaRelCommon.BitArray2Bytes(a37);
-                        hex = RensaRelCommon.BitArray2HexString(a37);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(itip110Bits));
+                        RensaRelCommon.BitArray2Bytes(itip110Bits);
+                        hex = RensaRelCommon.BitArray2HexString(itip110Bits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 38: //ITIP-212
-                        System.Collections.BitArray a38 = rensaRelBinaryEncoding.ITIP212ToBinary(SerialNumber, ObjectCode, "0", "15", "26", valueString
+                        System.Collections.BitArray itip212Bits = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, itemReference, "0", "15", "26", serialNumber
                          , (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a38));
-                        RensaRelCommon.BitArray2Bytes(a38);
-                        hex = RensaRelCommon.BitArray2HexString(a38);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(itip212Bits));
+                        RensaRelCommon.BitArray2Bytes(itip212Bits);
+                        hex = RensaRelCommon.BitArray2HexString(itip212Bits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 39: //ITIP
                         string new_checkCode_itip = "0";
-                        System.Collections.BitArray a39 = rensaRelBinaryEncoding.ITIPPlusToBinary(true, SerialNumber, ObjectCode, new_checkCode_itip, "0", "15", "26", valueString
+                        System.Collections.BitArray itipPlusBits = rensaRelBinaryEncoding.ITIPPlusToBinary(true, companyPrefix, itemReference, new_checkCode_itip, "0", "15", "26", serialNumber
                             , EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a39));
-                        RensaRelCommon.BitArray2Bytes(a39);
-                        hex = RensaRelCommon.BitArray2HexString(a39);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(itipPlusBits));
+                        RensaRelCommon.BitArray2Bytes(itipPlusBits);
+                        hex = RensaRelCommon.BitArray2HexString(itipPlusBits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
                     case 40: //ADI-VAR
-                        System.Collections.BitArray a40 = rensaRelBinaryEncoding.ADI_varToBinary(SerialNumber, ObjectCode, valueString, (ADIFilterValue)this.crownComboBox7.SelectedIndex);
-                        bitStr = (RensaRelCommon.BitArray2BinaryString(a40));
-                        RensaRelCommon.BitArray2Bytes(a40);
-                        hex = RensaRelCommon.BitArray2HexString(a40);
+                        System.Collections.BitArray adiVarBits = rensaRelBinaryEncoding.ADI_varToBinary(companyPrefix, itemReference, serialNumber, (ADIFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(adiVarBits));
+                        RensaRelCommon.BitArray2Bytes(adiVarBits);
+                        hex = RensaRelCommon.BitArray2HexString(adiVarBits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
