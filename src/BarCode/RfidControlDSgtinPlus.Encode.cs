@@ -132,14 +132,14 @@ namespace BarCode
                             // example, "061414112345" has EAN-13 check digit 2, so the result is
                             // "0614141123452", and the leading "0" added below makes the 14-digit
                             // GTIN "00614141123452".
-                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                            data = "https://id.gs1.org/01/0" + text15 + "/21/" + crownTextBox7.Text;
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            data = "https://id.gs1.org/01/0" + gs1Key + "/21/" + crownTextBox7.Text;
                             break;
                         }
                     case 26:
                         {
-                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                            data = "https://id.gs1.org/01/0" + text15 + "/21/" + crownTextBox7.Text;
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            data = "https://id.gs1.org/01/0" + gs1Key + "/21/" + crownTextBox7.Text;
                             break;
                         }
                     case 27:
@@ -149,16 +149,16 @@ namespace BarCode
                         break;
                     case 28:
                         {
-                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                            data = "https://id.gs1.org/414/" + text15 + "/254/" + crownTextBox7.Text;
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            data = "https://id.gs1.org/414/" + gs1Key + "/254/" + crownTextBox7.Text;
                             break;
                         }
                     case 29:
                         {
-                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                             // The GRAI address puts a "0" before the 13 checked digits, and the
                             // serial follows with no separator.
-                            data = "https://id.gs1.org/8003/0" + text15 + crownTextBox7.Text;
+                            data = "https://id.gs1.org/8003/0" + gs1Key + crownTextBox7.Text;
                             break;
                         }
                     case 30:
@@ -172,10 +172,10 @@ namespace BarCode
                         break;
                     case 33:
                         {
-                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                             // The serial is appended straight after the 13 checked digits, with no
                             // path separator.
-                            data = "https://id.gs1.org/253/" + text15 + crownTextBox7.Text;
+                            data = "https://id.gs1.org/253/" + gs1Key + crownTextBox7.Text;
                             break;
                         }
                     case 34:
@@ -188,10 +188,10 @@ namespace BarCode
                         break;
                     case 36:
                         {
-                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                             // Unlike the index 35 case, the serial here is appended straight after
                             // the check-digited 13 characters.
-                            data = "https://id.gs1.org/255/" + text15 + crownTextBox7.Text;
+                            data = "https://id.gs1.org/255/" + gs1Key + crownTextBox7.Text;
                             break;
                         }
                     case 37:
@@ -206,8 +206,8 @@ namespace BarCode
                         {
                             // The crownComboBox7 index digit goes first, then prefix, item
                             // reference and the literal "1025". The result forms the /8006/ value.
-                            string text15 = $"{crownComboBox7.SelectedIndex}" + crownTextBox4.Text + crownTextBox5.Text + "1025";
-                            data = "https://id.gs1.org/8006/" + text15 + "/21/" + crownTextBox7.Text;
+                            string gs1Key = $"{crownComboBox7.SelectedIndex}" + crownTextBox4.Text + crownTextBox5.Text + "1025";
+                            data = "https://id.gs1.org/8006/" + gs1Key + "/21/" + crownTextBox7.Text;
                             break;
                         }
                     case 40:
@@ -300,14 +300,14 @@ namespace BarCode
                         break;
                     case 25:
                         {
-                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                            data2 = "https://id.gs1.org/01/0" + text15 + "/21/" + crownTextBox7.Text;
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            data2 = "https://id.gs1.org/01/0" + gs1Key + "/21/" + crownTextBox7.Text;
                             break;
                         }
                     case 26:
                         {
-                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                            data2 = "https://id.gs1.org/01/0" + text15 + "/21/" + crownTextBox7.Text;
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            data2 = "https://id.gs1.org/01/0" + gs1Key + "/21/" + crownTextBox7.Text;
                             break;
                         }
                     case 27:
@@ -315,14 +315,14 @@ namespace BarCode
                         break;
                     case 28:
                         {
-                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                            data2 = "https://id.gs1.org/414/" + text15 + "/254/" + crownTextBox7.Text;
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            data2 = "https://id.gs1.org/414/" + gs1Key + "/254/" + crownTextBox7.Text;
                             break;
                         }
                     case 29:
                         {
-                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                            data2 = "https://id.gs1.org/8003/0" + text15 + crownTextBox7.Text;
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            data2 = "https://id.gs1.org/8003/0" + gs1Key + crownTextBox7.Text;
                             break;
                         }
                     case 30:
@@ -336,8 +336,8 @@ namespace BarCode
                         break;
                     case 33:
                         {
-                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                            data2 = "https://id.gs1.org/253/" + text15 + crownTextBox7.Text;
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            data2 = "https://id.gs1.org/253/" + gs1Key + crownTextBox7.Text;
                             break;
                         }
                     case 34:
@@ -348,8 +348,8 @@ namespace BarCode
                         break;
                     case 36:
                         {
-                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                            data2 = "https://id.gs1.org/255/" + text15 + crownTextBox7.Text;
+                            string gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                            data2 = "https://id.gs1.org/255/" + gs1Key + crownTextBox7.Text;
                             break;
                         }
                     case 37:
@@ -361,8 +361,8 @@ namespace BarCode
                         break;
                     case 39:
                         {
-                            string text15 = $"{crownComboBox7.SelectedIndex}" + crownTextBox4.Text + crownTextBox5.Text + "1025";
-                            data2 = "https://id.gs1.org/8006/" + text15 + "/21/" + crownTextBox7.Text;
+                            string gs1Key = $"{crownComboBox7.SelectedIndex}" + crownTextBox4.Text + crownTextBox5.Text + "1025";
+                            data2 = "https://id.gs1.org/8006/" + gs1Key + "/21/" + crownTextBox7.Text;
                             break;
                         }
                     case 40:
@@ -375,8 +375,8 @@ namespace BarCode
                 // that was passed to consume above, so the next click charges against this text.
                 crownTextBox3.Text = data + Environment.NewLine + data2;
                 RensaRelBinaryEncoding rensaRelBinaryEncoding = new RensaRelBinaryEncoding();
-                string text = "";
-                string text2 = "";
+                string binaryStr = "";
+                string hexStr = "";
                 string cmpPrefix = crownTextBox4.Text;
                 string itemRef = crownTextBox5.Text;
                 string serialNumber = crownTextBox7.Text;
@@ -395,16 +395,16 @@ namespace BarCode
                 {
                     case 1:
                         {
-                            BitArray bitArray9 = rensaRelBinaryEncoding.GID96ToBinary(cmpPrefix, itemRef, serialNumber);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray9);
+                            BitArray gid96Bits = rensaRelBinaryEncoding.GID96ToBinary(cmpPrefix, itemRef, serialNumber);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(gid96Bits);
                             // The byte form is computed but not kept. Only the hex and binary
                             // strings are shown.
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray9);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray9);
+                            _ = RensaRelCommon.BitArray2Bytes(gid96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(gid96Bits);
                             // Hex goes to crownTextBox9 and binary to crownTextBox10 in every case
                             // below.
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 2:
@@ -412,44 +412,44 @@ namespace BarCode
                         {
                             // Indexes 2 and 3 share this encoder and differ only in the URIs built
                             // above.
-                            BitArray bitArray13 = rensaRelBinaryEncoding.SGTIN96ToBinary(cmpPrefix, itemRef, filter, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray13);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray13);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray13);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray sgtin96Bits = rensaRelBinaryEncoding.SGTIN96ToBinary(cmpPrefix, itemRef, filter, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(sgtin96Bits);
+                            _ = RensaRelCommon.BitArray2Bytes(sgtin96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(sgtin96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 14:
                         {
-                            BitArray bitArray25 = rensaRelBinaryEncoding.SGTIN198ToBinary(cmpPrefix, itemRef, filter, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray25);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray25);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray25);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray sgtin198Bits = rensaRelBinaryEncoding.SGTIN198ToBinary(cmpPrefix, itemRef, filter, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(sgtin198Bits);
+                            _ = RensaRelCommon.BitArray2Bytes(sgtin198Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(sgtin198Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 4:
                         {
                             // Indexes 4 and 5 run identical code. The serial is passed to the SSCC
                             // encoder even though the SSCC URIs above leave it out.
-                            BitArray bitArray17 = rensaRelBinaryEncoding.SSCC96ToBinary(cmpPrefix, itemRef, filter, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray17);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray17);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray17);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray sscc96Bits = rensaRelBinaryEncoding.SSCC96ToBinary(cmpPrefix, itemRef, filter, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(sscc96Bits);
+                            _ = RensaRelCommon.BitArray2Bytes(sscc96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(sscc96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 5:
                         {
-                            BitArray bitArray21 = rensaRelBinaryEncoding.SSCC96ToBinary(cmpPrefix, itemRef, filter, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray21);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray21);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray21);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray sscc96Bits = rensaRelBinaryEncoding.SSCC96ToBinary(cmpPrefix, itemRef, filter, serialNumber, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(sscc96Bits);
+                            _ = RensaRelCommon.BitArray2Bytes(sscc96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(sscc96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 6:
@@ -457,134 +457,134 @@ namespace BarCode
                         {
                             // The SGLN encoders take no filter string. Only the crownComboBox7
                             // enum is passed.
-                            BitArray bitArray12 = rensaRelBinaryEncoding.SGLN96ToBinary(cmpPrefix, itemRef, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray12);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray12);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray12);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray sgln96Bits = rensaRelBinaryEncoding.SGLN96ToBinary(cmpPrefix, itemRef, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(sgln96Bits);
+                            _ = RensaRelCommon.BitArray2Bytes(sgln96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(sgln96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 15:
                         {
-                            BitArray bitArray16 = rensaRelBinaryEncoding.SGLN195ToBinary(cmpPrefix, itemRef, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray16);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray16);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray16);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray sgln195Bits = rensaRelBinaryEncoding.SGLN195ToBinary(cmpPrefix, itemRef, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(sgln195Bits);
+                            _ = RensaRelCommon.BitArray2Bytes(sgln195Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(sgln195Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 8:
                     case 9:
                         {
-                            BitArray bitArray10 = rensaRelBinaryEncoding.GRAI96ToBinary(cmpPrefix, itemRef, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray10);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray10);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray10);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray grai96Bits = rensaRelBinaryEncoding.GRAI96ToBinary(cmpPrefix, itemRef, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(grai96Bits);
+                            _ = RensaRelCommon.BitArray2Bytes(grai96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(grai96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 16:
                         {
-                            BitArray bitArray23 = rensaRelBinaryEncoding.GRAI170ToBinary(cmpPrefix, itemRef, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray23);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray23);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray23);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray grai170Bits = rensaRelBinaryEncoding.GRAI170ToBinary(cmpPrefix, itemRef, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(grai170Bits);
+                            _ = RensaRelCommon.BitArray2Bytes(grai170Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(grai170Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 10:
                     case 11:
                         {
-                            BitArray bitArray24 = rensaRelBinaryEncoding.GIAI96ToBinary(cmpPrefix, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray24);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray24);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray24);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray giai96Bits = rensaRelBinaryEncoding.GIAI96ToBinary(cmpPrefix, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(giai96Bits);
+                            _ = RensaRelCommon.BitArray2Bytes(giai96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(giai96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 17:
                         {
-                            BitArray bitArray20 = rensaRelBinaryEncoding.GIAI202ToBinary(cmpPrefix, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray20);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray20);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray20);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray giai202Bits = rensaRelBinaryEncoding.GIAI202ToBinary(cmpPrefix, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(giai202Bits);
+                            _ = RensaRelCommon.BitArray2Bytes(giai202Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(giai202Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 18:
                         {
-                            BitArray bitArray4 = rensaRelBinaryEncoding.GDTI96ToBinary(cmpPrefix, itemRef, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray4);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray4);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray4);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray gdti96Bits = rensaRelBinaryEncoding.GDTI96ToBinary(cmpPrefix, itemRef, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(gdti96Bits);
+                            _ = RensaRelCommon.BitArray2Bytes(gdti96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(gdti96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 19:
                         {
-                            BitArray bitArray5 = rensaRelBinaryEncoding.GDTI113ToBinary(cmpPrefix, itemRef, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray5);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray5);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray5);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray gdti113Bits = rensaRelBinaryEncoding.GDTI113ToBinary(cmpPrefix, itemRef, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(gdti113Bits);
+                            _ = RensaRelCommon.BitArray2Bytes(gdti113Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(gdti113Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 20:
                         {
-                            BitArray bitArray6 = rensaRelBinaryEncoding.GDTI174ToBinary(cmpPrefix, itemRef, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray6);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray6);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray6);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray gdti174Bits = rensaRelBinaryEncoding.GDTI174ToBinary(cmpPrefix, itemRef, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(gdti174Bits);
+                            _ = RensaRelCommon.BitArray2Bytes(gdti174Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(gdti174Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 21:
                         {
-                            BitArray bitArray19 = rensaRelBinaryEncoding.GSRN96ToBinary(cmpPrefix, itemRef, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray19);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray19);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray19);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray gsrn96Bits = rensaRelBinaryEncoding.GSRN96ToBinary(cmpPrefix, itemRef, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(gsrn96Bits);
+                            _ = RensaRelCommon.BitArray2Bytes(gsrn96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(gsrn96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 22:
                         {
-                            BitArray bitArray = rensaRelBinaryEncoding.GSRNPToBinary(cmpPrefix, itemRef, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray gsrnpBits = rensaRelBinaryEncoding.GSRNPToBinary(cmpPrefix, itemRef, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(gsrnpBits);
+                            _ = RensaRelCommon.BitArray2Bytes(gsrnpBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(gsrnpBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 23:
                         {
-                            BitArray bitArray7 = rensaRelBinaryEncoding.CPI96ToBinary(cmpPrefix, itemRef, filter, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray7);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray7);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray7);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray cpi96Bits = rensaRelBinaryEncoding.CPI96ToBinary(cmpPrefix, itemRef, filter, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(cpi96Bits);
+                            _ = RensaRelCommon.BitArray2Bytes(cpi96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(cpi96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 24:
                         {
-                            BitArray bitArray3 = rensaRelBinaryEncoding.SGCN96ToBinary(cmpPrefix, itemRef, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray3);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray3);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray3);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray sgcn96Bits = rensaRelBinaryEncoding.SGCN96ToBinary(cmpPrefix, itemRef, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(sgcn96Bits);
+                            _ = RensaRelCommon.BitArray2Bytes(sgcn96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(sgcn96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 25:
@@ -592,14 +592,14 @@ namespace BarCode
                             // The helper result is cut down to its 13th character, the check
                             // digit. If the result is shorter than 13 characters, Substring throws
                             // and the catch at the end reports bad input.
-                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef);
-                            text15 = text15.Substring(12, 1);
-                            BitArray bitArray14 = rensaRelBinaryEncoding.SGTINPlusToBinary(true, cmpPrefix, itemRef, text15, filter, (EncodingIndicator)crownComboBox9.SelectedIndex, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray14);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray14);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray14);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef);
+                            checkDigit = checkDigit.Substring(12, 1);
+                            BitArray sgtinPlusBits = rensaRelBinaryEncoding.SGTINPlusToBinary(true, cmpPrefix, itemRef, checkDigit, filter, (EncodingIndicator)crownComboBox9.SelectedIndex, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(sgtinPlusBits);
+                            _ = RensaRelCommon.BitArray2Bytes(sgtinPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(sgtinPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 26:
@@ -608,32 +608,32 @@ namespace BarCode
                     case 42:
                         if (crownComboBox1.SelectedIndex == 26)
                         {
-                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef);
-                            text15 = text15.Substring(12, 1);
+                            string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef);
+                            checkDigit = checkDigit.Substring(12, 1);
                             // Convert.ToBoolean turns crownComboBox11 index 0 into false and any
                             // other index into true. crownTextBox11 supplies the date value read
                             // under the crownComboBox10 date type.
-                            BitArray bitArray15 = rensaRelBinaryEncoding.DSGTINPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), cmpPrefix, itemRef, text15, filter, (EncodingIndicator)crownComboBox9.SelectedIndex, serialNumber, (DateTypeIndicator)crownComboBox10.SelectedIndex, crownTextBox11.Text, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray15);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray15);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray15);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray dsgtinPlusBits = rensaRelBinaryEncoding.DSGTINPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), cmpPrefix, itemRef, checkDigit, filter, (EncodingIndicator)crownComboBox9.SelectedIndex, serialNumber, (DateTypeIndicator)crownComboBox10.SelectedIndex, crownTextBox11.Text, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(dsgtinPlusBits);
+                            _ = RensaRelCommon.BitArray2Bytes(dsgtinPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(dsgtinPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             // The computed check digit is shown in crownTextBox12, only for
                             // indexes 26 and 42.
-                            crownTextBox12.Text = text15;
+                            crownTextBox12.Text = checkDigit;
                         }
                         else
                         {
-                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef);
-                            text15 = text15.Substring(12, 1);
-                            BitArray bitArray18 = rensaRelBinaryEncoding.DSGTINPlusPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), cmpPrefix, itemRef, text15, filter, (EncodingIndicator)crownComboBox9.SelectedIndex, serialNumber, (DateTypeIndicator)crownComboBox10.SelectedIndex, crownTextBox11.Text, (SGTINFilterValue)crownComboBox7.SelectedIndex, crownTextBox13.Text, (HostNameEncodingIndicator)crownComboBox12.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray18);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray18);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray18);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
-                            crownTextBox12.Text = text15;
+                            string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef);
+                            checkDigit = checkDigit.Substring(12, 1);
+                            BitArray dsgtinPlusPlusBits = rensaRelBinaryEncoding.DSGTINPlusPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), cmpPrefix, itemRef, checkDigit, filter, (EncodingIndicator)crownComboBox9.SelectedIndex, serialNumber, (DateTypeIndicator)crownComboBox10.SelectedIndex, crownTextBox11.Text, (SGTINFilterValue)crownComboBox7.SelectedIndex, crownTextBox13.Text, (HostNameEncodingIndicator)crownComboBox12.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(dsgtinPlusPlusBits);
+                            _ = RensaRelCommon.BitArray2Bytes(dsgtinPlusPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(dsgtinPlusPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
+                            crownTextBox12.Text = checkDigit;
                         }
                         break;
                     case 27:
@@ -641,158 +641,158 @@ namespace BarCode
                             // Filter, prefix and item reference are joined into a single digit
                             // string. For example, filter index 3, prefix "0614141" and item
                             // "12345" give "3061414112345".
-                            BitArray bitArray11 = rensaRelBinaryEncoding.SSCCPlusToBinary(true, filter + cmpPrefix + itemRef, (SSCCFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray11);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray11);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray11);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray ssccPlusBits = rensaRelBinaryEncoding.SSCCPlusToBinary(true, filter + cmpPrefix + itemRef, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(ssccPlusBits);
+                            _ = RensaRelCommon.BitArray2Bytes(ssccPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(ssccPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 28:
                         {
-                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef).Substring(12, 1);
-                            BitArray bitArray22 = rensaRelBinaryEncoding.SGLNPlusToBinary(true, cmpPrefix, itemRef, text15, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray22);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray22);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray22);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef).Substring(12, 1);
+                            BitArray sglnPlusBits = rensaRelBinaryEncoding.SGLNPlusToBinary(true, cmpPrefix, itemRef, checkDigit, EncodingIndicator.VariableLength7bitASCII, serialNumber, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(sglnPlusBits);
+                            _ = RensaRelCommon.BitArray2Bytes(sglnPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(sglnPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 29:
                         {
-                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef).Substring(12, 1);
-                            BitArray bitArray8 = rensaRelBinaryEncoding.GRAIPlusToBinary(true, cmpPrefix, itemRef, text15, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray8);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray8);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray8);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef).Substring(12, 1);
+                            BitArray graiPlusBits = rensaRelBinaryEncoding.GRAIPlusToBinary(true, cmpPrefix, itemRef, checkDigit, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(graiPlusBits);
+                            _ = RensaRelCommon.BitArray2Bytes(graiPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(graiPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 30:
                         {
                             // Prefix and item reference are passed on either side of the encoding
                             // indicator. This argument order differs from the other Plus encoders.
-                            BitArray bitArray2 = rensaRelBinaryEncoding.GIAIPlusToBinary(true, cmpPrefix, EncodingIndicator.VariableLength7bitASCII, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray2);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray2);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray2);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray giaiPlusBits = rensaRelBinaryEncoding.GIAIPlusToBinary(true, cmpPrefix, EncodingIndicator.VariableLength7bitASCII, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(giaiPlusBits);
+                            _ = RensaRelCommon.BitArray2Bytes(giaiPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(giaiPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 31:
                         {
-                            string text15 = "0";
-                            BitArray bitArray = rensaRelBinaryEncoding.GSRNPlusToBinary(true, cmpPrefix, itemRef, text15, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            string checkDigit = "0";
+                            BitArray gsrnPlusBits = rensaRelBinaryEncoding.GSRNPlusToBinary(true, cmpPrefix, itemRef, checkDigit, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(gsrnPlusBits);
+                            _ = RensaRelCommon.BitArray2Bytes(gsrnPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(gsrnPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 32:
                         {
-                            string text15 = "0";
-                            BitArray bitArray = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, cmpPrefix, itemRef, text15, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            string checkDigit = "0";
+                            BitArray gsrnpPlusBits = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, cmpPrefix, itemRef, checkDigit, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(gsrnpPlusBits);
+                            _ = RensaRelCommon.BitArray2Bytes(gsrnpPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(gsrnpPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 33:
                         {
-                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef).Substring(12, 1);
-                            BitArray bitArray = rensaRelBinaryEncoding.GDTIPlusToBinary(true, cmpPrefix, itemRef, text15, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef).Substring(12, 1);
+                            BitArray gdtiPlusBits = rensaRelBinaryEncoding.GDTIPlusToBinary(true, cmpPrefix, itemRef, checkDigit, EncodingIndicator.VariableLength7bitASCII, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(gdtiPlusBits);
+                            _ = RensaRelCommon.BitArray2Bytes(gdtiPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(gdtiPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 34:
                         {
-                            BitArray bitArray26 = rensaRelBinaryEncoding.CPI_varToBinary(cmpPrefix, itemRef, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray26);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray26);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray26);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray cpiVarBits = rensaRelBinaryEncoding.CPI_varToBinary(cmpPrefix, itemRef, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(cpiVarBits);
+                            _ = RensaRelCommon.BitArray2Bytes(cpiVarBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(cpiVarBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 35:
                         {
-                            BitArray bitArray27 = rensaRelBinaryEncoding.CPIPlusToBinary(true, cmpPrefix, EncodingIndicator.VariableLength7bitASCII, itemRef, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray27);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray27);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray27);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray cpiPlusBits = rensaRelBinaryEncoding.CPIPlusToBinary(true, cmpPrefix, EncodingIndicator.VariableLength7bitASCII, itemRef, serialNumber, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(cpiPlusBits);
+                            _ = RensaRelCommon.BitArray2Bytes(cpiPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(cpiPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 36:
                         {
-                            string text15 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef).Substring(12, 1);
+                            string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(cmpPrefix + itemRef).Substring(12, 1);
                             // The crownComboBox6 index goes in as an integer rather than as the
                             // filter string.
-                            BitArray bitArray1 = rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, cmpPrefix, itemRef, text15, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray1);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray1);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray1);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray sgcnPlusBits = rensaRelBinaryEncoding.SGCNPlusToBinary(true, crownComboBox6.SelectedIndex, cmpPrefix, itemRef, checkDigit, serialNumber, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(sgcnPlusBits);
+                            _ = RensaRelCommon.BitArray2Bytes(sgcnPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(sgcnPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 37:
                         {
                             // The literals "0", "15" and "26" are passed unchanged on every call.
                             // Only prefix, item reference, serial and filter vary.
-                            BitArray bitArray30 = rensaRelBinaryEncoding.ITIP110ToBinary(cmpPrefix, itemRef, "0", "15", "26", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray30);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray30);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray30);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray itip110Bits = rensaRelBinaryEncoding.ITIP110ToBinary(cmpPrefix, itemRef, "0", "15", "26", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(itip110Bits);
+                            _ = RensaRelCommon.BitArray2Bytes(itip110Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(itip110Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 38:
                         {
-                            BitArray bitArray28 = rensaRelBinaryEncoding.ITIP212ToBinary(cmpPrefix, itemRef, "0", "15", "26", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray28);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray28);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray28);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray itip212Bits = rensaRelBinaryEncoding.ITIP212ToBinary(cmpPrefix, itemRef, "0", "15", "26", serialNumber, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(itip212Bits);
+                            _ = RensaRelCommon.BitArray2Bytes(itip212Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(itip212Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 39:
                         {
-                            string text15 = "0";
+                            string checkDigit = "0";
                             // The check-digit argument is the literal "0", and the same three
                             // fixed literals follow it.
-                            BitArray bitArray29 = rensaRelBinaryEncoding.ITIPPlusToBinary(true, cmpPrefix, itemRef, text15, "0", "15", "26", serialNumber, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray29);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray29);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray29);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            BitArray itipPlusBits = rensaRelBinaryEncoding.ITIPPlusToBinary(true, cmpPrefix, itemRef, checkDigit, "0", "15", "26", serialNumber, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(itipPlusBits);
+                            _ = RensaRelCommon.BitArray2Bytes(itipPlusBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(itipPlusBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 40:
                         {
-                            string text15 = "0";
-                            BitArray bitArray31 = rensaRelBinaryEncoding.ADI_varToBinary(cmpPrefix, itemRef, serialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
-                            text = RensaRelCommon.BitArray2BinaryString(bitArray31);
-                            _ = RensaRelCommon.BitArray2Bytes(bitArray31);
-                            text2 = RensaRelCommon.BitArray2HexString(bitArray31);
-                            crownTextBox9.Text = text2;
-                            crownTextBox10.Text = text;
+                            string checkDigit = "0";
+                            BitArray adiVarBits = rensaRelBinaryEncoding.ADI_varToBinary(cmpPrefix, itemRef, serialNumber, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(adiVarBits);
+                            _ = RensaRelCommon.BitArray2Bytes(adiVarBits);
+                            hexStr = RensaRelCommon.BitArray2HexString(adiVarBits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
                             break;
                         }
                     case 0:
