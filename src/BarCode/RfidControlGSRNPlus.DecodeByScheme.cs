@@ -54,12 +54,12 @@ namespace BarCode
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
                     // The filter enum is cast from the combo index, not parsed from the text, so
                     // the combo items must stay in the same order as the enum values.
-                    BitArray bitArray = rensaRelBinaryEncoding.GDTI174ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray gdti174Bits = rensaRelBinaryEncoding.GDTI174ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (GDTIFilterValue)crownComboBox7
                             .SelectedIndex);
-                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray);
-                    RensaRelCommon.BitArray2Bytes(bitArray);
-                    hexString = RensaRelCommon.BitArray2HexString(bitArray);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(gdti174Bits);
+                    RensaRelCommon.BitArray2Bytes(gdti174Bits);
+                    hexString = RensaRelCommon.BitArray2HexString(gdti174Bits);
                     crownComboBox1.SelectedIndex = 20;
                     crownTextBox4.Text = GSRNCompanyCodeValue;
                     crownTextBox5.Text = GSRNIdentityValue;
@@ -74,12 +74,12 @@ namespace BarCode
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray1 = rensaRelBinaryEncoding.GDTI113ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray gdti113Bits = rensaRelBinaryEncoding.GDTI113ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (GDTIFilterValue)crownComboBox7
                             .SelectedIndex );
-                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray1);
-                    RensaRelCommon.BitArray2Bytes(bitArray1);
-                    hexString = RensaRelCommon.BitArray2HexString(bitArray1);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(gdti113Bits);
+                    RensaRelCommon.BitArray2Bytes(gdti113Bits);
+                    hexString = RensaRelCommon.BitArray2HexString(gdti113Bits);
                     crownComboBox1.SelectedIndex = 19;
                     crownTextBox4.Text = GSRNCompanyCodeValue;
                     crownTextBox5.Text = GSRNIdentityValue;
@@ -94,12 +94,12 @@ namespace BarCode
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray2 = rensaRelBinaryEncoding.GDTI96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray gdti96Bits = rensaRelBinaryEncoding.GDTI96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (GDTIFilterValue)crownComboBox7
                             .SelectedIndex);
-                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray2);
-                    RensaRelCommon.BitArray2Bytes(bitArray2);
-                    hexString = RensaRelCommon.BitArray2HexString(bitArray2);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(gdti96Bits);
+                    RensaRelCommon.BitArray2Bytes(gdti96Bits);
+                    hexString = RensaRelCommon.BitArray2HexString(gdti96Bits);
                     crownComboBox1.SelectedIndex = 18;
                     crownTextBox4.Text = GSRNCompanyCodeValue;
                     crownTextBox5.Text = GSRNIdentityValue;
@@ -115,12 +115,12 @@ namespace BarCode
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     // Filter field 3 is not read for GSRN-96, so filterValue stays as
                     // crownTextBox7 held it before decoding.
-                    BitArray bitArray3 = rensaRelBinaryEncoding.GSRN96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray gsrn96Bits = rensaRelBinaryEncoding.GSRN96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (GSRNFilterValue)crownComboBox7
                             .SelectedIndex);
-                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray3);
-                    RensaRelCommon.BitArray2Bytes(bitArray3);
-                    hexString = RensaRelCommon.BitArray2HexString(bitArray3);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(gsrn96Bits);
+                    RensaRelCommon.BitArray2Bytes(gsrn96Bits);
+                    hexString = RensaRelCommon.BitArray2HexString(gsrn96Bits);
                     crownTextBox4.Text = GSRNCompanyCodeValue;
                     crownTextBox5.Text = GSRNIdentityValue;
                     crownTextBox7.Text = filterValue;
@@ -135,12 +135,12 @@ namespace BarCode
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     // As for GSRN-96, only fields 0–2 are taken from the tag. filterValue keeps
                     // the text box value.
-                    BitArray bitArray4 = rensaRelBinaryEncoding.GSRNPToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray gsrnpBits = rensaRelBinaryEncoding.GSRNPToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (GSRNFilterValue)crownComboBox7
                             .SelectedIndex);
-                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray4);
-                    RensaRelCommon.BitArray2Bytes(bitArray4);
-                    hexString = RensaRelCommon.BitArray2HexString(bitArray4);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(gsrnpBits);
+                    RensaRelCommon.BitArray2Bytes(gsrnpBits);
+                    hexString = RensaRelCommon.BitArray2HexString(gsrnpBits);
                     crownTextBox4.Text = GSRNCompanyCodeValue;
                     crownTextBox5.Text = GSRNIdentityValue;
                     crownTextBox7.Text = filterValue;
@@ -168,12 +168,12 @@ namespace BarCode
                     }
 
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray5 = rensaRelBinaryEncoding.SGTIN96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
+                    BitArray sgtin96Bits = rensaRelBinaryEncoding.SGTIN96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
                         partitionValue, filterValue,
                         (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray5);
-                    RensaRelCommon.BitArray2Bytes(bitArray5);
-                    hexString = RensaRelCommon.BitArray2HexString(bitArray5);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(sgtin96Bits);
+                    RensaRelCommon.BitArray2Bytes(sgtin96Bits);
+                    hexString = RensaRelCommon.BitArray2HexString(sgtin96Bits);
                     crownTextBox4.Text = GSRNCompanyCodeValue;
                     crownTextBox5.Text = GSRNIdentityValue;
                     crownTextBox7.Text = filterValue;
@@ -203,13 +203,13 @@ namespace BarCode
 
                     // filterValue is not reparsed here. It keeps the text box value that was read
                     // at the start.
-                    BitArray bitArray6 = rensaRelBinaryEncoding.SSCC96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
+                    BitArray sscc96Bits = rensaRelBinaryEncoding.SSCC96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
                         partitionValue, filterValue,
                         (SSCCFilterValue)crownComboBox7
                             .SelectedIndex);
-                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray6);
-                    RensaRelCommon.BitArray2Bytes(bitArray6);
-                    hexString = RensaRelCommon.BitArray2HexString(bitArray6);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(sscc96Bits);
+                    RensaRelCommon.BitArray2Bytes(sscc96Bits);
+                    hexString = RensaRelCommon.BitArray2HexString(sscc96Bits);
                     crownTextBox4.Text = GSRNCompanyCodeValue;
                     crownTextBox5.Text = GSRNIdentityValue;
                     crownTextBox7.Text = filterValue;
@@ -223,12 +223,12 @@ namespace BarCode
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray7 = rensaRelBinaryEncoding.SGLN195ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray sgln195Bits = rensaRelBinaryEncoding.SGLN195ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (SGLNFilterValue)crownComboBox7
                             .SelectedIndex);
-                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray7);
-                    RensaRelCommon.BitArray2Bytes(bitArray7);
-                    hexString = RensaRelCommon.BitArray2HexString(bitArray7);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(sgln195Bits);
+                    RensaRelCommon.BitArray2Bytes(sgln195Bits);
+                    hexString = RensaRelCommon.BitArray2HexString(sgln195Bits);
                     crownTextBox4.Text = GSRNCompanyCodeValue;
                     crownTextBox5.Text = GSRNIdentityValue;
                     crownTextBox7.Text = filterValue;
@@ -242,12 +242,12 @@ namespace BarCode
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray8 = rensaRelBinaryEncoding.SGLN96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray sgln96Bits = rensaRelBinaryEncoding.SGLN96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (SGLNFilterValue)crownComboBox7
                             .SelectedIndex);
-                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray8);
-                    RensaRelCommon.BitArray2Bytes(bitArray8);
-                    hexString = RensaRelCommon.BitArray2HexString(bitArray8);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(sgln96Bits);
+                    RensaRelCommon.BitArray2Bytes(sgln96Bits);
+                    hexString = RensaRelCommon.BitArray2HexString(sgln96Bits);
                     crownTextBox4.Text = GSRNCompanyCodeValue;
                     crownTextBox5.Text = GSRNIdentityValue;
                     crownTextBox7.Text = filterValue;
@@ -261,12 +261,12 @@ namespace BarCode
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray9 = rensaRelBinaryEncoding.GRAI96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray grai96Bits = rensaRelBinaryEncoding.GRAI96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (GRAIFilterValue)crownComboBox7
                             .SelectedIndex);
-                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray9);
-                    RensaRelCommon.BitArray2Bytes(bitArray9);
-                    hexString = RensaRelCommon.BitArray2HexString(bitArray9);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(grai96Bits);
+                    RensaRelCommon.BitArray2Bytes(grai96Bits);
+                    hexString = RensaRelCommon.BitArray2HexString(grai96Bits);
                     crownTextBox4.Text = GSRNCompanyCodeValue;
                     crownTextBox5.Text = GSRNIdentityValue;
                     crownTextBox7.Text = filterValue;
@@ -280,12 +280,12 @@ namespace BarCode
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray10 = rensaRelBinaryEncoding.GRAI170ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray grai170Bits = rensaRelBinaryEncoding.GRAI170ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (GRAIFilterValue)crownComboBox7
                             .SelectedIndex);
-                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray10);
-                    RensaRelCommon.BitArray2Bytes(bitArray10);
-                    hexString = RensaRelCommon.BitArray2HexString(bitArray10);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(grai170Bits);
+                    RensaRelCommon.BitArray2Bytes(grai170Bits);
+                    hexString = RensaRelCommon.BitArray2HexString(grai170Bits);
                     crownTextBox4.Text = GSRNCompanyCodeValue;
                     crownTextBox5.Text = GSRNIdentityValue;
                     crownTextBox7.Text = filterValue;
@@ -300,12 +300,12 @@ namespace BarCode
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     // GIAI uses only fields 0–2, so filterValue passes through from the text box
                     // unchanged.
-                    BitArray bitArray11 = rensaRelBinaryEncoding.GIAI202ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray giai202Bits = rensaRelBinaryEncoding.GIAI202ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (GIAIFilterValue)crownComboBox7
                             .SelectedIndex);
-                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray11);
-                    RensaRelCommon.BitArray2Bytes(bitArray11);
-                    hexString = RensaRelCommon.BitArray2HexString(bitArray11);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(giai202Bits);
+                    RensaRelCommon.BitArray2Bytes(giai202Bits);
+                    hexString = RensaRelCommon.BitArray2HexString(giai202Bits);
                     crownTextBox4.Text = GSRNCompanyCodeValue;
                     crownTextBox5.Text = GSRNIdentityValue;
                     crownTextBox7.Text = filterValue;
@@ -318,12 +318,12 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16((tagFormat.Split(':')[4]).Split('.')[0]);
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
-                    BitArray bitArray12 = rensaRelBinaryEncoding.GIAI96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray giai96Bits = rensaRelBinaryEncoding.GIAI96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (GIAIFilterValue)crownComboBox7
                             .SelectedIndex);
-                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray12);
-                    RensaRelCommon.BitArray2Bytes(bitArray12);
-                    hexString = RensaRelCommon.BitArray2HexString(bitArray12);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(giai96Bits);
+                    RensaRelCommon.BitArray2Bytes(giai96Bits);
+                    hexString = RensaRelCommon.BitArray2HexString(giai96Bits);
                     crownTextBox4.Text = GSRNCompanyCodeValue;
                     crownTextBox5.Text = GSRNIdentityValue;
                     crownTextBox7.Text = filterValue;
@@ -339,10 +339,10 @@ namespace BarCode
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[0];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[1];
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[2];
-                    BitArray bitArray13 = rensaRelBinaryEncoding.GID96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue);
-                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray13);
-                    RensaRelCommon.BitArray2Bytes(bitArray13);
-                    hexString = RensaRelCommon.BitArray2HexString(bitArray13);
+                    BitArray gid96Bits = rensaRelBinaryEncoding.GID96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(gid96Bits);
+                    RensaRelCommon.BitArray2Bytes(gid96Bits);
+                    hexString = RensaRelCommon.BitArray2HexString(gid96Bits);
                     crownTextBox4.Text = GSRNCompanyCodeValue;
                     crownTextBox5.Text = GSRNIdentityValue;
                     crownTextBox7.Text = filterValue;
@@ -367,12 +367,12 @@ namespace BarCode
                     }
 
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray14 = rensaRelBinaryEncoding.SGTIN198ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
+                    BitArray sgtin198Bits = rensaRelBinaryEncoding.SGTIN198ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
                         partitionValue, filterValue,
                         (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray14);
-                    RensaRelCommon.BitArray2Bytes(bitArray14);
-                    hexString = RensaRelCommon.BitArray2HexString(bitArray14);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(sgtin198Bits);
+                    RensaRelCommon.BitArray2Bytes(sgtin198Bits);
+                    hexString = RensaRelCommon.BitArray2HexString(sgtin198Bits);
                     crownTextBox4.Text = GSRNCompanyCodeValue;
                     crownTextBox5.Text = GSRNIdentityValue;
                     crownTextBox7.Text = filterValue;
@@ -389,11 +389,11 @@ namespace BarCode
                     partitionValue = "0";
 
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray16 = rensaRelBinaryEncoding.CPI_varToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
+                    BitArray cpiVarBits = rensaRelBinaryEncoding.CPI_varToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
                         filterValue, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray16);
-                    RensaRelCommon.BitArray2Bytes(bitArray16);
-                    hexString = RensaRelCommon.BitArray2HexString(bitArray16);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(cpiVarBits);
+                    RensaRelCommon.BitArray2Bytes(cpiVarBits);
+                    hexString = RensaRelCommon.BitArray2HexString(cpiVarBits);
                     crownTextBox4.Text = GSRNCompanyCodeValue;
                     crownTextBox5.Text = GSRNIdentityValue;
                     crownTextBox7.Text = filterValue;
@@ -409,12 +409,12 @@ namespace BarCode
                     partitionValue = "0";
 
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray17 = rensaRelBinaryEncoding.CPI96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
+                    BitArray cpi96Bits = rensaRelBinaryEncoding.CPI96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
                         partitionValue, filterValue,
                         (CPIFilterValue)crownComboBox7.SelectedIndex);
-                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray17);
-                    RensaRelCommon.BitArray2Bytes(bitArray17);
-                    hexString = RensaRelCommon.BitArray2HexString(bitArray17);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(cpi96Bits);
+                    RensaRelCommon.BitArray2Bytes(cpi96Bits);
+                    hexString = RensaRelCommon.BitArray2HexString(cpi96Bits);
                     crownTextBox4.Text = GSRNCompanyCodeValue;
                     crownTextBox5.Text = GSRNIdentityValue;
                     crownTextBox7.Text = filterValue;
@@ -428,12 +428,12 @@ namespace BarCode
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray18 = rensaRelBinaryEncoding.SGCN96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
+                    BitArray sgcn96Bits = rensaRelBinaryEncoding.SGCN96ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, filterValue,
                         (SGCNFilterValue)crownComboBox7
                             .SelectedIndex);
-                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray18);
-                    RensaRelCommon.BitArray2Bytes(bitArray18);
-                    hexString = RensaRelCommon.BitArray2HexString(bitArray18);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(sgcn96Bits);
+                    RensaRelCommon.BitArray2Bytes(sgcn96Bits);
+                    hexString = RensaRelCommon.BitArray2HexString(sgcn96Bits);
                     crownTextBox4.Text = GSRNCompanyCodeValue;
                     crownTextBox5.Text = GSRNIdentityValue;
                     crownTextBox7.Text = filterValue;
@@ -452,11 +452,11 @@ namespace BarCode
                     GSRNCompanyCodeValue = (tagFormat.Split(':')[4]).Split('.')[1];
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[3];
-                    BitArray bitArray25 = rensaRelBinaryEncoding.ADI_varToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
+                    BitArray adiVarBits = rensaRelBinaryEncoding.ADI_varToBinary(GSRNCompanyCodeValue, GSRNIdentityValue,
                         filterValue, (ADIFilterValue)crownComboBox7.SelectedIndex);
-                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray25);
-                    RensaRelCommon.BitArray2Bytes(bitArray25);
-                    hexString = RensaRelCommon.BitArray2HexString(bitArray25);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(adiVarBits);
+                    RensaRelCommon.BitArray2Bytes(adiVarBits);
+                    hexString = RensaRelCommon.BitArray2HexString(adiVarBits);
                     crownTextBox4.Text = GSRNCompanyCodeValue;
                     crownTextBox5.Text = GSRNIdentityValue;
                     crownTextBox7.Text = filterValue;
@@ -473,12 +473,12 @@ namespace BarCode
                     // literal "0", "10" and "25" are fixed arguments to the encoder and are not
                     // read from the tag.
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[4];
-                    BitArray bitArray26 = rensaRelBinaryEncoding.ITIP110ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, "0",
+                    BitArray itip110Bits = rensaRelBinaryEncoding.ITIP110ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, "0",
                         "10",
                         "25", filterValue, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray26);
-                    RensaRelCommon.BitArray2Bytes(bitArray26);
-                    hexString = RensaRelCommon.BitArray2HexString(bitArray26);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(itip110Bits);
+                    RensaRelCommon.BitArray2Bytes(itip110Bits);
+                    hexString = RensaRelCommon.BitArray2HexString(itip110Bits);
                     crownTextBox4.Text = GSRNCompanyCodeValue;
                     crownTextBox5.Text = GSRNIdentityValue;
                     crownTextBox7.Text = filterValue;
@@ -493,12 +493,12 @@ namespace BarCode
                     GSRNIdentityValue = (tagFormat.Split(':')[4]).Split('.')[2];
                     // Same field layout and fixed arguments as ITIP-110.
                     filterValue = (tagFormat.Split(':')[4]).Split('.')[4];
-                    BitArray bitArray27 = rensaRelBinaryEncoding.ITIP212ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, "0",
+                    BitArray itip212Bits = rensaRelBinaryEncoding.ITIP212ToBinary(GSRNCompanyCodeValue, GSRNIdentityValue, "0",
                         "10",
                         "25", filterValue, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                    binaryString = RensaRelCommon.BitArray2BinaryString(bitArray27);
-                    RensaRelCommon.BitArray2Bytes(bitArray27);
-                    hexString = RensaRelCommon.BitArray2HexString(bitArray27);
+                    binaryString = RensaRelCommon.BitArray2BinaryString(itip212Bits);
+                    RensaRelCommon.BitArray2Bytes(itip212Bits);
+                    hexString = RensaRelCommon.BitArray2HexString(itip212Bits);
                     crownTextBox4.Text = GSRNCompanyCodeValue;
                     crownTextBox5.Text = GSRNIdentityValue;
                     crownTextBox7.Text = filterValue;

@@ -30,10 +30,10 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b1 = rensaRelBinaryEncoding.GDTI174ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b1);
-                    byte[] bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b1);
-                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b1);
+                    BitArray gdti174Bits = rensaRelBinaryEncoding.GDTI174ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gdti174Bits);
+                    byte[] bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gdti174Bits);
+                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gdti174Bits);
                     this.crownComboBox1.SelectedIndex = 20;
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
@@ -49,10 +49,10 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b2 = rensaRelBinaryEncoding.GDTI113ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b2);
-                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b2);
-                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b2);
+                    BitArray gdti113Bits = rensaRelBinaryEncoding.GDTI113ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gdti113Bits);
+                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gdti113Bits);
+                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gdti113Bits);
                     this.crownComboBox1.SelectedIndex = 19;
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
@@ -68,10 +68,10 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b3 = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)this.crownComboBox7.SelectedIndex);
-                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b3);
-                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b3);
-                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b3);
+                    BitArray gdti96Bits = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GDTIFilterValue)this.crownComboBox7.SelectedIndex);
+                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gdti96Bits);
+                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gdti96Bits);
+                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gdti96Bits);
                     this.crownComboBox1.SelectedIndex = 18;
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
@@ -86,10 +86,10 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
-                    BitArray b4 = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)this.crownComboBox7.SelectedIndex);
-                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b4);
-                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b4);
-                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b4);
+                    BitArray gsrn96Bits = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gsrn96Bits);
+                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gsrn96Bits);
+                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsrn96Bits);
 
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
@@ -104,10 +104,10 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
-                    BitArray b5 = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)this.crownComboBox7.SelectedIndex);
-                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b5);
-                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b5);
-                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b5);
+                    BitArray gsrnpBits = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)this.crownComboBox7.SelectedIndex);
+                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gsrnpBits);
+                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gsrnpBits);
+                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gsrnpBits);
 
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
@@ -132,10 +132,10 @@ namespace BarCode
                         itemReference = "";
                     }
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b6 = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, companyPrefixDigit, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)this.crownComboBox7.SelectedIndex);
-                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b6);
-                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b6);
-                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b6);
+                    BitArray sgtin96Bits = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, companyPrefixDigit, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgtin96Bits);
+                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgtin96Bits);
+                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgtin96Bits);
 
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
@@ -159,10 +159,10 @@ namespace BarCode
                     {
                         itemReference = "";
                     }
-                    BitArray b7 = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemReference, companyPrefixDigit, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SSCCFilterValue)this.crownComboBox7.SelectedIndex);
-                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b7);
-                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b7);
-                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b7);
+                    BitArray sscc96Bits = rensaRelBinaryEncoding.SSCC96ToBinary(companyPrefix, itemReference, companyPrefixDigit, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SSCCFilterValue)this.crownComboBox7.SelectedIndex);
+                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sscc96Bits);
+                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sscc96Bits);
+                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sscc96Bits);
 
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
@@ -178,10 +178,10 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b8 = rensaRelBinaryEncoding.SGLN195ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)this.crownComboBox7.SelectedIndex);
-                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b8);
-                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b8);
-                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b8);
+                    BitArray sgln195Bits = rensaRelBinaryEncoding.SGLN195ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgln195Bits);
+                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgln195Bits);
+                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgln195Bits);
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = serialNumber;
@@ -196,10 +196,10 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b9 = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)this.crownComboBox7.SelectedIndex);
-                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b9);
-                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b9);
-                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b9);
+                    BitArray sgln96Bits = rensaRelBinaryEncoding.SGLN96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SGLNFilterValue)this.crownComboBox7.SelectedIndex);
+                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgln96Bits);
+                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgln96Bits);
+                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgln96Bits);
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = serialNumber;
@@ -214,10 +214,10 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b10 = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)this.crownComboBox7.SelectedIndex);
-                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b10);
-                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b10);
-                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b10);
+                    BitArray grai96Bits = rensaRelBinaryEncoding.GRAI96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(grai96Bits);
+                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(grai96Bits);
+                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(grai96Bits);
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = serialNumber;
@@ -232,10 +232,10 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b11 = rensaRelBinaryEncoding.GRAI170ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)this.crownComboBox7.SelectedIndex);
-                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b11);
-                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b11);
-                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b11);
+                    BitArray grai170Bits = rensaRelBinaryEncoding.GRAI170ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GRAIFilterValue)this.crownComboBox7.SelectedIndex);
+                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(grai170Bits);
+                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(grai170Bits);
+                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(grai170Bits);
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = serialNumber;
@@ -249,10 +249,10 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
-                    BitArray b12 = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)this.crownComboBox7.SelectedIndex);
-                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b12);
-                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b12);
-                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b12);
+                    BitArray giai202Bits = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(giai202Bits);
+                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(giai202Bits);
+                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(giai202Bits);
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = serialNumber;
@@ -266,10 +266,10 @@ namespace BarCode
                     this.crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(':')[4].Split('.')[0]);
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
-                    BitArray b13 = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)this.crownComboBox7.SelectedIndex);
-                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b13);
-                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b13);
-                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b13);
+                    BitArray giai96Bits = rensaRelBinaryEncoding.GIAI96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.GIAIFilterValue)this.crownComboBox7.SelectedIndex);
+                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(giai96Bits);
+                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(giai96Bits);
+                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(giai96Bits);
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = serialNumber;
@@ -283,10 +283,10 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[0];
                     itemReference = tagFormat.Split(':')[4].Split('.')[1];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[2];
-                    BitArray b14 = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
-                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b14);
-                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b14);
-                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b14);
+                    BitArray gid96Bits = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
+                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gid96Bits);
+                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(gid96Bits);
+                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(gid96Bits);
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = serialNumber;
@@ -311,10 +311,10 @@ namespace BarCode
                         itemReference = "";
                     }
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b15 = rensaRelBinaryEncoding.SGTIN198ToBinary(companyPrefix, itemReference, companyPrefixDigit, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)this.crownComboBox7.SelectedIndex);
-                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b15);
-                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b15);
-                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b15);
+                    BitArray sgtin198Bits = rensaRelBinaryEncoding.SGTIN198ToBinary(companyPrefix, itemReference, companyPrefixDigit, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)this.crownComboBox7.SelectedIndex);
+                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgtin198Bits);
+                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgtin198Bits);
+                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgtin198Bits);
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = serialNumber;
@@ -330,10 +330,10 @@ namespace BarCode
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     companyPrefixDigit = "0";
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b16 = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)this.crownComboBox7.SelectedIndex);
-                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b16);
-                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b16);
-                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b16);
+                    BitArray cpiVarBits = rensaRelBinaryEncoding.CPI_varToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(cpiVarBits);
+                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(cpiVarBits);
+                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(cpiVarBits);
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = serialNumber;
@@ -349,10 +349,10 @@ namespace BarCode
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     companyPrefixDigit = "0";
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b17 = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemReference, companyPrefixDigit, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)this.crownComboBox7.SelectedIndex);
-                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b17);
-                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b17);
-                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b17);
+                    BitArray cpi96Bits = rensaRelBinaryEncoding.CPI96ToBinary(companyPrefix, itemReference, companyPrefixDigit, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.CPIFilterValue)this.crownComboBox7.SelectedIndex);
+                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(cpi96Bits);
+                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(cpi96Bits);
+                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(cpi96Bits);
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = serialNumber;
@@ -367,10 +367,10 @@ namespace BarCode
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[1];
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
-                    BitArray b18 = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SGCNFilterValue)this.crownComboBox7.SelectedIndex);
-                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b18);
-                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b18);
-                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b18);
+                    BitArray sgcn96Bits = rensaRelBinaryEncoding.SGCN96ToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.SGCNFilterValue)this.crownComboBox7.SelectedIndex);
+                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(sgcn96Bits);
+                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(sgcn96Bits);
+                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(sgcn96Bits);
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = serialNumber;
@@ -388,10 +388,10 @@ namespace BarCode
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[3];
 
-                    BitArray b19 = rensaRelBinaryEncoding.ADI_varToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.ADIFilterValue)this.crownComboBox7.SelectedIndex);
-                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b19);
-                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b19);
-                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b19);
+                    BitArray adiVarBits = rensaRelBinaryEncoding.ADI_varToBinary(companyPrefix, itemReference, serialNumber, (BarCode.drivers.RensaRelRFIDrivers.ADIFilterValue)this.crownComboBox7.SelectedIndex);
+                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(adiVarBits);
+                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(adiVarBits);
+                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(adiVarBits);
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = serialNumber;
@@ -407,10 +407,10 @@ namespace BarCode
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[4];
 
-                    BitArray b20 = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)this.crownComboBox7.SelectedIndex);
-                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b20);
-                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b20);
-                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b20);
+                    BitArray itip110Bits = rensaRelBinaryEncoding.ITIP110ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)this.crownComboBox7.SelectedIndex);
+                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(itip110Bits);
+                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(itip110Bits);
+                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(itip110Bits);
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = serialNumber;
@@ -426,10 +426,10 @@ namespace BarCode
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     serialNumber = tagFormat.Split(':')[4].Split('.')[4];
 
-                    BitArray b21 = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)this.crownComboBox7.SelectedIndex);
-                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(b21);
-                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(b21);
-                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(b21);
+                    BitArray itip212Bits = rensaRelBinaryEncoding.ITIP212ToBinary(companyPrefix, itemReference, "0", "10", "25", serialNumber, (BarCode.drivers.RensaRelRFIDrivers.ITIPFilterValue)this.crownComboBox7.SelectedIndex);
+                    binaryValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(itip212Bits);
+                    bytes = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(itip212Bits);
+                    hexValue = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(itip212Bits);
                     this.crownTextBox4.Text = companyPrefix;
                     this.crownTextBox5.Text = itemReference;
                     this.crownTextBox7.Text = serialNumber;
