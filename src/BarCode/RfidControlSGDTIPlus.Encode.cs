@@ -80,13 +80,13 @@ namespace BarCode
             // These start empty. Any selector index not listed in a switch leaves them empty, and
             // the output box then shows only a line break. This covers index 0, and 49 in both URI
             // switches.
-            string _new = "";
-            string _old2 = "";
+            string pureUri = "";
+            string tagUri = "";
             // Declared outside the try so every case of the encoding switch below shares one
             // encoder instance.
-            RensaRelRFIDrivers.RensaRelBinaryEncoding _a1;
-            string str2;
-            string str3;
+            RensaRelRFIDrivers.RensaRelBinaryEncoding rensaRelBinaryEncoding;
+            string gs1Key;
+            string itip;
             try
             {
                 // The first switch builds the pure identity URI (urn:epc:id or a GS1 Digital Link
@@ -97,7 +97,7 @@ namespace BarCode
                 {
 
                     case 1:
-                        _new = @"urn:epc:id:gid:"
+                        pureUri = @"urn:epc:id:gid:"
                                + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 2:
@@ -105,102 +105,102 @@ namespace BarCode
                         // crownComboBox6.SelectedIndex is placed directly in front of the item
                         // reference with no separator. For example, index 0 and item "12345" give
                         // the segment "012345".
-                        _new = @"urn:epc:id:sgtin-96:"
+                        pureUri = @"urn:epc:id:sgtin-96:"
                                + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 3:
-                        _new = @"urn:epc:id:sgtin-96:"
+                        pureUri = @"urn:epc:id:sgtin-96:"
                                + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
 
                     case 14:
-                        _new = @"urn:epc:id:sgtin-198:"
+                        pureUri = @"urn:epc:id:sgtin-198:"
                                + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 4:
                         // The SSCC identity has no serial segment. crownTextBox7 is ignored here
                         // even though the validation above limits its length.
-                        _new = @"urn:epc:id:sscc-96:"
+                        pureUri = @"urn:epc:id:sscc-96:"
                                + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
                         break;
                     case 5:
-                        _new = @"urn:epc:id:sscc-96:"
+                        pureUri = @"urn:epc:id:sscc-96:"
                                + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
                         break;
                     case 6:
-                        _new = @"urn:epc:id:sgln-96:"
+                        pureUri = @"urn:epc:id:sgln-96:"
                                + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 7:
-                        _new = @"urn:epc:id:sgln-96:"
+                        pureUri = @"urn:epc:id:sgln-96:"
                                + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 15:
-                        _new = @"urn:epc:id:sgln-195:"
+                        pureUri = @"urn:epc:id:sgln-195:"
                                + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 8:
-                        _new = @"urn:epc:id:grai-96:"
+                        pureUri = @"urn:epc:id:grai-96:"
                                + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 9:
-                        _new = @"urn:epc:id:grai-96:"
+                        pureUri = @"urn:epc:id:grai-96:"
                                + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 16:
-                        _new = @"urn:epc:id:grai-170:"
+                        pureUri = @"urn:epc:id:grai-170:"
                                + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 10:
                         // The GIAI and GSRN identities take only company and item. The serial box
                         // is not part of the URI.
-                        _new = @"urn:epc:id:giai-96:"
+                        pureUri = @"urn:epc:id:giai-96:"
                                + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     case 11:
-                        _new = @"urn:epc:id:giai-96:"
+                        pureUri = @"urn:epc:id:giai-96:"
                                + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     case 17:
-                        _new = @"urn:epc:id:giai-202:"
+                        pureUri = @"urn:epc:id:giai-202:"
                                + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     case 12:
                         // The usdod forms skip the item reference and join the company box and the
                         // serial box directly.
-                        _new = @"urn:epc:id:usdod:"
+                        pureUri = @"urn:epc:id:usdod:"
                                + crownTextBox4.Text + "." + crownTextBox7.Text;
                         break;
                     case 13:
-                        _new = @"urn:epc:id:usdod:"
+                        pureUri = @"urn:epc:id:usdod:"
                                + crownTextBox4.Text + "." + crownTextBox7.Text;
                         break;
                     case 18:
-                        _new = @"urn:epc:id:gdti-96:"
+                        pureUri = @"urn:epc:id:gdti-96:"
                                + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 19:
-                        _new = @"urn:epc:id:gdti-113:"
+                        pureUri = @"urn:epc:id:gdti-113:"
                                + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 20:
-                        _new = @"urn:epc:id:gdti-174:"
+                        pureUri = @"urn:epc:id:gdti-174:"
                                + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 21:
-                        _new = @"urn:epc:id:gsrn-96:"
+                        pureUri = @"urn:epc:id:gsrn-96:"
                                + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     case 22:
-                        _new = @"urn:epc:id:gsrnp-96:"
+                        pureUri = @"urn:epc:id:gsrnp-96:"
                                + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     case 23:
-                        _new = @"urn:epc:id:cpi-96:"
+                        pureUri = @"urn:epc:id:cpi-96:"
                                + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 24:
-                        _new = @"urn:epc:id:sgcn-96:"
+                        pureUri = @"urn:epc:id:sgcn-96:"
                                + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 25:
@@ -209,78 +209,78 @@ namespace BarCode
                         // index 12). The leading "0" turns it into a 14-digit value for the /01/
                         // path. For example, 12 digits plus the check digit gives 13, and "0" plus
                         // those gives 14.
-                        str2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        _new = @"https://id.gs1.org/01/0" + str2 + @"/21/" + crownTextBox7.Text;
+                        gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        pureUri = @"https://id.gs1.org/01/0" + gs1Key + @"/21/" + crownTextBox7.Text;
                         break;
                     case 26:
-                        str2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        _new = @"https://id.gs1.org/01/0" + str2 + @"/21/" + crownTextBox7.Text;
+                        gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        pureUri = @"https://id.gs1.org/01/0" + gs1Key + @"/21/" + crownTextBox7.Text;
                         break;
                     case 27:
                         // No check digit is computed here. The path holds "0" plus the 12 input
                         // digits as they are.
-                        _new = @"https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
+                        pureUri = @"https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
                     case 28:
-                        str2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         // The /414/ path uses the 13-character result without a leading "0",
                         // unlike the /01/ cases.
-                        _new = @"https://id.gs1.org/414/" + str2 + @"/254/" + crownTextBox7.Text;
+                        pureUri = @"https://id.gs1.org/414/" + gs1Key + @"/254/" + crownTextBox7.Text;
                         break;
                     case 29:
-                        str2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
                         // The serial is appended straight after the check-digit value, with no
                         // separator or extra path segment.
-                        _new = @"https://id.gs1.org/8003/0" + str2 + crownTextBox7.Text;
+                        pureUri = @"https://id.gs1.org/8003/0" + gs1Key + crownTextBox7.Text;
                         break;
                     case 30:
                         // The 8004, 8018 and 8017 paths use the 12 raw input digits with no check
                         // digit.
-                        _new = @"https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
+                        pureUri = @"https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
                     case 31:
-                        _new = @"https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
+                        pureUri = @"https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
                     case 32:
-                        _new = @"https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
+                        pureUri = @"https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
                     case 33:
-                        str2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        _new = @"https://id.gs1.org/253/" + str2 + crownTextBox7.Text;
+                        gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        pureUri = @"https://id.gs1.org/253/" + gs1Key + crownTextBox7.Text;
                         break;
                     case 34:
-                        _new = @"urn:epc:id:cpi-var:"
+                        pureUri = @"urn:epc:id:cpi-var:"
                                + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 35:
                         // Company and item form the /8010/ value, and the serial goes into a
                         // separate /8011/ segment.
-                        _new = @"https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
+                        pureUri = @"https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
                         break;
                     case 36:
-                        str2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        _new = @"https://id.gs1.org/255/" + str2 + crownTextBox7.Text;
+                        gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        pureUri = @"https://id.gs1.org/255/" + gs1Key + crownTextBox7.Text;
                         break;
                     case 37:
                         // The filter value from crownComboBox7 leads the identity. The literal
                         // "1025" is placed between the item reference and the serial with no
                         // separator.
-                        _new = @"urn:epc:id:itip-110:"
+                        pureUri = @"urn:epc:id:itip-110:"
                                + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        _new = @"urn:epc:id:itip-212:"
+                        pureUri = @"urn:epc:id:itip-212:"
                                + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
 
                         // The same literal "1025" ends the /8006/ value, after the filter index,
                         // company and item.
-                        str3 = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
-                        _new = @"https://id.gs1.org/8006/" + str3 + "/21/" + crownTextBox7.Text;
+                        itip = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
+                        pureUri = @"https://id.gs1.org/8006/" + itip + "/21/" + crownTextBox7.Text;
                         break;
                     case 40:
-                        _new = @"urn:epc:id:adi-var:"
+                        pureUri = @"urn:epc:id:adi-var:"
                             + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     default:
@@ -295,163 +295,163 @@ namespace BarCode
                 switch (crownComboBox1.SelectedIndex)
                 {
                     case 1:
-                        _old2 = @"urn:epc:tag:gid-96:"
+                        tagUri = @"urn:epc:tag:gid-96:"
                                 + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 2:
-                        _old2 = @"urn:epc:tag:sgtin-96:"
+                        tagUri = @"urn:epc:tag:sgtin-96:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 3:
-                        _old2 = @"urn:epc:tag:sgtin-96:"
+                        tagUri = @"urn:epc:tag:sgtin-96:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
 
                     case 14:
-                        _old2 = @"urn:epc:tag:sgtin-198:"
+                        tagUri = @"urn:epc:tag:sgtin-198:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 4:
-                        _old2 = @"urn:epc:tag:sscc-96:"
+                        tagUri = @"urn:epc:tag:sscc-96:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
                         break;
                     case 5:
-                        _old2 = @"urn:epc:tag:sscc-96:"
+                        tagUri = @"urn:epc:tag:sscc-96:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownComboBox6.SelectedIndex + crownTextBox5.Text;
                         break;
                     case 6:
-                        _old2 = @"urn:epc:tag:sgln-96:"
+                        tagUri = @"urn:epc:tag:sgln-96:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 7:
                         // This case emits the same fields as case 6, and their identity URIs
                         // match as well.
-                        _old2 = @"urn:epc:tag:sgln-96:"
+                        tagUri = @"urn:epc:tag:sgln-96:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 15:
-                        _old2 = @"urn:epc:tag:sgln-195:"
+                        tagUri = @"urn:epc:tag:sgln-195:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 8:
-                        _old2 = @"urn:epc:tag:grai-96:"
+                        tagUri = @"urn:epc:tag:grai-96:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 9:
-                        _old2 = @"urn:epc:tag:grai-96:"
+                        tagUri = @"urn:epc:tag:grai-96:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 16:
-                        _old2 = @"urn:epc:tag:grai-170:"
+                        tagUri = @"urn:epc:tag:grai-170:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 10:
-                        _old2 = @"urn:epc:tag:giai-96:"
+                        tagUri = @"urn:epc:tag:giai-96:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     case 11:
-                        _old2 = @"urn:epc:tag:giai-96:"
+                        tagUri = @"urn:epc:tag:giai-96:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     case 17:
-                        _old2 = @"urn:epc:tag:giai-202:"
+                        tagUri = @"urn:epc:tag:giai-202:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     case 12:
                         // The usdod tag forms carry no filter field.
-                        _old2 = @"urn:epc:tag:usdod:"
+                        tagUri = @"urn:epc:tag:usdod:"
                                 + crownTextBox4.Text + "." + crownTextBox7.Text;
                         break;
                     case 13:
-                        _old2 = @"urn:epc:tag:usdod:"
+                        tagUri = @"urn:epc:tag:usdod:"
                                 + crownTextBox4.Text + "." + crownTextBox7.Text;
                         break;
                     case 18:
-                        _old2 = @"urn:epc:tag:gdti-96:"
+                        tagUri = @"urn:epc:tag:gdti-96:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 19:
-                        _old2 = @"urn:epc:tag:gdti-113:"
+                        tagUri = @"urn:epc:tag:gdti-113:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 20:
-                        _old2 = @"urn:epc:tag:gdti-174:"
+                        tagUri = @"urn:epc:tag:gdti-174:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 21:
-                        _old2 = @"urn:epc:tag:gsrn-96:"
+                        tagUri = @"urn:epc:tag:gsrn-96:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     case 22:
-                        _old2 = @"urn:epc:tag:gsrnp-96:"
+                        tagUri = @"urn:epc:tag:gsrnp-96:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text;
                         break;
                     case 23:
-                        _old2 = @"urn:epc:tag:cpi-96:"
+                        tagUri = @"urn:epc:tag:cpi-96:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 24:
-                        _old2 = @"urn:epc:tag:sgcn-96:"
+                        tagUri = @"urn:epc:tag:sgcn-96:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 25:
-                        str2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        _old2 = @"https://id.gs1.org/01/0" + str2 + @"/21/" + crownTextBox7.Text;
+                        gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        tagUri = @"https://id.gs1.org/01/0" + gs1Key + @"/21/" + crownTextBox7.Text;
                         break;
                     case 26:
-                        str2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        _old2 = @"https://id.gs1.org/01/0" + str2 + @"/21/" + crownTextBox7.Text;
+                        gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        tagUri = @"https://id.gs1.org/01/0" + gs1Key + @"/21/" + crownTextBox7.Text;
                         break;
                     case 27:
-                        _old2 = @"https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
+                        tagUri = @"https://id.gs1.org/00/0" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
                     case 28:
-                        str2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        _old2 = @"https://id.gs1.org/414/" + str2 + @"/254/" + crownTextBox7.Text;
+                        gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        tagUri = @"https://id.gs1.org/414/" + gs1Key + @"/254/" + crownTextBox7.Text;
                         break;
                     case 29:
-                        str2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        _old2 = @"https://id.gs1.org/8003/0" + str2 + crownTextBox7.Text;
+                        gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        tagUri = @"https://id.gs1.org/8003/0" + gs1Key + crownTextBox7.Text;
                         break;
                     case 30:
-                        _old2 = @"https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
+                        tagUri = @"https://id.gs1.org/8004/" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
                     case 31:
-                        _old2 = @"https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
+                        tagUri = @"https://id.gs1.org/8018/" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
                     case 32:
-                        _old2 = @"https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
+                        tagUri = @"https://id.gs1.org/8017/" + crownTextBox4.Text + crownTextBox5.Text;
                         break;
                     case 33:
-                        str2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        _old2 = @"https://id.gs1.org/253/" + str2 + crownTextBox7.Text;
+                        gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        tagUri = @"https://id.gs1.org/253/" + gs1Key + crownTextBox7.Text;
                         break;
                     case 34:
-                        _old2 = @"urn:epc:tag:cpi-var:"
+                        tagUri = @"urn:epc:tag:cpi-var:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     case 35:
-                        _old2 = @"https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
+                        tagUri = @"https://id.gs1.org/8010/" + crownTextBox4.Text + crownTextBox5.Text + "/8011/" + crownTextBox7.Text;
                         break;
                     case 36:
-                        str2 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
-                        _old2 = @"https://id.gs1.org/255/" + str2 + crownTextBox7.Text;
+                        gs1Key = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(crownTextBox4.Text + crownTextBox5.Text);
+                        tagUri = @"https://id.gs1.org/255/" + gs1Key + crownTextBox7.Text;
                         break;
                     case 37:
-                        _old2 = @"urn:epc:tag:itip-110:"
+                        tagUri = @"urn:epc:tag:itip-110:"
                                 + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 38:
-                        _old2 = @"urn:epc:tag:itip-212:"
+                        tagUri = @"urn:epc:tag:itip-212:"
                                + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "1025" + crownTextBox7.Text;
                         break;
                     case 39:
 
-                        str3 = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
-                        _old2 = @"https://id.gs1.org/8006/" + str3 + "/21/" + crownTextBox7.Text;
+                        itip = crownComboBox7.SelectedIndex.ToString() + crownTextBox4.Text + crownTextBox5.Text + "1025";
+                        tagUri = @"https://id.gs1.org/8006/" + itip + "/21/" + crownTextBox7.Text;
                         break;
                     case 40:
-                        _old2 = @"urn:epc:tag:adi-var:"
+                        tagUri = @"urn:epc:tag:adi-var:"
                              + crownComboBox7.SelectedIndex + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text;
                         break;
                     default:
@@ -460,32 +460,32 @@ namespace BarCode
                 }
                 // The identity URI goes on the first line and the tag URI on the second. This
                 // replaces the account text read by consume above.
-                crownTextBox3.Text = _new + Environment.NewLine + _old2;
-                _a1 = new RensaRelRFIDrivers.RensaRelBinaryEncoding();
+                crownTextBox3.Text = pureUri + Environment.NewLine + tagUri;
+                rensaRelBinaryEncoding = new RensaRelRFIDrivers.RensaRelBinaryEncoding();
                 string MyBinaryString = "";
                 string MyHexValue = "";
 
-                string V_company = crownTextBox4.Text;
-                string V_product_Item = crownTextBox5.Text;
-                string V_ns = crownTextBox7.Text;
+                string company = crownTextBox4.Text;
+                string item = crownTextBox5.Text;
+                string serNo = crownTextBox7.Text;
                 // The crownComboBox6 index is passed to the encoders as a decimal string, such as
                 // "6" for index 6, not as a length in digits.
-                string V_company_Coding_length = (crownComboBox6.SelectedIndex).ToString();
+                string indicator = (crownComboBox6.SelectedIndex).ToString();
                 // Empty boxes are replaced by fixed defaults, so the encoders never get an empty
                 // company, item or serial. Validation already requires company plus item to total
                 // 12 characters, so at most one of those two can be empty here. The serial can be
                 // empty and then encodes as "12345".
                 if (crownTextBox4.Text == "")
                 {
-                    V_company = "999999999999";
+                    company = "999999999999";
                 }
                 if (crownTextBox5.Text == "")
                 {
-                    V_product_Item = "0";
+                    item = "0";
                 }
                 if (crownTextBox7.Text == "")
                 {
-                    V_ns = "12345";
+                    serNo = "12345";
                 }
                 // The third switch picks the binary layout from the same selector index. Each case
                 // writes the hex form to crownTextBox9 and the bit string to crownTextBox10, both
@@ -493,10 +493,10 @@ namespace BarCode
                 switch (crownComboBox1.SelectedIndex)
                 {
                     case 1:
-                        var _a = _a1.GID96ToBinary(V_company, V_product_Item, V_ns);
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a);
-                        RensaRelCommon.BitArray2Bytes(_a);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a);
+                        var gid96Bits = rensaRelBinaryEncoding.GID96ToBinary(company, item, serNo);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(gid96Bits);
+                        RensaRelCommon.BitArray2Bytes(gid96Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(gid96Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
@@ -504,178 +504,178 @@ namespace BarCode
                         // SelectedIndex is cast directly to the filter enum. The combo item order
                         // must match the enum's numeric values, and an index of -1 (nothing
                         // selected) is cast as-is.
-                        var _a2 = _a1.SGTIN96ToBinary(V_company, V_product_Item, V_company_Coding_length, V_ns, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a2);
-                        RensaRelCommon.BitArray2Bytes(_a2);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a2);
+                        var sgtin96Bits = rensaRelBinaryEncoding.SGTIN96ToBinary(company, item, indicator, serNo, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(sgtin96Bits);
+                        RensaRelCommon.BitArray2Bytes(sgtin96Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(sgtin96Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
 
 
                     case 3:
-                        var _a3 = _a1.SGTIN96ToBinary(V_company, V_product_Item, V_company_Coding_length, V_ns, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a3);
-                        RensaRelCommon.BitArray2Bytes(_a3);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a3);
+                        var deprecatedSgtin96Bits = rensaRelBinaryEncoding.SGTIN96ToBinary(company, item, indicator, serNo, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(deprecatedSgtin96Bits);
+                        RensaRelCommon.BitArray2Bytes(deprecatedSgtin96Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(deprecatedSgtin96Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
 
                     case 14:
-                        var _a14 = _a1.SGTIN198ToBinary(V_company, V_product_Item, V_company_Coding_length, V_ns, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a14);
-                        RensaRelCommon.BitArray2Bytes(_a14);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a14);
+                        var sgtin198Bits = rensaRelBinaryEncoding.SGTIN198ToBinary(company, item, indicator, serNo, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(sgtin198Bits);
+                        RensaRelCommon.BitArray2Bytes(sgtin198Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(sgtin198Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 4:
-                        // The SSCC encoder also receives V_ns, even though the SSCC URIs above
+                        // The SSCC encoder also receives serNo, even though the SSCC URIs above
                         // have no serial segment.
-                        var _a41 = _a1.SSCC96ToBinary(V_company, V_product_Item, V_company_Coding_length, V_ns, (RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a41);
-                        RensaRelCommon.BitArray2Bytes(_a41);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a41);
+                        var sscc96Bits = rensaRelBinaryEncoding.SSCC96ToBinary(company, item, indicator, serNo, (RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(sscc96Bits);
+                        RensaRelCommon.BitArray2Bytes(sscc96Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(sscc96Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 5:
-                        var _a5 = _a1.SSCC96ToBinary(V_company, V_product_Item, V_company_Coding_length, V_ns, (RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a5);
-                        RensaRelCommon.BitArray2Bytes(_a5);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a5);
+                        var deprecatedSscc96Bits = rensaRelBinaryEncoding.SSCC96ToBinary(company, item, indicator, serNo, (RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(deprecatedSscc96Bits);
+                        RensaRelCommon.BitArray2Bytes(deprecatedSscc96Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(deprecatedSscc96Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 6:
-                        var _a61 = _a1.SGLN96ToBinary(V_company, V_product_Item, V_ns, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a61);
-                        RensaRelCommon.BitArray2Bytes(_a61);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a61);
+                        var sgln96Bits = rensaRelBinaryEncoding.SGLN96ToBinary(company, item, serNo, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(sgln96Bits);
+                        RensaRelCommon.BitArray2Bytes(sgln96Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(sgln96Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 7:
-                        var _a7 = _a1.SGLN96ToBinary(V_company, V_product_Item, V_ns, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a7);
-                        RensaRelCommon.BitArray2Bytes(_a7);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a7);
+                        var deprecatedSgln96Bits = rensaRelBinaryEncoding.SGLN96ToBinary(company, item, serNo, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(deprecatedSgln96Bits);
+                        RensaRelCommon.BitArray2Bytes(deprecatedSgln96Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(deprecatedSgln96Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 15:
-                        var _a15 = _a1.SGLN195ToBinary(V_company, V_product_Item, V_ns, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a15);
-                        RensaRelCommon.BitArray2Bytes(_a15);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a15);
+                        var sgln195Bits = rensaRelBinaryEncoding.SGLN195ToBinary(company, item, serNo, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(sgln195Bits);
+                        RensaRelCommon.BitArray2Bytes(sgln195Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(sgln195Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 8:
-                        var _a81 = _a1.GRAI96ToBinary(V_company, V_product_Item, V_ns, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a81);
-                        RensaRelCommon.BitArray2Bytes(_a81);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a81);
+                        var grai96Bits = rensaRelBinaryEncoding.GRAI96ToBinary(company, item, serNo, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(grai96Bits);
+                        RensaRelCommon.BitArray2Bytes(grai96Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(grai96Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 9:
-                        var _a9 = _a1.GRAI96ToBinary(V_company, V_product_Item, V_ns, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a9);
-                        RensaRelCommon.BitArray2Bytes(_a9);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a9);
+                        var deprecatedGrai96Bits = rensaRelBinaryEncoding.GRAI96ToBinary(company, item, serNo, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(deprecatedGrai96Bits);
+                        RensaRelCommon.BitArray2Bytes(deprecatedGrai96Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(deprecatedGrai96Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 16:
-                        var _a16 = _a1.GRAI170ToBinary(V_company, V_product_Item, V_ns, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a16);
-                        RensaRelCommon.BitArray2Bytes(_a16);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a16);
+                        var grai170Bits = rensaRelBinaryEncoding.GRAI170ToBinary(company, item, serNo, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(grai170Bits);
+                        RensaRelCommon.BitArray2Bytes(grai170Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(grai170Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 10:
-                        var _a10 = _a1.GIAI96ToBinary(V_company, V_product_Item, V_ns, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a10);
-                        RensaRelCommon.BitArray2Bytes(_a10);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a10);
+                        var giai96Bits = rensaRelBinaryEncoding.GIAI96ToBinary(company, item, serNo, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(giai96Bits);
+                        RensaRelCommon.BitArray2Bytes(giai96Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(giai96Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 11:
-                        var _a11 = _a1.GIAI96ToBinary(V_company, V_product_Item, V_ns, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a11);
-                        RensaRelCommon.BitArray2Bytes(_a11);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a11);
+                        var deprecatedGiai96Bits = rensaRelBinaryEncoding.GIAI96ToBinary(company, item, serNo, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(deprecatedGiai96Bits);
+                        RensaRelCommon.BitArray2Bytes(deprecatedGiai96Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(deprecatedGiai96Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 17:
-                        var _a17 = _a1.GIAI202ToBinary(V_company, V_product_Item, V_ns, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a17);
-                        RensaRelCommon.BitArray2Bytes(_a17);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a17);
+                        var giai202Bits = rensaRelBinaryEncoding.GIAI202ToBinary(company, item, serNo, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(giai202Bits);
+                        RensaRelCommon.BitArray2Bytes(giai202Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(giai202Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 18:
-                        var _a18 = _a1.GDTI96ToBinary(V_company, V_product_Item, V_ns, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a18);
-                        RensaRelCommon.BitArray2Bytes(_a18);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a18);
+                        var gdti96Bits = rensaRelBinaryEncoding.GDTI96ToBinary(company, item, serNo, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(gdti96Bits);
+                        RensaRelCommon.BitArray2Bytes(gdti96Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(gdti96Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 19:
-                        var _a19 = _a1.GDTI113ToBinary(V_company, V_product_Item, V_ns, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a19);
-                        RensaRelCommon.BitArray2Bytes(_a19);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a19);
+                        var gdti113Bits = rensaRelBinaryEncoding.GDTI113ToBinary(company, item, serNo, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(gdti113Bits);
+                        RensaRelCommon.BitArray2Bytes(gdti113Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(gdti113Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 20:
-                        var _a20 = _a1.GDTI174ToBinary(V_company, V_product_Item, V_ns, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a20);
-                        RensaRelCommon.BitArray2Bytes(_a20);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a20);
+                        var gdti174Bits = rensaRelBinaryEncoding.GDTI174ToBinary(company, item, serNo, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(gdti174Bits);
+                        RensaRelCommon.BitArray2Bytes(gdti174Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(gdti174Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 21:
                         // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
-                        var _a21 = _a1.GSRN96ToBinary(V_company, V_product_Item, V_ns, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a21);
-                        RensaRelCommon.BitArray2Bytes(_a21);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a21);
+                        var gsrn96Bits = rensaRelBinaryEncoding.GSRN96ToBinary(company, item, serNo, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(gsrn96Bits);
+                        RensaRelCommon.BitArray2Bytes(gsrn96Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(gsrn96Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 22:
-                        var _a22 = _a1.GSRNPToBinary(V_company, V_product_Item, V_ns, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a22);
-                        RensaRelCommon.BitArray2Bytes(_a22);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a22);
+                        var gsrnpBits = rensaRelBinaryEncoding.GSRNPToBinary(company, item, serNo, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(gsrnpBits);
+                        RensaRelCommon.BitArray2Bytes(gsrnpBits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(gsrnpBits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 23:
                         // CPI is the only 96-bit scheme here, besides SGTIN and SSCC, that
                         // receives the company coding length string.
-                        var _a23 = _a1.CPI96ToBinary(V_company, V_product_Item, V_company_Coding_length, V_ns, (RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a23);
-                        RensaRelCommon.BitArray2Bytes(_a23);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a23);
+                        var cpi96Bits = rensaRelBinaryEncoding.CPI96ToBinary(company, item, indicator, serNo, (RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(cpi96Bits);
+                        RensaRelCommon.BitArray2Bytes(cpi96Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(cpi96Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 24:
-                        var _a24 = _a1.SGCN96ToBinary(V_company, V_product_Item, V_ns, (RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a24);
-                        RensaRelCommon.BitArray2Bytes(_a24);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a24);
+                        var sgcn96Bits = rensaRelBinaryEncoding.SGCN96ToBinary(company, item, serNo, (RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(sgcn96Bits);
+                        RensaRelCommon.BitArray2Bytes(sgcn96Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(sgcn96Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
@@ -684,36 +684,36 @@ namespace BarCode
                         // The check-digit string must hold at least 13 characters, because
                         // Substring(12, 1) takes the 13th. A shorter result throws and ends up in
                         // the generic catch below, after the credit has already been spent.
-                        string _SPCN = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(V_company + V_product_Item);
-                        _SPCN = _SPCN.Substring(12, 1);
+                        string sgtinCheckDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(company + item);
+                        sgtinCheckDigit = sgtinCheckDigit.Substring(12, 1);
                         // crownComboBox11 index 0 becomes false and any other index becomes true.
                         // crownComboBox9's index is cast to EncodingIndicator, so its item order
                         // must match that enum.
-                        var _a25 = _a1.SGTINPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex),
-                            V_company, V_product_Item, _SPCN, V_company_Coding_length, (RensaRelRFIDrivers.EncodingIndicator)crownComboBox9.SelectedIndex, V_ns, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        var sgtinPlusBits = rensaRelBinaryEncoding.SGTINPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex),
+                            company, item, sgtinCheckDigit, indicator, (RensaRelRFIDrivers.EncodingIndicator)crownComboBox9.SelectedIndex, serNo, (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
 
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a25);
-                        RensaRelCommon.BitArray2Bytes(_a25);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a25);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(sgtinPlusBits);
+                        RensaRelCommon.BitArray2Bytes(sgtinPlusBits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(sgtinPlusBits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         // Only the single check-digit character is shown in crownTextBox11 for
                         // this case and for 33/49. The other cases leave crownTextBox11 unchanged
                         // from the previous click.
-                        crownTextBox11.Text = _SPCN;
+                        crownTextBox11.Text = sgtinCheckDigit;
                         break;
                     case 26:
-                        string _SPCN26 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(V_company + V_product_Item);
-                        _SPCN26 = _SPCN26.Substring(12, 1);
+                        string dsgtinCheckDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(company + item);
+                        dsgtinCheckDigit = dsgtinCheckDigit.Substring(12, 1);
                         // This case ignores crownComboBox11 and crownComboBox9. It always uses
                         // true, 7-bit ASCII encoding, the expiration-date indicator and a fixed
                         // literal date, whatever the form shows.
-                        var _a26 = _a1.DSGTINPlusToBinary(true,
-                            V_company, V_product_Item, _SPCN26, V_company_Coding_length, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, V_ns, RensaRelRFIDrivers.DateTypeIndicator.ExpirationDate, "230115", (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        var dsgtinPlusBits = rensaRelBinaryEncoding.DSGTINPlusToBinary(true,
+                            company, item, dsgtinCheckDigit, indicator, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, serNo, RensaRelRFIDrivers.DateTypeIndicator.ExpirationDate, "230115", (RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
 
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a26);
-                        RensaRelCommon.BitArray2Bytes(_a26);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a26);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(dsgtinPlusBits);
+                        RensaRelCommon.BitArray2Bytes(dsgtinPlusBits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(dsgtinPlusBits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
@@ -721,66 +721,66 @@ namespace BarCode
                         // The coding length index, company and item are joined into one string.
                         // For example, "6" + "0614141" + "12345" gives "6061414112345". No check
                         // digit is added.
-                        var _a27 = _a1.SSCCPlusToBinary(true, V_company_Coding_length + V_company + V_product_Item,
+                        var ssccPlusBits = rensaRelBinaryEncoding.SSCCPlusToBinary(true, indicator + company + item,
                             (RensaRelRFIDrivers.SSCCFilterValue)crownComboBox7.SelectedIndex);
 
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a27);
-                        RensaRelCommon.BitArray2Bytes(_a27);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a27);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(ssccPlusBits);
+                        RensaRelCommon.BitArray2Bytes(ssccPlusBits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(ssccPlusBits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 28:
-                        string _SPCN28 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(V_company + V_product_Item).Substring(12, 1);
-                        var _a28 = _a1.SGLNPlusToBinary(true,
-                            V_company, V_product_Item, _SPCN28, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, V_ns, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
+                        string sglnCheckDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(company + item).Substring(12, 1);
+                        var sglnPlusBits = rensaRelBinaryEncoding.SGLNPlusToBinary(true,
+                            company, item, sglnCheckDigit, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, serNo, (RensaRelRFIDrivers.SGLNFilterValue)crownComboBox7.SelectedIndex);
 
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a28);
-                        RensaRelCommon.BitArray2Bytes(_a28);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a28);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(sglnPlusBits);
+                        RensaRelCommon.BitArray2Bytes(sglnPlusBits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(sglnPlusBits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 29:
-                        string _SPCN29 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(V_company + V_product_Item).Substring(12, 1);
-                        var _a29 = _a1.GRAIPlusToBinary(true,
-                            V_company, V_product_Item, _SPCN29, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, V_ns, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
+                        string graiCheckDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(company + item).Substring(12, 1);
+                        var graiPlusBits = rensaRelBinaryEncoding.GRAIPlusToBinary(true,
+                            company, item, graiCheckDigit, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, serNo, (RensaRelRFIDrivers.GRAIFilterValue)crownComboBox7.SelectedIndex);
 
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a29);
-                        RensaRelCommon.BitArray2Bytes(_a29);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a29);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(graiPlusBits);
+                        RensaRelCommon.BitArray2Bytes(graiPlusBits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(graiPlusBits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 30:
-                        var _a30 = _a1.GIAIPlusToBinary(true,
-                             V_company, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, V_product_Item, V_ns, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
+                        var giaiPlusBits = rensaRelBinaryEncoding.GIAIPlusToBinary(true,
+                             company, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, item, serNo, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
 
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a30);
-                        RensaRelCommon.BitArray2Bytes(_a30);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a30);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(giaiPlusBits);
+                        RensaRelCommon.BitArray2Bytes(giaiPlusBits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(giaiPlusBits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 31:
-                        string _SPCN31 = @"0";
-                        var _a31 = _a1.GSRNPlusToBinary(true,
-                            V_company, V_product_Item, _SPCN31, V_ns, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        string gsrnCheckDigit = @"0";
+                        var gsrnPlusBits = rensaRelBinaryEncoding.GSRNPlusToBinary(true,
+                            company, item, gsrnCheckDigit, serNo, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
 
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a31);
-                        RensaRelCommon.BitArray2Bytes(_a31);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a31);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(gsrnPlusBits);
+                        RensaRelCommon.BitArray2Bytes(gsrnPlusBits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(gsrnPlusBits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 32:
-                        string _SPCN32 = @"0";
-                        var _a32 = _a1.GSRNPPlusToBinary(true,
-                            V_company, V_product_Item, _SPCN32, V_ns, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        string gsrnpCheckDigit = @"0";
+                        var gsrnpPlusBits = rensaRelBinaryEncoding.GSRNPPlusToBinary(true,
+                            company, item, gsrnpCheckDigit, serNo, (RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
 
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a32);
-                        RensaRelCommon.BitArray2Bytes(_a32);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a32);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(gsrnpPlusBits);
+                        RensaRelCommon.BitArray2Bytes(gsrnpPlusBits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(gsrnpPlusBits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
@@ -791,111 +791,111 @@ namespace BarCode
                     case 49:
                         if (crownComboBox1.SelectedIndex == 33)
                         {
-                            string _SPCN33 = @"0";
-                            _SPCN33 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(V_company + V_product_Item);
-                            _SPCN33 = _SPCN33.Substring(12, 1);
-                            var _a33 = _a1.GDTIPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex),
-                            V_company, V_product_Item, _SPCN33, (RensaRelRFIDrivers.EncodingIndicator)crownComboBox9.SelectedIndex, V_ns, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
+                            string gdtiCheckDigit = @"0";
+                            gdtiCheckDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(company + item);
+                            gdtiCheckDigit = gdtiCheckDigit.Substring(12, 1);
+                            var gdtiPlusBits = rensaRelBinaryEncoding.GDTIPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex),
+                            company, item, gdtiCheckDigit, (RensaRelRFIDrivers.EncodingIndicator)crownComboBox9.SelectedIndex, serNo, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
 
-                            MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a33);
-                            RensaRelCommon.BitArray2Bytes(_a33);
-                            MyHexValue = RensaRelCommon.BitArray2HexString(_a33);
+                            MyBinaryString = RensaRelCommon.BitArray2BinaryString(gdtiPlusBits);
+                            RensaRelCommon.BitArray2Bytes(gdtiPlusBits);
+                            MyHexValue = RensaRelCommon.BitArray2HexString(gdtiPlusBits);
                             crownTextBox9.Text = MyHexValue;
                             crownTextBox10.Text = MyBinaryString;
-                            crownTextBox11.Text = _SPCN33;
+                            crownTextBox11.Text = gdtiCheckDigit;
                         }
                         if (crownComboBox1.SelectedIndex == 49)
                         {
-                            string _SPCN49 = @"0";
-                            _SPCN49 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(V_company + V_product_Item);
-                            _SPCN49 = _SPCN49.Substring(12, 1);
-                            var _a49 = _a1.GDTIPlusPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex),
-                            V_company, V_product_Item, _SPCN49, (RensaRelRFIDrivers.EncodingIndicator)crownComboBox9.SelectedIndex, V_ns, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex, crownTextBox12.Text, (RensaRelRFIDrivers.HostNameEncodingIndicator)crownComboBox10.SelectedIndex);
+                            string gdtiCheckDigit = @"0";
+                            gdtiCheckDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(company + item);
+                            gdtiCheckDigit = gdtiCheckDigit.Substring(12, 1);
+                            var gdtiPlusPlusBits = rensaRelBinaryEncoding.GDTIPlusPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex),
+                            company, item, gdtiCheckDigit, (RensaRelRFIDrivers.EncodingIndicator)crownComboBox9.SelectedIndex, serNo, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex, crownTextBox12.Text, (RensaRelRFIDrivers.HostNameEncodingIndicator)crownComboBox10.SelectedIndex);
 
-                            MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a49);
-                            RensaRelCommon.BitArray2Bytes(_a49);
-                            MyHexValue = RensaRelCommon.BitArray2HexString(_a49);
+                            MyBinaryString = RensaRelCommon.BitArray2BinaryString(gdtiPlusPlusBits);
+                            RensaRelCommon.BitArray2Bytes(gdtiPlusPlusBits);
+                            MyHexValue = RensaRelCommon.BitArray2HexString(gdtiPlusPlusBits);
                             crownTextBox9.Text = MyHexValue;
                             crownTextBox10.Text = MyBinaryString;
-                            crownTextBox11.Text = _SPCN49;
+                            crownTextBox11.Text = gdtiCheckDigit;
                         }
                         break;
                     case 34:
-                        var _a34 = _a1.CPI_varToBinary(V_company, V_product_Item, V_ns,
+                        var cpiVarBits = rensaRelBinaryEncoding.CPI_varToBinary(company, item, serNo,
                             (RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
 
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a34);
-                        RensaRelCommon.BitArray2Bytes(_a34);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a34);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(cpiVarBits);
+                        RensaRelCommon.BitArray2Bytes(cpiVarBits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(cpiVarBits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 35:
-                        var _a35 = _a1.CPIPlusToBinary(true, V_company, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, V_product_Item, V_ns,
+                        var cpiPlusBits = rensaRelBinaryEncoding.CPIPlusToBinary(true, company, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII, item, serNo,
                             (RensaRelRFIDrivers.CPIFilterValue)crownComboBox7.SelectedIndex);
 
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a35);
-                        RensaRelCommon.BitArray2Bytes(_a35);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a35);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(cpiPlusBits);
+                        RensaRelCommon.BitArray2Bytes(cpiPlusBits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(cpiPlusBits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 36:
-                        string _SPCN36 = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(V_company + V_product_Item).Substring(12, 1);
+                        string sgcnCheckDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(company + item).Substring(12, 1);
                         // This encoder receives the crownComboBox6 index as an int, while the
                         // other cases pass it as a string.
-                        var _a36 = _a1.SGCNPlusToBinary(true,
-                             crownComboBox6.SelectedIndex, V_company, V_product_Item, _SPCN36, V_ns, (RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
+                        var sgcnPlusBits = rensaRelBinaryEncoding.SGCNPlusToBinary(true,
+                             crownComboBox6.SelectedIndex, company, item, sgcnCheckDigit, serNo, (RensaRelRFIDrivers.SGCNFilterValue)crownComboBox7.SelectedIndex);
 
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a36);
-                        RensaRelCommon.BitArray2Bytes(_a36);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a36);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(sgcnPlusBits);
+                        RensaRelCommon.BitArray2Bytes(sgcnPlusBits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(sgcnPlusBits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 37:
                         // The literals "0", "15" and "26" are passed to the ITIP encoders for
                         // every input. Cases 37, 38 and 39 all share them.
-                        var _a37 = _a1.ITIP110ToBinary(V_company, V_product_Item, @"0", @"15", @"26", V_ns,
+                        var itip110Bits = rensaRelBinaryEncoding.ITIP110ToBinary(company, item, @"0", @"15", @"26", serNo,
                             (RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
 
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a37);
-                        RensaRelCommon.BitArray2Bytes(_a37);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a37);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(itip110Bits);
+                        RensaRelCommon.BitArray2Bytes(itip110Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(itip110Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 38:
-                        var _a38 = _a1.ITIP212ToBinary(V_company, V_product_Item, @"0", @"15", @"26", V_ns,
+                        var itip212Bits = rensaRelBinaryEncoding.ITIP212ToBinary(company, item, @"0", @"15", @"26", serNo,
                             (RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
 
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a38);
-                        RensaRelCommon.BitArray2Bytes(_a38);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a38);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(itip212Bits);
+                        RensaRelCommon.BitArray2Bytes(itip212Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(itip212Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 39:
-                        string _SPCN39 = @"0";
+                        string itipCheckDigit = @"0";
                         // ITIP+ takes its encoding indicator after the serial, a different
                         // argument position from the other Plus encoders.
-                        var _a39 = _a1.ITIPPlusToBinary(true,
-                             V_company, V_product_Item, _SPCN39, @"0", @"15", @"26", V_ns, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII,
+                        var itipPlusBits = rensaRelBinaryEncoding.ITIPPlusToBinary(true,
+                             company, item, itipCheckDigit, @"0", @"15", @"26", serNo, RensaRelRFIDrivers.EncodingIndicator.VariableLength7bitASCII,
                             (RensaRelRFIDrivers.ITIPFilterValue)crownComboBox7.SelectedIndex);
 
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a39);
-                        RensaRelCommon.BitArray2Bytes(_a39);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a39);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(itipPlusBits);
+                        RensaRelCommon.BitArray2Bytes(itipPlusBits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(itipPlusBits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
                     case 40:
-                        var _a40 = _a1.ADI_varToBinary(V_company, V_product_Item, V_ns,
+                        var adiVarBits = rensaRelBinaryEncoding.ADI_varToBinary(company, item, serNo,
                             (RensaRelRFIDrivers.ADIFilterValue)crownComboBox7.SelectedIndex);
 
-                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(_a40);
-                        RensaRelCommon.BitArray2Bytes(_a40);
-                        MyHexValue = RensaRelCommon.BitArray2HexString(_a40);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(adiVarBits);
+                        RensaRelCommon.BitArray2Bytes(adiVarBits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(adiVarBits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
