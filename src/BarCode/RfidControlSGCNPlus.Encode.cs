@@ -451,10 +451,10 @@ namespace BarCode
                 {
                     case 1:
                         {
-                            var bits12 = rensaRelBinaryEncoding.GID96ToBinary(prefilter, compPartRef, serialNo);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits12);
-                            RensaRelCommon.BitArray2Bytes(bits12);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits12);
+                            var gid96Bits = rensaRelBinaryEncoding.GID96ToBinary(prefilter, compPartRef, serialNo);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(gid96Bits);
+                            RensaRelCommon.BitArray2Bytes(gid96Bits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(gid96Bits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
@@ -464,20 +464,20 @@ namespace BarCode
                         {
                             // The combo index is cast straight to the filter enum, so the order of
                             // crownComboBox7's items must match that enum's values.
-                            var bits = rensaRelBinaryEncoding.SGTIN96ToBinary(prefilter, compPartRef, partition, serialNo, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits);
-                            RensaRelCommon.BitArray2Bytes(bits);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits);
+                            var sgtin96Bits = rensaRelBinaryEncoding.SGTIN96ToBinary(prefilter, compPartRef, partition, serialNo, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(sgtin96Bits);
+                            RensaRelCommon.BitArray2Bytes(sgtin96Bits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(sgtin96Bits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
                         }
                     case 14:
                         {
-                            var bits196 = rensaRelBinaryEncoding.SGTIN198ToBinary(prefilter, compPartRef, partition, serialNo, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits196);
-                            RensaRelCommon.BitArray2Bytes(bits196);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits196);
+                            var sgtin198Bits = rensaRelBinaryEncoding.SGTIN198ToBinary(prefilter, compPartRef, partition, serialNo, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(sgtin198Bits);
+                            RensaRelCommon.BitArray2Bytes(sgtin198Bits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(sgtin198Bits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
@@ -486,20 +486,20 @@ namespace BarCode
                     // entry the user picked.
                     case 4:
                         {
-                            var bits198 = rensaRelBinaryEncoding.SSCC96ToBinary(prefilter, compPartRef, partition, serialNo, (SSCCFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits198);
-                            RensaRelCommon.BitArray2Bytes(bits198);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits198);
+                            var sscc96Bits = rensaRelBinaryEncoding.SSCC96ToBinary(prefilter, compPartRef, partition, serialNo, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(sscc96Bits);
+                            RensaRelCommon.BitArray2Bytes(sscc96Bits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(sscc96Bits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
                         }
                     case 5:
                         {
-                            var bits197 = rensaRelBinaryEncoding.SSCC96ToBinary(prefilter, compPartRef, partition, serialNo, (SSCCFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits197);
-                            RensaRelCommon.BitArray2Bytes(bits197);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits197);
+                            var sscc96Bits = rensaRelBinaryEncoding.SSCC96ToBinary(prefilter, compPartRef, partition, serialNo, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(sscc96Bits);
+                            RensaRelCommon.BitArray2Bytes(sscc96Bits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(sscc96Bits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
@@ -508,20 +508,20 @@ namespace BarCode
                     case 6:
                     case 7:
                         {
-                            var bits199 = rensaRelBinaryEncoding.SGLN96ToBinary(prefilter, compPartRef, serialNo, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits199);
-                            RensaRelCommon.BitArray2Bytes(bits199);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits199);
+                            var sgln96Bits = rensaRelBinaryEncoding.SGLN96ToBinary(prefilter, compPartRef, serialNo, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(sgln96Bits);
+                            RensaRelCommon.BitArray2Bytes(sgln96Bits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(sgln96Bits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
                         }
                     case 15:
                         {
-                            var bits2 = rensaRelBinaryEncoding.SGLN195ToBinary(prefilter, compPartRef, serialNo, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits2);
-                            RensaRelCommon.BitArray2Bytes(bits2);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits2);
+                            var sgln195Bits = rensaRelBinaryEncoding.SGLN195ToBinary(prefilter, compPartRef, serialNo, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(sgln195Bits);
+                            RensaRelCommon.BitArray2Bytes(sgln195Bits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(sgln195Bits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
@@ -529,20 +529,20 @@ namespace BarCode
                     case 8:
                     case 9:
                         {
-                            var bits3 = rensaRelBinaryEncoding.GRAI96ToBinary(prefilter, compPartRef, serialNo, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits3);
-                            RensaRelCommon.BitArray2Bytes(bits3);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits3);
+                            var grai96Bits = rensaRelBinaryEncoding.GRAI96ToBinary(prefilter, compPartRef, serialNo, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(grai96Bits);
+                            RensaRelCommon.BitArray2Bytes(grai96Bits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(grai96Bits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
                         }
                     case 16:
                         {
-                            var bits4 = rensaRelBinaryEncoding.GRAI170ToBinary(prefilter, compPartRef, serialNo, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits4);
-                            RensaRelCommon.BitArray2Bytes(bits4);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits4);
+                            var grai170Bits = rensaRelBinaryEncoding.GRAI170ToBinary(prefilter, compPartRef, serialNo, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(grai170Bits);
+                            RensaRelCommon.BitArray2Bytes(grai170Bits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(grai170Bits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
@@ -550,50 +550,50 @@ namespace BarCode
                     case 10:
                     case 11:
                         {
-                            var bits5 = rensaRelBinaryEncoding.GIAI96ToBinary(prefilter, compPartRef, serialNo, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits5);
-                            RensaRelCommon.BitArray2Bytes(bits5);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits5);
+                            var giai96Bits = rensaRelBinaryEncoding.GIAI96ToBinary(prefilter, compPartRef, serialNo, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(giai96Bits);
+                            RensaRelCommon.BitArray2Bytes(giai96Bits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(giai96Bits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
                         }
                     case 17:
                         {
-                            var bits6 = rensaRelBinaryEncoding.GIAI202ToBinary(prefilter, compPartRef, serialNo, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits6);
-                            RensaRelCommon.BitArray2Bytes(bits6);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits6);
+                            var giai202Bits = rensaRelBinaryEncoding.GIAI202ToBinary(prefilter, compPartRef, serialNo, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(giai202Bits);
+                            RensaRelCommon.BitArray2Bytes(giai202Bits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(giai202Bits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
                         }
                     case 18:
                         {
-                            var bits8 = rensaRelBinaryEncoding.GDTI96ToBinary(prefilter, compPartRef, serialNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits8);
-                            RensaRelCommon.BitArray2Bytes(bits8);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits8);
+                            var gdti96Bits = rensaRelBinaryEncoding.GDTI96ToBinary(prefilter, compPartRef, serialNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(gdti96Bits);
+                            RensaRelCommon.BitArray2Bytes(gdti96Bits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(gdti96Bits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
                         }
                     case 19:
                         {
-                            var bits9 = rensaRelBinaryEncoding.GDTI113ToBinary(prefilter, compPartRef, serialNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits9);
-                            RensaRelCommon.BitArray2Bytes(bits9);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits9);
+                            var gdti113Bits = rensaRelBinaryEncoding.GDTI113ToBinary(prefilter, compPartRef, serialNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(gdti113Bits);
+                            RensaRelCommon.BitArray2Bytes(gdti113Bits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(gdti113Bits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
                         }
                     case 20:
                         {
-                            var bits7 = rensaRelBinaryEncoding.GDTI174ToBinary(prefilter, compPartRef, serialNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits7);
-                            RensaRelCommon.BitArray2Bytes(bits7);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits7);
+                            var gdti174Bits = rensaRelBinaryEncoding.GDTI174ToBinary(prefilter, compPartRef, serialNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(gdti174Bits);
+                            RensaRelCommon.BitArray2Bytes(gdti174Bits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(gdti174Bits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
@@ -601,40 +601,40 @@ namespace BarCode
                     // Index 21 calls the GSRN-96 encoder and index 22 the GSRNP encoder.
                     case 21:
                         {
-                            var bits10 = rensaRelBinaryEncoding.GSRN96ToBinary(prefilter, compPartRef, serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits10);
-                            RensaRelCommon.BitArray2Bytes(bits10);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits10);
+                            var gsrn96Bits = rensaRelBinaryEncoding.GSRN96ToBinary(prefilter, compPartRef, serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(gsrn96Bits);
+                            RensaRelCommon.BitArray2Bytes(gsrn96Bits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(gsrn96Bits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
                         }
                     case 22:
                         {
-                            var bits11 = rensaRelBinaryEncoding.GSRNPToBinary(prefilter, compPartRef, serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits11);
-                            RensaRelCommon.BitArray2Bytes(bits11);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits11);
+                            var gsrnpBits = rensaRelBinaryEncoding.GSRNPToBinary(prefilter, compPartRef, serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(gsrnpBits);
+                            RensaRelCommon.BitArray2Bytes(gsrnpBits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(gsrnpBits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
                         }
                     case 23:
                         {
-                            var bits13 = rensaRelBinaryEncoding.CPI96ToBinary(prefilter, compPartRef, partition, serialNo, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits13);
-                            RensaRelCommon.BitArray2Bytes(bits13);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits13);
+                            var cpi96Bits = rensaRelBinaryEncoding.CPI96ToBinary(prefilter, compPartRef, partition, serialNo, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(cpi96Bits);
+                            RensaRelCommon.BitArray2Bytes(cpi96Bits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(cpi96Bits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
                         }
                     case 24:
                         {
-                            var bits14 = rensaRelBinaryEncoding.SGCN96ToBinary(prefilter, compPartRef, serialNo, (SGCNFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits14);
-                            RensaRelCommon.BitArray2Bytes(bits14);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits14);
+                            var sgcn96Bits = rensaRelBinaryEncoding.SGCN96ToBinary(prefilter, compPartRef, serialNo, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(sgcn96Bits);
+                            RensaRelCommon.BitArray2Bytes(sgcn96Bits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(sgcn96Bits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
@@ -651,10 +651,10 @@ namespace BarCode
                             // crownComboBox11 item other than the first sets the flag. The
                             // encoding indicator is also a straight cast of a combo index, here
                             // crownComboBox9.
-                            var bits15 = rensaRelBinaryEncoding.SGTINPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), prefilter, compPartRef, checkDigit, partition, (EncodingIndicator)crownComboBox9.SelectedIndex, serialNo, (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits15);
-                            RensaRelCommon.BitArray2Bytes(bits15);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits15);
+                            var sgtinPlusBits = rensaRelBinaryEncoding.SGTINPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), prefilter, compPartRef, checkDigit, partition, (EncodingIndicator)crownComboBox9.SelectedIndex, serialNo, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(sgtinPlusBits);
+                            RensaRelCommon.BitArray2Bytes(sgtinPlusBits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(sgtinPlusBits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
@@ -665,11 +665,11 @@ namespace BarCode
                             checkDigit = checkDigit.Substring(12, 1);
                             // The date-type indicator, the literal "230115" value and the encoding
                             // indicator are fixed here and do not come from the form.
-                            var bits199999 = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, prefilter, compPartRef, checkDigit, partition,
+                            var dsgtinPlusBits = rensaRelBinaryEncoding.DSGTINPlusToBinary(true, prefilter, compPartRef, checkDigit, partition,
                                 EncodingIndicator.VariableLength7bitASCII, serialNo, DateTypeIndicator.ExpirationDate, "230115", (SGTINFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits199999);
-                            RensaRelCommon.BitArray2Bytes(bits199999);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits199999);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(dsgtinPlusBits);
+                            RensaRelCommon.BitArray2Bytes(dsgtinPlusBits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(dsgtinPlusBits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
@@ -679,10 +679,10 @@ namespace BarCode
                             // Partition, prefix and reference are concatenated into a single digit
                             // string. For example, "5" + "0614141" + "12345" gives
                             // "5061414112345".
-                            var bits16 = rensaRelBinaryEncoding.SSCCPlusToBinary(true, partition + prefilter + compPartRef, (SSCCFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits16);
-                            RensaRelCommon.BitArray2Bytes(bits16);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits16);
+                            var ssccPlusBits = rensaRelBinaryEncoding.SSCCPlusToBinary(true, partition + prefilter + compPartRef, (SSCCFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(ssccPlusBits);
+                            RensaRelCommon.BitArray2Bytes(ssccPlusBits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(ssccPlusBits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
@@ -693,10 +693,10 @@ namespace BarCode
                             // Only character index 12 of the helper result is kept as the check
                             // digit, as in the other check-digit branches.
                             checkDigit = checkDigit.Substring(12, 1);
-                            var bits17 = rensaRelBinaryEncoding.SGLNPlusToBinary(true, prefilter, compPartRef, checkDigit, EncodingIndicator.VariableLength7bitASCII, serialNo, (SGLNFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits17);
-                            RensaRelCommon.BitArray2Bytes(bits17);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits17);
+                            var sglnPlusBits = rensaRelBinaryEncoding.SGLNPlusToBinary(true, prefilter, compPartRef, checkDigit, EncodingIndicator.VariableLength7bitASCII, serialNo, (SGLNFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(sglnPlusBits);
+                            RensaRelCommon.BitArray2Bytes(sglnPlusBits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(sglnPlusBits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
@@ -704,10 +704,10 @@ namespace BarCode
                     case 29:
                         {
                             string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(prefilter + compPartRef).Substring(12, 1);
-                            var bits18 = rensaRelBinaryEncoding.GRAIPlusToBinary(true, prefilter, compPartRef, checkDigit, EncodingIndicator.VariableLength7bitASCII, serialNo, (GRAIFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits18);
-                            RensaRelCommon.BitArray2Bytes(bits18);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits18);
+                            var graiPlusBits = rensaRelBinaryEncoding.GRAIPlusToBinary(true, prefilter, compPartRef, checkDigit, EncodingIndicator.VariableLength7bitASCII, serialNo, (GRAIFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(graiPlusBits);
+                            RensaRelCommon.BitArray2Bytes(graiPlusBits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(graiPlusBits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
@@ -716,10 +716,10 @@ namespace BarCode
                         {
                             // For this encoder the encoding indicator comes before the reference
                             // argument, unlike the GRAI+ and GDTI+ calls.
-                            var bits19 = rensaRelBinaryEncoding.GIAIPlusToBinary(true, prefilter, EncodingIndicator.VariableLength7bitASCII, compPartRef, serialNo, (GIAIFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits19);
-                            RensaRelCommon.BitArray2Bytes(bits19);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits19);
+                            var giaiPlusBits = rensaRelBinaryEncoding.GIAIPlusToBinary(true, prefilter, EncodingIndicator.VariableLength7bitASCII, compPartRef, serialNo, (GIAIFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(giaiPlusBits);
+                            RensaRelCommon.BitArray2Bytes(giaiPlusBits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(giaiPlusBits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
@@ -727,10 +727,10 @@ namespace BarCode
                     case 31:
                         {
                             string checkDigit = "0";
-                            var bits20 = rensaRelBinaryEncoding.GSRNPlusToBinary(true, prefilter, compPartRef, checkDigit, serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits20);
-                            RensaRelCommon.BitArray2Bytes(bits20);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits20);
+                            var gsrnPlusBits = rensaRelBinaryEncoding.GSRNPlusToBinary(true, prefilter, compPartRef, checkDigit, serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(gsrnPlusBits);
+                            RensaRelCommon.BitArray2Bytes(gsrnPlusBits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(gsrnPlusBits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
@@ -738,10 +738,10 @@ namespace BarCode
                     case 32:
                         {
                             string checkDigit = "0";
-                            var bits21 = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, prefilter, compPartRef, checkDigit, serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits21);
-                            RensaRelCommon.BitArray2Bytes(bits21);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits21);
+                            var gsrnpPlusBits = rensaRelBinaryEncoding.GSRNPPlusToBinary(true, prefilter, compPartRef, checkDigit, serialNo, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(gsrnpPlusBits);
+                            RensaRelCommon.BitArray2Bytes(gsrnpPlusBits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(gsrnpPlusBits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
@@ -749,30 +749,30 @@ namespace BarCode
                     case 33:
                         {
                             string checkDigit = BraraTra.melteRia.BarCodeHelper.EAN13_CRC_TEST(prefilter + compPartRef).Substring(12, 1);
-                            var bits22 = rensaRelBinaryEncoding.GDTIPlusToBinary(true, prefilter, compPartRef, checkDigit, EncodingIndicator.VariableLength7bitASCII, serialNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits22);
-                            RensaRelCommon.BitArray2Bytes(bits22);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits22);
+                            var gdtiPlusBits = rensaRelBinaryEncoding.GDTIPlusToBinary(true, prefilter, compPartRef, checkDigit, EncodingIndicator.VariableLength7bitASCII, serialNo, (GDTIFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(gdtiPlusBits);
+                            RensaRelCommon.BitArray2Bytes(gdtiPlusBits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(gdtiPlusBits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
                         }
                     case 34:
                         {
-                            var bits23 = rensaRelBinaryEncoding.CPI_varToBinary(prefilter, compPartRef, serialNo, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits23);
-                            RensaRelCommon.BitArray2Bytes(bits23);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits23);
+                            var cpiVarBits = rensaRelBinaryEncoding.CPI_varToBinary(prefilter, compPartRef, serialNo, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(cpiVarBits);
+                            RensaRelCommon.BitArray2Bytes(cpiVarBits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(cpiVarBits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
                         }
                     case 35:
                         {
-                            var bits24 = rensaRelBinaryEncoding.CPIPlusToBinary(true, prefilter, EncodingIndicator.VariableLength7bitASCII, compPartRef, serialNo, (CPIFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits24);
-                            RensaRelCommon.BitArray2Bytes(bits24);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits24);
+                            var cpiPlusBits = rensaRelBinaryEncoding.CPIPlusToBinary(true, prefilter, EncodingIndicator.VariableLength7bitASCII, compPartRef, serialNo, (CPIFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(cpiPlusBits);
+                            RensaRelCommon.BitArray2Bytes(cpiPlusBits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(cpiPlusBits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
@@ -790,10 +790,10 @@ namespace BarCode
                                 // The partition goes in as the integer combo index, not the text
                                 // form used by the other encoders. The check digit is also shown
                                 // in crownTextBox11, which only the 36 and 51 paths update.
-                                var bits25 = rensaRelBinaryEncoding.SGCNPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), crownComboBox6.SelectedIndex, prefilter, compPartRef, checkDigit, serialNo, (SGCNFilterValue)crownComboBox7.SelectedIndex);
-                                writeDataBin = RensaRelCommon.BitArray2BinaryString(bits25);
-                                RensaRelCommon.BitArray2Bytes(bits25);
-                                writeDataHex = RensaRelCommon.BitArray2HexString(bits25);
+                                var sgcnPlusBits = rensaRelBinaryEncoding.SGCNPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), crownComboBox6.SelectedIndex, prefilter, compPartRef, checkDigit, serialNo, (SGCNFilterValue)crownComboBox7.SelectedIndex);
+                                writeDataBin = RensaRelCommon.BitArray2BinaryString(sgcnPlusBits);
+                                RensaRelCommon.BitArray2Bytes(sgcnPlusBits);
+                                writeDataHex = RensaRelCommon.BitArray2HexString(sgcnPlusBits);
                                 crownTextBox9.Text = writeDataHex;
                                 crownTextBox10.Text = writeDataBin;
                                 crownTextBox11.Text = checkDigit;
@@ -806,10 +806,10 @@ namespace BarCode
                                 // Adds the host name from crownTextBox12 and its encoding
                                 // indicator, a straight cast of crownComboBox10's index, to the
                                 // arguments of the index 36 call.
-                                var bits25 = rensaRelBinaryEncoding.SGCNPlusPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), crownComboBox6.SelectedIndex, prefilter, compPartRef, checkDigit, serialNo, (SGCNFilterValue)crownComboBox7.SelectedIndex,crownTextBox12.Text, (HostNameEncodingIndicator)crownComboBox10.SelectedIndex);
-                                writeDataBin = RensaRelCommon.BitArray2BinaryString(bits25);
-                                RensaRelCommon.BitArray2Bytes(bits25);
-                                writeDataHex = RensaRelCommon.BitArray2HexString(bits25);
+                                var sgcnPlusPlusBits = rensaRelBinaryEncoding.SGCNPlusPlusToBinary(Convert.ToBoolean(crownComboBox11.SelectedIndex), crownComboBox6.SelectedIndex, prefilter, compPartRef, checkDigit, serialNo, (SGCNFilterValue)crownComboBox7.SelectedIndex,crownTextBox12.Text, (HostNameEncodingIndicator)crownComboBox10.SelectedIndex);
+                                writeDataBin = RensaRelCommon.BitArray2BinaryString(sgcnPlusPlusBits);
+                                RensaRelCommon.BitArray2Bytes(sgcnPlusPlusBits);
+                                writeDataHex = RensaRelCommon.BitArray2HexString(sgcnPlusPlusBits);
                                 crownTextBox9.Text = writeDataHex;
                                 crownTextBox10.Text = writeDataBin;
                                 crownTextBox11.Text = checkDigit;
@@ -821,20 +821,20 @@ namespace BarCode
                         {
                             // The three literals "0", "15" and "26" are fixed arguments, the same
                             // in both ITIP encoders and in ITIP+.
-                            var bits26 = rensaRelBinaryEncoding.ITIP110ToBinary(prefilter, compPartRef, "0", "15", "26", serialNo, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits26);
-                            RensaRelCommon.BitArray2Bytes(bits26);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits26);
+                            var itip110Bits = rensaRelBinaryEncoding.ITIP110ToBinary(prefilter, compPartRef, "0", "15", "26", serialNo, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(itip110Bits);
+                            RensaRelCommon.BitArray2Bytes(itip110Bits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(itip110Bits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
                         }
                     case 38:
                         {
-                            var bits27 = rensaRelBinaryEncoding.ITIP212ToBinary(prefilter, compPartRef, "0", "15", "26", serialNo, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits27);
-                            RensaRelCommon.BitArray2Bytes(bits27);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits27);
+                            var itip212Bits = rensaRelBinaryEncoding.ITIP212ToBinary(prefilter, compPartRef, "0", "15", "26", serialNo, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(itip212Bits);
+                            RensaRelCommon.BitArray2Bytes(itip212Bits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(itip212Bits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
@@ -842,20 +842,20 @@ namespace BarCode
                     case 39:
                         {
                             string checkDigit = "0";
-                            var bits28 = rensaRelBinaryEncoding.ITIPPlusToBinary(true, prefilter, compPartRef, checkDigit, "0", "15", "26", serialNo, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits28);
-                            RensaRelCommon.BitArray2Bytes(bits28);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits28);
+                            var itipPlusBits = rensaRelBinaryEncoding.ITIPPlusToBinary(true, prefilter, compPartRef, checkDigit, "0", "15", "26", serialNo, EncodingIndicator.VariableLength7bitASCII, (ITIPFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(itipPlusBits);
+                            RensaRelCommon.BitArray2Bytes(itipPlusBits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(itipPlusBits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
                         }
                     case 40:
                         {
-                            var bits29 = rensaRelBinaryEncoding.ADI_varToBinary(prefilter, compPartRef, serialNo, (ADIFilterValue)crownComboBox7.SelectedIndex);
-                            writeDataBin = RensaRelCommon.BitArray2BinaryString(bits29);
-                            RensaRelCommon.BitArray2Bytes(bits29);
-                            writeDataHex = RensaRelCommon.BitArray2HexString(bits29);
+                            var adiVarBits = rensaRelBinaryEncoding.ADI_varToBinary(prefilter, compPartRef, serialNo, (ADIFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(adiVarBits);
+                            RensaRelCommon.BitArray2Bytes(adiVarBits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(adiVarBits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;
                             break;
