@@ -117,7 +117,7 @@ namespace BarCode
                     itemReference = tagFormat.Split(':')[4].Split('.')[2];
                     // Only the filter, company prefix and one further part are taken here. The
                     // serial argument is the value read from crownTextBox7 at entry.
-                    System.Collections.BitArray gsrn96 = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    System.Collections.BitArray gsrn96 = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(gsrn96);
                     byte[] gsrn96Bytes = RensaRelCommon.BitArray2Bytes(gsrn96);
                     hexStr = RensaRelCommon.BitArray2HexString(gsrn96);
@@ -299,6 +299,7 @@ namespace BarCode
                     // field at index 0. The filter box is reset to 0 below instead of being read.
                     companyPrefix = tagFormat.Split(':')[4].Split('.')[0];
                     itemReference = tagFormat.Split(':')[4].Split('.')[1];
+                    serialNumber = tagFormat.Split(':')[4].Split('.')[2];
                     System.Collections.BitArray gid96 = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(gid96);
                     byte[] gid96Bytes = RensaRelCommon.BitArray2Bytes(gid96);
@@ -326,8 +327,8 @@ namespace BarCode
                         itemReference = "";
                     }
 
-                    serialNumber = tagFormat.Split(':')[4].Split('.')[2];
-                    System.Collections.BitArray sgtin198 = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    serialNumber = tagFormat.Split(':')[4].Split('.')[3];
+                    System.Collections.BitArray sgtin198 = rensaRelBinaryEncoding.SGTIN198ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     binaryStr = RensaRelCommon.BitArray2BinaryString(sgtin198);
                     byte[] sgtin198Bytes = RensaRelCommon.BitArray2Bytes(sgtin198);
                     hexStr = RensaRelCommon.BitArray2HexString(sgtin198);
