@@ -141,10 +141,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0]);
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
                     itemRef = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
-                    // GSRN-96 is encoded with the same GSRNPToBinary call as GSRNP-96. Only the
-                    // list position (21 vs 22) tells the two apart, and the URI prefix follows
-                    // that position.
-                    BitArray gsrnBits = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemRef, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gsrnBits = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, itemRef, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(gsrnBits);
                     RensaRelCommon.BitArray2Bytes(gsrnBits);
                     hexTagCode = RensaRelCommon.BitArray2HexString(gsrnBits);
@@ -368,12 +365,12 @@ namespace BarCode
                 #endregion
                 #region GID-96
                 // GID carries no filter, so the dotted fields start one position earlier: field 0
-                // is the manager number and field 1 the object class. The serial is not parsed and
-                // keeps the on-screen value.
+                // is the manager number and field 1 the object class.
                 case 0x35:
                     crownComboBox1.SelectedIndex = 1;
                     companyPrefix = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[0];
                     itemRef = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[1];
+                    serial = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[2];
                     BitArray gidBits = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemRef, serial);
                     binaryString = RensaRelCommon.BitArray2BinaryString(gidBits);
                     RensaRelCommon.BitArray2Bytes(gidBits);
@@ -406,7 +403,7 @@ namespace BarCode
                         itemRef = "";
                     }
                     serial = tagFormat.Split(new char[] { ':' })[4].Split(new char[] { '.' })[3];
-                    BitArray sgtin198Bits = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemRef, indicator, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray sgtin198Bits = rensaRelBinaryEncoding.SGTIN198ToBinary(companyPrefix, itemRef, indicator, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     binaryString = RensaRelCommon.BitArray2BinaryString(sgtin198Bits);
                     RensaRelCommon.BitArray2Bytes(sgtin198Bits);
                     hexTagCode = RensaRelCommon.BitArray2HexString(sgtin198Bits);
