@@ -311,8 +311,7 @@ namespace BarCode
                         // tag.
                         p0 = sTagFormat.Split(':')[4].Split('.')[0];
                         p1 = sTagFormat.Split(':')[4].Split('.')[1];
-                        // p2 is not parsed here either, so the third argument is crownTextBox7's
-                        // earlier text.
+                        p2 = sTagFormat.Split(':')[4].Split('.')[2];
                         BitArray ba = rensaRelBinaryEncoding.GID96ToBinary(p0, p1, p2);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
@@ -347,9 +346,9 @@ namespace BarCode
                             p1 = "";
                         }
 
-                        p2 = sTagFormat.Split(':')[4].Split('.')[2];
+                        p2 = sTagFormat.Split(':')[4].Split('.')[3];
 
-                        BitArray ba = rensaRelBinaryEncoding.SGTIN96ToBinary(p0, p1, p3, p2, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray ba = rensaRelBinaryEncoding.SGTIN198ToBinary(p0, p1, p3, p2, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);
@@ -644,7 +643,7 @@ namespace BarCode
                         p0 = sTagFormat.Split(':')[4].Split('.')[1];
                         p1 = sTagFormat.Split(':')[4].Split('.')[2];
 
-                        BitArray ba = rensaRelBinaryEncoding.GSRNPToBinary(p0, p1, p2, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        BitArray ba = rensaRelBinaryEncoding.GSRN96ToBinary(p0, p1, p2, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                         binText = RensaRelCommon.BitArray2BinaryString(ba);
                         RensaRelCommon.BitArray2Bytes(ba);
                         hexText = RensaRelCommon.BitArray2HexString(ba);
