@@ -140,9 +140,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(epcstring.Split(':')[4].Split('.')[0]);
                     temp1 =epcstring.Split(':')[4].Split('.')[1];
                     temp2 = epcstring.Split(':')[4].Split('.')[2]; 
-                    // The case with index 21 and the case with index 22 both encode with the same
-                    // GSRNP converter.
-                    BitArray outVarBA4 = rensaRelBinaryEncoding.GSRNPToBinary(temp1, temp2, temp3,(GSRNFilterValue)(crownComboBox7.SelectedIndex));
+                    BitArray outVarBA4 = rensaRelBinaryEncoding.GSRN96ToBinary(temp1, temp2, temp3,(GSRNFilterValue)(crownComboBox7.SelectedIndex));
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA4);
                     RensaRelCommon.BitArray2Bytes(outVarBA4);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA4);
@@ -373,6 +371,7 @@ namespace BarCode
                     // read from index 0. The filter combo is then set to 0.
                     temp1 = epcstring.Split(':')[4].Split('.')[0];
                     temp2 = epcstring.Split(':')[4].Split('.')[1];
+                    temp3 = epcstring.Split(':')[4].Split('.')[2];
                     BitArray outVarBA15 = rensaRelBinaryEncoding.GID96ToBinary(temp1, temp2, temp3);
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA15);
                     RensaRelCommon.BitArray2Bytes(outVarBA15);
@@ -403,10 +402,8 @@ namespace BarCode
                         temp2 = "";
                     }
                    
-                    // This takes part 2 again, the whole field before the leading digit was
-                    // stripped, not part 3.
-                    temp3 = epcstring.Split(':')[4].Split('.')[2];
-                    BitArray outVarBA16 = rensaRelBinaryEncoding.SGTIN96ToBinary(temp1, temp2, temp4, temp3, (SGTINFilterValue)(crownComboBox7.SelectedIndex));
+                    temp3 = epcstring.Split(':')[4].Split('.')[3];
+                    BitArray outVarBA16 = rensaRelBinaryEncoding.SGTIN198ToBinary(temp1, temp2, temp4, temp3, (SGTINFilterValue)(crownComboBox7.SelectedIndex));
                     binaryString = RensaRelCommon.BitArray2BinaryString(outVarBA16);
                     RensaRelCommon.BitArray2Bytes(outVarBA16);
                     hexString = RensaRelCommon.BitArray2HexString(outVarBA16);
