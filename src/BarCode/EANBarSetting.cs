@@ -1457,7 +1457,7 @@ namespace BarCode
             }
             else
             {
-                System.Diagnostics.Process.Start(Account.cloud_url + "/Login/CheckLogin?username=" + Account.syn.Tel + "&password=" + Account.syn.Pwd);
+                System.Diagnostics.Process.Start(Account.cloud_url + "/Login/CheckLogin?username=" + Account.syn.Tel + "&password=" + System.Web.HttpUtility.UrlEncode(Account.syn.Pwd));
             }
         }
 

@@ -1293,7 +1293,7 @@ namespace BarCode
                 MessageBox.Show("对不起，系统检测到您的电脑处于离线状态，请检查网络连接后再使用！！！");
                 return;
             }
-            Process p = System.Diagnostics.Process.Start(BraraTra.melteRia.Account.cloud_url + "/Login/CheckLogin?username=" + BraraTra.melteRia.Account.syn.Tel + "&password=" + BraraTra.melteRia.Account.syn.Pwd);
+            Process p = System.Diagnostics.Process.Start(BraraTra.melteRia.Account.cloud_url + "/Login/CheckLogin?username=" + BraraTra.melteRia.Account.syn.Tel + "&password=" + System.Web.HttpUtility.UrlEncode(BraraTra.melteRia.Account.syn.Pwd));
         }
 
         private void ITFBarSetting_FormClosed(object sender, FormClosedEventArgs e)

@@ -793,7 +793,7 @@ namespace BarCode
                 return;
             }
 
-            string url = Account.cloud_url + "/Login/CheckLogin?username=" + Account.syn.Tel + "&password=" + Account.syn.Pwd;
+            string url = Account.cloud_url + "/Login/CheckLogin?username=" + Account.syn.Tel + "&password=" + System.Web.HttpUtility.UrlEncode(Account.syn.Pwd);
 
             System.Diagnostics.Process.Start(url);
         }
