@@ -510,6 +510,16 @@ namespace BarCode
                         crownTextBox9.Text = HEXself;
                         crownTextBox10.Text = Bself;
                         break;
+                    case 12:
+                    case 13:
+                        BitArray CodeUSDoD96 = rensaRelBinaryEncoding.USDoDTo96Binary(cp, or, sr, (USDoDFilterValue)((ListControl)crownComboBox7).SelectedIndex);
+                        Bself = RensaRelCommon.BitArray2BinaryString(CodeUSDoD96);
+                        RensaRelCommon.BitArray2Bytes(CodeUSDoD96);
+                        HEXself = RensaRelCommon.BitArray2HexString(CodeUSDoD96);
+
+                        crownTextBox9.Text = HEXself;
+                        crownTextBox10.Text = Bself;
+                        break;
                     case 17:
                         BitArray CodeGIAI202 = rensaRelBinaryEncoding.GIAI202ToBinary(cp, or, sr, (GIAIFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeGIAI202);
