@@ -507,6 +507,17 @@ namespace BarCode
                             crownTextBox10.Text = binaryStr;
                             break;
                         }
+                    case 12:
+                    case 13:
+                        {
+                            BitArray usdod96Bits = rensaRelBinaryEncoding.USDoDTo96Binary(cmpPrefix, itemRef, serialNumber, (USDoDFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(usdod96Bits);
+                            _ = RensaRelCommon.BitArray2Bytes(usdod96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(usdod96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
+                            break;
+                        }
                     case 17:
                         {
                             BitArray giai202Bits = rensaRelBinaryEncoding.GIAI202ToBinary(cmpPrefix, itemRef, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
