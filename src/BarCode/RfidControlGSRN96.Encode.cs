@@ -576,6 +576,19 @@ namespace BarCode
               #endregion
               break;
             }
+          case 12:
+          case 13:
+            {
+              #region
+              BitArray bg = rensaRelBinaryEncoding.USDoDTo96Binary(companyPrefix, itemRef, serialNumber, (USDoDFilterValue)crownComboBox7.SelectedIndex);
+              hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
+              byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
+              HexM = RensaRelCommon.BitArray2HexString(bg);
+              crownTextBox9.Text = HexM;
+              crownTextBox10.Text = hyper_scriptL;
+              #endregion
+              break;
+            }
           case 17:
             {
               #region 
