@@ -438,7 +438,7 @@ namespace BarCode
                     sln = "12345";
                 }
 
-                // Cases missing from this switch (index 0, USDOD) leave the hex and binary
+                // Cases missing from this switch (index 0) leave the hex and binary
                 // boxes holding their previous contents.
                 switch (crownComboBox1.SelectedIndex)
                 {
@@ -543,6 +543,16 @@ namespace BarCode
                         binaryString = RensaRelCommon.BitArray2BinaryString(giai96);
                         var giai96Bytes = RensaRelCommon.BitArray2Bytes(giai96);
                         hexString = RensaRelCommon.BitArray2HexString(giai96);
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = binaryString;
+                        break;
+
+                    case 12: //usdod
+                    case 13:
+                        var usdod96 = rensaRelBinaryEncoding.USDoDTo96Binary(cpyString, itemNumber, sln, (USDoDFilterValue)crownComboBox7.SelectedIndex);
+                        binaryString = RensaRelCommon.BitArray2BinaryString(usdod96);
+                        var usdod96Bytes = RensaRelCommon.BitArray2Bytes(usdod96);
+                        hexString = RensaRelCommon.BitArray2HexString(usdod96);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;
                         break;
