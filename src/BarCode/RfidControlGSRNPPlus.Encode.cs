@@ -529,6 +529,15 @@ namespace BarCode
                         crownTextBox9.Text = gs1hexBinaryString;
                         crownTextBox10.Text = gs1binaryString;
                         break;
+                    case 12:   ///usdod96
+                    case 13:
+                        BitArray usdod96 = rensaRelBinaryEncoding.USDoDTo96Binary(barcode, companyCode, itemNumber, ((USDoDFilterValue)crownComboBox7.SelectedIndex));
+                        gs1binaryString = RensaRelCommon.BitArray2BinaryString(usdod96);
+                        RensaRelCommon.BitArray2Bytes(usdod96);
+                        gs1hexBinaryString = RensaRelCommon.BitArray2HexString(usdod96);
+                        crownTextBox9.Text = gs1hexBinaryString;
+                        crownTextBox10.Text = gs1binaryString;
+                        break;
                     case 17:   ///giai202
                         BitArray giai202 = rensaRelBinaryEncoding.GIAI202ToBinary(barcode, companyCode, itemNumber, ((GIAIFilterValue)crownComboBox7.SelectedIndex));
                         gs1binaryString = RensaRelCommon.BitArray2BinaryString(giai202);
