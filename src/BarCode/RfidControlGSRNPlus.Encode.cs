@@ -308,6 +308,17 @@ namespace BarCode
 							crownTextBox10.Text = sourceString;
 							break;
 						}
+					case 12:
+					case 13:
+						{
+							BitArray bits39 = rensaRelBinaryEncoding.USDoDTo96Binary(companyPrefix, itemReference, serialNumber, (USDoDFilterValue)crownComboBox7.SelectedIndex);
+							sourceString = RensaRelCommon.BitArray2BinaryString(bits39);
+							RensaRelCommon.BitArray2Bytes(bits39);
+							sourceString2 = RensaRelCommon.BitArray2HexString(bits39);
+							crownTextBox9.Text = sourceString2;
+							crownTextBox10.Text = sourceString;
+							break;
+						}
 					case 17:
 						{
 							BitArray bits8 = rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
