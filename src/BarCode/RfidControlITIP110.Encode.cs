@@ -458,6 +458,17 @@ namespace BarCode
 						crownTextBox10.Text = binaryStr;
 						break;
 					}
+					case 12:
+					case 13:
+					{
+						BitArray usdod96Bits = rensaRelBinaryEncoding.USDoDTo96Binary(company, item, serNo, (RensaRelRFIDrivers.USDoDFilterValue)crownComboBox7.SelectedIndex);
+						binaryStr = RensaRelCommon.BitArray2BinaryString(usdod96Bits);
+						RensaRelCommon.BitArray2Bytes(usdod96Bits);
+						hexStr = RensaRelCommon.BitArray2HexString(usdod96Bits);
+						crownTextBox9.Text = hexStr;
+						crownTextBox10.Text = binaryStr;
+						break;
+					}
 					case 17:
 					{
 						BitArray giai202Bits = rensaRelBinaryEncoding.GIAI202ToBinary(company, item, serNo, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
