@@ -476,8 +476,13 @@ namespace BarCode
 
 					case 12:
 					case 13:
-						crownTextBox9.Text = "";
-						crownTextBox10.Text = "";
+						BitArray msgbinary39 = rensaRelBinaryEncoding.USDoDTo96Binary(gtin, companyprefix,
+							serial, (USDoDFilterValue)crownComboBox7.SelectedIndex);
+						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary39);
+						RensaRelCommon.BitArray2Bytes(msgbinary39);
+						hexStr = RensaRelCommon.BitArray2HexString(msgbinary39);
+						crownTextBox9.Text = hexStr;
+						crownTextBox10.Text = binStr;
 						break;
 
 					case 1:
