@@ -462,6 +462,15 @@ namespace BarCode
                         crownTextBox9.Text = hexStr;
                         crownTextBox10.Text = binaryStr;
                         break;
+                    case 12:
+                    case 13:
+                        BitArray bitArray_USDoD96 = rensaRelBinaryEncoding.USDoDTo96Binary(Value0_12, Value13_15, serial, (USDoDFilterValue)crownComboBox7.SelectedIndex);
+                        binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_USDoD96);
+                        byte[] byteArr_USDoD96 = RensaRelCommon.BitArray2Bytes(bitArray_USDoD96);
+                        hexStr = RensaRelCommon.BitArray2HexString(bitArray_USDoD96);
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = binaryStr;
+                        break;
                     case 17:
                         BitArray bitArray_GIAI202 = rensaRelBinaryEncoding.GIAI202ToBinary(Value0_12, Value13_15, serial, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_GIAI202);
