@@ -558,6 +558,17 @@ namespace BarCode
                             crownTextBox10.Text = writeDataBin;
                             break;
                         }
+                    case 12:
+                    case 13:
+                        {
+                            var usdod96Bits = rensaRelBinaryEncoding.USDoDTo96Binary(prefilter, compPartRef, serialNo, (USDoDFilterValue)crownComboBox7.SelectedIndex);
+                            writeDataBin = RensaRelCommon.BitArray2BinaryString(usdod96Bits);
+                            RensaRelCommon.BitArray2Bytes(usdod96Bits);
+                            writeDataHex = RensaRelCommon.BitArray2HexString(usdod96Bits);
+                            crownTextBox9.Text = writeDataHex;
+                            crownTextBox10.Text = writeDataBin;
+                            break;
+                        }
                     case 17:
                         {
                             var giai202Bits = rensaRelBinaryEncoding.GIAI202ToBinary(prefilter, compPartRef, serialNo, (GIAIFilterValue)crownComboBox7.SelectedIndex);
