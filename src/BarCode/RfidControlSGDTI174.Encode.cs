@@ -398,7 +398,7 @@ namespace BarCode
 
                 // The third switch produces the binary encoding. Filter enums are cast straight
                 // from the crownComboBox7 index. A C# enum cast never throws, so an index without
-                // a named member passes through as a raw value. Indices 12 and 13, index 0 and
+                // a named member passes through as a raw value. Index 0 and
                 // unlisted indices have no case here, so crownTextBox9 and crownTextBox10 keep
                 // whatever they showed before.
                 switch (crownComboBox1.SelectedIndex)
@@ -486,6 +486,15 @@ namespace BarCode
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(giai96);
                         drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(giai96);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(giai96);
+                        crownTextBox9.Text = rfid_hexString;
+                        crownTextBox10.Text = rfid_bitString;
+                        break;
+                    case 12:
+                    case 13:
+                        System.Collections.BitArray usdod96 = rensaRelBinaryEncoding.USDoDTo96Binary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.USDoDFilterValue)(crownComboBox7.SelectedIndex));
+                        rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(usdod96);
+                        drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(usdod96);
+                        rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(usdod96);
                         crownTextBox9.Text = rfid_hexString;
                         crownTextBox10.Text = rfid_bitString;
                         break;
