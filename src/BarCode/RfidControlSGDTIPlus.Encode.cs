@@ -612,6 +612,15 @@ namespace BarCode
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;
                         break;
+                    case 12:
+                    case 13:
+                        var usdod96Bits = rensaRelBinaryEncoding.USDoDTo96Binary(company, item, serNo, (RensaRelRFIDrivers.USDoDFilterValue)crownComboBox7.SelectedIndex);
+                        MyBinaryString = RensaRelCommon.BitArray2BinaryString(usdod96Bits);
+                        RensaRelCommon.BitArray2Bytes(usdod96Bits);
+                        MyHexValue = RensaRelCommon.BitArray2HexString(usdod96Bits);
+                        crownTextBox9.Text = MyHexValue;
+                        crownTextBox10.Text = MyBinaryString;
+                        break;
                     case 17:
                         var giai202Bits = rensaRelBinaryEncoding.GIAI202ToBinary(company, item, serNo, (RensaRelRFIDrivers.GIAIFilterValue)crownComboBox7.SelectedIndex);
                         MyBinaryString = RensaRelCommon.BitArray2BinaryString(giai202Bits);
