@@ -443,6 +443,14 @@ public partial class RfidControlSGIAI96 : LostForm
                         crownTextBox9.Text = hexStr;
                         crownTextBox10.Text = binaryStr;
                         break;
+                    case 12:
+                    case 13:
+                        binaryStr = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.USDoDTo96Binary(companyPrefix, itemReference, serialNumber, (USDoDFilterValue)crownComboBox7.SelectedIndex));
+                        RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.USDoDTo96Binary(companyPrefix, itemReference, serialNumber, (USDoDFilterValue)crownComboBox7.SelectedIndex));
+                        hexStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.USDoDTo96Binary(companyPrefix, itemReference, serialNumber, (USDoDFilterValue)crownComboBox7.SelectedIndex));
+                        crownTextBox9.Text = hexStr;
+                        crownTextBox10.Text = binaryStr;
+                        break;
                     case 17:
                         binaryStr = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex));
                         RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex));
