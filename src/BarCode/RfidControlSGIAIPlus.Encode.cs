@@ -572,6 +572,17 @@ namespace BarCode
                         crownTextBox9.Text = hexstr;
                         crownTextBox10.Text = binstr;
                         break;
+                    case 12: //usdod
+                    case 13:
+                        BitArray usdod96 = _encoding.USDoDTo96Binary(companyPrefix, itemReference, serialNumber, (USDoDFilterValue)crownComboBox7.SelectedIndex);
+                        binstr = RensaRelCommon.BitArray2BinaryString(usdod96);
+                        dd = RensaRelCommon.BitArray2Bytes(usdod96);
+
+                        hexstr = RensaRelCommon.BitArray2HexString(usdod96);
+
+                        crownTextBox9.Text = hexstr;
+                        crownTextBox10.Text = binstr;
+                        break;
                     case 17:
                         BitArray giai202 = _encoding.GIAI202ToBinary(companyPrefix, itemReference, serialNumber, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         binstr = RensaRelCommon.BitArray2BinaryString(giai202);
