@@ -727,6 +727,19 @@ namespace BarCode
                         }
                         #endregion
                         break;
+                    case 12:
+                    case 13:
+                        #region USDOD
+                        {
+                            RensaRelBinaryEncodingBitArray = RensaRelBinaryEncoding.USDoDTo96Binary(companyPrefix, objectClass, serialNumber, (RensaRelRFIDrivers.USDoDFilterValue)crownComboBox7.SelectedIndex);
+                            BinaryString = RensaRelCommon.BitArray2BinaryString(RensaRelBinaryEncodingBitArray);
+                            byte[] Bytes = RensaRelCommon.BitArray2Bytes(RensaRelBinaryEncodingBitArray);
+                            Hex = RensaRelCommon.BitArray2HexString(RensaRelBinaryEncodingBitArray);
+                            crownTextBox9.Text = Hex;
+                            crownTextBox10.Text = BinaryString;
+                        }
+                        #endregion
+                        break;
                     case 17:
                         #region GIAI-202
                         {
