@@ -322,6 +322,17 @@ namespace BarCode
                             this.crownTextBox10.Text = binaryString;
                         }
                         break;
+                    case 12:
+                    case 13:
+                        {
+                            System.Collections.BitArray bits = rensaRelRFIDrivers.USDoDTo96Binary(gcp, itemRef, sn, (USDoDFilterValue)this.crownComboBox7.SelectedIndex);
+                            binaryString = RensaRelCommon.BitArray2BinaryString(bits);
+                            byte[] bytes = RensaRelCommon.BitArray2Bytes(bits);
+                            HexString = RensaRelCommon.BitArray2HexString(bits);
+                            this.crownTextBox9.Text = HexString;
+                            this.crownTextBox10.Text = binaryString;
+                        }
+                        break;
                     case 17:
                         {
                             System.Collections.BitArray bits = rensaRelRFIDrivers.GIAI202ToBinary(gcp, itemRef, sn, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
