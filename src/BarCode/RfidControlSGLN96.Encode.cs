@@ -551,6 +551,15 @@ namespace BarCode
                         crownTextBox9.Text = HexCode;
                         crownTextBox10.Text = BitCode;
                         break;
+                    case 12://USDOD
+                    case 13:
+                        BitArray bagUSDOD = HBE.USDoDTo96Binary(GTIN, ITIP, SERIAL, (USDoDFilterValue)crownComboBox7.SelectedIndex);
+                        BitCode = RensaRelCommon.BitArray2BinaryString(bagUSDOD);
+                        byte[] bytes_bagUSDOD = RensaRelCommon.BitArray2Bytes(bagUSDOD);
+                        HexCode = RensaRelCommon.BitArray2HexString(bagUSDOD);
+                        crownTextBox9.Text = HexCode;
+                        crownTextBox10.Text = BitCode;
+                        break;
                     case 17:
                         BitArray bagGIAI202 = HBE.GIAI202ToBinary(GTIN, ITIP, SERIAL, (GIAIFilterValue)crownComboBox7.SelectedIndex);
                         BitCode = RensaRelCommon.BitArray2BinaryString(bagGIAI202);
