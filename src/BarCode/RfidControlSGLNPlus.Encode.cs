@@ -903,6 +903,17 @@ namespace BarCode
                                 this.crownTextBox10.Text = binaryresult;
                                 break;
                             }
+                        case 12:
+                        case 13:
+                            {
+                                BitArray bits = rensaRelBinaryEncoding.USDoDTo96Binary(gs1prefix, serailnumer, serialnum, (USDoDFilterValue)this.crownComboBox7.SelectedIndex);
+                                binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
+                                RensaRelCommon.BitArray2Bytes(bits);
+                                hex = RensaRelCommon.BitArray2HexString(bits);
+                                this.crownTextBox9.Text = hex;
+                                this.crownTextBox10.Text = binaryresult;
+                                break;
+                            }
                         case 17:
                             {
                                 BitArray bits = rensaRelBinaryEncoding.GIAI202ToBinary(gs1prefix, serailnumer, serialnum, (GIAIFilterValue)this.crownComboBox7.SelectedIndex);
