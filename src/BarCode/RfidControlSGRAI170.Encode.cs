@@ -557,6 +557,17 @@ namespace BarCode
                             crownTextBox10.Text = binaryStr;
                             break;
                         }
+                    case 12:
+                    case 13:
+                        {
+                            BitArray usdod96Bits = rensaRelBinaryEncoding.USDoDTo96Binary(companyPrefix, itemReference, serialNumber, (USDoDFilterValue)crownComboBox7.SelectedIndex);
+                            binaryStr = RensaRelCommon.BitArray2BinaryString(usdod96Bits);
+                            RensaRelCommon.BitArray2Bytes(usdod96Bits);
+                            hexStr = RensaRelCommon.BitArray2HexString(usdod96Bits);
+                            crownTextBox9.Text = hexStr;
+                            crownTextBox10.Text = binaryStr;
+                            break;
+                        }
                     case 18:
                         {
                             BitArray gdti96Bits = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)crownComboBox7.SelectedIndex);
