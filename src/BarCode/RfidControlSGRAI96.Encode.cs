@@ -590,6 +590,16 @@ namespace BarCode
                         this.crownTextBox10.Text = tagbinary;
                         break;
 
+                    case 12:
+                    case 13:
+                        var USDoD96bitArray = Tag_Encoding.USDoDTo96Binary(CompanyPrefix, ItemReference, SerialValue, (USDoDFilterValue)this.crownComboBox7.SelectedIndex);
+                        tagbinary = RensaRelCommon.BitArray2BinaryString(USDoD96bitArray);
+                        RensaRelCommon.BitArray2Bytes(USDoD96bitArray);
+                        tagbyte = RensaRelCommon.BitArray2HexString(USDoD96bitArray);
+                        this.crownTextBox9.Text = tagbyte;
+                        this.crownTextBox10.Text = tagbinary;
+                        break;
+
                     case 18://gdti-96                        
                         var GDTI96bitArray = Tag_Encoding.GDTI96ToBinary(CompanyPrefix, ItemReference, SerialValue, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
                         tagbinary = RensaRelCommon.BitArray2BinaryString(GDTI96bitArray);
