@@ -484,6 +484,15 @@ namespace BarCode
                         crownTextBox9.Text = sHexValue;
                         crownTextBox10.Text = sBinaryValue;
                         break;
+                    case 12:
+                    case 13:
+                        var binaryUSDoD96 = rensaRelBinaryEncoding.USDoDTo96Binary(sM_Code_Hex, sO_Code_Hex, sS_Code_Hex, (USDoDFilterValue)crownComboBox7.SelectedIndex);
+                        sBinaryValue = RensaRelCommon.BitArray2BinaryString(binaryUSDoD96);
+                        var byteArrayUSDoD96 = RensaRelCommon.BitArray2Bytes(binaryUSDoD96);
+                        sHexValue = RensaRelCommon.BitArray2HexString(binaryUSDoD96);
+                        crownTextBox9.Text = sHexValue;
+                        crownTextBox10.Text = sBinaryValue;
+                        break;
                     case 18:
                         var binaryGDTI96 = rensaRelBinaryEncoding.GDTI96ToBinary(sM_Code_Hex, sO_Code_Hex, sS_Code_Hex, (GDTIFilterValue)crownComboBox7.SelectedIndex);
                         sBinaryValue = RensaRelCommon.BitArray2BinaryString(binaryGDTI96);
