@@ -602,6 +602,15 @@ namespace BarCode
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;
                         break;
+                    case 12: //USDOD
+                    case 13: //USDOD
+                        System.Collections.BitArray usdod96Bits = rensaRelBinaryEncoding.USDoDTo96Binary(companyPrefix, itemReference, serialNumber, (USDoDFilterValue)this.crownComboBox7.SelectedIndex);
+                        bitStr = (RensaRelCommon.BitArray2BinaryString(usdod96Bits));
+                        RensaRelCommon.BitArray2Bytes(usdod96Bits);
+                        hex = RensaRelCommon.BitArray2HexString(usdod96Bits);
+                        crownTextBox9.Text = hex;
+                        crownTextBox10.Text = bitStr;
+                        break;
                     case 18: //GDTI-96
                         System.Collections.BitArray gdti96Bits = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (GDTIFilterValue)this.crownComboBox7.SelectedIndex);
                         bitStr = (RensaRelCommon.BitArray2BinaryString(gdti96Bits));
