@@ -655,6 +655,19 @@ namespace BarCode
                         crownTextBox10.Text = BinaryString;
                         break;
 
+                    case 12:
+                    case 13:
+
+                        var BArray12 = binaryDriver.USDoDTo96Binary(DigitalRatio, CompanyPrefix, SerialReference, (USDoDFilterValue)crownComboBox7.SelectedIndex);
+
+                        BinaryString = RensaRelCommon.BitArray2BinaryString(BArray12);
+                        BString = RensaRelCommon.BitArray2Bytes(BArray12);
+                        hexString = RensaRelCommon.BitArray2HexString(BArray12);
+
+                        crownTextBox9.Text = hexString;
+                        crownTextBox10.Text = BinaryString;
+                        break;
+
                     case 18:
 
                         var BArray18 = binaryDriver.GDTI96ToBinary(DigitalRatio, CompanyPrefix, SerialReference, (GDTIFilterValue)crownComboBox7.SelectedIndex);
