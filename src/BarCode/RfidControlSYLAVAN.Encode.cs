@@ -512,6 +512,17 @@ namespace BarCode
                             crownTextBox10.Text = BinaryValueResult;
                         }
                         break;
+                    case 12:
+                    case 13:
+                        {
+                            var bitArray = rensaRelBinaryEncoding.USDoDTo96Binary(Company_prefix, Item_reference, Serial_number, (RensaRelRFIDrivers.USDoDFilterValue)crownComboBox7.SelectedIndex);
+                            BinaryValueResult = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitArray);
+                            byte[] bytes = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitArray);
+                            HexValueResult = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitArray);
+                            crownTextBox9.Text = HexValueResult;
+                            crownTextBox10.Text = BinaryValueResult;
+                        }
+                        break;
                     case 18:
                         {
                             var bitArray = rensaRelBinaryEncoding.GDTI96ToBinary(Company_prefix, Item_reference, Serial_number, (RensaRelRFIDrivers.GDTIFilterValue)crownComboBox7.SelectedIndex);
