@@ -534,6 +534,15 @@ namespace BarCode
                         this.crownTextBox9.Text = hexStr;
                         this.crownTextBox10.Text = binaryStr;
                         break;
+                    case 12:
+                    case 13:
+                        BitArray usdod96Bits = rensaRelBinaryEncoding.USDoDTo96Binary(companyPrefix, itemReference, serialNumber, (drivers.RensaRelRFIDrivers.USDoDFilterValue)this.crownComboBox7.SelectedIndex);
+                        binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(usdod96Bits);
+                        drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(usdod96Bits);
+                        hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(usdod96Bits);
+                        this.crownTextBox9.Text = hexStr;
+                        this.crownTextBox10.Text = binaryStr;
+                        break;
                     case 18:
                         BitArray gdti96Bits = rensaRelBinaryEncoding.GDTI96ToBinary(companyPrefix, itemReference, serialNumber, (drivers.RensaRelRFIDrivers.GDTIFilterValue)this.crownComboBox7.SelectedIndex);
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(gdti96Bits);
