@@ -132,8 +132,6 @@ namespace BarCode
                     case 10: TAG编码 = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text; break;
                     case 11: TAG编码 = "urn:epc:tag:giai-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text; break;
                     case 17: TAG编码 = "urn:epc:tag:giai-202:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text; break;
-                    // The usdod indices 12 and 13 have no case in the binary switch. For them,
-                    // crownTextBox9 and crownTextBox10 keep whatever an earlier click left there.
                     case 12: TAG编码 = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text; break;
                     case 13: TAG编码 = "urn:epc:tag:usdod:" + crownTextBox4.Text + "." + crownTextBox7.Text; break;
                     case 18: TAG编码 = "urn:epc:tag:gdti-96:" + crownComboBox7.SelectedIndex.ToString() + "." + crownTextBox4.Text + "." + crownTextBox5.Text + "." + crownTextBox7.Text; break;
