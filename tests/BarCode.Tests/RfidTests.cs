@@ -174,6 +174,7 @@ namespace BarCode.Tests
         [InlineData(EPCT.SSCCPlus, "F980061414123456789010", 43, "0614141", "234567890", "0", "EF8806141412345678907000")]
         // SGLN+ from the GRAI+ dialog: GLN 0614141123452 (check digit 2), extension 6789
         [InlineData(EPCT.GRAIPlus, "F1800614141123452846CDDC39", 28, "0614141", "12345", "6789", "F280614141123452846CDDC390")]
+        [InlineData(EPCT.SGLN96, "3214257BF46072000000162E", 13, "061414", "123456", "6789", "2F0303631343134000001A85")]
         public void DoubleClickEncodesThroughTheSchemeDialogIntoTheTag(EPCT type, string epc, int scheme, string prefix, string item, string serial, string hex)
         {
             using (Form1 fm = new Form1())
