@@ -520,7 +520,6 @@ namespace BarCode
                         BitArray USDoD96 = rensaRelBinaryEncoding.USDoDTo96Binary(gs1CompanyPrefix, productNo,
                             serialNo, (USDoDFilterValue)crownComboBox7.SelectedIndex);
                         rawBinaryStr = RensaRelCommon.BitArray2BinaryString(USDoD96);
-                        RensaRelCommon.BitArray2Bytes(USDoD96);//主要是为了得到未去掉0b的Binary 如果使用硬件可以烧录其Bytes
                         hexStr = RensaRelCommon.BitArray2HexString(USDoD96);
                         crownTextBox9.Text = hexStr;
                         crownTextBox10.Text = rawBinaryStr;

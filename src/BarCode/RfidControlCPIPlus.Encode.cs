@@ -571,7 +571,6 @@ namespace BarCode
                     case 13:
                         BitArray USDoD96Bin = rensaRelBinaryEncoding.USDoDTo96Binary(tagtext, tagtext1, tagtxt, (USDoDFilterValue)crownComboBox7.SelectedIndex);
                         binResult = RensaRelCommon.BitArray2BinaryString(USDoD96Bin);
-                        byte[] USDoD96BytesBin = RensaRelCommon.BitArray2Bytes(USDoD96Bin);
                         hexResult = RensaRelCommon.BitArray2HexString(USDoD96Bin);
                         crownTextBox9.Text = hexResult;
                         crownTextBox10.Text = binResult;

@@ -514,7 +514,6 @@ namespace BarCode
                     case 13:
                         BitArray CodeUSDoD96 = rensaRelBinaryEncoding.USDoDTo96Binary(cp, or, sr, (USDoDFilterValue)((ListControl)crownComboBox7).SelectedIndex);
                         Bself = RensaRelCommon.BitArray2BinaryString(CodeUSDoD96);
-                        RensaRelCommon.BitArray2Bytes(CodeUSDoD96);
                         HEXself = RensaRelCommon.BitArray2HexString(CodeUSDoD96);
 
                         crownTextBox9.Text = HEXself;

@@ -582,7 +582,6 @@ namespace BarCode
               #region
               BitArray bg = rensaRelBinaryEncoding.USDoDTo96Binary(companyPrefix, itemRef, serialNumber, (USDoDFilterValue)crownComboBox7.SelectedIndex);
               hyper_scriptL = RensaRelCommon.BitArray2BinaryString(bg);
-              byte[] gs1GId = RensaRelCommon.BitArray2Bytes(bg);
               HexM = RensaRelCommon.BitArray2HexString(bg);
               crownTextBox9.Text = HexM;
               crownTextBox10.Text = hyper_scriptL;

@@ -551,7 +551,6 @@ namespace BarCode
                     case 13:
                         var usdod96 = rensaRelBinaryEncoding.USDoDTo96Binary(cpyString, itemNumber, sln, (USDoDFilterValue)crownComboBox7.SelectedIndex);
                         binaryString = RensaRelCommon.BitArray2BinaryString(usdod96);
-                        var usdod96Bytes = RensaRelCommon.BitArray2Bytes(usdod96);
                         hexString = RensaRelCommon.BitArray2HexString(usdod96);
                         crownTextBox9.Text = hexString;
                         crownTextBox10.Text = binaryString;

@@ -533,7 +533,6 @@ namespace BarCode
                     case 13:
                         BitArray usdod96 = rensaRelBinaryEncoding.USDoDTo96Binary(barcode, companyCode, itemNumber, ((USDoDFilterValue)crownComboBox7.SelectedIndex));
                         gs1binaryString = RensaRelCommon.BitArray2BinaryString(usdod96);
-                        RensaRelCommon.BitArray2Bytes(usdod96);
                         gs1hexBinaryString = RensaRelCommon.BitArray2HexString(usdod96);
                         crownTextBox9.Text = gs1hexBinaryString;
                         crownTextBox10.Text = gs1binaryString;

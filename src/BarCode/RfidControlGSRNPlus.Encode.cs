@@ -313,7 +313,6 @@ namespace BarCode
 						{
 							BitArray bits39 = rensaRelBinaryEncoding.USDoDTo96Binary(companyPrefix, itemReference, serialNumber, (USDoDFilterValue)crownComboBox7.SelectedIndex);
 							sourceString = RensaRelCommon.BitArray2BinaryString(bits39);
-							RensaRelCommon.BitArray2Bytes(bits39);
 							sourceString2 = RensaRelCommon.BitArray2HexString(bits39);
 							crownTextBox9.Text = sourceString2;
 							crownTextBox10.Text = sourceString;

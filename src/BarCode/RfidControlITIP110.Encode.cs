@@ -463,7 +463,6 @@ namespace BarCode
 					{
 						BitArray usdod96Bits = rensaRelBinaryEncoding.USDoDTo96Binary(company, item, serNo, (RensaRelRFIDrivers.USDoDFilterValue)crownComboBox7.SelectedIndex);
 						binaryStr = RensaRelCommon.BitArray2BinaryString(usdod96Bits);
-						RensaRelCommon.BitArray2Bytes(usdod96Bits);
 						hexStr = RensaRelCommon.BitArray2HexString(usdod96Bits);
 						crownTextBox9.Text = hexStr;
 						crownTextBox10.Text = binaryStr;

@@ -479,7 +479,6 @@ namespace BarCode
 						BitArray msgbinary39 = rensaRelBinaryEncoding.USDoDTo96Binary(gtin, companyprefix,
 							serial, (USDoDFilterValue)crownComboBox7.SelectedIndex);
 						binStr = RensaRelCommon.BitArray2BinaryString(msgbinary39);
-						RensaRelCommon.BitArray2Bytes(msgbinary39);
 						hexStr = RensaRelCommon.BitArray2HexString(msgbinary39);
 						crownTextBox9.Text = hexStr;
 						crownTextBox10.Text = binStr;

@@ -466,7 +466,6 @@ namespace BarCode
                     case 13:
                         BitArray bitArray_USDoD96 = rensaRelBinaryEncoding.USDoDTo96Binary(Value0_12, Value13_15, serial, (USDoDFilterValue)crownComboBox7.SelectedIndex);
                         binaryStr = RensaRelCommon.BitArray2BinaryString(bitArray_USDoD96);
-                        byte[] byteArr_USDoD96 = RensaRelCommon.BitArray2Bytes(bitArray_USDoD96);
                         hexStr = RensaRelCommon.BitArray2HexString(bitArray_USDoD96);
                         crownTextBox9.Text = hexStr;
                         crownTextBox10.Text = binaryStr;

@@ -758,11 +758,9 @@ namespace BarCode
                 else if (crownComboBox1.SelectedIndex == 12
                     || crownComboBox1.SelectedIndex == 13)
                 {     //USDoD-96
-                    BitArray ba;
-                    ba = rensaRelBinaryEncoding.USDoDTo96Binary(tmpStr1, tmpStr2, tmpStr3,
+                    BitArray ba = rensaRelBinaryEncoding.USDoDTo96Binary(tmpStr1, tmpStr2, tmpStr3,
                             (USDoDFilterValue)crownComboBox7.SelectedIndex);
                     BinaryStr = RensaRelCommon.BitArray2BinaryString(ba);
-                    RensaRelCommon.BitArray2Bytes(ba);
                     HexStr = RensaRelCommon.BitArray2HexString(ba);
                     crownTextBox9.Text = HexStr;
                     crownTextBox10.Text = BinaryStr;

@@ -563,7 +563,6 @@ namespace BarCode
                         {
                             var usdod96Bits = rensaRelBinaryEncoding.USDoDTo96Binary(prefilter, compPartRef, serialNo, (USDoDFilterValue)crownComboBox7.SelectedIndex);
                             writeDataBin = RensaRelCommon.BitArray2BinaryString(usdod96Bits);
-                            RensaRelCommon.BitArray2Bytes(usdod96Bits);
                             writeDataHex = RensaRelCommon.BitArray2HexString(usdod96Bits);
                             crownTextBox9.Text = writeDataHex;
                             crownTextBox10.Text = writeDataBin;

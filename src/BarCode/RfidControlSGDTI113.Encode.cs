@@ -512,7 +512,6 @@ namespace BarCode
                     case 13:
                         var usdod96ba = rensaRelBinaryEncoding.USDoDTo96Binary(tmp_val1, tmp_val2, tmp_val3, (USDoDFilterValue)crownComboBox7.SelectedIndex);
                         binaryOut = RensaRelCommon.BitArray2BinaryString(usdod96ba);
-                        RensaRelCommon.BitArray2Bytes(usdod96ba);
                         hexOut = RensaRelCommon.BitArray2HexString(usdod96ba);
                         crownTextBox9.Text = hexOut;
                         crownTextBox10.Text = binaryOut;

@@ -493,7 +493,6 @@ namespace BarCode
                     case 13:
                         System.Collections.BitArray usdod96 = rensaRelBinaryEncoding.USDoDTo96Binary(rfid_pc, rfid_itemreference, rfid_serialnumber, (drivers.RensaRelRFIDrivers.USDoDFilterValue)(crownComboBox7.SelectedIndex));
                         rfid_bitString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(usdod96);
-                        drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(usdod96);
                         rfid_hexString = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(usdod96);
                         crownTextBox9.Text = rfid_hexString;
                         crownTextBox10.Text = rfid_bitString;

@@ -616,7 +616,6 @@ namespace BarCode
                     case 13:
                         var usdod96Bits = rensaRelBinaryEncoding.USDoDTo96Binary(company, item, serNo, (RensaRelRFIDrivers.USDoDFilterValue)crownComboBox7.SelectedIndex);
                         MyBinaryString = RensaRelCommon.BitArray2BinaryString(usdod96Bits);
-                        RensaRelCommon.BitArray2Bytes(usdod96Bits);
                         MyHexValue = RensaRelCommon.BitArray2HexString(usdod96Bits);
                         crownTextBox9.Text = MyHexValue;
                         crownTextBox10.Text = MyBinaryString;

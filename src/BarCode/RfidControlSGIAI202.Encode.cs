@@ -296,7 +296,6 @@ namespace BarCode
                     case 13:
                         BitArray barr34= bEnc.USDoDTo96Binary(CompanyPrefix, IndividualAssetReference, SerialNumber, (drivers.RensaRelRFIDrivers.USDoDFilterValue)crownComboBox7.SelectedIndex);
                         Binary = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(barr34);
-                        drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(barr34);
                         Hex = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(barr34);
                         crownTextBox9.Text = Hex;
                         crownTextBox10.Text = Binary;

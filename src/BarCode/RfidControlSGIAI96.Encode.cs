@@ -445,9 +445,9 @@ public partial class RfidControlSGIAI96 : LostForm
                         break;
                     case 12:
                     case 13:
-                        binaryStr = RensaRelCommon.BitArray2BinaryString(rensaRelBinaryEncoding.USDoDTo96Binary(companyPrefix, itemReference, serialNumber, (USDoDFilterValue)crownComboBox7.SelectedIndex));
-                        RensaRelCommon.BitArray2Bytes(rensaRelBinaryEncoding.USDoDTo96Binary(companyPrefix, itemReference, serialNumber, (USDoDFilterValue)crownComboBox7.SelectedIndex));
-                        hexStr = RensaRelCommon.BitArray2HexString(rensaRelBinaryEncoding.USDoDTo96Binary(companyPrefix, itemReference, serialNumber, (USDoDFilterValue)crownComboBox7.SelectedIndex));
+                        System.Collections.BitArray usdod96Bits = rensaRelBinaryEncoding.USDoDTo96Binary(companyPrefix, itemReference, serialNumber, (USDoDFilterValue)crownComboBox7.SelectedIndex);
+                        binaryStr = RensaRelCommon.BitArray2BinaryString(usdod96Bits);
+                        hexStr = RensaRelCommon.BitArray2HexString(usdod96Bits);
                         crownTextBox9.Text = hexStr;
                         crownTextBox10.Text = binaryStr;
                         break;

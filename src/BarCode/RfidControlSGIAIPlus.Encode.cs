@@ -576,8 +576,6 @@ namespace BarCode
                     case 13:
                         BitArray usdod96 = _encoding.USDoDTo96Binary(companyPrefix, itemReference, serialNumber, (USDoDFilterValue)crownComboBox7.SelectedIndex);
                         binstr = RensaRelCommon.BitArray2BinaryString(usdod96);
-                        dd = RensaRelCommon.BitArray2Bytes(usdod96);
-
                         hexstr = RensaRelCommon.BitArray2HexString(usdod96);
 
                         crownTextBox9.Text = hexstr;

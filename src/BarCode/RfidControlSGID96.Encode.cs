@@ -733,7 +733,6 @@ namespace BarCode
                         {
                             RensaRelBinaryEncodingBitArray = RensaRelBinaryEncoding.USDoDTo96Binary(companyPrefix, objectClass, serialNumber, (RensaRelRFIDrivers.USDoDFilterValue)crownComboBox7.SelectedIndex);
                             BinaryString = RensaRelCommon.BitArray2BinaryString(RensaRelBinaryEncodingBitArray);
-                            byte[] Bytes = RensaRelCommon.BitArray2Bytes(RensaRelBinaryEncodingBitArray);
                             Hex = RensaRelCommon.BitArray2HexString(RensaRelBinaryEncodingBitArray);
                             crownTextBox9.Text = Hex;
                             crownTextBox10.Text = BinaryString;

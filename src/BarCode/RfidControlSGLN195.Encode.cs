@@ -327,7 +327,6 @@ namespace BarCode
                         {
                             System.Collections.BitArray bits = rensaRelRFIDrivers.USDoDTo96Binary(gcp, itemRef, sn, (USDoDFilterValue)this.crownComboBox7.SelectedIndex);
                             binaryString = RensaRelCommon.BitArray2BinaryString(bits);
-                            byte[] bytes = RensaRelCommon.BitArray2Bytes(bits);
                             HexString = RensaRelCommon.BitArray2HexString(bits);
                             this.crownTextBox9.Text = HexString;
                             this.crownTextBox10.Text = binaryString;

@@ -555,7 +555,6 @@ namespace BarCode
                     case 13:
                         BitArray bagUSDOD = HBE.USDoDTo96Binary(GTIN, ITIP, SERIAL, (USDoDFilterValue)crownComboBox7.SelectedIndex);
                         BitCode = RensaRelCommon.BitArray2BinaryString(bagUSDOD);
-                        byte[] bytes_bagUSDOD = RensaRelCommon.BitArray2Bytes(bagUSDOD);
                         HexCode = RensaRelCommon.BitArray2HexString(bagUSDOD);
                         crownTextBox9.Text = HexCode;
                         crownTextBox10.Text = BitCode;

@@ -908,7 +908,6 @@ namespace BarCode
                             {
                                 BitArray bits = rensaRelBinaryEncoding.USDoDTo96Binary(gs1prefix, serailnumer, serialnum, (USDoDFilterValue)this.crownComboBox7.SelectedIndex);
                                 binaryresult = RensaRelCommon.BitArray2BinaryString(bits);
-                                RensaRelCommon.BitArray2Bytes(bits);
                                 hex = RensaRelCommon.BitArray2HexString(bits);
                                 this.crownTextBox9.Text = hex;
                                 this.crownTextBox10.Text = binaryresult;

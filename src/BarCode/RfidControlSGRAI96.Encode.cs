@@ -594,7 +594,6 @@ namespace BarCode
                     case 13:
                         var USDoD96bitArray = Tag_Encoding.USDoDTo96Binary(CompanyPrefix, ItemReference, SerialValue, (USDoDFilterValue)this.crownComboBox7.SelectedIndex);
                         tagbinary = RensaRelCommon.BitArray2BinaryString(USDoD96bitArray);
-                        RensaRelCommon.BitArray2Bytes(USDoD96bitArray);
                         tagbyte = RensaRelCommon.BitArray2HexString(USDoD96bitArray);
                         this.crownTextBox9.Text = tagbyte;
                         this.crownTextBox10.Text = tagbinary;

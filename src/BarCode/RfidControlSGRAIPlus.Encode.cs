@@ -488,7 +488,6 @@ namespace BarCode
                     case 13:
                         var binaryUSDoD96 = rensaRelBinaryEncoding.USDoDTo96Binary(sM_Code_Hex, sO_Code_Hex, sS_Code_Hex, (USDoDFilterValue)crownComboBox7.SelectedIndex);
                         sBinaryValue = RensaRelCommon.BitArray2BinaryString(binaryUSDoD96);
-                        var byteArrayUSDoD96 = RensaRelCommon.BitArray2Bytes(binaryUSDoD96);
                         sHexValue = RensaRelCommon.BitArray2HexString(binaryUSDoD96);
                         crownTextBox9.Text = sHexValue;
                         crownTextBox10.Text = sBinaryValue;

@@ -606,7 +606,6 @@ namespace BarCode
                     case 13: //USDOD
                         System.Collections.BitArray usdod96Bits = rensaRelBinaryEncoding.USDoDTo96Binary(companyPrefix, itemReference, serialNumber, (USDoDFilterValue)this.crownComboBox7.SelectedIndex);
                         bitStr = (RensaRelCommon.BitArray2BinaryString(usdod96Bits));
-                        RensaRelCommon.BitArray2Bytes(usdod96Bits);
                         hex = RensaRelCommon.BitArray2HexString(usdod96Bits);
                         crownTextBox9.Text = hex;
                         crownTextBox10.Text = bitStr;

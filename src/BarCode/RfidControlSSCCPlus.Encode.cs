@@ -661,7 +661,6 @@ namespace BarCode
                         var BArray12 = binaryDriver.USDoDTo96Binary(DigitalRatio, CompanyPrefix, SerialReference, (USDoDFilterValue)crownComboBox7.SelectedIndex);
 
                         BinaryString = RensaRelCommon.BitArray2BinaryString(BArray12);
-                        BString = RensaRelCommon.BitArray2Bytes(BArray12);
                         hexString = RensaRelCommon.BitArray2HexString(BArray12);
 
                         crownTextBox9.Text = hexString;

@@ -517,7 +517,6 @@ namespace BarCode
                         {
                             var bitArray = rensaRelBinaryEncoding.USDoDTo96Binary(Company_prefix, Item_reference, Serial_number, (RensaRelRFIDrivers.USDoDFilterValue)crownComboBox7.SelectedIndex);
                             BinaryValueResult = RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bitArray);
-                            byte[] bytes = RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bitArray);
                             HexValueResult = RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(bitArray);
                             crownTextBox9.Text = HexValueResult;
                             crownTextBox10.Text = BinaryValueResult;

@@ -538,7 +538,6 @@ namespace BarCode
                     case 13:
                         BitArray usdod96Bits = rensaRelBinaryEncoding.USDoDTo96Binary(companyPrefix, itemReference, serialNumber, (drivers.RensaRelRFIDrivers.USDoDFilterValue)this.crownComboBox7.SelectedIndex);
                         binaryStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(usdod96Bits);
-                        drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(usdod96Bits);
                         hexStr = drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2HexString(usdod96Bits);
                         this.crownTextBox9.Text = hexStr;
                         this.crownTextBox10.Text = binaryStr;

@@ -647,19 +647,11 @@ namespace BarCode
                     case 12:
                     case 13:
                         // USDoD96
-
-                        BitArray usdod_96 = new BitArray(0);
-                        usdod_96 = c.USDoDTo96Binary(managerNo, proNo, serial, (USDoDFilterValue)crownComboBox7.SelectedIndex);
-                        {
-                            {
-                                BinaryStr = RensaRelCommon.BitArray2BinaryString(usdod_96);
-                            }
-                            RensaRelCommon.BitArray2Bytes(usdod_96);
-                            hexStr = RensaRelCommon.BitArray2HexString(usdod_96);
-                            this.crownTextBox9.Text = hexStr;
-                            this.crownTextBox10.Text = BinaryStr;
-                        }
-
+                        BitArray usdod_96 = c.USDoDTo96Binary(managerNo, proNo, serial, (USDoDFilterValue)crownComboBox7.SelectedIndex);
+                        BinaryStr = RensaRelCommon.BitArray2BinaryString(usdod_96);
+                        hexStr = RensaRelCommon.BitArray2HexString(usdod_96);
+                        this.crownTextBox9.Text = hexStr;
+                        this.crownTextBox10.Text = BinaryStr;
                         break;
                     case 18:
                         // GDTI96

@@ -517,7 +517,6 @@ namespace BarCode
                     case 13:
                         BitArray isTestBitArray38 = RensaRelBinaryEncoding.USDoDTo96Binary(s2, s3, s4, (USDoDFilterValue)crownComboBox7.SelectedIndex);
                         data = RensaRelCommon.BitArray2BinaryString(isTestBitArray38);
-                        byte[] bytesa38 = RensaRelCommon.BitArray2Bytes(isTestBitArray38);
                         data16 = RensaRelCommon.BitArray2HexString(isTestBitArray38);
                         crownTextBox9.Text = data16;
                         crownTextBox10.Text = data;
