@@ -44,7 +44,7 @@ namespace BarCode
             string hexString = "";
 
             // These start from the current text boxes. Cases that do not overwrite a value
-            // re-encode and redisplay the value already on the form. The GSRN, GIAI and GID cases
+            // re-encode and redisplay the value already on the form. The GSRN and GIAI cases
             // leave temp3 this way.
             string temp1 = crownTextBox4.Text;
             string temp2 = crownTextBox5.Text;
