@@ -32,7 +32,7 @@ namespace BarCode
             string strCompany = "";
             string strProduct = "";
             // These start from whatever is on the form. Cases that never assign strSerial (GSRN,
-            // GSRNP, SSCC, GIAI, GID) re-encode and display the serial already in crownTextBox7,
+            // GSRNP, SSCC, GIAI) re-encode and display the serial already in crownTextBox7,
             // not one taken from the tag.
             string strChainFlag = crownTextBox4.Text;
             string strLocation = crownTextBox5.Text;
@@ -118,7 +118,7 @@ namespace BarCode
                     strLocation = g_unifiedCode.Split(':')[4].Split('.')[2];
                     // Only two dotted fields are read. strSerial keeps the form's previous serial,
                     // which is passed to the encoder and written back unchanged.
-                    BitArray g_GSRNBitArray = rensaRelBinaryEncoding.GSRNPToBinary(strChainFlag, strLocation, strSerial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray g_GSRNBitArray = rensaRelBinaryEncoding.GSRN96ToBinary(strChainFlag, strLocation, strSerial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_GSRNBitArray);
                     byte[] bData4 = RensaRelCommon.BitArray2Bytes(g_GSRNBitArray);
                     strProduct = RensaRelCommon.BitArray2HexString(g_GSRNBitArray);
@@ -314,6 +314,7 @@ namespace BarCode
                     // identity field at index 0. Below, the filter combo is forced to 0.
                     strChainFlag = g_unifiedCode.Split(':')[4].Split('.')[0];
                     strLocation = g_unifiedCode.Split(':')[4].Split('.')[1];
+                    strSerial = g_unifiedCode.Split(':')[4].Split('.')[2];
                     BitArray g_GIDBitArray = rensaRelBinaryEncoding.GID96ToBinary(strChainFlag, strLocation, strSerial);
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_GIDBitArray);
                     byte[] bData13 = RensaRelCommon.BitArray2Bytes(g_GIDBitArray);
@@ -340,11 +341,8 @@ namespace BarCode
                     {
                         strLocation = "";
                     }
-                    // This reads index [2], the same dotted field as strLocation before its first
-                    // digit was stripped. The serial therefore repeats the whole middle field, for
-                    // example "812345", instead of a fourth field.
-                    strSerial = g_unifiedCode.Split(':')[4].Split('.')[2];////EPC新编码区编码区
-                    BitArray g_SGTINNewBitArray = rensaRelBinaryEncoding.SGTIN96ToBinary(strChainFlag, strLocation, strPart, strSerial, (SGTINFilterValue)crownComboBox7.SelectedIndex);//EPC新编码区编码区
+                    strSerial = g_unifiedCode.Split(':')[4].Split('.')[3];////EPC新编码区编码区
+                    BitArray g_SGTINNewBitArray = rensaRelBinaryEncoding.SGTIN198ToBinary(strChainFlag, strLocation, strPart, strSerial, (SGTINFilterValue)crownComboBox7.SelectedIndex);//EPC新编码区编码区
                     strCompany = RensaRelCommon.BitArray2BinaryString(g_SGTINNewBitArray);
                     byte[] bData14 = RensaRelCommon.BitArray2Bytes(g_SGTINNewBitArray);
                     strProduct = RensaRelCommon.BitArray2HexString(g_SGTINNewBitArray);
