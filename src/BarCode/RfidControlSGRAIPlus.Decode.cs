@@ -129,7 +129,7 @@ namespace BarCode
                     crownComboBox7.SelectedIndex = Convert.ToInt16(ifo.Split(':')[4].Split('.')[0]);
                     extension = ifo.Split(':')[4].Split('.')[1];
                     gs1code = ifo.Split(':')[4].Split('.')[2];
-                    BitArray gsrn96 = rensaRelBinaryEncoding.GSRNPToBinary(extension, gs1code, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray gsrn96 = rensaRelBinaryEncoding.GSRN96ToBinary(extension, gs1code, serial, (GSRNFilterValue)crownComboBox7.SelectedIndex);
                     binStr = RensaRelCommon.BitArray2BinaryString(gsrn96);
                     byte[] gsrn96ByteArray = RensaRelCommon.BitArray2Bytes(gsrn96);
                     hexStr = RensaRelCommon.BitArray2HexString(gsrn96);
@@ -324,6 +324,7 @@ namespace BarCode
                     // extension, [1] code. crownComboBox7 is reset to 0 below.
                     extension = ifo.Split(':')[4].Split('.')[0];
                     gs1code = ifo.Split(':')[4].Split('.')[1];
+                    serial = ifo.Split(':')[4].Split('.')[2];
                     // GID96ToBinary takes no filter argument, unlike every other scheme here.
                     BitArray gid96 = rensaRelBinaryEncoding.GID96ToBinary(extension, gs1code, serial);
                     binStr = RensaRelCommon.BitArray2BinaryString(gid96);
@@ -351,8 +352,8 @@ namespace BarCode
                     {
                         gs1code = "";
                     }
-                    serial = ifo.Split(':')[4].Split('.')[2];
-                    BitArray sgtin198 = rensaRelBinaryEncoding.SGTIN96ToBinary(extension, gs1code, filter, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    serial = ifo.Split(':')[4].Split('.')[3];
+                    BitArray sgtin198 = rensaRelBinaryEncoding.SGTIN198ToBinary(extension, gs1code, filter, serial, (SGTINFilterValue)crownComboBox7.SelectedIndex);
                     binStr = RensaRelCommon.BitArray2BinaryString(sgtin198);
                     byte[] sgtin198ByteArray = RensaRelCommon.BitArray2Bytes(sgtin198);
                     hexStr = RensaRelCommon.BitArray2HexString(sgtin198);
