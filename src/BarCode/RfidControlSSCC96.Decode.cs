@@ -130,7 +130,7 @@ namespace BarCode
                     companyPrefix = tagformat.Split(':')[4].Split('.')[1];
                     itemReference = tagformat.Split(':')[4].Split('.')[2];
 
-                    BitArray ba_GSRN = rensaRelBinaryEncoding.GSRNPToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray ba_GSRN = rensaRelBinaryEncoding.GSRN96ToBinary(companyPrefix, itemReference, serialNumber, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_GSRN);
                     byte[] binaryData3 = RensaRelCommon.BitArray2Bytes(ba_GSRN);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_GSRN);
@@ -356,6 +356,7 @@ namespace BarCode
                     // selection is reset to 0 further down.
                     companyPrefix = tagformat.Split(':')[4].Split('.')[0];
                     itemReference = tagformat.Split(':')[4].Split('.')[1];
+                    serialNumber = tagformat.Split(':')[4].Split('.')[2];
                     BitArray ba_GID96 = rensaRelBinaryEncoding.GID96ToBinary(companyPrefix, itemReference, serialNumber);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_GID96);
                     byte[] binaryData13 = RensaRelCommon.BitArray2Bytes(ba_GID96);
@@ -387,8 +388,8 @@ namespace BarCode
                         itemReference = "";
                     }
 
-                    serialNumber = tagformat.Split(':')[4].Split('.')[2];
-                    BitArray ba_SGTIN198 = rensaRelBinaryEncoding.SGTIN96ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
+                    serialNumber = tagformat.Split(':')[4].Split('.')[3];
+                    BitArray ba_SGTIN198 = rensaRelBinaryEncoding.SGTIN198ToBinary(companyPrefix, itemReference, indicator, serialNumber, (SGTINFilterValue)crownComboBox7.SelectedIndex);
 					binary_data = RensaRelCommon.BitArray2BinaryString(ba_SGTIN198);
                     byte[] binaryData14 = RensaRelCommon.BitArray2Bytes(ba_SGTIN198);
                     hex_data = RensaRelCommon.BitArray2HexString(ba_SGTIN198);
