@@ -133,7 +133,7 @@ namespace BarCode
                         i_header = tagurn.Split(':')[4].Split('.')[1];
                         i_encpartition = tagurn.Split(':')[4].Split('.')[2];
 
-                        System.Collections.BitArray bs = rensaRelBinaryEncoding.GSRNPToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray bs = rensaRelBinaryEncoding.GSRN96ToBinary(i_header, i_encpartition, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.GSRNFilterValue)crownComboBox7.SelectedIndex);
 
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bs);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bs);
@@ -423,7 +423,7 @@ namespace BarCode
                         }
                         i_serialrerif = tagurn.Split(':')[4].Split('.')[3];
 
-                        System.Collections.BitArray bs = rensaRelBinaryEncoding.SGTIN96ToBinary(i_header, i_encpartition, indicator, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
+                        System.Collections.BitArray bs = rensaRelBinaryEncoding.SGTIN198ToBinary(i_header, i_encpartition, indicator, i_serialrerif, (BarCode.drivers.RensaRelRFIDrivers.SGTINFilterValue)crownComboBox7.SelectedIndex);
 
                         sscc_mgrcode = BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2BinaryString(bs);
                         BarCode.drivers.RensaRelRFIDrivers.RensaRelCommon.BitArray2Bytes(bs);
