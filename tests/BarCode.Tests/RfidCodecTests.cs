@@ -167,6 +167,7 @@ namespace BarCode.Tests
         [InlineData("https://id.gs1.org/01/09780345418913/10/ABC123/21/12345", CompressionType.Fully, "(01)09780345418913(10)ABC123(21)12345", GS1DigitalLinkEncodingIndicator.VariableLengthLowerHexadecimal)]
         [InlineData("https://id.gs1.org/8003/00614141123451ABC", CompressionType.Fully, "(8003)00614141123451ABC")]
         [InlineData("https://id.gs1.org/255/0614141123451123", CompressionType.Fully, "(255)0614141123451123")]
+        [InlineData("https://id.gs1.org/01/09780345418913/10/ABC123/8010/0614141123456/8011/123456789", CompressionType.Fully, "(01)09780345418913(10)ABC123(8010)0614141123456(8011)123456789")]
         public void DigitalLinkDecompressionGivesTheElementString(string url, CompressionType type, string elements,
             GS1DigitalLinkEncodingIndicator indicator = GS1DigitalLinkEncodingIndicator.VariableLength7bitASCII)
         {

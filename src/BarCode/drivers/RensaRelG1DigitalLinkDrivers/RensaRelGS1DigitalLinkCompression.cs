@@ -1410,9 +1410,9 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3205");
                 aiStrings.Clear();
             }
-            // This group and the three after it do not involve "01", so they can still match after
-            // an "01" group was consumed.
-            if (gs1Hashtable.ContainsKey("8010") && gs1Hashtable.ContainsKey("8011"))
+            // From here on a group need not hold "01", so it could also match after an earlier group
+            // in this call; each checks that none did, and the caller's loop takes it next time.
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("8010") && gs1Hashtable.ContainsKey("8011"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(154));
                 aiStrings.Add("8010");
@@ -1432,7 +1432,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("8011");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("8017") && gs1Hashtable.ContainsKey("8019"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("8017") && gs1Hashtable.ContainsKey("8019"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(155));
                 aiStrings.Add("8017");
@@ -1452,7 +1452,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("8019");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("8018") && gs1Hashtable.ContainsKey("8019"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("8018") && gs1Hashtable.ContainsKey("8019"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(156));
                 aiStrings.Add("8018");
@@ -1472,7 +1472,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("8019");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("414") && gs1Hashtable.ContainsKey("254"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("414") && gs1Hashtable.ContainsKey("254"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(157));
                 aiStrings.Add("414");
@@ -1493,7 +1493,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 aiStrings.Clear();
             }
             // The codes 160–169 follow the last digit of "3920"–"3929".
-            if (gs1Hashtable.ContainsKey("01") && gs1Hashtable.ContainsKey("3920"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("01") && gs1Hashtable.ContainsKey("3920"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(160));
                 aiStrings.Add("01");
@@ -1513,7 +1513,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3920");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("01") && gs1Hashtable.ContainsKey("3921"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("01") && gs1Hashtable.ContainsKey("3921"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(161));
                 aiStrings.Add("01");
@@ -1533,7 +1533,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3921");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("01") && gs1Hashtable.ContainsKey("3922"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("01") && gs1Hashtable.ContainsKey("3922"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(162));
                 aiStrings.Add("01");
@@ -1553,7 +1553,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3922");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("01") && gs1Hashtable.ContainsKey("3923"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("01") && gs1Hashtable.ContainsKey("3923"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(163));
                 aiStrings.Add("01");
@@ -1573,7 +1573,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3923");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("01") && gs1Hashtable.ContainsKey("3924"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("01") && gs1Hashtable.ContainsKey("3924"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(164));
                 aiStrings.Add("01");
@@ -1593,7 +1593,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3924");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("01") && gs1Hashtable.ContainsKey("3925"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("01") && gs1Hashtable.ContainsKey("3925"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(165));
                 aiStrings.Add("01");
@@ -1613,7 +1613,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3925");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("01") && gs1Hashtable.ContainsKey("3926"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("01") && gs1Hashtable.ContainsKey("3926"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(166));
                 aiStrings.Add("01");
@@ -1633,7 +1633,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3926");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("01") && gs1Hashtable.ContainsKey("3927"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("01") && gs1Hashtable.ContainsKey("3927"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(167));
                 aiStrings.Add("01");
@@ -1653,7 +1653,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3927");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("01") && gs1Hashtable.ContainsKey("3928"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("01") && gs1Hashtable.ContainsKey("3928"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(168));
                 aiStrings.Add("01");
@@ -1673,7 +1673,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3928");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("01") && gs1Hashtable.ContainsKey("3929"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("01") && gs1Hashtable.ContainsKey("3929"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(169));
                 aiStrings.Add("01");
@@ -1695,7 +1695,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
             }
             // The codes 192–201 follow the last digit of "3900"–"3909". The codes 202–205 continue
             // with "3940"–"3943".
-            if (gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3900"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3900"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(192));
                 aiStrings.Add("255");
@@ -1715,7 +1715,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3900");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3901"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3901"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(193));
                 aiStrings.Add("255");
@@ -1735,7 +1735,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3901");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3902"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3902"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(194));
                 aiStrings.Add("255");
@@ -1755,7 +1755,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3902");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3903"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3903"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(195));
                 aiStrings.Add("255");
@@ -1775,7 +1775,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3903");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3904"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3904"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(196));
                 aiStrings.Add("255");
@@ -1795,7 +1795,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3904");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3905"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3905"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(197));
                 aiStrings.Add("255");
@@ -1815,7 +1815,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3905");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3906"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3906"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(198));
                 aiStrings.Add("255");
@@ -1835,7 +1835,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3906");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3907"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3907"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(199));
                 aiStrings.Add("255");
@@ -1855,7 +1855,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3907");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3908"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3908"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(200));
                 aiStrings.Add("255");
@@ -1875,7 +1875,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3908");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3909"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3909"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(201));
                 aiStrings.Add("255");
@@ -1895,7 +1895,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3909");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3940"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3940"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(202));
                 aiStrings.Add("255");
@@ -1915,7 +1915,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3940");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3941"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3941"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(203));
                 aiStrings.Add("255");
@@ -1935,7 +1935,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3941");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3942"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3942"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(204));
                 aiStrings.Add("255");
@@ -1955,7 +1955,7 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
                 gs1Hashtable.Remove("3942");
                 aiStrings.Clear();
             }
-            if (gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3943"))
+            if (resultAllBit == null && gs1Hashtable.ContainsKey("255") && gs1Hashtable.ContainsKey("3943"))
             {
                 resultBit = RensaRelCommon.BitArrayReversal(RensaRelCommon.Byte2BitArray(205));
                 aiStrings.Add("255");
