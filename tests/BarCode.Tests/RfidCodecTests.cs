@@ -168,6 +168,7 @@ namespace BarCode.Tests
         [InlineData("https://id.gs1.org/8003/00614141123451ABC", CompressionType.Fully, "(8003)00614141123451ABC")]
         [InlineData("https://id.gs1.org/255/0614141123451123", CompressionType.Fully, "(255)0614141123451123")]
         [InlineData("https://id.gs1.org/01/09780345418913/10/ABC123/8010/0614141123456/8011/123456789", CompressionType.Fully, "(01)09780345418913(10)ABC123(8010)0614141123456(8011)123456789")]
+        [InlineData("https://id.gs1.org/", CompressionType.Fully, "")]
         public void DigitalLinkDecompressionGivesTheElementString(string url, CompressionType type, string elements,
             GS1DigitalLinkEncodingIndicator indicator = GS1DigitalLinkEncodingIndicator.VariableLength7bitASCII)
         {

@@ -27,8 +27,8 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
         /// <returns></returns>
         public String Decoding(String url)
         {
-            // An uncompressed link is already its element string.
-            if (IsUnCompressionUrl(url)) return ParseGS1Format(url);
+            // An uncompressed link, or one with no compressed segment, is already its element string.
+            if (IsUnCompressionUrl(url) || GetCompressionValue(url) == "") return ParseGS1Format(url);
             string inputCompression = GetCompressionValue(url);
             string outPutCompression = UnCompressionAlgorithm(inputCompression);
             // The rest of the link without the compressed segment (the primary key of a partial
