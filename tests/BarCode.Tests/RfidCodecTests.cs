@@ -158,6 +158,9 @@ namespace BarCode.Tests
         {
             Assert.Equal("https://id.gs1.org/ARHKVAdpQg", new RensaRelGS1DigitalLinkCompression().Compression(
                 "https://id.gs1.org/01/09780345418913", GS1DigitalLinkEncodingIndicator.VariableLength7bitASCII, CompressionType.Fully));
+            // A link still being typed into the dialog's content box
+            Assert.Equal("", new RensaRelGS1DigitalLinkCompression().Compression(
+                "h", GS1DigitalLinkEncodingIndicator.VariableLength7bitASCII, CompressionType.Fully));
         }
 
         [Theory]

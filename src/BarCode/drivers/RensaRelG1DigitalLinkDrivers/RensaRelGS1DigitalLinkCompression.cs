@@ -17,14 +17,12 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
             RensaRelGS1DigitalLinkHeader.GS1DigitalLinkEncodingIndicator gS1DigitalLinkEncodingIndicator,
             RensaRelGS1DigitalLinkHeader.CompressionType compressionType)
         {
-            // Only the empty string is short-circuited. A null link passes this check and fails
-            // later, in GetHeader.
-            if (url == "")
+            // Text that is not yet an absolute link, such as a link being typed, gives an empty
+            // result.
+            if (!Uri.TryCreate(url, UriKind.Absolute, out Uri _))
             {
                 return "";
             }
-            // The header is taken before the fields are parsed. A link that is not an absolute URI
-            // therefore throws here, and no field parsing is attempted.
             string header = GetHeader(url);
             string gs1Str = RensaRelGS1DigitalLinkComm.ParseGS1Format(url);
             string compression = Encoding(gs1Str, compressionType, gS1DigitalLinkEncodingIndicator);
@@ -40,12 +38,11 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
             RensaRelGS1DigitalLinkHeader.GS1DigitalLinkEncodingIndicator gS1DigitalLinkEncodingIndicator,
             RensaRelGS1DigitalLinkHeader.CompressionType compressionType)
         {
-            if (url == "")
+            if (!Uri.TryCreate(url, UriKind.Absolute, out Uri _))
             {
                 return "";
             }
-            // The header is computed only so that an invalid link throws here as it does in
-            // Compression. Its value is not used in the result.
+            // The header is not used in the result.
             string header = GetHeader(url);
             string gs1Str = RensaRelGS1DigitalLinkComm.ParseGS1Format(url);
             return EncodingBinary(gs1Str, compressionType, gS1DigitalLinkEncodingIndicator);
