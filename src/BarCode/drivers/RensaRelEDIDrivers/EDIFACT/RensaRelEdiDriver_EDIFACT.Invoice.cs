@@ -65,8 +65,8 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                     xml += "<item " + GetHeader(dataline) + "=\"" + GetHeader(dataline) + "\">";
                     EDINode<string> UNB = new EDINode<string>();
 
-                    // The parsed elements of this line are added to the node passed in, not to the
-                    // UNB node, while UNB.Data holds the raw line.
+                    // The parsed elements of this line are added to the UNB node, and UNB.Data
+                    // holds the raw line.
                     AddAllElement(ref UNB, dataline);
 
                     UNB.Data = dataline;
@@ -114,8 +114,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                     // safe only when headers are plain letters.
                     xml += "<item " + XmlConvert.EncodeName(GetHeader(dataline)) + "=\"" + SecurityElement.Escape(GetHeader(dataline)) + "\">";
                     EDINode<string> sUBMessage = new EDINode<string>();
-                    // Unlike the envelope branches, here the parsed elements go to the new node
-                    // itself.
+                    // As in the envelope branches, the parsed elements go to the new node itself.
                     AddAllElement(ref sUBMessage, dataline);
 
                     sUBMessage.Data = dataline;

@@ -56,8 +56,8 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                     // here.
                     xml += $"<item {GetHeader(line)}=\"{GetHeader(line)}\">";
                     var nxt_1 = new EDINode<string>();
-                    // The elements of this line are added to root, the parent, and not to nxt_1.
-                    // The UNB node itself gets only Data and the children the recursive call adds.
+                    // The elements of this line are added to nxt_1, the UNB node, which also gets
+                    // Data and the children the recursive call adds.
                     AddAllElement(ref nxt_1, line);
                     nxt_1.Data = line;
                     root.Childs.Add(nxt_1);
@@ -74,12 +74,11 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                 else
                         if (GetHeader(line) == "UNG")
                 {
-                    // UNG follows the same pattern as UNB: its elements go on the parent node, and
+                    // UNG follows the same pattern as UNB: its elements go on the new node, and
                     // a nested call collects the group's content.
                     xml += $"<item {GetHeader(line)}=\"{GetHeader(line)}\">";
                     var nxt_1 = new EDINode<string>();
-                    // As with UNB, the elements of this line are attached to the parent root, not
-                    // to nxt_1.
+                    // As with UNB, the elements of this line are attached to nxt_1.
                     AddAllElement(ref nxt_1, line);
                     nxt_1.Data = line;
                     root.Childs.Add(nxt_1);
@@ -96,8 +95,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                     // segment up to the message trailer.
                     xml += $"<item {GetHeader(line)}=\"{GetHeader(line)}\">";
                     var nxt_1 = new EDINode<string>();
-                    // As for UNB and UNG, the elements of this line go on root, not on the UNH
-                    // node.
+                    // As for UNB and UNG, the elements of this line go on the UNH node.
                     AddAllElement(ref nxt_1, line);
                     nxt_1.Data = line;
                     root.Childs.Add(nxt_1);
@@ -115,7 +113,7 @@ namespace BarCode.drivers.RensaRelEDIDrivers.EDIFACT
                     // is never escaped, so a malformed header reaches the xml as it stands.
                     xml += $"<item {GetHeader(line)}=\"{SecurityElement.Escape(GetHeader(line))}\">";
                     var nxt_1 = new EDINode<string>();
-                    // For ordinary segments the elements go on the segment's own node, unlike the
+                    // For ordinary segments the elements go on the segment's own node, as in the
                     // envelope branches above.
                     AddAllElement(ref nxt_1, line);
                     nxt_1.Data = line;
