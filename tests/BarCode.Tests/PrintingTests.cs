@@ -254,6 +254,21 @@ namespace BarCode.Tests
         }
 
         [Theory]
+        // CPCL 的 CONCAT 块之后的 TEXT
+        [InlineData(ProgrammingLanguage.CPCL, "! 0 200 200 210 1\nCONCAT 10 10\n4 2 0 $\nENDCONCAT\nTEXT 4 0 30 40 AFTER\nPRINT\n")]
+        public void ScriptReadsBackIntoItsTextWithoutErrors(ProgrammingLanguage language, string script)
+        {
+            using (new Form1())
+            {
+                string err;
+                PrintConfig back;
+                new RensaRelPrinterDriver { programmingLanguage = language }.RensaRelParser(script, out err, out back);
+                Assert.Equal("", err);
+                Assert.Equal("AFTER", back.Layers.OfType<TextLayer>().Single().Content);
+            }
+        }
+
+        [Theory]
         // FPL 的 TAGFIELD 名字加引号；ZPL 写 Gen2 标签的 User 区带长度和区号
         [InlineData(ProgrammingLanguage.FPL, EPCT.SGTIN96, TagSegment.EPC, "3035A537C837754000000001", 0, "TAGFIELD \"@EPC\"")]
         [InlineData(ProgrammingLanguage.ZPL, EPCT.NONE, TagSegment.User, "0123456789ABCDEF0123", 2, "^RFW,H,2,10,3")]

@@ -623,7 +623,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.cpcl
                             + ex.Message + Environment.NewLine;
                         }
                     }
-                    if (c_arr[0].Contains("CONCAT") || c_arr[0] == "C")
+                    if ((c_arr[0].Contains("CONCAT") && !c_arr[0].Contains("ENDCONCAT")) || c_arr[0] == "C")
                     {
                         //拼接文本处理
                         try
