@@ -254,8 +254,9 @@ namespace BarCode.Tests
         }
 
         [Theory]
-        // CPCL 的 CONCAT 块之后的 TEXT
+        // CPCL 的 CONCAT 块之后的 TEXT；TSPL 以英寸写的 SIZE
         [InlineData(ProgrammingLanguage.CPCL, "! 0 200 200 210 1\nCONCAT 10 10\n4 2 0 $\nENDCONCAT\nTEXT 4 0 30 40 AFTER\nPRINT\n")]
+        [InlineData(ProgrammingLanguage.TSPL, "SIZE 4,2\nTEXT 10,10,\"3\",0,1,1,\"AFTER\"\n")]
         public void ScriptReadsBackIntoItsTextWithoutErrors(ProgrammingLanguage language, string script)
         {
             using (new Form1())

@@ -566,14 +566,13 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.tspl
 									unitMode = 2;
 								}
 							}
-							// The 2-token form has no unit, so the values are read as inches. Note
-							// that the height is taken from element 2 of the comma split, not
-							// element 1.
+							// The 2-token form "SIZE w,h" has no unit, so the values are read as
+							// inches: the width and height are the two parts of the comma split.
 							if (tokens.Length == 2)
 							{
 								string[] sizeValues = tokens[1].Split(',');
 								sizeWidth = Convert.ToDouble(sizeValues[0]);
-								sizeHeight = Convert.ToDouble(sizeValues[2]);
+								sizeHeight = Convert.ToDouble(sizeValues[1]);
 								unitMode = 1;
 							}
 							double widthDots = 0.0;
