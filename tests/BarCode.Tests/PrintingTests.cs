@@ -61,8 +61,8 @@ namespace BarCode.Tests
                     // 条码的 y 在标签长度之内
                     string prbar = script.Split(new[] { "PRPOS " }, StringSplitOptions.None).Single(c => c.Contains("PRBAR"));
                     Assert.InRange(int.Parse(prbar.Split(',', '\r', '\n')[1]), 0, int.Parse(script.Split(new[] { "LENGTH," }, StringSplitOptions.None)[1].Split('"')[0]));
-                    // 文本的 FONT 行宽度是 100
-                    Assert.Matches(@"(?m)^FONT [^,]+,[^,]+,0,100\r?\nPRTXT HELLO 123", script);
+                    // 文本的 FONT 行宽度是 100，字体名和文本都加引号
+                    Assert.Matches(@"(?m)^FONT ""Univers"",[^,]+,0,100\r?\nPRTXT ""HELLO 123""", script);
                 }
                 if (layers == null)
                 {

@@ -821,8 +821,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.fpl
             cmds += "DIR " + angle.ToString() + Environment.NewLine;
             cmds += "ALIGN 7" + Environment.NewLine;
             cmds += "PRPOS " + x.ToString() + "," + y.ToString() + Environment.NewLine;
-            cmds += "FONT Univers," + font.Size.ToString() + ",0,100" + Environment.NewLine;
-            cmds += "PRTXT " + content + Environment.NewLine;
+            cmds += "FONT \"Univers\"," + font.Size.ToString() + ",0,100" + Environment.NewLine;
+            cmds += "PRTXT \"" + content + "\"" + Environment.NewLine;
         }
          /// <summary>
          ///  打印条码
