@@ -273,12 +273,14 @@ namespace BarCode.Tests
         // FPL 的 TAGFIELD 名字加引号；ZPL 写 Gen2 标签的 User 区带长度和区号
         [InlineData(ProgrammingLanguage.FPL, EPCT.SGTIN96, TagSegment.EPC, "3035A537C837754000000001", 0, "TAGFIELD \"@EPC\"")]
         [InlineData(ProgrammingLanguage.ZPL, EPCT.NONE, TagSegment.User, "0123456789ABCDEF0123", 2, "^RFW,H,2,10,3")]
+        // ZPL 锁灭活区用灭活密码
+        [InlineData(ProgrammingLanguage.ZPL, EPCT.NONE, TagSegment.User, "0123456789ABCDEF0123", 2, "^RZ1234ABCD,K,L^FS")]
         public void RfidTagWriteNamesItsSegment(ProgrammingLanguage language, EPCT scheme, TagSegment segment, string content, int start, string expected)
         {
             using (new Form1())
             {
                 PrintConfig cfg = Label();
-                cfg.Layers.Add(new RfidLayerConfig { LayerName = "Rfid4", RfidContent = content, RfidType = RfidT.EPCClass1G2, EPCType = scheme, TagSeg = segment, DataT = DataType.HEX, StartAddress = start });
+                cfg.Layers.Add(new RfidLayerConfig { LayerName = "Rfid4", RfidContent = content, RfidType = RfidT.EPCClass1G2, EPCType = scheme, TagSeg = segment, DataT = DataType.HEX, StartAddress = start, AccessPassword = "00000000", KillPassword = "1234ABCD" });
                 string script;
                 new RensaRelPrinterDriver { programmingLanguage = language }.RensaRelPrint(cfg, out script);
                 Assert.Contains(expected + Environment.NewLine, script);

@@ -185,7 +185,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.zpl
             // Only a non-zero kill password triggers the kill-lock command.
             if (rlc.KillPassword != "00000000")
             {
-                RensaRelTagKillPasswordLockSet(rlc.AccessPassword, true);
+                RensaRelTagKillPasswordLockSet(rlc.KillPassword, true);
             }
             // EAS is emitted only when enabled. A disabled EAS writes nothing.
             if (rlc.EAS)
