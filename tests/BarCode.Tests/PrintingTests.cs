@@ -132,6 +132,19 @@ namespace BarCode.Tests
         }
 
         [Fact]
+        public void EscDriverBuildsItsSecondScriptFromAnEmptyBuffer()
+        {
+            using (new Form1())
+            {
+                drivers.RensaRelPrinterDrivers.esc.RensaRelPrintDriver_ESC driver = new drivers.RensaRelPrinterDrivers.esc.RensaRelPrintDriver_ESC();
+                string first, second;
+                driver.RensaRelPrint(Label(), out first);
+                driver.RensaRelPrint(Label(), out second);
+                Assert.Equal(first, second);
+            }
+        }
+
+        [Fact]
         public void EscPrintsImageLayersAndWholeChineseText()
         {
             string png = Path.Combine(Path.GetTempPath(), "esc" + Guid.NewGuid().ToString("N") + ".png");

@@ -11,8 +11,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
     /// <summary>
     /// Builds ESC printer commands from a label layout and parses command scripts back into a
     /// layout. Each command is recorded twice: as readable text in cmds and as raw bytes in
-    /// cmdArray. Neither buffer is cleared in the shown code, so repeated builds on one instance
-    /// keep appending.
+    /// cmdArray. The calls that send, write or return the script clear both buffers afterwards.
     /// </summary>
     class RensaRelPrintDriver_ESC : IRensaRelPrintDriver
     {
@@ -90,6 +89,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             RensaRel2ESC(BarCodePrint.Global.g_fm.m_printConfig);
 
             RensaRelPrintHelper.PrintCommand(RensaRelConverToByteArray(this.cmdArray));
+            this.cmdArray.Clear();
+            this.cmds = "";
         }
         /// <summary>
         /// Writes the text script, not the bytes. FileMode.Append adds to an existing file instead
@@ -105,6 +106,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             RensaRel2ESC(BarCodePrint.Global.g_fm.m_printConfig);
 
             sw.Write(this.cmds);
+            this.cmdArray.Clear();
+            this.cmds = "";
             sw.Close();
             fs.Close();
         }
@@ -755,6 +758,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                     cmd_script = cmds;
                     break;
             }
+            this.cmdArray.Clear();
+            this.cmds = "";
         }
         #endregion
 
