@@ -439,7 +439,9 @@ namespace BarCode
                 // be selected for it to run.
                 readMYSQL(connectionString, crownTextBox3.Text.Trim());
                 readTListView();
+                crownNumeric2.ValueChanged -= crownNumeric2_ValueChanged;
                 crownNumeric2.Value = g_fm.contentList.Count;
+                crownNumeric2.ValueChanged += crownNumeric2_ValueChanged;
                 crownLabel4.Text = "共 " + g_fm.contentList.Count.ToString() + " 条记录";
             }
             catch

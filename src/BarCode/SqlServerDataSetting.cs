@@ -481,7 +481,9 @@ namespace BarCode
 				// The typed result is later saved under the selected table's name.
 				readSQLSERVER(connectionString, crownTextBox3.Text.Trim());
 				readTListView();
+				crownNumeric2.ValueChanged -= crownNumeric2_ValueChanged;
 				crownNumeric2.Value = g_fm.contentList.Count;
+				crownNumeric2.ValueChanged += crownNumeric2_ValueChanged;
 				crownLabel4.Text = "共 " + g_fm.contentList.Count + " 条记录";
 			}
 			catch

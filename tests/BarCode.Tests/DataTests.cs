@@ -147,8 +147,11 @@ namespace BarCode.Tests
             }
         }
 
-        [Fact]
-        public void MySqlTableBecomesDataSource()
+        [Theory]
+        [InlineData(null, "6901234567892#螺丝 M3#L2024A#", 2)]
+        // 执行SQL语句：查询的结果存为数据源，不被所选的表替换
+        [InlineData("SELECT code FROM goods WHERE lot = 'L2024B'", "6901234567908#", 1)]
+        public void MySqlTableBecomesDataSource(string query, string first, int rows)
         {
             Func<string, string, string> env = (k, d) => Environment.GetEnvironmentVariable(k) ?? d;
             string host = env("MYSQL_HOST", "127.0.0.1"), port = env("MYSQL_PORT", "3306"), user = env("MYSQL_USER", "barcode"),
@@ -169,11 +172,17 @@ namespace BarCode.Tests
                 Get<TextBox>(dlg, "crownTextBox5").Text = user;
                 Get<TextBox>(dlg, "crownTextBox6").Text = pwd;
                 Click(dlg, "crownButton4_Click");
+                if (query != null)
+                {
+                    Get<RadioButton>(dlg, "crownRadioButton1").Checked = true;
+                    Get<TextBox>(dlg, "crownTextBox3").Text = query;
+                    Click(dlg, "crownButton7_Click");
+                }
                 Run(() => Click(dlg, "crownButton1_Click"));
                 DataSource ds = Global.datalist.Single();
                 Assert.Equal("goods", ds.dataSourceName);
-                Assert.Equal(2, ds.dataRows);
-                Assert.Equal("6901234567892#螺丝 M3#L2024A#", ds.dataConent[0]);
+                Assert.Equal(rows, ds.dataRows);
+                Assert.Equal(first, ds.dataConent[0]);
             }
         }
 
