@@ -126,11 +126,11 @@ namespace BarCode
             arg.ZCZBHHZBAPZBH = crownTextBox14.Text;//注册证编号或者备案凭证编号
 
             string postData;
-            if (dataGridView3.Rows.Count - 1 > 0)
+            if (dataGridView3.Rows.Count > 0)
             {
 
                 arg.devicePackage = new List<Udi_package_data>();
-                for (int r = 0; r < dataGridView3.Rows.Count - 1; r++)
+                for (int r = 0; r < dataGridView3.Rows.Count; r++)
                 {
                     Udi_package_data udi_package_data = new Udi_package_data();
                     udi_package_data.BZCPBS = dataGridView3.Rows[r].Cells[0].Value.ToString();
@@ -140,10 +140,10 @@ namespace BarCode
                     arg.devicePackage.Add(udi_package_data);
                 }
             }
-            if (dataGridView2.Rows.Count - 1 > 0)
+            if (dataGridView2.Rows.Count > 0)
             {
                 arg.deviceStorage = new List<Udi_storage_data>();
-                for (int r = 0; r < dataGridView2.Rows.Count - 1; r++)
+                for (int r = 0; r < dataGridView2.Rows.Count; r++)
                 {
                     Udi_storage_data udi_package_data = new Udi_storage_data();
                     udi_package_data.CCHCZTJ = dataGridView2.Rows[r].Cells[0].Value.ToString();
@@ -154,11 +154,11 @@ namespace BarCode
                 }
             }
 
-            if (dataGridView1.Rows.Count - 1 > 0)
+            if (dataGridView1.Rows.Count > 0)
             {
 
                 arg.deviceClinical = new List<Udi_clinical_data>();
-                for (int r = 0; r < dataGridView1.Rows.Count - 1; r++)
+                for (int r = 0; r < dataGridView1.Rows.Count; r++)
                 {
                     Udi_clinical_data udi_package_data = new Udi_clinical_data();
                     udi_package_data.LCSYCCLX = dataGridView1.Rows[r].Cells[0].Value.ToString();

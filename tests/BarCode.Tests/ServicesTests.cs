@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -170,6 +171,38 @@ namespace BarCode.Tests
                 JObject record = Assert.Single(server.UdiRecords);
                 Assert.Equal("change", (string)record["uploadType"]);
                 Assert.True((bool)record["submitted"]);
+            }
+        }
+
+        [Fact]
+        public void UdiSavedToCloudKeepsItsOnlyPackageRow()
+        {
+            using (StandInServer server = Serve())
+            using (Form1 form = new Form1())
+            try
+            {
+                Account.syn = new synResponseEntity { UserId = "10001", AccessKeyId = "1", AccessSecret = "2" };
+                form.create1DBarcode("(01)06901234567892(17)261231(10)A1", 7, 200, 80);
+                using (UDIBarSetting udi = new UDIBarSetting(Global.panel1.Controls.OfType<BarCodeLayer>().Single()))
+                {
+                    DataTests.Get<TextBox>(udi, "crownTextBox28").Text = DataTests.Get<TextBox>(udi, "crownTextBox33").Text = "06901234567892";
+                    DataTests.Get<TextBox>(udi, "crownTextBox34").Text = "企业";
+                    // 一行包装：箱，内含 10 个
+                    DataTests.Get<TextBox>(udi, "crownTextBox20").Text = "16901234567899";
+                    DataTests.Get<TextBox>(udi, "crownTextBox21").Text = "06901234567892";
+                    DataTests.Get<NumericUpDown>(udi, "crownNumeric1").Value = 10;
+                    DataTests.Get<TextBox>(udi, "crownTextBox22").Text = "箱";
+                    DataTests.Click(udi, "crownButton9_Click");
+                    Assert.Equal(new[] { "当前记录已保存成功" }, DataTests.Run(() => DataTests.Click(udi, "crownButton6_Click")));
+                }
+                var udis = (Dictionary<string, JObject>)typeof(StandInServer).GetField("udis", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(server);
+                JObject package = (JObject)Assert.Single(udis["06901234567892"]["devicePackage"]);
+                Assert.Equal("16901234567899", (string)package["BZCPBS"]);
+                Assert.Equal(10, (int)package["BZNHXYJCPBSSL"]);
+            }
+            finally
+            {
+                Account.syn = null;
             }
         }
 
