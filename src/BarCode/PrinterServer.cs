@@ -139,6 +139,7 @@ namespace BarCode
             PrintServerIp = ConfigurationManager.AppSettings["PrintServerIp"];
             PrintServerPort = ConfigurationManager.AppSettings["PrintServerPort"];
             PrintServerStart = ConfigurationManager.AppSettings["PrintServerStart"];
+            IsPrintClient = ConfigurationManager.AppSettings["IsPrintClient"];
             if (PrintServerStart == "true")
             {
                 BarCodePrint.Global.PrintServerStart = true;
@@ -188,6 +189,7 @@ namespace BarCode
                 this.crownCheckBox1.Checked = false;
 
             }
+            this.crownCheckBox2.Checked = IsPrintClient == "true";
         }
 
 
