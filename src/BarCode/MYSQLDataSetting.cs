@@ -401,10 +401,10 @@ namespace BarCode
                     }
                 }
                 readMYSQL(connectionString);
-                readTListView();
                 // The end of the range is moved to the new record count so that all rows of the
-                // new table are included.
+                // new table are included, before the preview reads the range.
                 crownNumeric2.Value = g_fm.contentList.Count;
+                readTListView();
                 crownLabel4.Text = "共 " + g_fm.contentList.Count.ToString() + " 条记录";
             }
         }

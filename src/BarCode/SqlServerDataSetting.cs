@@ -447,10 +447,11 @@ namespace BarCode
 					}
 				}
 				readSQLSERVER(connectionString);
-				readTListView();
 				// Setting the end value raises crownNumeric2_ValueChanged, which reloads and
-				// redraws once more.
+				// redraws; the preview is drawn after it, so an end left from a larger table
+				// never indexes past the new rows.
 				crownNumeric2.Value = g_fm.contentList.Count;
+				readTListView();
 				crownLabel4.Text = "共 " + g_fm.contentList.Count + " 条记录";
 			}
 		}

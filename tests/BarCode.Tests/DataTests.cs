@@ -147,31 +147,43 @@ namespace BarCode.Tests
             }
         }
 
+        // MariaDB 上的测试库
+        static readonly string myHost = Environment.GetEnvironmentVariable("MYSQL_HOST") ?? "127.0.0.1", myPort = Environment.GetEnvironmentVariable("MYSQL_PORT") ?? "3306",
+            myUser = Environment.GetEnvironmentVariable("MYSQL_USER") ?? "barcode", myPwd = Environment.GetEnvironmentVariable("MYSQL_PASSWORD") ?? "barcode",
+            myDb = Environment.GetEnvironmentVariable("MYSQL_DATABASE") ?? "barcode_test";
+
+        static void MySql(string sql)
+        {
+            using (MySqlConnection conn = new MySqlConnection("server=" + myHost + ";port=" + myPort + ";user id=" + myUser + ";password=" + myPwd + ";database=" + myDb))
+            {
+                conn.Open();
+                new MySqlCommand(sql, conn).ExecuteNonQuery();
+            }
+        }
+
+        static void MySqlLogin(MYSQLDataSetting dlg)
+        {
+            dlg.Show();
+            Get<TextBox>(dlg, "crownTextBox1").Text = myHost;
+            Get<TextBox>(dlg, "crownTextBox2").Text = myPort;
+            Get<TextBox>(dlg, "crownTextBox4").Text = myDb;
+            Get<TextBox>(dlg, "crownTextBox5").Text = myUser;
+            Get<TextBox>(dlg, "crownTextBox6").Text = myPwd;
+            Click(dlg, "crownButton4_Click");
+        }
+
         [Theory]
         [InlineData(null, "6901234567892#螺丝 M3#L2024A#", 2)]
         // 执行SQL语句：查询的结果存为数据源，不被所选的表替换
         [InlineData("SELECT code FROM goods WHERE lot = 'L2024B'", "6901234567908#", 1)]
         public void MySqlTableBecomesDataSource(string query, string first, int rows)
         {
-            Func<string, string, string> env = (k, d) => Environment.GetEnvironmentVariable(k) ?? d;
-            string host = env("MYSQL_HOST", "127.0.0.1"), port = env("MYSQL_PORT", "3306"), user = env("MYSQL_USER", "barcode"),
-                pwd = env("MYSQL_PASSWORD", "barcode"), db = env("MYSQL_DATABASE", "barcode_test");
-            using (MySqlConnection conn = new MySqlConnection("server=" + host + ";port=" + port + ";user id=" + user + ";password=" + pwd + ";database=" + db))
-            {
-                conn.Open();
-                new MySqlCommand("DROP TABLE IF EXISTS goods; CREATE TABLE goods(code VARCHAR(20), name VARCHAR(20), lot VARCHAR(10)) CHARACTER SET utf8mb4;"
-                    + "INSERT INTO goods VALUES ('6901234567892','螺丝 M3','L2024A'),('6901234567908','螺母 M3','L2024B')", conn).ExecuteNonQuery();
-            }
+            MySql("DROP TABLE IF EXISTS goods; CREATE TABLE goods(code VARCHAR(20), name VARCHAR(20), lot VARCHAR(10)) CHARACTER SET utf8mb4;"
+                + "INSERT INTO goods VALUES ('6901234567892','螺丝 M3','L2024A'),('6901234567908','螺母 M3','L2024B')");
             using (Form1 form = new Form1())
             using (MYSQLDataSetting dlg = new MYSQLDataSetting(form))
             {
-                Click(dlg, "FileDataSetting_Load");
-                Get<TextBox>(dlg, "crownTextBox1").Text = host;
-                Get<TextBox>(dlg, "crownTextBox2").Text = port;
-                Get<TextBox>(dlg, "crownTextBox4").Text = db;
-                Get<TextBox>(dlg, "crownTextBox5").Text = user;
-                Get<TextBox>(dlg, "crownTextBox6").Text = pwd;
-                Click(dlg, "crownButton4_Click");
+                MySqlLogin(dlg);
                 if (query != null)
                 {
                     Get<RadioButton>(dlg, "crownRadioButton1").Checked = true;
@@ -183,6 +195,38 @@ namespace BarCode.Tests
                 Assert.Equal("goods", ds.dataSourceName);
                 Assert.Equal(rows, ds.dataRows);
                 Assert.Equal(first, ds.dataConent[0]);
+            }
+        }
+
+        [Fact]
+        public void MySqlRangeFollowsASmallerTable()
+        {
+            MySql("DROP TABLE IF EXISTS goods, parts; CREATE TABLE goods(code VARCHAR(20)); INSERT INTO goods VALUES ('6901234567892'),('6901234567908');"
+                + "CREATE TABLE parts(code VARCHAR(20)); INSERT INTO parts VALUES ('6901234567915')");
+            try
+            {
+                using (Form1 form = new Form1())
+                using (MYSQLDataSetting dlg = new MYSQLDataSetting(form))
+                {
+                    MySqlLogin(dlg);
+                    // 记录号从：先选两行的表，再选一行的表
+                    Get<RadioButton>(dlg, "crownRadioButton8").Checked = true;
+                    ListView tables = Get<ListView>(dlg, "listView2");
+                    foreach (string name in new[] { "goods", "parts" })
+                    {
+                        tables.SelectedItems.Clear();
+                        tables.Items.Cast<ListViewItem>().Single(i => i.Text == name).Selected = true;
+                    }
+                    Run(() => Click(dlg, "crownButton1_Click"));
+                    DataSource ds = Global.datalist.Single();
+                    Assert.Equal("parts", ds.dataSourceName);
+                    Assert.Equal(new[] { "6901234567915#" }, ds.dataConent);
+                }
+            }
+            finally
+            {
+                // 其他测试登录后读第一个表 goods
+                MySql("DROP TABLE parts");
             }
         }
 
