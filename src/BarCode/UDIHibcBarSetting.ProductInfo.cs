@@ -91,11 +91,11 @@ namespace BarCode
             try
             {
                 this.crownTextBox20.Text = dataGridView3.Rows[e.RowIndex].Cells[0].Value.ToString();
-                this.crownTextBox21.Text = dataGridView3.Rows[e.RowIndex].Cells[1].Value.ToString();
+                this.crownTextBox21.Text = dataGridView3.Rows[e.RowIndex].Cells[3].Value.ToString();
                 // If the text cannot be converted to decimal, the catch skips the rest, so box 22
                 // keeps its old text.
                 this.crownNumeric1.Value = Convert.ToDecimal(dataGridView3.Rows[e.RowIndex].Cells[2].Value.ToString());
-                this.crownTextBox22.Text = dataGridView3.Rows[e.RowIndex].Cells[3].Value.ToString();
+                this.crownTextBox22.Text = dataGridView3.Rows[e.RowIndex].Cells[1].Value.ToString();
             }
             catch { }
         }
@@ -135,7 +135,7 @@ namespace BarCode
                 MessageBox.Show("请检查输入是否完整");
                 return;
             }
-            AddNewData(crownTextBox20.Text, crownTextBox21.Text, crownNumeric1.Value, crownTextBox22.Text);
+            AddNewData(crownTextBox20.Text, crownTextBox22.Text, crownNumeric1.Value, crownTextBox21.Text);
         }
 
         private void crownNumeric3_ValueChanged(object sender, EventArgs e)

@@ -326,9 +326,9 @@ namespace BarCode
             try
             {
                 crownTextBox20.Text = dataGridView3.Rows[e.RowIndex].Cells[0].Value.ToString();
-                crownTextBox21.Text = dataGridView3.Rows[e.RowIndex].Cells[1].Value.ToString();
+                crownTextBox21.Text = dataGridView3.Rows[e.RowIndex].Cells[3].Value.ToString();
                 crownNumeric1.Value = Convert.ToDecimal(dataGridView3.Rows[e.RowIndex].Cells[2].Value.ToString());
-                crownTextBox22.Text = dataGridView3.Rows[e.RowIndex].Cells[3].Value.ToString();
+                crownTextBox22.Text = dataGridView3.Rows[e.RowIndex].Cells[1].Value.ToString();
             }
             catch { }
         }
@@ -371,7 +371,7 @@ namespace BarCode
                 MessageBox.Show("请检查输入是否完整");
                 return;
             }
-            AddNewData(crownTextBox20.Text, crownTextBox21.Text, crownNumeric1.Value, crownTextBox22.Text);
+            AddNewData(crownTextBox20.Text, crownTextBox22.Text, crownNumeric1.Value, crownTextBox21.Text);
         }
 
         private void crownNumeric3_ValueChanged(object sender, EventArgs e)

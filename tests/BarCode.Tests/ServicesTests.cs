@@ -189,9 +189,9 @@ namespace BarCode.Tests
                     DataTests.Get<TextBox>(udi, "crownTextBox34").Text = "企业";
                     // 一行包装：箱，内含 10 个
                     DataTests.Get<TextBox>(udi, "crownTextBox20").Text = "16901234567899";
-                    DataTests.Get<TextBox>(udi, "crownTextBox21").Text = "06901234567892";
+                    DataTests.Get<TextBox>(udi, "crownTextBox21").Text = "箱";
                     DataTests.Get<NumericUpDown>(udi, "crownNumeric1").Value = 10;
-                    DataTests.Get<TextBox>(udi, "crownTextBox22").Text = "箱";
+                    DataTests.Get<TextBox>(udi, "crownTextBox22").Text = "06901234567892";
                     DataTests.Click(udi, "crownButton9_Click");
                     Assert.Equal(new[] { "当前记录已保存成功" }, DataTests.Run(() => DataTests.Click(udi, "crownButton6_Click")));
                 }
@@ -199,6 +199,8 @@ namespace BarCode.Tests
                 JObject package = (JObject)Assert.Single(udis["06901234567892"]["devicePackage"]);
                 Assert.Equal("16901234567899", (string)package["BZCPBS"]);
                 Assert.Equal(10, (int)package["BZNHXYJCPBSSL"]);
+                // 产品包装级别 和 下一级包装产品标识 各按其标签上传
+                Assert.Equal("箱", (string)package["CPBZJB"]);
             }
             finally
             {
