@@ -11,7 +11,7 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
     /// <summary>
     /// Builds ESC printer commands from a label layout and parses command scripts back into a
     /// layout. Each command is recorded twice: as readable text in cmds and as raw bytes in
-    /// cmdArray. The calls that send, write or return the script clear both buffers afterwards.
+    /// cmdArray. Each build empties both buffers first, so every script holds one label.
     /// </summary>
     class RensaRelPrintDriver_ESC : IRensaRelPrintDriver
     {
@@ -89,8 +89,6 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             RensaRel2ESC(BarCodePrint.Global.g_fm.m_printConfig);
 
             RensaRelPrintHelper.PrintCommand(RensaRelConverToByteArray(this.cmdArray));
-            this.cmdArray.Clear();
-            this.cmds = "";
         }
         /// <summary>
         /// Writes the text script, not the bytes. FileMode.Append adds to an existing file instead
@@ -106,8 +104,6 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
             RensaRel2ESC(BarCodePrint.Global.g_fm.m_printConfig);
 
             sw.Write(this.cmds);
-            this.cmdArray.Clear();
-            this.cmds = "";
             sw.Close();
             fs.Close();
         }
@@ -758,8 +754,6 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
                     cmd_script = cmds;
                     break;
             }
-            this.cmdArray.Clear();
-            this.cmds = "";
         }
         #endregion
 
@@ -775,6 +769,8 @@ namespace BarCode.drivers.RensaRelPrinterDrivers.esc
         }
         public void RensaRel2ESC(BarCodePrint.PrintConfig cfg)
         {
+            this.cmdArray.Clear();
+            this.cmds = "";
             if (BarCodePrint.Global.ESC_StanderdOrPagerModel == 0)
             {
                 //标准模式指令
