@@ -28,8 +28,9 @@ namespace BarCode.drivers.RensaRelG1DigitalLinkDrivers
         public String Decoding(String url)
         {
             // An uncompressed link, or one with no compressed segment, is already its element string.
-            if (IsUnCompressionUrl(url) || GetCompressionValue(url) == "") return ParseGS1Format(url);
+            if (IsUnCompressionUrl(url)) return ParseGS1Format(url);
             string inputCompression = GetCompressionValue(url);
+            if (inputCompression == "") return ParseGS1Format(url);
             string outPutCompression = UnCompressionAlgorithm(inputCompression);
             // The rest of the link without the compressed segment (the primary key of a partial
             // link) gives the leading element string; the decoded segment follows it.
