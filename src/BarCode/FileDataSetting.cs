@@ -84,7 +84,7 @@ namespace BarCode
                 g_fm.contentList.Clear();
                 // In .NET Framework, Encoding.Default is the system ANSI code page. UTF-8 files
                 // with non-ASCII text may not decode as written.
-                StreamReader sr = new StreamReader(filepath, Encoding.Default);
+                using StreamReader sr = new StreamReader(filepath, Encoding.Default);
                 string str = sr.ReadLine();
                 while (str != null)
                 {

@@ -84,6 +84,8 @@ namespace BarCode.Tests
                 Assert.Equal("6901234567908,螺母 M3,L2", ds.dataConent[1]);
                 TreeNode node = Get<TreeView>(form, "treeView1").Nodes.Cast<TreeNode>().Single();
                 Assert.Equal(3, node.Nodes.Count);
+                // 读完文件就关上，可以接着编辑
+                File.AppendAllText(path, "6901234567915,垫片,L3\n");
             }
         }
 
