@@ -216,7 +216,7 @@ namespace BarCode
                 int height = (int)(bh * bodyHeight * gs1Detail.CodeSize) / 100;
                 // For ITF-14, an indicator of 0 is stored as 1 before the code is built. The
                 // result is Head + DetailCode + DetailProductCode + DetailCheckPosition, passed
-                // through Get_CRC.
+                // through Get_CRC. EAN-13 takes the same digits without Head.
                 if (gs1Detail.OrderType == 1)
                 {
                     if (gs1Detail.Head == 0)
@@ -226,6 +226,10 @@ namespace BarCode
 
                     firmcode = gs1Detail.Head.ToString() + gs1Detail.DetailCode + gs1Detail.DetailProductCode + gs1Detail.DetailCheckPosition.ToString();
                     firmcode = BarCodeHelper.Get_CRC(firmcode);
+                }
+                else
+                {
+                    firmcode = gs1Detail.DetailCode + gs1Detail.DetailProductCode + gs1Detail.DetailCheckPosition.ToString();
                 }
                 // Width and height are passed doubled, so 164 from the example becomes 328.
                 BarCodePrint.Global.g_fm.createJP(firmcode, gs1Detail.OrderType, width * 2, height * 2, btop, bleft, gs1Detail.CodeSize);
@@ -350,14 +354,12 @@ namespace BarCode
 
         private void crownComboBox3_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // For EAN-13, firmcode is rebuilt without the indicator digit so changeBar finds and
-            // redraws the matching layer.
+            // firmcode keeps the drawn layer's content, so changeBar finds and redraws that layer.
             gs1Detail.OrderType = (byte)crownComboBox3.SelectedIndex;
             if (gs1Detail.OrderType == 0)
             {
                 crownLabel8.Hide();
                 crownComboBox4.Hide();
-                firmcode= gs1Detail.DetailCode + gs1Detail.DetailProductCode + gs1Detail.DetailCheckPosition.ToString();
 
             }
             else

@@ -545,6 +545,14 @@ namespace BarCode.Tests
                     Assert.NotSame(before, after);
                     Assert.Equal(90, after.CodeType);
                     Assert.Equal(110, form.jp_res_dic["06901234567892"].CodeSize);
+                    // 改成 ITF-14 再改回 EAN-13 保存：画布上仍只有这一个条码
+                    jp = new CreateJP(form, after.Content);
+                    jp.Show();
+                    Get<ComboBox>(jp, "crownComboBox3").SelectedIndex = 1;
+                    Assert.Equal(91, Global.panel1.Controls.OfType<BarCodeLayer>().Single().CodeType);
+                    Get<ComboBox>(jp, "crownComboBox3").SelectedIndex = 0;
+                    Click(jp, "crownButton2_Click");
+                    Assert.Equal("6901234567892", Global.panel1.Controls.OfType<BarCodeLayer>().Single().Content);
                 }
                 finally
                 {
