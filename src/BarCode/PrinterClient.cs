@@ -72,7 +72,7 @@ namespace BarCode
             }
             catch
             {
-                return "127.0.0.1";
+                return "";
             }
         }
 

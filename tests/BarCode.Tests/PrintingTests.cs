@@ -414,6 +414,10 @@ namespace BarCode.Tests
                 manager server = new manager("127.0.0.1", 65525, form);
                 Assert.True(server.Start_threads());
                 dialog.Show();
+                // 解析不了的云地址不保存；测试进程没有应用配置，云地址按程序配置设成 127.0.0.1
+                DataTests.Get<TextBox>(dialog, "crownTextBox4").Text = "printcloud.invalid";
+                Assert.Equal(new[] { "云服务器未应答，请检查" }, DataTests.Run(() => DataTests.Click(dialog, "crownButton1_Click")));
+                typeof(PrinterClient).GetField("RensaRelPrintCloud", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, "127.0.0.1");
                 Assert.Empty(DataTests.Run(() => DataTests.Get<ReaLTaiizor.Controls.DungeonToggleButton>(dialog, "dungeonToggleButton2").Toggled = true));
                 Assert.Equal("就绪", DataTests.Get<Label>(dialog, "crownLabel3").Text);
                 ClientPrint client = form.cp;
