@@ -188,13 +188,13 @@ namespace BarCode
                 try
                 {
                     p_fm.cp.SendTag(t_str);
+                    p_fm.SendPacketCount++;
                 }
                 catch
                 {
+                    p_fm.m_client_queue.Enqueue(t_printConfig);
                     resetSocket = true;
                 }
-
-                p_fm.SendPacketCount++;
             }
 
             if (p_fm.SingalPrint == true)

@@ -444,6 +444,12 @@ namespace BarCode.Tests
                 Assert.Equal("SECOND", ((TextLayerConfig)Global.printConfigQueue.Dequeue().Layers[0]).Content);
                 Assert.Equal(2, client.m_render_queue.GetCount());
                 client.Stop();
+                // 连接断了，排队的标签留在队列里，不算发出
+                form.PrintPreviewSave();
+                form.m_client_queue.Enqueue(form.m_printConfig);
+                DataTests.Click(dialog, "timer1_Tick");
+                Assert.Equal(1, form.m_client_queue.GetCount());
+                Assert.Equal(0, form.SendPacketCount);
             }
             finally
             {
