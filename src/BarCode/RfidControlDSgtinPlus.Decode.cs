@@ -152,10 +152,7 @@ namespace BarCode
                     code1 = rawData.Split(':')[4].Split('.')[1];
                     code2 = rawData.Split(':')[4].Split('.')[2];
 
-                    // Uses the same encoder as the 0x2E case. The two differ only in the form
-                    // index chosen above, 21 or 22, which picks the gsrn-96 or gsrnp-96 URI prefix
-                    // below.
-                    BitArray binaryData2D = rensaRelBinaryEncoding.GSRNPToBinary(code1, code2, code3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
+                    BitArray binaryData2D = rensaRelBinaryEncoding.GSRN96ToBinary(code1, code2, code3, (GSRNFilterValue)crownComboBox7.SelectedIndex);
 
                     binaryData = RensaRelCommon.BitArray2BinaryString(binaryData2D);
                     byte[] byteData2D = RensaRelCommon.BitArray2Bytes(binaryData2D);
@@ -422,6 +419,7 @@ namespace BarCode
                     // every other branch.
                     code1 = rawData.Split(':')[4].Split('.')[0];
                     code2 = rawData.Split(':')[4].Split('.')[1];
+                    code3 = rawData.Split(':')[4].Split('.')[2];
 
                     // GID96ToBinary takes no filter argument. The filter combo is therefore reset
                     // to 0 only after encoding, at the line that sets it below.
